@@ -1,0 +1,330 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace FenvoVex.Componentes
+{
+    /// <summary>
+    /// Implementa BindingSource padrão
+    /// </summary>
+    [DefaultEvent(nameof(Sorted_User))]
+    public class BindingSourceDefault : BindingSource, IComponentDefault
+    {
+        private bool _isSorted;
+        private ListSortDirection _direcao;
+        private PropertyDescriptor _propriedadeUsada;
+        private ArrayList _listaOrganizada;
+        private ArrayList _listaDesorganizada;
+        private bool _supportsSorting_User = true;
+        /// <summary>
+        /// Items already moved into place by ApplySort; Find skips them and starts its scan at
+        /// their count.
+        /// </summary>
+        private List<object> _itensJaOrganizados = new List<object>();
+        private bool _usarSortPadrao = true;
+
+        private EventHandler _sorted_User;
+        /// <summary>
+        /// Evento executado ao organizar a lista do binding source
+        /// </summary>
+        [Description("Fulano: evento executado ao organizar a lista do binding source")]
+        [DisplayName("[Sorted_User]")]
+        public event EventHandler Sorted_User
+        {
+            // Add replaces any earlier handler, so only the last subscriber runs; remove clears it
+            // whatever handler is passed.
+            add => _sorted_User = value;
+            remove => _sorted_User = null;
+        }
+
+        /// <summary>
+        /// Obtém se o binding source foi organizado
+        /// </summary>
+        public override bool IsSorted => _isSorted;
+
+        /// <summary>
+        /// Obtém a direção de organização do binding source
+        /// </summary>
+        public override ListSortDirection SortDirection => _direcao;
+
+        /// <summary>
+        /// Obtém a propriedade de organização do binding source
+        /// </summary>
+        public override PropertyDescriptor SortProperty => _usarSortPadrao ? _propriedadeUsada : base.SortProperty;
+
+        /// <summary>
+        /// Obtém se o binding source pode ser organizado
+        /// </summary>
+        public override bool SupportsSorting => _usarSortPadrao ? _supportsSorting_User : base.SupportsSorting;
+
+        /// <summary>
+        /// Obtém ou atualiza se o binding source pode ser organizado
+        /// </summary>
+        [Description("Fulano: obtém ou atualiza se o binding source pode ser organizado")]
+        [DisplayName("[SupportsSorting_User]")]
+        public bool SupportsSorting_User
+        {
+            get { return _supportsSorting_User; }
+            set { _supportsSorting_User = value; }
+        }
+
+        /// <summary>
+        /// Construtor para um binding source padrão
+        /// </summary>
+        public BindingSourceDefault(IContainer pIContainer) : base(pIContainer)
+        {
+        }
+
+        /// <summary>
+        /// Executado ao completar o binding
+        /// </summary>
+        protected override void OnBindingComplete(BindingCompleteEventArgs e)
+        {
+            switch (e.BindingCompleteState)
+            {
+                case BindingCompleteState.DataError:
+                    MessageBox.Show(e.ErrorText, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    break;
+                case BindingCompleteState.Exception:
+                    // These messages are compared as text, so they are ignored only when the
+                    // runtime reports them in this language; other exceptions show a warning.
+                    if (e.Exception.Message == "Seqüência de entrada não estava em um formato incorreto." ||
+                        e.Exception.Message == "A cadeia de caracteres de entrada não estava em um formato correto.")
+                        break;
+                    MessageBox.Show(e.Exception.Message, "Atenção", MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning);
+                    break;
+                case BindingCompleteState.Success:
+                    break;
+                default:
+                    // Any state other than these three throws.
+                    throw new Exception("'BindingCompleteState' não identificado.");
+            }
+
+            // The base event is raised only after any message box is closed.
+            base.OnBindingComplete(e);
+        }
+
+        /// <summary>
+        /// Limpa o binding source segundo regras específicas
+        /// </summary>
+        public override void Clear()
+        {
+            // An empty source is left as it is.
+            if (Count > 0)
+            {
+                if (DataSource.GetType().Equals(typeof(BindingSource))
+                    || DataSource.GetType().IsSubclassOf(typeof(BindingSource)))
+                {
+                    base.Clear();
+                }
+                else
+                {
+                    // Binding to a Type gives an empty list with the same item properties, so
+                    // bound columns survive.
+                    DataSource = DataSource.GetType();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Muda se será usado o sort padrão do componente ou do Net
+        /// </summary>
+        public void SetUsarSortPadrao(bool pUsarSortPadrao)
+        {
+            // Selects the custom paths in SortProperty, SupportsSorting, ApplySort and Find; false
+            // hands them to BindingSource.
+            _usarSortPadrao = pUsarSortPadrao;
+        }
+
+        /// <summary>
+        /// Organiza a lista do objeto
+        /// </summary>
+        public override void ApplySort(PropertyDescriptor property, ListSortDirection sort)
+        {
+            // Custom sort: collect each item's key, sort the keys, then for each position swap in
+            // the first unplaced item holding that key. Keys [3,1,2] give [1,3,2], then [1,2,3].
+            _propriedadeUsada = property;
+            _direcao = sort;
+
+            if (_usarSortPadrao)
+            {
+                _listaOrganizada = new ArrayList();
+                _listaDesorganizada = new ArrayList(Count);
+
+                foreach (object item in List)
+                {
+                    _listaOrganizada.Add(property.GetValue(item));
+                    _listaDesorganizada.Add(item);
+                }
+
+                // Keys are compared through IComparable; null sorts first and keys of mutually
+                // incomparable types throw.
+                _listaOrganizada.Sort();
+
+                if (sort == ListSortDirection.Descending)
+                {
+                    _listaOrganizada.Reverse();
+                }
+
+                // Must be reset before the loop, because Find starts scanning at its count, which
+                // has to equal i.
+                _itensJaOrganizados = new List<object>();
+
+                // The last position needs no pass: once all others hold their keys, it holds the
+                // remaining one.
+                for (int i = 0; i < Count - 1; i++)
+                {
+                    int index = Find(property, _listaOrganizada[i]);
+                    if (index != i)
+                    {
+                        // Marking the item placed makes equal keys land in distinct positions.
+                        _itensJaOrganizados.Add(this[index]);
+                        object value = this[i];
+                        this[i] = this[index];
+                        this[index] = value;
+                    }
+                    else
+                    {
+                        _itensJaOrganizados.Add(this[index]);
+                    }
+                }
+            }
+            else
+            {
+                base.ApplySort(property, sort);
+            }
+
+            _isSorted = true;
+            // Reset makes bound controls reread the whole list; both sort paths raise it.
+            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+
+            // Dispara o evento de organização do usuário
+            if (_sorted_User != null)
+            {
+                // EventArgs is null; handlers must not read it.
+                _sorted_User(this, null);
+            }
+        }
+
+        /// <summary>
+        /// Encontra o item que começa com a pKey dada
+        /// </summary>
+        public override int Find(PropertyDescriptor prop, object key)
+        {
+            if (_usarSortPadrao)
+            {
+                if (Count > 0)
+                {
+                    // Outside ApplySort the list still holds the last sort's items, so the scan
+                    // covers only positions from that count on. Matching uses Equals, so a boxed
+                    // int never equals a long key.
+                    for (int i = _itensJaOrganizados.Count; i < Count; i++)
+                    {
+                        object item = List[i];
+                        // Reads the CLR property by name through reflection, not through the
+                        // descriptor.
+                        object value = prop.ComponentType.GetProperty(prop.Name).GetValue(item, null);
+
+                        if (value != null)
+                        {
+                            if (value.Equals(key) && !_itensJaOrganizados.Contains(item))
+                            {
+                                return i;
+                            }
+                        }
+                        else if ((key == null) && (!_itensJaOrganizados.Contains(item)))
+                        {
+                            return i;
+                        }
+                    }
+                }
+
+                return -1;
+            }
+            else
+            {
+                return base.Find(prop, key);
+            }
+        }
+
+        /// <summary>
+        /// Encontra o item que começa com a pKey dada, fazendo uma busca sequencial a partir da posição dada
+        /// </summary>
+        public int FindLike(PropertyDescriptor pProp, string pKey)
+        {
+            if (Count > 0)
+            {
+                if (pProp != null)
+                {
+
+                    // Scans from the item after Position to the end, wraps to 0 and stops after
+                    // checking Position, so the current item is tried last. Names "Ana", "Bia",
+                    // "Alex" at Position 0 with key "a" give 2.
+                    for (int i = (Position == Count - 1 ? 0 : Position + 1); i < Count; i++)
+                    {
+                        object item = List[i];
+                        var prop = pProp.ComponentType.GetProperty(pProp.Name);
+                        // Without such a CLR property nothing matches and the loop runs out,
+                        // giving -1.
+                        if (prop != null)
+                        {
+                            var valorPropriedade = prop.GetValue(item, null);
+                            // Compares only the first character, upper-cased with the current
+                            // culture, so a key longer than one character never matches.
+                            if (valorPropriedade != null)
+                                if ((valorPropriedade.ToString().Length > 0) &&
+                                    (valorPropriedade.ToString()[0].ToString().ToUpper().Equals(pKey.ToUpper())))
+                                {
+                                    return i;
+                                }
+
+                            if (i == Position)
+                            {
+                                break;
+                            }
+
+                            if (i == Count - 1)
+                            {
+                                // Set to -1 because the loop's increment then moves it to 0.
+                                i = -1;
+                            }
+                        }
+                    }
+                }
+            }
+
+            return -1;
+        }
+
+        /// <summary>
+        /// Obtém o propertyDescriptorCollection de uma propriedade de um item
+        /// </summary>
+        public PropertyDescriptorCollection GetPropertiesDescriptor()
+        {
+            // A null accessor list yields the properties of the list's item type.
+            return base.GetItemProperties(null);
+        }
+
+        /// <summary>
+        /// Obtém o propertyDescriptor de uma propriedade de um item
+        /// </summary>
+        /// <param name="pName">Nome da propriedade que está localizada no item</param>
+        public PropertyDescriptor GetPropertyDescriptor(string pName)
+        {
+            // Name match is case-sensitive; null when no such property exists.
+            return GetPropertiesDescriptor().Find(pName, false);
+        }
+
+        /// <summary>
+        /// Libera os recursos utilizados pelo componente
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+    }
+}

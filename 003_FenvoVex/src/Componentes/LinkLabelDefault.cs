@@ -1,0 +1,172 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
+
+namespace FenvoVex.Componentes
+{
+    /// <summary>
+    /// Link label that follows the form state unless it belongs to the form itself.
+    /// </summary>
+    public class LinkLabelDefault : LinkLabel, IControlDefault, IComponentDefault
+    {
+        public bool EnabledAnteriorBusca { get; set; }
+        [DisplayName("[DesabilitarLinkColorPadrao_User]")]
+        [DefaultValue(false)]
+        public bool DesabilitarLinkColorPadrao_User { get; set; }
+        private bool _autoState_User = true;
+        private EventHandler _autoStateChanged_User;
+        private EventHandler _valueChanged_User;
+        private bool _enabledDefault;
+        private FenvoVex.Componentes.Behaviors.ContextMenuStrip.ClsContextMenuStripBehavior _contextMenuStripBehavior;
+        private bool _primeiroAtualizaEstado = true;
+
+        private EventHandler _formParentShow_User;
+        [System.ComponentModel.Browsable(false)]
+        public event EventHandler FormParentShow_User
+        {
+            // Only one handler is kept: adding replaces it and removing clears it.
+            add { _formParentShow_User = value; }
+            remove { _formParentShow_User = null; }
+        }
+
+        public LinkLabelDefault()
+        {
+            this.DoubleBuffered = true;
+
+            // The property is still false in the constructor, so the configured link color is
+            // always applied here.
+            if (!this.DesabilitarLinkColorPadrao_User) { this.LinkColor = ClsConfig.ColorLinksPrioridadeNormal; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            // Repainting re-applies the configured color, overwriting any LinkColor set elsewhere
+            // unless DesabilitarLinkColorPadrao_User is true.
+            if (!this.DesabilitarLinkColorPadrao_User) { this.LinkColor = ClsConfig.ColorLinksPrioridadeNormal; }
+
+            base.OnPaint(e);
+        }
+
+        public BorderDefault GetBorda()
+        {
+            return null;
+        }
+
+        [System.ComponentModel.DisplayName("[ContextMenuStripBehavior]")]
+        [System.ComponentModel.Description("O objeto que controla o comportamento para o ContextMenuStrip do componente")]
+        public FenvoVex.Componentes.Behaviors.ContextMenuStrip.ClsContextMenuStripBehavior ContextMenuStripBehavior
+        {
+            get { return this._contextMenuStripBehavior; }
+        }
+
+        [System.ComponentModel.Description("Paulo: obtém ou atualiza se o componente terá o estado alterado automaticamente")]
+        [System.ComponentModel.DisplayName("[AutoState_User]")]
+        public bool AutoState_User
+        {
+            get { return this._autoState_User; }
+            set
+            {
+                this._autoState_User = value;
+                if (this._autoStateChanged_User != null)
+                {
+                    this._autoStateChanged_User(this, null);
+                }
+            }
+        }
+
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+
+            base.OnEnabledChanged(e);
+        }
+
+        public void AtualizaEstado(object sender, EventArgs e)
+        {
+            // Needs a strict subclass, so a plain FrmModeloFull sender is ignored, as are links
+            // the form reports with IsMyControl.
+            if (sender.GetType().IsSubclassOf(typeof(FrmModeloFull)) && !(((FrmModeloFull)sender).IsMyControl(this)))
+            {
+                if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
+                {
+                    // Saves Enabled before disabling, for a later restore in manual mode.
+                    this._enabledDefault = this.Enabled;
+                    this.Enabled = false;
+                }
+                else
+                {
+                    if (!this._autoState_User)
+                    {
+                        if (this._primeiroAtualizaEstado)
+                        {
+                            this._enabledDefault = this.Enabled;
+                        }
+                        else
+                        {
+                            this.Enabled = this._enabledDefault;
+                        }
+                    }
+                    else
+                    {
+                        switch (((FrmModeloFull)sender).EstadoAtual)
+                        {
+                            case FrmModeloFull.Estados.Inativo:
+                                break;
+                            case FrmModeloFull.Estados.Novo:
+                                this.Enabled = true;
+                                break;
+                            case FrmModeloFull.Estados.Buscar:
+                                // Search mode disables the link.
+                                this.Enabled = false;
+                                break;
+                            case FrmModeloFull.Estados.Alterar:
+                                this.Enabled = true;
+                                break;
+                            case FrmModeloFull.Estados.Salvo:
+                                this.Enabled = true;
+                                break;
+                            default:
+                                throw new Exception("Estado inválido");
+                        }
+                    }
+                }
+            }
+
+            // Cleared after every call, even when the sender was skipped.
+            this._primeiroAtualizaEstado = false;
+        }
+
+        public void SetAutoStateChanged_User(System.EventHandler pMethod)
+        {
+            this._autoStateChanged_User = new System.EventHandler(pMethod);
+        }
+
+        public void SetValueChanged_User(System.EventHandler pMethod)
+        {
+            this._valueChanged_User = new System.EventHandler(pMethod);
+        }
+
+        public void ExecuteFormParentShow(FrmDefault pFrmParent)
+        {
+            if (_formParentShow_User != null) { _formParentShow_User(this, null); }
+        }
+
+        //Desnecessário: utiliza o evento: _formParentShow_User
+        public void FormParentLoad(FrmDefault pFrmParent)
+        {
+            return;
+        }
+        event EventHandler IControlDefault.ContextMenuStripChanged
+        {
+            add
+            {
+                this.ContextMenuStripChanged += value;
+            }
+
+            remove
+            {
+                this.ContextMenuStripChanged -= value;
+            }
+        }
+    }
+}

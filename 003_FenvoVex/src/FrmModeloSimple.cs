@@ -1,0 +1,418 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+using FenvoVex.Componentes;
+
+namespace FenvoVex
+{
+    /// <summary>
+    /// Dialog base with one action button, whose text comes from the operation, and an exit button.
+    /// With FormPrincipal set, it tracks unsaved changes through the action button's enabled state.
+    /// </summary>
+    public class FrmModeloSimple : FrmNavigator
+    {
+        #region Eventos
+
+        [DisplayName("[BtnSairClick_User]")]
+        public event EventHandler btnSairClick_user;
+
+        [DisplayName("[BtnInAltClick_User]")]
+        public event EventHandler btnInAltClick_user;
+
+        [DisplayName("[Load_User]")]
+        public event EventHandler Load_user;
+
+        #endregion
+
+        #region Atributos
+
+        protected Eoperacao _operacao;
+        protected Ebotoes _botoes;
+        private bool _formPrincipal;
+
+        #endregion
+
+        #region Enumeradores
+
+        public enum Eoperacao
+        {
+            Inserir = 0,
+            Alterar = 1,
+            Buscar = 2,
+            Ok = 3,
+            Salvar = 4,
+            Exportar = 5,
+            Gerar = 6,
+            Imprimir = 7
+        }
+
+        public enum Estados
+        { Inativo, Normal }
+
+        public enum Ebotoes
+        { btnInAlt, btnSair }
+        #endregion
+
+        #region Propriedades
+
+        [Browsable(false)]
+        public bool BtnInAltEnabled
+        {
+            get { return this.btnInAlt.Enabled; }
+        }
+        [Browsable(false)]
+        public Eoperacao Operacao
+        {
+            get { return this._operacao; }
+        }
+
+        [Browsable(false)]
+        public Estados EstadoAtual
+        {
+            // There is no separate state field. The action button being enabled means there are
+            // unsaved changes.
+            get
+            {
+                if (this.btnInAlt.Enabled)
+                    return Estados.Normal;
+                else
+                    return Estados.Inativo;
+            }
+        }
+
+        [Description("Se o form Simple é o principal do módulo, implementando controle de estado e confirmação ao sair sem salvar")]
+        [DefaultValue(false)]
+        [DisplayName("[FormPrincipal]")]
+        public bool FormPrincipal
+        {
+            get { return this._formPrincipal; }
+            set { this._formPrincipal = value; }
+        }
+        #endregion
+
+        #region Construtores
+
+        /// <summary>
+        /// Used only by the designer. Runtime callers must pass an operation so the action button
+        /// gets its text.
+        /// </summary>
+        private FrmModeloSimple()
+            : base()
+        {
+            InitializeComponent();
+        }
+
+        public FrmModeloSimple(Eoperacao eoperacao)
+            : base()
+        {
+            this.InitializeComponent();
+            this._operacao = eoperacao;
+
+            // Every Eoperacao value has a case. A new value needs one here, or the action button
+            // is left without text.
+            switch (eoperacao)
+            {
+                case Eoperacao.Alterar:
+                    {
+                        this.btnInAlt.Text = "Alterar";
+                        break;
+                    }
+                case Eoperacao.Inserir:
+                    {
+                        this.btnInAlt.Text = "Inserir";
+                        break;
+                    }
+                case Eoperacao.Buscar:
+                    {
+                        this.btnInAlt.Text = "Buscar";
+                        break;
+                    }
+                case Eoperacao.Ok:
+                    {
+                        this.btnInAlt.Text = "Ok";
+                        break;
+                    }
+                case Eoperacao.Salvar:
+                    {
+                        this.btnInAlt.Text = "Salvar";
+                        break;
+                    }
+                case Eoperacao.Exportar:
+                    {
+                        this.btnInAlt.Text = "Exportar";
+                        break;
+                    }
+                case Eoperacao.Gerar:
+                    {
+                        this.btnInAlt.Text = "Gerar";
+                        break;
+                    }
+                case Eoperacao.Imprimir:
+                    {
+                        this.btnInAlt.Text = "Imprimir";
+                        break;
+                    }
+            }
+        }
+        #endregion
+
+        #region Eventos Padrão
+        public virtual void EstadoInativo()
+        {
+            this.LimparErrosValidacoesConteudoComponentes();
+            this.btnInAlt.Enabled = false;
+        }
+
+        public virtual void EstadoNormal()
+        {
+            this.btnInAlt.Enabled = true;
+        }
+        #endregion
+
+        #region Get de Buttons
+        public ButtonDefault GetBtnInAlt()
+        {
+            return this.btnInAlt;
+        }
+
+        public ButtonDefault GetBtnSair()
+        {
+            return this.btnSair;
+        }
+
+        #endregion
+
+        #region Sets
+
+        #endregion
+
+        #region SobreposiçãoDeMétodos
+
+        protected override void OnShown(EventArgs e)
+        {
+            // A main form starts inactive. The action button only becomes enabled after a
+            // component value changes.
+            if (this.FormPrincipal)
+            {
+                this.EstadoInativo();
+            }
+            base.OnShown(e);
+        }
+
+        public virtual void FrmModeloSimple_Load(object sender, EventArgs e)
+        {
+            if (Load_user != null)
+            {
+                Load_user(sender, e);
+            }
+        }
+
+
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            // The prompt appears only for a main form with unsaved changes. Cancel keeps the form
+            // open. No closes without saving.
+            if (this.FormPrincipal && this.EstadoAtual == Estados.Normal)
+            {
+                DialogResult dlgResult = MessageBox.Show("Existem dados que não foram salvos, " +
+                    "deseja tentar salvar antes de sair?", "Sair?",
+                    MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+                if (dlgResult == DialogResult.Cancel)
+                {
+                    e.Cancel = true;
+                }
+                else if (dlgResult == DialogResult.Yes)
+                {
+                    // This calls the public handler directly, so the validation in
+                    // btnInAlt_Click_Local does not run here. If the button is still enabled
+                    // afterwards, the changes count as unsaved and the close is cancelled.
+                    this.btnInAlt_Click(null, null);
+                    if (this.EstadoAtual == Estados.Normal)
+                    { e.Cancel = true; }
+                }
+            }
+            base.OnClosing(e);
+
+            // Raised on every close that is not cancelled, including Esc and the window's close
+            // box, not only the Sair button.
+            if (!e.Cancel && this.btnSairClick_user != null)
+            {
+                this.btnSairClick_user(this, e);
+            }
+        }
+
+        protected override void ComponentesValueChanged_User(object sender, EventArgs e)
+        {
+            if (this.FormPrincipal)
+            {
+                EstadoNormal();
+            }
+            base.ComponentesValueChanged_User(sender, e);
+        }
+
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            // This goes through PerformClick, so validation runs and a disabled button does
+            // nothing. KeyPreview in the designer lets the form see the key first.
+            if (e.Control && e.KeyCode == Keys.S)
+            {
+                this.btnInAlt.PerformClick();
+            }
+
+            base.OnKeyDown(e);
+        }
+        #endregion
+
+        #region Eventos
+
+        /// <summary>
+        /// Reached by a click and by Esc, because btnSair is the CancelButton.
+        /// </summary>
+        private void btnSair_Click_Local(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            btnSair_Click(sender, e);
+            this.Cursor = Cursors.Default;
+        }
+
+        public virtual void btnSair_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnInAlt_Click_Local(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+
+                // If validation fails, the action is skipped and the state stays as it was.
+                if (!this.ValidarConteudoComponentes()) return;
+                this.btnInAlt_Click(sender, e);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        public virtual void btnInAlt_Click(object sender, EventArgs e)
+        {
+            // The form is marked saved before the user handler runs. The handler can call
+            // EstadoNormal to keep the changes pending.
+            if (this.FormPrincipal)
+            {
+                this.EstadoInativo();
+            }
+
+            if (btnInAltClick_user != null)
+            {
+                btnInAltClick_user(sender, e);
+            }
+
+            // When a confirm handler exists, the form closes after it. A main form is already
+            // inactive by then, so closing does not prompt.
+            if (this.HasBtnConfirmarClick_User)
+            {
+                this.ExecutarBtnConfirmarClick_User(sender, e);
+                this.Close();
+            }
+        }
+        #endregion
+
+        #region Dispose
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #endregion
+
+        #region Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.btnInAlt = new FenvoVex.Componentes.ButtonDefault();
+            this.btnSair = new FenvoVex.Componentes.ButtonDefault();
+            this.ttpBotoes = new FenvoVex.Componentes.ToolTipDefault(this.components);
+            this.pnlDefault.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlDefault
+            // 
+            this.pnlDefault.Controls.Add(this.btnInAlt);
+            this.pnlDefault.Controls.Add(this.btnSair);
+            this.pnlDefault.Controls.SetChildIndex(this.btnSair, 0);
+            this.pnlDefault.Controls.SetChildIndex(this.btnInAlt, 0);
+            // 
+            // btnInAlt
+            // 
+            this.btnInAlt.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnInAlt.AutoState_User = true;
+            this.btnInAlt.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnInAlt.Location = new System.Drawing.Point(290, 2);
+            this.btnInAlt.Name = "btnInAlt";
+            this.btnInAlt.Size = new System.Drawing.Size(50, 25);
+            this.btnInAlt.TabIndex = 0;
+            this.ttpBotoes.SetToolTip(this.btnInAlt, "Ctrl+S");
+            this.btnInAlt.UseVisualStyleBackColor = true;
+            this.btnInAlt.Click += new System.EventHandler(this.btnInAlt_Click_Local);
+            // 
+            // btnSair
+            // 
+            this.btnSair.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSair.AutoState_User = true;
+            this.btnSair.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnSair.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSair.Location = new System.Drawing.Point(343, 2);
+            this.btnSair.Name = "btnSair";
+            this.btnSair.Size = new System.Drawing.Size(50, 25);
+            this.btnSair.TabIndex = 1;
+            this.btnSair.Text = "Sair";
+            this.ttpBotoes.SetToolTip(this.btnSair, "Esc");
+            this.btnSair.UseVisualStyleBackColor = true;
+            this.btnSair.Click += new System.EventHandler(this.btnSair_Click_Local);
+            // 
+            // ttpBotoes
+            // 
+            this.ttpBotoes.ShowAlways = true;
+            // 
+            // FrmModeloSimple
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.CancelButton = this.btnSair;
+            this.ClientSize = new System.Drawing.Size(396, 224);
+            this.KeyPreview = true;
+            this.MinimumSize = new System.Drawing.Size(155, 38);
+            this.Name = "FrmModeloSimple";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+            this.Load += new System.EventHandler(this.FrmModeloSimple_Load);
+            this.pnlDefault.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        private FenvoVex.Componentes.ButtonDefault btnInAlt;
+        private FenvoVex.Componentes.ButtonDefault btnSair;
+        private System.ComponentModel.IContainer components;
+        private FenvoVex.Componentes.ToolTipDefault ttpBotoes;
+
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using FenvoVex.Formulario;
+
+namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarNotasFiscaisPendentes
+{
+    /// <summary>
+    /// Allows access to pending invoices directly.
+    /// </summary>
+    class ClsAcessarNotasFiscaisPendentesApply : ClsAcessarNotasFiscaisPendentes
+    {
+        public override bool AcessarNotasFiscaisPendentes()
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarFinanceiroCliente
+{
+    using JalneRo.Padroes.ClsConfig;
+
+    public class ClsAlterarFinanceiroClienteApply : ClsAlterarFinanceiroCliente
+    {
+        public override bool PermiteAlterarFinanceiroCliente(EnumModulo pModulo)
+        {
+            return true;
+        }
+    }
+}

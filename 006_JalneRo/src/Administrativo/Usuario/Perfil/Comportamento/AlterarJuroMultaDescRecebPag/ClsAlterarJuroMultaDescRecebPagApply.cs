@@ -1,0 +1,16 @@
+using FenvoVex.Formulario;
+using static JalneRo.Administrativo.Usuario.Perfil.ClsPerfilUsuario;
+
+namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarJuroMultaDescRecebPag
+{
+    /// <summary>
+    /// Allows any change of these values.
+    /// </summary>
+    class ClsAlterarJuroMultaDescRecebPagApply : ClsAlterarJuroMultaDescRecebPag
+    {
+        public override bool Alterar(decimal pValorAnterior, decimal pValorNovo, string pDescricaoValor)
+        {
+            return true;
+        }
+    }   
+}

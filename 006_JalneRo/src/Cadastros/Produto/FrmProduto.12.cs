@@ -1,0 +1,100 @@
+using Rognus;
+using Rognus.Eventos_;
+using FenvoVex.Componentes;
+using JalneRo.Cadastros.EspecieDOF;
+using JalneRo.Cadastros.Fcp;
+using JalneRo.Cadastros.Produto.Promocao;
+using JalneRo.Cadastros.Produto.LoteValidade;
+using JalneRo.Padroes;
+using JalneRo.Padroes.Componentes.SearchBox;
+using JalneRo.Padroes.Componentes.ImageSlider;
+using JalneRo.Padroes.Componentes.ImageSlider.Eventos;
+using JalneRo.Cadastros.Compras.Fabricante;
+using JalneRo.Cadastros.Categoria;
+using JalneRo.Cadastros.RegimePisCofins;
+using JalneRo.Cadastros.CstIpi;
+using JalneRo.Cadastros.Ncm;
+using JalneRo.Cadastros.FornecedorFamilia;
+using JalneRo.Cadastros.Produto.Combo;
+using System.Windows.Forms;
+using JalneRo.Cadastros.FornecedorMarca;
+using JalneRo.Cadastros.ProdutoEscassez;
+using JalneRo.Cadastros.RelacionamentoProduto;
+using JalneRo.Padroes.Componentes.ImageSlider.Caixa;
+using JalneRo.Padroes.Componentes.TelaTabelaPreco;
+using Rognus.Composicoes;
+using LinkPaf.Componentes.RelacionamentoEntrePessoa.Cliente.TelaSelecionarClientePessoa;
+using JalneRo.Padroes.Componentes.SearchBox.SearchObjetos.ClsTag;
+using JalneRo.Padroes.Componentes.Imagens;
+using JalneRo.Padroes.Componentes.ImageSlider.Telas;
+using JalneRo.Cadastros.Cfop;
+using LinkConsultaCadastro.Cadastros.Produto;
+using LinkConsultaCadastro.Cadastros.Produto.CodigoEan;
+using JalneRo.Cadastros.Produto.Promocao.PromocaoFixa;
+using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.CatalogoOnline;
+using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.Tray;
+using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.MenuDigital;
+using LinkConfigAppVariaveisGlobais._PlataformasIntegradas.iFood;
+using JalneRo.Cadastros.Produto.GradeProduto;
+using JalneRo.Cadastros.Produto.NutricaoProduto;
+using LinkConfigAppVariaveisGlobais;
+using RestSharp;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+using JalneRo.Cadastros.ProdutoGrupoResultado;
+using JalneRo.Cadastros.ConfiguracaoReceitaDocumento;
+using Microsoft.Web.WebView2.Core;
+using JalneRo.Cadastros.Gcm;
+using AutoMapper;
+using JalneRo.Cadastros.ProducaoItemAdicional;
+using JalneRo.Cadastros.Produto.Composicao;
+using System.Security.Policy;
+using Rognus.Eventos_.Win32.Delegates;
+using JalneRo.Cadastros.Produto.Preco_.OuroPorGrama;
+using JalneRo.Cadastros.Produto.Preco_.Sazonalidade;
+using LinkConfigAppVariaveisGlobais.ConfiguracaoSistema;
+using LinkConfigAppVariaveisGlobais.ConfiguracaoSistema.ConfiguracaoIfood;
+using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.Bling;
+using LinkPaf.SingletonsVariaveisGlobais.ProdutoSingleton;
+using LinkPaf.SingletonsVariaveisGlobais.ProdutoSingleton.SingletonPrecoPromocaoDelivery;
+
+namespace JalneRo.Cadastros.Produto
+{
+    public partial class FrmProduto : JalneRo.Padroes.FrmModeloFull
+    {
+        /// <summary>
+        /// Copies the digital-menu switch onto the record. The value is written whether the box is
+        /// checked or not, so an unchecked box sets the flag to false and overwrites any value the
+        /// record held before.
+        /// </summary>
+        private void AtribuirExibirNoMenuDigital(ClsProdutoFull it)
+        {
+            // Checked is a plain bool, so the flag is always true or false, never unset.
+            it.ExibirNoMenuDigital = chkMenuDigital.Checked;
+        }
+        /// <summary>
+        /// Copies the online catalog switch. Each of these four setters touches only its own field,
+        /// so they can run in any order.
+        /// </summary>
+        private void AtribuirExibirNoCatalogo(ClsProdutoFull it)
+        {
+            it.ExibirNoCatalogo = chkCatalogoOnline.Checked;
+        }
+        /// <summary>
+        /// Copies the e-commerce store switch, independent of the online catalog switch even though
+        /// both publish the product online.
+        /// </summary>
+        private void AtribuirExibirNoTray(ClsProdutoFull it)
+        {
+            it.ExibirNoTray = chkTray.Checked;
+        }
+        /// <summary>
+        /// Copies the food-delivery marketplace switch. This one is independent of the other three
+        /// channels; nothing here ties it to the digital menu flag.
+        /// </summary>
+        private void AtribuirExibirNoiFood(ClsProdutoFull it)
+        {
+            it.ExibirNoiFood = chkIfood.Checked;
+        }
+    }
+}

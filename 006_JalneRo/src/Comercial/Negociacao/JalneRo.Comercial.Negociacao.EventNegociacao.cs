@@ -1,0 +1,7 @@
+namespace JalneRo.Comercial.Negociacao
+{
+    /// <summary>
+    /// Carries the affected negotiation.
+    /// </summary>
+    public delegate void EventNegociacao(ClsNegociacao pNegociacao);
+}

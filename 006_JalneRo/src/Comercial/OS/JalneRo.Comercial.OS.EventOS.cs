@@ -1,0 +1,7 @@
+namespace JalneRo.Comercial.OS
+{
+    /// <summary>
+    /// Carries the affected service order.
+    /// </summary>
+    public delegate void EventOS(ClsOS pOS);
+}

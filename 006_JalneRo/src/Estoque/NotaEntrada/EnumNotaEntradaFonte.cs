@@ -1,0 +1,14 @@
+namespace JalneRo.Estoque.NotaEntrada
+{
+	/// <summary>
+	/// Where an incoming invoice originated.
+	/// </summary>
+	public enum EnumNotaEntradaFonte
+	{
+		Avulso,
+
+		Compra,
+
+		Entrada
+	}
+}

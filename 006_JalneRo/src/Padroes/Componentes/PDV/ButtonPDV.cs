@@ -1,0 +1,42 @@
+using FenvoVex.Componentes;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace JalneRo.Padroes.Componentes.PDV
+{
+    /// <summary>
+    /// Point-of-sale styled button. It adds no behaviour of its own and only gives the PDV screens
+    /// a distinct type.
+    /// </summary>
+    public class ButtonPDV : ButtonDefault
+    {
+        private System.ComponentModel.IContainer components = null;
+        public ButtonPDV()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Designer constructor: registering with the container makes the container dispose this
+        /// button along with itself.
+        /// </summary>
+        public ButtonPDV(IContainer container)
+        {
+            container.Add(this);
+            InitializeComponent();
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using JalneRo.Padroes.Componentes.SAT.CFe.CFeSat;
+using FenvoVex;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido
+{
+    /// <summary>
+    /// Reduced-layout receipt of a coupon cancellation.
+    /// </summary>
+    public class FrmExtratoCancelamentoReduzido : FrmModeloSimple
+    {
+        #region Constructor
+
+        public FrmExtratoCancelamentoReduzido(ClsCFeSatCancelamento pCFeSatCancelamento) : base(Eoperacao.Excluir)
+        {
+            InitializeComponent();
+            EstadoInativo();
+
+            // Must follow InitializeComponent, which creates the binding source. The instance
+            // replaces the type that was set there only as a schema.
+            bdsCFeSatCancelamento.DataSource = pCFeSatCancelamento;
+        }
+
+        #endregion Constructor
+
+        #region Events
+
+        private void FrmExtratoCancelamentoReduzido_Load(object sender, EventArgs e)
+        {
+            rptExtratoCancelamentoReduzido.RefreshReport();
+        }
+
+        public Microsoft.Reporting.WinForms.ReportViewer GetReportViewer()
+        {
+            return this.rptExtratoCancelamentoReduzido;
+        }
+
+        #endregion Events
+
+        #region Methods
+
+        #endregion Methods
+
+        #region Component Developer
+
+        private IContainer components = null;
+
+        /// <summary>
+        /// See base class documentation.
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            // Disposing the container also disposes both binding sources created with it.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            components = new Container();
+            bdsCFeSatCancelamento = new BindingSource(components);
+            bdsCfeSat = new BindingSource(components);
+            ((ISupportInitialize)errorProviderDefault).BeginInit();
+            ((ISupportInitialize)bdsCFeSatCancelamento).BeginInit();
+            ((ISupportInitialize)bdsCfeSat).BeginInit();
+            SuspendLayout();
+            // 
+            // pnlDefault
+            // 
+            pnlDefault.Location = new System.Drawing.Point(0, 490);
+            pnlDefault.Size = new System.Drawing.Size(474, 30);
+            // 
+            // bdsCFeSatCancelamento
+            // 
+            bdsCFeSatCancelamento.DataSource = typeof(ClsCFeSatCancelamento);
+            // 
+            // bdsCfeSat
+            // 
+            bdsCfeSat.DataSource = typeof(ClsCFeSat);
+            // 
+            // FrmExtratoCancelamentoReduzido
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new System.Drawing.Size(474, 520);
+            MinimumSize = new System.Drawing.Size(490, 559);
+            Name = "FrmExtratoCancelamentoReduzido";
+            Text = "Extrato Cancelamento";
+            Load += FrmExtratoCancelamentoReduzido_Load;
+            ((ISupportInitialize)errorProviderDefault).EndInit();
+            ((ISupportInitialize)bdsCFeSatCancelamento).EndInit();
+            ((ISupportInitialize)bdsCfeSat).EndInit();
+            ResumeLayout(false);
+        }
+
+        private BindingSource bdsCFeSatCancelamento;
+        private FenvoVex.Componentes.ReportViewerDefault rptExtratoCancelamentoReduzido;
+        private BindingSource bdsCfeSat;
+
+        #endregion Component Developer
+    }
+}

@@ -1,0 +1,7 @@
+namespace JalneRo.Padroes
+{
+    /// <summary>
+    /// Carries a new description text.
+    /// </summary>
+    public delegate void EventAlterarDescricao(string pDescricao);
+}

@@ -1,0 +1,7 @@
+namespace JalneRo.Padroes
+{
+    /// <summary>
+    /// Callback with no data.
+    /// </summary>
+    public delegate void EventVoid();
+}

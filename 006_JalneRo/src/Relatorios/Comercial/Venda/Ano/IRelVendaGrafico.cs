@@ -1,0 +1,12 @@
+namespace JalneRo.Relatorios.Comercial.Venda.Ano
+{
+    /// <summary>
+    /// One chart point: the sales total for one month of one year.
+    /// </summary>
+    public interface IRelVendaGrafico
+    {
+        int Ano { get; set; }
+        string Mes { get; set; }
+        decimal Valor { get; set; }
+    }
+}

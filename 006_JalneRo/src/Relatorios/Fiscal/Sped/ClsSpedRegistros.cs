@@ -1,0 +1,3 @@
+namespace JalneRo.Relatorios.Fiscal.Sped
+{
+}

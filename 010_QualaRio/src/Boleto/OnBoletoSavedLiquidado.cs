@@ -1,0 +1,7 @@
+namespace QualaRio.Boleto
+{
+    /// <summary>
+    /// Receives the saved boleto as a ClsBoleto.
+    /// </summary>
+    public delegate void OnBoletoSavedLiquidado(ClsBoleto pBoleto);
+}

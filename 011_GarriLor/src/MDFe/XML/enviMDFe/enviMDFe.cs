@@ -1,0 +1,96 @@
+using System;
+using System.Xml.Serialization;
+
+namespace GarriLor.MDFe.XML.enviMDFe
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [Serializable()]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/mdfe")]
+    public enum TAmb
+    {
+        /// <remarks/>
+        [XmlEnum("1")]
+        Item1,
+
+        /// <remarks/>
+        [XmlEnum("2")]
+        Item2
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [Serializable()]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/mdfe",
+        IncludeInSchema = false)]
+    public enum ItemsChoiceType
+    {
+        /// <remarks/>
+        CEP,
+
+        /// <remarks/>
+        latitude,
+
+        /// <remarks/>
+        longitude
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [Serializable()]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/mdfe",
+        IncludeInSchema = false)]
+    public enum ItemChoiceType
+    {
+        /// <remarks/>
+        CNPJ,
+
+        /// <remarks/>
+        CPF
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [Serializable()]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/mdfe",
+        IncludeInSchema = false)]
+    public enum ItemsChoiceType1
+    {
+        /// <remarks/>
+        CEP,
+
+        /// <remarks/>
+        latitude,
+
+        /// <remarks/>
+        longitude
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [Serializable()]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/mdfe",
+        IncludeInSchema = false)]
+    public enum ItemChoiceType1
+    {
+        /// <remarks/>
+        CNPJ,
+
+        /// <remarks/>
+        CPF
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [Serializable()]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/mdfe",
+        IncludeInSchema = false)]
+    public enum ItemChoiceType2
+    {
+        /// <remarks/>
+        CNPJ,
+
+        /// <remarks/>
+        CPF
+    }
+}

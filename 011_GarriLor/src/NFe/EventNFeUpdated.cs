@@ -1,0 +1,12 @@
+namespace GarriLor.NFe
+{
+    /// <summary>
+    /// Holds no data and, lacking an access modifier, is internal to this assembly.
+    /// </summary>
+    class EventNFeUpdated
+    {
+        public EventNFeUpdated()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+
+namespace GarriLor.NFe.XML.CCe.CCe
+{
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe", IncludeInSchema=false)]
+    public enum ItemChoiceType {
+        
+        /// <remarks/>
+        CNPJ,
+        
+        /// <remarks/>
+        CPF,
+    }
+}

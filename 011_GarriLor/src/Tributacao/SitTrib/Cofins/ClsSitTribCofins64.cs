@@ -1,0 +1,34 @@
+using GarriLor.DadosEmpresa;
+using GarriLor.NFe.XML.nfe;
+
+namespace GarriLor.Tributacao.SitTrib.Cofins
+{
+    /// <summary>
+    /// Code 64, a presumed-credit acquisition tied to taxed domestic revenue and exports. All value
+    /// flags are true, and the item goes in the COFINSOutr group.
+    /// </summary>
+    public class ClsSitTribCofins64 : ClsSitTribCofins
+    {
+        public override string Codigo => "64";
+
+        public override string Descricao => "Crédito Presumido - Operação de Aquisição Vinculada a Receitas Tributadas no Mercado Interno e de Exportação";
+
+        protected override bool TemValorBCSitTribCofins => true;
+
+        protected override bool TemAliquotaPercentualSitTribCofins => true;
+
+        protected override bool TemAliquotaReaisSitTribCofins => true;
+
+        protected override bool TemValorSitTribCofins => true;
+
+        protected override bool TemQuantidadeVendidaSitTribCofins => true;
+
+        /// <summary>
+        /// Item64 must stay in step with Codigo.
+        /// </summary>
+        public override ClsGrupoCofins Grupo => new ClsGrupoCofins(TNFeInfNFeDetImpostoCOFINSCOFINSOutrCST.Item64);
+
+        public ClsSitTribCofins64(EnumIncidenciaTributaria pIncidenciaTributaria) : base(pIncidenciaTributaria)
+        { }
+    }
+}

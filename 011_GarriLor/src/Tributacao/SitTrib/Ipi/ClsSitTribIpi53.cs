@@ -1,0 +1,44 @@
+namespace GarriLor.Tributacao.SitTrib.Ipi
+{
+    /// <summary>
+    /// Non-taxed outbound code "53". Base, rate and amount are all false, so no tax values are
+    /// kept. IsEntrada is false, which makes this code outbound only.
+    /// </summary>
+    public class ClsSitTribIpi53: ClsSitTribIpi
+    {
+        public override string Codigo
+        {
+            get { return "53"; }
+        }
+
+        public override string Descricao
+        {
+            get { return "Saída não-tributada"; }
+        }
+
+        public override string CodigoDescricao
+        {
+            get { return Codigo + " - " + Descricao; }
+        }
+
+        public override bool TemValorBC
+        {
+            get { return false; }
+        }
+
+        public override bool TemAliquota
+        {
+            get { return false; }
+        }
+
+        public override bool TemValor
+        {
+            get { return false; }
+        }
+
+        public override bool IsEntrada
+        {
+            get { return false; }
+        }
+    }
+}

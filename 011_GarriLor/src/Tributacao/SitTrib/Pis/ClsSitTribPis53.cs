@@ -1,0 +1,47 @@
+using GarriLor.Miscelanea;
+using GarriLor.Forms;
+using GarriLor.Pesquisas;
+using GarriLor.Servidor;
+using GarriLor.Enderecos;
+using GarriLor.Exceptions;
+using GarriLor.Produtos;
+using GarriLor.DadosEmpresa;
+using GarriLor.Tributacao.SitTrib;
+using GarriLor.BasesDeCalculo;
+
+using GarriLor.NFe.XML;
+using nfe = GarriLor.NFe.XML.nfe;
+using GarriLor.MSGs_do_Sistema;
+
+namespace GarriLor.Tributacao.SitTrib.Pis
+{
+    // 53 - Operação com Direito a Crédito - Vinculada a Receitas Tributadas e Não-Tributadas no Mercado Interno
+    public class ClsSitTribPis53 : ClsSitTribPis
+    {
+        public override string Codigo => "53";
+        public override string Descricao => "Operação com Direito a Crédito - Vinculada a" +
+            " Receitas Tributadas e Não-Tributadas no Mercado Interno";
+        /// <summary>
+        /// All five value fields are enabled for this code, so base, percentage rate, fixed rate,
+        /// amount and quantity may all be filled in.
+        /// </summary>
+        protected override bool TemValorBCSitTribPis => true;
+        protected override bool TemAliquotaEmPercentualSitTribPis => true;
+        protected override bool TemAliquotaEmReaisSitTribPis => true;
+        protected override bool TemValorSitTribPis => true;
+        protected override bool TemQuantidadeVendidaSitTribPis => true;
+        /// <summary>
+        /// Each read builds a new group object. The CST enum member must stay in step with Codigo,
+        /// or the XML will carry a different code.
+        /// </summary>
+        public override ClsGrupoPis Grupo => new ClsGrupoPis(
+            nfe.TNFeInfNFeDetImpostoPISPISOutrCST.Item53);
+
+        /// <summary>
+        /// The incidence argument is passed unchanged to the base class.
+        /// </summary>
+        public ClsSitTribPis53(EnumIncidenciaTributaria pIncidenciaTributaria) : base(pIncidenciaTributaria)
+        {
+        }
+    }
+}

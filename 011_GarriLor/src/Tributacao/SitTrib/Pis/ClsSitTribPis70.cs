@@ -1,0 +1,46 @@
+using GarriLor.Miscelanea;
+using GarriLor.Forms;
+using GarriLor.Pesquisas;
+using GarriLor.Servidor;
+using GarriLor.Enderecos;
+using GarriLor.Exceptions;
+using GarriLor.Produtos;
+using GarriLor.DadosEmpresa;
+using GarriLor.Tributacao.SitTrib;
+using GarriLor.BasesDeCalculo;
+
+using GarriLor.NFe.XML;
+using nfe = GarriLor.NFe.XML.nfe;
+using GarriLor.MSGs_do_Sistema;
+
+namespace GarriLor.Tributacao.SitTrib.Pis
+{
+    // 70 - Operação de Aquisição sem Direito a Crédito
+    public class ClsSitTribPis70 : ClsSitTribPis
+    {
+        public override string Codigo => "70";
+        public override string Descricao => "Operação de Aquisição sem Direito a Crédito";
+        /// <summary>
+        /// No value fields apply to this code: base, both rates, amount and quantity are all
+        /// switched off, yet it still uses the PISOutr group.
+        /// </summary>
+        protected override bool TemValorBCSitTribPis => false;
+        protected override bool TemAliquotaEmPercentualSitTribPis => false;
+        protected override bool TemAliquotaEmReaisSitTribPis => false;
+        protected override bool TemValorSitTribPis => false;
+        protected override bool TemQuantidadeVendidaSitTribPis => false;
+        /// <summary>
+        /// Each read builds a new group object. The CST enum member must stay in step with Codigo,
+        /// or the XML will carry a different code.
+        /// </summary>
+        public override ClsGrupoPis Grupo => new ClsGrupoPis(
+            nfe.TNFeInfNFeDetImpostoPISPISOutrCST.Item70);
+
+        /// <summary>
+        /// The incidence argument is passed unchanged to the base class.
+        /// </summary>
+        public ClsSitTribPis70(EnumIncidenciaTributaria pIncidenciaTributaria) : base(pIncidenciaTributaria)
+        {
+        }
+    }
+}

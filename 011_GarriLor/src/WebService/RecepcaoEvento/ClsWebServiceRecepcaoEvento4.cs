@@ -1,0 +1,45 @@
+using FenvoVex;
+using GarriLor.NFe;
+using GarriLor.NotaFiscal;
+using GarriLor.WebService.Config;
+using System.Web.Services.Protocols;
+using System.Xml;
+
+namespace GarriLor.WebService.RecepcaoEvento
+{
+    /// <summary>
+    /// Event reception client for the state services' proxy, which exposes nfeRecepcaoEvento.
+    /// </summary>
+    public class ClsWebServiceRecepcaoEvento4 : ClsWebServiceRecepcaoEvento
+    {
+        public ClsWebServiceRecepcaoEvento4(ICidade pCidade, EnumAmbiente pAmbiente, string pVersao, int? pTimeout, ClsConfigWebService pConfigWebService, EnumModeloNF pModelo, bool pIsNfeEmContingencia)
+            : base(pCidade, pAmbiente, pVersao, pTimeout, pConfigWebService, pModelo, pIsNfeEmContingencia)
+        {
+        }
+
+        protected override XmlNode RecepcaoEvento(XmlNode pXmlEvento, bool pIsManifestacaoDestinatario)
+        {
+            wsRecepcaoEvento4.NFeRecepcaoEvento4 ws = new wsRecepcaoEvento4.NFeRecepcaoEvento4();
+            if (Timeout.HasValue)
+                ws.Timeout = Timeout.Value * 1000;
+
+            // Recipient manifestation events always go to the national endpoint. Other events use
+            // the configured endpoint for this version and contingency mode.
+            if(pIsManifestacaoDestinatario)
+            {
+                if (Ambiente == EnumAmbiente.HOMOLOGACAO)
+                    ws.Url = "https://hom.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx";
+                else
+                    ws.Url = "https://www.nfe.fazenda.gov.br/NFeRecepcaoEvento4/NFeRecepcaoEvento4.asmx";
+            }
+            else
+                ws.Url = ConfigWebService.GetEnderecoByServico(WebService.Config.EnumServicoWebService.RecepcaoEvento, Versao, IsNfeContingencia).Url;
+
+            // The certificate is sent for TLS client authentication, and the services expect SOAP
+            // 1.2.
+            ws.ClientCertificates.Add(GetCertificado());
+            ws.SoapVersion = SoapProtocolVersion.Soap12;
+            return ws.nfeRecepcaoEvento(pXmlEvento);
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using System.ComponentModel;
+
+public enum CustomTypeProperty
+{
+	[Description("Data e Hora")]
+	DateEdit
+}

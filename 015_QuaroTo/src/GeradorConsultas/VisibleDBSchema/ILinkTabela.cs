@@ -1,0 +1,12 @@
+namespace QuaroTo.GeradorConsultas.VisibleDBSchema
+{
+    /// <summary>
+    /// Interface para contexto do gerador de consultas dinâmicas.
+    /// </summary>
+    public interface ILinkTabela
+    {
+        string GetTableName();
+
+        string[] GetExcludedColumns();
+    }
+}
