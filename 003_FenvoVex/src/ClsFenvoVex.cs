@@ -22,6 +22,15 @@ namespace FenvoVex
         public abstract void SaveOrUpdateConfigGrid(IConfigGrid pConfigGrid);
         public abstract IConfigGrid CreateConfigGrid(DataGridViewDefault pGrid);
 
+        /// <summary>
+        /// Form da aplicação pelo qual se chega à thread da interface (ClsUIThreadUtils) quando o
+        /// programa não chamou ClsUIThreadUtils.InitializeGlobalForm.
+        /// </summary>
+        public virtual System.Windows.Forms.Form GetGlobalForm()
+        {
+            return null;
+        }
+
         protected ClsFenvoVex()
         {
             // Each new subclass instance replaces the shared one, so the last instance constructed

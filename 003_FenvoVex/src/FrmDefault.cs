@@ -655,7 +655,7 @@ namespace FenvoVex {
 
 				EventHandler _eventInvertida = null;
 				foreach(EventHandler invocation in
-			_estadoChanged_User.GetInvocationList().Reverse()) {
+			Enumerable.Reverse(_estadoChanged_User.GetInvocationList())) {
 					_eventInvertida += invocation;
 				}
 				_estadoChanged_User = _eventInvertida;

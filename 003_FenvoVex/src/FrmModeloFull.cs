@@ -1,5 +1,4 @@
 using FenvoVex.Componentes;
-using FenvoVex.Conexao;
 using FenvoVex.Mensagem;
 using System;
 using System.ComponentModel;

@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
+using static System.Windows.Forms.Ribbon;
 using JalneRo.Administrativo.Atendimento.ConfigIntegracoes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;

@@ -16,7 +16,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LinkAtualizador;
-using ObjectListView;
+using BrightIdeasSoftware;
 using System.Text.Json;
 using LinkPaf.Negocios;
 using LinkPaf.Hardware;

@@ -1,4 +1,5 @@
 using FenvoVex.ClsStatica;
+using FenvoVex.Utils;
 using FenvoVex.Mensagem;
 using System;
 using System.Windows.Forms;

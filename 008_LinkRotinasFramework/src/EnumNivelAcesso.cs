@@ -15,5 +15,8 @@ namespace LinkRotinasFramework
 
         [Description("Somente cliente")]
         Cliente = 3,
+
+        [Description("Somente super usuário")]
+        SuperUsuario = 4,
     }
 }

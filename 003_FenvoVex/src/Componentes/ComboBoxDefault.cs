@@ -7,7 +7,6 @@ using FenvoVex.Componentes.Behaviors.FormatarCampoObrigatorio;
 using FenvoVex.Componentes.Behaviors.Validacao;
 using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
 using FenvoVex.Componentes.Behaviors.PressionarEnter;
-using FenvoVex.Componentes.Behaviors.PressionarEsc;
 
 namespace FenvoVex.Componentes
 {

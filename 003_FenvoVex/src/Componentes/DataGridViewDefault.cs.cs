@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FenvoVex.GridManagement;
 using FenvoVex.Mensagem;
 using ExcelLibrary;
-using FenvoVex.Auxiliares;
 using FenvoVex.Componentes.Controles.OpcoesExportarExcel;
 using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
 

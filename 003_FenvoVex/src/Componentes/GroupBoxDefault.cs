@@ -141,6 +141,16 @@ namespace FenvoVex.Componentes
             return;
         }
 
+        /// <summary>
+        /// Mostra no título a quantidade de itens: "Resultados" vira "Resultados (12)"; uma
+        /// quantidade anterior no título é trocada.
+        /// </summary>
+        public void AtualizarTituloComQuantidade(int pQuantidade)
+        {
+            string titulo = System.Text.RegularExpressions.Regex.Replace(Text ?? "", @"\s*\(\d+\)$", "");
+            Text = (titulo.Length > 0 ? titulo + " " : "") + "(" + pQuantidade + ")";
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();

@@ -43,7 +43,7 @@ namespace FenvoVex.Componentes
         /// Set before the constructor runs, so the null check in the setter matters for assignments
         /// made before _formatarCampoObrigatorio exists.
         /// </summary>
-        private Color _backColorReadOnly = Componentes.ClsConfig.ColorReadOnly;
+        private Color _backColorReadOnly = ClsConfig.ColorReadOnly;
         [DisplayName("[BackColorReadOnly]"), Description("BackColor para o estado ReadOnly")]
         public Color BackColorReadOnly {
             get { return _backColorReadOnly; }

@@ -1,5 +1,4 @@
 using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
-using FenvoVex.DataBase;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 using Microsoft.Reporting.WinForms;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using ZalteLix.Config;
 using ZalteLix.ImpressoraNaoFiscal.Impressoras;

@@ -42,7 +42,7 @@ namespace Registro.Licenca
             }
         }
 
-        internal Licenca.ClsLanAddress LanAddress { get { return _lanAddress; } }
+        internal ClsLanAddress LanAddress { get { return _lanAddress; } }
 
         internal ClsLicenca(Int64 pId, ClsLanAddress pLanAddress, string pChave, DateTime pVencimento, int pNroUsuarios, decimal pValorProximaLicenca, string pCnpj)
         {
@@ -109,7 +109,7 @@ namespace Registro.Licenca
                 string lValorParaRegistrar = _chave;
                 if (_cnpj != null && _cnpj.Length > 0)
                 {
-                    Licenca.Crypt lCrypt = new Crypt(Licenca.CryptProvider.DES);
+                    Crypt lCrypt = new Crypt(CryptProvider.DES);
                     lCrypt.Key = _cnpj;
                     lValorParaRegistrar = lCrypt.Encrypt(_chave);
                 }
@@ -160,7 +160,7 @@ namespace Registro.Licenca
                     string lChave = lDataReader.GetString(lDataReader.GetOrdinal("chave"));
                     if (pCnpj != null && pCnpj.Length > 0)
                     {
-                        Licenca.Crypt lCrypt = new Crypt(Licenca.CryptProvider.DES);
+                        Crypt lCrypt = new Crypt(CryptProvider.DES);
                         lCrypt.Key = pCnpj;
                         try
                         {
@@ -218,7 +218,7 @@ namespace Registro.Licenca
                     string lChave = lDataReader.GetString(lDataReader.GetOrdinal("chave"));
                     if (pCnpj != null && pCnpj.Length > 0)
                     {
-                        Licenca.Crypt lCrypt = new Crypt(Licenca.CryptProvider.DES);
+                        Crypt lCrypt = new Crypt(CryptProvider.DES);
                         lCrypt.Key = pCnpj;
                         try
                         {

@@ -28,11 +28,11 @@ namespace FenvoVex.Componentes.Controles
         /// </summary>
         private void InitializeComponent()
         {
-            this.pnlCustomUpDown = new FenvoVex.Componentes.Controles.PanelDefault();
-            this.panelDefault2 = new FenvoVex.Componentes.Controles.PanelDefault();
-            this.txtValor = new FenvoVex.Componentes.Controles.TextBoxDefault();
-            this.btnDiminuirValor = new FenvoVex.Componentes.Controles.ButtonDefault();
-            this.btnAumentarValor = new FenvoVex.Componentes.Controles.ButtonDefault();
+            this.pnlCustomUpDown = new FenvoVex.Componentes.PanelDefault();
+            this.panelDefault2 = new FenvoVex.Componentes.PanelDefault();
+            this.txtValor = new FenvoVex.Componentes.TextBoxDefault();
+            this.btnDiminuirValor = new FenvoVex.Componentes.ButtonDefault();
+            this.btnAumentarValor = new FenvoVex.Componentes.ButtonDefault();
             this.pnlCustomUpDown.SuspendLayout();
             this.panelDefault2.SuspendLayout();
             this.SuspendLayout();
@@ -85,7 +85,7 @@ namespace FenvoVex.Componentes.Controles
             this.txtValor.TabIndex = 0;
             this.txtValor.Text = "1";
             this.txtValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtValor.TipoValor_User = FenvoVex.Componentes.Controles.TextBoxDefault.TiposValor.Indefinido;
+            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtValor.ValorPadrao_User = "1";
             this.txtValor.TextChanged += new System.EventHandler(this.txtValor_TextChanged);
             this.txtValor.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtValor_KeyDown);

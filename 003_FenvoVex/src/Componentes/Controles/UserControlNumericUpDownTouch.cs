@@ -1,4 +1,3 @@
-using FenvoVex.Formularios;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -6,7 +6,7 @@ using JalneRo.Padroes.Application;
 using JalneRo.Padroes.CredenciaisUsuario;
 using JalneRo.Padroes.Extensions;
 using LinkPaf.Vendas.Venda;
-using ObjectListView.EditControls;
+using BrightIdeasSoftware;
 using FenvoVex;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

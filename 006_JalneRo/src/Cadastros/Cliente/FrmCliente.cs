@@ -1,6 +1,3 @@
-using CpfCnpjLibrary;
-using DPFP.Processing;
-using DPFPGuiNET;
 using LinkConfig;
 using LinkConfig.Org.Api;
 using LinkConfig.Org.PDV;

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using Microsoft.Reporting.WinForms;
-using ZalteLix.Common;
 using ZalteLix.Config;
-using ZalteLix.Report;
 
 namespace ZalteLix.ImpressoraNaoFiscal.Impressoras
 {

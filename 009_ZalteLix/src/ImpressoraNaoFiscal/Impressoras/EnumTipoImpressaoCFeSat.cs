@@ -1,6 +1,5 @@
 using BarcodeLib;
 using Microsoft.Reporting.WinForms;
-using FenvoVex.Exceptions;
 using ZalteLix.Config;
 using ZalteLix.Utils.Enums;
 

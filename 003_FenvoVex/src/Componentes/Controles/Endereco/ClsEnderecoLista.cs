@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Npgsql;
 using FenvoVex.Extensions;
-using FenvoVex.Entidades;
 
 namespace FenvoVex.Componentes.Controles.Endereco
 {

@@ -33,7 +33,7 @@ using System.Data.Common;
 using System.Windows.Forms;
 using JalneRo.Venda;
 using JalneRo.iFood.DTO.Menu;
-using ObjectListView;
+using BrightIdeasSoftware;
 using JalneRo.Comunicacoes.CargasNFeeCTe;
 using JalneRo.Cadastros.Produto.Vinculo;
 using JalneRo.Relatorios.Fiscal.Sped.SqlService.SecoesSped;

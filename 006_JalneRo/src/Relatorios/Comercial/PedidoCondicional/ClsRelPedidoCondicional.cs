@@ -3,7 +3,7 @@ using Npgsql;
 using FenvoVex.ClsStatica;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
+using static System.Windows.Forms.Ribbon;
 
 namespace JalneRo.Relatorios.Comercial.PedidoCondicional
 {

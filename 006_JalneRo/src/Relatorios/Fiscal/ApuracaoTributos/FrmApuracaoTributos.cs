@@ -6,7 +6,7 @@ using FenvoVex.ThreadManagement.AndamentoThread;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using VisualStudioTabControl.VisualStudioTabControl;
+using static VisualStudioTabControl.VisualStudioTabControl;
 
 namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos
 {

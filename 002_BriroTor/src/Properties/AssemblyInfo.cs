@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The scale reply parsers (ExtrairPeso) are protected internal; the tests reach them.
+[assembly: InternalsVisibleTo("Tests")]

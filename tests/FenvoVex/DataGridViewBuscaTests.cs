@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using FenvoVex.Componentes;
+using Xunit;
+
+namespace Tests.FenvoVex
+{
+    [Collection("WinForms")]
+    public class DataGridViewBuscaTests
+    {
+        private class Item
+        {
+            public string Nome { get; set; }
+        }
+
+        private class GridBusca : DataGridViewBusca
+        {
+            public void ClicarCelula(int pColuna, int pLinha)
+            {
+                OnCellContentClick(new DataGridViewCellEventArgs(pColuna, pLinha));
+            }
+        }
+
+        [Fact]
+        public void BuscaMultiplaDevolveOsItensMarcadosNaColunaDeSelecao()
+        {
+            var itens = new List<Item> { new Item { Nome = "a" }, new Item { Nome = "b" }, new Item { Nome = "c" } };
+            using (var frm = new Form { ShowInTaskbar = false })
+            {
+                var grid = new GridBusca { Dock = DockStyle.Fill };
+                frm.Controls.Add(grid);
+                grid.DataSource = new BindingSource { DataSource = itens };
+                frm.Show();
+                grid.MultiSelect = true;
+                int coluna = grid.GetColunaSelect().Index;
+
+                grid.ClicarCelula(coluna, 0);
+                grid.ClicarCelula(coluna, 2);
+                grid.ClicarCelula(coluna, 0);
+                Assert.Equal(new object[] { itens[2] }, grid.ItensSelecionados);
+                Assert.True(grid.GetColunaSelect().Visible);
+
+                grid.SelecionarItens(true);
+                Assert.Equal(itens.Cast<object>(), grid.ItensSelecionados);
+                grid.SelecionarItens(false);
+                Assert.Empty(grid.ItensSelecionados);
+            }
+        }
+    }
+}
