@@ -20,7 +20,7 @@ namespace FenvoVex
     /// Rotinas gerais usadas por todo o sistema (documentos, textos, enums, conversões). A
     /// aplicação deriva dela a sua própria ClsStatica.
     /// </summary>
-    public class ClsStatica
+    public partial class ClsStatica
     {
         protected ClsStatica()
         {

@@ -1,5 +1,4 @@
-using FenvoVex.ClsStatica;
-using FenvoVex.Utils;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 using QualaRio.ContaBancaria;
 using QualaRio.Padroes.BDPostgreSQL;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using QualaRio.Boleto.Remessa.GerarRemessa;
 using QualaRio.DadosEmpresa;
 using System;

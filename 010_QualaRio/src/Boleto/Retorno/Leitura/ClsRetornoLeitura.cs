@@ -9,7 +9,7 @@ using System.Text;
 using QualaRio.Configuracoes;
 using Npgsql;
 using QualaRio.Banco;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace QualaRio.Boleto.Retorno.Leitura
 {
