@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using Npgsql;
-using FenvoVex.Auxiliar;
 using DaldeVio.Financeiro.Lancamento;
 
 namespace DaldeVio
@@ -24,6 +23,15 @@ namespace DaldeVio
         public static GetFrmBusca frmCredorBusca;
         public static GetFrmBusca frmFornecedorBusca;
         public static GetFrmBusca frmFuncionarioBusca;
+
+        private static Func<string, Relatorios.IModeloCabecalho> _getNewCabecalho;
+        private static Func<List<Financeiro.PlanoDeContas.ClsPlanoDeContasItem>> _getPcItensDisponibilidades;
+
+        /// <summary>
+        /// Set by the host: checks the user's access before an entry form opens (true for the
+        /// complete entry, false for the simplified one) and throws when it is refused.
+        /// </summary>
+        public static Action<bool> OnValidarAcessoLancamento;
 
         internal static GetFonteEvent getFonteEvent = null;
         /// <summary>
@@ -56,6 +64,8 @@ namespace DaldeVio
               , GetFrmBusca pFrmFornecedorBusca
               , GetFrmBusca pFrmFuncionarioBusca
               , List<Financeiro.PlanoDeContas.ClsPlanoDeContasItem> pPcItensPermitidos
+              , Func<string, Relatorios.IModeloCabecalho> pGetNewCabecalho
+              , Func<List<Financeiro.PlanoDeContas.ClsPlanoDeContasItem>> pGetPcItensDisponibilidades
             )
         {
             // The database is stored before the search-form check, so a failed construction still
@@ -74,10 +84,28 @@ namespace DaldeVio
             frmCredorBusca = pFrmCredorBusca;
             frmFornecedorBusca = pFrmFornecedorBusca;
             frmFuncionarioBusca = pFrmFuncionarioBusca;
+            _getNewCabecalho = pGetNewCabecalho;
+            _getPcItensDisponibilidades = pGetPcItensDisponibilidades;
 
             // A null list keeps the current allowed items, so the destination filter stays as it
             // was.
             if (pPcItensPermitidos != null) pcItensPermitidos = pPcItensPermitidos;
+        }
+
+        /// <summary>
+        /// Report header with the host's company data and the given report title.
+        /// </summary>
+        public static Relatorios.IModeloCabecalho GetNewCabecalho(string pTitulo)
+        {
+            return _getNewCabecalho?.Invoke(pTitulo);
+        }
+
+        /// <summary>
+        /// The host's cash and bank accounts (availabilities) with their balances.
+        /// </summary>
+        public static List<Financeiro.PlanoDeContas.ClsPlanoDeContasItem> GetPcItensDisponibilidades()
+        {
+            return _getPcItensDisponibilidades != null ? _getPcItensDisponibilidades() : new List<Financeiro.PlanoDeContas.ClsPlanoDeContasItem>();
         }
 
         internal static void ExecutarLancamentoSaved(Financeiro.Lancamento.ClsLancamentoFull pLancamento, NpgsqlConnection pConnection)

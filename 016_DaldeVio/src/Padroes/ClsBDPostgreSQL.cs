@@ -289,6 +289,25 @@ namespace DaldeVio.Padroes
 		}
 
 		/// <summary>
+		/// Runs pAction once for each row read; the reader is closed even when pAction throws.
+		/// </summary>
+		public void ExecutaLeitura(NpgsqlCommand pCommand, Action<NpgsqlDataReader> pAction)
+		{
+			NpgsqlDataReader reader = null;
+			try
+			{
+				reader = this.ExecutaQueryComLeitura(pCommand);
+				while (reader.Read())
+					pAction(reader);
+			}
+			finally
+			{
+				if (reader != null && !reader.IsClosed)
+					reader.Close();
+			}
+		}
+
+		/// <summary>
 		/// Returns null when the query yields no rows.
 		/// </summary>
 		public object ExecutaQueryScalar(NpgsqlCommand pCommand)
@@ -348,7 +367,7 @@ namespace DaldeVio.Padroes
 		/// A null table is replaced by a new one; the table actually filled is returned, so callers
 		/// must use the return value.
 		/// </summary>
-		public DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable)
+		public DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable = null)
 		{
 			if (pCommand.Connection == null)
 			{

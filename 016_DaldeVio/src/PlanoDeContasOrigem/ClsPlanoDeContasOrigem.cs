@@ -127,8 +127,7 @@ namespace DaldeVio.PlanoDeContasOrigem
                                                                             // Items are matched by id, so new items, which have
                                                                             // id 0, never match saved ones.
                                                                             return pList.Find(it => it.GetId() == pObject.GetId());
-                                                                        },
-                                                                        null);
+                                                                        });
 
                 ClsDaldeVio.Banco.CommitWork();
             }

@@ -12,13 +12,24 @@ namespace DaldeVio.Financeiro.Contas
     /// One installment of a payable or receivable, read from the database, with the fine, interest
     /// and discount for a chosen settlement day.
     /// </summary>
-    public class ClsContasPagarOuReceber : FenvoVex.IFrmModeloBuscaItem, Relatorios.Contas.IContas
+    public class ClsContasPagarOuReceber : FenvoVex.IFrmModeloBuscaItem, IContas
     {
         public enum tipoConta
         {
             pagar,
             receber,
             ambos,
+        }
+
+        /// <summary>
+        /// Which date of the installment a period filter applies to.
+        /// </summary>
+        public enum TipoPeriodo
+        {
+            nenhum,
+            emissao,
+            vencimento,
+            liquidacao,
         }
 
         private long _id;

@@ -3,16 +3,6 @@ using Npgsql;
 using DaldeVio.Financeiro.PlanoDeContas;
 using DaldeVio.Padroes;
 using FenvoVex;
-using DaldeVio.Comercial.Entrega;
-using DaldeVio.Comercial.Clientes;
-using DaldeVio.Comercial.Pedido;
-using DaldeVio.Funcionarios.Funcionarios;
-using DaldeVio.Comercial.Fornecedores;
-using DaldeVio.Fiscal.NFe;
-using DaldeVio.Comercial.Notas;
-using DaldeVio.Financeiro.Credores;
-using DaldeVio.Financeiro.Comissoes;
-using DaldeVio.Comercial.Devolucao;
 
 namespace DaldeVio.Financeiro.Lancamento
 {
@@ -68,7 +58,7 @@ namespace DaldeVio.Financeiro.Lancamento
             _owner = pOwner;
             // Types other than the two instalment kinds and outros open their screen through this
             // handler, which GetFonte calls only when it is not null.
-            OnGetFonte = Financeiro.ClsDaldeVio.getFonteEvent;
+            OnGetFonte = ClsDaldeVio.getFonteEvent;
         }
 
         public void SetId(Int64 pId)
@@ -191,10 +181,10 @@ namespace DaldeVio.Financeiro.Lancamento
         {
             // With no connection, every exit after BeginWork must roll back or commit; both
             // throwing paths below roll back before they throw.
-            if (pConnection == null) Financeiro.ClsDaldeVio.Banco.BeginWork();
+            if (pConnection == null) ClsDaldeVio.Banco.BeginWork();
             if (GetOrigemPc() == null) 
             {
-                if (pConnection == null) Financeiro.ClsDaldeVio.Banco.RollBack();
+                if (pConnection == null) ClsDaldeVio.Banco.RollBack();
                 throw new Exception("Item do plano de contas da fonte deve possuir valor.");
             }
             // Every foreign-key column is first set to NULL and then exactly one is filled by
@@ -267,7 +257,7 @@ namespace DaldeVio.Financeiro.Lancamento
                     break;
                 // Reached only for a type value with no matching column.
                 default:
-                    if (pConnection == null) Financeiro.ClsDaldeVio.Banco.RollBack();
+                    if (pConnection == null) ClsDaldeVio.Banco.RollBack();
                     throw new Exception("Tipo da fonte não encontrado.");
             }
             // When a connection is passed, the caller owns the transaction: no BeginWork, RollBack
@@ -276,13 +266,13 @@ namespace DaldeVio.Financeiro.Lancamento
             if (pConnection == null){
                 // RETURNING yields the new row id, and it is stored back so that later Update and
                 // Delete can address this row.
-                SetId((Int64)Financeiro.ClsDaldeVio.Banco.ExecutaQueryScalar(cmd));
+                SetId((Int64)ClsDaldeVio.Banco.ExecutaQueryScalar(cmd));
             }
             else{
                 cmd.Connection = pConnection;
                 SetId((Int64)cmd.ExecuteScalar());
             }
-            if (pConnection == null) Financeiro.ClsDaldeVio.Banco.CommitWork();
+            if (pConnection == null) ClsDaldeVio.Banco.CommitWork();
         }
         /// <summary>
         /// Writes the state of pNovoObjeto to the row with that object's own id, not this
@@ -290,7 +280,7 @@ namespace DaldeVio.Financeiro.Lancamento
         /// </summary>
         public void Update(IDataTreatment pNovoObjeto)
         {
-            ClsBDPostgreSQL lBanco = Financeiro.ClsDaldeVio.Banco;
+            ClsBDPostgreSQL lBanco = ClsDaldeVio.Banco;
             // Always opens its own transaction on the shared Banco, so unlike Save it cannot join
             // a caller's connection.
             lBanco.BeginWork();
@@ -407,7 +397,7 @@ namespace DaldeVio.Financeiro.Lancamento
         {
             NpgsqlCommand cmd = new NpgsqlCommand("DELETE FROM pc_lancamento_fonte WHERE id_pc_lancamento_fonte = @id_pc_lancamento_fonte;");
             cmd.Parameters.Add("@id_pc_lancamento_fonte", _id);
-            Financeiro.ClsDaldeVio.Banco.ExecutaQueryScalar(cmd);
+            ClsDaldeVio.Banco.ExecutaQueryScalar(cmd);
         }
 
     }

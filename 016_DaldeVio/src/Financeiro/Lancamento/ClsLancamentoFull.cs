@@ -563,7 +563,7 @@ namespace DaldeVio.Financeiro.Lancamento
 			return pLancamentoFull;
 		}
 
-		public void Save(string pSqlColuna, string pSqlValor)
+		public void Save(string pSqlColuna = null, string pSqlValor = null)
 		{
 			this.Save(pSqlColuna, pSqlValor, null);
 		}
@@ -659,7 +659,7 @@ namespace DaldeVio.Financeiro.Lancamento
 			ClsDaldeVio.ExecutarLancamentoSaved(this, pConnection);
 		}
 
-		public void Update(ClsLancamentoFull pLancamentoAtual, string pSqlColuna, string pSqlValor)
+		public void Update(ClsLancamentoFull pLancamentoAtual, string pSqlColuna = null, string pSqlValor = null)
 		{
 			if (pSqlColuna == null)
 			{

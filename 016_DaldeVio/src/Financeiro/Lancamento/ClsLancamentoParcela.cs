@@ -2,10 +2,8 @@ using System;
 using DaldeVio.Padroes;
 using Npgsql;
 using DaldeVio.Financeiro.Lancamento;
-using DaldeVio.Financeiro.ContaCorrente;
 using DaldeVio.Financeiro.PlanoDeContas;
 using FenvoVex;
-using FenvoVex.Padroes;
 
 
 

@@ -76,13 +76,13 @@ namespace DaldeVio.Financeiro.Lancamento
         /// </summary>
         new public void Add(ClsLancamentoParcela pParcela)
         {
-            // External instalments must have the opposite sign to the owner's sources: a
-            // credit/debit destination cannot go with a negative source, and the reverse cannot go
-            // with a negative instalment.
+            // External instalments must have the opposite sign to the owner's sources: a credit
+            // destination cannot go with an entrada source, and a debit one cannot go with a
+            // negative instalment (the same pairs ClsLancamentoFonteCollection.Add refuses).
             if (pParcela.GetIdParcelaOwner() != 0 && pParcela.GetOwner().Fonte.Count > 0)
                 foreach (ClsLancamentoFonte fonte in pParcela.GetOwner().Fonte)
                 {
-                    if ((pParcela.GetDestinoPc().CreditoOuDebito && fonte.GetTipoLancamento() == TiposLancamentoFonte.fonteNegativa) ||
+                    if ((pParcela.GetDestinoPc().CreditoOuDebito && fonte.GetTipoLancamento() == TiposLancamentoFonte.entrada) ||
                         (!pParcela.GetDestinoPc().CreditoOuDebito && fonte.GetTipoLancamento() == TiposLancamentoFonte.parcelaNegativa))
                     {
                         throw new Exception("Não é possível usar fontes e parcelas com mesmo sinal");

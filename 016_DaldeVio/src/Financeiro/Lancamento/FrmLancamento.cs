@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.PlanoDeContas;
-using FenvoVex.Configuracoes;
 using FenvoVex.Componentes;
 using System.Xml.Serialization;
 using System.Reflection;
@@ -149,6 +148,7 @@ namespace DaldeVio.Financeiro.Lancamento
         #region Construtores
         public FrmLancamento()
         {
+            ClsDaldeVio.OnValidarAcessoLancamento?.Invoke(true);
             InitializeComponent();
         }
         public FrmLancamento(ClsLancamentoFull pLancamento) : this()
@@ -287,7 +287,7 @@ namespace DaldeVio.Financeiro.Lancamento
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                if (this.EstadoAtual == FrmModeloFull.Estados.Inserir)
+                if (this.EstadoAtual == FrmModeloFull.Estados.Novo)
                 {
                     try
                     {

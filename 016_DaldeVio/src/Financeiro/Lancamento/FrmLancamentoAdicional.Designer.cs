@@ -65,14 +65,14 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtValor.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.txtValor.AutoState_User = false;
             this.txtValor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsLancamentoAdicional, "Valor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
-            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Porcentagem;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtValor.Location = new System.Drawing.Point(347, 25);
             this.txtValor.Name = "txtValor";
             this.txtValor.Size = new System.Drawing.Size(104, 20);
             this.txtValor.TabIndex = 1;
             this.txtValor.Text = "0";
             this.txtValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ValorMonetario;
+            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             // 
             // bdsLancamentoAdicional
             // 
@@ -103,7 +103,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscItemPc.ReadOnly_User = false;
             this.uscItemPc.Size = new System.Drawing.Size(278, 22);
             this.uscItemPc.TabIndex = 0;
-            this.uscItemPc.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ConverteMaiusculo;
+            this.uscItemPc.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.uscItemPc.Limpar_User += new System.EventHandler(this.uscItemPc_Limpar_User);
             // 
             // frmItemPlanoDeContasBusca

@@ -19,7 +19,7 @@ namespace DaldeVio.Financeiro.Lancamento
         }
 
         public FrmLancamentoAdicional()
-            : base(FrmModeloSimple.Eoperacao.Incluir)
+            : base(FrmModeloSimple.Eoperacao.Inserir)
         {
             InitializeComponent();
             // With no original, _lancAdd stays null, which selects the insert path on

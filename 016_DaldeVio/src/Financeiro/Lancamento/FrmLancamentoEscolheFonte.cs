@@ -29,7 +29,7 @@ namespace DaldeVio.Financeiro.Lancamento
 		FonteEscolhida _fonteEscolhida = FonteEscolhida.Abort;
 
 		private FrmLancamentoEscolheFonte()
-			: base(Eoperacao.ModoCadastro)
+			: base(Eoperacao.Ok)
 		{
 			InitializeComponent();
 			EstadoInativo();

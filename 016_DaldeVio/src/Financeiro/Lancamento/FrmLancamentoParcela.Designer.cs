@@ -91,7 +91,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscBuscaEntrada.ReadOnly_User = false;
             this.uscBuscaEntrada.Size = new System.Drawing.Size(285, 22);
             this.uscBuscaEntrada.TabIndex = 0;
-            this.uscBuscaEntrada.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
+            this.uscBuscaEntrada.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.uscBuscaEntrada.Limpar_User += new System.EventHandler(this.uscBuscaEntrada_Limpar_User);
             // 
             // bdsParcela
@@ -126,7 +126,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtSerie.Name = "txtSerie";
             this.txtSerie.Size = new System.Drawing.Size(104, 20);
             this.txtSerie.TabIndex = 4;
-            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
+            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             // 
             // txtDocumento
             // 
@@ -138,7 +138,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtDocumento.Name = "txtDocumento";
             this.txtDocumento.Size = new System.Drawing.Size(133, 20);
             this.txtDocumento.TabIndex = 3;
-            this.txtDocumento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
+            this.txtDocumento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             // 
             // label11
             // 
@@ -173,7 +173,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtObs.Name = "txtObs";
             this.txtObs.Size = new System.Drawing.Size(286, 117);
             this.txtObs.TabIndex = 5;
-            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
+            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             // 
             // txtValor
             // 
@@ -181,21 +181,21 @@ namespace DaldeVio.Financeiro.Lancamento
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtValor.AutoState_User = true;
             this.txtValor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsParcela, "Valor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
-            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtValor.Location = new System.Drawing.Point(52, 47);
             this.txtValor.Name = "txtValor";
             this.txtValor.Size = new System.Drawing.Size(133, 20);
             this.txtValor.TabIndex = 1;
             this.txtValor.Text = "0";
             this.txtValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Moeda;
+            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             // 
             // dtpPVencimento
             // 
             this.dtpPVencimento.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dtpPVencimento.AutoState_User = true;
             this.dtpPVencimento.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bdsParcela, "HasVencimento", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.dtpPVencimento.DataBindings.Add(new System.Windows.Forms.Binding("Value_User", this.bdsParcela, "DataVencimento", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.dtpPVencimento.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bdsParcela, "DataVencimento", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.dtpPVencimento.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtpPVencimento.Location = new System.Drawing.Point(233, 47);
             this.dtpPVencimento.Name = "dtpPVencimento";
@@ -203,7 +203,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.dtpPVencimento.Size = new System.Drawing.Size(104, 20);
             this.dtpPVencimento.TabIndex = 2;
             this.dtpPVencimento.Value = new System.DateTime(2001, 1, 1, 1, 1, 0, 0);
-            this.dtpPVencimento.Value_User = new System.DateTime(2001, 1, 1, 1, 1, 0, 0);
+            this.dtpPVencimento.Value = new System.DateTime(2001, 1, 1, 1, 1, 0, 0);
             this.dtpPVencimento.ValueChanged += new System.EventHandler(this.dtpPVencimento_ValueChanged);
             this.dtpPVencimento.Validating += new System.ComponentModel.CancelEventHandler(this.dtpPVencimento_Validating);
             // 

@@ -19,7 +19,7 @@ namespace DaldeVio.Financeiro.Lancamento
             _parcela = pParcela;
             // Set before the binding source gets its data, so the picker shows the installment's
             // due date rather than the Now set above.
-            dtpPVencimento.Value_User = pParcela.DataVencimento;
+            dtpPVencimento.Value = pParcela.DataVencimento;
             // Binds a copy carrying the original's id, owner and Liquidada flag, so the user edits
             // the copy and the caller's object changes only on confirm.
             bdsParcela.DataSource = new ClsLancamentoParcela(pParcela.GetId(), pParcela.GetIdParcelaOwner(), pParcela.Valor, pParcela.DataVencimento, pParcela.Obs, pParcela.GetDestinoPc(), pParcela.Documento, pParcela.Serie, pParcela.HasVencimento, pParcela.Liquidada, pParcela.GetOwner());

@@ -34,13 +34,14 @@ namespace DaldeVio.Financeiro.Lancamento
         /// This constructor does not call InitializeComponent, so it leaves the controls uncreated.
         /// </summary>
         private FrmLancamentoSimples()
-            : base(FenvoVex.FrmModeloSimple.Eoperacao.alterando)
+            : base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar)
         {
         }
 
         public FrmLancamentoSimples(ClsLancamentoFull pLancamento)
-            : base(FenvoVex.FrmModeloSimple.Eoperacao.alterando)
+            : base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar)
         {
+            ClsDaldeVio.OnValidarAcessoLancamento?.Invoke(false);
             InitializeComponent();
 
             // Only an entry that already has an id is kept as the old copy. A null entry, or one
@@ -98,8 +99,9 @@ namespace DaldeVio.Financeiro.Lancamento
         /// <param name="pTipoFonte">Pode declarar outros aqui</param>
         /// <param name="pFonte">Usuário fornecedor ou funcionario caso já tenha</param>
         public FrmLancamentoSimples(TiposLancamentoFonte pTipoFonte, IFonte pFonte, bool pPagarOuReceber, ClsPlanoDeContasItem pOrigemPc, bool pInitFocusValor)
-            : base(FenvoVex.FrmModeloSimple.Eoperacao.alterando)
+            : base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar)
         {
+            ClsDaldeVio.OnValidarAcessoLancamento?.Invoke(false);
             InitializeComponent();
 
             pagarOuReceber = pPagarOuReceber;

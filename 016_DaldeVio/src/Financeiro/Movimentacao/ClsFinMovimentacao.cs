@@ -5,7 +5,6 @@ using DaldeVio.Financeiro.PlanoDeContas;
 using NpgsqlTypes;
 using Npgsql;
 using DaldeVio.Financeiro.Lancamento;
-using DaldeVio.Financeiro.Conta;
 
 namespace DaldeVio.Financeiro.Movimentacao
 {

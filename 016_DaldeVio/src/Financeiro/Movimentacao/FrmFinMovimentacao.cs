@@ -8,7 +8,6 @@ using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.Componentes.Behaviors.DataGridView;
 using FenvoVex.Componentes.Behaviors.FormatarControle;
 using DaldeVio.Relatorios.Contas;
 
@@ -27,7 +26,7 @@ namespace DaldeVio.Financeiro.Movimentacao
         #endregion Atributos
 
         public FrmFinMovimentacao()
-            : base(Eoperacao.selecionar)
+            : base(Eoperacao.Ok)
         {
             InitializeComponent();
             bdsFinMovimentacao.DataSource = new ClsFinMovimentacao();
@@ -37,7 +36,7 @@ namespace DaldeVio.Financeiro.Movimentacao
         }
 
         public FrmFinMovimentacao(ClsFinMovimentacao pFinMovimentacao)
-            : base(Eoperacao.selecionar)
+            : base(Eoperacao.Ok)
         {
             InitializeComponent();
             bdsFinMovimentacao.DataSource = pFinMovimentacao;
@@ -167,7 +166,7 @@ namespace DaldeVio.Financeiro.Movimentacao
             {
                 ((ClsFinMovimentacao)bdsFinMovimentacao.Current).SetFonte(uscFonte.chkFonte.Checked);
                 ((ClsFinMovimentacao)bdsFinMovimentacao.Current).SetIdFonte(uscFonte.GetIdFonte());
-                ((ClsFinMovimentacao)bdsFinMovimentacao.Current).SetTipoFonte(uscFonte.GetFonteSelecionada());
+                ((ClsFinMovimentacao)bdsFinMovimentacao.Current).SetTipoFonte(uscFonte.GetTipoFonteSelecionada());
                 ((ClsFinMovimentacao)bdsFinMovimentacao.Current).Emissao = rdbEmissao.Checked;
                 ((ClsFinMovimentacao)bdsFinMovimentacao.Current).Ativos = chkAtivos.Checked;
                 ((ClsFinMovimentacao)bdsFinMovimentacao.Current).Liquidados = chkLiquidados.Checked;

@@ -121,7 +121,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             get { return _saldo; }
         }
 
-        public ClsPlanoDeContasItem(string pCodigo, string pCodigoPai, string pDescricao, bool pDreOuBp, List<ClsPlanoDeContasItem> pSubItens, bool pCreditoOuDebito, bool pFlutuante, bool pHasChildren, decimal pSaldo)
+        public ClsPlanoDeContasItem(string pCodigo, string pCodigoPai, string pDescricao, bool pDreOuBp, List<ClsPlanoDeContasItem> pSubItens, bool pCreditoOuDebito, bool pFlutuante = false, bool pHasChildren = false, decimal pSaldo = 0)
         {
             // A code or description made only of blanks is rejected. An item may not name itself
             // as parent, but longer cycles are not checked here.
@@ -217,7 +217,13 @@ namespace DaldeVio.Financeiro.PlanoDeContas
         /// <param name="pComSubItens">Define se carrega os subitens também</param>
         /// <param name="pConnection">Conexão com o Banco de Dados</param>
         /// <returns>Retorna a classe ClsPlanoDeContasItem</returns>
-        public static ClsPlanoDeContasItem GetByCodigo(string pCodigo, bool pComSubItens, NpgsqlConnection pConnection)
+        public static ClsPlanoDeContasItem GetByCodigo(string pCodigo, bool pComSubItens, bool pIgnorarPrivilegios)
+        {
+            return ClsPlanoDeContasItem.GetByCodigo(pCodigo, pComSubItens, null, pIgnorarPrivilegios);
+        }
+
+        /// <param name="pIgnorarPrivilegios">Se true, não filtra pelos códigos permitidos ao usuário.</param>
+        public static ClsPlanoDeContasItem GetByCodigo(string pCodigo, bool pComSubItens, NpgsqlConnection pConnection, bool pIgnorarPrivilegios = false)
         {
             if (pComSubItens)
             {
@@ -225,7 +231,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                 // When permitted codes are configured, both this lookup and the child lookup are
                 // filtered by them. A hidden parent then throws "not found", and hidden children
                 // are left out of the sub-item list.
-                if (ClsDaldeVio.pcItensPermitidos.Count > 0)
+                if (!pIgnorarPrivilegios && ClsDaldeVio.pcItensPermitidos.Count > 0)
                     sqlPermitidos = "AND pc_itens.pc_codigo IN " + ClsPlanoDeContasItem.GetSqlCodigosPermitidos();
                 NpgsqlCommand sqlPc = new NpgsqlCommand
                     (
@@ -288,7 +294,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                     // Recursive descent. Every child costs two more queries, so a tree of N items
                     // needs about 2N round trips, all on the same connection when one was given.
                     foreach (DataRow row in dtItensFilho.Rows)
-                        subitens.Add(ClsPlanoDeContasItem.GetByCodigo((string)row[0], true, pConnection));
+                        subitens.Add(ClsPlanoDeContasItem.GetByCodigo((string)row[0], true, pConnection, pIgnorarPrivilegios));
                 }
 
                 return new ClsPlanoDeContasItem
@@ -307,7 +313,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             else
             {
                 string sqlPermitidos = "";
-                if (ClsDaldeVio.pcItensPermitidos.Count > 0)
+                if (!pIgnorarPrivilegios && ClsDaldeVio.pcItensPermitidos.Count > 0)
                     sqlPermitidos = "AND pc_itens.pc_codigo IN " + ClsPlanoDeContasItem.GetSqlCodigosPermitidos();
                 NpgsqlCommand sqlPc = new NpgsqlCommand
                     (

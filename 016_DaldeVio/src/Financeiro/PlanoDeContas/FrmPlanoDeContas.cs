@@ -36,7 +36,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
         private ButtonDefault btnExpandir;
         private System.ComponentModel.IContainer components = null;
 
-        public FrmPlanoDeContas() : base(Eoperacao.UpdateInsert)
+        public FrmPlanoDeContas() : base(Eoperacao.Salvar)
         {
             InitializeComponent();
 

@@ -15,7 +15,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
 
         #region Construtores
         public FrmPlanoDeContasInsertSubItem(TreeNode pNoPai)
-            : base(Eoperacao.INSERIR)
+            : base(Eoperacao.Inserir)
         {
             _noPai = pNoPai;
             InitializeComponent();
@@ -67,7 +67,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
         /// REALIZA UM TIPO DE CASTING.</para>
         /// </summary>
         public FrmPlanoDeContasInsertSubItem(TreeNode pNo, bool pAlterar)
-            : base(Eoperacao.ALTERAR)
+            : base(Eoperacao.Alterar)
         {
             _noPai = pNo;
             InitializeComponent();
@@ -124,7 +124,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             }
             #endregion
 
-            if (_operacao == Eoperacao.INSERIR)
+            if (_operacao == Eoperacao.Inserir)
             {
                 #region validar algumas coisas
                 #region Código já pertence a outro item e/ou está em uso.

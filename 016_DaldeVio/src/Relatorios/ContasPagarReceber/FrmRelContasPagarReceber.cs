@@ -167,7 +167,7 @@ namespace DaldeVio.Relatorios.ContasPagarReceber
             // 
             // bdsCabecalho
             // 
-            this.bdsCabecalho.DataSource = typeof(FenvoVex.IModeloCabecalho);
+            this.bdsCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             this.bdsCabecalho.SupportsSorting_User = true;
             // 
             // bdsDisponibilidades

@@ -41,7 +41,8 @@ namespace DaldeVio.Financeiro.Relatorios.BalancoPatrimonial
         protected override void RefreshReport()
         {
             base.RefreshReport();
-            base.SetLayoutImpressao(true, Microsoft.Reporting.WinForms.ZoomMode.PageWidth);
+            GetRptDisplay().PrintLayout = true;
+            GetRptDisplay().ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
         }
     }
 }

@@ -4,7 +4,6 @@ using DaldeVio.Padroes;
 using DaldeVio.Financeiro.PlanoDeContas;
 using Npgsql;
 using System.Data;
-using FenvoVex.Erro;
 
 namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
 {

@@ -5,7 +5,6 @@ using DaldeVio.Financeiro.PlanoDeContas;
 using Npgsql;
 using DaldeVio.Padroes;
 using NpgsqlTypes;
-using FenvoVex.Erro;
 using System.Data;
 namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
 {

@@ -89,7 +89,8 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
             base.RefreshReport();
             // The layout is set after the base refresh, and the zoom after the layout, so the 100
             // percent zoom is the value that stays.
-            base.SetLayoutImpressao(true, ZoomMode.Percent);
+            GetRptDisplay().PrintLayout = true;
+            GetRptDisplay().ZoomMode = ZoomMode.Percent;
             this.rptDeveloper.ZoomPercent = 100;
         }
 
@@ -222,7 +223,7 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
             this.uscContaPrincipal.ReadOnly_User = false;
             this.uscContaPrincipal.Size = new System.Drawing.Size(448, 22);
             this.uscContaPrincipal.TabIndex = 1;
-            this.uscContaPrincipal.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.StringComIgual;
+            this.uscContaPrincipal.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.uscContaPrincipal.Limpar_User += new System.EventHandler(this.uscContaPrincipal_Limpar_User);
             // 
             // frmItemPlanoDeContasBuscaPrincipal

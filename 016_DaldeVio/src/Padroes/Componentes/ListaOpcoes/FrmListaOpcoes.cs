@@ -14,7 +14,7 @@ namespace DaldeVio.Padroes.Componentes.ListaOpcoes
         private System.ComponentModel.IContainer components = null;
 
         public FrmListaOpcoes(List<ClsListaOpcoesItem> pOpcoes, string pTitulo)
-            : base(Eoperacao.Visualizacao)
+            : base(Eoperacao.Ok)
         {
             InitializeComponent();
 
