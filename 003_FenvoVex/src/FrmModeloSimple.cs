@@ -40,6 +40,7 @@ namespace FenvoVex
             Alterar = 1,
             Buscar = 2,
             Ok = 3,
+            Visualizar = Ok,
             Salvar = 4,
             Exportar = 5,
             Gerar = 6,

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System.Windows.Forms;
 
 namespace EtiquetasFramework

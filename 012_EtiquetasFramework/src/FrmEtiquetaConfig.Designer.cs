@@ -105,7 +105,7 @@ namespace EtiquetasFramework
             this.dupAlturaPagina.Name = "dupAlturaPagina";
             this.dupAlturaPagina.Size = new System.Drawing.Size(59, 20);
             this.dupAlturaPagina.TabIndex = 1;
-            this.dupAlturaPagina.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupAlturaPagina.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupAlturaPagina.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -128,7 +128,7 @@ namespace EtiquetasFramework
             this.dupLarguraPagina.Name = "dupLarguraPagina";
             this.dupLarguraPagina.Size = new System.Drawing.Size(59, 20);
             this.dupLarguraPagina.TabIndex = 0;
-            this.dupLarguraPagina.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupLarguraPagina.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupLarguraPagina.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -185,7 +185,7 @@ namespace EtiquetasFramework
             this.dupMargemDireita.Name = "dupMargemDireita";
             this.dupMargemDireita.Size = new System.Drawing.Size(59, 20);
             this.dupMargemDireita.TabIndex = 3;
-            this.dupMargemDireita.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupMargemDireita.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupMargemDireita.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -212,7 +212,7 @@ namespace EtiquetasFramework
             this.dupMargemInferior.Name = "dupMargemInferior";
             this.dupMargemInferior.Size = new System.Drawing.Size(59, 20);
             this.dupMargemInferior.TabIndex = 1;
-            this.dupMargemInferior.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupMargemInferior.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupMargemInferior.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -239,7 +239,7 @@ namespace EtiquetasFramework
             this.dupMargemSuperior.Name = "dupMargemSuperior";
             this.dupMargemSuperior.Size = new System.Drawing.Size(59, 20);
             this.dupMargemSuperior.TabIndex = 0;
-            this.dupMargemSuperior.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupMargemSuperior.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupMargemSuperior.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -266,7 +266,7 @@ namespace EtiquetasFramework
             this.dupMargemEsquerda.Name = "dupMargemEsquerda";
             this.dupMargemEsquerda.Size = new System.Drawing.Size(59, 20);
             this.dupMargemEsquerda.TabIndex = 2;
-            this.dupMargemEsquerda.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupMargemEsquerda.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupMargemEsquerda.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -304,7 +304,7 @@ namespace EtiquetasFramework
             this.dupEspacamentoEntreLinhas.Name = "dupEspacamentoEntreLinhas";
             this.dupEspacamentoEntreLinhas.Size = new System.Drawing.Size(84, 20);
             this.dupEspacamentoEntreLinhas.TabIndex = 7;
-            this.dupEspacamentoEntreLinhas.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupEspacamentoEntreLinhas.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupEspacamentoEntreLinhas.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -331,7 +331,7 @@ namespace EtiquetasFramework
             this.dupEspacamentoEntreColunas.Name = "dupEspacamentoEntreColunas";
             this.dupEspacamentoEntreColunas.Size = new System.Drawing.Size(84, 20);
             this.dupEspacamentoEntreColunas.TabIndex = 6;
-            this.dupEspacamentoEntreColunas.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupEspacamentoEntreColunas.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupEspacamentoEntreColunas.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -358,7 +358,7 @@ namespace EtiquetasFramework
             this.dupNumeroColunas.Name = "dupNumeroColunas";
             this.dupNumeroColunas.Size = new System.Drawing.Size(84, 20);
             this.dupNumeroColunas.TabIndex = 5;
-            this.dupNumeroColunas.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupNumeroColunas.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupNumeroColunas.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -440,7 +440,7 @@ namespace EtiquetasFramework
             this.dupMargemEtiqueta.Name = "dupMargemEtiqueta";
             this.dupMargemEtiqueta.Size = new System.Drawing.Size(84, 20);
             this.dupMargemEtiqueta.TabIndex = 3;
-            this.dupMargemEtiqueta.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupMargemEtiqueta.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupMargemEtiqueta.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -458,7 +458,7 @@ namespace EtiquetasFramework
             this.dupAlturaEtiqueta.Name = "dupAlturaEtiqueta";
             this.dupAlturaEtiqueta.Size = new System.Drawing.Size(84, 20);
             this.dupAlturaEtiqueta.TabIndex = 2;
-            this.dupAlturaEtiqueta.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupAlturaEtiqueta.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupAlturaEtiqueta.ValorUpDown_User = new decimal(new int[] {
             1,
             0,
@@ -509,7 +509,7 @@ namespace EtiquetasFramework
             this.dupLarguraEtiqueta.Name = "dupLarguraEtiqueta";
             this.dupLarguraEtiqueta.Size = new System.Drawing.Size(84, 20);
             this.dupLarguraEtiqueta.TabIndex = 1;
-            this.dupLarguraEtiqueta.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.NumeroFloat;
+            this.dupLarguraEtiqueta.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupLarguraEtiqueta.ValorUpDown_User = new decimal(new int[] {
             1,
             0,

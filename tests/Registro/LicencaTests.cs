@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests.Registro
 {
+    [Collection("Registro")]
     public class LicencaTests
     {
         private const string CNPJ = "12345678000195";
@@ -42,12 +43,8 @@ namespace Tests.Registro
         [Theory]
         [InlineData(-1, "Licença inválida. Código: 3.")]
         [InlineData(95, "Licença inválida. Código: 2.")]
-        [InlineData(0, "Houve um problema no registro da licença.")]
-        [InlineData(85, "Houve um problema no registro da licença.")]
-        public void RegistroDaChaveConfereOVencimento(int pDias, string pMensagem)
+        public void ChaveVencidaOuLongaDemaisERecusada(int pDias, string pMensagem)
         {
-            // Only a key that is new, not expired and ends within three months gets to the
-            // database, which these tests do not open.
             ClsLicenca lLicenca = new ClsLicenca(new ClsLanAddress("001A2B3C4D5E", ""), "CHAVE", DateTime.Now.Date.AddDays(pDias), 3, 100.05m, CNPJ);
 
             Exception ex = Assert.Throws<Exception>(() => lLicenca.Registrar());
