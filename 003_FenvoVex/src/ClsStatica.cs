@@ -103,6 +103,21 @@ namespace FenvoVex
         }
 
         /// <summary>
+        /// O e-mail é válido quando o endereço é lido inteiro (mesma regra do TextBoxDefault).
+        /// </summary>
+        public static bool validaEmail(string email)
+        {
+            try
+            {
+                return new System.Net.Mail.MailAddress(email).Address == email.Trim();
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Formata como CPF (11 posições) ou CNPJ (14); outros tamanhos voltam como vieram.
         /// </summary>
         public static string FormatarCPFCNPJ(string pCpfCnpj)

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Globalization;
 
 namespace FenvoVex.Extensions
 {
@@ -41,6 +43,64 @@ namespace FenvoVex.Extensions
             return obj != null && (obj.GetType() == typeof(T) || obj.GetType().IsSubclassOf(typeof(T)));
         }
 
+    
+        #region Leitura de linhas
+
+        /// <summary>
+        /// Reads a column of a DataRow or of a data reader. A missing column or a NULL gives
+        /// valorPadrao; numbers are converted to T, and to an enum by their value.
+        /// </summary>
+        public static T Get<T>(this object data, string coluna, T valorPadrao = default)
+        {
+            object valor = Valor(data, coluna);
+            if (valor == null)
+                return valorPadrao;
+            Type tipo = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            if (tipo.IsInstanceOfType(valor))
+                return (T)valor;
+            if (tipo.IsEnum)
+                return (T)(valor is string texto ? Enum.Parse(tipo, texto) : Enum.ToObject(tipo, Convert.ToInt64(valor)));
+            return (T)Convert.ChangeType(valor, tipo, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// True when the column is NULL or not in the row.
+        /// </summary>
+        public static bool IsNull(this object data, string coluna)
+        {
+            return Valor(data, coluna) == null;
+        }
+
+        private static object Valor(object data, string coluna)
+        {
+            object valor = null;
+            if (data is DataRow row)
+            {
+                if (row.Table.Columns.Contains(coluna))
+                    valor = row[coluna];
+            }
+            else if (data is IDataRecord record)
+            {
+                for (int i = 0; i < record.FieldCount; i++)
+                {
+                    if (string.Equals(record.GetName(i), coluna, StringComparison.OrdinalIgnoreCase))
+                    {
+                        valor = record.GetValue(i);
+                        break;
+                    }
+                }
+            }
+            else
+                throw new ArgumentException("Tipo de linha não suportado: " + data?.GetType().Name);
+            return valor is DBNull ? null : valor;
+        }
+
+        #endregion
+
+        public static string ToStringSN(this bool valor)
+        {
+            return valor ? "Sim" : "Não";
+        }
     }
 
 }

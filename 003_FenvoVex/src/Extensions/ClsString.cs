@@ -16,6 +16,11 @@ namespace FenvoVex.Extensions
 {
     public static class ClsString
     {
+        public static string FormatarCPFCNPJ(this string cpfCnpj)
+        {
+            return ClsStatica.FormatarCPFCNPJ(cpfCnpj);
+        }
+
         public static bool IsNumeric(this string @this)
         {
             return ClsStatica.IsNumerico(@this);

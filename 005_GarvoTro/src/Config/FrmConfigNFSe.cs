@@ -22,7 +22,7 @@ namespace GarvoTro.Config
         //Constructors
         /////////////
 
-        public FrmConfigNFSe() : base(Eoperacao.Alteracao)
+        public FrmConfigNFSe() : base(Eoperacao.Alterar)
         {
             // InitializeComponent must run first. cmsOpcoesCertificado and cmbRTC are created
             // there.
@@ -687,7 +687,7 @@ namespace GarvoTro.Config
             this.txtSenha.Size = new System.Drawing.Size(155, 20);
             this.txtSenha.TabIndex = 3;
             this.txtSenha.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtSenha.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ExtString;
+            this.txtSenha.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtSenha.ValorPadrao_User = "0";
             // 
             // labelDefault20
@@ -715,7 +715,7 @@ namespace GarvoTro.Config
             this.txtLogin.Size = new System.Drawing.Size(155, 20);
             this.txtLogin.TabIndex = 2;
             this.txtLogin.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtLogin.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ExtString;
+            this.txtLogin.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtLogin.ValorPadrao_User = "0";
             // 
             // gbxAmbiente
@@ -797,7 +797,7 @@ namespace GarvoTro.Config
             this.txtSerieNFSe.Size = new System.Drawing.Size(81, 20);
             this.txtSerieNFSe.TabIndex = 2;
             this.txtSerieNFSe.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtSerieNFSe.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ExtString;
+            this.txtSerieNFSe.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtSerieNFSe.ValorPadrao_User = "0";
             // 
             // vsTabControl

@@ -305,7 +305,7 @@ namespace GarvoTro.NFSe
 
                 // Only notes that were never sent or that were rejected can be edited. Every other
                 // situation is final or still with the tax authority.
-                if(NFSe.Situacao != EnumNFSeSituacao.NaoEnviado && 
+                if(NFSe.Situacao != EnumNFSeSituacao.EmDigitacao && 
                    NFSe.Situacao != EnumNFSeSituacao.Rejeitado)
                 {
                     throw new Exception("NFS-e na situação \"" + NFSe.Situacao.GetDescription() + "\" não pode ser alterada.");
@@ -591,7 +591,7 @@ namespace GarvoTro.NFSe
                 }
 
                 //Mostrar mensagem
-                if (!FrmMensagem.ShowMsgSimNao("Deseja excluir o serviço?"))
+                if (!FrmMensagem.ShowMsgSimNao("Deseja excluir o serviço?", "Atenção"))
                 {
                     // Answering no cancels the grid removal, so the row stays.
                     e.Cancel = true;

@@ -331,7 +331,7 @@ namespace GarvoTro.NFSe
             this.txtCodigoContribuinte.Name = "txtCodigoContribuinte";
             this.txtCodigoContribuinte.Size = new Size(74, 20);
             this.txtCodigoContribuinte.TabIndex = 7;
-            this.txtCodigoContribuinte.TipoValor_User = TextBoxDefault.TiposValor.Texto;
+            this.txtCodigoContribuinte.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtCodigoContribuinte.ValorPadrao_User = "0";
             // 
             // labelDefault15
@@ -357,7 +357,7 @@ namespace GarvoTro.NFSe
             this.txtNBS.Name = "txtNBS";
             this.txtNBS.Size = new Size(78, 20);
             this.txtNBS.TabIndex = 5;
-            this.txtNBS.TipoValor_User = TextBoxDefault.TiposValor.Texto;
+            this.txtNBS.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtNBS.ValorPadrao_User = "0";
             // 
             // labelDefault12
@@ -399,7 +399,7 @@ namespace GarvoTro.NFSe
             this.txtDiscriminacao.ScrollBars = ScrollBars.Vertical;
             this.txtDiscriminacao.Size = new Size(266, 104);
             this.txtDiscriminacao.TabIndex = 11;
-            this.txtDiscriminacao.TipoValor_User = TextBoxDefault.TiposValor.Texto;
+            this.txtDiscriminacao.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtDiscriminacao.ValorPadrao_User = "0";
             // 
             // txtValor
@@ -408,7 +408,7 @@ namespace GarvoTro.NFSe
             this.txtValor.BackColor = SystemColors.Window;
             this.txtValor.DataBindings.Add(new Binding("Text", this.bdsItem, "Valor", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValor.EnabledAnteriorBusca = false;
-            this.txtValor.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtValor.Location = new Point(97, 67);
             this.txtValor.Name = "txtValor";
             this.txtValor.Size = new Size(78, 20);
@@ -441,7 +441,7 @@ namespace GarvoTro.NFSe
             this.txtCodigoTributacao.Name = "txtCodigoTributacao";
             this.txtCodigoTributacao.Size = new Size(74, 20);
             this.txtCodigoTributacao.TabIndex = 3;
-            this.txtCodigoTributacao.TipoValor_User = TextBoxDefault.TiposValor.Texto;
+            this.txtCodigoTributacao.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtCodigoTributacao.ValorPadrao_User = "0";
             // 
             // txtCodigoFiscal
@@ -455,7 +455,7 @@ namespace GarvoTro.NFSe
             this.txtCodigoFiscal.Name = "txtCodigoFiscal";
             this.txtCodigoFiscal.Size = new Size(78, 20);
             this.txtCodigoFiscal.TabIndex = 1;
-            this.txtCodigoFiscal.TipoValor_User = TextBoxDefault.TiposValor.Texto;
+            this.txtCodigoFiscal.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtCodigoFiscal.ValorPadrao_User = "0";
             // 
             // labelDefault4
@@ -490,7 +490,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaRetencaoIRRF.BackColor = SystemColors.Window;
             this.txtAliquotaRetencaoIRRF.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaRetencaoIrrf", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoIRRF.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoIRRF.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaRetencaoIRRF.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaRetencaoIRRF.Location = new Point(58, 41);
             this.txtAliquotaRetencaoIRRF.Name = "txtAliquotaRetencaoIRRF";
             this.txtAliquotaRetencaoIRRF.Size = new Size(106, 20);
@@ -518,7 +518,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaRetencaoINSS.BackColor = SystemColors.Window;
             this.txtAliquotaRetencaoINSS.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaRetencaoInss", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoINSS.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoINSS.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaRetencaoINSS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaRetencaoINSS.Location = new Point(58, 15);
             this.txtAliquotaRetencaoINSS.Name = "txtAliquotaRetencaoINSS";
             this.txtAliquotaRetencaoINSS.Size = new Size(106, 20);
@@ -547,7 +547,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaRetencaoCsll.BackColor = SystemColors.Window;
             this.txtAliquotaRetencaoCsll.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaRetencaoCsll", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCsll.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCsll.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaRetencaoCsll.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaRetencaoCsll.Location = new Point(248, 15);
             this.txtAliquotaRetencaoCsll.Name = "txtAliquotaRetencaoCsll";
             this.txtAliquotaRetencaoCsll.Size = new Size(116, 20);
@@ -576,7 +576,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaRetencaoCOFINS.BackColor = SystemColors.Window;
             this.txtAliquotaRetencaoCOFINS.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaRetencaoCofins", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCOFINS.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCOFINS.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaRetencaoCOFINS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaRetencaoCOFINS.Location = new Point(248, 42);
             this.txtAliquotaRetencaoCOFINS.Name = "txtAliquotaRetencaoCOFINS";
             this.txtAliquotaRetencaoCOFINS.Size = new Size(116, 20);
@@ -604,7 +604,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaRetencaoPis.BackColor = SystemColors.Window;
             this.txtAliquotaRetencaoPis.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaRetencaoPis", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoPis.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoPis.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaRetencaoPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaRetencaoPis.Location = new Point(58, 42);
             this.txtAliquotaRetencaoPis.Name = "txtAliquotaRetencaoPis";
             this.txtAliquotaRetencaoPis.Size = new Size(106, 20);
@@ -633,7 +633,7 @@ namespace GarvoTro.NFSe
             this.txtISS.CampoObrigatorio = true;
             this.txtISS.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaIssqn", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtISS.EnabledAnteriorBusca = false;
-            this.txtISS.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtISS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtISS.Location = new Point(81, 73);
             this.txtISS.Name = "txtISS";
             this.txtISS.Size = new Size(82, 20);
@@ -753,7 +753,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaRetencaoCPP.BackColor = SystemColors.Window;
             this.txtAliquotaRetencaoCPP.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaRetencaoCpp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCPP.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCPP.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaRetencaoCPP.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaRetencaoCPP.Location = new Point(248, 41);
             this.txtAliquotaRetencaoCPP.Name = "txtAliquotaRetencaoCPP";
             this.txtAliquotaRetencaoCPP.Size = new Size(116, 20);
@@ -781,7 +781,7 @@ namespace GarvoTro.NFSe
             this.txtValorOutrasRetencoes.BackColor = SystemColors.Window;
             this.txtValorOutrasRetencoes.DataBindings.Add(new Binding("Text", this.bdsItem, "ValorOutrasRetencoes", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValorOutrasRetencoes.EnabledAnteriorBusca = false;
-            this.txtValorOutrasRetencoes.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtValorOutrasRetencoes.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtValorOutrasRetencoes.Location = new Point(58, 16);
             this.txtValorOutrasRetencoes.Name = "txtValorOutrasRetencoes";
             this.txtValorOutrasRetencoes.Size = new Size(106, 20);
@@ -850,7 +850,7 @@ namespace GarvoTro.NFSe
             this.txtCnae.ReadOnly = true;
             this.txtCnae.Size = new Size(63, 20);
             this.txtCnae.TabIndex = 7;
-            this.txtCnae.TipoValor_User = TextBoxDefault.TiposValor.Texto;
+            this.txtCnae.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtCnae.ValorPadrao_User = "0";
             // 
             // labelDefault16
@@ -1018,7 +1018,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaPis.BackColor = SystemColors.Window;
             this.txtAliquotaPis.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaPis", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaPis.EnabledAnteriorBusca = false;
-            this.txtAliquotaPis.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaPis.Location = new Point(58, 46);
             this.txtAliquotaPis.Name = "txtAliquotaPis";
             this.txtAliquotaPis.Size = new Size(106, 20);
@@ -1046,7 +1046,7 @@ namespace GarvoTro.NFSe
             this.txtAliquotaCofins.BackColor = SystemColors.Window;
             this.txtAliquotaCofins.DataBindings.Add(new Binding("Text", this.bdsItem, "AliquotaCofins", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaCofins.EnabledAnteriorBusca = false;
-            this.txtAliquotaCofins.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtAliquotaCofins.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
             this.txtAliquotaCofins.Location = new Point(248, 46);
             this.txtAliquotaCofins.Name = "txtAliquotaCofins";
             this.txtAliquotaCofins.Size = new Size(116, 20);

@@ -271,7 +271,7 @@ namespace GarvoTro.Servico
             this.txtPercDesconto.BackColor = System.Drawing.SystemColors.Control;
             this.txtPercDesconto.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "PercDesconto", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
             this.txtPercDesconto.EnabledAnteriorBusca = false;
-            this.txtPercDesconto.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtPercDesconto.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtPercDesconto.Location = new System.Drawing.Point(98, 92);
             this.txtPercDesconto.Name = "txtPercDesconto";
             this.txtPercDesconto.ReadOnly = true;
@@ -279,7 +279,7 @@ namespace GarvoTro.Servico
             this.txtPercDesconto.TabIndex = 13;
             this.txtPercDesconto.Text = "0";
             this.txtPercDesconto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPercDesconto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtPercDesconto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtPercDesconto.ValorMaximo = new decimal(new int[] {
             100,
             0,
@@ -312,7 +312,7 @@ namespace GarvoTro.Servico
             this.txtPrecoVenda.BackColor = System.Drawing.SystemColors.Control;
             this.txtPrecoVenda.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "PrecoVenda", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtPrecoVenda.EnabledAnteriorBusca = false;
-            this.txtPrecoVenda.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtPrecoVenda.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtPrecoVenda.Location = new System.Drawing.Point(98, 66);
             this.txtPrecoVenda.Name = "txtPrecoVenda";
             this.txtPrecoVenda.ReadOnly = true;
@@ -320,7 +320,7 @@ namespace GarvoTro.Servico
             this.txtPrecoVenda.TabIndex = 9;
             this.txtPrecoVenda.Text = "0";
             this.txtPrecoVenda.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPrecoVenda.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtPrecoVenda.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtPrecoVenda.ValorPadrao_User = "0";
             // 
             // labelDefault4
@@ -619,7 +619,7 @@ namespace GarvoTro.Servico
             this.txtISS.BackColor = System.Drawing.SystemColors.Control;
             this.txtISS.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaIssqn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtISS.EnabledAnteriorBusca = false;
-            this.txtISS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtISS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtISS.Location = new System.Drawing.Point(81, 67);
             this.txtISS.Name = "txtISS";
             this.txtISS.ReadOnly = true;
@@ -627,7 +627,7 @@ namespace GarvoTro.Servico
             this.txtISS.TabIndex = 5;
             this.txtISS.Text = "0";
             this.txtISS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtISS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtISS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtISS.ValorPadrao_User = "0";
             // 
             // labelDefault9
@@ -767,7 +767,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaPis.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaPis.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaPis", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaPis.EnabledAnteriorBusca = false;
-            this.txtAliquotaPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaPis.Location = new System.Drawing.Point(58, 47);
             this.txtAliquotaPis.Name = "txtAliquotaPis";
             this.txtAliquotaPis.ReadOnly = true;
@@ -775,7 +775,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaPis.TabIndex = 3;
             this.txtAliquotaPis.Text = "0";
             this.txtAliquotaPis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaPis.ValorPadrao_User = "0";
             // 
             // labelDefault22
@@ -798,7 +798,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaCofins.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaCofins.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaCofins", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaCofins.EnabledAnteriorBusca = false;
-            this.txtAliquotaCofins.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaCofins.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaCofins.Location = new System.Drawing.Point(290, 47);
             this.txtAliquotaCofins.Name = "txtAliquotaCofins";
             this.txtAliquotaCofins.ReadOnly = true;
@@ -806,7 +806,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaCofins.TabIndex = 5;
             this.txtAliquotaCofins.Text = "0";
             this.txtAliquotaCofins.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaCofins.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaCofins.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaCofins.ValorPadrao_User = "0";
             // 
             // labelDefault23
@@ -874,7 +874,7 @@ namespace GarvoTro.Servico
             this.txtValorOutrasRetencoes.BackColor = System.Drawing.SystemColors.Control;
             this.txtValorOutrasRetencoes.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "ValorOutrasRetencoes", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValorOutrasRetencoes.EnabledAnteriorBusca = false;
-            this.txtValorOutrasRetencoes.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtValorOutrasRetencoes.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtValorOutrasRetencoes.Location = new System.Drawing.Point(58, 15);
             this.txtValorOutrasRetencoes.Name = "txtValorOutrasRetencoes";
             this.txtValorOutrasRetencoes.ReadOnly = true;
@@ -882,7 +882,7 @@ namespace GarvoTro.Servico
             this.txtValorOutrasRetencoes.TabIndex = 1;
             this.txtValorOutrasRetencoes.Text = "0";
             this.txtValorOutrasRetencoes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValorOutrasRetencoes.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtValorOutrasRetencoes.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorOutrasRetencoes.ValorPadrao_User = "0";
             // 
             // labelDefault25
@@ -954,7 +954,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCOFINS.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoCOFINS.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoCofins", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCOFINS.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCOFINS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaRetencaoCOFINS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaRetencaoCOFINS.Location = new System.Drawing.Point(290, 42);
             this.txtAliquotaRetencaoCOFINS.Name = "txtAliquotaRetencaoCOFINS";
             this.txtAliquotaRetencaoCOFINS.ReadOnly = true;
@@ -962,7 +962,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCOFINS.TabIndex = 5;
             this.txtAliquotaRetencaoCOFINS.Text = "0";
             this.txtAliquotaRetencaoCOFINS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoCOFINS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaRetencaoCOFINS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaRetencaoCOFINS.ValorPadrao_User = "0";
             // 
             // labelDefault11
@@ -983,7 +983,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoPis.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoPis.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoPis", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoPis.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaRetencaoPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaRetencaoPis.Location = new System.Drawing.Point(58, 42);
             this.txtAliquotaRetencaoPis.Name = "txtAliquotaRetencaoPis";
             this.txtAliquotaRetencaoPis.ReadOnly = true;
@@ -991,7 +991,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoPis.TabIndex = 3;
             this.txtAliquotaRetencaoPis.Text = "0";
             this.txtAliquotaRetencaoPis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaRetencaoPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaRetencaoPis.ValorPadrao_User = "0";
             // 
             // labelDefault10
@@ -1033,7 +1033,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCPP.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoCPP.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoCpp", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCPP.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCPP.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaRetencaoCPP.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaRetencaoCPP.Location = new System.Drawing.Point(290, 41);
             this.txtAliquotaRetencaoCPP.Name = "txtAliquotaRetencaoCPP";
             this.txtAliquotaRetencaoCPP.ReadOnly = true;
@@ -1041,7 +1041,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCPP.TabIndex = 7;
             this.txtAliquotaRetencaoCPP.Text = "0";
             this.txtAliquotaRetencaoCPP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoCPP.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaRetencaoCPP.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaRetencaoCPP.ValorPadrao_User = "0";
             // 
             // labelDefault24
@@ -1062,7 +1062,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoIRRF.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoIRRF.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoIrrf", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoIRRF.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoIRRF.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaRetencaoIRRF.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaRetencaoIRRF.Location = new System.Drawing.Point(58, 41);
             this.txtAliquotaRetencaoIRRF.Name = "txtAliquotaRetencaoIRRF";
             this.txtAliquotaRetencaoIRRF.ReadOnly = true;
@@ -1070,7 +1070,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoIRRF.TabIndex = 5;
             this.txtAliquotaRetencaoIRRF.Text = "0";
             this.txtAliquotaRetencaoIRRF.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoIRRF.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaRetencaoIRRF.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaRetencaoIRRF.ValorPadrao_User = "0";
             // 
             // labelDefault14
@@ -1091,7 +1091,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoINSS.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoINSS.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoInss", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoINSS.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoINSS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaRetencaoINSS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaRetencaoINSS.Location = new System.Drawing.Point(58, 15);
             this.txtAliquotaRetencaoINSS.Name = "txtAliquotaRetencaoINSS";
             this.txtAliquotaRetencaoINSS.ReadOnly = true;
@@ -1099,7 +1099,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoINSS.TabIndex = 1;
             this.txtAliquotaRetencaoINSS.Text = "0";
             this.txtAliquotaRetencaoINSS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoINSS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaRetencaoINSS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaRetencaoINSS.ValorPadrao_User = "0";
             // 
             // labelDefault13
@@ -1122,7 +1122,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCsll.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoCsll.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoCsll", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCsll.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCsll.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
+            this.txtAliquotaRetencaoCsll.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtAliquotaRetencaoCsll.Location = new System.Drawing.Point(290, 15);
             this.txtAliquotaRetencaoCsll.Name = "txtAliquotaRetencaoCsll";
             this.txtAliquotaRetencaoCsll.ReadOnly = true;
@@ -1130,7 +1130,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCsll.TabIndex = 3;
             this.txtAliquotaRetencaoCsll.Text = "0";
             this.txtAliquotaRetencaoCsll.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoCsll.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
+            this.txtAliquotaRetencaoCsll.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaRetencaoCsll.ValorPadrao_User = "0";
             // 
             // lblAliquotaRetencaoCSLL

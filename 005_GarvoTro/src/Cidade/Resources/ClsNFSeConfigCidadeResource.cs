@@ -1,7 +1,6 @@
 using GarvoTro.API;
 using GarvoTro.API.Plugnotas;
 using GarvoTro.Cidade.Entities;
-using GarvoTro.Cidade.Interfaces;
 using GarvoTro.Padroes.Exceptions;
 using System.Net;
 

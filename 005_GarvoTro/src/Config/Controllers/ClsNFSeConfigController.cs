@@ -1,12 +1,9 @@
 using FenvoVex.Extensions;
 using GarvoTro.Config.Entities;
 using GarvoTro.Config.Services;
-using GarvoTro.Constantes.NFSeHomologacao;
-using GarvoTro.Copiled.Services;
 using GarvoTro.Padroes;
 using GarvoTro.Padroes.Endereco;
 using GarvoTro.Properties;
-using GarvoTro.Services;
 using GarvoTro.Cidade.Entities;
 using System;
 using System.Drawing;
@@ -83,11 +80,11 @@ namespace GarvoTro.Config.Controllers
             get
             {
                 if (NFSeDiponibilidadeNaoVerificada) //Laranja
-                    return Resources.sync_orange;
+                    return Properties.Resources.sync_orange;
                 else if (NFSeIndisponivelCidade) //Vermelho
-                    return Resources.sync_red;
+                    return Properties.Resources.sync_red;
                 else //Verde
-                    return Resources.sync_green;
+                    return Properties.Resources.sync_green;
             }
         }
         public Bitmap IconeDisponibilidade
@@ -95,11 +92,11 @@ namespace GarvoTro.Config.Controllers
             get
             {
                 if (NFSeDiponibilidadeNaoVerificada) //Laranja
-                    return Resources.right_arrow_orange;
+                    return Properties.Resources.right_arrow_orange;
                 else if (NFSeIndisponivelCidade) //Vermelho
-                    return Resources.right_arrow_red;
+                    return Properties.Resources.right_arrow_red;
                 else //Verde
-                    return Resources.right_arrow_green;
+                    return Properties.Resources.right_arrow_green;
             }
         }
         public bool CertificadoConfigurado => NFSeConfig?.Certificado != null;

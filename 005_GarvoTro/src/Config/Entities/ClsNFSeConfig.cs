@@ -5,7 +5,6 @@ using GarvoTro.Padroes.Endereco;
 using GarvoTro.Padroes.Repositories;
 using System;
 using System.Collections.Generic;
-using GarvoTro.Constantes.NFSeHomologacao;
 
 namespace GarvoTro.Config.Entities
 {

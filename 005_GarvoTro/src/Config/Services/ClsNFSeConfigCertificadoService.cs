@@ -4,7 +4,6 @@ using FenvoVex.Utils;
 using GarvoTro.Config.Entities;
 using GarvoTro.Config.Repositories;
 using GarvoTro.Config.Resources.Certificado;
-using GarvoTro.Padroes.Entities;
 using System;
 
 namespace GarvoTro.Config.Services

@@ -3,7 +3,6 @@ using GarvoTro.ColetaDados.Services;
 using GarvoTro.Config.Entities;
 using GarvoTro.Config.Repositories;
 using GarvoTro.Config.Resources.Empresa;
-using GarvoTro.Padroes.Entities;
 using System;
 
 namespace GarvoTro.Config.Services

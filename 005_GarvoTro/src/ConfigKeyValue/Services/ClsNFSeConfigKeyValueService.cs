@@ -1,5 +1,4 @@
 using FenvoVex;
-using GarvoTro.Common;
 using GarvoTro.Constantes.ConfigKeyValue;
 using GarvoTro.Padroes;
 using GarvoTro.Repositories.ConfigKeyValue;

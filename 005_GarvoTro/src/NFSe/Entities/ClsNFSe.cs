@@ -2,7 +2,6 @@ using FenvoVex;
 using FenvoVex.Extensions;
 using GarvoTro.Config.Entities;
 using GarvoTro.Intermediario.Entities;
-using GarvoTro.NFSe.Controllers;
 using GarvoTro.Padroes.Repositories;
 using GarvoTro.Servico.Entities;
 using System;

@@ -1,6 +1,5 @@
 using FenvoVex;
 using FenvoVex.Extensions;
-using GarvoTro.NFSe.Controllers;
 using GarvoTro.Padroes.Repositories;
 using GarvoTro.Servico.Entities;
 

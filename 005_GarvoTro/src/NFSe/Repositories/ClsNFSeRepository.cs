@@ -1,6 +1,6 @@
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using GarvoTro.Intermediario.Repositories;
 using GarvoTro.NFSe.Entities;

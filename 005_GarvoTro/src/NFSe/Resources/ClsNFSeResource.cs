@@ -36,7 +36,7 @@ namespace GarvoTro.NFSe.Resources
                 substituicao = nfse.IdPlugnotasSubstituida.NotIsNullOrWhiteSpace(),
                 idDeNfseASerSubstituida = nfse.IdPlugnotasSubstituida,
                 informacoesComplementares = nfse.InformacoesComplementares?.Replace(Environment.NewLine, " | "),
-                regimeApuracaoTributaria = (nfse.RegimeApuracaoTributaria == EnumNFSeRegimeApuracaoTributaria.NaoInformado ? (EnumNFSeRegimeApuracaoTributaria?)null : nfse.RegimeApuracaoTributaria),
+                regimeApuracaoTributaria = (nfse.RegimeApuracaoTributaria == EnumNFSeRegimeApuracaoTributaria.Nenhum ? (EnumNFSeRegimeApuracaoTributaria?)null : nfse.RegimeApuracaoTributaria),
                 rps = new
                 {
                     serie = nfse.Serie
@@ -95,13 +95,13 @@ namespace GarvoTro.NFSe.Resources
                         tipoTributacao = (int)item.TipoTributacao,
                         tipoExigibilidade = (int)item.TipoExigibilidade,
                         retido = item.Retido,
-                        responsavelRetencao = (item.Retido && item.ResponsavelRetencao != EnumResponsavelRetencao.Nenhum ? (
+                        responsavelRetencao = (item.Retido && item.ResponsavelRetencao != EnumResponsavelRetencao.Prestador ? (
                             item.ResponsavelRetencao == EnumResponsavelRetencao.Tomador ? (int?)2 :
                             item.ResponsavelRetencao == EnumResponsavelRetencao.Intermediario ? (int?)3 :
                             (int?)null) : (int?)null),
                         aliquotaISS = item.AliquotaIssqn
                     },
-                    responsavelRetencao = (item.Retido && item.ResponsavelRetencao != EnumResponsavelRetencao.Nenhum ? ((int)item.ResponsavelRetencao).ToString() : null),
+                    responsavelRetencao = (item.Retido && item.ResponsavelRetencao != EnumResponsavelRetencao.Prestador ? ((int)item.ResponsavelRetencao).ToString() : null),
                     valor = new
                     {
                         servico = item.Valor

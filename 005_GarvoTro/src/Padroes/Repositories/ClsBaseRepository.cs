@@ -46,6 +46,8 @@ namespace GarvoTro.Padroes.Repositories
 				// generate it; a positive Id is inserted as given.
 				List<NpgsqlParameter> parameters = ToParameters( entity )
 					.FindAll( p => entity.Id > 0 || p.ParameterName.Replace( "@", "" ) != ColumnId );
+				// Npgsql 4 refuses a parameter whose value is null; NULL columns go as DBNull.
+				parameters.ForEach( p => p.Value = p.Value ?? DBNull.Value );
 
 				// Column and value lists come from the same filtered parameters, so their order
 				// always matches.
@@ -74,6 +76,7 @@ namespace GarvoTro.Padroes.Repositories
 				// ToParameters must include "@id_..." because the WHERE clause binds it; the id
 				// column is also set to its own value.
 				List<NpgsqlParameter> parameters = ToParameters( nfse );
+				parameters.ForEach( p => p.Value = p.Value ?? DBNull.Value );
 
 				var cmd = new NpgsqlCommand( $@"
                     UPDATE {Table} SET

@@ -1,0 +1,148 @@
+-- NFS-e framework, version 1: the tables its repositories read and write.
+
+-- Single row (id 1) shared by ClsNFSeConfigDadosEmpresaRepository and ClsNFSeConfigCertificadoRepository.
+CREATE TABLE nfse_config (
+    id_nfse_config bigint PRIMARY KEY,
+    nfse_habilitada boolean,
+    serie varchar,
+    numeracao_automatica boolean,
+    tipo_contrato integer,
+    producao boolean,
+    nfse_nacional boolean,
+    login_prefeitura varchar,
+    senha_prefeitura varchar,
+    calculo_automatico_ibpt boolean,
+    versao_esquema integer,
+    id_certificado_plugnotas varchar,
+    nome_certificado varchar,
+    vencimento_certificado timestamp,
+    email_certificado varchar,
+    cpf_cnpj_empresa varchar,
+    razao_social_empresa varchar,
+    nome_fantasia_empresa varchar,
+    inscricao_estadual_empresa varchar,
+    inscricao_municipal_empresa varchar,
+    simples_nacional_empresa boolean,
+    regime_tributario_empresa integer,
+    regime_tributario_especial_empresa integer,
+    incentivo_fiscal_empresa boolean,
+    incentivador_cultural_empresa boolean,
+    email_empresa varchar,
+    logradouro_empresa varchar,
+    numero_empresa varchar,
+    complemento_empresa varchar,
+    bairro_empresa varchar,
+    cep_empresa varchar,
+    codigo_cidade_empresa integer,
+    descricao_cidade_empresa varchar,
+    sigla_estado_empresa varchar
+);
+
+-- Single row (id 1): what the Plugnotas API reports for the company's city (ClsNFSeConfigCidadeRepository).
+CREATE TABLE config_cidade_nfse (
+    id_config_cidade_nfse bigint PRIMARY KEY,
+    codigo_ibge bigint,
+    nome varchar,
+    uf varchar,
+    padrao varchar,
+    webservice boolean,
+    aceita_multiservicos boolean,
+    permite_cancelamento boolean,
+    certificado boolean,
+    login boolean,
+    senha boolean,
+    upload boolean,
+    sequencial boolean,
+    substituicao boolean,
+    tamanho_informacoes_complementares integer,
+    tamanho_descricao integer,
+    fuso varchar,
+    parametro_extra_resolve varchar,
+    padrao_nacional_producao boolean,
+    padrao_nacional_homologacao boolean
+);
+
+-- ClsNFSeRepository; situacao holds the EnumNFSeSituacao member name.
+CREATE TABLE nfse (
+    id_nfse bigserial PRIMARY KEY,
+    id_cliente bigint,
+    id_intermediario bigint,
+    id_integracao varchar,
+    id_plugnotas varchar,
+    cpf_cnpj_prestador varchar,
+    serie varchar,
+    numero bigint,
+    data_emissao timestamp NOT NULL,
+    informacoes_complementares text,
+    protocolo varchar,
+    protocolo_cancelamento varchar,
+    situacao varchar NOT NULL,
+    json_transmissao text,
+    json_consulta_transmissao text,
+    json_consulta_cancelamento text,
+    xml text,
+    pdf text,
+    id_nfse_substituida bigint REFERENCES nfse (id_nfse),
+    id_plugnotas_substituida varchar,
+    regime_apuracao_tributaria integer,
+    versao_esquema integer,
+    nfse_nacional boolean
+);
+
+-- ClsNFSeItemRepository; an invoice's items go with it when it is deleted.
+CREATE TABLE nfse_item (
+    id_nfse_item bigserial PRIMARY KEY,
+    id_nfse bigint NOT NULL REFERENCES nfse (id_nfse) ON DELETE CASCADE,
+    id_servico bigint,
+    id_negociacao_item_vendido bigint,
+    codigo varchar,
+    nbs varchar,
+    codigo_tributacao varchar,
+    codigo_contribuinte varchar,
+    cnae varchar,
+    discriminacao text,
+    valor numeric,
+    tipo_tributacao integer,
+    tipo_exigibilidade integer,
+    aliquota_iss numeric,
+    retido boolean,
+    responsavel_retencao integer,
+    cst_pis_cofins integer,
+    aliquota_pis numeric,
+    aliquota_cofins numeric,
+    cst_pis_cofins_retencao integer,
+    aliquota_retencao_pis numeric,
+    aliquota_retencao_cofins numeric,
+    aliquota_retencao_csll numeric,
+    aliquota_retencao_inss numeric,
+    aliquota_retencao_irrf numeric,
+    aliquota_retencao_cpp numeric,
+    valor_outras_retencoes numeric
+);
+
+CREATE INDEX idx_nfse_item_id_nfse ON nfse_item (id_nfse);
+CREATE INDEX idx_nfse_item_id_negociacao_item_vendido ON nfse_item (id_negociacao_item_vendido);
+
+-- The fiscal columns ClsNFSeServicoRepository reads and writes on the host's servico table.
+ALTER TABLE IF EXISTS servico
+    ADD COLUMN IF NOT EXISTS nbs varchar,
+    ADD COLUMN IF NOT EXISTS codigo_fiscal varchar,
+    ADD COLUMN IF NOT EXISTS codigo_tributacao varchar,
+    ADD COLUMN IF NOT EXISTS codigo_contribuinte varchar,
+    ADD COLUMN IF NOT EXISTS cnae varchar,
+    ADD COLUMN IF NOT EXISTS tipo_tributacao integer,
+    ADD COLUMN IF NOT EXISTS tipo_exigibilidade integer,
+    ADD COLUMN IF NOT EXISTS aliquota_issqn numeric,
+    ADD COLUMN IF NOT EXISTS retido boolean,
+    ADD COLUMN IF NOT EXISTS responsavel_retencao integer,
+    ADD COLUMN IF NOT EXISTS cst_pis_cofins integer,
+    ADD COLUMN IF NOT EXISTS aliquota_pis numeric,
+    ADD COLUMN IF NOT EXISTS aliquota_cofins numeric,
+    ADD COLUMN IF NOT EXISTS cst_pis_cofins_retencao integer,
+    ADD COLUMN IF NOT EXISTS aliquota_retencao_pis numeric,
+    ADD COLUMN IF NOT EXISTS aliquota_retencao_cofins numeric,
+    ADD COLUMN IF NOT EXISTS aliquota_retencao_csll numeric,
+    ADD COLUMN IF NOT EXISTS aliquota_retencao_inss numeric,
+    ADD COLUMN IF NOT EXISTS aliquota_retencao_irrf numeric,
+    ADD COLUMN IF NOT EXISTS aliquota_retencao_cpp numeric,
+    ADD COLUMN IF NOT EXISTS valor_outras_retencoes numeric;
