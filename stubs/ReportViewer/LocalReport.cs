@@ -1,6 +1,7 @@
 // Stand-in for Microsoft.Reporting.WinForms (Microsoft.ReportViewer.WinForms): LocalReport and its
 // data sources and parameters, only the members the code calls. The RDLC definition is read from
-// the embedded resource or LoadReportDefinition, laid out by RdlcLayout and rendered to PDF by PdfWriter.
+// the embedded resource or LoadReportDefinition, laid out by RdlcLayout and rendered to PDF by PdfWriter
+// or to a multi-page TIFF ("Image") by ImageWriter.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -127,19 +128,28 @@ namespace Microsoft.Reporting.WinForms
             return new ReportParameterInfoCollection(list);
         }
 
+        /// <summary>"PDF", ou "Image" com OutputFormat TIFF (o padrão): todas as páginas num TIFF de várias páginas.</summary>
         public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding, out string fileNameExtension, out string[] streams, out Warning[] warnings)
         {
-            if (!string.Equals(format, "PDF", StringComparison.OrdinalIgnoreCase))
-                throw new NotSupportedException("Formato de exportação não suportado: " + format);
-            mimeType = "application/pdf";
             encoding = null;
-            fileNameExtension = "pdf";
             streams = new string[0];
             warnings = new Warning[0];
-            return PdfWriter.Write(Paginate());
+            if (string.Equals(format, "PDF", StringComparison.OrdinalIgnoreCase))
+            {
+                mimeType = "application/pdf";
+                fileNameExtension = "pdf";
+                return PdfWriter.Write(Paginate());
+            }
+            XElement device = string.IsNullOrEmpty(deviceInfo) ? null : XElement.Parse(deviceInfo);
+            string output = RdlcLayout.Child(device, "OutputFormat")?.Value ?? "TIFF";
+            if (!string.Equals(format, "Image", StringComparison.OrdinalIgnoreCase) || !string.Equals(output, "TIFF", StringComparison.OrdinalIgnoreCase))
+                throw new NotSupportedException("Formato de exportação não suportado: " + format + (string.Equals(format, "Image", StringComparison.OrdinalIgnoreCase) ? " " + output : ""));
+            mimeType = "image/TIFF";
+            fileNameExtension = "tif";
+            return ImageWriter.WriteTiff(Paginate(device));
         }
 
-        internal List<RdlcPage> Paginate()
+        internal List<RdlcPage> Paginate(XElement deviceInfo = null)
         {
             XDocument def = GetDefinition();
             var values = new Dictionary<string, IList<string>>(StringComparer.OrdinalIgnoreCase);
@@ -147,7 +157,7 @@ namespace Microsoft.Reporting.WinForms
                 values[(string)p.Attribute("Name")] = GetParameterValues(p);
             foreach (ReportParameter p in _parameters.Values)
                 if (!values.ContainsKey(p.Name)) values[p.Name] = p.Values.Cast<string>().ToList();
-            return new RdlcLayout(def, DataSources, values).Paginate();
+            return new RdlcLayout(def, DataSources, values).Paginate(deviceInfo);
         }
 
         private IList<string> GetParameterValues(XElement declaration)

@@ -257,22 +257,26 @@ namespace Microsoft.Reporting.WinForms
 
         #region Paginação
 
-        /// <summary>Processa com a cultura do relatório (Language), como o original.</summary>
-        public List<RdlcPage> Paginate()
+        /// <summary>
+        /// Processa com a cultura do relatório (Language), como o original. PageWidth, PageHeight e
+        /// MarginLeft/Top/Bottom do DeviceInfo, quando dados, valem no lugar dos do relatório.
+        /// </summary>
+        public List<RdlcPage> Paginate(XElement deviceInfo = null)
         {
             CultureInfo previous = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = Culture;
-            try { return PaginateInCulture(); }
+            try { return PaginateInCulture(deviceInfo); }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = previous; }
         }
 
-        private List<RdlcPage> PaginateInCulture()
+        private List<RdlcPage> PaginateInCulture(XElement deviceInfo)
         {
             XElement page = Child(_root, "Page") ?? Elements(_root, "ReportSections", "ReportSection", "Page").FirstOrDefault() ?? _root;
-            float pageWidth = Size(page, "PageWidth"), pageHeight = Size(page, "PageHeight");
+            Func<string, string, float> size = (rdl, device) => Child(deviceInfo, device) != null ? Size(Child(deviceInfo, device).Value) : Size(page, rdl);
+            float pageWidth = size("PageWidth", "PageWidth"), pageHeight = size("PageHeight", "PageHeight");
             if (pageWidth <= 0) pageWidth = 612f;
             if (pageHeight <= 0) pageHeight = 792f;
-            float left = Size(page, "LeftMargin"), top = Size(page, "TopMargin"), bottom = Size(page, "BottomMargin");
+            float left = size("LeftMargin", "MarginLeft"), top = size("TopMargin", "MarginTop"), bottom = size("BottomMargin", "MarginBottom");
             int columns = Math.Max(1, (int)Size(page, "Columns"));
             float spacing = Size(page, "ColumnSpacing");
             float bodyWidth = Size(Child(_root, "Width")?.Value ?? Elements(_root, "ReportSections", "ReportSection", "Width").FirstOrDefault()?.Value);
