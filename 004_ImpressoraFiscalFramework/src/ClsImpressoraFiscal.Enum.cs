@@ -98,7 +98,21 @@ namespace ImpressoraFiscalFramework
         [Description("Geral")]
         Geral,
         [Description("Parâmetros de Configurações")]
-        ParametrosPAF
+        ParametrosPAF,
+        [Description("Comprovante Não Fiscal")]
+        ComprovanteNaoFiscal,
+        [Description("Comprovante Não Fiscal Não Vinculado")]
+        ComprovanteNaoFiscalNaoVinculado,
+        [Description("Comprovante de Devolução")]
+        ComprovanteDevolucao,
+        [Description("Vale Presente")]
+        ValePresente,
+        [Description("Orçamento")]
+        Orcamento,
+        [Description("Expedição de Mercadoria")]
+        ExpedicaoMercadoria,
+        [Description("Resumo do Caixa")]
+        RESUMO_CAIXA
     }
 
     public enum EnumFormaPagamento

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using RT.DataBase;
 using ImpressoraFiscalFramework.Exceptions;
 using ImpressoraFiscalFramework.ECF.ReducaoZ;
 using ImpressoraFiscalFramework.ECF;
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 using ImpressoraFiscalFramework.Hash;
-using RT.Utilities;
 
 namespace ImpressoraFiscalFramework
 {

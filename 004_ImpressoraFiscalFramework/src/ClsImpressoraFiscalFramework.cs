@@ -148,7 +148,10 @@ namespace ImpressoraFiscalFramework
 
         internal abstract int GetIndiceImpressora(int pPosicao);
 
-        public abstract int LerTempoLimite();
+        /// <summary>
+        /// Drivers whose DLL keeps its own timeout (Urano) read it from there; the others answer the configured one.
+        /// </summary>
+        public virtual int LerTempoLimite() { return TempoLimite; }
 
         protected internal abstract void AtivarImpressora();
 
@@ -1718,6 +1721,15 @@ namespace ImpressoraFiscalFramework
                     return descricao == "GERAL" || descricao == "GERENCIAL" || descricao == "GERENCIAL X";
                 case EnumRelatorioGerencial.ParametrosPAF:
                     return descricao == "PARAMETROSPAF" || descricao == "PARAMETROS CONF" || descricao == "PARAMETROS";
+                case EnumRelatorioGerencial.ComprovanteNaoFiscal:
+                case EnumRelatorioGerencial.ComprovanteNaoFiscalNaoVinculado:
+                case EnumRelatorioGerencial.ComprovanteDevolucao:
+                case EnumRelatorioGerencial.ValePresente:
+                case EnumRelatorioGerencial.Orcamento:
+                case EnumRelatorioGerencial.ExpedicaoMercadoria:
+                case EnumRelatorioGerencial.RESUMO_CAIXA:
+                    // Programmed under the enum name (ProgramaRelatorioGerencial), so found by it.
+                    return descricao == pRelatorioGerencial.ToString().ToUpper();
                 default:
                     throw new ExcImpressoraFiscalFramework("Relatório Gerencial não identificado.");
             }

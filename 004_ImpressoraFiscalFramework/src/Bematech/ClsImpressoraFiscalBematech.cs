@@ -1,10 +1,6 @@
 using ImpressoraFiscalFramework.ECF;
-using ImpressoraFiscalFramework.ECF.Arquivos;
-using ImpressoraFiscalFramework.ECF.Memoria;
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 using ImpressoraFiscalFramework.ECF.ReducaoZ;
-using ImpressoraFiscalFramework.ECF.Sped.Bloco1;
-using ImpressoraFiscalFramework.ECF.Sped.Bloco9;
 using ImpressoraFiscalFramework.ImprimirTexto;
 using FenvoVex;
 using System;
@@ -159,7 +155,7 @@ namespace ImpressoraFiscalFramework.Bematech
                 #region Dados vindos diretamente do site da Receita Federal
 
                 var modelo = ModeloImpressora.Trim();
-                var versaoSB = ClsStatica.ExtrairNumeros(VersaoSBImpressora);
+                var versaoSB = ClsStatica.ExtrairNumeros(VersaoSBImpressora, 0);
 
                 var ret = "";
 

@@ -1,5 +1,6 @@
 using ImpressoraFiscalFramework.ECF.Movimentacao;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
+using FenvoVex.Extensions;
 using System;
 using System.Linq;
 using static FenvoVex.ClsStatica.ClsEnums;
@@ -27,7 +28,7 @@ namespace ImpressoraFiscalFramework.Bematech
                 // Embedded NULs are removed before trimming, so padding left by the library does
                 // not break the number conversion; the cleaned text also goes into the error label
                 // so a bad value can be seen.
-                return retorno.Replace("\0", "").Trim().ToInt64(typename: "COO \"" + retorno.Replace("\0", "").Trim() + "\"");
+                return retorno.Replace("\0", "").Trim().ToInt64(campo: "COO \"" + retorno.Replace("\0", "").Trim() + "\"");
             }
         }
         public override long GNFImpressora
@@ -39,7 +40,7 @@ namespace ImpressoraFiscalFramework.Bematech
                 AnalisarRetornoFuncao(i, "Ler GNF");
                 // Unlike the COO read, NULs are not stripped here, so the whole 9-character buffer
                 // reaches ToInt64 as it is.
-                return retorno.ToInt64(typename: "GNF");
+                return retorno.ToInt64(campo: "GNF");
             }
         }
         public ClsImpressoraFiscalBematechDLLConv0909(ClsImpressoraFiscalBematech pECF)
@@ -77,7 +78,7 @@ namespace ImpressoraFiscalFramework.Bematech
         {
             // The cut argument is 0 only for a total cut and 1 for any other OpcaoCorte; the
             // second argument is always 0.
-            int retorno = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().TerminaFechamentoCupomCV0909(pMensagem, 0, (Ecf.OpcaoCorte == EnumOpcoesCorte.Total ? 0 : 1));
+            int retorno = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().TerminaFechamentoCupomCV0909(pMensagem, 0, (Ecf.OpcaoCorte == EnumOpcaoCorteECF.CorteTotal ? 0 : 1));
             AnalisarRetornoFuncao(retorno, "Fechar cupom fiscal");
         }
         internal override void CancelaCupom(ClsECFMovimentacaoCupomFiscal pCupomFiscal)
@@ -133,7 +134,7 @@ namespace ImpressoraFiscalFramework.Bematech
                         tributacaoECF = "N1";
                         break;
                     default:
-                        throw new Exception(string.Format("Tipo tributação '{0}' não identificado.", pTributacao.ObterDescricao()));
+                        throw new Exception(string.Format("Tipo tributação '{0}' não identificado.", ObterDescricao(pTributacao)));
                 }
             }
             else
@@ -158,7 +159,7 @@ namespace ImpressoraFiscalFramework.Bematech
                         tributacaoECF = "NS1";
                         break;
                     default:
-                        throw new Exception(string.Format("Tipo tributação '{0}' não identificado.", pTributacao.ObterDescricao()));
+                        throw new Exception(string.Format("Tipo tributação '{0}' não identificado.", ObterDescricao(pTributacao)));
                 }
             }
 
@@ -255,7 +256,7 @@ namespace ImpressoraFiscalFramework.Bematech
         }
         internal override void FechaRecebimentoNaoFiscal(string pMensagem)
         {
-            int retorno = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().FechaRecebimentoNaoFiscalCV0909(pMensagem, Ecf.OpcaoCorte == EnumOpcoesCorte.Total ? 0 : 1);
+            int retorno = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().FechaRecebimentoNaoFiscalCV0909(pMensagem, Ecf.OpcaoCorte == EnumOpcaoCorteECF.CorteTotal ? 0 : 1);
             AnalisarRetornoFuncao(retorno, "Fechar cupom não fiscal");
         }
         internal override void EstornoNaoFiscalVinculado(long pCOOCCD, long pCOOCupomFiscal, decimal pValorPago)

@@ -1,5 +1,6 @@
 using ImpressoraFiscalFramework.ECF.Movimentacao;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
+using FenvoVex.Extensions;
 using System;
 
 namespace ImpressoraFiscalFramework.Bematech
@@ -21,7 +22,7 @@ namespace ImpressoraFiscalFramework.Bematech
                 string retorno = new String(' ', 7);
                 int i = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().NumeroCupom(ref retorno);
                 AnalisarRetornoFuncao(i, "Ler COO");
-                return retorno.ToInt64(typename: "COO");
+                return retorno.ToInt64(campo: "COO");
             }
         }
         public override long GNFImpressora
@@ -31,7 +32,7 @@ namespace ImpressoraFiscalFramework.Bematech
                 string retorno = new String(' ', 7);
                 int i = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().NumeroOperacoesNaoFiscais(ref retorno);
                 AnalisarRetornoFuncao(i, "Ler GNF");
-                return retorno.ToInt64(typename: "GNF");
+                return retorno.ToInt64(campo: "GNF");
             }
         }
         public ClsImpressoraFiscalBematechDLLConv8501(ClsImpressoraFiscalBematech pECF)

@@ -275,7 +275,7 @@ namespace ImpressoraFiscalFramework.Elgin
           AnalisarRetornoFuncao(i, "Ler a versão do software básico do ECF");
 
           if(versao != null && versao.ToString().Trim().Length > 0)
-            return ClsStatica.ExtrairNumeros(versao.ToString());
+            return ClsStatica.ExtrairNumeros(versao.ToString(), 0);
 
           return "";
         }
@@ -375,7 +375,7 @@ namespace ImpressoraFiscalFramework.Elgin
           AnalisarRetornoFuncao(i, "Ler a inscricao estadual do ECF");
 
           if(inscricao != null && inscricao.ToString().Trim().Length > 0)
-            return ClsStatica.ExtrairNumeros(inscricao.ToString());
+            return ClsStatica.ExtrairNumeros(inscricao.ToString(), 0);
 
           return "";
         }

@@ -204,7 +204,7 @@ namespace ImpressoraFiscalFramework.Epson
 				{
 					int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_Obter_Versao_SWBasicoEX(vstbRetorno, vstbRetorno2, vstbRetorno3);
 					this.AnalisarRetornoFuncao(vintRetorno);
-					return ClsStatica.ExtrairNumeros(vstbRetorno.ToString());
+					return ClsStatica.ExtrairNumeros(vstbRetorno.ToString(), 0);
 				}
 				catch (Exception ex)
 				{
@@ -288,7 +288,7 @@ namespace ImpressoraFiscalFramework.Epson
 				{
 					int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_Obter_Dados_Usuario(vstbRetorno);
 					this.AnalisarRetornoFuncao(vintRetorno);
-					return FenvoVex.ClsStatica.ExtrairNumeros(vstbRetorno.ToString().Substring(18, 15));
+					return FenvoVex.ClsStatica.ExtrairNumeros(vstbRetorno.ToString().Substring(18, 15), 0);
 				}
 				catch (Exception ex)
 				{

@@ -115,7 +115,7 @@ namespace ImpressoraFiscalFramework.Urano
             get
             {
                 string modelo = this.ModeloImpressora.Trim();
-                string versaoSB = ClsStatica.ExtrairNumeros(this.VersaoSBImpressora);
+                string versaoSB = ClsStatica.ExtrairNumeros(this.VersaoSBImpressora, 0);
 
                 var codigos = new List<ClsImpressoraFiscalFramework.CodigoNacionalECF>
                 {

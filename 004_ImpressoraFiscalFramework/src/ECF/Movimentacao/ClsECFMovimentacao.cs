@@ -274,7 +274,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             var vFim = DateTime.Now;
             var vDifDatas = vFim - vInicio;
             // Elapsed time is logged as h:m:s.ms with no zero padding, e.g. 0:0:2.5 for 2005 ms.
-            ClsImpressoraFiscalFramework.EscreverLog($"AtualizaQtdFlash - Duração: {vDifDatas.Hours}:{vDifDatas.Minutes}:{vDifDatas.Seconds}.{vDifDatas.Milliseconds}");
+            ClsImpressoraFiscalFramework.EscreverLog($"AtualizaQtdFlash - Duração: {vDifDatas.Hours}:{vDifDatas.Minutes}:{vDifDatas.Seconds}.{vDifDatas.Milliseconds}", null);
         }
 
         public void Save(NpgsqlConnection pConnection)
@@ -360,8 +360,8 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
         /// </summary>
         public static List<ClsECFMovimentacao> Get(NpgsqlConnection pConnection, long pId = 0, string pFiltroSQL = null, bool pCarregarCompleto = false)
         {
-            var vCuponsFiscais = ClsECFMovimentacaoCupomFiscal.Get(pConnection, pId: pId, pCarregarCaixa: pCarregarCompleto, pFiltroSQL: pFiltroSQL);
-            var vDemaisDocumentos = ClsECFMovimentacaoDemaisDocumentos.Get(pConnection, pId: pId, pCarregarCaixa: pCarregarCompleto, pFiltroSQL: pFiltroSQL);
+            var vCuponsFiscais = ClsECFMovimentacaoCupomFiscal.Get(pConnection, pId: pId, pCarregarCompleto: pCarregarCompleto, pFiltroSQL: pFiltroSQL);
+            var vDemaisDocumentos = ClsECFMovimentacaoDemaisDocumentos.Get(pConnection, pId: pId, pCarregarCompleto: pCarregarCompleto, pFiltroSQL: pFiltroSQL);
 
             var vLista = new List<ClsECFMovimentacao>();
             vLista.AddRange(vCuponsFiscais);

@@ -631,7 +631,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
                                                 dr.IsDBNull(dr.GetOrdinal("codigo_nacional")) ? null : dr.GetString(dr.GetOrdinal("codigo_nacional")),
                                                 dr.GetString(dr.GetOrdinal("versao_sb")),
                                                 dr.IsDBNull(dr.GetOrdinal("data_instalacao_sb")) ? DateTime.MinValue : dr.GetDateTime(dr.GetOrdinal("data_instalacao_sb")),
-                                                dr.IsDBNull(dr.GetOrdinal("hora_instalacao_sb")) ? TimeSpan.MinValue : new TimeSpan(dr.GetTime(dr.GetOrdinal("hora_instalacao_sb")).Ticks),
+                                                dr.IsDBNull(dr.GetOrdinal("hora_instalacao_sb")) ? TimeSpan.MinValue : new TimeSpan(dr.GetTimeSpan(dr.GetOrdinal("hora_instalacao_sb")).Ticks),
                                                 dr.GetInt32(dr.GetOrdinal("numero_sequencial")),
                                                 dr.IsDBNull(dr.GetOrdinal("cnpj_usuario_ecf")) ? null : new ClsCNPJ(dr.GetString(dr.GetOrdinal("cnpj_usuario_ecf"))),
                                                 dr.GetString(dr.GetOrdinal("ie_usuario_ecf")),
