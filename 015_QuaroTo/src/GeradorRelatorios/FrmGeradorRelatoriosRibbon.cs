@@ -1,7 +1,4 @@
 using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraReports.WizardUI;
-using QuaroTo.Common;
-using QuaroTo.DataBase;
 using QuaroTo.GeradorConsultas;
 using QuaroTo.GeradorRelatorios.Services;
 using QuaroTo.Extensions;
@@ -115,6 +112,46 @@ namespace QuaroTo.GeradorRelatorios
             };
             busca.ShowDialog();
         }
+
+        #region Eventos
+        void DesignPanelLoaded(object sender, DesignerLoadedEventArgs e)
+        {
+            e.DesignPanel.ReportSaving += DesignPanel_ReportSaving;
+        }
+
+        /// <summary>
+        /// Grava o relatório do painel no banco; um relatório novo pede antes a sua descrição.
+        /// </summary>
+        void DesignPanel_ReportSaving(object sender, EventArgs e)
+        {
+            var report = ((XRDesignPanel)sender).Report;
+            if (report == null)
+                return;
+
+            report.Extensions.TryGetValue(ClsGeradorRelatoriosExtension.KEY_DESCRICAO, out string descricao);
+            if (string.IsNullOrWhiteSpace(descricao))
+            {
+                using (var frmDescricao = new FenvoVex.FrmJustificativa("Salvar relatório", "Descrição do relatório", 1))
+                {
+                    frmDescricao.btnConfirmarClick_User += (s, ev) => descricao = ((string)s).Trim();
+                    frmDescricao.ShowDialog(this);
+                }
+            }
+
+            if (!string.IsNullOrWhiteSpace(descricao))
+                ClsGeradorRelatoriosExtension.GetInstancia().SetData(report, descricao);
+        }
+
+        void tsbNovo_Click(object sender, EventArgs e)
+        {
+            NovoRelatorio();
+        }
+
+        void tsbAbrir_Click(object sender, EventArgs e)
+        {
+            AbrirRelatorio();
+        }
+        #endregion
 
         protected override void Dispose(bool disposing)
         {

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
-using QuaroTo.Util;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
@@ -55,6 +53,17 @@ namespace QuaroTo.Helpers
 
         }
         #endregion
+
+        /// <summary>
+        /// Prepara o relatório para a visualização: os parâmetros passam pela personalização acima
+        /// antes de pedidos ao usuário. Devolve o próprio relatório.
+        /// </summary>
+        public static XtraReport SetReportPreviewTool(XtraReport report, System.Windows.Forms.Form owner)
+        {
+            report.ParametersRequestBeforeShow -= Report_ParametersRequestBeforeShow;
+            report.ParametersRequestBeforeShow += Report_ParametersRequestBeforeShow;
+            return report;
+        }
 
     }
 }
