@@ -1,6 +1,5 @@
 using Npgsql;
 using FenvoVex;
-using FenvoVex.AcessoDados;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Extensions;
 using ZalteLix.ImpressoraNaoFiscal;
@@ -13,13 +12,9 @@ using GarriLor.NFe.DocumentoFiscalReferenciado;
 using GarriLor.NFe.EnderecoEntrega;
 using GarriLor.NFe.FormaPagamento;
 using GarriLor.NFe.ObsAutomatica;
-using GarriLor.NFe.ProdutosAgricolas;
 using GarriLor.NotaFiscal;
 using GarriLor.Padroes;
-using GarriLor.Parametrizacoes;
-using GarriLor.Produto;
 using GarriLor.Tributacao;
-using GarriLor.Transportadora;
 using GarriLor.WebService;
 using GarriLor.WebService.RecepcaoEvento;
 using System;
@@ -28,6 +23,10 @@ using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Web.Services.Protocols;
+using GarriLor.Transportadora;
+using GarriLor.Parametrizacoes;
+using GarriLor.Produto;
+using GarriLor.NFe.ProdutosAgricolas;
 
 namespace GarriLor
 {
@@ -242,11 +241,11 @@ namespace GarriLor
 
         public abstract void VisualizarDocumentoReferenciado(ClsNFeDocumentoFiscalReferenciado pDocRef, FrmNFeDocumentoFiscalReferenciado pFrmDocRef);
 
-        public abstract FrmModeloBusca FrmProdutoBusca();
+        public abstract FenvoVex.FrmModeloBusca FrmProdutoBusca();
 
-        public abstract FrmModeloBusca FrmCidadeBusca(string pUF = null, bool pAbrirFiltrado = false);
+        public abstract FenvoVex.FrmModeloBusca FrmCidadeBusca(string pUF = null, bool pAbrirFiltrado = false);
 
-        public abstract FrmModeloBusca FrmTransportadoraBusca();
+        public abstract FenvoVex.FrmModeloBusca FrmTransportadoraBusca();
 
         public abstract bool VerificarCfopGeradorCredito(ClsNaturezaOperacao pNaturezaOperacao);
 
@@ -275,7 +274,7 @@ namespace GarriLor
 
             // A new handler is attached to each dialog instance that is created. The dialogs are
             // not reused, so handlers do not pile up on one form.
-            FrmModeloBusca frmProdutoBusca = FrmProdutoBusca();
+            FenvoVex.FrmModeloBusca frmProdutoBusca = FrmProdutoBusca();
             frmProdutoBusca.btnConfirmarClick_User += new System.EventHandler(frmProdutoBusca_btnConfirmarClick_User);
             frmProdutoBusca.ShowDialog();
 
@@ -615,7 +614,7 @@ namespace GarriLor
             // returns false even for "60", while other regimes continue to the next check.
             List<string> ufCompleto = new List<string>() { "SC", "GO", "SP" };
             
-            if (tipoRegime == EnumTipoRegimeTributario.Normal && !ufCompleto.Contains(uf))
+            if (tipoRegime == EnumTipoRegimeTributario.NORMAL && !ufCompleto.Contains(uf))
                 return false;
 
             List<string> ufLimitado = new List<string>() { "GO", "RS" };

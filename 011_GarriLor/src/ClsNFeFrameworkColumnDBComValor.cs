@@ -11,7 +11,7 @@ namespace GarriLor
     public class ClsNFeFrameworkColumnDBComValor : ClsNFeFrameworkColumnDB
     {
         public ClsNFeFrameworkColumnDBComValor(string pNome, NpgsqlDbType pTipo, object pValor, bool pTemValor)
-            : base(pNome, pTipo, pValor, pTemValor)
+            : base(pNome, pTipo, null, pValor, pTemValor)
         {
         }
     }

@@ -15,9 +15,9 @@ namespace GarriLor
         void ExecutaQuery(NpgsqlCommand pCommand);
         object ExecutaQueryScalar(NpgsqlCommand pCommand);
         NpgsqlDataReader ExecutaQueryComLeitura(NpgsqlCommand pCommand);
-        DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable);
+        DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable = null);
         void RollBack();
-        NpgsqlConnection GetNewConnection(bool pPooling);
+        NpgsqlConnection GetNewConnection(bool pPooling = true);
         /// <summary>
         /// Checks for an open transaction on behalf of the named method; with pDispararErro false
         /// the caller asks not to have an error raised.

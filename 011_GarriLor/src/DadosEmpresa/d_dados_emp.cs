@@ -1,5 +1,5 @@
 using System;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace GarriLor.DadosEmpresa {
     /// <summary>

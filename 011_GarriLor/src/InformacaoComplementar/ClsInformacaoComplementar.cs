@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
-using GarriLor.Produto;
 using GarriLor.Tributacao.SitTrib.Icms;
 using FenvoVex;
 using GarriLor.DadosEmpresa;
+using GarriLor.Produto;
 
 namespace GarriLor.InformacaoComplementar
 {

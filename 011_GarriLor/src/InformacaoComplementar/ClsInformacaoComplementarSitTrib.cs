@@ -1,12 +1,12 @@
 using Npgsql;
 using NpgsqlTypes;
 using GarriLor.DadosEmpresa;
-using GarriLor.Produto;
 using GarriLor.Tributacao.SitTrib.Icms;
 using FenvoVex;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using GarriLor.Produto;
 using static FenvoVex.ClsStatica;
 
 namespace GarriLor.InformacaoComplementar {

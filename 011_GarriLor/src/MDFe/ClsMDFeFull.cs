@@ -42,6 +42,7 @@ using XmlRetConsReci = GarriLor.MDFe.XML.retConsReciMDFe;
 using XmlRetConsSit = GarriLor.MDFe.XML.retConsSitMDFe;
 using XmlRetEvento = GarriLor.MDFe.XML.retEventoMDFe;
 using XmlRetMDFe = GarriLor.MDFe.XML.retMDFe;
+using ClsStatica = FenvoVex.ClsStatica;
 
 namespace GarriLor.MDFe
 {

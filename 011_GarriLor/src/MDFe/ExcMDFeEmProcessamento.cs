@@ -10,7 +10,6 @@ using GarriLor.Properties;
 using GarriLor.MDFe;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using GarriLor.MDFeServiceReference;
 using System.Security.Cryptography.Xml;
 using System.Web.Services.Discovery;
 using System.Web.Services.Description;

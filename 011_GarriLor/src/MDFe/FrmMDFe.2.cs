@@ -1,10 +1,9 @@
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
-using GarriLor.Classes;
 using GarriLor.MDFe.LocalCarregamento;
 using GarriLor.MDFe.LocalDescarregamento;
 using GarriLor.MDFe.LocalDescarregamento.DocumentoFiscalReferenciado;
@@ -315,7 +314,7 @@ namespace GarriLor.MDFe
                 if (((ClsMDFeFull)bdsMDFe.Current).TemLocaisCarregamento && String.IsNullOrWhiteSpace(cmbUFCarregamento.UF))
                     throw new Exception("UF de carregamento inválida.");
 
-                FrmModeloBusca frm = ClsNFeFramework.GetInstancia().FrmCidadeBusca(cmbUFCarregamento.UF, true);
+                FenvoVex.FrmModeloBusca frm = ClsNFeFramework.GetInstancia().FrmCidadeBusca(cmbUFCarregamento.UF, true);
                 frm.btnConfirmarClick_User += (s1, e1) =>
                 {
                     if (String.IsNullOrWhiteSpace(cmbUFCarregamento.UF))
@@ -356,7 +355,7 @@ namespace GarriLor.MDFe
                 if (((ClsMDFeFull)bdsMDFe.Current).TemLocaisDescarregamento && string.IsNullOrWhiteSpace(cmbUFDescarregamento.UF))
                     throw new Exception("UF de descarregamento inválida.");
 
-                FrmModeloBusca frm = ClsNFeFramework.GetInstancia().FrmCidadeBusca(cmbUFDescarregamento.UF, true);
+                FenvoVex.FrmModeloBusca frm = ClsNFeFramework.GetInstancia().FrmCidadeBusca(cmbUFDescarregamento.UF, true);
                 frm.btnConfirmarClick_User += (s1, e1) =>
                 {
                     if (String.IsNullOrWhiteSpace(cmbUFDescarregamento.UF))

@@ -1,13 +1,5 @@
-using FenvoVex.Atualizador;
 using FenvoVex.Componentes;
-using FenvoVex.ComunicacaoBanco;
-using FenvoVex.Criptografia;
-using FenvoVex.EntidadesMemoria;
-using FenvoVex.Extensoes;
-using FenvoVex.Funcoes;
 using GarriLor;
-using GarriLor.Entidades;
-using GarriLor.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

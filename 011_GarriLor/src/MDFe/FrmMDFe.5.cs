@@ -4,14 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using FenvoVex.AplicacaoDesktop;
-using FenvoVex.AplicacaoDesktop.EventArgsLib;
-using FenvoVex.Funcoes;
-using FenvoVex.Padroes;
-using GarriLor.BancoDados;
-using GarriLor.NFeUtil;
 using GarriLor.Padroes;
-using GarriLor.Usuarios;
 
 using FenvoVexGridView = FenvoVex.Componentes.DataGridViewDefault;
 using FenvoVexTextBox = FenvoVex.Componentes.TextBoxDefault;

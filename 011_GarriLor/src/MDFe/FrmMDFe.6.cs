@@ -4,7 +4,7 @@ using System;
 
 namespace GarriLor.MDFe
 {
-public partial class FrmMDFe : FrmModeloFull
+public partial class FrmMDFe : GarriLor.Padroes.FrmModeloFull
 {
     /// <summary>
     /// Referenced documents grid follows the unloading place selected in bdsLocaisDescarregamento.

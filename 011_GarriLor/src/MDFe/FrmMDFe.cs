@@ -1,6 +1,5 @@
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
-using FenvoVex.Relatorio;
 using GarriLor.MDFe;
 using GarriLor.MDFe.Pagamento;
 using GarriLor.MDFe.VeiculoTracao;
@@ -10,8 +9,7 @@ using Npgsql;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using FenvoVex.Implementacoes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace GarriLor.MDFe
 {
@@ -406,7 +404,7 @@ namespace GarriLor.MDFe
                         // Reacts only when the transmission window changed the status away from
                         // NEW. If the user closes it without a result, the form keeps its current
                         // bindings and button state, and the last search result is not replaced.
-                        if ((EnumMDFeStatus)((ClsMDFeFull)bdsMDFe.Current).Situacao != EnumMDFeStatus.NEW)
+                        if (((ClsMDFeFull)bdsMDFe.Current).Situacao != EnumSituacaoMDFe.EmDigitacao)
                         {                            
                             bdsMDFe.ResetBindings(false);
                             // The search list receives a clone, not the bound instance. This keeps

@@ -22,7 +22,7 @@ namespace GarriLor.MDFe
                 throw new Exception("MDF-e não informada.");
 
             // Only manifests that were rejected or issued in contingency may be sent again.
-            if (pMDFe.Situacao != EnumSituacaoMDFe.Reprovada && pMDFe.Situacao != EnumSituacaoMDFe.EmContingencia)
+            if (pMDFe.Situacao != EnumSituacaoMDFe.EmDigitacao && pMDFe.Situacao != EnumSituacaoMDFe.EmContingencia)
                 throw new Exception("MDF-e não pode ser transmitida.");
 
             InitializeComponent();

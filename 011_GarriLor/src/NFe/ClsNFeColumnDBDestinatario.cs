@@ -19,13 +19,13 @@ namespace GarriLor.NFe
         /// ComValor subclass.
         /// </summary>
         protected internal ClsNFeColumnDBDestinatario(string pNome, NpgsqlDbType pTipo, string pTipoDestinatario, Object pValor, Boolean pTemValor)
-            : base(pNome, pTipo, pValor, pTemValor)
+            : base(pNome, pTipo, null, pValor, pTemValor)
         {
             _tipoDestinatario = pTipoDestinatario;
         }
 
         public ClsNFeColumnDBDestinatario(string pNome, NpgsqlDbType pTipo, string pTipoDestinatario)
-            : base(pNome, pTipo)
+            : base(pNome, pTipo, null)
         {
             _tipoDestinatario = pTipoDestinatario;
         }

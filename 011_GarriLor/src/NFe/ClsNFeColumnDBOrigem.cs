@@ -19,13 +19,13 @@ namespace GarriLor.NFe
         /// ComValor subclass.
         /// </summary>
         protected internal ClsNFeColumnDBOrigem(string pNome, NpgsqlDbType pTipo, string pTipoOrigem, Object pValor, Boolean pTemValor)
-            : base(pNome, pTipo, pValor, pTemValor)
+            : base(pNome, pTipo, null, pValor, pTemValor)
         {
             _tipoOrigem = pTipoOrigem;
         }
 
         public ClsNFeColumnDBOrigem(string pNome, NpgsqlDbType pTipo, string pTipoOrigem)
-            : base(pNome, pTipo)
+            : base(pNome, pTipo, null)
         {
             _tipoOrigem = pTipoOrigem;
         }

@@ -1,42 +1,13 @@
 namespace GarriLor.NFe {
     using FenvoVex;
-    using FenvoVex.BancoDados;
-    using FenvoVex.BancoDados.Exceptions;
-    using FenvoVex.Json;
     using FenvoVex.Log;
-    using FenvoVex.Security;
     using FenvoVex.Utils;
     using ZalteLix.ImpressoraNaoFiscal;
-    using GarriLor.Configurations;
-    using GarriLor.Consultas.ConsultaCadastro.EstadoConsulta;
-    using GarriLor.Consultas.ConsultaStatusServico;
-    using GarriLor.Consultas.DistribuicaoDfe.EstadoConsulta;
     using GarriLor.NFe;
-    using GarriLor.NFe.Canhoto;
-    using GarriLor.NFe.Dados;
     using GarriLor.NFe.Danfe;
     using GarriLor.NFe.EnderecoEntrega;
     using GarriLor.NFe.EventosNFe;
-    using GarriLor.NFe.EventosNFe.CancelarEvento;
     using GarriLor.NFe.FormaPagamento;
-    using GarriLor.NFe.ImportarXML;
-    using GarriLor.NFe.InformacoesAdicionaisFisco;
-    using GarriLor.NFe.Intermediador;
-    using GarriLor.NFe.LocalRetiradaEntrega;
-    using GarriLor.NFe.LocalRetiradaEntrega.Types;
-    using GarriLor.NFe.LocalRetiradaEntrega.Types.CPF;
-    using GarriLor.NFe.LocalRetiradaEntrega.Types.CNPJ;
-    using GarriLor.NFe.NFeReferenciada;
-    using GarriLor.NFe.NFeReferenciadaRef;
-    using GarriLor.NFe.NFeReferenciadaRefNFF;
-    using GarriLor.NFe.NotaFiscal;
-    using GarriLor.NFe.RTC;
-    using GarriLor.NFe.SEFAZ.TabelaIndIEDest;
-    using GarriLor.NFe.TabelaAuxiliar;
-    using GarriLor.NFe.TabelaAuxiliar.TabelaMonitor;
-    using GarriLor.NFe.TabelaAuxiliar.TabelaX09;
-    using GarriLor.RTC.EstadoConsulta;
-    using GarriLor.Servico;
     using System;
     using System.IO.Compression;
     using System.Linq;
@@ -45,7 +16,6 @@ namespace GarriLor.NFe {
     using System.Web.Services;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using FenvoVex.BancoDados.Reflection;
 
     public abstract partial class ClsNFeFull : ClsNFe, GarriLor.NFe.Danfe.INFe, GarriLor.NFe.EventosNFe.IEventoNFeOwner {
         public void ImprimeDanfeSimplificadoNFe() {
@@ -82,7 +52,7 @@ namespace GarriLor.NFe {
             textoSb.AppendLine(printer.Separador('-'));
             textoSb.AppendLine(printer.AlinharCentro("DADOS DA EMISSAO", 0, false, false, false, true));
             textoSb.AppendLine(printer.AlinharCentro("TIPO DE EMISSAO: NORMAL", 0, false, false, false, false));
-            String opEntSai = ((this.TipoOperacao == GarriLor.NotaFiscal.NFe.EnumTipoOperacao.Entrada) ? "0 - ENTRADA" : "1 - SAIDA");
+            String opEntSai = ((this.TipoOperacao == GarriLor.NotaFiscal.EnumTipoOperacaoNF.Entrada) ? "0 - ENTRADA" : "1 - SAIDA");
             textoSb.AppendLine(printer.AlinharCentro(("ENTRADA / SAIDA: " + opEntSai), 0, false, false, false, false));
             textoSb.AppendLine(printer.AlinharCentro(string.Format("NF-e n°: {0}   Serie: {1:000}", this.NumeroNFeDisplay, this.Serie), 0, false, false, false, false));
             textoSb.AppendLine(printer.AlinharCentro(string.Format("Data de emissao: {0:dd/MM/yyyy HH:mm:ss}", this.DataEmissao), 0, false, false, false, false));
@@ -305,7 +275,7 @@ namespace GarriLor.NFe {
             }
             // Offline-issued NFC-e get a second copy, built with the last constructor argument set
             // to true, after the normal one.
-            if ((this.TipoEmissao == GarriLor.NotaFiscal.NFe.EnumTipoEmissao.NFCeOffLine)) {
+            if ((this.TipoEmissao == GarriLor.NFe.EnumTipoEmissao.NFCeOffLine)) {
                 // The width is read again from the printer configuration rather than reused, so
                 // the second copy follows the same width rules as the first.
                 ZalteLix.Config.EnumLarguraImpressaoSpooler? larguraSpoolerOffline = ClsNFeFramework.GetInstancia().GetImpressoraNaoFiscal().Config.LarguraImpressaoSpooler;

@@ -14,7 +14,6 @@ using GarriLor.NotaFiscal.ObsContribuinte;
 using GarriLor.NotaFiscal.ProcessoReferenciado;
 using GarriLor.DadosEmpresa;
 using GarriLor.Tributacao;
-using GarriLor.NFe.Portugues;
 using GarriLor.NFe.Cobranca;
 using GarriLor.NFe.DocumentoFiscalReferenciado;
 using GarriLor.NFe.CartaCorrecao;
@@ -27,12 +26,10 @@ using GarriLor.NFe.Transporte;
 using System.Drawing.Imaging;
 using GarriLor.NFe.EnderecoEntrega;
 using GarriLor.NFe.ObsAutomatica;
-using GarriLor.NFe.ProdutosAgricolas;
 using GarriLor.NFe.EventosNFe;
 using GarriLor.NFe.Danfe;
-using GarriLor.NFe.MDFe;
-using GarriLor.PostgreSQL;
 using GarriLor.NaturezaOperacao;
+using GarriLor.NFe.ProdutosAgricolas;
 
 namespace GarriLor.NFe
 {
@@ -47,7 +44,7 @@ namespace GarriLor.NFe
         {
             return Get(pConnection, pPeriodo, pEmissaoOuSaida, pSituacoes, 0, null, pModelo, null, carregarOrigem: carregarOrigem, onPercentualCarregadoChanged: onPercentualCarregadoChanged);
         }
-        private static List<ClsNFeFull> Get(NpgsqlConnection pConnection, ClsPeriodo pPeriodo, bool pEmissaoOuSaida, List<SituacaoNFe> pSituacoes, long pId, INFeOrigem pOrigem = null,EnumModeloNF? pModelo = null, bool? pNotasPendentesArquivadas = null, bool carregarOrigem = true, Action<decimal> onPercentualCarregadoChanged = null)
+        internal static List<ClsNFeFull> Get(NpgsqlConnection pConnection, ClsPeriodo pPeriodo, bool pEmissaoOuSaida, List<SituacaoNFe> pSituacoes, long pId, INFeOrigem pOrigem = null,EnumModeloNF? pModelo = null, bool? pNotasPendentesArquivadas = null, bool carregarOrigem = true, Action<decimal> onPercentualCarregadoChanged = null)
         {
             List<ClsNFeFull> lstNFe = new List<ClsNFeFull>();
             // Change tracking is turned off while objects are built from stored values and is
@@ -255,8 +252,8 @@ namespace GarriLor.NFe
                             row.IsNull("xml_cancelada") ? "" : (string)row["xml_cancelada"],
                             row.IsNull("xml_contingencia") ? null : (string)row["xml_contingencia"], notaFiscalFull,
                             lstColunasEspecificas,
-                            row.IsNull("indicador_presenca") ? EnumIndicadorPresenca.INoSeAplica : (EnumIndicadorPresenca)((int)row["indicador_presenca"]),
-                            row.IsNull("destino_operacao") ? EnumDestinoOperacao.Interno : (EnumDestinoOperacao)((int)row["destino_operacao"]),
+                            row.IsNull("indicador_presenca") ? EnumIndicadorPresenca.NaoSeAplica : (EnumIndicadorPresenca)((int)row["indicador_presenca"]),
+                            row.IsNull("destino_operacao") ? EnumDestinoOperacao.Interna : (EnumDestinoOperacao)((int)row["destino_operacao"]),
                             row.IsNull("finalidade_emissao") ? EnumFinalidadeEmissao.Normal : (EnumFinalidadeEmissao)((int)row["finalidade_emissao"]),
                             new List<ClsNFeDocumentoFiscalReferenciado>(), new List<ClsNFeCartaCorrecao>(), new List<ClsNFeFormaPagamento>(),
                             row.IsNull("tipo_emissao") ? EnumTipoEmissao.EmissaoNormal : (EnumTipoEmissao)((int)row["tipo_emissao"]),

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.Danfe;
 using GarriLor.NFe.EventosNFe;
 using GarriLor.NFe.FormaPagamento;

@@ -7,9 +7,6 @@ using System.Net.Mime;
 using System.Web;
 using FenvoVex;
 using FenvoVex.Extensions;
-using FenvoVex.View.Email;
-using GarriLor.Data.NFe;
-using GarriLor.Etiquetas;
 using GarriLor.NaturezaOperacao;
 using GarriLor.NFe.AutorizadoDownload;
 using GarriLor.NFe.Behaviors;
@@ -23,19 +20,16 @@ using GarriLor.NFe.FormaPagamento;
 using GarriLor.NFe.ObsAutomatica;
 using GarriLor.NFe.ObsContribuinte;
 using GarriLor.NFe.ProcessoReferenciado;
-using GarriLor.NFe.ProdutosAgricolas;
 using GarriLor.NFe.Transporte;
 using GarriLor.NotaFiscal;
 using GarriLor.NotaFiscal.Cobranca;
-using GarriLor.NotaFiscal.Estoque;
 using GarriLor.NotaFiscal.Transporte;
-using GarriLor.NotaFiscal.UF.Minas;
 using GarriLor.Padroes;
-using GarriLor.Padroes.ICMS;
-using GarriLor.Parametrizacoes;
 using GarriLor.WebService.Config;
 using GarriLor.NFe.CartaCorrecao;
 using GarriLor.Transportadora;
+using GarriLor.Parametrizacoes;
+using GarriLor.NFe.ProdutosAgricolas;
 
 namespace GarriLor.NFe
 {

@@ -1,4 +1,5 @@
 using System;
+using GarriLor.NFe.AutorizadoDownload;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using GarriLor.NFe.Behaviors.GerarChaveAcesso;
@@ -9,33 +10,21 @@ using FenvoVex.Extensions;
 using GarriLor.NFe.FormaPagamento;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Pis;
-using GarriLor.Parametrizacoes;
 using System.Xml.Schema;
 using FenvoVex.Componentes.Behaviors.Validacao;
 using FenvoVex.Componentes.Behaviors.Validacao.IE;
-using FenvoVex.Transacao;
-using GarriLor.NFeValidatorXML;
-using GarriLor.Connection;
-using GarriLor.XML.evento_cancelamento;
-using GarriLor.XML.inutilizacao;
-using GarriLor.AutorizadoDownload;
 using GarriLor.DadosEmpresa;
-using GarriLor.NFe.CampoVersaoDados;
-using GarriLor.NFe.CartaCorrecao.Clientes;
 using GarriLor.NFe.CartaCorrecao.Impressao;
 using GarriLor.NFe.Danfe;
 using GarriLor.NFe.DocumentoFiscalReferenciado;
 using GarriLor.NFe.EventosNFe;
-using GarriLor.NFe.StatusServico.Impressao;
-using GarriLor.NFe.Transportadora.Download;
-using GarriLor.NFe.ValidadorXmlNFe;
 using GarriLor.NFe.XML;
-using GarriLor.NFe.XML.consulta_protocolo;
-using GarriLor.NFeDistribuicaoDFe.Comunicacoes;
 using GarriLor.NotaFiscal.Cobranca;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ClsSerializar = GarriLor.NFe.XML.ClsSerializar;
+using GarriLor.Parametrizacoes;
+using ClsUF = GarriLor.Padroes.ClsUF;
 
 namespace GarriLor.NFe
 {
@@ -70,7 +59,7 @@ namespace GarriLor.NFe
                 nfe.infNFe.ide = new TNFeInfNFeIde();
                 nfe.infNFe.ide.cUF = ClsEnums.FindByXmlEnumAttribute<TCodUfIBGE>(Emitente.Cidade.CodigoEstado.ToString());
 
-                nfe.infNFe.ide.cNF = GetCNF();
+                nfe.infNFe.ide.cNF = GetCNF().ToString("00000000");
                 nfe.infNFe.ide.natOp = this.NaturezaOperacao == null ? "" : SubStringInfoNFe(this.NaturezaOperacao.Descricao, 60);
                 if (Modelo == NotaFiscal.EnumModeloNF.NFCe)
                     nfe.infNFe.ide.mod = TMod.Item65;
@@ -195,7 +184,7 @@ namespace GarriLor.NFe
 
                 // The Specified flag decides whether tpNFDebito is serialized, so "Nenhum" omits
                 // the element.
-                nfe.infNFe.ide.tpNFDebitoSpecified = TipoNotaDebito != EnumTipoNotaDebito.Nenhum;
+                nfe.infNFe.ide.tpNFDebitoSpecified = TipoNotaDebito != EnumTipoNotaDebito.NaoSeAplica;
                 switch (TipoNotaDebito)
                 {
                     case EnumTipoNotaDebito.TransferenciaCreditosCooperativas:
@@ -224,7 +213,7 @@ namespace GarriLor.NFe
                         break;
                 }
 
-                nfe.infNFe.ide.tpNFCreditoSpecified = TipoNotaCredito != EnumTipoNotaCredito.Nenhum;
+                nfe.infNFe.ide.tpNFCreditoSpecified = TipoNotaCredito != EnumTipoNotaCredito.NaoSeAplica;
                 switch (TipoNotaCredito)
                 {
                     case EnumTipoNotaCredito.MultaJuros:

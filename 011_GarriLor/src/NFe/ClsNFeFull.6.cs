@@ -1,89 +1,29 @@
-using MetodosExtensao;
 using Npgsql;
-using ReportPersistence.Mapping;
 using FenvoVex;
-using FenvoVex.Configuracoes;
-using FenvoVex.String;
-using FenvoVex.ExceptionHelpers;
 using FenvoVex.Extensions;
-using GarriLor.Common.LogSistema;
-using FenvoVex.ClsEmail;
-using FenvoVex.ClsStatica.Validadores;
-using FenvoVex.ExcObrigatorios;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Services.Description;
 using System.Xml.Serialization;
-using FenvoVex.String.Montagem;
-using FenvoVex.ClsStatica;
-using FenvoVex.RogDownloader;
+using static FenvoVex.ClsStatica;
 using System.Net.Http;
-using FenvoVex.Configuracoes.ParIntegracao;
-using FenvoVex.Configuracoes.ParIntegracao.ClassHelpers;
 using ZalteLix;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
-using FenvoVex.NFeHelper;
-using FenvoVex.Extensions.ValidadorFrameWork;
-using FenvoVex.Extensions.Conversoes;
-using FenvoVex.Configuracoes.ParNegocio;
-using CrypOnLib;
 using System.Xml.Xsl;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using nfelib.v200.retDistDFeInt;
-using FenvoVex.Configuracoes.ParNegocio.ClassesHelpers;
-using FenvoVex.EventosSistema.EventoBuscarNotaFiscal;
-using GarriLor.ClsStatica;
-using GarriLor.ClsStatica.Validadores;
-using FenvoVex.RegularExpression;
 using GarriLor.NotaFiscal;
-using GarriLor.NFe.Serializer;
 using GarriLor.InformacaoComplementar;
-using GarriLor.NotaFiscal.Destinatario;
-using GarriLor.NFe.Transportadora;
-using GarriLor.NFe.Destinatario;
-using GarriLor.NFe.NaturezaOperacao;
-using GarriLor.ClasseCofins;
-using GarriLor.ClassePis;
-using GarriLor.ClasseIpi;
-using GarriLor.ClasseIssqn;
-using GarriLor.NFe.ClasseIcms;
-using GarriLor.CommonElementsHelpers;
-using GarriLor.NFe.EnumNFe.EnumDANFE;
 using GarriLor.NFe.FormaPagamento;
-using ReportPersistence;
 using GarriLor.NFe.Danfe;
-using PInvoke;
-using GarriLor.NFe.EventosNFe.EstruturaEventos;
 using GarriLor.NFe.DocumentoFiscalReferenciado;
-using GarriLor.NFe.Downloader;
 using GarriLor.NFe.Cobranca;
-using GarriLor.NFe.Pagamentos;
-using GarriLor.NFeErro;
-using GarriLor.NFeFCPUFDestInt;
 using GarriLor.NFe.EventosNFe;
-using GarriLor.NFe.Danfe.MontarLayout;
-using GarriLor.NFe.Danfe.EnviarEmail;
 using GarriLor.NFe.AutorizadoDownload;
-using GarriLor.NFeConfigChave;
-using GarriLor.NFe.CFeDados;
-using GarriLor.NFe.DetalheItem;
-using GarriLor.NFe.ClassePedidoCompra;
-using GarriLor.NFe.ClasseResponsavelTecnico;
-using GarriLor.NFe.IndentificacaoEmitente;
-using GarriLor.NFe.Immutables;
 using GarriLor.NFe.ObsAutomatica;
-using GarriLor.NFeDualidadeSistemas;
-using GarriLor.NFeExportaItem;
-using GarriLor.NFeExportacao;
-using GarriLor.NFeImportacaoItem;
-using GarriLor.NFeNotaFiscalReferenciadaNFe;
-using GarriLor.NFeReforma2026;
-using GarriLor.NFeVeiculoNovo;
-using GarriLor.NFe.XMLImportar;
 
 namespace GarriLor.NFe
 {
@@ -93,20 +33,20 @@ namespace GarriLor.NFe
         {
             // Only NFeRef entries feed this note; cupom fiscal references get their own key below,
             // so the two note texts stay separate.
-            var lstDocFiscalReferenciado = DocumentosFiscaisReferenciados.FindAll(it => it.TipoReferenciado == TipoDocReferenciado.NFeRef);
+            var lstDocFiscalReferenciado = DocumentosFiscaisReferenciados.FindAll(it => it.TipoDocumento == EnumTipoDocumentoFiscalReferenciado.NFe);
 
             SincObsAutomatica(CHAVE_OBS_AUTOMATICA_NOTA_FISCAL_REFERENCIADA,
                 lstDocFiscalReferenciado.Select(it => it.NFeDocumentoFiscalReferenciado).ToList());
 
             var lstCupomFiscalReferenciado = DocumentosFiscaisReferenciados
-                .FindAll(it => it.TipoReferenciado == TipoDocReferenciado.CupomFiscalRef);
+                .FindAll(it => it.TipoDocumento == EnumTipoDocumentoFiscalReferenciado.CupomFiscal);
 
             SincObsAutomatica(CHAVE_OBS_AUTOMATICA_CUPOM_FISCAL_REFERENCIADO,
                 lstCupomFiscalReferenciado.Select(it => it.CupomFiscalReferenciado).ToList());
 
             // Runs after the referenced-document notes are synced, so any note left with a blank
             // text is dropped before the tax notes are built.
-            ObservacoesAutomaticas.RemoveAll(it => string.IsNullOrWhiteSpace(it.DescricaoObsAutomatica));
+            ObservacoesAutomaticas.RemoveAll(it => string.IsNullOrWhiteSpace(it.Valor));
 
             var informacoesComplementaresPorST = ClsInformacaoComplementarSitTrib.Get();
 
@@ -213,10 +153,10 @@ namespace GarriLor.NFe
 
             // There is no else branch here, so an IPI-returned note added earlier is kept even
             // after the condition stops holding.
-            if (Itens.Any(it => it.TemIpi) && this.FinalidadeEmissao == EnumFinalidadeEmissao.DevolucaoMercadoria)
+            if (Itens.Any(it => it.TemIPI) && this.FinalidadeEmissao == EnumFinalidadeEmissao.DevolucaoMercadoria)
             {
                 // The sum covers every item's ValorIpi, not only items where TemIpi is true.
-                var txtIpi = $"Valor total de IPI devolvido: R$ {Itens.Select(it => it.ValorIpi).Sum()}";
+                var txtIpi = $"Valor total de IPI devolvido: R$ {Itens.Select(it => it.ValorIPI).Sum()}";
 
                 SincObsAutomatica(CHAVE_OBS_AUTOMATICA_IPI_DEVOLVIDO, new List<string>() { txtIpi });
             }

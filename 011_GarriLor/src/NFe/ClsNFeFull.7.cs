@@ -358,7 +358,7 @@ namespace GarriLor.NFe
                 // Child records are saved after the header so they can refer to the new id_nfe.
                 if (Cobranca != null)
                 {
-                    foreach (var dup in Cobranca.Duplicatas)
+                    foreach (ClsNFeCobrancaDuplicata dup in Cobranca.Duplicatas)
                     {
                         OnBeforeSaveDuplicata(dup);
                         dup.Save();

@@ -1,20 +1,9 @@
 namespace GarriLor.NFe
 {
 	using GarriLor.NFe.Danfe;
-	using GarriLor.NFe.Email;
 	using GarriLor.NFe.EventosNFe;
-	using GarriLor.NFe.Exceptions;
-	using GarriLor.NFe.Lote;
-	using GarriLor.NFe.NotaFiscalObjects;
-	using GarriLor.NFe.NotaFiscalObjects.ItemNotaFiscal;
-	using GarriLor.NFe.Pendencias;
-	using GarriLor.NFeXmlEnvio3_10;
-	using GarriLor.NFeXmlEnvio4_00;
-	using GarriLor.NFeXmlRetorno4_00;
-	using GarriLor.RNComunicacao;
 	using Npgsql;
 	using FenvoVex;
-	using FenvoVex.Exceptions;
 	using FenvoVex.Extensions;
 	using System;
 	using System.Data.Common;
@@ -372,9 +361,9 @@ namespace GarriLor.NFe
 			else
 				cmd.Parameters.Add("@xml_assinada", NpgsqlTypes.NpgsqlDbType.Text).Value = _xmlAssinada;
 
-			// While the invoice is still Criada, no environment is recorded and the column is set
+			// While the invoice is still being typed, no environment is recorded and the column is set
 			// to null.
-			if (Situacao != SituacaoNFe.Criada)
+			if (Situacao != SituacaoNFe.EmDigitacao)
 				cmd.Parameters.Add("@ambiente", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)Ambiente;
 			else
 				cmd.Parameters.Add("@ambiente", NpgsqlTypes.NpgsqlDbType.Integer);

@@ -298,7 +298,7 @@ namespace GarriLor.NFe
         /// settings. Once it leaves that state, the stored value is used, so later changes to the
         /// settings do not alter an invoice that has already been issued.
         /// </summary>
-        public EnumAmbiente Ambiente => Situacao == EnumSituacaoDoc.EmCriacao ? GetParametrizacoesNFe().Ambiente : _ambiente;
+        public EnumAmbiente Ambiente => Situacao == SituacaoNFe.EmDigitacao ? GetParametrizacoesNFe().Ambiente : _ambiente;
 
 
         /// <summary>
@@ -923,9 +923,9 @@ namespace GarriLor.NFe
 
         public bool NotaDebitoOuCredito => FinalidadeEmissao == EnumFinalidadeEmissao.NotaCredito || FinalidadeEmissao == EnumFinalidadeEmissao.NotaDebito;
 
-        public EnumTipoNotaDebito TipoNotaDebito { get; set; } = EnumTipoNotaDebito.Nenhum;
+        public EnumTipoNotaDebito TipoNotaDebito { get; set; } = EnumTipoNotaDebito.NaoSeAplica;
 
-        public EnumTipoNotaCredito TipoNotaCredito { get; set; } = EnumTipoNotaCredito.Nenhum;
+        public EnumTipoNotaCredito TipoNotaCredito { get; set; } = EnumTipoNotaCredito.NaoSeAplica;
 
         public EnumDestinoOperacao DestinoOperacao
         {

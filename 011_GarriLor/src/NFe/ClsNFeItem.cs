@@ -7,7 +7,6 @@ using GarriLor.NFe.Danfe;
 using GarriLor.NFe.DocumentoFiscalReferenciado;
 using GarriLor.NFe.XML;
 using GarriLor.NotaFiscal;
-using GarriLor.Produto;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Icms;
@@ -20,6 +19,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using GarriLor.Produto;
 
 namespace GarriLor.NFe
 {

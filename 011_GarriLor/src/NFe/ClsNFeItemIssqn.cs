@@ -1,6 +1,5 @@
 using System;
 using FenvoVex;
-using FenvoVex.Repository;
 using GarriLor.NotaFiscal;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Icms;

@@ -3,9 +3,8 @@ using GarriLor.Padroes;
 using System.Security;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
-using GarriLor.Componentes;
 using System.Windows.Forms;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace GarriLor.NFe
 {

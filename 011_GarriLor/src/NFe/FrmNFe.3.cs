@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace GarriLor.NFe
 {
-    public partial class FrmNFe : FrmModeloFull
+    public partial class FrmNFe : FenvoVex.FrmModeloFull
     {
         /// <summary>
         /// Original of the item open in the item editor. Non-null means an editor is open, and a
@@ -28,22 +28,6 @@ namespace GarriLor.NFe
         /// than Novo.
         /// </summary>
         private ClsNFeFull _nfeOld;
-
-        protected FenvoVex.Componentes.BindingSourceDefault bdsNFe;
-        private FenvoVex.Componentes.BindingSourceDefault bdsItens;
-        private FenvoVex.Componentes.BindingSourceDefault bdsVolumes;
-        private FenvoVex.Componentes.BindingSourceDefault bdsDuplicatas;
-        private FenvoVex.Componentes.ToolStripButtonDefault tsbTransmitirOrCCe;
-        private FenvoVex.Componentes.ToolStripButtonDefault tsbCancelarNFe;
-        private FenvoVex.Componentes.ToolStripDropDownButtonDefault tsdExportar;
-        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExportarNFe;
-        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExportarCancelamento;
-        private FenvoVex.Componentes.ToolStripDropDownButtonDefault tsdEnviarEmail;
-        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEnviarEmailNFe;
-        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEnviarEmailCancelamento;
-        protected FenvoVex.Componentes.TabControlDefault tbcCorpo;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault ValorBrutoUnitario;
-        private FenvoVex.Componentes.DataGridViewChange dtgDocumentosReferenciados;
 
         /// <summary>
         /// Makes pNFe the current invoice. The previous invoice is released first so that its

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using FenvoVex;
 using FenvoVex.Componentes;
 using GarriLor.NaturezaOperacao;
-using GarriLor.Transportadora;
 using GarriLor.NFe.Danfe;
 using GarriLor.NotaFiscal;
+using GarriLor.Transportadora;
 
 namespace GarriLor.NFe
 {
@@ -206,7 +206,7 @@ namespace GarriLor.NFe
             {
                 // A still-pending NF-e leaves the screen as it is. Any other situation pushes a
                 // clone of the updated NF-e into the search list and returns to search mode.
-                if (((ClsNFeFull)bdsNFe.Current).Situacao != SituacaoNFe.Pendente)
+                if (((ClsNFeFull)bdsNFe.Current).Situacao != SituacaoNFe.NaoConsultada)
                 {
                     bdsNFe.ResetBindings(false);
                     frmNFeBusca.SubstituiUltimoSelecionado(((ClsNFeFull)bdsNFe.Current).Clone());

@@ -1,15 +1,15 @@
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using GarriLor.NotaFiscal;
 using GarriLor.NFe.CartaCorrecao;
 using GarriLor.NFe.DocumentoFiscalReferenciado;
 using GarriLor.NFe.FormaPagamento;
-using GarriLor.Parametrizacoes;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using GarriLor.Parametrizacoes;
 
 namespace GarriLor.NFe
 {
@@ -433,7 +433,7 @@ namespace GarriLor.NFe
                         // DIGITACAO means SEFAZ has no record of the note, so the question offers
                         // to reset it to "Em Digitação"; otherwise both situations are shown for
                         // comparison.
-                        if (MessageBox.Show(this, situacao == SituacaoNFe.DIGITACAO ? string.Format("{0} não consta na base de dados da SEFAZ.\nDeseja atualizar a situação da {0} no sistema para \"Em Digitação\"?", (((ClsNFeFull)bdsNFe.Current).Modelo == EnumModeloNF.NFCe ? "NFC-e" : "NF-e")) : string.Format("A situação da {0} no sistema está diferente da SEFAZ.\nSistema: {1} - SEFAZ: {2}\nDeseja atualizar a situação da {0} no sistema?", (((ClsNFeFull)bdsNFe.Current).Modelo == EnumModeloNF.NFCe ? "NFC-e" : "NF-e"), ((ClsNFeFull)bdsNFe.Current).SituacaoNFeString, ClsEnums.ObterDescricao(situacao)), "Consulta situação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (MessageBox.Show(this, situacao == SituacaoNFe.EmDigitacao ? string.Format("{0} não consta na base de dados da SEFAZ.\nDeseja atualizar a situação da {0} no sistema para \"Em Digitação\"?", (((ClsNFeFull)bdsNFe.Current).Modelo == EnumModeloNF.NFCe ? "NFC-e" : "NF-e")) : string.Format("A situação da {0} no sistema está diferente da SEFAZ.\nSistema: {1} - SEFAZ: {2}\nDeseja atualizar a situação da {0} no sistema?", (((ClsNFeFull)bdsNFe.Current).Modelo == EnumModeloNF.NFCe ? "NFC-e" : "NF-e"), ((ClsNFeFull)bdsNFe.Current).SituacaoNFeString, ClsEnums.ObterDescricao(situacao)), "Consulta situação", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             ((ClsNFeFull)bdsNFe.Current).AtualizarSituacao(null, retConsSitNFe, null);
                             bdsNFe.ResetBindings(false);

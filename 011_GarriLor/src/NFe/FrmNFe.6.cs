@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
 using FenvoVex.Mensagem;
-using GarriLor.Eventos;
-using GarriLor.Exceptions;
 using GarriLor.NFe.AutorizadoDownload;
-using GarriLor.Reports.RelatorioFinalNFe;
 using GarriLor.NFe.EnderecoEntrega;
-using FenvoVex.Funcoes;
-using GarriLor.NFe.Importa;
 using System.IO;
 using System.Xml;
 

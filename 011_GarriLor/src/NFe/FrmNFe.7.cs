@@ -10,7 +10,6 @@ using System.Security.Cryptography.Xml;
 using System.Xml.Schema;
 
 using FenvoVex;
-using FenvoVex.BancoDados;
 
 namespace GarriLor.NFe
 {

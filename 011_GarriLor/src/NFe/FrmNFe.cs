@@ -1,6 +1,6 @@
 using Microsoft.Win32;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using GarriLor.NaturezaOperacao;
@@ -18,8 +18,6 @@ namespace GarriLor.NFe
 {
     public partial class FrmNFe : FrmModeloFull
     {
-        private ClsNFeItem _itemSendoAlterado;
-        private ClsNFeFull _nfeOld;
         private FrmNFeTransmitir _frmTransmitir;
         public FrmModeloBusca frmProdutoBusca;
         private GroupBoxDefault gbxCabecalho;
@@ -305,7 +303,6 @@ namespace GarriLor.NFe
         private DataGridViewTextBoxColumnDefault serieDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumnDefault numeroDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumnDefault ieEmitenteDataGridViewTextBoxColumn;
-        private bool? _iniciarEstadoNovoOuBuscar = null;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
         /// Builds the form in its blank state: option lists are filled from enums, then the

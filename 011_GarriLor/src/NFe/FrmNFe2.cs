@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Utils;
-using GarriLor.NFeTableAdapters;
 using Npgsql;
 using System.ComponentModel;
 using System.Collections.Concurrent;

@@ -3,12 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex;
-using FenvoVex.Forms;
 using FenvoVex.Componentes;
 using Comp = FenvoVex.Componentes;
-using ClsTypes = FenvoVex.ClsDataAccess.Types;
-using FenvoVex.Enums;
-using Window = FenvoVex.ClsStatica.Window;
 
 
 using Converter = FenvoVex.ClsStatica.Converter;

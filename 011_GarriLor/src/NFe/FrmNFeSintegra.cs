@@ -6,8 +6,6 @@ using System.Data.Common;
 using System.Data.SqlClient;
 using FenvoVex.Componentes;
 using FenvoVex;
-using FenvoVex.ClassesBase;
-using FenvoVex.Funcoes;
 
 namespace GarriLor.NFe
 {

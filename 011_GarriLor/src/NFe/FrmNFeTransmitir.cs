@@ -32,7 +32,7 @@ namespace GarriLor.NFe
             if (pNFe == null) throw new Exception("NFe não informada.");
             // Only invoices in the typing state or, as the message shows for NFC-e, in the offline
             // state are accepted. Anything else throws before the form is built.
-            if (((int)pNFe.Situacao != (int)SituacaoNFe.Digitacao) && (pNFe.Situacao != SituacaoNFe.Offline)) throw new Exception(string.Format("Somente {0} 'Em Digitação'{1} pode ser transmitida.", pNFe.ModeloNFeOuNFCeDisplay, pNFe.Modelo == NotaFiscal.EnumModeloNF.NFCe ? " ou 'Offline'" : ""));
+            if (((int)pNFe.Situacao != (int)SituacaoNFe.EmDigitacao) && (pNFe.Situacao != SituacaoNFe.Offline)) throw new Exception(string.Format("Somente {0} 'Em Digitação'{1} pode ser transmitida.", pNFe.ModeloNFeOuNFCeDisplay, pNFe.Modelo == NotaFiscal.EnumModeloNF.NFCe ? " ou 'Offline'" : ""));
             InitializeComponent();
             btnCancelar.Visible = true;
             _nfe = pNFe;

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GarriLor.Produto;
 using GarriLor.Padroes;
-using FenvoVex.Repositorio;
-using GarriLor.NotaFiscal.Pessoa;
-using GarriLor.SaidaQuitada;
-using FenvoVex.ClsException;
 using FenvoVex;
 using GarriLor.DadosEmpresa;
+using GarriLor.Produto;
 
 namespace GarriLor.NotaFiscal
 {
@@ -25,7 +21,7 @@ namespace GarriLor.NotaFiscal
         private Decimal _valorTotal;
         private EnumModeloNF _modelo = EnumModeloNF.NaoInformado;
         private string _chaveAcesso;
-        private EnumIndicadorEmitente _indicadorEmitente = EnumIndicadorEmitente.EmitenteTerceiro;
+        private EnumIndicadorEmitente _indicadorEmitente = EnumIndicadorEmitente.Terceiros;
         private EnumSituacaoDocumento _situacaoDocumento = EnumSituacaoDocumento.DocumentoRegular;
         private EnumIncidenciaTributaria _incidenciaTributaria = EnumIncidenciaTributaria.NaoCumulativo;
 

@@ -7,7 +7,6 @@ using FenvoVex.Extensions;
 using GarriLor.DadosEmpresa;
 using GarriLor.NaturezaOperacao;
 using GarriLor.Padroes;
-using GarriLor.Produto;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib;
 using ClsSitTribIcms = GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcms;
@@ -16,6 +15,8 @@ using ClsSitTribIcmsSimples = GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsSim
 using ClsSitTribIpi = GarriLor.Tributacao.SitTrib.Ipi.ClsSitTribIpi;
 using ClsSitTribCofins = GarriLor.Tributacao.SitTrib.Cofins.ClsSitTribCofins;
 using ClsSitTribPis = GarriLor.Tributacao.SitTrib.Pis.ClsSitTribPis;
+using GarriLor.Produto;
+using ClsStatica = FenvoVex.ClsStatica;
 
 namespace GarriLor.NotaFiscal
 {

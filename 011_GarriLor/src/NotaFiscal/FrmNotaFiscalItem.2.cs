@@ -1,17 +1,6 @@
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
-using GarriLor.BD;
-using GarriLor.BD.Cadastros;
-using GarriLor.BD.Enums;
-using GarriLor.BD.Validacao;
-using GarriLor.Busca;
-using GarriLor.Componentes.Behaviors;
-using GarriLor.Efd.Classes.Servidor;
-using GarriLor.NotaFiscal.Classes.Servidor;
-using GarriLor.NotaFiscal.Classes.Validacao;
-using GarriLor.Servidor;
-using GarriLor.UserControls;
 using System;
 using System.Windows.Forms;
 

@@ -1,18 +1,7 @@
 using System;
 using FenvoVex.Componentes;
-using FenvoVex.Descritores;
-using FenvoVex.Forms;
-using FenvoVex.Utilities;
-using GarriLor.Classes;
-using GarriLor.DataSet.NotaFiscal;
-using GarriLor.DataSet.NotaFiscal.Procedures;
-using GarriLor.SEFAZ;
-using GarriLor.Validadores;
 using System.Windows.Forms;
-using GarriLor.DataSet.Cadastros.Procedures;
-using REC = FenvoVex.Enumeracoes.Constantes;
 using System.Drawing;
-using GarriLor.Enumeracoes;
 
 namespace GarriLor.NotaFiscal
 {

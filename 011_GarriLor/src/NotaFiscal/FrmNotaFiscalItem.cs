@@ -5,27 +5,9 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using GarriLor.NaturezaOperacao;
-using GarriLor.Operacao;
-using GarriLor.ProdutoServicoNaoFiscal;
-using GarriLor.Tributacao.CIOT;
-using GarriLor.Tributacao.CodigoBeneficioIcmsUF;
-using GarriLor.Tributacao.CodigoBeneficioIPI;
-using GarriLor.Tributacao.CodigoBeneficioPIS;
-using GarriLor.Tributacao.CodigoEnquadramentoIPI;
-using GarriLor.Tributacao.CodigoExTIPI;
-using GarriLor.Tributacao.CodigoExTIPIBeneficioIPI;
-using GarriLor.Tributacao.CodigoExTIPIIPI;
-using GarriLor.Tributacao.CofinsAliquotas;
-using GarriLor.Tributacao.EnquadramentoLegalIPI;
-using GarriLor.Tributacao.Genero;
-using GarriLor.Tributacao.ICMSInterestadual;
 using GarriLor.Tributacao.SitTrib;
-using GarriLor.Tributacao.SitTrib.Cofins.Aliquotas;
 using GarriLor.Tributacao.SitTrib.Icms;
 using GarriLor.Tributacao.SitTrib.Ipi;
-using GarriLor.Tributacao.SitTrib.IpiDevolucao;
-using GarriLor.Tributacao.SitTrib.PisAliquotas;
-using GarriLor.Tributacao.Unidade;
 
 namespace GarriLor.NotaFiscal {
     public partial class FrmNotaFiscalItem : FrmNotaFiscalItemDefault {

@@ -1,13 +1,10 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Formularios;
-using Utils;
 using FenvoVex;
 using System.Xml.XPath;
 
 using GarriLor.NotaFiscal;
-using GarriLor.UserControls;
 
 namespace  GarriLor.NotaFiscal
 {

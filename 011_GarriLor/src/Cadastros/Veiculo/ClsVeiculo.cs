@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 using System.Linq;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.Padroes;
 using FenvoVex;
-using GarriLor.Transportadora;
 using NpgsqlTypes;
 using FenvoVex.Extensions;
+using GarriLor.Transportadora;
 
 namespace GarriLor.Cadastros.Veiculo {
     /// <summary>

@@ -1,7 +1,6 @@
 using GarriLor.MDFe.XML.consStatServMDFe;
 using GarriLor.MDFe.XML.retConsStatServMDFe;
 using GarriLor.NFe;
-using GarriLor.NFe.Conversao;
 using GarriLor.NFe.XML;
 using GarriLor.WebService.MdfeStatusServico;
 using System;

@@ -6,6 +6,7 @@ using Npgsql;
 using FenvoVex;
 using GarriLor.MDFe.Damdfe;
 using GarriLor.Padroes;
+using ClsStatica = FenvoVex.ClsStatica;
 
 namespace GarriLor.MDFe.VeiculoTracao
 {
@@ -294,7 +295,7 @@ namespace GarriLor.MDFe.VeiculoTracao
                         ),
                         new List<ClsMDFeVeiculoTracaoCondutor>(),
                         !r.IsDBNull(r.GetOrdinal("doc_inf_contratante")) ? r.GetString(r.GetOrdinal("doc_inf_contratante")) : null,
-                        !r.IsDBNull(r.GetOrdinal("inf_contratante")) ? (EnumInfContratante)r.GetInt32(r.GetOrdinal("inf_contratante")) : EnumInfContratante.Proprio,
+                        !r.IsDBNull(r.GetOrdinal("inf_contratante")) ? (EnumInfContratante)r.GetInt32(r.GetOrdinal("inf_contratante")) : EnumInfContratante.Emitente,
                         pMdfe
                     );
                     // The reader is closed before the drivers are loaded because Npgsql allows

@@ -1,6 +1,6 @@
 using Npgsql;
 using NpgsqlTypes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.CartaCorrecao.Impressao;
 using GarriLor.NFe.XML;
 using GarriLor.NFe.XML.CCe.envCCe;

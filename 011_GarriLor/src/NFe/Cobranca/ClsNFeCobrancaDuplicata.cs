@@ -1,7 +1,6 @@
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
-using GarriLor.NFe.XML.NFe.envNFe;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.Danfe;
 using GarriLor.NotaFiscal.Cobranca;
 using System;

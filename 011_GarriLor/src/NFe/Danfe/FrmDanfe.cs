@@ -130,27 +130,27 @@ namespace GarriLor.NFe.Danfe
             // 
             // bdsNFe
             // 
-            this.bdsNFe.DataSource = typeof(GarriLor.NFe.INFe);
+            this.bdsNFe.DataSource = typeof(GarriLor.NFe.Danfe.INFe);
             this.bdsNFe.SupportsSorting_User = true;
             // 
             // bdsDuplicatas1
             // 
-            this.bdsDuplicatas1.DataSource = typeof(GarriLor.NFe.INFeFatura);
+            this.bdsDuplicatas1.DataSource = typeof(GarriLor.NFe.Danfe.INFeFatura);
             this.bdsDuplicatas1.SupportsSorting_User = true;
             // 
             // bdsDuplicatas2
             // 
-            this.bdsDuplicatas2.DataSource = typeof(GarriLor.NFe.INFeFatura);
+            this.bdsDuplicatas2.DataSource = typeof(GarriLor.NFe.Danfe.INFeFatura);
             this.bdsDuplicatas2.SupportsSorting_User = true;
             // 
             // bdsDuplicatas3
             // 
-            this.bdsDuplicatas3.DataSource = typeof(GarriLor.NFe.INFeFatura);
+            this.bdsDuplicatas3.DataSource = typeof(GarriLor.NFe.Danfe.INFeFatura);
             this.bdsDuplicatas3.SupportsSorting_User = true;
             // 
             // bdsItens
             // 
-            this.bdsItens.DataSource = typeof(GarriLor.NFe.INFeItens);
+            this.bdsItens.DataSource = typeof(GarriLor.NFe.Danfe.INFeItens);
             this.bdsItens.SupportsSorting_User = true;
             // 
             // rptDanfe

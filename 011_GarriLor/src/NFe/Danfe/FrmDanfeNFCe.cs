@@ -86,15 +86,15 @@ namespace GarriLor.NFe.Danfe
             // 
             // bdsNFe
             // 
-            this.bdsNFe.DataSource = typeof(GarriLor.NFe.INFe);
+            this.bdsNFe.DataSource = typeof(GarriLor.NFe.Danfe.INFe);
             // 
             // bdsFormasPagamento
             // 
-            this.bdsFormasPagamento.DataSource = typeof(GarriLor.NFe.IFormaPagamento);
+            this.bdsFormasPagamento.DataSource = typeof(GarriLor.NFe.Danfe.IFormaPagamento);
             // 
             // bdsItensDanfe
             // 
-            this.bdsItensDanfe.DataSource = typeof(GarriLor.NFe.INFeItens);
+            this.bdsItensDanfe.DataSource = typeof(GarriLor.NFe.Danfe.INFeItens);
             // 
             // rptDanfe
             // 

@@ -14,6 +14,7 @@ using GarriLor.NFe.XML.procNFe;
 using GarriLor.NotaFiscal;
 using GarriLor.Padroes;
 using TNfeProc = GarriLor.NFe.XML.procNFe.TNfeProc;
+using ClsStatica = FenvoVex.ClsStatica;
 
 namespace GarriLor.NFe.DistribuicaoDFe
 {
@@ -88,7 +89,7 @@ namespace GarriLor.NFe.DistribuicaoDFe
                 // A record created from a bare access key has no NSU and starts as identified; one
                 // fetched from the distribution service starts as found. Types other than NFe and
                 // ResumoNFe keep this starting status.
-                EnumStatusDFe returnStatus = (_nsu == null) ? EnumStatusDFe.Identificada : EnumStatusDFe.Encontrada;
+                EnumStatusDFe returnStatus = (_nsu == null) ? EnumStatusDFe.InseridoManualmente : EnumStatusDFe.AguardandoXml;
 
                 switch (Tipo)
                 {

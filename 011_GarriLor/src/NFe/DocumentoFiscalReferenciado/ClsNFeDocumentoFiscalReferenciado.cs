@@ -304,6 +304,16 @@ namespace GarriLor.NFe.DocumentoFiscalReferenciado
             }
         }
 
+        /// <summary>
+        /// The line the automatic observations print for a referenced NF-e.
+        /// </summary>
+        public string NFeDocumentoFiscalReferenciado => "NF-e referenciada: " + ChaveAcesso;
+
+        /// <summary>
+        /// The line the automatic observations print for a referenced fiscal coupon.
+        /// </summary>
+        public string CupomFiscalReferenciado => "Cupom fiscal referenciado: ECF " + NumeroSequencialECFDisplay + " COO " + CooDisplay;
+
         public ClsDocSpedFiscalC113 DocSpedFiscalC113
         {
             get

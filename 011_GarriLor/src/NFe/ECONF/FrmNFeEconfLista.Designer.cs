@@ -1,12 +1,5 @@
 using FenvoVex.Componentes;
-using FenvoVex.Componentes.Behaviors.ComboBoxAutoComplete;
 using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
-using FenvoVex.Componentes.Behaviors.InformationSearch;
-using FenvoVex.Componentes.Behaviors.Navigator;
-using FenvoVex.Componentes.Behaviors.NumericUpDown;
-using FenvoVex.Componentes.Behaviors.TextBox;
-using FenvoVex.DataForm;
-using FenvoVex.Enum;
 using System;
 using System.Collections.Generic;
 

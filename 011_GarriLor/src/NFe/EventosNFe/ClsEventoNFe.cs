@@ -8,11 +8,11 @@ using FenvoVex.Extensions;
 using GarriLor.DadosEmpresa;
 using GarriLor.NFe.EventosNFe.Enums;
 using GarriLor.NFe.XML;
-using GarriLor.Parametrizacoes;
 using GarriLor.WebService.RecepcaoEvento;
 using System.Xml;
 using Npgsql;
 using FenvoVex;
+using GarriLor.Parametrizacoes;
 
 namespace GarriLor.NFe.EventosNFe {
     /// <summary>

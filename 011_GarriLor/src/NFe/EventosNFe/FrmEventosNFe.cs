@@ -8,11 +8,11 @@ using FenvoVex.Utils;
 using FenvoVex.Mensagem;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using GarriLor.DadosEmpresa;
-using GarriLor.Parametrizacoes;
 using GarriLor.NFe.EventosNFe.Enums;
 using FenvoVex.Extensions;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.ListaOpcoes;
+using GarriLor.Parametrizacoes;
 
 namespace GarriLor.NFe.EventosNFe
 {
@@ -119,7 +119,7 @@ namespace GarriLor.NFe.EventosNFe
 
 				// The role is the emitter only when the company CNPJ equals the invoice's emitter
 				// CNPJ; otherwise it acts as the represented party.
-				EnumTipoAutor tipoAutor = (dadosEmpresa.CNPJ == Owner.CnpjEmitente) ? EnumTipoAutor.EMITENTE : EnumTipoAutor.REPRESENTADO_NFE;
+				EnumTipoAutor tipoAutor = (dadosEmpresa.CNPJ == Owner.CnpjEmitente) ? EnumTipoAutor.EmpresaEmitente : EnumTipoAutor.EmpresaDestinataria;
 
 				var opcoes = OpcoesByTipoAutor(tipoAutor);
 				ClsListaOpcoesItem itemOpcao = FrmListaOpcoes.ShowList(opcoes, "Selecione o tipo de Evento");

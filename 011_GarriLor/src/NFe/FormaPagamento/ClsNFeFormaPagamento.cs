@@ -4,7 +4,7 @@ using System.Text;
 using Npgsql;
 using FenvoVex;
 using GarriLor.NotaFiscal;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.Danfe;
 
 namespace GarriLor.NFe.FormaPagamento

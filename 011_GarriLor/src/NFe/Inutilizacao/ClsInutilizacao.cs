@@ -1,7 +1,6 @@
 using Npgsql;
 using GarriLor.DadosEmpresa;
 using GarriLor.NotaFiscal;
-using GarriLor.Parametrizacoes;
 using GarriLor.WebService.NfeInutilizacao;
 using InutilizacaoXml = GarriLor.NFe.XML.inutNFe;
 using InutilizacaoXmlRetorno = GarriLor.NFe.XML.retInutNFe;
@@ -11,8 +10,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
+using GarriLor.Parametrizacoes;
 
 namespace GarriLor.NFe.Inutilizacao
 {

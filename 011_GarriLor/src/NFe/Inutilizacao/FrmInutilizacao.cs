@@ -1,6 +1,5 @@
 using FenvoVex;
 using FenvoVex.Componentes;
-using GarriLor.Entidades.NFe.Inutilizacao;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -98,7 +97,7 @@ namespace GarriLor.NFe.Inutilizacao
             // 
             // bdsInutilizacao
             // 
-            this.bdsInutilizacao.DataSource = typeof(GarriLor.Entidades.NFe.Inutilizacao.ClsInutilizacao);
+            this.bdsInutilizacao.DataSource = typeof(GarriLor.NFe.Inutilizacao.ClsInutilizacao);
             this.bdsInutilizacao.SupportsSorting_User = true;
             // 
             // gbxSolicitante

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using GarriLor.NotaFiscal;
@@ -180,7 +180,7 @@ namespace GarriLor.NFe.Inutilizacao
             this.txtJustificativa = new FenvoVex.Componentes.TextBoxDefault();
             this.txtNumFinal = new FenvoVex.Componentes.TextBoxDefault();
             this.txtNumInicial = new FenvoVex.Componentes.TextBoxDefault();
-            this.frmNFeBusca = new GarriLor.NFe.Inutilizacao.FrmNFeBusca();
+            this.frmNFeBusca = new GarriLor.NFe.FrmNFeBusca();
             this.ttpDica = new FenvoVex.Componentes.ToolTipDefault(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.errorProviderDefault)).BeginInit();
             this.groupBoxDefault1.SuspendLayout();

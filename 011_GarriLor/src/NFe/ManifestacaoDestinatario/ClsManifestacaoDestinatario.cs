@@ -1,5 +1,5 @@
 using System;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.WebService.RecepcaoEvento;
 using ManifestacaoDestinatarioXmlEnvio = GarriLor.NFe.XML.ManifestacaoDestinatario.envConfRecebto;
 using ManifestacaoDestinatarioXmlElementoRetorno = GarriLor.NFe.XML.ManifestacaoDestinatario.retEnvConfRecebto;

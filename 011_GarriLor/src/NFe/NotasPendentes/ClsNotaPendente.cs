@@ -13,7 +13,6 @@ using FenvoVex;
 using GarriLor.NotaFiscal;
 using GarriLor.NFe.XML.retConsSitNFe;
 using GarriLor.Produto;
-using GarriLor.Usuario;
 
 namespace GarriLor.NFe.NotasPendentes
 {

@@ -11,6 +11,7 @@ using Npgsql;
 using GarriLor.Padroes;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using System.Xml.Linq;
+using ClsStatica = GarriLor.Padroes.ClsStatica;
 
 namespace GarriLor.NFe.NotasPendentes
 {

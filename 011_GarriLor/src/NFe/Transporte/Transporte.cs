@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using GarriLor.NotaFiscal.Transporte;
-using GarriLor.Transportadora;
 using GarriLor;
 using FenvoVex;
 using Npgsql;
+using GarriLor.Transportadora;
 
 namespace GarriLor.NFe.Transporte {
 

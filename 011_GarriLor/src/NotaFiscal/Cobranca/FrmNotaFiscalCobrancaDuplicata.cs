@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.Cobranca;
 
 namespace GarriLor.NotaFiscal.Cobranca

@@ -1,7 +1,6 @@
-using GarriLor.Transportadora;
 using System;
 using System.Collections.Generic;
-using Utils;
+using GarriLor.Transportadora;
 
 namespace GarriLor.NotaFiscal.Transporte
 {

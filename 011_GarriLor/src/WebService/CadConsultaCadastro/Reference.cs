@@ -1,6 +1,5 @@
 namespace GarriLor.WebService.CadConsultaCadastro
 {
-    using GarriLor.Excessao;
     using GarriLor.NotaFiscal;
     using GarriLor.WebService.Config;
     using System;

@@ -1,7 +1,6 @@
 #region Imports
 using FenvoVex;
-using FenvoVex.ClsStatica;
-using FenvoVex.Config;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe;
 using GarriLor.Padroes;
 using System;

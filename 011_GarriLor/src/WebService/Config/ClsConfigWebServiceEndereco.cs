@@ -1,6 +1,5 @@
 #region Imports
 using FenvoVex;
-using FenvoVex.Config;
 using GarriLor.NFe;
 using GarriLor.Padroes;
 using System;

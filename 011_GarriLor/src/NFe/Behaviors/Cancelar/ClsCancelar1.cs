@@ -1,5 +1,4 @@
 using System;
-using GarriLor.NFe.XML.XML1;
 using GarriLor.NFe.XML;
 using GarriLor.WebService;
 

@@ -1,5 +1,5 @@
 using System;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.DocumentoFiscalReferenciado.DocSpedFiscal.C113;
 using GarriLor.NFe.DocumentoFiscalReferenciado.DocSpedFiscal.C114;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FenvoVex.Exceptions;
 using GarriLor.DadosEmpresa;
 
 namespace GarriLor.Tributacao.SitTrib.Icms
@@ -89,7 +88,7 @@ namespace GarriLor.Tributacao.SitTrib.Icms
         public static decimal GetValorBcIcms(
             decimal pValorLiquido,
             decimal pValorFrete, decimal pValorSeguro, decimal pValorOutrasDespesas, decimal pValorIpi,
-            decimal pPercentualReducaoBc, EnumAplicacaoMaterial pAplicacaoMaterial, decimal pValorFCP)
+            decimal pPercentualReducaoBc, EnumAplicacaoMaterial pAplicacaoMaterial, decimal pValorFCP = 0)
         {
             //formula: (valor liquido + frete + outras despesas acessorias + IPI) – (valor liquido + frete + outras despesas acessorias + IPI * percentual reducao)
             decimal valorBC = 0;

@@ -1,17 +1,8 @@
-using GarriLor.Miscelanea;
-using GarriLor.Forms;
-using GarriLor.Pesquisas;
-using GarriLor.Servidor;
-using GarriLor.Enderecos;
-using GarriLor.Exceptions;
-using GarriLor.Produtos;
 using GarriLor.DadosEmpresa;
 using GarriLor.Tributacao.SitTrib;
-using GarriLor.BasesDeCalculo;
 
 using GarriLor.NFe.XML;
 using nfe = GarriLor.NFe.XML.nfe;
-using GarriLor.MSGs_do_Sistema;
 
 namespace GarriLor.Tributacao.SitTrib.Pis
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.Uteis;
 
 namespace GarriLor.Tributacao.SitTrib.Pis
 {

@@ -1,0 +1,207 @@
+// Schema classes of the cancellation-by-substitution event reply, only the members the code uses.
+using System;
+using System.Xml.Serialization;
+
+namespace GarriLor.NFe.XML.CancelamentoSubstituicao.retEnvEventoCancSubst
+{
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [XmlRoot("retEnvEvento", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+    public partial class TRetEnvEvento
+    {
+        public string cStat { get; set; }
+
+        public string xMotivo { get; set; }
+
+        [XmlElement("retEvento")]
+        public TRetEvento[] retEvento { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public partial class TRetEvento
+    {
+        public TRetEventoInfEvento infEvento { get; set; }
+
+        [XmlAttribute]
+        public string versao { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public partial class TRetEventoInfEvento
+    {
+        public TAmb tpAmb { get; set; }
+
+        public string verAplic { get; set; }
+
+        public TCOrgaoIBGE cOrgao { get; set; }
+
+        public string cStat { get; set; }
+
+        public string xMotivo { get; set; }
+
+        public string chNFe { get; set; }
+
+        public TRetEventoInfEventoTpEvento tpEvento { get; set; }
+
+        [XmlIgnore]
+        public bool tpEventoSpecified { get; set; }
+
+        public string xEvento { get; set; }
+
+        public string nSeqEvento { get; set; }
+
+        public TCodUfIBGE cOrgaoAutor { get; set; }
+
+        [XmlIgnore]
+        public bool cOrgaoAutorSpecified { get; set; }
+
+        public string dhRegEvento { get; set; }
+
+        public string nProt { get; set; }
+
+        [XmlAttribute(DataType = "ID")]
+        public string Id { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TRetEventoInfEventoTpEvento
+    {
+        [XmlEnum("110112")]
+        Item110112
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TAmb
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TCOrgaoIBGE
+    {
+        [XmlEnum("11")]
+        Item11,
+        [XmlEnum("12")]
+        Item12,
+        [XmlEnum("13")]
+        Item13,
+        [XmlEnum("14")]
+        Item14,
+        [XmlEnum("15")]
+        Item15,
+        [XmlEnum("16")]
+        Item16,
+        [XmlEnum("17")]
+        Item17,
+        [XmlEnum("21")]
+        Item21,
+        [XmlEnum("22")]
+        Item22,
+        [XmlEnum("23")]
+        Item23,
+        [XmlEnum("24")]
+        Item24,
+        [XmlEnum("25")]
+        Item25,
+        [XmlEnum("26")]
+        Item26,
+        [XmlEnum("27")]
+        Item27,
+        [XmlEnum("28")]
+        Item28,
+        [XmlEnum("29")]
+        Item29,
+        [XmlEnum("31")]
+        Item31,
+        [XmlEnum("32")]
+        Item32,
+        [XmlEnum("33")]
+        Item33,
+        [XmlEnum("35")]
+        Item35,
+        [XmlEnum("41")]
+        Item41,
+        [XmlEnum("42")]
+        Item42,
+        [XmlEnum("43")]
+        Item43,
+        [XmlEnum("50")]
+        Item50,
+        [XmlEnum("51")]
+        Item51,
+        [XmlEnum("52")]
+        Item52,
+        [XmlEnum("53")]
+        Item53,
+        [XmlEnum("91")]
+        Item91
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TCodUfIBGE
+    {
+        [XmlEnum("11")]
+        Item11,
+        [XmlEnum("12")]
+        Item12,
+        [XmlEnum("13")]
+        Item13,
+        [XmlEnum("14")]
+        Item14,
+        [XmlEnum("15")]
+        Item15,
+        [XmlEnum("16")]
+        Item16,
+        [XmlEnum("17")]
+        Item17,
+        [XmlEnum("21")]
+        Item21,
+        [XmlEnum("22")]
+        Item22,
+        [XmlEnum("23")]
+        Item23,
+        [XmlEnum("24")]
+        Item24,
+        [XmlEnum("25")]
+        Item25,
+        [XmlEnum("26")]
+        Item26,
+        [XmlEnum("27")]
+        Item27,
+        [XmlEnum("28")]
+        Item28,
+        [XmlEnum("29")]
+        Item29,
+        [XmlEnum("31")]
+        Item31,
+        [XmlEnum("32")]
+        Item32,
+        [XmlEnum("33")]
+        Item33,
+        [XmlEnum("35")]
+        Item35,
+        [XmlEnum("41")]
+        Item41,
+        [XmlEnum("42")]
+        Item42,
+        [XmlEnum("43")]
+        Item43,
+        [XmlEnum("50")]
+        Item50,
+        [XmlEnum("51")]
+        Item51,
+        [XmlEnum("52")]
+        Item52,
+        [XmlEnum("53")]
+        Item53
+    }
+}

@@ -1,0 +1,267 @@
+// Schema classes of the financial reconciliation event request (ECONF), only the members the code uses.
+using System;
+using System.Xml.Serialization;
+
+namespace GarriLor.NFe.XML.ECONF.envEventoEConf
+{
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [XmlRoot("envEvento", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+    public partial class TEnvEvento
+    {
+        public string idLote { get; set; }
+
+        [XmlElement("evento")]
+        public TEvento[] evento { get; set; }
+
+        [XmlAttribute]
+        public string versao { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public partial class TEvento
+    {
+        public TEventoInfEvento infEvento { get; set; }
+
+        [XmlAttribute]
+        public string versao { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public partial class TEventoInfEvento
+    {
+        public TCOrgaoIBGE cOrgao { get; set; }
+
+        public TAmb tpAmb { get; set; }
+
+        [XmlElement("CNPJ", typeof(string))]
+        [XmlElement("CPF", typeof(string))]
+        [XmlChoiceIdentifier("ItemElementName")]
+        public string Item { get; set; }
+
+        [XmlIgnore]
+        public ItemChoiceType ItemElementName { get; set; }
+
+        public string chNFe { get; set; }
+
+        public string dhEvento { get; set; }
+
+        public TEventoInfEventoTpEvento tpEvento { get; set; }
+
+        public string nSeqEvento { get; set; }
+
+        public TEventoInfEventoVerEvento verEvento { get; set; }
+
+        public detEvento detEvento { get; set; }
+
+        [XmlAttribute(DataType = "ID")]
+        public string Id { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TEventoInfEventoTpEvento
+    {
+        [XmlEnum("110750")]
+        Item110750
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TEventoInfEventoVerEvento
+    {
+        [XmlEnum("1.00")]
+        Item100
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe", IncludeInSchema = false)]
+    public enum ItemChoiceType
+    {
+        CNPJ,
+        CPF
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [XmlRoot("detEvento", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
+    public partial class detEvento
+    {
+        public detEventoDescEvento descEvento { get; set; }
+
+        public string verAplic { get; set; }
+
+        [XmlElement("detPag")]
+        public detEventoDetPag[] detPag { get; set; }
+
+        [XmlAttribute]
+        public detEventoVersao versao { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum detEventoDescEvento
+    {
+        ECONF
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum detEventoVersao
+    {
+        [XmlEnum("1.00")]
+        Item100
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public partial class detEventoDetPag
+    {
+        public detEventoDetPagIndPag indPag { get; set; }
+
+        [XmlIgnore]
+        public bool indPagSpecified { get; set; }
+
+        public string tPag { get; set; }
+
+        public string xPag { get; set; }
+
+        public string vPag { get; set; }
+
+        public string dPag { get; set; }
+
+        public string CNPJPag { get; set; }
+
+        public TUfEmi UFPag { get; set; }
+
+        [XmlIgnore]
+        public bool UFPagSpecified { get; set; }
+
+        public string CNPJIF { get; set; }
+
+        public string tBand { get; set; }
+
+        public string cAut { get; set; }
+
+        public string CNPJReceb { get; set; }
+
+        public TUfEmi UFReceb { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum detEventoDetPagIndPag
+    {
+        [XmlEnum("0")]
+        Item0,
+        [XmlEnum("1")]
+        Item1
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TUfEmi
+    {
+        AC,
+        AL,
+        AM,
+        AP,
+        BA,
+        CE,
+        DF,
+        ES,
+        GO,
+        MA,
+        MG,
+        MS,
+        MT,
+        PA,
+        PB,
+        PE,
+        PI,
+        PR,
+        RJ,
+        RN,
+        RO,
+        RR,
+        RS,
+        SC,
+        SE,
+        SP,
+        TO
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TAmb
+    {
+        [XmlEnum("1")]
+        Item1,
+        [XmlEnum("2")]
+        Item2
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    public enum TCOrgaoIBGE
+    {
+        [XmlEnum("11")]
+        Item11,
+        [XmlEnum("12")]
+        Item12,
+        [XmlEnum("13")]
+        Item13,
+        [XmlEnum("14")]
+        Item14,
+        [XmlEnum("15")]
+        Item15,
+        [XmlEnum("16")]
+        Item16,
+        [XmlEnum("17")]
+        Item17,
+        [XmlEnum("21")]
+        Item21,
+        [XmlEnum("22")]
+        Item22,
+        [XmlEnum("23")]
+        Item23,
+        [XmlEnum("24")]
+        Item24,
+        [XmlEnum("25")]
+        Item25,
+        [XmlEnum("26")]
+        Item26,
+        [XmlEnum("27")]
+        Item27,
+        [XmlEnum("28")]
+        Item28,
+        [XmlEnum("29")]
+        Item29,
+        [XmlEnum("31")]
+        Item31,
+        [XmlEnum("32")]
+        Item32,
+        [XmlEnum("33")]
+        Item33,
+        [XmlEnum("35")]
+        Item35,
+        [XmlEnum("41")]
+        Item41,
+        [XmlEnum("42")]
+        Item42,
+        [XmlEnum("43")]
+        Item43,
+        [XmlEnum("50")]
+        Item50,
+        [XmlEnum("51")]
+        Item51,
+        [XmlEnum("52")]
+        Item52,
+        [XmlEnum("53")]
+        Item53,
+        [XmlEnum("91")]
+        Item91
+    }
+}

@@ -1,0 +1,41 @@
+// Generated-style SOAP 1.2 client of the SEFAZ service http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2 (operation nfeConsultaNF2);
+// the caller assigns Url from the web-service address configuration.
+namespace GarriLor.wsNfeConsulta2
+{
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml;
+    using System.Xml.Serialization;
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [WebServiceBindingAttribute(Name="NfeConsulta2Soap12", Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2")]
+    public class NfeConsulta2 : SoapHttpClientProtocol {
+
+        public nfeCabecMsg nfeCabecMsgValue { get; set; }
+
+        public NfeConsulta2() {
+            this.SoapVersion = SoapProtocolVersion.Soap12;
+        }
+
+        [SoapHeaderAttribute("nfeCabecMsgValue", Direction=SoapHeaderDirection.InOut)]
+        [SoapDocumentMethodAttribute("http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2/nfeConsultaNF2", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Bare)]
+        [return: XmlElementAttribute("nfeConsultaNF2Result", Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2")]
+        public XmlNode nfeConsultaNF2([XmlElementAttribute(Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2")] XmlNode nfeDadosMsg) {
+            object[] results = this.Invoke("nfeConsultaNF2", new object[] {nfeDadosMsg});
+            return ((XmlNode)(results[0]));
+        }
+    }
+
+    [XmlTypeAttribute(Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2")]
+    [XmlRootAttribute(Namespace="http://www.portalfiscal.inf.br/nfe/wsdl/NfeConsulta2", IsNullable=false)]
+    public class nfeCabecMsg : SoapHeader {
+
+        public string cUF { get; set; }
+
+        public string versaoDados { get; set; }
+
+        [XmlAnyAttributeAttribute()]
+        public System.Xml.XmlAttribute[] AnyAttr { get; set; }
+    }
+}
