@@ -85,7 +85,7 @@ namespace FenvoVex
         
         public ClsDecimal() { }
 
-        public ClsDecimal(decimal pValor, int pNumeroCasasDecimais)
+        public ClsDecimal(decimal pValor, int pNumeroCasasDecimais = -1)
         {
             Valor = pValor;
             NumeroCasasDecimais = pNumeroCasasDecimais;

@@ -157,7 +157,7 @@ namespace FenvoVex
         /// <summary>
         /// Só os dígitos do texto; com pTamanho maior que zero, no máximo os pTamanho primeiros.
         /// </summary>
-        public static string ExtrairNumeros(string pTexto, int pTamanho)
+        public static string ExtrairNumeros(string pTexto, int pTamanho = 0)
         {
             string numeros = new string((pTexto ?? "").Where(char.IsDigit).ToArray());
             return pTamanho > 0 && numeros.Length > pTamanho ? numeros.Substring(0, pTamanho) : numeros;
@@ -288,9 +288,10 @@ namespace FenvoVex
 
         /// <summary>
         /// Grava no banco as diferenças entre a lista gravada e a nova: exclui os itens que saíram,
-        /// altera os que continuam (Update com o item novo) e inclui os que entraram.
+        /// altera os que continuam (Update com o item novo) e inclui os que entraram; pAposGravar,
+        /// quando informado, recebe cada item incluído ou alterado depois de gravado.
         /// </summary>
-        public static void SincronizarLista<T>(List<T> pListaAtual, List<T> pListaNova, FindDelegate<T> pFind) where T : IDataTreatment
+        public static void SincronizarLista<T>(List<T> pListaAtual, List<T> pListaNova, FindDelegate<T> pFind, Action<T> pAposGravar = null) where T : IDataTreatment
         {
             List<T> atual = pListaAtual ?? new List<T>();
             List<T> nova = pListaNova ?? new List<T>();
@@ -305,6 +306,7 @@ namespace FenvoVex
                     item.Save();
                 else
                     existente.Update(item);
+                pAposGravar?.Invoke(existente == null ? item : existente);
             }
         }
 
@@ -403,9 +405,13 @@ namespace FenvoVex
                 return ToInt32(pValor, pCampo);
             }
 
-            public static long ToInt64(string pValor, string pCampo)
+            /// <summary>
+            /// pMinimo e pMaximo, quando informados, são os limites aceitos para o valor.
+            /// </summary>
+            public static long ToInt64(string pValor, string pCampo, long? pMinimo = null, long? pMaximo = null)
             {
-                if (!long.TryParse((pValor ?? "").Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out long valor))
+                if (!long.TryParse((pValor ?? "").Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out long valor)
+                    || valor < pMinimo || valor > pMaximo)
                     throw new ExcConversaoInvalida("Valor inválido para o campo " + pCampo + ": " + pValor);
                 return valor;
             }
@@ -516,6 +522,11 @@ namespace FenvoVex
                     itens = itens.OrderBy(it => it.Value);
 
                 return itens.ToList();
+            }
+
+            public static List<KeyValuePair<object, string>> GetItens<T>() where T : struct
+            {
+                return Listar(typeof(T), false);
             }
 
             /// <summary>

@@ -31,7 +31,15 @@ namespace FenvoVex
             Buscar,
             Buscando,
             Alterar,
-            Salvo
+            Salvo,
+
+            #region Outros nomes com que as demais partes chamam os mesmos estados
+            Nulo = Inativo, Nenhum = Inativo, Inicial = Inativo,
+            Inserir = Novo, Inserindo = Novo, inserindo = Novo, Incluindo = Novo, Insercao = Novo, inInserir = Novo, INSERT = Novo, New = Novo, novo = Novo,
+            buscar = Buscar, busca = Buscar, EstadoBusca = Buscar, Pesquisar = Buscar, Consultando = Buscar, Navegando = Buscar, carregado = Buscar, Selecionado = Buscar, Visualizar = Buscar, Visualizando = Buscar,
+            Alterando = Alterar, alterando = Alterar, inAlterar = Alterar, EstadoAlteracao = Alterar, AlterarBuscar = Alterar, Modificacao = Alterar, Editar = Alterar, Editando = Alterar, LEITURA_ESCRITA = Alterar,
+            Salvar = Salvo
+            #endregion
         }
 
         [BrowsableAttribute(false)]

@@ -44,11 +44,28 @@ namespace FenvoVex
             Salvar = 4,
             Exportar = 5,
             Gerar = 6,
-            Imprimir = 7
+            Imprimir = 7,
+
+            #region Outros nomes com que as demais partes chamam as mesmas operações
+            alterar = Alterar, Alteracao = Alterar, alteracao = Alterar, ALTERACAO = Alterar, Alterando = Alterar, AlterarNumero = Alterar, Alt = Alterar, alt = Alterar, altCad = Alterar, AltDel = Alterar, InAlt = Alterar, insalt = Alterar, InserirAlterar = Alterar,
+            Edicao = Alterar, edicao = Alterar, e_edicao = Alterar, EdicaoParcial = Alterar, Edita = Alterar, Editar = Alterar, editar = Alterar, EDITAR_PARAMETRO = Alterar, Update = Alterar, update = Alterar, upd = Alterar, upsert = Alterar, Configuracao = Alterar,
+            botaoAlterar = Alterar, btnAlterar = Alterar, btnAlterar_Click = Alterar,
+            inserir = Inserir, Insert = Inserir, INSERT = Inserir, Insercao = Inserir, insercao = Inserir, Inclusao = Inserir, Incluir = Inserir, incluir = Inserir, Adicao = Inserir, Novo = Inserir, ArquivoNovo = Inserir, FrmModeloInclusao = Inserir,
+            Cadastrar = Inserir, cadastrar = Inserir, cadastro = Inserir, CADASTRO = Inserir, Create = Inserir, btnNovo = Inserir, btnNovo_Click = Inserir,
+            Busca = Buscar, Pesquisar = Buscar, pesquisar = Buscar, pesquisa = Buscar, PESQUISA = Buscar, PesquisaSemBalanca = Buscar, Consultar = Buscar, consultar = Buscar, Consulta = Buscar, consulta = Buscar, Consultando = Buscar, ConPorCpfCnpj = Buscar, Filtro = Buscar, EditaBuscaAvancada = Buscar,
+            SomenteVisualizar = Ok, apenas_visualizacao = Ok, Visualizando = Ok, ViewOnly = Ok, ELeitura = Ok, simpleconfirm = Ok, Simples = Ok, modalsimples = Ok, NoAction = Ok, inalterado = Ok,
+            Nenhum = Ok, nenhum = Ok, Nenhuma = Ok, nenhuma = Ok, indefinido = Ok, NaoDefinida = Ok, naoDefinida = Ok, Inativo = Ok
+            #endregion
         }
 
         public enum Estados
-        { Inativo, Normal }
+        {
+            Inativo, Normal,
+
+            #region Outros nomes com que as demais partes chamam os mesmos estados
+            navegando = Normal
+            #endregion
+        }
 
         public enum Ebotoes
         { btnInAlt, btnSair }

@@ -758,7 +758,14 @@ namespace FenvoVex.Componentes
             CpfCnpj,
             Placa,
             Telefone,
-            Nenhum
+            Nenhum,
+
+            #region Outros nomes com que as demais partes chamam as mesmas máscaras
+            CEP = Cep, cep = Cep, CNPJ = Cnpj, CPF = Cpf,
+            CPF_CNPJ = CpfCnpj, CPFCNPJ = CpfCnpj, CPFOuCNPJ = CpfCnpj, Documento = CpfCnpj,
+            PlacaCarro = Placa,
+            SemMascara = Nenhum, Personalizada = Nenhum, Numeros = Nenhum, CodigoBarras = Nenhum
+            #endregion
         }
         #endregion
 

@@ -135,6 +135,23 @@ namespace FenvoVex.Componentes
             /// O texto que está armazenado é uma IE!
             /// </summary>
             IE = 6,
+
+            #region Outros nomes com que as demais partes chamam os mesmos tipos
+            Texto = Indefinido, texto = Indefinido, TextoLivre = Indefinido, TextoNormal = Indefinido, Texto_Simples = Indefinido, Tipo_Texto = Indefinido, TextoIlimitado = Indefinido, TextoVarchar = Indefinido, TEXTO_COMPLETO = Indefinido, TEXTO_E_NUMEROS = Indefinido, SomenteTexto = Indefinido, TX = Indefinido, txt = Indefinido,
+            String = Indefinido, StringExtendida = Indefinido, tvSTRING = Indefinido, Varchar = Indefinido, TIPO_NVARCHAR = Indefinido, VarCharPremiumSemCedilha80 = Indefinido, Caractere = Indefinido, Caracter = Indefinido, AsciiEstendido = Indefinido,
+            Alfanumerico = Indefinido, AlfaNumerico = Indefinido, tvALFANUMERICO = Indefinido, AlphaNumerioSemEspaco = Indefinido, Apenas_Letras_Sem_Espaco = Indefinido, SoAceitaLetraComAcento = Indefinido, TextoSemAcento = Indefinido, GeralComEspacoEsquerda = Indefinido,
+            Caixa_Alta = Indefinido, TextoCaixaAlta = Indefinido, MAIUSCULO = Indefinido, TextoMaiusculo = Indefinido, Texto_Maiusculo = Indefinido, TextoMaiusculas = Indefinido, StringUpper = Indefinido, UpperCaseLetter = Indefinido, Correcao_Maiuscula = Indefinido, TudoMaiusculoComSetorField = Indefinido,
+            Nome = Indefinido, NomePessoa = Indefinido, NomeRazaoSocial = Indefinido, ValorTextoNCobrarResistenciaMaiorUm = Indefinido, MaxCaracteres = Indefinido,
+            Normal = Indefinido, Padrao = Indefinido, Default = Indefinido, DefaultVazio = Indefinido, Branco = Indefinido, Nenhum = Indefinido, NaoEspecificado = Indefinido, Indeterminado = Indefinido, SemFormatacao = Indefinido, Personalizado = Indefinido, NaoEditavel = Indefinido,
+            Livre = Indefinido, LIVRE = Indefinido, DadosLivres = Indefinido, semRestricao = Indefinido, Todos = Indefinido, TODOS = Indefinido, Any = Indefinido,
+            Monetario = Decimal, Monetário = Decimal, MonetarioPositivo = Decimal, ValorMonetario = Decimal, ValorMonetarioMaiorZero = Decimal, MonetaryFiveDecimals = Decimal, DuasCasaDecimaisComDescricaoMoedaReais = Decimal, Moeda = Decimal, Moeda1Casa = Decimal, Currency = Decimal, Dinheiro = Decimal, Reais = Decimal, ValorReal = Decimal, Financeiro = Decimal, Valor = Decimal, Value = Decimal, VALORES = Decimal,
+            ValorDecimal = Decimal, DecimalMaiusculo = Decimal, Decimais = Decimal, Decimais_Positivo = Decimal, Decimal2casas = Decimal, Decimal_2_Casas = Decimal, Decimal3 = Decimal, Decimal3casas = Decimal, decimalN8 = Decimal, NUMERO_DECIMAL = Decimal, NumeroDecimal = Decimal, Numero_Fracionado = Decimal, NumeroInteiroDecimalNegativo = Decimal,
+            TipoFloat = Decimal, Double = Decimal, _double = Decimal, Percentual = Decimal, Percentual3Decimais = Decimal, ValorZero_a_999_Com_2_Decimais = Decimal, Quantidade4Casas = Decimal, ValorQuantidadeEstoque = Decimal,
+            inteiro = Inteiro, Integro = Inteiro, Integer = Inteiro, INT = Inteiro, Int = Inteiro, V_INT = Inteiro, Int16 = Inteiro, UInt32 = Inteiro, Byte = Inteiro, InteiroLongo = Inteiro, InteiroPositivo = Inteiro, Inteiro_Com_Sinal = Inteiro, ValorInteiro_Positivo_Negativo = Inteiro,
+            NumeroInteiro = Inteiro, Numero_Inteiro = Inteiro, NumeroInt = Inteiro, NumInt = Inteiro, Tipo_Numerico_Inteiro = Inteiro, SOMENTE_INTEIRO = Inteiro, SomenteNumeroInteiroPositivo = Inteiro, txtNumeroNatural = Inteiro, QtdItens = Inteiro,
+            numerico = Numerico, Numero = Numerico, tvNUMERO = Numerico, _Numeros = Numerico, NumericoSemSeparadorMilhar = Numerico, NumericoSemVirgula = Numerico, Digito = Numerico, NCM = Numerico, Cep = Numerico, CNPJ_COMPLETO = Numerico,
+            EMail = Email, EmailCaixaBaixa = Email,
+            #endregion
         }
         #endregion
 

@@ -17,6 +17,11 @@ namespace FenvoVex.Extensions
             return FenvoVex.ClsStatica.ClsEnums.ObterDescricao(pEnum);
         }
 
+        public static string ObterDescricao(this Enum pEnum)
+        {
+            return FenvoVex.ClsStatica.ClsEnums.ObterDescricao(pEnum);
+        }
+
         public static T GetAttribute<T>(this Enum pEnum) where T : Attribute
         {
             return FenvoVex.ClsStatica.ClsEnums.GetAttribute<T>(pEnum);

@@ -379,5 +379,31 @@ namespace FenvoVex.Extensions
         {
             return ClsStatica.RemoverMascaraCpfCnpj(@this);
         }
+
+        public static string ExtrairNumeros(this string @this)
+        {
+            return ClsStatica.ExtrairNumeros(@this);
+        }
+
+        public static bool ValidaCpf(this string @this)
+        {
+            return ClsStatica.ValidaCpf(@this);
+        }
+
+        /// <summary>
+        /// Texto livre pronto para um campo do XML fiscal, cujo padrão só aceita caracteres de
+        /// espaço (U+0020) a 'ÿ' (U+00FF), sem espaço nas pontas: quebras de linha, tabulações e
+        /// outros espaços viram um espaço só, o que passa de 'ÿ' sai e as pontas são aparadas;
+        /// null vira texto vazio.
+        /// </summary>
+        public static string TrataCampo(this string @this)
+        {
+            return Regex.Replace(Regex.Replace(@this ?? "", @"[\s\p{Cc}]+", " "), @"[^\u0020-\u00FF]", "").Trim();
+        }
+
+        public static string ToBase64(this byte[] @this)
+        {
+            return Convert.ToBase64String(@this);
+        }
     }
 }

@@ -501,7 +501,7 @@ namespace FenvoVex.Mensagem
         /// Shows the dialog modally and returns the clicked choice. The result is read before the
         /// form is disposed. Escape, the title bar close button or an auto-close all return None.
         /// </summary>
-        public static EnumMensagemResult ShowMsg(string pMensagem, string pTitulo, EnumMensagemButtons pBotoes = EnumMensagemButtons.Ok,
+        public static EnumMensagemResult ShowMsg(string pMensagem, string pTitulo = "Atenção", EnumMensagemButtons pBotoes = EnumMensagemButtons.Ok,
                                                 EnumMensagemIcon pIcone = EnumMensagemIcon.Informacao,
                                                 EnumMensagemDefaultButton pBotaoPadrao = EnumMensagemDefaultButton.BotaoEsquerda,
                                                 bool pTopMost = false, Form pOwner = null, int? pTempoFecharAutomaticamente = null, string pDetalhes = null,
@@ -562,7 +562,7 @@ namespace FenvoVex.Mensagem
         /// Focus starts on "Não". Returns true only for Sim; any other way of closing returns
         /// false.
         /// </summary>
-        public static bool ShowMsgSimNao(string pMensagem, string pTitulo, string pDetalhes = null, bool pTopMost = false, Form pOwner = null,
+        public static bool ShowMsgSimNao(string pMensagem, string pTitulo = "Atenção", string pDetalhes = null, bool pTopMost = false, Form pOwner = null,
                                         int? pTempoFecharAutomaticamente = null, EnumMensagemIcon pIcone = EnumMensagemIcon.Questao)
         {
             return (ShowMsg(pMensagem, pTitulo, EnumMensagemButtons.SimNao, pIcone, EnumMensagemDefaultButton.BotaoDireita, pTopMost, pOwner, pTempoFecharAutomaticamente, pDetalhes) == EnumMensagemResult.Sim);

@@ -1,5 +1,6 @@
 using System;
 using static FenvoVex.ClsStatica;
+using FenvoVex.Extensions;
 
 namespace GarriLor.DadosEmpresa {
     /// <summary>

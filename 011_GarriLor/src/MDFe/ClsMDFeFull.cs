@@ -583,7 +583,7 @@ namespace GarriLor.MDFe
                 if (String.IsNullOrWhiteSpace(xmlATransmitir))
                     throw new Exception("Xml não carregado");
 
-                if (FrmMensagem.ShowMsg("Serviço indisponível. Deseja emitir a MDF-e em contingência?", "Atenção", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, cErro: ex.Message) == EnumMensagemResult.Yes)
+                if (FrmMensagem.ShowMsg("Serviço indisponível. Deseja emitir a MDF-e em contingência?", "Atenção", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, pDetalhes: ex.Message) == EnumMensagemResult.Yes)
                 {
                     this.TipoEmissao = EnumTipoEmissaoMDFe.Contingencia;
                     this.Situacao = EnumSituacaoMDFe.EmContingencia;

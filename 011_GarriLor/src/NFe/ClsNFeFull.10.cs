@@ -256,7 +256,7 @@ namespace GarriLor.NFe {
             // The report form depends on the configured spooler width; with any other value
             // nothing is printed for the first copy.
             ZalteLix.Config.EnumLarguraImpressaoSpooler? larguraSpooler = ClsNFeFramework.GetInstancia().GetImpressoraNaoFiscal().Config.LarguraImpressaoSpooler;
-            if ((larguraSpooler == ZalteLix.Config.EnumLarguraImpressaoSpooler.PADRAO)) {
+            if ((larguraSpooler == ZalteLix.Config.EnumLarguraImpressaoSpooler.mm80)) {
                 GarriLor.NFe.Danfe.FrmDanfeNFCe frmDanfeNFCe = null;
                 // The forms are created on the UI thread because they are Windows Forms controls;
                 // the variable is assigned inside the delegate and read after Run returns, so this
@@ -266,7 +266,7 @@ namespace GarriLor.NFe {
                         }));
                 impressoraNaoFiscal.ImprimirReport(frmDanfeNFCe.GetReportViewer());
             }
-            else if ((larguraSpooler == ZalteLix.Config.EnumLarguraImpressaoSpooler.NAO_FISCAL)) {
+            else if ((larguraSpooler == ZalteLix.Config.EnumLarguraImpressaoSpooler.mm58)) {
                 GarriLor.NFe.Danfe.FrmDanfeNFCeReduzido frmDanfeNFCeReduzido = null;
                 FenvoVex.Utils.ClsUIThreadUtils.Run(new Action(() =>{
                             frmDanfeNFCeReduzido = new GarriLor.NFe.Danfe.FrmDanfeNFCeReduzido(this, pDanfeNFCeResumido, false);
@@ -279,14 +279,14 @@ namespace GarriLor.NFe {
                 // The width is read again from the printer configuration rather than reused, so
                 // the second copy follows the same width rules as the first.
                 ZalteLix.Config.EnumLarguraImpressaoSpooler? larguraSpoolerOffline = ClsNFeFramework.GetInstancia().GetImpressoraNaoFiscal().Config.LarguraImpressaoSpooler;
-                if ((larguraSpoolerOffline == ZalteLix.Config.EnumLarguraImpressaoSpooler.PADRAO)) {
+                if ((larguraSpoolerOffline == ZalteLix.Config.EnumLarguraImpressaoSpooler.mm80)) {
                     GarriLor.NFe.Danfe.FrmDanfeNFCe frmDanfeNFCe = null;
                     FenvoVex.Utils.ClsUIThreadUtils.Run(new Action(() =>{
                                 frmDanfeNFCe = new GarriLor.NFe.Danfe.FrmDanfeNFCe(this, pDanfeNFCeResumido, true);
                             }));
                     impressoraNaoFiscal.ImprimirReport(frmDanfeNFCe.GetReportViewer());
                 }
-                else if ((larguraSpoolerOffline == ZalteLix.Config.EnumLarguraImpressaoSpooler.NAO_FISCAL)) {
+                else if ((larguraSpoolerOffline == ZalteLix.Config.EnumLarguraImpressaoSpooler.mm58)) {
                     GarriLor.NFe.Danfe.FrmDanfeNFCeReduzido frmDanfeNFCeReduzido = null;
                     FenvoVex.Utils.ClsUIThreadUtils.Run(new Action(() =>{
                                 frmDanfeNFCeReduzido = new GarriLor.NFe.Danfe.FrmDanfeNFCeReduzido(this, pDanfeNFCeResumido, true);

@@ -50,18 +50,16 @@ namespace GarriLor.NFe
 
             var informacoesComplementaresPorST = ClsInformacaoComplementarSitTrib.Get();
 
-            var informacoesComplementares = ClsInformacaoComplementar.Get();
-
-            foreach (var grupo in Itens.GroupBy(it => it.CST))
+            foreach (var grupo in Itens.GroupBy(it => it.SitTribICMS?.Codigo))
             {
-                if (grupo.Key.HasValue)
+                if (grupo.Key != null)
                 {
                     // DefaultIfEmpty makes a group with no positive ICMS rate average to 0 instead
                     // of throwing on an empty sequence; items with a zero rate are left out so
                     // they do not pull the average down. Example: rates 12, 0 and 18 average to
                     // 15, not 10.
-                    decimal? aliquotasMedia = grupo.Where(it => it.AliquotaICMS > 0)
-                        .Select(it => it.AliquotaICMS).DefaultIfEmpty().Average();
+                    decimal? aliquotasMedia = grupo.Where(it => it.ValorAliquotaICMS > 0)
+                        .Select(it => it.ValorAliquotaICMS).DefaultIfEmpty().Average();
                     decimal? totalTributos = grupo.Sum(it => it.ValorTotalTributos);
 
                     // When both the average rate and the tax total are zero, passing null lets
@@ -72,15 +70,13 @@ namespace GarriLor.NFe
                         totalTributos = null;
                     }
 
-                    // First throws InvalidOperationException if no complementary-information entry
-                    // has CstUnico set for this CST, so every CST used on an item needs such an
-                    // entry.
+                    // First throws InvalidOperationException if no complementary-information setting
+                    // exists for this tax situation, so every situation used on an item needs one.
                     SincObsAutomatica($"{CHAVE_OBS_AUTOMATICA_PREFIXO_SIT_TRIB}{grupo.Key.ToString()}",
                                       new List<string>()
                                               {
-                                                  informacoesComplementares.First(it => it.CstUnico &&
-                                                          it.CodigoSitTrib == grupo.Key)
-                                                                           .GetConteudo(aliquotasMedia, totalTributos)
+                                                  informacoesComplementaresPorST.First(it => it.SitTribICMS.Codigo == grupo.Key)
+                                                                           .InformacaoComplementar.GetConteudo(aliquotasMedia, totalTributos)
                                               });
                 }
             }

@@ -354,10 +354,10 @@ namespace GarriLor.NFe
 
         public void ApresentaDanfeNFCe(bool pDanfeNFCeResumido = false, Form pFormMdiParent = null)
         {
-            // With no printer configuration, or with the 411 spooler width, the full receipt form
+            // With no printer configuration, or with the 80 mm spooler width, the full receipt form
             // is used. Any other width uses the reduced form.
             if (ClsNFeFramework.GetInstancia().GetConfigImpressoraNaoFiscal() == null ||
-                ClsNFeFramework.GetInstancia().GetConfigImpressoraNaoFiscal().LarguraImpressaoSpooler == EnumLarguraImpressaoSpooler.QUATROCENTOS_ONZE)
+                ClsNFeFramework.GetInstancia().GetConfigImpressoraNaoFiscal().LarguraImpressaoSpooler == EnumLarguraImpressaoSpooler.mm80)
             {
                 FrmDanfeNFCe danfe = new FrmDanfeNFCe(this, pDanfeNFCeResumido, false);
                 if (pFormMdiParent != null)

@@ -76,7 +76,7 @@ namespace GarriLor.NFe
             this.uscBuscaTransportadora.ReadOnly_User = true;
             this.uscBuscaTransportadora.Size = new System.Drawing.Size(246, 22);
             this.uscBuscaTransportadora.TabIndex = 1;
-            this.uscBuscaTransportadora.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroNegativo;
+            this.uscBuscaTransportadora.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.uscBuscaTransportadora.Visualizar_User += new System.EventHandler(this.uscBuscaTransportadora_Visualizar_User);
             this.uscBuscaTransportadora.Limpar_User += new System.EventHandler(this.uscBuscaTransportadora_Limpar_User);
             // 
@@ -188,7 +188,7 @@ namespace GarriLor.NFe
             this.txtRntc.ReadOnly = true;
             this.txtRntc.Size = new System.Drawing.Size(105, 20);
             this.txtRntc.TabIndex = 1;
-            this.txtRntc.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroNegativo;
+            this.txtRntc.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtRntc.ValorPadrao_User = "0";
             // 
             // mskPlaca
@@ -800,7 +800,7 @@ namespace GarriLor.NFe
             this.txtRazaoSocialDestinatario.Size = new System.Drawing.Size(304, 20);
             this.txtRazaoSocialDestinatario.TabIndex = 0;
             this.txtRazaoSocialDestinatario.TabStop = false;
-            this.txtRazaoSocialDestinatario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroNegativo;
+            this.txtRazaoSocialDestinatario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtRazaoSocialDestinatario.ValorPadrao_User = "0";
             // 
             // groupBoxDefault3
@@ -832,7 +832,7 @@ namespace GarriLor.NFe
             this.txtEnderecoEntrega.Size = new System.Drawing.Size(198, 20);
             this.txtEnderecoEntrega.TabIndex = 0;
             this.txtEnderecoEntrega.TabStop = false;
-            this.txtEnderecoEntrega.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroNegativo;
+            this.txtEnderecoEntrega.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtEnderecoEntrega.ValorPadrao_User = "0";
         }
     }

@@ -257,13 +257,13 @@ namespace GarriLor.NFe
                         // _nfeOld is used only to get the model name for the message. On a first
                         // save in the new state it may still be null.
                         FrmMensagem.ShowMsg("Existe uma " + _nfeOld.ModeloNFeOuNFCeDisplay + " já cadastrada com este número e série.",
-                                            "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, detalhe: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
+                                            "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, pDetalhes: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
                         break;
                     case "23503":
-                        FrmMensagem.ShowMsg("Existe dado sendo utilizado.", "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, detalhe: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
+                        FrmMensagem.ShowMsg("Existe dado sendo utilizado.", "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, pDetalhes: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
                         break;
                     default:
-                        FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, detalhe: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
+                        FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, pDetalhes: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
                         break;
                 }
             }

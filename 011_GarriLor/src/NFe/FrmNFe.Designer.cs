@@ -399,7 +399,7 @@ namespace GarriLor.NFe
             txtTipoOrigemNFe.Size = new System.Drawing.Size(124, 20);
             txtTipoOrigemNFe.TabIndex = 4;
             txtTipoOrigemNFe.TabStop = false;
-            txtTipoOrigemNFe.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.UInt32;
+            txtTipoOrigemNFe.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             txtTipoOrigemNFe.ValorPadrao_User = "0";
             // 
             // bdsNFe
@@ -484,7 +484,7 @@ namespace GarriLor.NFe
             txtSituacao.Size = new System.Drawing.Size(84, 20);
             txtSituacao.TabIndex = 0;
             txtSituacao.TabStop = false;
-            txtSituacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.UInt32;
+            txtSituacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             txtSituacao.ValorPadrao_User = "0";
             // 
             // labelDefault4
@@ -558,7 +558,7 @@ namespace GarriLor.NFe
             txtChaveAcesso.Size = new System.Drawing.Size(371, 20);
             txtChaveAcesso.TabIndex = 1;
             txtChaveAcesso.TabStop = false;
-            txtChaveAcesso.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.UInt32;
+            txtChaveAcesso.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
             txtChaveAcesso.ValorPadrao_User = "0";
             // 
             // labelDefault23

@@ -12,7 +12,7 @@ namespace GarriLor.NFe
         private static bool _danfeNFCeResumido;
 
         public FrmNFeSelecionarDanfeNFCe()
-            : base(Eoperacao.OUTRA)
+            : base(Eoperacao.Ok)
         {
             InitializeComponent();
             this.EstadoInativo();

@@ -624,7 +624,7 @@ namespace GarriLor.NotaFiscal
             ((System.Windows.Forms.Control)this.txtInformacoesAdicionais).Name = "txtInformacoesAdicionais";
             ((System.Windows.Forms.Control)this.txtInformacoesAdicionais).Size = new System.Drawing.Size(622, 367);
             ((System.Windows.Forms.Control)this.txtInformacoesAdicionais).TabIndex = 0;
-            this.txtInformacoesAdicionais.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Double;
+            this.txtInformacoesAdicionais.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtInformacoesAdicionais.ValorPadrao_User = "0";
 
             this.tbpLotesValidades.AutoState_User = true;

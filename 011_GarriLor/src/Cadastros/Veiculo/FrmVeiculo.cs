@@ -525,7 +525,7 @@ namespace GarriLor.Cadastros.Veiculo
             this.uscBuscaTransportadora.ReadOnly_User = true;
             this.uscBuscaTransportadora.Size = new System.Drawing.Size(356, 22);
             this.uscBuscaTransportadora.TabIndex = 1;
-            this.uscBuscaTransportadora.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroLongo;
+            this.uscBuscaTransportadora.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.uscBuscaTransportadora.Buscando_User += new System.ComponentModel.CancelEventHandler(this.uscBuscaTransportadora_Buscando_User);
             this.uscBuscaTransportadora.Visualizar_User += new System.EventHandler(this.uscBuscaTransportadora_Visualizar_User);
             this.uscBuscaTransportadora.Limpar_User += new System.EventHandler(this.uscBuscaTransportadora_Limpar_User);

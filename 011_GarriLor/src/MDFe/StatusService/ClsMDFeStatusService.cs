@@ -48,7 +48,7 @@ namespace GarriLor.MDFe.StatusService
                 xmlstr = xmlstr.Replace(" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"", "");
                 xmlstr = xmlstr.Replace(" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"", "");
 
-                Byte[] byte1 = lWebService.StatusServicoMDF(xmlstr);
+                string byte1 = lWebService.StatusServicoMDF(xmlstr);
 
                 TRetConsStatServ lRetConsStatusServico = null;
                 lRetConsStatusServico = ClsDeserealizar.DeserializarStrXml<TRetConsStatServ>(byte1);

@@ -1,6 +1,7 @@
 using Npgsql;
 using NpgsqlTypes;
 using static FenvoVex.ClsStatica;
+using FenvoVex.Extensions;
 using GarriLor.NFe.CartaCorrecao.Impressao;
 using GarriLor.NFe.XML;
 using GarriLor.NFe.XML.CCe.envCCe;
@@ -157,8 +158,8 @@ namespace GarriLor.NFe.CartaCorrecao
             // sequence number padded to two digits (3 becomes "03"). It must match the sequence
             // sent in nSeqEvento.
             lTEnvEvento.evento[0].infEvento.Id = "ID" + "110110" + _owner.ChaveAcesso + NSeqEvento.ToString("00");
-            lTEnvEvento.evento[0].infEvento.cOrgao = _owner.Emitente.Cidade.CodigoEstado.ToString().FindByXmlEnumAttribute<TCOrgaoIBGE>();
-            lTEnvEvento.evento[0].infEvento.tpAmb = ((int)_owner.Ambiente).ToString().FindByXmlEnumAttribute<TAmb>();
+            lTEnvEvento.evento[0].infEvento.cOrgao = ClsEnums.FindByXmlEnumAttribute<TCOrgaoIBGE>(_owner.Emitente.Cidade.CodigoEstado.ToString());
+            lTEnvEvento.evento[0].infEvento.tpAmb = ClsEnums.FindByXmlEnumAttribute<TAmb>(((int)_owner.Ambiente).ToString());
             // An 11-digit document is tagged as a CPF, and anything else is tagged as a CNPJ.
             lTEnvEvento.evento[0].infEvento.ItemElementName = _owner.Emitente.CNPJ.Length == 11 ? ItemChoiceType.CPF : ItemChoiceType.CNPJ;
             lTEnvEvento.evento[0].infEvento.Item = _owner.Emitente.CNPJ;

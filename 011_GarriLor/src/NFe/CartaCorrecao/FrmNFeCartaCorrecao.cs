@@ -312,7 +312,7 @@ namespace GarriLor.NFe.CartaCorrecao
             this.txtCorrecao.Name = "txtCorrecao";
             this.txtCorrecao.Size = new System.Drawing.Size(666, 218);
             this.txtCorrecao.TabIndex = 3;
-            this.txtCorrecao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numero;
+            this.txtCorrecao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtCorrecao.ValorPadrao_User = "0";
             this.txtCorrecao.TextChanged += new System.EventHandler(this.txtCorrecao_TextChanged);
             // 

@@ -351,7 +351,7 @@ namespace GarriLor.NFe.DistribuicaoDFe
                                                              success > 0 ? "A confirmação da solicitação levará cerca de 5 minutos, consulte novamente após este tempo." : "");
 
                         FrmMensagem.ShowMsg(msgTitle, "Atenção", EnumMensagemButtons.Ok,
-                                            EnumMensagemIcon.Information, details: (listErr.Count > 0
+                                            EnumMensagemIcon.Information, pDetalhes: (listErr.Count > 0
                                                                                         ? string.Join(Environment.NewLine, listErr.Select(it => it.Message))
                                                                                         : null));
                     }
@@ -409,7 +409,7 @@ namespace GarriLor.NFe.DistribuicaoDFe
 
                         FrmMensagem.ShowMsg(msgTitle, "Atenção", EnumMensagemButtons.Ok,
                                             EnumMensagemIcon.Information,
-                                            details: (listErr.Count > 0 ? string.Join(Environment.NewLine, listErr.Select(it => it.Message)) : null));
+                                            pDetalhes: (listErr.Count > 0 ? string.Join(Environment.NewLine, listErr.Select(it => it.Message)) : null));
                     }
                     else
                     {
@@ -462,7 +462,7 @@ namespace GarriLor.NFe.DistribuicaoDFe
 
                         FrmMensagem.ShowMsg(msgTitle, "Atenção", EnumMensagemButtons.Ok,
                                             EnumMensagemIcon.Information,
-                                            details: (listErr.Count > 0 ? string.Join(Environment.NewLine, listErr.Select(it => it.Message)) : null));
+                                            pDetalhes: (listErr.Count > 0 ? string.Join(Environment.NewLine, listErr.Select(it => it.Message)) : null));
                     }
                     else
                     {
@@ -522,7 +522,7 @@ namespace GarriLor.NFe.DistribuicaoDFe
 
                             FrmMensagem.ShowMsg(msgTitle, "Atenção", EnumMensagemButtons.Ok,
                                                 EnumMensagemIcon.Information,
-                                                details: (listErr.Count > 0 ? string.Join(Environment.NewLine, listErr.Select(it => it.Message)) : null));
+                                                pDetalhes: (listErr.Count > 0 ? string.Join(Environment.NewLine, listErr.Select(it => it.Message)) : null));
                         }
                     }
                     else
@@ -604,7 +604,7 @@ namespace GarriLor.NFe.DistribuicaoDFe
                     {
                         if (FrmMensagem.ShowMsgSimNao("Deseja realmente excluir este DF-e?",
                                                       "Excluir DF-e",
-                                                      iconMensagem: EnumMensagemIcon.Question))
+                                                      pIcone: EnumMensagemIcon.Question))
                         {
                             dfe.Delete();
                             e.Cancel = false;

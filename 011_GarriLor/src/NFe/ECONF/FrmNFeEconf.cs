@@ -9,7 +9,7 @@ namespace GarriLor.NFe.ECONF
 {
     public partial class FrmNFeEconf : FrmModeloSimple
     {
-        public FrmNFeEconf(ClsNFeEconf econf) : base(Eoperacao.Completa)
+        public FrmNFeEconf(ClsNFeEconf econf) : base(Eoperacao.Alterar)
         {
             InitializeComponent();
             // The form edits a clone, so the caller's object stays unchanged until something

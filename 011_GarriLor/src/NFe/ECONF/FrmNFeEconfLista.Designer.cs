@@ -13,7 +13,7 @@ namespace GarriLor.NFe.ECONF
         private System.ComponentModel.IContainer components = null;
 
         public FrmNFeEconfLista()
-            : base(FenvoVex.FrmModeloSimple.Eoperacao.Comprar)
+            : base(FenvoVex.FrmModeloSimple.Eoperacao.Ok)
         {
             InitializeComponent();
             GetBtnInAlt().Visible = false;

@@ -31,7 +31,7 @@ namespace GarriLor.NFe.ECONF
         private LabelDefault labelDefault7;
         private System.ComponentModel.IContainer components = null;
 
-        public FrmNFeEconfPagamento(ClsNFeEconfPagamento econfPagamento) : base(FrmModeloSimple.Eoperacao.EntitySemEnum)
+        public FrmNFeEconfPagamento(ClsNFeEconfPagamento econfPagamento) : base(FrmModeloSimple.Eoperacao.Alterar)
         {
             InitializeComponent();
 
@@ -232,7 +232,7 @@ namespace GarriLor.NFe.ECONF
             this.txtValor.CampoObrigatorio = true;
             this.txtValor.DataBindings.Add(new Binding("Text", this.bdsPagamento, "Valor", true, DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValor.EnabledAnteriorBusca = false;
-            this.txtValor.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
             this.txtValor.Location = new Point(137, 97);
             this.txtValor.Name = "txtValor";
             this.txtValor.Size = new Size(100, 20);

@@ -15,7 +15,7 @@ namespace GarriLor.NFe.EventosNFe
         /// </summary>
         private ClsEventoNFe Evento => bdsEvento.Current as ClsEventoNFe;
 
-        public FrmEventoNFe(ClsEventoNFe evento) : base(Eoperacao.NAVEGACAO)
+        public FrmEventoNFe(ClsEventoNFe evento) : base(Eoperacao.Alterar)
         {
             InitializeComponent();
 
@@ -87,7 +87,7 @@ namespace GarriLor.NFe.EventosNFe
                 if (this.Evento.Ambiente == EnumAmbiente.HOMOLOGACAO)
                 {
                     // Any answer other than YES cancels the send without an error message.
-                    var confirmaAmbienteHomologacao = FrmMensagem.ShowMsg("Evento será emitido em ambiente de Homologação.", "Ambiente de Homologação", icon: EnumMensagemIcon.EXCLAMATION) == EnumMensagemResult.YES;
+                    var confirmaAmbienteHomologacao = FrmMensagem.ShowMsg("Evento será emitido em ambiente de Homologação.", "Ambiente de Homologação", pIcone: EnumMensagemIcon.EXCLAMATION) == EnumMensagemResult.YES;
                     if (!confirmaAmbienteHomologacao) return;
                 }
 
@@ -174,7 +174,7 @@ namespace GarriLor.NFe.EventosNFe
 
                 var itemEvento = (ClsEventoNFeItem)this.bdsItens.Current;
 
-                var confirmaDelete = FrmMensagem.ShowMsgSimNao("Excluir o item selecionado?", "Confirmação de Exclusão", icon: EnumMensagemIcon.QUESTION);
+                var confirmaDelete = FrmMensagem.ShowMsgSimNao("Excluir o item selecionado?", "Confirmação de Exclusão", pIcone: EnumMensagemIcon.QUESTION);
                 // Cancelling the event keeps the row; with no cancel the grid removes the current
                 // item.
                 if (!confirmaDelete) e.Cancel = true;

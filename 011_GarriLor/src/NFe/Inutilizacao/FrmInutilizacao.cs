@@ -34,7 +34,7 @@ namespace GarriLor.NFe.Inutilizacao
         private DataGridViewTextBoxColumnDefault dtInutilizacaoDataGridViewTextBoxColumn;
         private DataGridViewTextBoxColumnDefault justificativaDataGridViewTextBoxColumn;
 
-        public FrmInutilizacao() : base(Eoperacao.OTHER)
+        public FrmInutilizacao() : base(Eoperacao.Ok)
         {
             this.InitializeComponent();
 
@@ -132,7 +132,7 @@ namespace GarriLor.NFe.Inutilizacao
             this.txtUf.Size = new System.Drawing.Size(65, 20);
             this.txtUf.TabIndex = 5;
             this.txtUf.TabStop = false;
-            this.txtUf.TipoValor_User = TextBoxDefault.TiposValor.INT;
+            this.txtUf.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtUf.ValorPadrao_User = "0";
             // 
             // labelDefault5
@@ -162,7 +162,7 @@ namespace GarriLor.NFe.Inutilizacao
             this.txtCnpj.Size = new System.Drawing.Size(287, 20);
             this.txtCnpj.TabIndex = 3;
             this.txtCnpj.TabStop = false;
-            this.txtCnpj.TipoValor_User = TextBoxDefault.TiposValor.INT;
+            this.txtCnpj.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtCnpj.ValorPadrao_User = "0";
             // 
             // txtRazaoSocial
@@ -179,7 +179,7 @@ namespace GarriLor.NFe.Inutilizacao
             this.txtRazaoSocial.Size = new System.Drawing.Size(388, 20);
             this.txtRazaoSocial.TabIndex = 2;
             this.txtRazaoSocial.TabStop = false;
-            this.txtRazaoSocial.TipoValor_User = TextBoxDefault.TiposValor.INT;
+            this.txtRazaoSocial.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
             this.txtRazaoSocial.ValorPadrao_User = "0";
             // 
             // labelDefault4

@@ -24,7 +24,7 @@ namespace GarriLor.NotaFiscal.Cobranca
         private LabelDefault labelDefault79;
         private System.ComponentModel.IContainer components = null;
 
-        public FrmNotaFiscalCobrancaDuplicata(ClsNotaFiscalCobranca pNFeCobranca) : base(Eoperacao.OutraOpercao)
+        public FrmNotaFiscalCobrancaDuplicata(ClsNotaFiscalCobranca pNFeCobranca) : base(Eoperacao.Alterar)
         {
             InitializeComponent();
             _nfeCobranca = pNFeCobranca;

@@ -73,7 +73,7 @@ namespace GarriLor.NotaFiscal.ObsContribuinte
             this.txtObsContribuinte.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtObsContribuinte.Size = new System.Drawing.Size(327, 51);
             this.txtObsContribuinte.TabIndex = 1;
-            this.txtObsContribuinte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.cpf;
+            this.txtObsContribuinte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtObsContribuinte.ValorPadrao_User = "0";
             // 
             // labelDefault85
@@ -99,7 +99,7 @@ namespace GarriLor.NotaFiscal.ObsContribuinte
             this.txtCampoContribuinte.Name = "txtCampoContribuinte";
             this.txtCampoContribuinte.Size = new System.Drawing.Size(167, 20);
             this.txtCampoContribuinte.TabIndex = 0;
-            this.txtCampoContribuinte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.cpf;
+            this.txtCampoContribuinte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtCampoContribuinte.ValorPadrao_User = "0";
             // 
             // labelDefault84

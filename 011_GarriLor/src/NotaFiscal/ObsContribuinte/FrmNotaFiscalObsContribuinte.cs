@@ -7,7 +7,7 @@ namespace GarriLor.NotaFiscal.ObsContribuinte
     public partial class FrmNotaFiscalObsContribuinte : FenvoVex.FrmModeloSimple
     {
         public FrmNotaFiscalObsContribuinte()
-            : base(Eoperacao.Inuitivo)
+            : base(Eoperacao.Alterar)
         {
             InitializeComponent();
         }

@@ -97,7 +97,7 @@ namespace GarriLor.NotaFiscal.ProcessoReferenciado
             this.txtProcessoReferenciado.Name = "txtProcessoReferenciado";
             this.txtProcessoReferenciado.Size = new System.Drawing.Size(327, 20);
             this.txtProcessoReferenciado.TabIndex = 0;
-            this.txtProcessoReferenciado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.cpf;
+            this.txtProcessoReferenciado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtProcessoReferenciado.ValorPadrao_User = "0";
             // 
             // labelDefault86

@@ -11,7 +11,7 @@ namespace GarriLor.NotaFiscal.ProcessoReferenciado
         /// is shown; the current item becomes the origin of the new process.
         /// </summary>
         public FrmNotaFiscalProcessoReferenciado()
-            : base(Eoperacao.Inuitivo)
+            : base(Eoperacao.Alterar)
         {
             InitializeComponent();
 

@@ -116,7 +116,7 @@ namespace GarriLor.MDFe.LocalDescarregamento.DocumentoFiscalReferenciado
             this.txtChaveAcesso.Size = new System.Drawing.Size(302, 20);
             this.txtChaveAcesso.TabIndex = 18;
             this.txtChaveAcesso.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtChaveAcesso.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Integer;
+            this.txtChaveAcesso.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
             this.txtChaveAcesso.ValorPadrao_User = "0";
             // 
             // groupBoxDefault1

@@ -145,7 +145,7 @@ public class FrmSitTribCofinsBusca : FenvoVex.FrmModeloSimple
     /// <summary>
     /// Método construtor.
     /// </summary>
-    protected FrmSitTribCofinsBusca() : base(FenvoVex.FrmModeloSimple.Eoperacao.ala)
+    protected FrmSitTribCofinsBusca() : base(FenvoVex.FrmModeloSimple.Eoperacao.Buscar)
     {
         InitializeComponent();
     }

@@ -97,6 +97,7 @@ namespace GarriLor.Tributacao.SitTrib.Icms
             {
                 case EnumAplicacaoMaterial.CONSUMO:
                 case EnumAplicacaoMaterial.REVENDA:
+                case EnumAplicacaoMaterial.IMOBILIZADO:
 
                     valorBC = pValorLiquido + pValorFrete + pValorSeguro + pValorOutrasDespesas + pValorFCP;
 

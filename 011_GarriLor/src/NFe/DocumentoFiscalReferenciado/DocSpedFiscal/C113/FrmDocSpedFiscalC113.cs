@@ -245,7 +245,7 @@ namespace GarriLor.NFe.DocumentoFiscalReferenciado.DocSpedFiscal.C113
             this.uscBuscaDestinatario.ReadOnly_User = false;
             this.uscBuscaDestinatario.Size = new System.Drawing.Size(298, 22);
             this.uscBuscaDestinatario.TabIndex = 4;
-            this.uscBuscaDestinatario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.CNPJ_COMPLETO;
+            this.uscBuscaDestinatario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.uscBuscaDestinatario.Buscando_User += new System.ComponentModel.CancelEventHandler(this.uscBuscaDestinatario_Buscando_User);
             this.uscBuscaDestinatario.Visualizar_User += new System.EventHandler(this.uscBuscaDestinatario_Visualizar_User);
             this.uscBuscaDestinatario.Limpar_User += new System.EventHandler(this.uscBuscaDestinatario_Limpar_User);

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace DaldeVio.Padroes.Componentes.ListaOpcoes
+namespace FenvoVex.ListaOpcoes
 {
     public class FrmListaOpcoes : FrmModeloSimple
     {
