@@ -66,7 +66,6 @@ namespace DevExpress.XtraReports.UI
 		public bool UsePadding { get; set; } = true;
 		public bool UseBackColor { get; set; } = true;
 		public bool UseForeColor { get; set; } = true;
-		public bool UseBorderWidth { get; set; } = true;
 	}
 
 	public class XRControlCollection : Collection<XRControl>
@@ -105,7 +104,6 @@ namespace DevExpress.XtraReports.UI
 		public bool Visible { get; set; } = true;
 		public bool Multiline { get; set; }
 		public bool CanGrow { get; set; } = true;
-		public bool CanShrink { get; set; }
 		public StringTrimming TextTrimming { get; set; } = StringTrimming.Character;
 		public TextFitMode TextFitMode { get; set; }
 		public RightToLeft RightToLeft { get; set; } = RightToLeft.Inherit;
@@ -315,9 +313,7 @@ namespace DevExpress.XtraReports.UI
 
 		public void SaveLayoutToXml(Stream stream) => ReportLayout.Save(this, stream);
 		public void SaveLayoutToXml(string path) { using (var s = File.Create(path)) SaveLayoutToXml(s); }
-		public void SaveLayout(Stream stream) => SaveLayoutToXml(stream);
 		public void LoadLayoutFromXml(Stream stream) => ReportLayout.Load(this, stream);
-		public void LoadLayout(Stream stream) => LoadLayoutFromXml(stream);
 
 		public static XtraReport FromStream(Stream stream, bool loadState = true)
 		{
@@ -408,14 +404,6 @@ namespace DevExpress.XtraReports.Extensions
 		static readonly Dictionary<string, ReportDesignExtension> Registered = new Dictionary<string, ReportDesignExtension>();
 
 		public static void RegisterExtension(ReportDesignExtension extension, string contextName) => Registered[contextName] = extension;
-
-		/// <summary>The parameter types every registered extension offers.</summary>
-		public static IDictionary<Type, string> GetParameterTypes()
-		{
-			var types = new Dictionary<Type, string>();
-			foreach (var e in Registered.Values) e.AddParameterTypes(types);
-			return types;
-		}
 
 		public virtual void AddParameterTypes(IDictionary<Type, string> dictionary) { }
 	}

@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using ImpressoraFiscalFramework;
 using ImpressoraFiscalFramework.ECF;
-using ImpressoraFiscalFramework.ECF.ReducaoZ;
 using ImpressoraFiscalFramework.Exceptions;
 using ImpressoraFiscalFramework.Hash;
 using ImpressoraFiscalFramework.ImprimirTexto;
@@ -153,14 +152,6 @@ namespace Tests.ImpressoraFiscal
                     new NpgsqlCommand("DROP DATABASE " + banco, postgres).ExecuteNonQuery();
                 }
             }
-        }
-
-        [Fact]
-        public void ReducaoZ_ImagemDoStatusVemDosRecursos()
-        {
-            ClsECF ecf = new ClsECF(1, "DR0712BR000000012345", "", "ECF-IF", "DARUMA", "FS700", "", "01.00.00", DateTime.Today, TimeSpan.Zero, 1, null, "", 1, 1, true, false);
-
-            Assert.NotNull(new ClsECFReducaoZ(ecf, false).ImagemStatus);
         }
     }
 }

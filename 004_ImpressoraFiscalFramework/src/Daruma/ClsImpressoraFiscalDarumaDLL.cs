@@ -14,9 +14,6 @@ namespace ImpressoraFiscalFramework.Daruma
 
         #region Índices de rRetornarInformacao_ECF_Daruma
         internal const string INFO_GT = "1";
-        internal const string INFO_VENDA_BRUTA = "2";
-        internal const string INFO_CRO = "23";
-        internal const string INFO_CRZ = "24";
         internal const string INFO_COO = "26";
         internal const string INFO_GNF = "28";
         internal const string INFO_CCF = "30";

@@ -402,7 +402,7 @@ namespace GarriLor.MDFe
                         Enabled = true;
 
                         // Reacts only when the transmission window changed the status away from
-                        // NEW. If the user closes it without a result, the form keeps its current
+                        // EmDigitacao. If the user closes it without a result, the form keeps its current
                         // bindings and button state, and the last search result is not replaced.
                         if (((ClsMDFeFull)bdsMDFe.Current).Situacao != EnumSituacaoMDFe.EmDigitacao)
                         {                            

@@ -21,7 +21,7 @@ namespace GarriLor.MDFe
             if (pMDFe == null)
                 throw new Exception("MDF-e não informada.");
 
-            // Only manifests that were rejected or issued in contingency may be sent again.
+            // Only manifests still being typed or issued in contingency may be sent.
             if (pMDFe.Situacao != EnumSituacaoMDFe.EmDigitacao && pMDFe.Situacao != EnumSituacaoMDFe.EmContingencia)
                 throw new Exception("MDF-e não pode ser transmitida.");
 

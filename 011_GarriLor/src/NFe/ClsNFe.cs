@@ -23,7 +23,6 @@ namespace GarriLor.NFe
         private EnumTipoEmissao _tipoEmissao = EnumTipoEmissao.EmissaoNormal;
         private ClsNFeTransmissao _ultimaTentativaTransmissao;
         private bool _isPendenciaArquivada;
-        private EnumIndicadorIntermediador _indicadorIntermediador = EnumIndicadorIntermediador.OperacaoSemIntermediador;
         private long? _idNFeContingenciaVinculada;
         #endregion
 
@@ -41,7 +40,6 @@ namespace GarriLor.NFe
             _tipoEmissao = pTipoEmissao;
             _ultimaTentativaTransmissao = pUltimaTentativaTransmissao;
             _isPendenciaArquivada = pIsPendenciaArquivada;
-            _indicadorIntermediador = pIndicadorIntermediador;
             _idNFeContingenciaVinculada = pIdNFeContingenciaVinculada;
         }
 
@@ -116,8 +114,6 @@ namespace GarriLor.NFe
             set { _isPendenciaArquivada = value; }
         }
 
-        public EnumIndicadorIntermediador IndicadorIntermediadorNFe => _indicadorIntermediador;
-
         public long? IdNFeContingenciaVinculada
         {
             get { return _idNFeContingenciaVinculada; }
@@ -165,11 +161,6 @@ namespace GarriLor.NFe
         public int GetCNF()
         {
             return _cNF;
-        }
-
-        protected void SetCNF(int pCNF)
-        {
-            _cNF = pCNF;
         }
 
         /// <summary>

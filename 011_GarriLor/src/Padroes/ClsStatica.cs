@@ -1,7 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text;
 using FenvoVex;
 
 namespace GarriLor.Padroes
@@ -22,10 +19,7 @@ namespace GarriLor.Padroes
         {
             lock (_travaLog)
             {
-                string pasta = Path.GetDirectoryName(pArquivo);
-                if (!string.IsNullOrEmpty(pasta) && !Directory.Exists(pasta))
-                    Directory.CreateDirectory(pasta);
-                File.AppendAllText(pArquivo, DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss") + " - " + pMensagem + Environment.NewLine, Encoding.UTF8);
+                FenvoVex.ClsStatica.EscreverLog(pMensagem, pArquivo);
             }
         }
 

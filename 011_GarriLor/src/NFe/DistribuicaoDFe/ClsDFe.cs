@@ -86,9 +86,9 @@ namespace GarriLor.NFe.DistribuicaoDFe
         {
             get
             {
-                // A record created from a bare access key has no NSU and starts as identified; one
-                // fetched from the distribution service starts as found. Types other than NFe and
-                // ResumoNFe keep this starting status.
+                // A record created from a bare access key has no NSU and starts as inserted manually;
+                // one fetched from the distribution service starts as awaiting its XML. Types other
+                // than NFe and ResumoNFe keep this starting status.
                 EnumStatusDFe returnStatus = (_nsu == null) ? EnumStatusDFe.InseridoManualmente : EnumStatusDFe.AguardandoXml;
 
                 switch (Tipo)
