@@ -13,7 +13,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using GarriLor.NFSe;
 using FenvoVex.Mensagem;
 using FenvoVex.Validacao;
-using GarriLor.NFe.XML.nfeProc;
 using GarriLor.NFce.Exceptions;
 using JalneRo.Padroes.Componentes.Pessoa.BuscarPessoa;
 

@@ -4,7 +4,6 @@ using JalneRo.Padroes.Componentes.NFCe.NFCe;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Extensions;
-using GarriLor.NFe.XML.EPEC;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
