@@ -386,6 +386,14 @@ namespace FenvoVex
         /// </summary>
         public class Converter
         {
+            /// <summary>
+            /// Centímetros em polegadas inteiras (arredondadas); pCampo nomeia o valor, como nos demais conversores.
+            /// </summary>
+            public static int CmToPolegada(decimal pValor, string pCampo)
+            {
+                return (int)Math.Round(pValor / 2.54m, MidpointRounding.AwayFromZero);
+            }
+
             public static decimal ToDecimal(string pValor, string pCampo)
             {
                 if (!decimal.TryParse((pValor ?? "").Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out decimal valor))

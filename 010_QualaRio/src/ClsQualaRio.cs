@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using QualaRio.DadosEmpresa;
 using QualaRio.Padroes.BDPostgreSQL;
-using QualaRio.Padroes.Edit;
 using QualaRio.Cliente;
 using FenvoVex;
 using QualaRio.Boleto;

@@ -2,7 +2,6 @@ using QualaRio.Boleto;
 using QualaRio.Boleto.EspecieDocumento;
 using QualaRio.Boleto.TipoCarteira;
 using QualaRio.ContaBancaria;
-using QualaRio.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

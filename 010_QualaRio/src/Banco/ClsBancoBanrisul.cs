@@ -1,7 +1,6 @@
 using QualaRio.Boleto;
 using QualaRio.Boleto.Ocorrencia;
 using QualaRio.ContaBancaria;
-using QualaRio.Exceptions;
 using QualaRio.Padroes;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using QualaRio.Boleto;
 using QualaRio.ContaBancaria;
-using QualaRio.Exceptions;
 using QualaRio.Padroes;
 using System;
 

@@ -1,4 +1,4 @@
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using QualaRio.Boleto;
 using QualaRio.Configuracoes;
 using QualaRio.ContaBancaria;

@@ -2,7 +2,7 @@ using QualaRio.Boleto;
 using QualaRio.Configuracoes;
 using QualaRio.ContaBancaria;
 using QualaRio.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Linq;

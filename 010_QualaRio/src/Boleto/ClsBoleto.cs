@@ -5,7 +5,7 @@ using QualaRio.Cliente;
 using QualaRio.ContaBancaria;
 using QualaRio.Padroes.BDPostgreSQL;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,7 @@ using QualaRio.Configuracoes;
 using QualaRio.ContaBancaria;
 using QualaRio.DadosEmpresa;
 using QualaRio.Padroes.BDPostgreSQL;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using FenvoVex.Portal;
 using FenvoVex.Utils;

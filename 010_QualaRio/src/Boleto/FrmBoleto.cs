@@ -3,8 +3,6 @@ using QualaRio.Cliente;
 using QualaRio.ContaBancaria;
 using QualaRio.Padroes;
 using QualaRio.Padroes.BDPostgreSQL;
-using QualaRio.Padroes.ModeloParaFormularios;
-using QualaRio.Padroes.Utils;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
@@ -18,7 +16,7 @@ namespace QualaRio.Boleto
     /// bdsBoleto.Current, so every path that swaps the data source also re-runs
     /// MostrarOcultarNegativacao and resets state.
     /// </summary>
-    public class FrmBoleto : QualaRio.Padroes.FrmModeloFull
+    public class FrmBoleto : FenvoVex.FrmModeloFull
     {
         #region definição variaveis
         public QualaRio.Padroes.BDPostgreSQL.ClsTables tabelas = new QualaRio.Padroes.BDPostgreSQL.ClsTables();

@@ -14,7 +14,7 @@ using QualaRio.Boleto.Comando;
 
 namespace QualaRio.Boleto
 {
-    public partial class FrmBoletoBusca : Padroes.FrmModeloBusca
+    public partial class FrmBoletoBusca : FenvoVex.FrmModeloBusca
     {
         public ClsTables tabelas = new ClsTables();
         #region Construtores

@@ -207,7 +207,7 @@ namespace QualaRio.Configuracoes
                 throw new Exception("Tipo de carteira não se refere ao banco selecionado.");
             // Banco do Brasil accepts at most 99 days for credit-bureau notice, so 100 or more is
             // rejected here for that bank only.
-            if (this._contaBancaria.Banco.GetBanco() == EnumBanco.BancoBrasil && this._numeroDiasNegativar > 99)
+            if (this._contaBancaria.Banco.GetBanco() == EnumBanco.Brasil && this._numeroDiasNegativar > 99)
                 throw new InvalidOperationException("A configuração do banco limita a negativação a um máximo de 99 dias.");
 
             this._contaBancaria.Banco.ValidarConfiguracoes(this);
@@ -392,7 +392,7 @@ namespace QualaRio.Configuracoes
         }
 
         // Métodos estáticos
-        public static ClsConfiguracoes Get(ClsTables pTabelas, NpgsqlConnection pConnection)
+        public static ClsConfiguracoes Get(ClsTables pTabelas, NpgsqlConnection pConnection = null)
         {
             string SQL = "SELECT "+ pTabelas.boletoConfig + ".id_boleto_config, " +
                                     pTabelas.boletoConfig + ".tipo_cobranca, " +

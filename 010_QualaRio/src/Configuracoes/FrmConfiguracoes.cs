@@ -2,23 +2,18 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using QualaRio.Padroes.BDPostgreSQL;
 using QualaRio.Boleto;
-using FenvoVex.Relatorios;
 using BarcodeLib;
-using QualaRio.Historico;
-using QualaRio.Recursos.Utilitarios;
 using QualaRio.ContaBancaria;
-using FenvoVex.ClsStatica.Extensoes;
-using FenvoVex.Recursos.Seguranca;
 using FenvoVex.Componentes.Behaviors;
 using QualaRio.Padroes;
 
 namespace QualaRio.Configuracoes
 {
-    public partial class FrmConfiguracoes : Padroes.FrmModeloSimple
+    public partial class FrmConfiguracoes : FenvoVex.FrmModeloSimple
     {
         #region Variáveis
         private ClsConfiguracoes _configuracoesOld = null;
@@ -83,7 +78,7 @@ namespace QualaRio.Configuracoes
 
         private void CarregarCombos()
         {
-            cmbTipoCobranca.DataSource = ClsEnums.Listar(typeof(TipoCobrancaBoleto));
+            cmbTipoCobranca.DataSource = ClsEnums.Listar(typeof(TipoCobrancaBoleto), false);
             cmbTipoCobranca.ValueMember = "Key";
             cmbTipoCobranca.DisplayMember = "Value";
         }

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using QualaRio.Banco;
 using QualaRio.Padroes.BDPostgreSQL;
-using FrmModeloFull = QualaRio.Padroes.FrmModeloFull;
+using FrmModeloFull = FenvoVex.FrmModeloFull;
 
 namespace QualaRio.ContaBancaria
 {

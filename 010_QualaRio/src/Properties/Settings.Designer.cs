@@ -16,7 +16,7 @@ namespace QualaRio.Properties {
         [ApplicationScopedSetting]
         [DebuggerNonUserCode]
         [SpecialSetting(SpecialSetting.WebServiceUrl)]
-        [DefaultSettingValue("http://10.0.0.66:8080/wsLicenca/server4/server.php")]
+        [DefaultSettingValue("http://localhost:8080/wsLicenca/server4/server.php")]
         public string QualaRio_wsLicenca_LicencasWebService {
             get {
                 return (string)this["QualaRio_wsLicenca_LicencasWebService"];

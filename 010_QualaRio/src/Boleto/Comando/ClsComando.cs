@@ -4,7 +4,6 @@ using System.Text;
 using Npgsql;
 using QualaRio.Boleto.Comando.Instrucoes;
 using QualaRio.Padroes.BDPostgreSQL;
-using Elnetec;
 using System.Windows.Forms;
 
 namespace QualaRio.Boleto.Comando

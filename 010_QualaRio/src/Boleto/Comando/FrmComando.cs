@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QualaRio.Boleto.Comando.Instrucoes;
-using Elnetec;
 using QualaRio.Padroes.BDPostgreSQL;
 using FenvoVex.Componentes;
 using QualaRio.Padroes;
@@ -11,7 +10,7 @@ using System.ComponentModel;
 
 namespace QualaRio.Boleto.Comando
 {
-    public class FrmComando : QualaRio.Padroes.FrmModeloSimple
+    public class FrmComando : FenvoVex.FrmModeloSimple
     {
         #region Atributos
 
@@ -39,6 +38,7 @@ namespace QualaRio.Boleto.Comando
         /// Open form: the instruction list stays empty until a slip is picked through the search.
         /// </summary>
         public FrmComando(ClsTables pTabelas)
+            : base(Eoperacao.Salvar)
         {
             // Must be set before InitializeComponent, which passes tabelas to the FrmBoletoBusca
             // it creates.
@@ -47,6 +47,7 @@ namespace QualaRio.Boleto.Comando
             bdsComando.DataSource = new ClsComando(null, null);
         }
         public FrmComando(ClsBoletoFull pBoleto, ClsTables pTabelas)
+            : base(Eoperacao.Salvar)
         {
             tabelas = pTabelas;
             // Checked before any control is built, so an ineligible slip never opens the form.
@@ -325,7 +326,7 @@ namespace QualaRio.Boleto.Comando
             // 
             // bdsInstrucoes
             // 
-            this.bdsInstrucoes.DataSource = typeof(QualaRio.Boleto.Comando.Instrucoes.ClsInstrucao);
+            this.bdsInstrucoes.DataSource = typeof(QualaRio.Boleto.Comando.ClsInstrucao);
             this.bdsInstrucoes.SupportsSorting_User = true;
             // 
             // grpVencimento

@@ -5,7 +5,7 @@ namespace QualaRio.Boleto.EspecieDocumento
 
     using QualaRio.Banco;
 
-    using FenvoVex.ClsStatica;
+    using static FenvoVex.ClsStatica;
 
     public class ClsEspecieDocumentoSicredi : ClsEspecieDocumento
     {

@@ -98,6 +98,10 @@ namespace QualaRio.Boleto.Impressao
 
         // No caso do banrisul a linha digitavel
         // é gerada a partir do código de barras porem alguns campos precisam ser manipulados.
+        public override string CampoLivre() {
+            throw new System.NotSupportedException();
+        }
+
         public override string LinhaDigitavel()
         {
             var linDig = string.Empty;

@@ -69,6 +69,10 @@ namespace QualaRio.Boleto.Impressao
 
         #endregion
 
+        public override string CampoLivre() {
+            throw new System.NotSupportedException();
+        }
+
         public override string LinhaDigitavel()
         {
 

@@ -1,4 +1,3 @@
-using QualaRio.Boleto.Envio;
 using QualaRio.Padroes.BDPostgreSQL;
 using QualaRio.Padroes;
 using FenvoVex.Componentes;

@@ -1,13 +1,12 @@
 using QualaRio.Padroes.BDPostgreSQL;
 using FenvoVex;
-using FenvoVex.Miscelaneas.ExtensionMethods;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace QualaRio.Boleto.LiquidacaoManual
 {
-    public class FrmLiquidacaoManual : QualaRio.Padroes.FrmModeloSimple
+    public class FrmLiquidacaoManual : FenvoVex.FrmModeloSimple
     {
         ClsTables tabelas;
 
@@ -35,6 +34,7 @@ namespace QualaRio.Boleto.LiquidacaoManual
         private System.ComponentModel.IContainer components = null;
 
         public FrmLiquidacaoManual(ClsTables pTabelas)
+            : base(Eoperacao.Salvar)
         {
             InitializeComponent();
 
@@ -44,6 +44,7 @@ namespace QualaRio.Boleto.LiquidacaoManual
         }
 
         public FrmLiquidacaoManual(ClsBoletoFull pBoleto, ClsTables pTabelas)
+            : base(Eoperacao.Salvar)
         {           
             // Checked before InitializeComponent, so no controls are built for a slip that is not
             // open.
@@ -130,7 +131,7 @@ namespace QualaRio.Boleto.LiquidacaoManual
             this.txtNomeCliente = new FenvoVex.Componentes.TextBoxDefault();
             this.bdsBoletoLiquidacao = new FenvoVex.Componentes.BindingSourceDefault(this.components);
             this.uscBuscaBoleto = new FenvoVex.Componentes.UserControlBusca();
-            this.frmBoletoBusca = new QualaRio.Boleto.LiquidacaoManual.FrmBoletoBusca(this.tabelas);
+            this.frmBoletoBusca = new QualaRio.Boleto.FrmBoletoBusca(this.tabelas);
             this.groupBoxDefault2 = new FenvoVex.Componentes.GroupBoxDefault();
             this.labelDefault8 = new FenvoVex.Componentes.LabelDefault();
             this.labelDefault7 = new FenvoVex.Componentes.LabelDefault();
@@ -209,7 +210,7 @@ namespace QualaRio.Boleto.LiquidacaoManual
             // 
             // bdsBoletoLiquidacao
             // 
-            this.bdsBoletoLiquidacao.DataSource = typeof(QualaRio.Boleto.LiquidacaoManual.ClsBoletoLiquidacao);
+            this.bdsBoletoLiquidacao.DataSource = typeof(QualaRio.Boleto.ClsBoletoLiquidacao);
             this.bdsBoletoLiquidacao.SupportsSorting_User = true;
             // 
             // uscBuscaBoleto

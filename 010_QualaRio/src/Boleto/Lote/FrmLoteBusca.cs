@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace QualaRio.Boleto.Lote
 {
-    public partial class FrmLoteBusca : Padroes.FrmModeloBusca
+    public partial class FrmLoteBusca : FenvoVex.FrmModeloBusca
     {
         /// <summary>
         /// Batch search screen; adds nothing beyond the FrmModeloBusca base yet.

@@ -5,28 +5,16 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using QualaRio.Boleto.Remessa.BD;
 using QualaRio.ContaBancaria;
-using QualaRio.Layout.BoletoCaixa;
-using QualaRio.Layout.BoletoItau;
-using QualaRio.Layout.RemessaCaixa;
-using QualaRio.Layout.RemessaItau;
 using FenvoVex.Componentes.Behaviors;
-using FenvoVex.Conversoes;
-using QualaRio.Padroes.Layouts;
 using QualaRio.Configuracoes;
-using FenvoVex.Diversos;
 using QualaRio.Padroes.BDPostgreSQL;
-using FenvoVex.Padroes.Auxiliares;
 using FenvoVex.Mensagem;
 using DevExpress.XtraGrid.Views.Grid;
-using QualaRio.Padroes.Boleto;
-using FenvoVex.InformacoesGerais;
-using QualaRio.Layout.RemessaBrasilRender;
 
 namespace QualaRio.Boleto.Remessa
 {
-    public class FrmRemessa : QualaRio.Padroes.FrmModeloSimple
+    public class FrmRemessa : FenvoVex.FrmModeloSimple
     {
         #region Variáveis
         //Tabela de trabalho
@@ -71,6 +59,7 @@ namespace QualaRio.Boleto.Remessa
 
         #region Construtores
         private FrmRemessa()
+            : base(Eoperacao.Gerar)
         {
             this.InitializeComponent();
         }

@@ -4,7 +4,7 @@ using QualaRio.Boleto.Motivo;
 using QualaRio.Boleto.Ocorrencia;
 using QualaRio.Cliente;
 using QualaRio.Padroes.BDPostgreSQL;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace QualaRio.Boleto.Retorno
 {
-    public partial class FrmRetornoBoletoHistorico : Padroes.FrmModeloBusca
+    public partial class FrmRetornoBoletoHistorico : FenvoVex.FrmModeloBusca
     {
         private ClsTables tabelas;
 
@@ -46,7 +46,7 @@ namespace QualaRio.Boleto.Retorno
 
         public override void btnFiltrar_Click(object sender, EventArgs e)
         {
-            ClsRetornoItemComBoleto[] resultado;
+            System.Collections.Generic.List<ClsRetornoItemComBoleto> resultado;
 
             try
             {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace QualaRio.Boleto.Retorno
 {
-    public partial class FrmRetornoBoletoLeitura : QualaRio.Padroes.FrmModeloSimple
+    public partial class FrmRetornoBoletoLeitura : FenvoVex.FrmModeloSimple
     {
         #region Class Inicialize
 
@@ -15,6 +15,7 @@ namespace QualaRio.Boleto.Retorno
         public event EventHandler<ClsRetornoLeitura> ArquivosRead;
 
         public FrmRetornoBoletoLeitura(Padroes.BDPostgreSQL.ClsTables pTabelas)
+            : base(Eoperacao.Ok)
         {
             InitializeComponent();
 

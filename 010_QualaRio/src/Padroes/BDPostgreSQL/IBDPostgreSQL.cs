@@ -18,7 +18,7 @@ namespace QualaRio.Padroes.BDPostgreSQL
         /// The caller owns the returned reader and must dispose it.
         /// </summary>
         NpgsqlDataReader ExecutaQueryComLeitura(NpgsqlCommand pCommand);
-        DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable);
+        DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable = null);
         NpgsqlConnection GetNewConnection(Boolean pPooling);
         /// <summary>
         /// If pAbrirFecharConexao is true, the connection is opened and closed around the action.

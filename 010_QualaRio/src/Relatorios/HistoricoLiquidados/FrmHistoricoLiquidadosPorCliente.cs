@@ -1,6 +1,6 @@
 using DevExpress.XtraPrinting;
 using QualaRio.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using System;
@@ -13,7 +13,7 @@ namespace QualaRio.Relatorios.HistoricoLiquidados
     /// Summary of settled payment slips per customer for a period; the grid is read-only and
     /// double-click opens the per-customer detail.
     /// </summary>
-    public class FrmHistoricoLiquidadosPorCliente : FrmModeloSimple
+    public class FrmHistoricoLiquidadosPorCliente : FenvoVex.FrmModeloSimple
     {
         private UserControlPeriodo uscPeriodo;
         private ButtonDefault btnFiltrar;

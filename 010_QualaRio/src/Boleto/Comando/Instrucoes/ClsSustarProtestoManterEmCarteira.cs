@@ -10,7 +10,7 @@ namespace QualaRio.Boleto.Comando.Instrucoes
     {
         #region Propriedades
 
-        public override string CodInstrucao
+        public string CodInstrucao
         {
             get
             {

@@ -1,5 +1,5 @@
 using QualaRio.Banco;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 
 namespace QualaRio.Boleto.EspecieDocumento.Brasil
@@ -25,7 +25,7 @@ namespace QualaRio.Boleto.EspecieDocumento.Brasil
 
         public override string Descricao
         {
-            get { return _especieDocumento.ObterDescricao(); }
+            get { return ClsEnums.ObterDescricao(_especieDocumento); }
         }
 
         public override string Sigla

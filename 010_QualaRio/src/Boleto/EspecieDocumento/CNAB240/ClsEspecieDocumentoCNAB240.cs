@@ -1,5 +1,6 @@
 using QualaRio.Banco;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
+using FenvoVex.Extensions;
 
 namespace QualaRio.Boleto.EspecieDocumento.CNAB240
 {
@@ -27,7 +28,7 @@ namespace QualaRio.Boleto.EspecieDocumento.CNAB240
 
         public override string Descricao
         {
-            get { return _especieDocumento.ObterDescricao(); }
+            get { return ClsEnums.ObterDescricao(_especieDocumento); }
         }
 
         public override string Sigla

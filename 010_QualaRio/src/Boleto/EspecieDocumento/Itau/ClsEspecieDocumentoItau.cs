@@ -1,5 +1,5 @@
 using QualaRio.Banco;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 
 namespace QualaRio.Boleto.EspecieDocumento.Itau
@@ -26,7 +26,7 @@ namespace QualaRio.Boleto.EspecieDocumento.Itau
 
         public override string Descricao
         {
-            get { return _especieDocumento.ObterDescricao(); }
+            get { return ClsEnums.ObterDescricao(_especieDocumento); }
         }
 
         public override string Sigla

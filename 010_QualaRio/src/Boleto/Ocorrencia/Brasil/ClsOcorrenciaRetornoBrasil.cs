@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using QualaRio.Boleto.Motivo;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace QualaRio.Boleto.Ocorrencia.Brasil
 {

@@ -1,6 +1,6 @@
 using QualaRio.Boleto.Motivo;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using QualaRio.Boleto.Motivo;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace QualaRio.Boleto.Ocorrencia.Caixa
 {

@@ -1,7 +1,7 @@
 using FenvoVex;
 using System.Collections.Generic;
 using QualaRio.Boleto.Motivo;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace QualaRio.Boleto.Ocorrencia.Itau
 {

@@ -1,7 +1,7 @@
 using QualaRio.Cliente;
 using QualaRio.Configuracoes;
 using QualaRio.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 using System.Linq;
@@ -113,7 +113,7 @@ namespace QualaRio.Boleto.Remessa.GerarRemessa
                                                                                        + "".Filler(5) //FILLER BRANCOS
                                                                                        + boleto.TipoCarteira.CodigoRemessa //CARTEIRA
                                                                                        + stringCodigoComando //CODIGO DE INSTRUÇÃO/COMANDO
-                                                                                       + "".Filler(10, boleto.NumeroDocumento) //SEU NUMERO
+                                                                                       + boleto.NumeroDocumento.Filler(10) //SEU NUMERO
                                                                                        + boleto.DataVencimento.ToString("ddMMyy") //DATA VENCIMENTO DO TITULO
                                                                                        + boleto.ValorDocumento.DecimalToString(13) //VALOR DO TITULO
                                                                                        + Remessa.ContaBancaria.Banco.Codigo //BANCO RECEBIMENTO
@@ -224,7 +224,7 @@ namespace QualaRio.Boleto.Remessa.GerarRemessa
                 case SituacaoBoleto.AguardandoConfirmacaoSustacaoProtesto:
                     return "10";
                 default:
-                    throw (new Exception("Comando não identificado para a situação " + pSituacaoBoleto.ObterDescricao()));
+                    throw (new Exception("Comando não identificado para a situação " + ClsEnums.ObterDescricao(pSituacaoBoleto)));
             }
         }
 

@@ -2,7 +2,7 @@ using QualaRio.Boleto.Remessa.GerarRemessa;
 using QualaRio.Cliente;
 using QualaRio.DadosEmpresa;
 using QualaRio.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 using System.Linq;
@@ -171,7 +171,7 @@ namespace QualaRio.Boleto.Remessa.GerarRemessa
                 case SituacaoBoleto.AguardandoConfirmacaoProtesto: return "09";
                 case SituacaoBoleto.AguardandoConfirmacaoSustacaoProtesto: return "18";
 
-                default: throw new Exception("Ocorrência não identificada para a situação " + pSituacaoBoleto.ObterDescricao());
+                default: throw new Exception("Ocorrência não identificada para a situação " + ClsEnums.ObterDescricao(pSituacaoBoleto));
             }
         }
     }

@@ -2,7 +2,7 @@ using QualaRio.Boleto.Remessa.GerarRemessa;
 using QualaRio.Cliente;
 using QualaRio.DadosEmpresa;
 using QualaRio.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 using System.Linq;
@@ -137,7 +137,7 @@ namespace QualaRio.Boleto.Remessa.GerarRemessa
                 case SituacaoBoleto.AguardandoConfirmacaoAlteracaoVencimento: return "06";
                 case SituacaoBoleto.AguardandoConfirmacaoProtesto: return "09";
                 case SituacaoBoleto.AguardandoConfirmacaoSustacaoProtesto: return "18";
-                default: throw new Exception("Código de ocorrência para arquivo de remessa não identificado para boleto na situação " + pSituacaoBoleto.ObterDescricao());
+                default: throw new Exception("Código de ocorrência para arquivo de remessa não identificado para boleto na situação " + ClsEnums.ObterDescricao(pSituacaoBoleto));
             }
         }
     }

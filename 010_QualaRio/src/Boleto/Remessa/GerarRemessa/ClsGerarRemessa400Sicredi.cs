@@ -1,7 +1,7 @@
 using QualaRio.Boleto.Remessa.GerarRemessa;
 using QualaRio.DadosEmpresa;
 using QualaRio.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 

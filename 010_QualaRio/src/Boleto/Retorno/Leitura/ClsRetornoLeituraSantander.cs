@@ -40,6 +40,8 @@ namespace QualaRio.Boleto.Retorno.Leitura
             get { return null; }
         }
 
+        public override void ValidarHeaderArquivo(string pRegistro) { }
+
         public ClsRetornoLeituraSantander(ClsTables pTabelas)
             : base(pTabelas)
         { }

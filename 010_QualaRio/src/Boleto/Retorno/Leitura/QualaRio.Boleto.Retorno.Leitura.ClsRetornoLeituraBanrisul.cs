@@ -1,5 +1,5 @@
 using System;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using DevExpress.XtraEditors.Repository;
 using QualaRio.Boleto.Retorno;
 using QualaRio.Boleto.Motivo;
@@ -24,6 +24,8 @@ namespace QualaRio.Boleto.Retorno.Leitura
         public override int PosicaoIdentificadorRegistroDetalhe => 0;
         public override char? IdentificadorRegistroHeaderArquivo => null;
         public override int? PosicaoIdentificadorRegistroHeaderArquivo => null;
+
+        public override void ValidarHeaderArquivo(string pRegistro) { }
 
         public ClsRetornoLeituraBanrisul(ClsTables pTabelas) : base(pTabelas)
         {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using DevExpress.XtraEditors.Repository;
 using QualaRio.Boleto.Retorno;
 using QualaRio.Boleto.Motivo;
@@ -25,6 +25,8 @@ namespace QualaRio.Boleto.Retorno.Leitura
         public override int PosicaoIdentificadorRegistroDetalhe => 0;
         public override char? IdentificadorRegistroHeaderArquivo => null;
         public override int? PosicaoIdentificadorRegistroHeaderArquivo => null;
+        public override void ValidarHeaderArquivo(string pRegistro) { }
+
         public ClsRetornoLeituraBrasil(ClsTables pTabelas) : base(pTabelas)
         {
         }
