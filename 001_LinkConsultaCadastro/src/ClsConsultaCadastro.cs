@@ -439,10 +439,11 @@ namespace LinkConsultaCadastro
             ClsConsultaCadastroModel model = new ClsConsultaCadastroModel();
             XmlDocument xmlResult = new XmlDocument();
             ClsWebServiceCadConsultaCadastro webservice = ClsWebServiceCadConsultaCadastro.Get(
-                                                                                                cidade: cidade, 
-                                                                                                versao: "4.00", 
-                                                                                                config: null, 
-                                                                                                modeloNotaFiscal: NotaFiscal.EnumModeloNF.NFe
+                                                                                                pCidade: cidade, 
+                                                                                                pVersao: "4.00",
+                                                                                                pTimeout: null, 
+                                                                                                pConfigWebService: null, 
+                                                                                                pModelo: GarriLor.NotaFiscal.EnumModeloNF.NFe
                                                                                             );
             CNPJ = ClsConsultaCadastroDocumento.RemoverMascara(CNPJ);
             CPF = ClsConsultaCadastroDocumento.RemoverMascara(CPF);

@@ -10,7 +10,7 @@ namespace LinkConsultaCadastro
     {
         private string _inscricaoEstadual;
 
-        public FrmSelecionaRegistro(TRetConsCadInfConsInfCad[]pRegistros) : base(Eoperacao.estadoinicial)
+        public FrmSelecionaRegistro(TRetConsCadInfConsInfCad[]pRegistros) : base(Eoperacao.Ok)
         {
             InitializeComponent();
 

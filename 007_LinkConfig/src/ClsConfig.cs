@@ -2223,7 +2223,7 @@ namespace LinkConfig
             bool fechar = pConnection == null;
             if (pConnection == null)
             {
-                lCmd.Connection = new NpgsqlConnection(@"Server=" + BDServer + ";Port=" + BDPort + ";User Id=" + BDSuperUsuarioLogin + ";Password=" + BDSuperUsuarioPassword + ";Database=" + BDDatabase + @";SyncNotification=true;ApplicationName=" + Application.ProductName + ";CommandTimeout=0;Pooling=false");
+                lCmd.Connection = new NpgsqlConnection(@"Server=" + BDServer + ";Port=" + BDPort + ";User Id=" + BDSuperUsuarioLogin + ";Password=" + BDSuperUsuarioPassword + ";Database=" + BDDatabase + @";ApplicationName=" + Application.ProductName + ";CommandTimeout=0;Pooling=false");
                 lCmd.Connection.Open();
             }
             else
@@ -2276,7 +2276,7 @@ namespace LinkConfig
 
             try
             {
-                lCmd.Connection = pConnection ?? new NpgsqlConnection(@"Server=" + BDServer + ";Port=" + BDPort + ";User Id=" + BDSuperUsuarioLogin + ";Password=" + BDSuperUsuarioPassword + ";Database=" + BDDatabase + @";SyncNotification=true;ApplicationName=" + Application.ProductName + ";CommandTimeout=0;Pooling=false");
+                lCmd.Connection = pConnection ?? new NpgsqlConnection(@"Server=" + BDServer + ";Port=" + BDPort + ";User Id=" + BDSuperUsuarioLogin + ";Password=" + BDSuperUsuarioPassword + ";Database=" + BDDatabase + @";ApplicationName=" + Application.ProductName + ";CommandTimeout=0;Pooling=false");
                 if (pConnection == null)
                     lCmd.Connection.Open();
 

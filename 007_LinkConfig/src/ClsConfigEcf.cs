@@ -1,4 +1,4 @@
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.IO;
 using System.Xml;
@@ -128,7 +128,7 @@ namespace LinkConfig
                                                                                   ";User Id=" + config.BDSuperUsuarioLogin +
                                                                                   ";Password=" + config.BDSuperUsuarioPassword +
                                                                                   ";Database=" + config.BDDatabase +
-                                                                                  ";SyncNotification=true;" +
+                                                                                  ";" +
                                                                                   "ApplicationName=" + System.Windows.Forms.Application.ProductName + ";" +
                                                                                   "CommandTimeout=0");
                     ClsECFAutorizada.SincronizarECFsAutorizadas(conexao);

@@ -1,5 +1,5 @@
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System.ComponentModel;
 
 namespace LinkConfig

@@ -12,7 +12,7 @@ namespace LinkConfig
         private const string LOGIN_PADRAO_OPCOES_AVANCADAS = "parceiro";
         private const string SENHA_PADRAO_OPCOES_AVANCADAS = "qwe123";
 
-        public FrmAutenticarOpcoesAvancadas() : base(Eoperacao.ConsultaPadrao)
+        public FrmAutenticarOpcoesAvancadas() : base(Eoperacao.Ok)
         {
             InitializeComponent();
         }
@@ -36,7 +36,7 @@ namespace LinkConfig
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: EnumMensagemIcon.Exclamation);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Exclamation);
             }
         }
 

@@ -18,7 +18,7 @@ namespace LinkConfig
             public bool IsAdministrador { get; set; }
         }
 
-        private FrmAutenticarUsuario(NpgsqlConnection pConexaoServidor) : base(Eoperacao.ConsultaPadrao)
+        private FrmAutenticarUsuario(NpgsqlConnection pConexaoServidor) : base(Eoperacao.Ok)
         {
             if (pConexaoServidor == null) throw new ArgumentNullException(nameof(pConexaoServidor));
 
@@ -84,7 +84,7 @@ namespace LinkConfig
                 }
                 catch (Exception ex)
                 {
-                    FrmMensagem.ShowMsg(ex.Message, "Autenticar Usuário", Owner: this);
+                    FrmMensagem.ShowMsg(ex.Message, "Autenticar Usuário", pOwner: this);
                 }
             }
             finally

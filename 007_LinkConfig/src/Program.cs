@@ -63,7 +63,7 @@ namespace LinkConfig
             catch (Exception error)
             {
                 FrmMensagem.ShowMsg("Ocorreu o seguinte erro ao tratar as " +
-                                     "bibliotecas: " + error.Message);
+                                     "bibliotecas: " + error.Message, "Atenção");
                 // On any failure the message is shown and the settings window is never opened.
                 return;
             }

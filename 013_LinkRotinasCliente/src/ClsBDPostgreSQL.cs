@@ -54,7 +54,6 @@ namespace LinkRotinasCliente
                     User Id={lConfig.BDSuperUsuarioLogin};
                     Password={lConfig.BDSuperUsuarioPassword};
                     Database={lConfig.BDDatabase};
-                    SyncNotification=true;
                     Pooling=false;
                     CommandTimeout = 0;
                     ApplicationName ={Application.ProductName}

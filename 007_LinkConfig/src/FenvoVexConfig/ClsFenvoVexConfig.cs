@@ -1,7 +1,7 @@
 using System;
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.GridManagement;
 

@@ -1,0 +1,30 @@
+namespace LinkRotinasCliente.Properties {
+    using System.CodeDom.Compiler;
+    using System.Configuration;
+    using System.Diagnostics;
+
+    [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.4.0.0")]
+    internal sealed partial class Settings : ApplicationSettingsBase {
+        private static Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+
+        /// <summary>
+        /// Address of the licensing web service's routines; it points at this machine unless the
+        /// program's .config (applicationSettings, LinkRotinasCliente.Properties.Settings) names another.
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [SpecialSetting(SpecialSetting.WebServiceUrl)]
+        [DefaultSettingValue("http://localhost/wsLicenca/server10/server.php")]
+        public string LinkRotinasCliente_wsRotinas_LicencasWebService {
+            get {
+                return (string)this["LinkRotinasCliente_wsRotinas_LicencasWebService"];
+            }
+        }
+    }
+}
