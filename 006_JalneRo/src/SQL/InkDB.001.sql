@@ -12,8 +12,11 @@
 -- scripts run on an empty database in AtualizarBD's order. This step 001 creates the whole
 -- schema and writes the first dados_empresa row at version 1.0.0.1; the executable's
 -- AssemblyVersion is 1.0.0.1 and this is the last InkDB step (later schema changes are 002,
--- 003, ... with the version raised to match). The offline database has its own chain,
--- LinkPaf.SQL.LinkCaixa.NNN.sql from 001 (AtualizarBDStandAlone creates that database).
+-- 003, ... with the version raised to match). The offline (stand-alone) cashier database has its
+-- own chain, LinkPaf.SQL.LinkCaixa.NNN.sql from 001 (AtualizarBDStandAlone creates that
+-- database, configuracoes.versao_link_caixa holds its version); the cashier runs the same SQL on
+-- it, so its step 001 is this same file, embedded under both names (JalneRo.csproj). Its
+-- before-hook creates log_produto_codigo_descricao first, hence IF NOT EXISTS there.
 --
 -- Tables, columns and types follow the code's SQL: the NpgsqlDbType of the parameters and the
 -- getters of the readers; a table's key is id_<table> (bigserial, the code reads it back with
@@ -26,6 +29,26 @@ CREATE EXTENSION IF NOT EXISTS hstore;
 CREATE SEQUENCE log_autenticacao_codigo_seq;
 CREATE SEQUENCE negociacao_venda_codigo_seq;
 CREATE SEQUENCE codigo_pendencias_sinc_seq;
+CREATE SEQUENCE atendimento_numero_atendimento_seq;
+CREATE SEQUENCE codigo_taxa_seq;
+CREATE SEQUENCE negociacao_orcamento_codigo_seq;
+CREATE SEQUENCE condicao_pagamento_codigo_seq;
+CREATE SEQUENCE os_codigo_seq;
+CREATE SEQUENCE pedido_condicional_codigo_seq;
+CREATE SEQUENCE nfe_id_lote_seq;
+
+-- The next numeric code of a table's code column (the largest numeric value plus one, 1 when
+-- there is none), for the registers that number their rows (marca, credor, negociacao, ...);
+-- the default of the code columns the inserts leave out and read back with RETURNING.
+CREATE OR REPLACE FUNCTION fnc_get_next_codigo(p_tabela text, p_coluna text) RETURNS bigint AS $$
+DECLARE
+	v_codigo bigint;
+BEGIN
+	EXECUTE format('SELECT COALESCE(MAX(CASE WHEN %1$I::text ~ ''^[0-9]{1,18}$'' THEN %1$I::text::bigint END), 0) + 1 FROM %2$I', p_coluna, p_tabela)
+		INTO v_codigo;
+	RETURN v_codigo;
+END;
+$$ LANGUAGE plpgsql;
 
 
 -- ======================================================================
@@ -110,7 +133,8 @@ CREATE TABLE dados_empresa (
 	pc_item_venda_origem text,
 	pc_item_venda_vale_presente text,
 	pc_juro_recebido text,
-	pc_multa_recebida text
+	pc_multa_recebida text,
+	regime_tributario integer
 );
 
 -- perfil holds the EnumPerfilUsuario name; the password is compared as stored.
@@ -217,7 +241,7 @@ CREATE TABLE usuario_login_salvo (
 CREATE UNIQUE INDEX usuario_login_salvo_loja ON usuario_login_salvo (codigo_loja, login_usuario) WHERE codigo_loja IS NOT NULL;
 CREATE UNIQUE INDEX usuario_login_salvo_local ON usuario_login_salvo (login_usuario) WHERE codigo_loja IS NULL;
 
-CREATE TABLE log_produto_codigo_descricao (
+CREATE TABLE IF NOT EXISTS log_produto_codigo_descricao (
 	id_log_produto_codigo_descricao bigserial PRIMARY KEY,
 	id_produto bigint NOT NULL,
 	data_inicial date NOT NULL,
@@ -463,7 +487,8 @@ CREATE TABLE config_fiscal (
 	sit_trib_icms text,
 	sit_trib_icms_simples text,
 	sit_trib_pis text,
-	tipo_config text
+	tipo_config integer,
+	hash text
 );
 
 CREATE TABLE config_fiscal_devolucao_st (
@@ -619,13 +644,14 @@ CREATE TABLE config_negociacao (
 	utilizar_contagem_fechamento_caixa boolean DEFAULT false,
 	utilizar_impressao_venda_antiga boolean DEFAULT false,
 	valor_atual_senha_atendimento bigint DEFAULT 0,
-	valor_limite_cpf numeric
+	valor_limite_cpf numeric,
+	ticket_has_itens boolean NOT NULL DEFAULT false
 );
 
 CREATE TABLE config_negociacao_comprovantes (
 	id_config_negociacao_comprovantes bigserial PRIMARY KEY,
-	agrupar_itens text,
-	comprovante text,
+	agrupar_itens boolean,
+	comprovante text UNIQUE,
 	comprovante_obrigatorio_no_paf boolean DEFAULT false,
 	confissao_divida_nao_fiscal_primeira_via_carne boolean DEFAULT false,
 	confissao_divida_nao_fiscal_segunda_via_carne boolean DEFAULT false,
@@ -881,7 +907,7 @@ CREATE TABLE config_report (
 CREATE TABLE config_taxa_servico (
 	id_config_taxa_servico bigserial PRIMARY KEY,
 	delivery boolean DEFAULT false,
-	gorjeta text,
+	gorjeta boolean,
 	habilitar_configuracao_taxa_semanal boolean DEFAULT false,
 	id_config_taxa_servico_navi text,
 	id_produto bigint,
@@ -894,10 +920,10 @@ CREATE TABLE config_taxa_servico (
 
 CREATE TABLE config_taxa_servico_semanal (
 	id_config_taxa_servico_semanal bigserial PRIMARY KEY,
-	dia_da_semana text,
+	dia_da_semana integer,
 	habilitado boolean DEFAULT false,
-	hora_final text,
-	hora_inicial text,
+	hora_final timestamp,
+	hora_inicial timestamp,
 	id_config_taxa_servico bigint
 );
 
@@ -918,7 +944,7 @@ CREATE TABLE config_whatsapp (
 
 CREATE TABLE dados_empresa_cartoes (
 	id_dados_empresa_cartoes bigserial PRIMARY KEY,
-	credito_ou_debito text,
+	credito_ou_debito boolean,
 	pc_item text,
 	taxa_adm numeric,
 	taxa_adm_pc_item text
@@ -1033,7 +1059,7 @@ CREATE TABLE exp_link_produto (
 
 CREATE TABLE fdw_loja (
 	id_fdw_loja bigserial PRIMARY KEY,
-	atualizada text,
+	atualizada boolean DEFAULT false,
 	id_dados_empresa_loja bigint
 );
 
@@ -1088,8 +1114,9 @@ CREATE TABLE log_autenticacao (
 CREATE TABLE log_delete_ifood (
 	id_log_delete_ifood bigserial PRIMARY KEY,
 	id_registro bigint,
-	sinc_ifood text,
-	tabela text
+	sinc_ifood boolean DEFAULT false,
+	tabela text,
+	id_registro_ifood text
 );
 
 CREATE TABLE log_link_rotinas (
@@ -1120,8 +1147,8 @@ CREATE TABLE log_produto_qtd_estoque (
 
 CREATE TABLE notify_status (
 	id_notify_status bigserial PRIMARY KEY,
-	cli text,
-	prod text
+	cli boolean DEFAULT true,
+	prod boolean DEFAULT true
 );
 
 CREATE TABLE perfil_requisitos (
@@ -1304,7 +1331,8 @@ CREATE TABLE cliente (
 	rg text,
 	site text,
 	suframa text,
-	tipo_contribuinte integer
+	tipo_contribuinte integer,
+	hash text
 );
 
 CREATE TABLE cliente_anexo (
@@ -1322,12 +1350,14 @@ CREATE TABLE cliente_endereco (
 	data_hora_criado timestamp,
 	data_hora_deletado timestamp,
 	id_cidade bigint,
-	id_cliente text,
+	id_cliente bigint,
 	logradouro text,
 	nome text,
 	numero text,
 	ponto_referencia text,
-	principal text
+	principal text,
+	email text,
+	site text
 );
 
 CREATE TABLE cliente_movimentacao (
@@ -1362,7 +1392,7 @@ CREATE TABLE cliente_pontos_fidelidade (
 	id_caixa bigint,
 	id_cliente bigint,
 	id_usuario bigint,
-	pontos_fidelidade text,
+	pontos_fidelidade integer,
 	valor_caixa numeric,
 	valor_por_ponto numeric
 );
@@ -1404,7 +1434,7 @@ CREATE TABLE cliente_resgate_pontos (
 	data_hora timestamp,
 	id_cliente bigint,
 	id_usuario bigint,
-	pontos_resgatados text,
+	pontos_resgatados integer,
 	valor_resgatado numeric
 );
 
@@ -1414,7 +1444,8 @@ CREATE TABLE cliente_verificacao (
 	id_cliente bigint,
 	id_usuario bigint,
 	observacao text,
-	possui_restricao boolean DEFAULT false
+	possui_restricao boolean DEFAULT false,
+	data_hora_insercao timestamp DEFAULT localtimestamp
 );
 
 CREATE TABLE condutor (
@@ -1441,7 +1472,7 @@ CREATE TABLE fornecedor (
 	nome_fantasia text,
 	numero text,
 	razao_social text,
-	tipo_contribuinte text
+	tipo_contribuinte integer
 );
 
 CREATE TABLE informacoes_nutricionais (
@@ -1453,7 +1484,7 @@ CREATE TABLE informacoes_nutricionais (
 	gorduras_saturadas numeric,
 	gorduras_totais numeric,
 	gorduras_trans numeric,
-	informacoes_nutricionais_codigo integer,
+	informacoes_nutricionais_codigo integer DEFAULT fnc_get_next_codigo('informacoes_nutricionais', 'informacoes_nutricionais_codigo'),
 	inteira_medida_caseira integer,
 	medida_caseira integer,
 	porcao_de integer,
@@ -1467,7 +1498,7 @@ CREATE TABLE marca (
 	id_marca bigserial PRIMARY KEY,
 	descricao text,
 	id_tray bigint,
-	marca_codigo bigint,
+	marca_codigo bigint DEFAULT fnc_get_next_codigo('marca', 'marca_codigo'),
 	obs text
 );
 
@@ -1475,7 +1506,7 @@ CREATE TABLE opcao_produto (
 	id_opcao_produto bigserial PRIMARY KEY,
 	id_opcao_produto_ifood text,
 	id_prod_complemento_navi bigint,
-	id_prod_subgrupo text,
+	id_prod_subgrupo bigint,
 	limite_maximo numeric,
 	limite_minimo numeric,
 	nome text,
@@ -1533,7 +1564,7 @@ CREATE TABLE prod_composicao (
 	id_prod_composicao bigserial PRIMARY KEY,
 	id_prod_composicao_navi bigint,
 	id_produto_composto integer,
-	id_produto_item text,
+	id_produto_item bigint,
 	id_topping_pizza_ifood bigint,
 	qtd numeric
 );
@@ -1592,7 +1623,7 @@ CREATE TABLE prod_grupo (
 	id_prod_grupo_ifood text,
 	id_prod_grupo_navi bigint,
 	inativo boolean DEFAULT false,
-	prod_grupo_codigo bigint
+	prod_grupo_codigo bigint DEFAULT fnc_get_next_codigo('prod_grupo', 'prod_grupo_codigo')
 );
 
 CREATE TABLE prod_preco_plataforma (
@@ -1650,7 +1681,7 @@ CREATE TABLE produto (
 	aliquota_pis_entrada numeric,
 	aliquota_st_icms numeric,
 	aliquota_st_icms_entrada numeric,
-	altura_produto_fisico text,
+	altura_produto_fisico integer,
 	aplicacao text,
 	aviso_escassez_produto_catalogo_online_habilitado boolean DEFAULT false,
 	bc_icms_st_retido_anteriormente numeric,
@@ -1666,10 +1697,10 @@ CREATE TABLE produto (
 	codigo_produto text,
 	codigo_produto_balanca_etiquetadora text,
 	codigo_produto_balanca_etiquetadora_habilitado boolean,
-	codigo_sinc text,
-	codigo_uf_origem text,
+	codigo_sinc text DEFAULT md5(((random())::text || (clock_timestamp())::text)),
+	codigo_uf_origem integer,
 	comissao numeric,
-	comprimento_produto_fisico text,
+	comprimento_produto_fisico integer,
 	controle_estoque_produto_catalogo_online_habilitado boolean DEFAULT false,
 	controle_estoque_produto_menu_digital_habilitado boolean DEFAULT false,
 	cst_ibs_cbs text,
@@ -1703,12 +1734,11 @@ CREATE TABLE produto (
 	id_item_ifood bigint,
 	id_marca bigint,
 	id_ponto_impressao bigint,
-	id_prod_grupo bigint,
 	id_prod_subgrupo bigint,
 	id_prod_unidade bigint,
 	id_prod_unidade_fundamental bigint,
 	id_prod_unidade_tributavel bigint,
-	id_produto_ifood bigint,
+	id_produto_ifood text,
 	id_produto_imarket bigint,
 	id_produto_navi bigint,
 	id_produto_tray bigint,
@@ -1722,7 +1752,7 @@ CREATE TABLE produto (
 	ingredientes text,
 	ingredientes_producao text,
 	isento_taxa_servico boolean DEFAULT false,
-	largura_produto_fisico text,
+	largura_produto_fisico integer,
 	limite_produtos_multisabores integer,
 	limite_sabores text,
 	marcador boolean DEFAULT false,
@@ -1732,7 +1762,7 @@ CREATE TABLE produto (
 	modalidade_bc_st_icms integer,
 	modalidade_bc_st_icms_entrada integer,
 	modo_preparo text,
-	montar_produto_composto_fazer_venda text,
+	montar_produto_composto_fazer_venda boolean,
 	mva_st_icms numeric,
 	mva_st_icms_entrada numeric,
 	mva_st_icms_outro_estado numeric,
@@ -1741,7 +1771,7 @@ CREATE TABLE produto (
 	origem_mercadoria integer,
 	outros_custos numeric,
 	p_aliq_efet_icms text,
-	p_red_bc_efet_icms text,
+	p_red_bc_efet_icms numeric,
 	perc_cbs numeric,
 	perc_desconto numeric,
 	perc_diferimento numeric,
@@ -1764,9 +1794,9 @@ CREATE TABLE produto (
 	preco_venda numeric,
 	producao_propria boolean,
 	produto_balanca boolean DEFAULT false,
-	produto_codigo text,
+	produto_codigo text DEFAULT (fnc_get_next_codigo('produto', 'produto_codigo'))::text,
 	produto_financeiro text,
-	produto_fisico_virtual text,
+	produto_fisico_virtual boolean,
 	produto_pesado_caixa boolean DEFAULT false,
 	qtd_estoque numeric,
 	qtd_estoque_minimo numeric,
@@ -1822,7 +1852,7 @@ CREATE TABLE produto_fornecedor (
 	codigo text,
 	codigo_barra text,
 	id_fornecedor bigint,
-	id_produto text,
+	id_produto bigint,
 	qtd_produto numeric,
 	unidade text
 );
@@ -1833,13 +1863,13 @@ CREATE TABLE produto_foto (
 	foto bytea,
 	foto_48 bytea,
 	id_produto bigint,
-	sinc_lojas_online text,
-	sinc_tray text
+	sinc_lojas_online boolean,
+	sinc_tray boolean DEFAULT false
 );
 
 CREATE TABLE produto_preco_por_plataforma (
 	id_produto_preco_por_plataforma bigserial PRIMARY KEY,
-	id_produto text,
+	id_produto bigint,
 	id_produto_preco_por_plataforma_navi bigint,
 	plataforma_vinculada text,
 	preco_venda_plataforma numeric
@@ -1861,7 +1891,9 @@ CREATE TABLE recebimento_pagamento (
 CREATE TABLE servico (
 	id_servico bigserial PRIMARY KEY,
 	descricao text,
-	servico_codigo text
+	servico_codigo text,
+	hash text,
+	unidade_ou_hora boolean
 );
 
 CREATE TABLE tabela_preco (
@@ -1898,7 +1930,7 @@ CREATE TABLE transportadora (
 	rntrc text,
 	site text,
 	tipo_proprietario integer,
-	transportadora_codigo bigint
+	transportadora_codigo bigint DEFAULT fnc_get_next_codigo('transportadora', 'transportadora_codigo')
 );
 
 CREATE TABLE veiculo (
@@ -1958,9 +1990,9 @@ CREATE TABLE atendimento (
 	cliente_nao_cadastrado_endereco text,
 	cliente_nao_cadastrado_nome text,
 	cliente_nao_cadastrado_telefone text,
-	conferencia_impressa text,
-	data_hora_abertura timestamp,
-	em_fechamento text,
+	conferencia_impressa boolean DEFAULT false,
+	data_hora_abertura timestamp DEFAULT localtimestamp,
+	em_fechamento boolean DEFAULT false,
 	id_atendimento_delivery bigint,
 	id_caixa bigint,
 	id_cliente bigint,
@@ -1968,8 +2000,9 @@ CREATE TABLE atendimento (
 	id_mesa bigint,
 	inativo boolean DEFAULT false,
 	localizacao text,
-	numero_atendimento bigint,
-	obs text
+	numero_atendimento bigserial,
+	obs text,
+	resumo_pagamento text
 );
 
 CREATE TABLE atendimento_delivery (
@@ -1990,13 +2023,13 @@ CREATE TABLE atendimento_delivery (
 	id_config_cupom_desconto bigint,
 	id_config_taxa_servico bigint,
 	id_entregador bigint,
-	id_ifood bigint,
+	id_ifood text,
 	id_intermediador bigint,
 	id_loja_tray bigint,
 	id_nfe_pedido_tray bigint,
 	id_pedido_catalogo bigint,
 	id_pedido_conecta_entregador bigint,
-	id_pedido_lojas_online bigint,
+	id_pedido_lojas_online text,
 	id_pedido_tray bigint,
 	link_localizacao_entregador text,
 	logradouro text,
@@ -2004,8 +2037,8 @@ CREATE TABLE atendimento_delivery (
 	ponto_referencia text,
 	site text,
 	status integer,
-	status_pedido_conecta_entregador text,
-	tipo_aplicacao_cupom text,
+	status_pedido_conecta_entregador integer,
+	tipo_aplicacao_cupom integer,
 	tipo_entrega integer,
 	valor_desconto_aplicado_cupom numeric
 );
@@ -2016,7 +2049,8 @@ CREATE TABLE atendimento_delivery_ifood_order (
 	createdat text,
 	id_order text,
 	metadata text,
-	short_reference text
+	short_reference text,
+	integrado boolean NOT NULL DEFAULT false
 );
 
 CREATE TABLE atendimento_delivery_ifood_polling (
@@ -2045,12 +2079,13 @@ CREATE TABLE atendimento_item (
 	id_pedido_menu_digital bigint,
 	id_produto bigint,
 	id_usuario_atendente bigint,
-	impresso text,
-	impresso_segunda_via text,
+	impresso boolean DEFAULT false,
+	impresso_segunda_via boolean DEFAULT false,
 	obs text,
 	preco_bruto_unitario numeric,
 	qtd numeric,
-	status_producao_kds text
+	status_producao_kds integer,
+	estoque_atualizado boolean DEFAULT false
 );
 
 CREATE TABLE atendimento_item_misto (
@@ -2066,8 +2101,8 @@ CREATE TABLE atendimento_item_opcao_produto_item (
 	descricao text,
 	id_atendimento_item bigint,
 	id_atendimento_item_misto bigint,
-	limite_maximo_owner text,
-	limite_minimo_owner text,
+	limite_maximo_owner integer,
+	limite_minimo_owner integer,
 	nome_owner text,
 	preco numeric
 );
@@ -2090,7 +2125,7 @@ CREATE TABLE caixa (
 	id_caixa bigserial PRIMARY KEY,
 	ccf bigint,
 	coo bigint,
-	data_hora timestamp,
+	data_hora timestamp DEFAULT localtimestamp,
 	forma_pagamento_entrada text,
 	forma_pagamento_troco_saida integer,
 	id_caixa_estacao bigint,
@@ -2107,7 +2142,8 @@ CREATE TABLE caixa (
 	valor_entrada numeric,
 	valor_recebido numeric,
 	vencimento_troco timestamp,
-	venda boolean DEFAULT false
+	venda boolean DEFAULT false,
+	hash text
 );
 
 CREATE TABLE caixa_estacao (
@@ -2118,11 +2154,28 @@ CREATE TABLE caixa_estacao (
 CREATE TABLE caixa_fechamento (
 	id_caixa_fechamento bigserial PRIMARY KEY,
 	cartao numeric,
-	cheque text,
+	cheque numeric,
 	data_hora timestamp,
 	data_hora_abertura timestamp,
 	dinheiro numeric,
-	id_usuario bigint
+	id_usuario bigint,
+	id_caixa_estacao bigint,
+	boleto numeric,
+	nota_promissoria numeric,
+	pix numeric,
+	dinheiro_informado numeric,
+	cheque_informado numeric,
+	cartao_informado numeric,
+	boleto_informado numeric,
+	nota_promissoria_informado numeric,
+	pix_informado numeric,
+	dinheiro_informado_recontado numeric,
+	cheque_informado_recontado numeric,
+	cartao_informado_recontado numeric,
+	boleto_informado_recontado numeric,
+	nota_promissoria_informado_recontado numeric,
+	pix_informado_recontado numeric,
+	motivo_recontagem text
 );
 
 CREATE TABLE caixa_fechamento_cartao (
@@ -2135,11 +2188,11 @@ CREATE TABLE caixa_fechamento_cartao (
 CREATE TABLE caixa_parcela (
 	id_caixa_parcela bigserial PRIMARY KEY,
 	bandeira_cartao text,
-	cobranca_paga_pela_conta_digital text,
-	cobranca_paga_pelo_pix_manual text,
-	conta_digital_ignorada text,
+	cobranca_paga_pela_conta_digital boolean,
+	cobranca_paga_pelo_pix_manual boolean,
+	conta_digital_ignorada boolean,
 	coo_ccd bigint,
-	credito_ou_debito_cartao text,
+	credito_ou_debito_cartao boolean,
 	data_vencimento date,
 	documento text,
 	forma_pagamento text,
@@ -2156,7 +2209,8 @@ CREATE TABLE caixa_parcela (
 	numero_autorizacao_nfce text,
 	obs text,
 	serie text,
-	valor numeric
+	valor numeric,
+	hash text
 );
 
 CREATE TABLE caixa_pendente (
@@ -2175,7 +2229,7 @@ CREATE TABLE desconto_condicional (
 	id_desconto_condicional bigserial PRIMARY KEY,
 	data_final date,
 	data_inicial date,
-	desconto_condicional_codigo integer,
+	desconto_condicional_codigo integer DEFAULT fnc_get_next_codigo('desconto_condicional', 'desconto_condicional_codigo'),
 	desconto_percentual_geral numeric,
 	descricao text,
 	forma_aplicacao integer,
@@ -2205,7 +2259,7 @@ CREATE TABLE entrega_efetiva_item (
 	id_entrega_efetiva_item bigserial PRIMARY KEY,
 	id_entrega_efetiva bigint,
 	id_negociacao_item_vendido bigint,
-	id_nfe_origem numeric,
+	id_nfe_origem bigint,
 	id_produto bigint,
 	qtd_entregue numeric,
 	valor_liquido_unitario numeric
@@ -2220,8 +2274,8 @@ CREATE TABLE entregador (
 	conecta_entregador_habilitado boolean DEFAULT false,
 	conecta_entregador_id_vinculacao text,
 	cpf text,
-	entregador_padrao text,
-	fone text,
+	entregador_padrao boolean,
+	fone text[],
 	id_cidade bigint,
 	inativo boolean DEFAULT false,
 	logradouro text,
@@ -2285,7 +2339,7 @@ CREATE TABLE negociacao (
 	cliente_nao_cadastrado_endereco text,
 	cliente_nao_cadastrado_nome text,
 	data timestamp,
-	data_hora_audit timestamp,
+	data_hora_audit timestamp DEFAULT localtimestamp,
 	data_hora_transmissao timestamp,
 	desconto_percentual numeric,
 	id_cliente bigint,
@@ -2300,13 +2354,13 @@ CREATE TABLE negociacao (
 	id_usuario bigint,
 	id_venda_navi bigint,
 	nome_usuario text,
-	nro_nt_impressa integer,
+	nro_nt_impressa text,
 	obs text,
 	opcao_pagamento text,
 	orcamento_codigo bigint,
 	pre_venda_codigo bigint,
 	senha_atendimento bigint,
-	tipo character(1),
+	tipo text,
 	tipo_pagamento_desconto_condicional integer,
 	valor_entrada numeric,
 	valor_total_devolucao numeric,
@@ -2317,7 +2371,8 @@ CREATE TABLE negociacao (
 	venda boolean DEFAULT false,
 	venda_codigo bigint,
 	venda_entrega_futura boolean DEFAULT false,
-	versao bigint
+	versao bigint DEFAULT 1,
+	hash text
 );
 
 CREATE TABLE negociacao_acerto (
@@ -2345,13 +2400,13 @@ CREATE TABLE negociacao_item_devolvido (
 	preco_liquido_unitario numeric,
 	preco_venda_produto numeric,
 	qtd numeric,
-	venda text
+	venda boolean
 );
 
 CREATE TABLE negociacao_item_nota_fiscal_item (
 	id_negociacao_item_nota_fiscal_item bigserial PRIMARY KEY,
 	codigo_cest text,
-	id text
+	id bigserial
 );
 
 CREATE TABLE negociacao_item_vendido (
@@ -2385,7 +2440,8 @@ CREATE TABLE negociacao_item_vendido (
 	unidade_ou_hora_servico boolean DEFAULT false,
 	valor_acrescimo_padrao numeric,
 	venda boolean DEFAULT false,
-	venda_entrega_futura boolean DEFAULT false
+	venda_entrega_futura boolean DEFAULT false,
+	hash text
 );
 
 CREATE TABLE negociacao_item_vendido_cancelado (
@@ -2414,7 +2470,8 @@ CREATE TABLE negociacao_item_vendido_cancelado (
 	qtd numeric,
 	unidade_ou_hora_servico boolean DEFAULT false,
 	valor_acrescimo_padrao numeric,
-	venda boolean DEFAULT false
+	venda boolean DEFAULT false,
+	hash text
 );
 
 CREATE TABLE negociacao_nota_consumidor (
@@ -2424,14 +2481,15 @@ CREATE TABLE negociacao_nota_consumidor (
 	id_negociacao bigint,
 	numero integer,
 	serie text,
-	subserie text
+	subserie text,
+	hash text
 );
 
 CREATE TABLE negociacao_parcela (
 	id_negociacao_parcela bigserial PRIMARY KEY,
 	data_vencimento date,
 	forma_pagamento text,
-	id_negociacao integer,
+	id_negociacao bigint,
 	valor numeric
 );
 
@@ -2462,7 +2520,7 @@ CREATE TABLE os (
 	inativo boolean DEFAULT false,
 	nome_contato text,
 	obs text,
-	os_codigo integer,
+	os_codigo integer DEFAULT nextval('os_codigo_seq'),
 	valor_outras_despesas numeric,
 	valor_total numeric
 );
@@ -2522,7 +2580,7 @@ CREATE TABLE pedido_condicional (
 	id_usuario bigint,
 	id_usuario_vendedor bigint,
 	obs text,
-	pedido_condicional_codigo bigint
+	pedido_condicional_codigo bigint DEFAULT nextval('pedido_condicional_codigo_seq')
 );
 
 CREATE TABLE pedido_condicional_item (
@@ -2535,13 +2593,13 @@ CREATE TABLE pedido_condicional_item (
 CREATE TABLE pedido_condicional_retorno (
 	id_pedido_condicional_retorno bigserial PRIMARY KEY,
 	data_hora timestamp,
-	id_usuario integer
+	id_usuario bigint
 );
 
 CREATE TABLE pedido_condicional_retorno_item (
 	id_pedido_condicional_retorno_item bigserial PRIMARY KEY,
 	id_pedido_condicional_item bigint,
-	id_pedido_condicional_retorno integer,
+	id_pedido_condicional_retorno bigint,
 	qtd_retorno numeric
 );
 
@@ -2575,7 +2633,7 @@ CREATE TABLE taxa_servico (
 
 CREATE TABLE tef_pendente (
 	id_tef_pendente bigserial PRIMARY KEY,
-	id_tef_retorno integer
+	id_tef_retorno bigint
 );
 
 CREATE TABLE tef_retorno (
@@ -2866,7 +2924,8 @@ CREATE TABLE nota_entrada (
 	valor_produtos numeric,
 	valor_seguro numeric,
 	valor_total numeric,
-	xml_nfe xml
+	xml_nfe xml,
+	data_hora_insert timestamp
 );
 
 CREATE TABLE nota_entrada_duplicata (
@@ -2884,7 +2943,44 @@ CREATE TABLE nota_entrada_item (
 	ordem_seq integer,
 	valor_bruto_unitario numeric,
 	valor_diferencial_aliquota_icms numeric,
-	id_produto bigint
+	id_produto bigint,
+	cean text,
+	cean_trib text,
+	cest text,
+	codigo_anp text,
+	descricao_anp text,
+	ex_tipi text,
+	ncm text,
+	percentual_glgni numeric,
+	percentual_glgnn numeric,
+	percentual_glp numeric,
+	valor_partida_glp numeric,
+	aliquota_cofins numeric,
+	aliquota_icms numeric,
+	aliquota_pis numeric,
+	aliquota_st_icms numeric,
+	bc_icms_st_retido_anteriormente numeric,
+	icms_st_retido_anteriormente numeric,
+	modalidade_bc_icms integer,
+	modalidade_bc_st_icms integer,
+	mva_st_icms numeric,
+	origem_mercadoria integer,
+	perc_red_bc_icms numeric,
+	perc_red_bc_st_icms numeric,
+	percentual_fcp numeric,
+	percentual_fcp_st numeric,
+	percentual_fcp_st_ret numeric,
+	percentual_reducao_bc_st_importado numeric,
+	qtd_produto numeric,
+	sit_trib_cofins text,
+	sit_trib_icms text,
+	sit_trib_icms_simples text,
+	sit_trib_pis text,
+	valor_icms numeric,
+	valor_bc_icms_st numeric,
+	valor_icms_st numeric,
+	ordem_seq_xml integer,
+	qtd_nf numeric
 );
 
 CREATE TABLE nota_entrada_item_lote (
@@ -3003,7 +3099,7 @@ CREATE TABLE transferencia_setor_estoque_item (
 
 CREATE TABLE administradora_cartao (
 	id_administradora_cartao bigserial PRIMARY KEY,
-	administradora_cartao_codigo text,
+	administradora_cartao_codigo bigint,
 	bairro text,
 	cep text,
 	complemento text,
@@ -3021,12 +3117,42 @@ CREATE TABLE administradora_cartao (
 CREATE TABLE boleto (
 	id_boleto bigserial PRIMARY KEY,
 	numero_documento text,
-	transmitido text
+	transmitido boolean DEFAULT false,
+	aceite boolean,
+	codigo_especie_documento text,
+	codigo_tipo_carteira integer,
+	data_desconto date,
+	data_documento date,
+	data_emissao date,
+	data_liquidacao timestamp,
+	data_vencimento date,
+	id_cliente bigint,
+	id_conta_bancaria bigint,
+	id_dados_empresa bigint,
+	mensagem text,
+	nosso_numero_ano text,
+	nosso_numero_cedente integer NOT NULL DEFAULT 2,
+	nosso_numero_sequencial bigint,
+	numero_dias_negativar integer,
+	numero_dias_protestar integer,
+	situacao text NOT NULL DEFAULT 'AguardandoConfirmacaoEntrada',
+	tipo_cobranca text,
+	valor_abatimento_liquidacao numeric,
+	valor_desconto numeric,
+	valor_desconto_liquidacao numeric,
+	valor_documento numeric,
+	valor_liquidacao numeric,
+	valor_mora_diaria numeric,
+	valor_mora_liquidacao numeric,
+	valor_multa numeric,
+	valor_multa_liquidacao numeric,
+	id_negociacao_parcela bigint,
+	id_caixa_parcela bigint
 );
 
 CREATE TABLE boleto_remessa (
 	id_boleto_remessa bigserial PRIMARY KEY,
-	data_arquivo timestamp,
+	data_arquivo date,
 	numero_remessa integer
 );
 
@@ -3040,7 +3166,7 @@ CREATE TABLE cartao_fidelidade (
 
 CREATE TABLE condicao_pagamento (
 	id_condicao_pagamento bigserial PRIMARY KEY,
-	condicao_pagamento_codigo bigint,
+	condicao_pagamento_codigo bigint DEFAULT nextval('condicao_pagamento_codigo_seq'),
 	data_primeira_parcela date,
 	descricao text,
 	dias_primeira_parcela integer,
@@ -3078,7 +3204,7 @@ CREATE TABLE credor (
 	cep text,
 	complemento_ender text,
 	cpf_cnpj text,
-	credor_codigo integer,
+	credor_codigo integer DEFAULT fnc_get_next_codigo('credor', 'credor_codigo'),
 	email text,
 	fone text[],
 	id_cidade integer,
@@ -3111,41 +3237,42 @@ CREATE TABLE ordem_pagamento (
 
 CREATE TABLE ordem_pagamento_transacao (
 	id_ordem_pagamento_transacao bigserial PRIMARY KEY,
-	bandeira_cartao text,
+	bandeira_cartao bigint,
 	cnpj_adquirente text,
 	codigo_autorizacao text,
 	codigo_transacao text,
 	data_hora_transacao timestamp,
-	forma_pagamento text,
+	forma_pagamento integer,
 	id_ordem_pagamento bigint,
 	id_transacao bigint,
 	nome_adquirente text,
 	nsu text,
-	parcelas text,
+	parcelas bigint,
 	serial_dispositivo text,
 	serial_pos text,
-	tipo_parcelamento text,
+	tipo_parcelamento bigint,
 	valor numeric
 );
 
 CREATE TABLE pagamento (
 	id_pagamento bigserial PRIMARY KEY,
-	data_vencimento_troco_saida timestamp,
+	data_vencimento_troco_saida date,
 	desconto_percentual numeric,
 	forma_pagamento_troco_saida integer,
 	id_atendimento bigint,
 	inativo boolean DEFAULT false,
 	numero_pessoas integer,
-	valor_total_a_pagar numeric
+	valor_total_a_pagar numeric,
+	valor_troco_saida numeric
 );
 
 CREATE TABLE pagamento_parcela (
 	id_pagamento_parcela bigserial PRIMARY KEY,
-	bandeira_cartao character(1),
-	cobranca_paga_pela_conta_digital text,
-	cobranca_paga_pelo_pix_manual text,
-	conta_digital_ignorada text,
-	credito_ou_debito_cartao text,
+	bandeira_cartao text,
+	cobranca_paga_pela_conta_digital boolean,
+	cobranca_paga_pelo_pix_manual boolean,
+	conta_digital_ignorada boolean,
+	credito_ou_debito_cartao boolean,
 	data_hora timestamp,
 	data_vencimento date,
 	forma_pagamento integer,
@@ -3158,9 +3285,9 @@ CREATE TABLE pagamento_parcela (
 	id_pagamento bigint,
 	id_tef_retorno bigint,
 	id_usuario bigint,
-	numero_autorizacao_nfce character(1),
+	numero_autorizacao_nfce text,
 	pc_item_cartao text,
-	tef_ignorado text,
+	tef_ignorado boolean,
 	valor numeric
 );
 
@@ -3172,7 +3299,9 @@ CREATE TABLE pagamento_produto (
 	isento_taxa_servico boolean DEFAULT false,
 	qtd numeric,
 	valor numeric,
-	x text
+	x text,
+	id_atendimento_item bigint,
+	id_atendimento_item_misto bigint
 );
 
 CREATE TABLE pagamento_produto_taxa (
@@ -3191,7 +3320,7 @@ CREATE TABLE pagamento_taxa (
 
 CREATE TABLE pc_comissao_acerto (
 	id_pc_comissao_acerto bigserial PRIMARY KEY,
-	data timestamp,
+	data timestamp DEFAULT localtimestamp,
 	data_hora_final timestamp,
 	data_hora_inicial timestamp,
 	id_pc_lancamento bigint,
@@ -3231,9 +3360,9 @@ CREATE TABLE pc_itens (
 	dre_ou_bp boolean,
 	flutuante boolean,
 	has_children boolean DEFAULT false,
-	pc_codigo text,
+	pc_codigo text UNIQUE,
 	pc_codigo_pai text,
-	valor_ativo numeric
+	valor_ativo numeric DEFAULT 0
 );
 
 CREATE TABLE pc_itens_origem (
@@ -3255,7 +3384,7 @@ CREATE TABLE pc_itens_tipo_origem (
 
 CREATE TABLE pc_lancamento (
 	id_pc_lancamento bigserial PRIMARY KEY,
-	data_emissao timestamp,
+	data_emissao date,
 	id_caixa bigint,
 	id_caixa_estacao bigint,
 	id_caixa_vale_presente bigint,
@@ -3265,8 +3394,10 @@ CREATE TABLE pc_lancamento (
 	id_usuario bigint,
 	id_venda_navi bigint,
 	obs text,
-	orientacao text,
-	valor numeric
+	orientacao boolean,
+	valor numeric,
+	id_negociacao bigint,
+	id_caixa_cmv_cmd bigint
 );
 
 CREATE TABLE pc_lancamento_adicional (
@@ -3301,7 +3432,7 @@ CREATE TABLE pc_lancamento_fonte (
 	id_sangria_navi bigint,
 	id_suprimento_navi bigint,
 	id_venda_navi bigint,
-	origem_positiva text,
+	origem_positiva boolean,
 	outros boolean DEFAULT false,
 	pc_codigo_origem text,
 	tipo_fonte text,
@@ -3312,7 +3443,7 @@ CREATE TABLE pc_lancamento_fonte (
 CREATE TABLE pc_lancamento_parcela (
 	id_pc_lancamento_parcela bigserial PRIMARY KEY,
 	data_vencimento date,
-	destino_positiva text,
+	destino_positiva boolean,
 	documento text,
 	flutuante_destino boolean DEFAULT false,
 	id_conta_pagar_receber_navi bigint,
@@ -3328,7 +3459,8 @@ CREATE TABLE pc_lancamento_parcela (
 	pc_codigo_destino text,
 	serie text,
 	valor numeric,
-	valor_liquidado numeric
+	valor_liquidado numeric,
+	id_boleto bigint
 );
 
 CREATE TABLE pc_movimentacao_agrupador (
@@ -3344,15 +3476,16 @@ CREATE TABLE pc_movimentacao_agrupador_item (
 
 CREATE TABLE pc_subcontas_pc_itens (
 	id_pc_subcontas_pc_itens bigserial PRIMARY KEY,
-	pc_codigo text
+	pc_codigo text,
+	id_pc_subcontas bigint
 );
 
 CREATE TABLE plano_fidelidade (
 	id_plano_fidelidade bigserial PRIMARY KEY,
 	descricao text,
 	inativo boolean DEFAULT false,
-	pontos_resgate text,
-	somente_a_vista text,
+	pontos_resgate integer,
+	somente_a_vista boolean,
 	valor_minimo_venda numeric,
 	valor_por_ponto numeric,
 	valor_resgate numeric
@@ -3364,6 +3497,70 @@ CREATE TABLE boleto_remessa_item (
 	id_boleto_remessa bigint
 );
 
+
+CREATE TABLE conta_bancaria (
+	id_conta_bancaria bigserial PRIMARY KEY,
+	agencia text,
+	codigo_banco text,
+	codigo_empresa bigint,
+	codigo_posto text,
+	codigo_transmissao text,
+	conta_corrente text,
+	digito_agencia text,
+	digito_conta_corrente text,
+	tipo_layout integer
+);
+
+CREATE TABLE boleto_config (
+	id_boleto_config bigserial PRIMARY KEY,
+	aceite boolean,
+	codigo_especie_documento text,
+	codigo_tipo_carteira integer,
+	email_enviar_auto boolean,
+	id_conta_bancaria bigint,
+	local_arquivo_remessa text,
+	local_arquivo_retorno text,
+	msg_negativar text,
+	msg_protestar text,
+	numero_convenio integer,
+	numero_dias_negativar integer,
+	numero_dias_protestar integer,
+	ordenacao_boleto integer,
+	tipo_cobranca text,
+	tipo_impressao_boleto integer,
+	url_internet_bank text,
+	valor_mora_diaria numeric,
+	valor_multa numeric,
+	variacao_carteira integer
+);
+
+CREATE TABLE boleto_liquidacao_manual (
+	data_hora_audit timestamp,
+	id_boleto bigint,
+	valor_abatimento numeric,
+	valor_desconto numeric,
+	valor_efetivamente_pago numeric,
+	valor_juros_mora numeric,
+	valor_multa numeric
+);
+
+CREATE TABLE boleto_retorno_item (
+	id_boleto_retorno_item bigserial PRIMARY KEY,
+	codigo_motivo text,
+	codigo_ocorrencia text,
+	data_credito timestamp,
+	data_ocorrencia timestamp,
+	finalizado boolean NOT NULL DEFAULT false,
+	id_boleto bigint,
+	valor_abatimento_concedido numeric,
+	valor_desconto_concedido numeric,
+	valor_despesa_de_cobranca numeric,
+	valor_efetivamente_pago numeric,
+	valor_juros_mora numeric,
+	valor_multa numeric,
+	valor_ocorrencia numeric,
+	valor_outras_despesas numeric
+);
 
 -- ======================================================================
 -- Fiscal: NF-e, MDF-e, ECF, SAT/MF-e, SPED
@@ -3510,7 +3707,8 @@ CREATE TABLE ecf (
 	numero_usuario_ecf integer,
 	posicao integer,
 	tipo text,
-	versao_sb text
+	versao_sb text,
+	hash text
 );
 
 CREATE TABLE ecf_aliquota_icms (
@@ -3568,7 +3766,8 @@ CREATE TABLE ecf_movimentacao_cupom_fiscal (
 	id_ecf_movimentacao bigint,
 	nome_cliente text,
 	subtotal numeric,
-	total_liquido numeric
+	total_liquido numeric,
+	hash text
 );
 
 CREATE TABLE ecf_movimentacao_cupom_fiscal_item (
@@ -3590,7 +3789,8 @@ CREATE TABLE ecf_movimentacao_cupom_fiscal_item (
 	tipo_tributacao character(1),
 	unidade text,
 	valor_total_liquido numeric,
-	valor_unitario numeric
+	valor_unitario numeric,
+	hash text
 );
 
 CREATE TABLE ecf_movimentacao_demais_documentos (
@@ -3605,14 +3805,16 @@ CREATE TABLE ecf_movimentacao_demais_documentos (
 	gnf bigint,
 	grg bigint,
 	id_ecf bigint,
-	id_ecf_movimentacao bigint
+	id_ecf_movimentacao bigint,
+	hash text
 );
 
 CREATE TABLE ecf_movimentacao_meio_pagamento (
 	id_ecf_movimentacao_meio_pagamento bigserial PRIMARY KEY,
 	id_ecf_forma_pagamento bigint,
 	id_ecf_movimentacao bigint,
-	valor_pago numeric
+	valor_pago numeric,
+	hash text
 );
 
 CREATE TABLE ecf_relatorio_gerencial (
@@ -3633,7 +3835,8 @@ CREATE TABLE ecf_rz (
 	id_ecf bigint,
 	manual boolean DEFAULT false,
 	valor_grande_total numeric,
-	valor_venda_bruta numeric
+	valor_venda_bruta numeric,
+	hash text
 );
 
 CREATE TABLE ecf_rz_meio_pagamento (
@@ -3647,7 +3850,8 @@ CREATE TABLE ecf_rz_tot_par (
 	id_ecf_rz_tot_par bigserial PRIMARY KEY,
 	codigo text,
 	id_ecf_rz integer,
-	valor_acumulado numeric
+	valor_acumulado numeric,
+	hash text
 );
 
 CREATE TABLE envio_fisco_doc (
@@ -3860,7 +4064,7 @@ CREATE TABLE nfe (
 	id_nfe bigserial PRIMARY KEY,
 	ambiente integer,
 	c_msg text,
-	cnf text,
+	cnf integer,
 	data_hora_ultima_tentativa_transmissao timestamp,
 	dh_rec timestamp,
 	dig_val text,
@@ -3870,7 +4074,6 @@ CREATE TABLE nfe (
 	id_caixa bigint,
 	id_caixa_devolucao bigint,
 	id_cliente bigint,
-	id_produto bigint,
 	is_pendencia_arquivada boolean DEFAULT false,
 	modelo text,
 	motivo_cancelamento text,
@@ -3890,7 +4093,45 @@ CREATE TABLE nfe (
 	xml_contingencia text,
 	xml_nfe_retornado text,
 	xml_nfe_transmitido text,
-	id_devolucao_fornecedor bigint
+	id_devolucao_fornecedor bigint,
+	hash text,
+	aplicacao_material text,
+	cnpj_intermediador text,
+	cpf_responsavel_tecnico_prod_agricola text,
+	data_hora_contingencia timestamp,
+	destino_operacao integer,
+	fatura_numero text,
+	finalidade_emissao integer,
+	forma_pagamento integer,
+	id_dados_empresa bigint,
+	id_lote bigint,
+	id_natureza_operacao bigint,
+	id_nfe_contingencia_vinculada bigint,
+	id_transportadora bigint,
+	incidencia_tributaria integer,
+	indicador_finalizacao integer,
+	indicador_intermediador integer,
+	indicador_presenca integer,
+	info_adic_contribuinte text,
+	info_adic_fisco text,
+	insc_est_st text,
+	justificativa_contingencia text,
+	modalidade_frete integer,
+	numero_receituario_prod_agricola text,
+	placa_veiculo text,
+	rntc_veiculo text,
+	tem_icms_uf_dest boolean,
+	tipo_emissao integer,
+	tipo_nota_credito integer,
+	tipo_nota_debito integer,
+	uf_placa_veiculo text,
+	usuario_intermediador text,
+	valor_desconto_cobranca numeric,
+	valor_liquido_cobranca numeric,
+	valor_original_cobranca numeric,
+	xml_cancelada text,
+	xml_validada text,
+	id_transferencia_saida bigint
 );
 
 CREATE TABLE nfe_autorizado_download (
@@ -4128,7 +4369,87 @@ CREATE TABLE nfe_item (
 	qtd numeric,
 	sit_trib_icms text,
 	sit_trib_icms_simples text,
-	valor_bruto_unitario numeric
+	valor_bruto_unitario numeric,
+	hash text,
+	aliquota_cofins numeric,
+	aliquota_icms_interestadual numeric,
+	aliquota_icms_uf_dest numeric,
+	aliquota_ipi numeric,
+	aliquota_issqn numeric,
+	aliquota_pis numeric,
+	aliquota_st_icms numeric,
+	bc_icms_st_retido_anteriormente numeric,
+	cean text,
+	cean_trib text,
+	chave_acesso_dfe_referenciado text,
+	classe_enq_ipi text,
+	cod_class_trib_ibs_cbs text,
+	cod_enq_ipi text,
+	cod_issqn integer,
+	cod_selo_controle_ipi text,
+	cod_trib_issqn text,
+	codigo_anp text,
+	codigo_beneficio_fiscal text,
+	codigo_uf_origem integer,
+	cst_ibs_cbs text,
+	descricao text,
+	descricao_anp text,
+	ex_tipi text,
+	fci text,
+	fcp_uf_dest numeric,
+	icms_st_retido_anteriormente numeric,
+	id_cidade_issqn bigint,
+	indicador_importacao integer,
+	modalidade_bc_icms integer,
+	modalidade_bc_st_icms integer,
+	mva_st_icms numeric,
+	numero_item_dfe_referenciado integer,
+	numero_item_pedido_compra numeric,
+	numero_pedido_compra text,
+	origem_mercadoria integer,
+	perc_cbs numeric,
+	perc_diferimento numeric,
+	perc_ibs_uf numeric,
+	perc_red_aliq_cbs numeric,
+	perc_red_aliq_ibs_uf numeric,
+	perc_red_bc_icms numeric,
+	perc_red_bc_st_icms numeric,
+	percentual_biodiesel numeric,
+	percentual_fcp numeric,
+	percentual_fcp_st numeric,
+	percentual_fcp_st_ret numeric,
+	percentual_glgni numeric,
+	percentual_glgnn numeric,
+	percentual_glp numeric,
+	percentual_originario_uf numeric,
+	qtd_selo_controle_ipi integer,
+	sit_trib_cofins text,
+	sit_trib_ipi text,
+	sit_trib_pis text,
+	valor_bc_cofins_informado numeric,
+	valor_bc_fcp numeric,
+	valor_bc_fcp_st numeric,
+	valor_bc_fcp_st_ret numeric,
+	valor_bc_icms_informado numeric,
+	valor_bc_icms_st_informado numeric,
+	valor_bc_icms_uf_dest numeric,
+	valor_bc_ipi_informado numeric,
+	valor_bc_pis_informado numeric,
+	valor_cofins_informado numeric,
+	valor_fcp numeric,
+	valor_fcp_st numeric,
+	valor_fcp_st_ret numeric,
+	valor_frete numeric,
+	valor_icms_informado numeric,
+	valor_icms_simples_informado numeric,
+	valor_icms_st_informado numeric,
+	valor_ipi_informado numeric,
+	valor_outras_despesas numeric,
+	valor_partida_glp numeric,
+	valor_pis_informado numeric,
+	valor_seguro numeric,
+	valor_total_bruto_informado numeric,
+	valor_total_liquido_informado numeric
 );
 
 CREATE TABLE nfe_numeracao (
@@ -4198,6 +4519,14 @@ CREATE TABLE outras_operacoes_forma_pagamento (
 	valor numeric
 );
 
+
+-- SPED: produto/config_fiscal.id_sped_tabela_registro_natureza_receita_pis/_cofins point here.
+CREATE TABLE sped_tabela_registro (
+	id_sped_tabela_registro bigserial PRIMARY KEY,
+	id_sped_tabela bigint,
+	codigo text,
+	descricao text
+);
 
 -- The targets of the ON CONFLICT clauses of the code.
 CREATE UNIQUE INDEX ON atendimento_delivery_ifood_polling (createdat);
@@ -4330,22 +4659,721 @@ CREATE OR REPLACE FUNCTION fnc_get_tipo_fonte_by_id_pc_lancamento_parcela(p_id_p
 	ORDER BY pc_lancamento_fonte.id_pc_lancamento_fonte LIMIT 1;
 $$ LANGUAGE sql STABLE;
 
--- The next numeric code of a table's code column (the largest numeric value plus one, 1 when
--- there is none), for the registers that number their rows (marca, credor, negociacao, ...).
-CREATE OR REPLACE FUNCTION fnc_get_next_codigo(p_tabela text, p_coluna text) RETURNS bigint AS $$
-DECLARE
-	v_codigo bigint;
-BEGIN
-	EXECUTE format('SELECT COALESCE(MAX(CASE WHEN %1$I::text ~ ''^[0-9]{1,18}$'' THEN %1$I::text::bigint END), 0) + 1 FROM %2$I', p_coluna, p_tabela)
-		INTO v_codigo;
-	RETURN v_codigo;
-END;
-$$ LANGUAGE plpgsql;
-
 CREATE OR REPLACE FUNCTION fnc_is_numero(p_valor text) RETURNS boolean AS $$
 	SELECT p_valor ~ '^[0-9]+$';
 $$ LANGUAGE sql IMMUTABLE;
 
+
+-- ======================================================================
+-- Functions and triggers the code relies on
+-- ======================================================================
+
+-- Multi-store (Padroes/ForeignDataWrapper/ClsFdwLoja.cs): each store's database is linked
+-- under schema loja_<id_dados_empresa_loja> (the product reports join loja_N.produto).
+-- ClsFdwLoja reads "(bool) SELECT atualizada FROM fdw_loja WHERE id_dados_empresa_loja = @id"
+-- (a row must exist) and, when false, calls fnc_fdw_loja_update(superuser password, store id,
+-- server, port) as role multilojas. The store's database has the same name as this one (the
+-- code connects to both with ClsConfig.BDDatabase) and the superuser is postgres.
+
+CREATE EXTENSION IF NOT EXISTS postgres_fdw;
+
+-- A transfer received from another store keeps the sender's CNPJ and id; a second copy of the
+-- same transfer is a unique violation (23505), reported as a duplicate (ClsTransferenciaSaidaFull).
+ALTER TABLE transferencia_saida ADD CONSTRAINT transferencia_saida_origem_uk UNIQUE (cnpj_origem, id_transferencia_saida_origem);
+
+ALTER TABLE fdw_loja ADD CONSTRAINT fdw_loja_id_dados_empresa_loja_key UNIQUE (id_dados_empresa_loja);
+
+-- Net total of a stock-entry item: unit value times quantity received, less discount,
+-- plus other expenses (ClsRelVenda, entries by year).
+CREATE OR REPLACE FUNCTION fnc_calc_preco_liquido_total_entrada_item(p_valor numeric, p_qtd numeric, p_desconto numeric, p_outras_despesas numeric) RETURNS numeric AS $$
+	SELECT COALESCE(p_valor, 0) * COALESCE(p_qtd, 0) - COALESCE(p_desconto, 0) + COALESCE(p_outras_despesas, 0);
+$$ LANGUAGE sql IMMUTABLE;
+
+-- Next 7-digit base of a customer's EAN-8 loyalty code; the caller appends the check digit
+-- (ClsClienteFull.GerarCodigoEAN8).
+CREATE OR REPLACE FUNCTION fnc_gerar_codigo_cliente() RETURNS text AS $$
+	SELECT lpad((COALESCE(MAX(substr(cliente_codigo, 1, 7)::bigint) FILTER (WHERE cliente_codigo ~ '^[0-9]{8}$'), 0) + 1)::text, 7, '0')
+	FROM cliente;
+$$ LANGUAGE sql;
+
+-- Every insert or update of a product is logged in produto_movimentacao; ClsDados reloads
+-- the products logged after the last id it has seen.
+CREATE OR REPLACE FUNCTION fnc_produto_movimentacao() RETURNS trigger AS $$
+BEGIN
+	INSERT INTO produto_movimentacao (id_produto) VALUES (NEW.id_produto);
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_produto_movimentacao AFTER INSERT OR UPDATE ON produto
+	FOR EACH ROW EXECUTE FUNCTION fnc_produto_movimentacao();
+
+-- Row hash of the fiscal (PAF) records: ClsHash.Update stores md5 of every value but the hash itself in the row's "hash";
+-- the readers select fnc_valida_hash(hstore(table.*)) and cast it to bool, so it is never NULL (no or wrong hash: false).
+CREATE OR REPLACE FUNCTION fnc_valida_hash(p_registro hstore) RETURNS boolean AS $$
+	SELECT COALESCE(p_registro -> 'hash' = md5(avals(p_registro - 'hash'::text)::text), false);
+$$ LANGUAGE sql IMMUTABLE;
+
+-- Date a floating parcel was settled: the emission date of the posting that took it as source.
+CREATE OR REPLACE FUNCTION fnc_get_data_pc_parcela_liquidada(p_id bigint, p_data_vencimento date) RETURNS date AS $$
+	SELECT COALESCE((SELECT MAX(l.data_emissao) FROM pc_lancamento_fonte f JOIN pc_lancamento l USING (id_pc_lancamento) WHERE f.id_pc_lancamento_parcela = p_id), p_data_vencimento);
+$$ LANGUAGE sql STABLE;
+
+-- Net value of a sale: sold + received - paid - returned.
+CREATE OR REPLACE FUNCTION fnc_calcula_valor_negociacao(p_venda numeric, p_recebimentos numeric, p_pagamentos numeric, p_devolucao numeric) RETURNS numeric AS $$
+	SELECT COALESCE(p_venda, 0) + COALESCE(p_recebimentos, 0) - COALESCE(p_pagamentos, 0) - COALESCE(p_devolucao, 0);
+$$ LANGUAGE sql IMMUTABLE;
+
+-- Net total of an item: (unit price + surcharge) less the percent discount and the value discount, plus the value surcharge, times qty;
+-- rounded (true) or truncated (false) to 2 places.
+CREATE OR REPLACE FUNCTION fnc_calc_preco_liquido_total(p_preco numeric, p_acrescimo numeric, p_desconto_percentual numeric, p_desconto_valor numeric, p_acrescimo_valor numeric, p_qtd numeric, p_arredondar boolean) RETURNS numeric AS $$
+	SELECT CASE WHEN p_arredondar THEN round(v, 2) ELSE trunc(v, 2) END
+	FROM (SELECT ((COALESCE(p_preco, 0) + COALESCE(p_acrescimo, 0)) * (1 - COALESCE(p_desconto_percentual, 0) / 100) - COALESCE(p_desconto_valor, 0) + COALESCE(p_acrescimo_valor, 0)) * COALESCE(p_qtd, 0) AS v) x;
+$$ LANGUAGE sql IMMUTABLE;
+
+CREATE OR REPLACE FUNCTION fnc_analyze_resumo_caixa() RETURNS void AS $$
+BEGIN
+	ANALYZE caixa; ANALYZE caixa_parcela; ANALYZE negociacao; ANALYZE negociacao_item_vendido;
+	ANALYZE pc_lancamento; ANALYZE pc_lancamento_fonte; ANALYZE pc_lancamento_parcela;
+END;
+$$ LANGUAGE plpgsql;
+
+-- CNAB return occurrences that settle a boleto (06 liquidação, 07/08 liquidação por conta/em cartório, 17 após baixa).
+CREATE OR REPLACE FUNCTION fnc_is_ocorrencia_finalizacao(p_codigo text) RETURNS boolean AS $$
+	SELECT p_codigo IN ('06', '07', '08', '17');
+$$ LANGUAGE sql IMMUTABLE;
+
+-- Totals of the service orders whose products or services were sold in a negotiation.
+CREATE OR REPLACE FUNCTION fnc_atualiza_totais_os(p_id_negociacao bigint) RETURNS void AS $$
+	UPDATE os SET valor_total =
+		COALESCE((SELECT SUM(p.valor_total) FROM os_produto p JOIN os_equipamento_item e USING (id_os_equipamento_item) WHERE e.id_os = os.id_os), 0)
+		+ COALESCE((SELECT SUM(s.valor_total) FROM os_servico s JOIN os_equipamento_item e USING (id_os_equipamento_item) WHERE e.id_os = os.id_os), 0)
+		+ COALESCE(os.valor_outras_despesas, 0)
+	WHERE os.id_os IN (
+		SELECT e.id_os FROM negociacao_item_vendido v
+		LEFT JOIN os_produto p ON p.id_os_produto = v.id_os_produto
+		LEFT JOIN os_servico s ON s.id_os_servico = v.id_os_servico
+		JOIN os_equipamento_item e ON e.id_os_equipamento_item = COALESCE(p.id_os_equipamento_item, s.id_os_equipamento_item)
+		WHERE v.id_negociacao = p_id_negociacao);
+$$ LANGUAGE sql;
+
+-- Commission of a parcel of a sale (pc_comissao_gerada) or of a return (pc_comissao_estorno), INSERTed or UPDATEd (p_operacao).
+-- The rate is the one stored on the negotiation's items (p_valores_originais) or the seller's current usuario.comissao;
+-- the commission is the parcel's share of it. A seller without commission gets zeroed rows. Returns true once written.
+CREATE OR REPLACE FUNCTION fnc_gera_comissao(p_id_pc_lancamento_parcela bigint, p_id_pc_lancamento bigint, p_valor numeric,
+	p_percentual numeric, p_operacao text, p_valores_originais boolean) RETURNS boolean AS $$
+DECLARE
+	v_neg negociacao%ROWTYPE;
+	v_base numeric; v_comissao numeric; v_percentual numeric; v_venda boolean;
+BEGIN
+	SELECT n.* INTO v_neg FROM pc_lancamento l JOIN caixa c ON c.id_caixa = l.id_caixa JOIN negociacao n ON n.id_negociacao = c.id_negociacao
+	WHERE l.id_pc_lancamento = p_id_pc_lancamento;
+	IF NOT FOUND THEN RETURN false; END IF;
+	v_venda := COALESCE(v_neg.valor_total_venda, 0) > 0;
+	IF v_venda THEN
+		SELECT SUM(fnc_calc_preco_liquido_total(preco_bruto_unitario, valor_acrescimo_padrao, desconto_percentual, 0, 0, qtd, true)),
+			SUM(fnc_calc_preco_liquido_total(preco_bruto_unitario, valor_acrescimo_padrao, desconto_percentual, 0, 0, qtd, true) * COALESCE(comissao_vendedor, 0) / 100)
+		INTO v_base, v_comissao FROM negociacao_item_vendido WHERE id_negociacao = v_neg.id_negociacao;
+	ELSE
+		SELECT SUM(d.qtd * d.preco_liquido_unitario), SUM(d.qtd * d.preco_liquido_unitario * COALESCE(v.comissao_vendedor, 0) / 100)
+		INTO v_base, v_comissao FROM negociacao_item_devolvido d LEFT JOIN negociacao_item_vendido v USING (id_negociacao_item_vendido)
+		WHERE d.id_negociacao = v_neg.id_negociacao;
+	END IF;
+	IF p_valores_originais THEN
+		v_percentual := CASE WHEN COALESCE(v_base, 0) = 0 THEN 0 ELSE round(v_comissao / v_base * 100, 4) END;
+	ELSE
+		SELECT COALESCE(comissao, 0) INTO v_percentual FROM usuario WHERE id_usuario = v_neg.id_usuario;
+		v_percentual := COALESCE(v_percentual, 0);
+	END IF;
+	IF v_venda THEN
+		IF p_operacao = 'UPDATE' THEN
+			UPDATE pc_comissao_gerada SET percentual = v_percentual, valor = round(p_valor * v_percentual / 100, 2) WHERE id_pc_lancamento_parcela = p_id_pc_lancamento_parcela;
+		ELSE
+			INSERT INTO pc_comissao_gerada (id_pc_lancamento_parcela, percentual, valor, valor_acertado) VALUES (p_id_pc_lancamento_parcela, v_percentual, round(p_valor * v_percentual / 100, 2), 0);
+		END IF;
+	ELSE
+		IF p_operacao = 'UPDATE' THEN
+			UPDATE pc_comissao_estorno SET percentual = v_percentual, valor = round(p_valor * v_percentual / 100, 2) WHERE id_pc_lancamento_parcela = p_id_pc_lancamento_parcela;
+		ELSE
+			INSERT INTO pc_comissao_estorno (id_pc_lancamento_parcela, percentual, valor, valor_acertado) VALUES (p_id_pc_lancamento_parcela, v_percentual, round(p_valor * v_percentual / 100, 2), 0);
+		END IF;
+	END IF;
+	RETURN true;
+END;
+$$ LANGUAGE plpgsql;
+
+-- Negative-stock checks before an item is sold (ClsProduto.VerificaEstoqueNegativo). qtd_estoque already excludes what
+-- update_estoque took for sales, future-delivery sales included: 'OK' when the stock covers the quantity,
+-- 'ESTOQUE_NEGATIVO_ENTREGA_FUTURA' when it is covered only by goods sold for future delivery and not yet delivered
+-- (entrega_efetiva_item), 'ESTOQUE_NEGATIVO' otherwise. The negotiation variant adds back what this negotiation's saved
+-- items already took; p_qtd_extra is a quantity also leaving (transfer order).
+CREATE OR REPLACE FUNCTION fnc_verifica_estoque_disponivel(p_id_produto bigint, p_disponivel numeric, p_qtd numeric) RETURNS text AS $$
+	SELECT CASE
+		WHEN COALESCE(p_disponivel, 0) - COALESCE(p_qtd, 0) >= 0 THEN 'OK'
+		WHEN COALESCE(p_disponivel, 0) - COALESCE(p_qtd, 0) + COALESCE((
+			SELECT SUM(v.qtd - COALESCE((SELECT SUM(e.qtd_entregue) FROM entrega_efetiva_item e WHERE e.id_negociacao_item_vendido = v.id_negociacao_item_vendido), 0))
+			FROM negociacao_item_vendido v JOIN caixa c ON c.id_negociacao = v.id_negociacao AND NOT COALESCE(c.inativo, false)
+			WHERE v.id_produto = p_id_produto AND v.venda_entrega_futura AND v.venda), 0) >= 0 THEN 'ESTOQUE_NEGATIVO_ENTREGA_FUTURA'
+		ELSE 'ESTOQUE_NEGATIVO' END;
+$$ LANGUAGE sql STABLE;
+
+CREATE OR REPLACE FUNCTION fnc_verifica_estoque_negativo_produto(p_id_produto bigint, p_qtd numeric, p_qtd_extra numeric) RETURNS text AS $$
+BEGIN
+	RETURN fnc_verifica_estoque_disponivel(p_id_produto, (SELECT qtd_estoque FROM produto WHERE id_produto = p_id_produto), COALESCE(p_qtd, 0) + COALESCE(p_qtd_extra, 0));
+END;
+$$ LANGUAGE plpgsql STABLE;
+
+CREATE OR REPLACE FUNCTION fnc_verifica_estoque_negativo_produto_negociacao(p_id_produto bigint, p_id_negociacao bigint, p_qtd numeric, p_qtd_extra numeric) RETURNS text AS $$
+BEGIN
+	RETURN fnc_verifica_estoque_disponivel(p_id_produto,
+		(SELECT qtd_estoque FROM produto WHERE id_produto = p_id_produto)
+			+ COALESCE((SELECT SUM(qtd) FROM negociacao_item_vendido WHERE id_negociacao = p_id_negociacao AND id_produto = p_id_produto AND venda), 0),
+		COALESCE(p_qtd, 0) + COALESCE(p_qtd_extra, 0));
+END;
+$$ LANGUAGE plpgsql STABLE;
+
+CREATE OR REPLACE FUNCTION fnc_verifica_estoque_negativo_produto_atendimento(p_id_produto bigint, p_id_atendimento bigint, p_qtd numeric) RETURNS text AS $$
+BEGIN
+	RETURN fnc_verifica_estoque_disponivel(p_id_produto, (SELECT qtd_estoque FROM produto WHERE id_produto = p_id_produto), p_qtd);
+END;
+$$ LANGUAGE plpgsql STABLE;
+
+-- Stock of a product follows its sold items (orçamento items, venda false, move nothing); the Navi import switches it off.
+CREATE OR REPLACE FUNCTION fnc_update_estoque_negociacao_item_vendido() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.venda AND OLD.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(OLD.qtd, 0) WHERE id_produto = OLD.id_produto;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.venda AND NEW.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(NEW.qtd, 0) WHERE id_produto = NEW.id_produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto, venda OR DELETE ON negociacao_item_vendido
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_negociacao_item_vendido();
+
+-- negociacao: a quote (venda false) gets its orcamento_codigo from the database; versao counts the saves, so a terminal
+-- holding an older versao knows another one saved the negotiation.
+CREATE OR REPLACE FUNCTION fnc_negociacao_codigo_versao() RETURNS trigger AS $$
+BEGIN
+	IF NOT COALESCE(NEW.venda, false) AND NEW.orcamento_codigo IS NULL THEN
+		NEW.orcamento_codigo := nextval('negociacao_orcamento_codigo_seq');
+	END IF;
+	-- The row hash (ClsHash.Update, right after a save) is no change of the negotiation and must not move versao,
+	-- or the hash just stored would no longer match the row.
+	IF TG_OP = 'UPDATE' AND (hstore(NEW) - ARRAY['hash', 'versao']) <> (hstore(OLD) - ARRAY['hash', 'versao']) THEN
+		NEW.versao := COALESCE(OLD.versao, 0) + 1;
+	END IF;
+	RETURN NEW;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER negociacao_codigo_versao BEFORE INSERT OR UPDATE ON negociacao FOR EACH ROW EXECUTE FUNCTION fnc_negociacao_codigo_versao();
+
+-- boleto: document number (when none is sent) and "nosso número" (year, generation byte, sequence per bank account and year).
+CREATE OR REPLACE FUNCTION fnc_boleto_numeracao() RETURNS trigger AS $$
+BEGIN
+	IF NEW.numero_documento IS NULL OR btrim(NEW.numero_documento) = '' THEN
+		NEW.numero_documento := NEW.id_boleto::text;
+	END IF;
+	IF NEW.nosso_numero_sequencial IS NULL THEN
+		NEW.nosso_numero_ano := to_char(COALESCE(NEW.data_emissao, current_date), 'YY');
+		SELECT COALESCE(MAX(nosso_numero_sequencial), 0) + 1 INTO NEW.nosso_numero_sequencial
+		FROM boleto WHERE id_conta_bancaria IS NOT DISTINCT FROM NEW.id_conta_bancaria AND nosso_numero_ano = NEW.nosso_numero_ano;
+	END IF;
+	RETURN NEW;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER boleto_numeracao BEFORE INSERT ON boleto FOR EACH ROW EXECUTE FUNCTION fnc_boleto_numeracao();
+
+CREATE OR REPLACE FUNCTION fnc_boleto_retorno_item_finalizado() RETURNS trigger AS $$
+BEGIN
+	NEW.finalizado := COALESCE(fnc_is_ocorrencia_finalizacao(btrim(NEW.codigo_ocorrencia)), false);
+	RETURN NEW;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER boleto_retorno_item_finalizado BEFORE INSERT OR UPDATE OF codigo_ocorrencia ON boleto_retorno_item FOR EACH ROW EXECUTE FUNCTION fnc_boleto_retorno_item_finalizado();
+
+-- pc_itens.valor_ativo is the balance of the account: the code never writes it and reads it as the account's current value.
+-- It follows the movements as the movement reports count them: parcels into the account (destino_positiva: entry when true,
+-- exit when false), sources out of it (origem_positiva likewise), additional values (entry when the account is a DRE one).
+CREATE OR REPLACE FUNCTION fnc_pc_itens_soma_saldo(p_pc_codigo text, p_valor numeric) RETURNS void AS $$
+	UPDATE pc_itens SET valor_ativo = valor_ativo + p_valor WHERE pc_codigo = p_pc_codigo AND p_valor IS NOT NULL AND p_valor <> 0;
+$$ LANGUAGE sql;
+
+CREATE OR REPLACE FUNCTION fnc_pc_saldo_parcela() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') THEN
+		PERFORM fnc_pc_itens_soma_saldo(OLD.pc_codigo_destino, -(CASE WHEN OLD.destino_positiva THEN OLD.valor WHEN NOT OLD.destino_positiva THEN -OLD.valor END));
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') THEN
+		PERFORM fnc_pc_itens_soma_saldo(NEW.pc_codigo_destino, CASE WHEN NEW.destino_positiva THEN NEW.valor WHEN NOT NEW.destino_positiva THEN -NEW.valor END);
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER saldo_pc_itens AFTER INSERT OR UPDATE OF valor, pc_codigo_destino, destino_positiva OR DELETE ON pc_lancamento_parcela
+	FOR EACH ROW EXECUTE FUNCTION fnc_pc_saldo_parcela();
+
+CREATE OR REPLACE FUNCTION fnc_pc_saldo_fonte() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') THEN
+		PERFORM fnc_pc_itens_soma_saldo(OLD.pc_codigo_origem, -(CASE WHEN OLD.origem_positiva THEN OLD.valor WHEN NOT OLD.origem_positiva THEN -OLD.valor END));
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') THEN
+		PERFORM fnc_pc_itens_soma_saldo(NEW.pc_codigo_origem, CASE WHEN NEW.origem_positiva THEN NEW.valor WHEN NOT NEW.origem_positiva THEN -NEW.valor END);
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER saldo_pc_itens AFTER INSERT OR UPDATE OF valor, pc_codigo_origem, origem_positiva OR DELETE ON pc_lancamento_fonte
+	FOR EACH ROW EXECUTE FUNCTION fnc_pc_saldo_fonte();
+
+CREATE OR REPLACE FUNCTION fnc_pc_saldo_adicional() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') THEN
+		PERFORM fnc_pc_itens_soma_saldo(OLD.pc_codigo, -(SELECT CASE WHEN dre_ou_bp THEN OLD.valor ELSE -OLD.valor END FROM pc_itens WHERE pc_codigo = OLD.pc_codigo));
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') THEN
+		PERFORM fnc_pc_itens_soma_saldo(NEW.pc_codigo, (SELECT CASE WHEN dre_ou_bp THEN NEW.valor ELSE -NEW.valor END FROM pc_itens WHERE pc_codigo = NEW.pc_codigo));
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER saldo_pc_itens AFTER INSERT OR UPDATE OF valor, pc_codigo OR DELETE ON pc_lancamento_adicional
+	FOR EACH ROW EXECUTE FUNCTION fnc_pc_saldo_adicional();
+
+CREATE OR REPLACE FUNCTION fnc_nfe_numeracao() RETURNS trigger AS $$
+BEGIN
+	IF NEW.numero_nfe IS NULL THEN
+		PERFORM pg_advisory_xact_lock(hashtext('nfe_numeracao'));
+		SELECT GREATEST(
+			COALESCE((SELECT MAX(numero) FROM nfe_numeracao WHERE serie = NEW.serie AND modelo = NEW.modelo), 1),
+			COALESCE((SELECT MAX(numero_nfe) + 1 FROM nfe WHERE serie = NEW.serie AND modelo = NEW.modelo), 1))
+		INTO NEW.numero_nfe;
+	END IF;
+	IF NEW.cnf IS NULL THEN
+		NEW.cnf := floor(random() * 99999999)::integer;
+	END IF;
+	IF NEW.id_lote IS NULL THEN
+		NEW.id_lote := nextval('nfe_id_lote_seq');
+	END IF;
+	RETURN NEW;
+END
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_nfe_numeracao BEFORE INSERT ON nfe
+	FOR EACH ROW EXECUTE FUNCTION fnc_nfe_numeracao();
+
+CREATE OR REPLACE FUNCTION fnc_log_delete_ifood() RETURNS trigger AS $$
+DECLARE
+	v_ifood text := hstore(OLD) -> TG_ARGV[0];
+BEGIN
+	IF v_ifood IS NOT NULL THEN
+		INSERT INTO log_delete_ifood (tabela, id_registro, id_registro_ifood, sinc_ifood)
+			VALUES (TG_TABLE_NAME, (hstore(OLD) -> ('id_' || TG_TABLE_NAME))::bigint, v_ifood, false);
+	END IF;
+	RETURN OLD;
+END
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_log_delete_ifood AFTER DELETE ON opcao_produto
+	FOR EACH ROW EXECUTE FUNCTION fnc_log_delete_ifood('id_opcao_produto_ifood');
+
+CREATE TRIGGER trg_log_delete_ifood AFTER DELETE ON opcao_produto_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_log_delete_ifood('id_opcao_produto_item_ifood');
+
+-- A new store, or a store whose address changed, needs its link (re)built.
+CREATE OR REPLACE FUNCTION fnc_fdw_loja_pendente() RETURNS trigger AS $$
+BEGIN
+	INSERT INTO fdw_loja (id_dados_empresa_loja, atualizada) VALUES (NEW.id_dados_empresa_loja, false)
+		ON CONFLICT (id_dados_empresa_loja) DO UPDATE SET atualizada = false;
+	RETURN NEW;
+END
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_fdw_loja_pendente AFTER INSERT OR UPDATE OF servidor, porta ON dados_empresa_loja
+	FOR EACH ROW EXECUTE FUNCTION fnc_fdw_loja_pendente();
+
+CREATE OR REPLACE FUNCTION fnc_fdw_loja_update(p_senha text, p_id_dados_empresa_loja bigint, p_servidor text, p_porta integer)
+RETURNS void AS $$
+DECLARE
+	v_esquema text := 'loja_' || p_id_dados_empresa_loja;
+	v_servidor text := 'srv_loja_' || p_id_dados_empresa_loja;
+BEGIN
+	EXECUTE format('DROP SCHEMA IF EXISTS %I CASCADE', v_esquema);
+	EXECUTE format('DROP SERVER IF EXISTS %I CASCADE', v_servidor);
+	EXECUTE format('CREATE SERVER %I FOREIGN DATA WRAPPER postgres_fdw OPTIONS (host %L, port %L, dbname %L)',
+		v_servidor, p_servidor, p_porta::text, current_database());
+	EXECUTE format('CREATE USER MAPPING FOR PUBLIC SERVER %I OPTIONS (user %L, password %L)', v_servidor, 'postgres', p_senha);
+	EXECUTE format('CREATE SCHEMA %I', v_esquema);
+	EXECUTE format('IMPORT FOREIGN SCHEMA public FROM SERVER %I INTO %I', v_servidor, v_esquema);
+	EXECUTE format('GRANT USAGE ON SCHEMA %I TO PUBLIC', v_esquema);
+	EXECUTE format('GRANT SELECT ON ALL TABLES IN SCHEMA %I TO PUBLIC', v_esquema);
+	INSERT INTO fdw_loja (id_dados_empresa_loja, atualizada) VALUES (p_id_dados_empresa_loja, true)
+		ON CONFLICT (id_dados_empresa_loja) DO UPDATE SET atualizada = true;
+END
+$$ LANGUAGE plpgsql SECURITY DEFINER;
+
+-- PAF-ECF (004 ECF/Movimentacao/ClsECFMovimentacao.Save): whether the fiscal day already has a
+-- document, i.e. a coupon or other document issued after the last Z reduction; the stock
+-- snapshot (qtd_flash) is taken before the first one.
+
+CREATE OR REPLACE FUNCTION fnc_existe_movimentacao_jornada_fiscal() RETURNS boolean AS $$
+	SELECT EXISTS (
+		SELECT 1 FROM ecf_movimentacao_cupom_fiscal
+		WHERE data_hora_inicio_emissao > COALESCE((SELECT MAX(data_hora_emissao)::timestamp FROM ecf_rz), '-infinity')
+		UNION ALL
+		SELECT 1 FROM ecf_movimentacao_demais_documentos
+		WHERE data_hora_inicio_emissao > COALESCE((SELECT MAX(data_hora_emissao)::timestamp FROM ecf_rz), '-infinity'));
+$$ LANGUAGE sql STABLE;
+
+-- Triggers the code only switches off and on by name around its own bulk work (the Navi Vendas
+-- import, the variant unlink, the replacement of an entry's sources); their rules are not in the
+-- code, so they do nothing.
+CREATE OR REPLACE FUNCTION fnc_trigger_sem_acao() RETURNS trigger AS $$
+BEGIN
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER valida_horario AFTER INSERT ON caixa_fechamento FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
+CREATE TRIGGER valida_horario_caixa AFTER INSERT ON caixa FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
+CREATE TRIGGER remove_produto AFTER DELETE ON prod_descricao_variacao_item_produto FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
+CREATE TRIGGER pc_lancamento_fonte_delete AFTER DELETE ON pc_lancamento_fonte FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
+
+-- Stock follows the received entry items (ClsEntradaFull switches this off while it turns old
+-- purchases into entries, so that they do not change stock again).
+CREATE OR REPLACE FUNCTION fnc_update_estoque_entrada_item() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(OLD.qtd_recebida, 0) WHERE id_produto = OLD.id_produto;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(NEW.qtd_recebida, 0) WHERE id_produto = NEW.id_produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd_recebida, id_produto OR DELETE ON entrada_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_entrada_item();
+
+
+-- ======================================================================
+-- Views the code selects from
+-- ======================================================================
+
+-- Entry-invoice items, one row per item.
+CREATE VIEW vw_nota_entrada_item_sem_duplicidade AS
+	SELECT DISTINCT ON (nota_entrada_item.id_nota_entrada_item) nota_entrada_item.*
+	FROM nota_entrada_item
+	ORDER BY nota_entrada_item.id_nota_entrada_item;
+
+-- Purchase items with their net unit and total cost (discount off; freight, insurance,
+-- other expenses, IPI, ICMS-ST and FCP on).
+CREATE VIEW vw_compra_item AS
+	SELECT id_compra_item, id_compra, id_produto, qtd, preco_liquido_total,
+		CASE WHEN COALESCE(qtd, 0) = 0 THEN 0 ELSE preco_liquido_total / qtd END AS preco_liquido_unitario
+	FROM (
+		SELECT id_compra_item, id_compra, id_produto, qtd,
+			COALESCE(preco_compra_unit, 0) * COALESCE(qtd, 0) - COALESCE(valor_desconto, 0) + COALESCE(valor_frete, 0)
+				+ COALESCE(valor_seguro, 0) + COALESCE(valor_outras_despesas, 0) + COALESCE(valor_ipi, 0)
+				+ COALESCE(valor_icms_st, 0) + COALESCE(valor_fcp, 0) AS preco_liquido_total
+		FROM compra_item
+	) ci;
+
+-- Earliest expected delivery per product of purchases not yet received.
+CREATE VIEW vw_proximo_recebimento_produto AS
+	SELECT compra_item.id_produto, MIN(compra.data_previsao_recebimento) AS data
+	FROM compra_item
+	INNER JOIN compra ON compra.id_compra = compra_item.id_compra
+	WHERE compra.data_recebimento IS NULL AND COALESCE(compra_item.entrada_concluida, false) = false
+		AND compra.data_previsao_recebimento >= current_date
+	GROUP BY compra_item.id_produto;
+
+-- Current conditional discounts per product (active, in their date range); the highest
+-- percentage per payment type (tipo_pagamento NULL = any, 1 = à vista, 2 = a prazo).
+CREATE VIEW vw_descontos_condicionais_atuais_por_produto AS
+	SELECT dcp.id_produto,
+		MAX(dcp.desconto_percentual) FILTER (WHERE dc.tipo_pagamento IS NULL) AS desconto_percentual,
+		MIN(dcp.qtd_minima_desconto) FILTER (WHERE dc.tipo_pagamento IS NULL) AS qtd_minima_desconto,
+		MAX(dcp.desconto_percentual) FILTER (WHERE dc.tipo_pagamento = 1) AS desconto_percentual_avista,
+		MIN(dcp.qtd_minima_desconto) FILTER (WHERE dc.tipo_pagamento = 1) AS qtd_minima_desconto_avista,
+		MAX(dcp.desconto_percentual) FILTER (WHERE dc.tipo_pagamento = 2) AS desconto_percentual_aprazo,
+		MIN(dcp.qtd_minima_desconto) FILTER (WHERE dc.tipo_pagamento = 2) AS qtd_minima_desconto_aprazo,
+		string_agg(dc.desconto_condicional_codigo::text, ', ' ORDER BY dc.desconto_condicional_codigo) AS desconto_condicional_codigos
+	FROM desconto_condicional_produto dcp
+	INNER JOIN desconto_condicional dc ON dc.id_desconto_condicional = dcp.id_desconto_condicional
+	WHERE COALESCE(dc.inativo, false) = false
+		AND (dc.data_inicial IS NULL OR dc.data_inicial <= localtimestamp)
+		AND (dc.data_final IS NULL OR dc.data_final >= localtimestamp)
+	GROUP BY dcp.id_produto;
+
+-- Stock movements per item with their value. tipo_movimentacao_estoque follows
+-- EnumTipoMovimentacaoEstoque: 10 customer return, 20 return to supplier, 30 entry,
+-- 40 transfer in, 50 transfer out, 60 sale. For sales and customer returns
+-- id_movimentacao_estoque is the caixa id (the reports join caixa on it).
+-- qtd is the moved quantity, qtd_ajuste its signed effect on stock.
+CREATE VIEW vw_movimentacao_estoque_item_com_valor AS
+	SELECT 60 AS tipo_movimentacao_estoque, caixa.id_caixa AS id_movimentacao_estoque, caixa.data_hora,
+		iv.id_produto, iv.qtd, -iv.qtd AS qtd_ajuste,
+		round((COALESCE(iv.preco_bruto_unitario, 0) + COALESCE(iv.valor_acrescimo_padrao, 0)) * (1 - COALESCE(iv.desconto_percentual, 0) / 100) * COALESCE(iv.qtd, 0), 2) AS valor_total_liquido
+	FROM negociacao_item_vendido iv
+	INNER JOIN caixa ON caixa.id_negociacao = iv.id_negociacao AND caixa.inativo = false
+	WHERE iv.id_produto IS NOT NULL
+	UNION ALL
+	SELECT 10, caixa.id_caixa, caixa.data_hora, d.id_produto, d.qtd, d.qtd,
+		COALESCE(d.preco_liquido_unitario, 0) * COALESCE(d.qtd, 0)
+	FROM negociacao_item_devolvido d
+	INNER JOIN caixa ON caixa.id_negociacao = d.id_negociacao AND caixa.inativo = false
+	UNION ALL
+	SELECT 20, df.id_devolucao_fornecedor, df.data_hora, dfi.id_produto, dfi.qtd_devolvida, -dfi.qtd_devolvida,
+		COALESCE(dfi.valor, 0) * COALESCE(dfi.qtd_devolvida, 0)
+	FROM devolucao_fornecedor_item dfi
+	INNER JOIN devolucao_fornecedor df ON df.id_devolucao_fornecedor = dfi.id_devolucao_fornecedor
+	UNION ALL
+	SELECT 30, e.id_entrada, e.data_hora, ei.id_produto, ei.qtd_recebida, ei.qtd_recebida,
+		fnc_calc_preco_liquido_total_entrada_item(ei.valor, ei.qtd_recebida, ei.desconto, ei.outras_despesas)
+	FROM entrada_item ei
+	INNER JOIN entrada e ON e.id_entrada = ei.id_entrada
+	UNION ALL
+	-- a transfer received from another store is stored as a copy pointing at its origin
+	SELECT CASE WHEN ts.id_transferencia_saida_origem IS NULL THEN 50 ELSE 40 END, ts.id_transferencia_saida, ts.data_hora,
+		tsi.id_produto, tsi.qtd, CASE WHEN ts.id_transferencia_saida_origem IS NULL THEN -tsi.qtd ELSE tsi.qtd END,
+		COALESCE(p.preco_custo, 0) * COALESCE(tsi.qtd, 0)
+	FROM transferencia_saida_item tsi
+	INNER JOIN transferencia_saida ts ON ts.id_transferencia_saida = tsi.id_transferencia_saida
+	LEFT JOIN produto p ON p.id_produto = tsi.id_produto;
+
+CREATE VIEW vw_movimentacao_estoque_item AS
+	SELECT tipo_movimentacao_estoque, id_movimentacao_estoque, data_hora, id_produto, qtd, qtd_ajuste
+	FROM vw_movimentacao_estoque_item_com_valor;
+
+CREATE VIEW vw_pedido_condicional AS
+	SELECT * FROM pedido_condicional;
+
+CREATE VIEW vw_pedido_condicional_item AS
+	SELECT i.id_pedido_condicional_item, i.id_pedido_condicional, i.id_produto, i.qtd_condicional, x.qtd_total_retorno, x.qtd_total_venda,
+		i.qtd_condicional - x.qtd_total_retorno - x.qtd_total_venda AS qtd_no_cliente,
+		(i.qtd_condicional - x.qtd_total_retorno - x.qtd_total_venda) <= 0 AS finalizado
+	FROM pedido_condicional_item i
+	CROSS JOIN LATERAL (SELECT
+		COALESCE((SELECT SUM(r.qtd_retorno) FROM pedido_condicional_retorno_item r WHERE r.id_pedido_condicional_item = i.id_pedido_condicional_item), 0) AS qtd_total_retorno,
+		COALESCE((SELECT SUM(v.qtd) FROM negociacao_item_vendido v JOIN caixa c ON c.id_negociacao = v.id_negociacao AND NOT COALESCE(c.inativo, false)
+			WHERE v.id_pedido_condicional_item = i.id_pedido_condicional_item), 0) AS qtd_total_venda) x;
+
+-- Items of finished (not cancelled) sales. The reports join it with USING (id_negociacao), (id_caixa) and (id_os_servico),
+-- then negociacao/usuario/os by USING, so it carries no id_usuario, id_cliente, id_os_equipamento_item or id_os.
+CREATE VIEW vw_itens_vendidos AS
+	SELECT v.id_negociacao_item_vendido, v.id_negociacao, c.id_caixa, v.id_produto, v.id_servico, v.id_os_servico, v.descricao_unidade,
+		v.unidade_ou_hora_servico, c.data_hora, n.venda_codigo,
+		v.qtd AS qtd_vendida,
+		fnc_calc_preco_liquido_total(v.preco_bruto_unitario, v.valor_acrescimo_padrao, v.desconto_percentual, 0, 0, v.qtd, true) AS valor_total_vendido
+	FROM negociacao_item_vendido v
+	JOIN negociacao n ON n.id_negociacao = v.id_negociacao
+	JOIN caixa c ON c.id_negociacao = n.id_negociacao AND NOT COALESCE(c.inativo, false)
+	WHERE n.venda;
+
+-- Sold and returned items of finished sales, one row each (the return's date for a return). The commission reports join it
+-- with produto USING (id_produto) and then prod_unidade USING (id_prod_unidade), so it carries no id_prod_unidade.
+CREATE VIEW vw_itens_vendidos_devolvidos AS
+	SELECT c.id_caixa, n.id_negociacao, c.data_hora, v.id_produto, v.descricao_unidade, v.numero_casas_decimais_unidade,
+		v.comissao_produto, v.comissao_vendedor,
+		v.qtd AS qtd_vendida,
+		fnc_calc_preco_liquido_total(v.preco_bruto_unitario, v.valor_acrescimo_padrao, v.desconto_percentual, 0, 0, v.qtd, true) AS valor_total_vendido,
+		(COALESCE(v.preco_bruto_unitario, 0) + COALESCE(v.valor_acrescimo_padrao, 0)) * v.qtd
+			- fnc_calc_preco_liquido_total(v.preco_bruto_unitario, v.valor_acrescimo_padrao, v.desconto_percentual, 0, 0, v.qtd, true) AS desconto_reais,
+		0::numeric AS qtd_devolvida, 0::numeric AS valor_total_devolvido
+	FROM negociacao_item_vendido v
+	JOIN negociacao n ON n.id_negociacao = v.id_negociacao
+	JOIN caixa c ON c.id_negociacao = n.id_negociacao AND NOT COALESCE(c.inativo, false)
+	WHERE n.venda
+	UNION ALL
+	SELECT c.id_caixa, n.id_negociacao, c.data_hora, d.id_produto, v.descricao_unidade, v.numero_casas_decimais_unidade,
+		d.comissao_produto, v.comissao_vendedor,
+		0, 0, 0,
+		d.qtd, round(d.qtd * d.preco_liquido_unitario, 2)
+	FROM negociacao_item_devolvido d
+	JOIN negociacao n ON n.id_negociacao = d.id_negociacao
+	JOIN caixa c ON c.id_negociacao = n.id_negociacao AND NOT COALESCE(c.inativo, false)
+	LEFT JOIN negociacao_item_vendido v ON v.id_negociacao_item_vendido = d.id_negociacao_item_vendido;
+
+-- Parcels of accounts payable/receivable (floating destination), with their source and what was settled of them.
+CREATE VIEW vw_contas_pagar_receber AS
+	SELECT x.*,
+		NULL::numeric AS juros, NULL::numeric AS multa, NULL::numeric AS outros_acrescimos, NULL::numeric AS desconto,
+		x.valor_parcela - x.valor_liquidado - x.valor_reparcelado AS valor_ativo,
+		x.valor_parcela - x.valor_liquidado - x.valor_reparcelado AS total_liquidar
+	FROM (
+		SELECT p.id_pc_lancamento_parcela, p.documento, l.data_emissao AS emissao, p.data_vencimento AS vencimento,
+			CASE WHEN p.liquidada THEN fnc_get_data_pc_parcela_liquidada(p.id_pc_lancamento_parcela, p.data_vencimento) END AS liquidacao,
+			p.valor AS valor_parcela,
+			fnc_get_id_fonte_by_id_pc_lancamento(l.id_pc_lancamento) AS id_fonte,
+			COALESCE(fnc_get_desc_fonte_by_id_pc_lancamento(l.id_pc_lancamento), '') AS nome_fonte,
+			COALESCE(fnc_get_desc_fonte_by_id_pc_lancamento(l.id_pc_lancamento), '') AS descricao_fonte_html,
+			(SELECT fnc_get_tipo_fonte_by_id_pc_lancamento_fonte(MIN(f.id_pc_lancamento_fonte)) FROM pc_lancamento_fonte f WHERE f.id_pc_lancamento = l.id_pc_lancamento) AS tipo_fonte,
+			COALESCE(i.descricao, '') AS tipo_recebimento,
+			COALESCE(i.credito_ou_debito, false) AS credito_ou_debito,
+			COALESCE((SELECT SUM(f.valor) FROM pc_lancamento_fonte f WHERE f.id_pc_lancamento_parcela = p.id_pc_lancamento_parcela), 0) AS valor_liquidado,
+			COALESCE((SELECT SUM(o.valor) FROM pc_lancamento_parcela o WHERE o.id_pc_lancamento_parcela_owner = p.id_pc_lancamento_parcela), 0) AS valor_reparcelado
+		FROM pc_lancamento_parcela p
+		JOIN pc_lancamento l ON l.id_pc_lancamento = p.id_pc_lancamento
+		LEFT JOIN pc_itens i ON i.pc_codigo = p.pc_codigo_destino
+		WHERE p.flutuante_destino) x;
+
+-- Sold and returned products of finished sales, one row per item (sale or return), for the sales-by-product report
+-- and the purchase suggestion.
+CREATE VIEW vw_produtos_vendidos_devolvidos AS
+	SELECT c.id_caixa, c.data_hora, v.id_produto, v.descricao_unidade, v.numero_casas_decimais_unidade, v.id_ecf_movimentacao_cupom_fiscal_item,
+		v.preco_bruto_unitario, COALESCE(v.valor_acrescimo_padrao, 0) AS valor_acrescimo_padrao,
+		v.qtd AS qtd_total_vendida, 0::numeric AS qtd_total_devolvida,
+		fnc_calc_preco_liquido_total(v.preco_bruto_unitario, v.valor_acrescimo_padrao, v.desconto_percentual, 0, 0, v.qtd, true) AS valor_total_vendido,
+		0::numeric AS valor_total_devolvido,
+		v.qtd * COALESCE(v.preco_custo_produto, 0) * (1 + COALESCE(v.outros_custos_produto, 0) / 100) AS custo_total_ven,
+		0::numeric AS custo_total_dev,
+		(COALESCE(v.preco_bruto_unitario, 0) + COALESCE(v.valor_acrescimo_padrao, 0)) * v.qtd
+			- fnc_calc_preco_liquido_total(v.preco_bruto_unitario, v.valor_acrescimo_padrao, v.desconto_percentual, 0, 0, v.qtd, true) AS desconto_item,
+		round(fnc_calc_preco_liquido_total(v.preco_bruto_unitario, v.valor_acrescimo_padrao, v.desconto_percentual, 0, 0, v.qtd, true)
+			* COALESCE(n.desconto_percentual, 0) / 100, 2) AS desconto_negociacao
+	FROM negociacao_item_vendido v
+	JOIN negociacao n ON n.id_negociacao = v.id_negociacao
+	JOIN caixa c ON c.id_negociacao = n.id_negociacao AND NOT COALESCE(c.inativo, false)
+	WHERE n.venda AND v.id_produto IS NOT NULL
+	UNION ALL
+	SELECT c.id_caixa, c.data_hora, d.id_produto, v.descricao_unidade, v.numero_casas_decimais_unidade, v.id_ecf_movimentacao_cupom_fiscal_item,
+		v.preco_bruto_unitario, 0,
+		0, d.qtd,
+		0, round(d.qtd * d.preco_liquido_unitario, 2),
+		0, d.qtd * COALESCE(d.preco_custo_produto, 0) * (1 + COALESCE(d.outros_custos_produto, 0) / 100),
+		0, 0
+	FROM negociacao_item_devolvido d
+	JOIN negociacao n ON n.id_negociacao = d.id_negociacao
+	JOIN caixa c ON c.id_negociacao = n.id_negociacao AND NOT COALESCE(c.inativo, false)
+	LEFT JOIN negociacao_item_vendido v ON v.id_negociacao_item_vendido = d.id_negociacao_item_vendido;
+
+CREATE VIEW vw_produtos_vendidos_devolvidos_com_desconto AS
+	SELECT * FROM vw_produtos_vendidos_devolvidos;
+
+-- Service fees charged on finished table/tab attendances, per sale and fee.
+CREATE VIEW vw_taxas AS
+	SELECT n.venda_codigo, c.data_hora AS data_hora_finalizacao, t.nome, SUM(pt.valor) AS valor_total
+	FROM pagamento_taxa pt
+	JOIN config_taxa_servico t ON t.id_config_taxa_servico = pt.id_config_taxa_servico
+	JOIN pagamento p ON p.id_pagamento = pt.id_pagamento AND NOT COALESCE(p.inativo, false)
+	JOIN atendimento a ON a.id_atendimento = p.id_atendimento
+	JOIN caixa c ON c.id_caixa = a.id_caixa AND NOT COALESCE(c.inativo, false)
+	JOIN negociacao n ON n.id_negociacao = c.id_negociacao
+	WHERE NOT COALESCE(pt.cancelado, false)
+	GROUP BY n.venda_codigo, c.data_hora, t.nome;
+
+-- Items of finished attendances with their net value and attendant.
+CREATE VIEW vw_atendimento_item AS
+	SELECT ai.id_atendimento, ai.id_atendimento_item, ai.id_atendimento_item_misto, ai.id_usuario_atendente,
+		(SELECT MAX(p.id_pagamento) FROM pagamento p WHERE p.id_atendimento = a.id_atendimento AND NOT COALESCE(p.inativo, false)) AS id_pagamento,
+		c.data_hora AS data_hora_finalizacao,
+		round(COALESCE(ai.qtd, 0) * (COALESCE(ai.preco_bruto_unitario, 0) + COALESCE(ai.acrescimo_reais_unitario, 0)) * (1 - COALESCE(ai.desconto_percentual, 0) / 100), 2) AS valor_total_liquido_vendido,
+		COALESCE((SELECT bool_or(pp.isento_taxa_servico) FROM pagamento_produto pp
+			WHERE COALESCE(pp.id_atendimento_item_misto, pp.id_atendimento_item) = COALESCE(ai.id_atendimento_item_misto, ai.id_atendimento_item)), false) AS isento_taxa_servico
+	FROM atendimento_item ai
+	JOIN atendimento a ON a.id_atendimento = ai.id_atendimento
+	JOIN caixa c ON c.id_caixa = a.id_caixa AND NOT COALESCE(c.inativo, false)
+	WHERE NOT COALESCE(ai.cancelado, false);
+
+-- Customers as the boleto screens show them.
+CREATE VIEW vw_boleto_cliente AS
+	SELECT c.id_cliente, c.cliente_codigo::text AS codigo_cliente, c.nome AS nome_cliente, NULL::text AS nome_vendedor, ci.descricao AS nome_cidade,
+		COALESCE(c.inativo, false) AS inativo
+	FROM cliente c
+	LEFT JOIN cidade ci ON ci.id_cidade = c.id_cidade;
+
+-- Views the code selects from
+
+-- GarriLor InformacaoComplementar/ClsInformacaoComplementarSitTrib.cs: id, codigo, descricao,
+-- unidade of a product.
+CREATE VIEW vw_fisc_produto AS
+	SELECT produto.id_produto AS id, produto.produto_codigo AS codigo, produto.descricao,
+		prod_unidade.descricao AS unidade
+	FROM produto
+	LEFT JOIN prod_unidade ON prod_unidade.id_prod_unidade = produto.id_prod_unidade;
+
+-- GarriLor NFe/DistribuicaoDFe: "todas as chaves de acesso já importadas" (ClsDistribuicaoDFe
+-- checks this view has chave_acesso), with finalizada.
+CREATE VIEW vw_dfe_chave_acesso_importada AS
+	SELECT chave_acesso_nfe AS chave_acesso, bool_or(finalizada) AS finalizada
+	FROM nota_entrada
+	WHERE chave_acesso_nfe IS NOT NULL
+	GROUP BY chave_acesso_nfe;
+
+CREATE VIEW vw_possiveis_origens_nfe AS
+	SELECT * FROM (VALUES
+		('id_caixa'::text, 1),
+		('id_caixa_devolucao', 2),
+		('id_devolucao_fornecedor', 3),
+		('id_transferencia_saida', 4)
+	) AS o(nome_coluna_origem, tipo_origem);
+
+-- LinkConsultaCadastro ClsConsultaCadastro.BuscarInformacoesSite: the CNPJ lookup page; the
+-- address is the one the code names (UrlConsultaReceita). An empty data URL makes the code
+-- recognise the receipt page by "/comprovante".
+CREATE VIEW vw_consulta_cadastro AS
+	SELECT 'https://solucoes.receita.fazenda.gov.br/Servicos/cnpjreva'::text AS url_consulta_cnpj_sefaz,
+		''::text AS url_dados_cnpj_sefaz;
+
+-- Padroes/ClsTabelasHash.cs (PAF-ECF): the tables whose rows carry the PAF hash (those the
+-- code checks with fnc_valida_hash(hstore(x.*)) or hashes through IHash.GetNomeTabela), and per table the list of its other columns
+-- (compared to detect structure changes). Listed by name: registro also has a "hash" column,
+-- the licence signature, which the PAF triggers must not touch.
+CREATE VIEW vw_tabelas_hash AS
+	SELECT c.table_name::text AS table_name
+	FROM information_schema.columns c
+	WHERE c.table_schema = 'public' AND c.column_name = 'hash'
+	AND c.table_name IN ('caixa', 'caixa_parcela', 'cliente', 'config_fiscal', 'ecf', 'ecf_movimentacao_cupom_fiscal',
+		'ecf_movimentacao_cupom_fiscal_item', 'ecf_movimentacao_demais_documentos',
+		'ecf_movimentacao_meio_pagamento', 'ecf_rz', 'ecf_rz_tot_par', 'negociacao',
+		'negociacao_item_vendido', 'negociacao_item_vendido_cancelado', 'negociacao_nota_consumidor',
+		'nfe', 'nfe_item', 'produto', 'servico');
+
+CREATE VIEW vw_tabelas_hash_md5_columns AS
+	SELECT h.table_name, string_agg(c.column_name::text, ',' ORDER BY c.ordinal_position) AS hash_columns
+	FROM vw_tabelas_hash h
+	JOIN information_schema.columns c ON c.table_schema = 'public' AND c.table_name = h.table_name
+	WHERE c.column_name <> 'hash'
+	GROUP BY h.table_name;
+
+-- ImpressoraFiscal/EnvioFisco/ClsEnvioFiscoDocReducaoZ.cs (Bloco X Z-reduction): the coupon
+-- items of a day and ECF grouped per product, tax type and rate.
+CREATE VIEW vw_itens_cupom_fiscal_agrupados AS
+	SELECT
+		i.id_produto,
+		MAX(i.descricao) AS descricao,
+		COALESCE((SELECT MIN(b.codigo_barra) FROM prod_cod_barras b WHERE b.id_produto = i.id_produto AND b.data_hora_deletado IS NULL), '') AS gtin,
+		COALESCE(MAX(p.cest), '') AS cest,
+		COALESCE(MAX(p.cod_ncm), '') AS ncm,
+		MAX(i.codigo) AS produto_codigo,
+		SUM(i.qtd) FILTER (WHERE NOT COALESCE(i.cancelado, false)) AS quantidade,
+		MAX(i.unidade) AS unidade,
+		MAX(i.valor_unitario) AS valor_unitario,
+		SUM(COALESCE(i.desconto_reais, 0)) AS valor_desconto_item,
+		SUM(COALESCE(i.desconto_reais, 0)) AS valor_total_desconto,
+		SUM(COALESCE(i.acrescimo_reais, 0)) AS valor_acrescimo_item,
+		SUM(COALESCE(i.acrescimo_reais, 0)) AS valor_total_acrescimo,
+		SUM(CASE WHEN i.cancelado THEN i.valor_total_liquido ELSE 0 END) AS valor_cancelamento,
+		SUM(CASE WHEN i.cancelado THEN 0 ELSE i.valor_total_liquido END) AS valor_total_liquido,
+		i.tipo_tributacao::text AS tipo_tributacao,
+		i.aliquota,
+		c.data_movimento,
+		c.id_ecf
+	FROM ecf_movimentacao_cupom_fiscal_item i
+	JOIN ecf_movimentacao_cupom_fiscal c ON c.id_ecf_movimentacao = i.id_ecf_movimentacao
+	LEFT JOIN produto p ON p.id_produto = i.id_produto
+	WHERE i.id_produto IS NOT NULL
+	GROUP BY i.id_produto, i.tipo_tributacao, i.aliquota, c.data_movimento, c.id_ecf;
 
 -- ======================================================================
 -- Rows the code expects
@@ -4367,7 +5395,6 @@ INSERT INTO config_conecta_entregador DEFAULT VALUES;
 INSERT INTO config_dominio DEFAULT VALUES;
 INSERT INTO config_ecf DEFAULT VALUES;
 INSERT INTO config_financeira DEFAULT VALUES;
-INSERT INTO config_fiscal DEFAULT VALUES;
 INSERT INTO config_forma_pagamento DEFAULT VALUES;
 INSERT INTO config_ifood DEFAULT VALUES;
 INSERT INTO config_juros DEFAULT VALUES;
@@ -4383,3 +5410,41 @@ INSERT INTO dados_empresa_contabilista DEFAULT VALUES;
 INSERT INTO financeiro_config DEFAULT VALUES;
 INSERT INTO notify_status DEFAULT VALUES;
 INSERT INTO sync_control_garnorio DEFAULT VALUES;
+
+-- Rows the code only updates and reads back (never inserts).
+-- Reference rows the code only UPDATEs and reads back (never INSERTs): one per receipt type of
+-- EnumConfigNegociacaoComprovante (stored by name), one per section of EnumTipoResumoConfigRelResumoCaixa (stored as int),
+-- and the single conditional-discount settings row.
+INSERT INTO config_negociacao_comprovantes (comprovante, habilitar_comprovante, habilitar_segunda_via, pedir_confirmacao_imprimir_carne_apos,
+	exibir_no_paf, comprovante_obrigatorio_no_paf, confissao_divida_nao_fiscal_primeira_via_carne, confissao_divida_nao_fiscal_segunda_via_carne,
+	layout_danfe_nfce, mostrar_ponto_impressao_segunda_via, mostrar_ponto_impressao, layout_impressao)
+SELECT c, true, false, false, false, false, false, false, CASE WHEN c = 'DanfeNFCe' THEN 1 ELSE 0 END, false, false, 0
+FROM unnest(ARRAY['Venda', 'Recebimento', 'Pagamento', 'Devolucao', 'Carne', 'ValeCredito', 'Sangria', 'Suprimento', 'Fechamento',
+	'Cancelamento', 'VendaResumida', 'PedidoCondicional', 'PedidoCondicionalRetorno', 'TicketComItens', 'DanfeNFCe', 'AtendimentoPedido',
+	'AtendimentoTicket', 'AtendimentoEntrega', 'AtendimentoConferencia', 'CFe', 'Pix', 'TransacaoPOS']) AS c
+ON CONFLICT (comprovante) DO NOTHING;
+
+INSERT INTO config_rel_resumo_caixa_resumo (tipo, habilitado)
+SELECT t, true FROM generate_series(0, 9) AS t
+WHERE NOT EXISTS (SELECT 1 FROM config_rel_resumo_caixa_resumo);
+
+INSERT INTO config_desconto_condicional (id_config_condicao_pagamento, dinheiro, cheque_a_vista, cartao, pix)
+VALUES (1, false, false, false, false)
+ON CONFLICT DO NOTHING;
+
+-- SEFAZ service addresses (fisc_config_web_service, read by GarriLor ClsConfigWebService.Get
+-- per state, environment 1 = produção / 2 = homologação, nfe_nfce true = NF-e, contingency).
+-- The code names one state address only: the MG registration query (CadConsultaCadastro4,
+-- version 4.00, production) in GarriLor Properties/Settings. The other state addresses are not
+-- named anywhere in the code and are left out; the national event addresses and the MDF-e
+-- addresses are fixed in the code and need no rows.
+
+INSERT INTO fisc_config_web_service (sigla_estado, ambiente, transmissao_sincrona, nfe_nfce)
+	VALUES ('MG', 1, true, true);
+
+INSERT INTO fisc_config_web_service_endereco (id_fisc_config_web_service, servico, versao, url, contingencia)
+	VALUES (currval('fisc_config_web_service_id_fisc_config_web_service_seq'), 'NfeConsultaCadastro', '4.00',
+		'https://nfe.fazenda.mg.gov.br/nfe2/services/CadConsultaCadastro4', false);
+
+INSERT INTO config_fiscal (tipo_config) SELECT t FROM generate_series(1, 5) AS t
+	WHERE NOT EXISTS (SELECT 1 FROM config_fiscal WHERE tipo_config = t);
