@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using DaldeVio;
+using DaldeVio.Financeiro.Lancamento;
+using DaldeVio.Financeiro.PlanoDeContas;
+using DaldeVio.Padroes;
+using Npgsql;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.DaldeVio
+{
+	/// <summary>
+	/// A posting with parcels saved and read back on the scratch database built by 006's scripts.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class ClsLancamentoFullBancoTests
+	{
+		private readonly ClsBancoDadosFixture _banco;
+
+		public ClsLancamentoFullBancoTests(ClsBancoDadosFixture banco) { _banco = banco; }
+
+		[Fact]
+		public void SalvaLancamentoComParcelasERelê()
+		{
+			_banco.Consultar("INSERT INTO pc_itens (pc_codigo, descricao, dre_ou_bp, credito_ou_debito, flutuante) VALUES "
+				+ "('1.1.01', 'Caixa', false, true, false), ('3.1.01', 'Receitas', true, true, false) ON CONFLICT DO NOTHING");
+			var conexao = new NpgsqlConnection(_banco.ConnectionString);
+			conexao.Open();
+			try
+			{
+				GetFrmBusca busca = () => null;
+				new ClsDaldeVio(new ClsBDPostgreSQL(conexao), busca, busca, busca, busca, null, null, null);
+				ClsPlanoDeContasItem caixa = ClsPlanoDeContasItem.GetByCodigo("1.1.01", false);
+
+				var lanc = new ClsLancamentoFull(new ClsLancamento(0, new DateTime(2024, 1, 1), 0m, null, "teste"), null, null, null, false);
+				lanc.Fonte.Add(new ClsLancamentoFonte(0, ClsPlanoDeContasItem.GetByCodigo("3.1.01", false), "Outros", 150m, TiposLancamentoFonte.outros, 0, null, lanc));
+				lanc.Parcelas.Add(new ClsLancamentoParcela(0, 0, 100m, new DateTime(2024, 2, 1), null, caixa, "D1", null, true, false, lanc));
+				lanc.Parcelas.Add(new ClsLancamentoParcela(0, 0, 50m, new DateTime(2024, 3, 1), null, caixa, "D2", null, true, false, lanc));
+				lanc.Save();
+
+				ClsLancamentoFull lido = ClsLancamentoFull.Get(lanc.GetId());
+				Assert.Equal(150m, lido.Valor);
+				Assert.Equal("teste", lido.Obs);
+				Assert.Equal(new[] { 50m, 100m }, lido.Parcelas.Select(p => p.Valor).OrderBy(v => v));
+				Assert.Equal(150m, lido.Fonte.Single().ValorRequerido);
+			}
+			finally
+			{
+				conexao.Dispose();
+			}
+		}
+	}
+}
