@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.ImpressoraFiscal;
 
 namespace JalneRo

@@ -1,4 +1,3 @@
-using FenvoVex.Uteis;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -5,7 +5,7 @@ using FenvoVex.Componentes;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Drawing;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes;
 using Npgsql;
 

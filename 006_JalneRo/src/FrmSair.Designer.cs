@@ -1,4 +1,3 @@
-using LinkPaf.Properties;
 
 namespace JalneRo
 {

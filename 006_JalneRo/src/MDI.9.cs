@@ -1,38 +1,24 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using EtiquetasFramework;
 using LinkConfig;
 using Newtonsoft.Json;
 using QualaRio;
-using ElnetecClasses.ClassesNegocios;
 using DaldeVio;
 using FenvoVex;
-using FenvoVex.Negocios;
 using GarriLor;
 using GarvoTro;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using LinkAtualizador;
 using BrightIdeasSoftware;
 using System.Text.Json;
-using LinkPaf.Negocios;
-using LinkPaf.Hardware;
-using LinkAtualizador.Atualizador;
-using ElnetecImpressoraFramework.DadosConexao;
-using LinkPaf.ConsultaWeb;
-using LinkPaf.ClassesAux;
 using static JalneRo.Hardware.FormReporter;
 using TabControl = System.Windows.Forms.TabControl;
 using TabPage = System.Windows.Forms.TabPage;
-using ElnetecImpressoraNaoFiscal;
-using LinkPaf.Integracoes;
 using BriroTor;
-using BriroTor.Objetos;
 using JalneRo.Padroes;
-using ElnetecBancoDados;
 
 namespace JalneRo
 {

@@ -1,5 +1,4 @@
 using AutoMapper;
-using LinkConfig.Parametrizacoes;
 using JalneRo.AppEntregador.DataContracts;
 using JalneRo.AppEntregador.DataContracts.Visitas;
 using JalneRo.AppEntregador.Enum;
@@ -14,11 +13,9 @@ using JalneRo.Padroes.Geolocator;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using FenvoVex.Extensions;
-using RognusImpressoraFramework;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using RognusImpressoraFramework.Entidades;
 using JalneRo.Padroes.Componentes.Pagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;

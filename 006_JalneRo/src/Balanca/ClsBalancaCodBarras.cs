@@ -1,6 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Cadastros.Produto;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 
 namespace JalneRo.Balanca

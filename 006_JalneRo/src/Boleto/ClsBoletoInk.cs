@@ -1,8 +1,6 @@
 using JalneRo.Cadastros.Cliente;
-using LinkPaf.Economico.Clientes;
 using NpgsqlTypes;
 using QualaRio.Boleto;
-using QualaRio.Boleto.Template.Cliente;
 using QualaRio.Cliente;
 using QualaRio.Padroes.BDPostgreSQL;
 using DaldeVio.Financeiro.Contas;

@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;
-using LinkPaf.Economico.Clientes;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using JalneRo.Padroes.ColetaDados.EventHandlers;

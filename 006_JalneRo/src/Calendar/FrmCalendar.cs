@@ -5,7 +5,6 @@ using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
-using FenvoVex.Classes;
 using FenvoVex.Componentes;
 using System;
 using System.Windows.Forms;

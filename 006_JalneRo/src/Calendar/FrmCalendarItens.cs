@@ -1,6 +1,5 @@
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.ObjectListViewIntegration;
 using System;
 using System.Drawing.Design;
 using System.Windows.Forms;

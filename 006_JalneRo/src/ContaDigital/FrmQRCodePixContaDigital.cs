@@ -6,7 +6,6 @@ using JalneRo.ContaDigital.Enums;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.Padroes.ColetaDados;
 using JalneRo.Padroes.ColetaDados.EventHandlers;
-using LinkPaf.Properties;
 using Npgsql;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles;

@@ -2,7 +2,7 @@ using EtiquetasFramework;
 using JalneRo.Cadastros.DescontoCondicional;
 using JalneRo.Padroes;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using NpgsqlTypes;
 using System;
 using System.Collections.Generic;

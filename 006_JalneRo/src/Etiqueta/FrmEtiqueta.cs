@@ -9,8 +9,6 @@ using JalneRo.nfce;
 using JalneRo.Utils;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.Consultas;
-using FenvoVex.Validacao;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -7,8 +7,6 @@ using JalneRo.Padroes;
 using Microsoft.Reporting.WinForms;
 using FenvoVex.Mensagem;
 using ZalteLix.ImpressoraNaoFiscal.Impressoras;
-using ZalteLix.ImpressoraNaoFiscal.Impressoras.Providers;
-using ZalteLix.ImpressoraNaoFiscal.Impressoras.TiposImpressoras;
 using ZalteLix.Utils;
 using System;
 using System.Collections.Generic;

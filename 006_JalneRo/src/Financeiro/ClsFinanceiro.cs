@@ -16,7 +16,6 @@ using JalneRo.Relatorios;
 using Npgsql;
 using QualaRio.Boleto;
 using DaldeVio;
-using DaldeVio.Enum;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
 using DaldeVio.Padroes;

@@ -1,8 +1,6 @@
 using ImpressoraFiscalFramework;
-using LinkPaf.Principal;
 using FenvoVex;
-using FenvoVex.ClsStatica;
-using RognusImpressoraNaoFiscal.InterfaceImpressoraNaoFiscal;
+using static FenvoVex.ClsStatica;
 using System;
 using static FenvoVex.ClsStatica.ClsDataSet;
 

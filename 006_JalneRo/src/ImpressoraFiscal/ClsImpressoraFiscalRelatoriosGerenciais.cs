@@ -16,7 +16,7 @@ using JalneRo.Estoque.ComposicaoProduto;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
 using JalneRo.Tela;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using GarriLor.NFe.FormaPagamento;
 using System;

@@ -1,7 +1,7 @@
 using JalneRo.Relatorios.Fiscal.Sped;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

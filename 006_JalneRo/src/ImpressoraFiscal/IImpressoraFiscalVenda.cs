@@ -2,8 +2,6 @@ using ImpressoraFiscalFramework.ECF.Movimentacao;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.NotaConsumidor;
-using LinkPaf.Config.Estacao;
-using FenvoVex.ValueObjects;
 using System.Collections.Generic;
 
 namespace JalneRo.ImpressoraFiscal

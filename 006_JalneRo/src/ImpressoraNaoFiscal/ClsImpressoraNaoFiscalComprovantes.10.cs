@@ -1,7 +1,4 @@
-using LinkConfig.ConfigPDV;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using LinkPaf.Vendas;
-using BriroTor.Config;
 using FenvoVex.Extensions;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using ZalteLix.ImpressoraNaoFiscal.Impressoras;

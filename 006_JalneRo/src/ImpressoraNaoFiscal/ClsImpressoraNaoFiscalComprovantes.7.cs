@@ -13,7 +13,6 @@ using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.Administrativo.Usuario;
 using Npgsql;
 using FenvoVex.Extensions;
-using ZalteLix.Formas;
 using ZalteLix.ImpressoraNaoFiscal;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
-using LinkConfig.ConfigPDV;
 using JalneRo.Padroes;
-using BriroTor.Config;
 using ZalteLix.Config;
 using ZalteLix.ImpressoraNaoFiscal;
 using ZalteLix.ImpressoraNaoFiscal.Impressoras;

@@ -1,6 +1,6 @@
 using JalneRo.StateManagement;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.ClsStatica.Mensagem;
 using System;
 using System.Drawing;

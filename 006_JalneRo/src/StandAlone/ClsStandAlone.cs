@@ -30,7 +30,6 @@ namespace JalneRo.StandAlone
 	using JalneRo.StandAlone.Transmissao;
 	using Npgsql;
 	using NpgsqlTypes;
-	using DaldeVio.Financeiro.Caixa.Resumo;
 	using GarriLor.NaturezaOperacao;
 	using System;
 	using System.Data;
@@ -39,7 +38,7 @@ namespace JalneRo.StandAlone
 	using ImpressoraFiscalFramework.ECF;
 	using ImpressoraFiscalFramework.ECF.Movimentacao;
 	using ImpressoraFiscalFramework.ECF.ReducaoZ;
-	using FenvoVex.ClsStatica;
+	using static FenvoVex.ClsStatica;
 	using FenvoVex;
 	using GarriLor.DadosEmpresa;
 	using ClsBDPostgreSQLFinanceiro = DaldeVio.Padroes.ClsBDPostgreSQL;

@@ -2,7 +2,7 @@ using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
 using FenvoVex.Extensions;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe.FormaPagamento;
 using System;
 using System.Data;

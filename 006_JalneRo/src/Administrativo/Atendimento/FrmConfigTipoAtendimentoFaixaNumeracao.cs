@@ -1,5 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 using System;
 using System.Collections.Generic;

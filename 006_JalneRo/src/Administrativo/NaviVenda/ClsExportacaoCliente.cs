@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using GarriLor.Componentes.Modelo.Dados.Cadastro;
 
 namespace JalneRo.Administrativo.NaviVenda
 {

@@ -7,7 +7,6 @@ using JalneRo.Administrativo.CadVendaMesa;
 using JalneRo.Administrativo.CadVendedor;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Extensions;
-using LinkPaf.Sintegras;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex.Extensions;

@@ -17,18 +17,6 @@ using JalneRo.Administrativo.Financeiro.FormasPagamento;
 using JalneRo.Administrativo.Financeiro.FormasPagamento.WebService;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Extensions;
-using LinkPaf.ValueObject;
-using LinkPaf.ValueObject.Catalogo.Entrega.ConfigTaxaServico;
-using LinkPaf.ValueObject.Catalogo.Entrega.Veiculo;
-using LinkPaf.ValueObject.Catalogo.Produto;
-using LinkPaf.ValueObject.Catalogo.Produto.Ean;
-using LinkPaf.ValueObject.Catalogo.Produto.ProdutoPrecoPorPlataforma;
-using LinkPaf.ValueObject.Catalogo.Produto.ProdutoSetoresEstoque;
-using LinkPaf.ValueObject.Catalogo.Produto.Taxas;
-using LinkPaf.ValueObject.Financeiro;
-using LinkPaf.ValueObject.Pessoas.Fornecedor;
-using LinkPaf.ValueObject.Pessoas.Usuario;
-using LinkPaf.ValueObject.Pessoas.Usuario.Permissao;
 using FenvoVex.ThreadManagement.AndamentoThread;
 
 namespace JalneRo.Administrativo.NaviVenda {

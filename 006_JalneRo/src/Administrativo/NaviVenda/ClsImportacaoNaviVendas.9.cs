@@ -1,11 +1,8 @@
-using DevExpress.Utils.CommonDialogs;
-using DevExpress.XtraBars.Base;
 using DevExpress.XtraEditors;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Extensions;
 using Npgsql;
 using FenvoVex.ThreadManagement.AndamentoThread;
-using FenvoVex.UtilitariosFramework;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,6 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Padroes.Application;
 using JalneRo.Padroes.CredenciaisUsuario;
 using JalneRo.Padroes.Extensions;
-using LinkPaf.Vendas.Venda;
 using BrightIdeasSoftware;
 using FenvoVex;
 using FenvoVex.Extensions;

@@ -1,5 +1,4 @@
 using ImpressoraFiscalFramework;
-using QualaRio.Generico;
 using DaldeVio.Financeiro.Lancamento;
 using GarriLor.NFe.DistribuicaoDFe;
 using System;

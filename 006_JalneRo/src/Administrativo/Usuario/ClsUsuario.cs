@@ -1,9 +1,7 @@
-using LinkConsultaCadastro.Clientes;
 using JalneRo.Fin;
 using JalneRo.Padroes;
 using Npgsql;
-using FenvoVex.ClsDatabase;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Linq;

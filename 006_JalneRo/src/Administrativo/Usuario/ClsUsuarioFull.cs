@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using JalneRo.Administrativo.Usuario.Perfil;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.Empresa.Unidades;
 using JalneRo.Administrativo.Comissao;

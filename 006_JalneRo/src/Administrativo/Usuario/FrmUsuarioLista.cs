@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using JalneRo.Padroes;
 using System.Data.Common;
-using FenvoVex.Componentes.TextBoxPersonalizado;
 using System.Collections.Generic;
 
 namespace JalneRo.Administrativo.Usuario

@@ -1,4 +1,3 @@
-using LinkConsultaCadastro.Cadastros.Cliente.DataAccess;
 using JalneRo.AppEntregador.DataContracts;
 using JalneRo.AppEntregador.Enum;
 using JalneRo.Cadastros.InstituicaoFinanceira;

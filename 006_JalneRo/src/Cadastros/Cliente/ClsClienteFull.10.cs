@@ -25,20 +25,13 @@ using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Componentes.Fone;
-using FenvoVex.ImpressoraDigital;
 using GarriLor.Padroes;
-using GarriLor.Sefaz.NFe.NFeTransporte;
-using QualaRio.CobrancaBoleto;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Relatorios.Ficha.ClienteImpresso;
-using FenvoVex.Componentes.BuscaItem;
-using LinkPaf.Negocio;
 using JalneRo.Relatorios.Fiscal.Sintegra;
 using GarriLor.NFe;
-using LinkPaf.Componentes;
 using GarvoTro.NFSe.Entities;
 using GarvoTro.Padroes.Repositories;
-using FenvoVex.Arquivo;
 
 namespace JalneRo.Cadastros.Cliente
 {

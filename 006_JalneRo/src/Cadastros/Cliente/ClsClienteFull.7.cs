@@ -1,7 +1,6 @@
 using JalneRo.Cadastros.Tabelas;
 using JalneRo.Comercial;
 using JalneRo.Comercial.Negociacao;
-using LinkPaf.Internet.LinkWEB;
 using JalneRo.Relatorios.Ficha.ClienteImpresso;
 using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Relatorios.Fiscal.Sintegra;
@@ -10,14 +9,8 @@ using Registro;
 using QualaRio.Cliente;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.BuscaCep;
-using FenvoVex.CustomControls.GridControl;
-using FenvoVex.Enumeradores;
-using GarriLor.Enumeradores;
 using GarriLor.NFe;
-using GarriLor.NFe.Entities;
 using GarvoTro.NFSe.Entities;
-using GarvoTro.NFSe.Interfaces;
-using GarvoTro.Padroes.Interfaces;
 using GarvoTro.Padroes.Repositories;
 using System.Collections.Generic;
 

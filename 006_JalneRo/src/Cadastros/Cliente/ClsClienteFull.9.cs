@@ -9,7 +9,6 @@ using JalneRo.Configuracoes;
 using JalneRo.Padroes;
 using Npgsql;
 using DaldeVio.Financeiro.PlanoDeContas;
-using DaldeVio.Financeiro.TipoDespesa;
 using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;

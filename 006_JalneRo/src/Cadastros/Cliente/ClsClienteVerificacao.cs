@@ -5,7 +5,7 @@ using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 

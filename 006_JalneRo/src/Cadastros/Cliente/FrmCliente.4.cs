@@ -6,26 +6,18 @@ using Npgsql;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using System.Windows.Forms;
-using FenvoVex.Leitor;
 using JalneRo.Padroes;
-using FenvoVex.Reports;
 using FenvoVex.Mensagem;
 using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Cadastros.CartaoFidelidade;
 using JalneRo.Administrativo.Impressao;
-using FenvoVex.BancoDados;
 using FenvoVex;
 using Newtonsoft.Json;
 using JalneRo.Administrativo.Usuario;
-using LinkPaf.Financas.Fiscal.NotaFiscalServico;
 using JalneRo.Cadastros.ClienteSefaz;
-using LinkPaf.ImpressaoServidorApi;
-using LinkPaf.Transferencia.Api;
 using JalneRo.Cadastros.Vendedor;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Administrativo.lote;
-using DevExpress.XtraGrid.Views.Layout;
-using FenvoVex.Fidelidade;
 
 namespace JalneRo.Cadastros.Cliente
 {

@@ -1,7 +1,5 @@
 using FenvoVex;
-using FenvoVex.ClassesDeUso;
 using FenvoVex.Componentes.Controles.Endereco;
-using FenvoVex.Enumeradores;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using FenvoVex.Mensagem;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
-using FenvoVex.Data;
-using FenvoVex.Endereco;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
 using JalneRo.Administrativo.Usuario;
 using FenvoVex.Componentes.Controles.BuscaCep;

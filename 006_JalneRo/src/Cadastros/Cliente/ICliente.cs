@@ -1,5 +1,4 @@
 using FenvoVex.Componentes.Fone;
-using FenvoVex.Util;
 using System.Collections.Generic;
 
 namespace JalneRo.Cadastros.Cliente

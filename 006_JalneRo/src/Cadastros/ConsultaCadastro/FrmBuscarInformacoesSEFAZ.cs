@@ -26,7 +26,6 @@ using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using GarriLor;
 using GarriLor.Parametrizacoes;
-using GarriLor.Parametrizacoes.Aplicacoes;
 using GarriLor.Padroes;
 using static JalneRo.Padroes.Monitor.ClsMonitor;
 

@@ -1,4 +1,3 @@
-using LinkPaf.Menus;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex.Mensagem;

@@ -1,6 +1,6 @@
 using JalneRo.Padroes.Preco.Extensions;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 using System.Drawing;

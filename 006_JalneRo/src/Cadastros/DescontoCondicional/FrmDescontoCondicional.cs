@@ -8,7 +8,6 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Etiqueta;
 using JalneRo.Padroes.Comparers;
-using LinkPaf.Properties;
 using FenvoVex;
 using FenvoVex.Mensagem;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using Npgsql;
 using FenvoVex;
 using JalneRo.Padroes;
-using FenvoVex.Transacao;
 
 namespace JalneRo.Cadastros.ImpressaoDigital
 {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Localization;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes;

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 using FenvoVex;
 using FenvoVex.Extensions;
-using RognusStaticas;
 using Converter = FenvoVex.ClsStatica.Converter;
 using ClsImageUtils = FenvoVex.ClsStatica.ClsImageUtils;
 

@@ -10,20 +10,13 @@ using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Financeiro.Enums;
 using JalneRo.Financeiro.Model;
-using LinkPaf.Geral;
-using LinkPaf.Modulos.PAF.Estoque;
-using LinkPaf.Nfe.Implementacoes.NFe.Produto.Tributacao.IssqnProperties;
 using JalneRo.Padroes.CadastroAutomaticoProduto;
-using LinkPaf.PAF;
 
 using Npgsql;
 
 using FenvoVex;
-using FenvoVex.Contracts;
 using FenvoVex.Extensions;
-using FenvoVex.Json;
 
-using GarriLor.Basicos;
 using GarriLor.DadosEmpresa;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Ipi;
@@ -32,13 +25,12 @@ using GarriLor.Tributacao.SitTrib.Pis;
 using static JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa;
 
 using RegimeTributario = GarriLor.DadosEmpresa.ClsRegimeTributario;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using Convert = System.Convert;
 using Img = System.Drawing.Image;
 using DALUnidade = JalneRo.Cadastros.Produto.Unidade.ClsUnidadeDAL;
 using GarriLor.Tributacao.SitTrib.Icms;
 using JalneRo.Cadastros.Marca;
-using LinkPaf.Nfe.Implementacoes.NFe.Produto.Substituicao;
 using static JalneRo.Modulos.NFe.Helpers.ClsNFeConfig;
 using System.Data;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using FenvoVex;
 using GarriLor.Tributacao;
-using LinkPaf.Classes;
 using JalneRo.Padroes;
 using GarriLor.Padroes;
 using JalneRo.Cadastros.Produto.TabelaPreco;
@@ -14,7 +13,6 @@ using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using LinkPaf.Modulos.Nfe.ClassesReforma;
 using JalneRo.Cadastros.Produto.LoteValidade;
 using JalneRo.Cadastros.Produto.ProdutoPrecoPorPlataforma;
 

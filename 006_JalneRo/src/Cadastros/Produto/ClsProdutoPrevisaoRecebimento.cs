@@ -1,10 +1,8 @@
 using JalneRo.Padroes;
 using JalneRo.StateManagement;
 using Npgsql;
-using FenvoVex.Arquivamento;
 using FenvoVex.Extensions;
 using System.Collections.Generic;
-using FenvoVex.Padroes;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -3,11 +3,9 @@ using JalneRo.Nota.Fiscal;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;
-using FenvoVex.Mapeamento;
 using FenvoVex.Mensagem;
 using GarriLor;
 using GarriLor.NFe;
-using RognusStaticas;
 using System.Data.Common;
 
 namespace JalneRo.Cadastros.Produto {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Administrativo;
 
 namespace JalneRo.Cadastros.Produto

@@ -1,5 +1,3 @@
-using Rognus;
-using Rognus.Eventos_;
 using FenvoVex.Componentes;
 using JalneRo.Cadastros.EspecieDOF;
 using JalneRo.Cadastros.Fcp;
@@ -22,22 +20,13 @@ using JalneRo.Cadastros.ProdutoEscassez;
 using JalneRo.Cadastros.RelacionamentoProduto;
 using JalneRo.Padroes.Componentes.ImageSlider.Caixa;
 using JalneRo.Padroes.Componentes.TelaTabelaPreco;
-using Rognus.Composicoes;
-using LinkPaf.Componentes.RelacionamentoEntrePessoa.Cliente.TelaSelecionarClientePessoa;
 using JalneRo.Padroes.Componentes.SearchBox.SearchObjetos.ClsTag;
 using JalneRo.Padroes.Componentes.Imagens;
 using JalneRo.Padroes.Componentes.ImageSlider.Telas;
 using JalneRo.Cadastros.Cfop;
-using LinkConsultaCadastro.Cadastros.Produto;
-using LinkConsultaCadastro.Cadastros.Produto.CodigoEan;
 using JalneRo.Cadastros.Produto.Promocao.PromocaoFixa;
-using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.CatalogoOnline;
-using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.Tray;
-using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.MenuDigital;
-using LinkConfigAppVariaveisGlobais._PlataformasIntegradas.iFood;
 using JalneRo.Cadastros.Produto.GradeProduto;
 using JalneRo.Cadastros.Produto.NutricaoProduto;
-using LinkConfigAppVariaveisGlobais;
 using RestSharp;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -49,14 +38,8 @@ using AutoMapper;
 using JalneRo.Cadastros.ProducaoItemAdicional;
 using JalneRo.Cadastros.Produto.Composicao;
 using System.Security.Policy;
-using Rognus.Eventos_.Win32.Delegates;
 using JalneRo.Cadastros.Produto.Preco_.OuroPorGrama;
 using JalneRo.Cadastros.Produto.Preco_.Sazonalidade;
-using LinkConfigAppVariaveisGlobais.ConfiguracaoSistema;
-using LinkConfigAppVariaveisGlobais.ConfiguracaoSistema.ConfiguracaoIfood;
-using LinkConfigAppVariaveisGlobais.PlataformasIntegradas.Bling;
-using LinkPaf.SingletonsVariaveisGlobais.ProdutoSingleton;
-using LinkPaf.SingletonsVariaveisGlobais.ProdutoSingleton.SingletonPrecoPromocaoDelivery;
 
 namespace JalneRo.Cadastros.Produto
 {

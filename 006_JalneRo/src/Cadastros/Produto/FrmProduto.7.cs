@@ -1,7 +1,3 @@
-using FrameworkUtilities;
-using LinkAcesso;
-using LinkAcesso.Parametro.Models;
-using LinkCnf;
 using LinkConsultaCadastro;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.Administrativo.Parametrizacoes;
@@ -13,9 +9,7 @@ using JalneRo.Padroes.Componentes.ImageSlider;
 using Newtonsoft.Json;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.Controles;
 using FenvoVex.Extensions;
-using FenvoVex.HttpService;
 using FenvoVex.Mensagem;
 using System;
 using System.Collections.Generic;
@@ -24,17 +18,13 @@ using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using FenvoVex.Permissions;
 using JalneRo.Cadastros.Produto.OpcaoProduto;
 using JalneRo.Cadastros.Produto.Combo;
-using FenvoVex.BindingAddress;
 using JalneRo.Cadastros.ProdutoSetorEstoque.Locais;
 using Microsoft.AspNetCore.SignalR.Client;
 using JalneRo.Padroes.Json;
-using LinkPaf.Loja;
 using JalneRo.Estoque.NotaEntrada.ItemAjusteEstoque.LoteValidade;
 using JalneRo.Cadastros.Produto.LoteValidade;
-using LinkPaf.Princial;
 
 namespace JalneRo.Cadastros.Produto
 {

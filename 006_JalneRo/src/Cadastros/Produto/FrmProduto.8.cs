@@ -1,24 +1,10 @@
 using LinkConsultaCadastro;
 using QuaroTo;
-using LinkPaf.Classes;
-using LinkPaf.InterfaceEcf;
-using LinkPaf.Metodos.Comunicacao;
-using LinkPaf.Nucleo.Cadastros.CadastroCliente;
-using LinkPaf.Nucleo.Cadastros.Produto.Inventario.Avancado;
-using LinkPaf.Nucleo.Cadastros.Produto.Relatorios;
-using LinkPaf.Nucleo.Cadastros.Produto.FrmProdutoNutricional;
 using JalneRo.Padroes;
-using LinkPaf.ServidorEcf.Data.Queries;
 using BriroTor;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.FormatarControle;
-using FenvoVex.Componentes.Behaviors.ManipularControles;
-using FenvoVex.Componentes.Dialogos;
-using FenvoVex.Componentes.Dialogos.Enuns;
-using FenvoVex.Metodos.BancosDados;
-using FenvoVex.Metodos.Tratamentos.TratamentosDatas;
-using FenvoVex.Metodos.Tratamentos.TratamentosTextos;
 using System.Drawing;
 using System.Windows.Forms;
 

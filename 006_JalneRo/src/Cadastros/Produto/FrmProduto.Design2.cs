@@ -1,6 +1,5 @@
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
-using FenvoVex.Util;
 
 namespace JalneRo.Cadastros.Produto
 {

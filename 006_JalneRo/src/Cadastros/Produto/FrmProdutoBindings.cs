@@ -9,7 +9,6 @@ using JalneRo.Etiqueta;
 using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Relatorios.Estoque.UltimaCompraPorProduto;
 using FenvoVex;
-using FenvoVex.FrmModeloFull;
 using FenvoVex.Mensagem;
 using System;
 using System.Collections.Generic;

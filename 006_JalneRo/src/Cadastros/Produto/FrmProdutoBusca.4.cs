@@ -2,13 +2,7 @@ using System.Data;
 using FenvoVex.Componentes;
 using System.Windows.Forms;
 using JalneRo.Padroes;
-using LinkConfig.Padroes;
 using Npgsql;
-using FenvoVex.Forms.Base;
-using FenvoVex.Padroes;
-using LinkConfig.API;
-using FenvoVex.Controles.Grids;
-using LinkPaf.Utils;
 
 namespace JalneRo.Cadastros.Produto
 {

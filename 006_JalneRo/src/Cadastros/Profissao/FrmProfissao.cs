@@ -3,7 +3,6 @@ using JalneRo.Administrativo;
 using JalneRo.Cadastros.Profissao;
 using JalneRo.Padroes;
 using Npgsql;
-using FenvoVex.Extensoes;
 using System.Windows.Forms;
 
 namespace JalneRo.Cadastros.Profissao

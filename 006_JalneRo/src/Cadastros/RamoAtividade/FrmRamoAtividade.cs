@@ -1,4 +1,3 @@
-using LinkConfig.Configuracao;
 using JalneRo.Administrativo;
 using JalneRo.Padroes;
 using JalneRo.Vendas.PadraoPesquisaCnpj;

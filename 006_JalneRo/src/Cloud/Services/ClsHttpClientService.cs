@@ -7,7 +7,7 @@ using JalneRo.Cloud.Models;
 using JalneRo.Padroes;
 using Newtonsoft.Json;
 using RestSharp;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace JalneRo.Cloud.Services
 {

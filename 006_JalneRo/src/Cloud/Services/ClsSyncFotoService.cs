@@ -1,12 +1,10 @@
-using Amazon.S3;
-using Amazon.S3.Transfer;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cloud.Config;
 using JalneRo.Cloud.Repositories;
 using JalneRo.Padroes;
 using JalneRo.Padroes.S3;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Cliente;
 using JalneRo.Cloud.Models;
 using JalneRo.Cloud.Repositories;
-using LinkPaf.Pdv.TerminalSessao;
 using Npgsql;
 using System;
 

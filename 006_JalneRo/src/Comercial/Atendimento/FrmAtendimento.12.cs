@@ -10,7 +10,6 @@ using JalneRo.Padroes;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.NegociarValor;
 using FenvoVex.Mensagem;
 using FenvoVex.Extensions;
-using LinkPaf.Properties;
 using BrightIdeasSoftware;
 using JalneRo.Padroes.Componentes.Pagamento;
 

@@ -12,7 +12,6 @@ using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.NFe;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
-using LinkPaf.Properties;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using LinkConfig.Cadastros;
-using QuaroTo.Padroes;
 using JalneRo.Administrativo.Parametrizacoes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
@@ -39,8 +37,6 @@ using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
-using GarriLor.Pof;
-using GarriLor.Pof.Pagamento;
 using static FenvoVex.Mensagem.FrmMensagem;
 using MensagemDefaultButton = FenvoVex.Mensagem.EnumMensagemDefaultButton;
 

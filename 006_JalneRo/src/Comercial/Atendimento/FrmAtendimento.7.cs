@@ -10,7 +10,7 @@ using JalneRo.Exceptions;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.PDV;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 

@@ -4,7 +4,7 @@ using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes;
 using JalneRo.Properties;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 using FenvoVex.Mensagem;

@@ -2,8 +2,6 @@ using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;
-using GarriLor.Autorizacao;
-using GarriLor.Danfe;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Icms;
 using System;

@@ -2,7 +2,7 @@ using ImpressoraFiscalFramework.Hash;
 using Npgsql;
 using DaldeVio.Financeiro.Lancamento;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes.Fone;
 using FenvoVex.Extensions;
 using GarriLor.NFe;

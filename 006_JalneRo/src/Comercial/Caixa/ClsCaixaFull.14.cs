@@ -6,7 +6,7 @@ using Npgsql;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
 using JalneRo.Comercial.Negociacao;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Administrativo.Usuario.Perfil;

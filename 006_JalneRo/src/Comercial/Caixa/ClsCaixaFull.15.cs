@@ -30,7 +30,7 @@ using Npgsql;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Componentes.Fone;
 using FenvoVex.Extensions;

@@ -4,12 +4,10 @@ using JalneRo.Comercial.NFe;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Comercial.NFSe;
-using GarvoTro.XmlSchemas.nfse_v200;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
 using ImpressoraFiscalFramework;
 using ImpressoraFiscalFramework.ECF;
-using ImpressoraFiscalFramework.ECF.FormasPagamento;
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigDescontoCondicional;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
@@ -18,12 +16,8 @@ using JalneRo.Cadastros.DescontoCondicional;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.TEF;
 using DaldeVio.Financeiro.Lancamento;
-using DaldeVio.Financeiro.Parcelamento;
-using FenvoVex.ClsControl;
-using FenvoVex.ClsGeradorRelatorios.GeradorRelatorioDevExpress;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe;
-using GarriLor.XmlSchemas.nfe_v310;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -36,14 +30,11 @@ using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelato
 using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodoServico.Enumeradores;
 using JalneRo.Comercial.Negociacao.Parcela;
 using FenvoVex.ClsStatica.ClsUteis;
-using NFSe.Net.Domain.Rps;
-using LinkPaf.ConsultaCadastros.CadBin.Enumerates;
 using JalneRo.ContaDigital;
 using JalneRo.ContaDigital.Enums;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
 using JalneRo.Comercial.Repositories.Atendimento;
 using JalneRo.ContaDigital.Interface;
-using GarriLor.NFe.Dados;
 
 namespace JalneRo.Comercial.Caixa
 {

@@ -1,11 +1,9 @@
 using System;
-using GarriLor.RognusNFe;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes;
 using DaldeVio.Financeiro.PlanoDeContas;
 using ZalteLix;
 using JalneRo.Cadastro.Clientes;
-using DaldeVio.NFSEGerenciador;
 using JalneRo.Cadastro.Empresas;
 using Npgsql;
 

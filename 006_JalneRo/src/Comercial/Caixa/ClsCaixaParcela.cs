@@ -22,7 +22,7 @@ using ILinkImpressoNegociacaoParcela = JalneRo.Comercial.Negociacao.Impresso.IIm
 using FenvoVex;
 using JalneRo.TEF;
 using FenvoVex.Extensions;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes.Componentes.Pagamento;
 using JalneRo.StateManagement;
 using ImpressoraFiscalFramework.Hash;

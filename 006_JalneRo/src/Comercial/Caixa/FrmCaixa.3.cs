@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using LinkConsultaCadastro.BasesInformacao.Interfaces;
 using JalneRo.Banco;
 using JalneRo.Comercial.Componentes;
 using JalneRo.Comercial.EmissorNaoFiscal;
@@ -19,11 +18,7 @@ using JalneRo.Padroes.Componentes;
 using JalneRo.Padroes.Componentes.Pagamento;
 using JalneRo.Principal.DataAccessObject;
 using JalneRo.Properties;
-using QualaRio.Classes.Manipulacao;
-using DaldeVio.Cobrancas.Classes;
-using DaldeVio.Utils;
 using FenvoVex;
-using FenvoVex.ClassesBasicas;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using System;

@@ -1,4 +1,3 @@
-using QualaRio.Componentes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

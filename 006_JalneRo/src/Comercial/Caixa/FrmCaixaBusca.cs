@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using FenvoVex;
-using FenvoVex.Backup;
 using System.ComponentModel;
 using JalneRo.Padroes.Layouts;
 using JalneRo.Cadastros.Cliente;
@@ -32,9 +31,6 @@ using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.ImpressoraNaoFiscal;
 using DaldeVio.Financeiro.Lancamento;
-using DaldeVio.Financeiro.Parcelas.Busca;
-using DaldeVio.Financeiro.Parcelas;
-using DaldeVio.Financeiro.Parcelas.Caixa;
 using JalneRo.Relatorios.Carne;
 using JalneRo.Padroes.ConsultaCadastro;
 using ClsConfig = JalneRo.Padroes.ClsConfig;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using JalneRo.Padroes.Progresso;
 using JalneRo.Exceptions;
 using FenvoVex.Componentes;
-using FenvoVex.Helpers;
 using JalneRo.Comercial.Caixa.CaixaTotal;
 using FenvoVex.Mensagem;
 using JalneRo.Padroes;

@@ -12,7 +12,7 @@ using DaldeVio;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 using System;
 using System.Linq;

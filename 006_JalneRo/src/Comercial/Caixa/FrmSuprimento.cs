@@ -1,9 +1,8 @@
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Caixa.Dal;
 using JalneRo.Financeiro;
-using DaldeVio.Financeiro.Caixa;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using System;

@@ -1,6 +1,3 @@
-using FenvoVex.DinamicoFormData;
-using FenvoVex.Controles.Componentes;
-using DaldeVio.Financeiro.TipoRateio;
 using DaldeVio.Financeiro.PlanoDeContas;
 using GarvoTro;
 using JalneRo.Cadastros;

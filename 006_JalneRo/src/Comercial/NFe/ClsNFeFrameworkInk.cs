@@ -2,9 +2,7 @@ using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
-using FenvoVex.Componentes.Controles.BarraSuperiorFiltro;
-using FenvoVex.ClsStatica;
-using FenvoVex.Funcoes;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 using GarriLor;
 using GarriLor.NFe;
@@ -18,8 +16,6 @@ using GarriLor.NFe.NotasPendentes;
 using GarriLor.NFe.ObsAutomatica;
 using GarriLor.NFe.ProdutosAgricolas;
 using GarriLor.NotaFiscal;
-using GarriLor.NotaFiscal.XmlItemProd;
-using GarriLor.NotaFiscal.XmlNotaFiscal;
 using GarriLor.DadosEmpresa;
 using GarriLor.NaturezaOperacao;
 using GarriLor.Parametrizacoes;
@@ -28,7 +24,6 @@ using ZalteLix.ImpressoraNaoFiscal;
 using GarriLor.Produto;
 using GarriLor.Tributacao;
 using GarriLor.Transportadora;
-using GarriLor.TipoCliente;
 
 using System;
 using System.Collections.Generic;
@@ -57,7 +52,6 @@ using JalneRo.Cadastros.Parametrizacoes.CodEnquadramentoLegal;
 using JalneRo.Cadastros.Produto.LoteValidade;
 using JalneRo.Padroes;
 using JalneRo.Cadastros.Transportadora;
-using LinkPaf.Properties;
 
 namespace JalneRo.Comercial.NFe
 {

@@ -10,7 +10,6 @@ using GarriLor.NotaFiscal.ObsContribuinte;
 using GarriLor.NotaFiscal.ProcessoReferenciado;
 using GarriLor.NotaFiscal.Transporte;
 using GarriLor.Tributacao;
-using ZalteLix.Impressora.Controle;
 using JalneRo.Administrativo.Parametrizacoes;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;

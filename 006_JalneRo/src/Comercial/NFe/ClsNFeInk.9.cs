@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;

@@ -10,7 +10,6 @@ using GarriLor.NaturezaOperacao;
 using GarriLor.NFe;
 using GarriLor.NotaFiscal;
 using GarriLor.Tributacao;
-using GarriLor.Tributacao.Servicos;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using GarriLor;
 using GarriLor.NFe;

@@ -1,4 +1,3 @@
-using LinkPaf.Properties;
 using FenvoVex;
 using FenvoVex.Componentes;
 using System;

@@ -9,7 +9,6 @@ using JalneRo.Comercial.Caixa;
 using JalneRo.Padroes;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
-using FenvoVex.Mensagens.MBoxFramework;
 using GarriLor.NFe.FormaPagamento;
 
 namespace JalneRo.Comercial.NFe

@@ -1,8 +1,6 @@
 using JalneRo.Cadastros.Produto;
-using LinkPaf.Model;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.Exceptions;
 using FenvoVex.Mensagem;
 using GarriLor.NFe;
 using GarriLor.NFe.ECONF;

@@ -14,7 +14,7 @@ using JalneRo.Comercial.OS;
 using JalneRo.Exceptions;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Preco;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using Npgsql;
 using FenvoVex;
 using JalneRo.Padroes;
 using ImpressoraFiscalFramework.Hash;
-using LinkConfig.Controles;
 using System.Data;
 using JalneRo.Comercial.Negociacao.Impresso;
 using NpgsqlTypes;

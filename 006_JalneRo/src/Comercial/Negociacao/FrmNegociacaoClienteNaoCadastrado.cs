@@ -10,7 +10,6 @@ using FenvoVex.Componentes;
 
 using Npgsql;
 
-using LinkPaf.Permissoes;
 using JalneRo.Cadastros;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.StateManagement;

@@ -5,7 +5,7 @@ using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Padroes;
 using JalneRo.StateManagement;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.FormatarControle;
 using System;

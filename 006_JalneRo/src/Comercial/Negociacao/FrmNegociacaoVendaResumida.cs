@@ -4,7 +4,7 @@ using JalneRo.Comercial.Caixa;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using System;

@@ -14,7 +14,7 @@ using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.ClsStatica.RogForm.Busca;
 using FenvoVex.ClsStatica.RogForm.Busca.Item;
 using System;

@@ -1,4 +1,3 @@
-using HTMLEditorControl;
 using LinkConfig;
 using JalneRo.Administrativo;
 using JalneRo.Administrativo.Parametrizacoes;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigOS;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System.Linq;
 using FenvoVex.Mensagem;
 using JalneRo.Cadastros.Equipamento;

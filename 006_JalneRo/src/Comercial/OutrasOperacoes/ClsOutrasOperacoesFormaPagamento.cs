@@ -2,7 +2,7 @@ using System;
 using JalneRo.Comercial.OutrasOperacoes;
 using Npgsql;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex;
 
 namespace JalneRo.Comercial.OutrasOperacoes

@@ -1,7 +1,7 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Comercial.OutrasOperacoes;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 using System;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using JalneRo.ImpressoraFiscal;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

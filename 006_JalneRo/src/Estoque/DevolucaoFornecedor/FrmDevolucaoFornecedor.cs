@@ -2,7 +2,7 @@ using JalneRo.Administrativo;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton.GerarOuAbrirButtonNFe;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using GarriLor.DadosEmpresa;
 using GarriLor.NFe;

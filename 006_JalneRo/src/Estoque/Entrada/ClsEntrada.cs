@@ -4,8 +4,6 @@ using Npgsql;
 using FenvoVex;
 using JalneRo.Padroes;
 using JalneRo.Cadastros.Fornecedor;
-using LinkPaf.NotasFiscais.NotaEntrada;
-using LinkPaf.Compras;
 
 namespace JalneRo.Estoque.Entrada
 {

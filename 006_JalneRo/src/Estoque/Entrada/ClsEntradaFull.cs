@@ -8,7 +8,6 @@ using JalneRo.Estoque.NotaEntrada;
 using JalneRo.Financeiro;
 using JalneRo.Padroes;
 using DaldeVio.Financeiro.Lancamento;
-using DaldeVio.Financeiro.Parcelamento;
 using GarriLor.NotaFiscal;
 using System;
 using System.Collections.Generic;

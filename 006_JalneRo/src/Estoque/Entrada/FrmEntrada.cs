@@ -10,7 +10,7 @@ using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

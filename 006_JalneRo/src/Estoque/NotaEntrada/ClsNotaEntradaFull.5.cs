@@ -13,7 +13,6 @@ using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sintegra;
 using Npgsql;
 using GarriLor.NFe.EventosNFe;
-using GarriLor.Implementacoes.NFe.EventosNFe;
 using GarriLor.NotaFiscal;
 using System;
 using System.Linq;

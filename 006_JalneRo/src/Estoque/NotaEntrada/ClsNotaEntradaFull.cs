@@ -11,18 +11,13 @@ using Newtonsoft.Json.Linq;
 using DaldeVio.Financeiro;
 using DaldeVio.Financeiro.PlanoDeContas;
 using FenvoVex;
-using FenvoVex.Utils.Extensions;
-using GarriLor.Automatic.NotaEntrada;
-using GarriLor.ImpressaoDANFE;
 using GarriLor.NFe.EventosNFe;
-using GarriLor.NFe.XMLParser;
 using GarriLor.NFe.XML.procNFe;
 using GarriLor.NotaFiscal;
 using GarriLor.NotaFiscal.Cobranca;
 using GarriLor.NotaFiscal.ObsContribuinte;
 using GarriLor.NotaFiscal.ProcessoReferenciado;
 using GarriLor.NotaFiscal.Transporte;
-using GarriLor.PDF;
 using GarriLor.Tributacao;
 using System;
 using System.Collections.Generic;
@@ -31,18 +26,14 @@ using DataTable = System.Data.DataTable;
 using FenvoVex.Utils;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Relatorios.Fiscal.Sped.BlocoG.RecuperadaoCiap;
-using LinkPaf.Produtos;
 using JalneRo.Relatorios.Util;
 using JalneRo.Relatorios.Data;
 using JalneRo.Estoque.Estoque;
 using Npgsql;
 using System.Data;
-using FenvoVex.Utils.Constantes;
 using GarriLor;
 using JalneRo.Cadastros.Transportadora;
-using LinkPaf.Pessoas;
 using System.Drawing;
-using FenvoVex.SqlSerialize;
 
 namespace JalneRo.Estoque.NotaEntrada
 {

@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Padroes.EqualityComparers;
 using FenvoVex.Extensions;
-using GarriLor.Tributacao.SitTrib.PisCofins;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -28,7 +28,6 @@ using JalneRo.Tributone.Services;
 using Npgsql;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
-using FenvoVex.Servidor;
 using Utilidades = FenvoVex.Utilidades.Utilidades;
 
 namespace JalneRo.Estoque.NotaEntrada

@@ -1,6 +1,5 @@
 namespace JalneRo.Estoque.NotaEntrada
 {
-    using Properties;
 
     partial class FrmNotaEntrada
     {

@@ -3,14 +3,12 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
 using DaldeVio;
-using FenvoVex.ClassesHerdadas;
 using GarriLor.NotaFiscal.Cobranca;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using JalneRo.Padroes;
-using QuaroTo.Datasets;
 using FenvoVex.Mensagem;
 using JalneRo.Estoque.Entrada;
 using JalneRo.Cadastros.ComplementoFiscalPessoa;
@@ -26,7 +24,6 @@ using JalneRo.Estoque.ProdutosCadastrados;
 using JalneRo.Estoque.RecursosQuantidades;
 using JalneRo.Estoque.NotaEntrada.DiferencaCadastro;
 using JalneRo.Estoque.CalculosEntradaNF;
-using FenvoVex.JsonAPI.Produto.GuidValidacao;
 using JalneRo.Estoque.NotaEntrada.Especificacao;
 
 namespace JalneRo.Estoque.NotaEntrada

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using FenvoVex.DataBase;
 using AutoMapper;
 using FenvoVex.Mensagem;
-using QuaroTo.Relatorios;
 using JalneRo.Financeiro.ContasAPagar;
 using JalneRo.Financeiro.ContasAReceber;
 using JalneRo.Financeiro.Documentos;
@@ -20,7 +18,6 @@ using JalneRo.Cadastros.Produto.SubCategoriaProduto;
 using JalneRo.Padroes.ResponseMensagem;
 using FenvoVex;
 using JalneRo.Padroes.TipoCadastro.LocalizarCadastro;
-using LinkPaf.Sistema;
 using JalneRo.Cadastros.TipoTributo.ProdutoTipoTributo;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
 using DevExpress.XtraEditors;
@@ -31,7 +28,6 @@ using GarriLor.NFe.DistribuicaoDFe;
 using JalneRo.Cadastros.Produto.DepositoProduto;
 using JalneRo.Administrativo.Usuario;
 using static JalneRo.Estoque.NotaEntrada.FrmNotaEntrada;
-using GarriLor.NFeXMLNet;
 
 namespace JalneRo.Estoque.NotaEntrada
 {

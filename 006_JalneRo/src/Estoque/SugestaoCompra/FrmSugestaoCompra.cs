@@ -11,12 +11,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using JalneRo.Estoque.Compra;
-using FenvoVex.ClsStatica;
-using LinkPaf.Config.RelatorioConfig;
+using static FenvoVex.ClsStatica;
 using DevExpress.DataAccess.Sql;
 using Npgsql;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraBars.Helpers;
 using System.Windows;
 
 namespace JalneRo.Estoque.SugestaoCompra

@@ -3,7 +3,7 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.SetorEstoque;
 using JalneRo.Padroes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 using System;
 using System.Collections.Generic;

@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Rognus;
 using FenvoVex;
 using FenvoVex.Componentes;
 using LinkConsultaCadastro;
 using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Sistema;
-using ObjectListViewSupport;
 using JalneRo.Gerenciamento;
-using RognusPontoDeVendaFramework.Classes;
 
 namespace JalneRo.Financeiro.Adm
 {

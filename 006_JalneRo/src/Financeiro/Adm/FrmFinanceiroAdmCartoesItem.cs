@@ -6,9 +6,6 @@ using FenvoVex;
 using JalneRo.Administrativo.Usuario;
 using DaldeVio.Financeiro.PlanoDeContas;
 using FenvoVex.Componentes;
-using FenvoVex.Uteis;
-using DaldeVio.Financeiro.Administracao;
-using DaldeVio.Financeiro.Administracao.Cartao;
 
 namespace JalneRo.Financeiro.Adm
 {

@@ -1,7 +1,5 @@
 using JalneRo.Financeiro.Adm.PlanoDeContasIntegracao;
 using DaldeVio.Financeiro.PlanoDeContas;
-using DaldeVio.Financeiro.PlanoDeContasDesp;
-using DaldeVio.Financeiro.PlanoDeContasFixoAnexo;
 
 using System.CodeDom;
 using System.Windows.Forms;

@@ -1,8 +1,6 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Venda;
-using LinkPaf.Connection;
-using LinkPaf.Model.Database.Extension;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;

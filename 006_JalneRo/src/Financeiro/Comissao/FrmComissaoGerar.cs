@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes;
 using FenvoVex.Componentes;
-using FenvoVex.Formulario;
 using System.Threading;
 using Npgsql;
 using System.Linq;

@@ -12,10 +12,7 @@ using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using DaldeVio.Financeiro.PlanoDeContas;
 using DaldeVio.Financeiro.Lancamento;
-using DaldeVio.Financeiro.Parametros;
 using DaldeVio.Financeiro.Contas;
-using GarriLor.DFe.NF;
-using DaldeVio.Financeiro.Manifestacao;
 using JalneRo.Comercial.EstoqueExpedicao.OperacaoExpedicaoNota;
 
 namespace JalneRo.Financeiro.ContasPagarReceber;

@@ -9,7 +9,6 @@ using DaldeVio.Financeiro.Lancamento;
 using FenvoVex.Mensagem;
 using JalneRo.Padroes.Windows.TreeWeb.ContextMenuStrip;
 using DaldeVio.Financeiro.PlanoDeContas;
-using DaldeVio.Financeiro.Manifestacao;
 
 namespace JalneRo.Financeiro.FinanceiroFornecedorImportacao
 {

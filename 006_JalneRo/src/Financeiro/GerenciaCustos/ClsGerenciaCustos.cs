@@ -1,7 +1,7 @@
 using Npgsql;
 using FenvoVex;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,6 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.FormatarColuna;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
-using FenvoVex.Componentes.Relatorios;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,7 +16,7 @@ using System.Linq;
 using System.Windows.Forms;
 using JalneRo.Etiqueta;
 using System.Drawing.Printing;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace JalneRo.Financeiro.GerenciaCustos
 {

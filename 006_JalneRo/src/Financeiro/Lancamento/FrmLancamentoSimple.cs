@@ -2,7 +2,6 @@ using DaldeVio.Financeiro;
 using DaldeVio.Financeiro.Lancamento;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.ConversoesTipos;
 using JalneRo.Cadastros.TipoPagamento;
 using System;
 using System.Windows.Forms;

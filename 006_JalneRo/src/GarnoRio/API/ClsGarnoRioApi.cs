@@ -14,7 +14,6 @@ using Newtonsoft.Json;
 using Npgsql;
 using RestSharp;
 using FenvoVex;
-using FenvoVex.Classes;
 using FenvoVex.Componentes.Controles;
 using FenvoVex.Extensions;
 using System;

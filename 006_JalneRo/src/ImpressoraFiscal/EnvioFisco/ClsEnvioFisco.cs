@@ -1,5 +1,4 @@
 using ImpressoraFiscalFramework.ECF;
-using ImpressoraFiscalFramework.ECF.EstoqueX;
 using ImpressoraFiscalFramework.ECF.ReducaoZ;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
@@ -13,7 +12,6 @@ using JalneRo.Padroes.XML;
 using JalneRo.StateManagement;
 using Npgsql;
 using FenvoVex;
-using FenvoVex.Criptografia;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using GarvoTro;

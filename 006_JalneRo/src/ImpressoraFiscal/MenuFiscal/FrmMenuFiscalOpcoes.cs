@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ImpressoraFiscalFramework;
 using JalneRo.Properties;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 
 namespace JalneRo.ImpressoraFiscal.MenuFiscal

@@ -9,7 +9,6 @@ using JalneRo.Cadastros;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Servico;
 using JalneRo.Padroes;
-using LinkPaf.Properties;
 using FenvoVex;
 using FenvoVex.Componentes;
 using GarvoTro.Servico;

@@ -11,7 +11,6 @@ using Npgsql;
 using FenvoVex.Mensagem;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
-using LinkPaf.BasesDados;
 using System.Collections.Generic;
 using System.Net;
 using System.Drawing;

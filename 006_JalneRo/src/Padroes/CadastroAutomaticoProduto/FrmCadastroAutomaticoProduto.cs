@@ -1,6 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Npgsql;
-using FenvoVex.PostgreSQL;
 
 namespace JalneRo.Padroes.ColetaDados
 {

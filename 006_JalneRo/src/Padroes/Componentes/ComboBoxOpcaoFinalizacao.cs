@@ -8,7 +8,7 @@ namespace JalneRo.Padroes.Componentes
 
     using JalneRo.Comercial.Caixa;
 
-    using FenvoVex.ClsStatica;
+    using static FenvoVex.ClsStatica;
     using FenvoVex.Componentes;
 
 

@@ -1,5 +1,5 @@
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using System;
 using System.Collections.Generic;

@@ -21,7 +21,6 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes.ColetaDados.EventHandlers;
 using JalneRo.Padroes.Progresso;
-using LinkPaf.Properties;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 

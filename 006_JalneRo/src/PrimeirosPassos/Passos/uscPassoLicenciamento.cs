@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Licenca;
 using FenvoVex.Mensagem;
-using FenvoVex.TipoArquivo;
 using System;
 using System.Windows.Forms;
 using FenvoVex.ThreadManagement.AndamentoThread;

@@ -11,7 +11,6 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.FormaPagamento;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
-using LinkPaf.Properties;
 using JalneRo.Padroes;
 
 namespace JalneRo.Relatorios.Carne

@@ -3,7 +3,6 @@ using BarcodeLib;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using LinkPaf.Properties;
 using JalneRo.Padroes;
 
 namespace JalneRo.Relatorios.Carne

@@ -1,9 +1,7 @@
 using System.Data.SqlClient;
 using System.ComponentModel;
-using DaldeVio.Financeiro.TipoDocumento;
 using JalneRo.Fiscal.TabelaBasica.CFOP;
 using DaldeVio.Financeiro.PlanoDeContas;
-using FenvoVex.Fiscal.TabelaBasica.SituacaoTributaria;
 using JalneRo.Comercial.Movimentacao.Compra;
 
 namespace JalneRo.Relatorios.Comercial

@@ -1,11 +1,8 @@
 namespace JalneRo.TEF.Scope
 {
     using Administrativo.Licenca;
-    using Impressora;
     using Npgsql;
     using Padroes;
-    using FenvoVex.ClsTypes;
-    using FenvoVex.ExceptionExtension;
     using FenvoVex.Extensions;
     using FenvoVex.ThreadManagement.AndamentoThread;
     using GarriLor.NFe.FormaPagamento;

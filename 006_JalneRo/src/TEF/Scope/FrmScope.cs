@@ -5,7 +5,7 @@ using JalneRo.Financeiro;
 using JalneRo.Padroes;
 using JalneRo.TEF.Scope.Delegates;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

@@ -1,7 +1,7 @@
 using JalneRo.Administrativo;
 using JalneRo.Padroes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

@@ -1,4 +1,4 @@
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System.Collections.Generic;
 
 namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo {

@@ -6,7 +6,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
     using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
     using JalneRo.Padroes;
     using FenvoVex;
-    using FenvoVex.ClsStatica;
+    using static FenvoVex.ClsStatica;
     using FenvoVex.Componentes;
     using FenvoVex.Extensions;
     using FenvoVex.Mensagem;
@@ -16,7 +16,6 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
     using System.Linq;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using Properties;
     using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Usuario;
     using JalneRo.Administrativo.Nfe;
     using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp;

@@ -13,7 +13,7 @@ using JalneRo.Padroes.IntegracaoDelivery;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles;
 using FenvoVex.Extensions;

@@ -1,13 +1,8 @@
 using FenvoVex;
-using FenvoVex.Comunicacao.Correios.AgendaDeColeta;
 using FenvoVex.Componentes;
-using FenvoVex.Componentes.Abstratos;
 using FenvoVex.Componentes.Behaviors;
-using FenvoVex.Comum;
 using FenvoVex.Log;
 using FenvoVex.Mensagem;
-using FenvoVex.NFSe.Abstracao.Request;
-using FenvoVex.NFSe.Abstracao.Response;
 using JalneRo.Administrativo.Atendimento.Catalogo;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Enum;

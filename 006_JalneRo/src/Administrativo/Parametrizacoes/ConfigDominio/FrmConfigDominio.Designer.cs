@@ -1,6 +1,4 @@
-using FenvoVex.ClassesBase;
 using FenvoVex.Componentes;
-using FenvoVex.FuncoesAuxiliares;
 using System.ComponentModel;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigDominio

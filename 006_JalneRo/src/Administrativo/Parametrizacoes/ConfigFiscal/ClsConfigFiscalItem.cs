@@ -7,7 +7,7 @@ using JalneRo.Relatorios.Fiscal.Sped;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.DadosEmpresa;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Cofins;

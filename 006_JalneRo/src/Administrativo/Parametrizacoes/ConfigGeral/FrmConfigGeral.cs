@@ -7,7 +7,7 @@ using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using JalneRo.Administrativo.Usuario;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigGeral

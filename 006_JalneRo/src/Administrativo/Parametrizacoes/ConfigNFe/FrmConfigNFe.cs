@@ -16,8 +16,6 @@ using GarriLor.ConfigContingencia;
 using GarriLor.NaturezaOperacao;
 using GarriLor.NFe;
 using GarriLor.NotaFiscal;
-using GarriLor.SuperClasses;
-using GarriLor.SuperClasses.Entidades;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
 {

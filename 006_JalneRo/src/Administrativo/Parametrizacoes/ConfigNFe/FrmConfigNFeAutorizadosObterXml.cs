@@ -2,7 +2,6 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.Funcoes;
 using FenvoVex.Mensagem;
 using System;
 using System.ComponentModel;

@@ -1,11 +1,10 @@
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex.Mensagem;
-using FenvoVex.Banco;
 using FenvoVex.Componentes;
 using FenvoVex;
 

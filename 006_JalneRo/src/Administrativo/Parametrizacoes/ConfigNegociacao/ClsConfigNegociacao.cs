@@ -12,7 +12,7 @@ using JalneRo.Padroes;
 using JalneRo.StateManagement;
 using Npgsql;
 using NpgsqlTypes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using ZalteLix;
 using ZalteLix.Config;

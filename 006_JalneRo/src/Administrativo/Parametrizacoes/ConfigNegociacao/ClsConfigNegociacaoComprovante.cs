@@ -6,7 +6,7 @@ using JalneRo.Padroes;
 using JalneRo.StateManagement;
 using Npgsql;
 using NpgsqlTypes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using FenvoVex.Componentes;
-using RognusImpressoraFiscaisFramework;
 using GarriLor;
 using GarvoTro;
 using System;
@@ -10,19 +9,11 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using LinkPaf.Classes;
 using FenvoVex;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
-using FenvoVex.Compartilhado;
-using RognusImpressoraFiscaisFramework.Classes;
-using GarriLor.Classes;
-using FenvoVex.Classes;
 using System.Reflection;
-using LinkPaf.ConfiguracaoSistema.Notificacoes;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.TiposPagamento;
-using GarvoTro.Classes;
-using LinkPaf.Classes.IntraPaf.Models.ContratosFiadosAPI;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 {

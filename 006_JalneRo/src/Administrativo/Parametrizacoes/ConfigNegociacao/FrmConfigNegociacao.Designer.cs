@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.Financeiro.Modulos.Relatorios.Emitir;
 using FenvoVex.Componentes;
-using FenvoVex.Funcoes;
 using System;
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 {

@@ -4,7 +4,7 @@ using JalneRo.Cadastros.Tributacao;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.Tributacao.SitTrib.Icms;
 using System;
 using System.Collections.Generic;

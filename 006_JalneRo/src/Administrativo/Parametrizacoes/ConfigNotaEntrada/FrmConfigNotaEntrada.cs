@@ -12,7 +12,6 @@ using Cofins = GarriLor.Tributacao.SitTrib.Cofins;
 using Pis = GarriLor.Tributacao.SitTrib.Pis;
 using Ipi = GarriLor.Tributacao.SitTrib.Ipi;
 using Padroes = JalneRo.Padroes;
-using Link.Administrativo.Parametrizacoes.FiscalDiferencasCadastroNota;
 using JalneRo.Administrativo.Usuario;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada {

@@ -7,8 +7,6 @@ using JalneRo.Comum.Componentes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
-using FenvoVex.RognusException;
-using FenvoVex.StringFormat;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigPagamentoIntegrado
 {

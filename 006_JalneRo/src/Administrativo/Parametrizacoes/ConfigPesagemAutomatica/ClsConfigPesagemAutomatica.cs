@@ -1,7 +1,6 @@
 using Npgsql;
 using JalneRo.Cadastros.Produto;
 using FenvoVex.Extensions;
-using FenvoVex.Interfaces;
 using JalneRo.Padroes;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using FenvoVex.FrmModeloSimple;
 using JalneRo.Administrativo.Usuario;
 using System;
 using System.Windows.Forms;

@@ -6,9 +6,7 @@ using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.BuscaCep;
-using FenvoVex.Componentes.Util;
 using FenvoVex.Mensagem;
-using FenvoVex.Registro.Firebird;
 using System;
 using System.Windows.Forms;
 

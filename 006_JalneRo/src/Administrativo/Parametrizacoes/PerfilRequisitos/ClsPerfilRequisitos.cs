@@ -1,6 +1,6 @@
 using System;
 using NpgsqlTypes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes;
 using JalneRo.StateManagement;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;

@@ -1,7 +1,7 @@
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using ZalteLix.Config;
 using ZalteLix.ImpressoraNaoFiscal;
 using JalneRo.Padroes;

@@ -1,7 +1,7 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using ZalteLix.Config;

@@ -3,7 +3,7 @@ using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

@@ -1,4 +1,3 @@
-using LinkConfig.ClsDados;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.CancelarItemAtendimento;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirAtendimento;

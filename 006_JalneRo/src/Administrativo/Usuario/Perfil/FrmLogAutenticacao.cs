@@ -7,7 +7,6 @@ using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
 
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
-using FenvoVex.Validador;
 using FenvoVex;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
 using JalneRo.Padroes;

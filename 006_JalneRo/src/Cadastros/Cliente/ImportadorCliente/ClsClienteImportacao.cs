@@ -5,7 +5,6 @@ using JalneRo.Cadastros.Profissao;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Importador;
 using FenvoVex.Componentes.Fone;
-using FenvoVex.Componentes.Grids;
 using FenvoVex.Extensions;
 using System.Collections.Generic;
 using System;

@@ -5,14 +5,11 @@ using JalneRo.Cadastros.Marca;
 using JalneRo.Cadastros.Endereco.Pessoas;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Cliente;
-using FenvoVex.ToolBox;
 using JalneRo.Cadastros.Endereco.Cidade;
 using JalneRo.Cadastros.Endereco.Pais;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Financeiro.Plano.Conta;
 using JalneRo.Financeiro.Tabela.Preco.Custo;
-using LinkPaf.Movimentacao.Velocimetro;
-using LinkPaf.Movimentacao.Produto;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.CodigoSituacaoTributariaDevolucao;
@@ -21,7 +18,6 @@ using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.PercentualAliquota;
 using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.InformacoesFiscaisDevolucao;
 using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.InformacoesFiscais;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
-using FenvoVex.Servicos.Criptografia;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {

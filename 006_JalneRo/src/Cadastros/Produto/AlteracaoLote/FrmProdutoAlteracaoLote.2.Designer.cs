@@ -1,31 +1,16 @@
 using System;
 using System.Windows.Forms;
 using FenvoVex;
-using LinkPaf.BLL;
-using FenvoVex.Entidades;
 using FenvoVex.Componentes;
-using LinkPaf.Properties;
 using JalneRo.Padroes;
-using FenvoVex.Funcoes;
 using System.ComponentModel;
-using LinkPaf.Dados;
-using LinkPaf.Model.Enumeradores;
 using JalneRo.Cadastros.Generico;
 using JalneRo.Cadastros.SituacaoTributaria.Pis;
 using JalneRo.Cadastros.SituacaoTributaria.Cofins;
 using JalneRo.Cadastros.SituacaoTributaria.Ibs;
 using JalneRo.Cadastros.SituacaoTributaria.Cbs;
 using JalneRo.Cadastros.ProdutoImagem;
-using FenvoVex.Controles.Util;
-using FenvoVex.Controles.Windows;
-using LinkPaf.Funcoes;
-using FenvoVex.Funcoes.Base;
-using LinkPaf.Util;
 using System.Drawing;
-using FenvoVex.Misc;
-using FenvoVex.Excecoes;
-using FenvoVex.Dados.BaseDados;
-using FenvoVex.Dados;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {

@@ -1,6 +1,4 @@
 using BarcodeLib;
-using LinkCobranca.Extensions.Dto;
-using LinkPaf.Bases;
 using JalneRo.Cadastros.Cest;
 using JalneRo.Cadastros.Grupo;
 using JalneRo.Cadastros.MarcaProduto;
@@ -9,16 +7,10 @@ using JalneRo.Cadastros.Produto.ProdutoBusca;
 using JalneRo.Cadastros.ProdutoCest;
 using JalneRo.Cadastros.ProdutoSubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
-using LinkPaf.Estaticas;
 using JalneRo.Padroes;
-using LinkPaf.SubGrupo;
-using BriroTor.Entities.AppWebSocket;
 using FenvoVex;
-using FenvoVex.DataSets;
 using FenvoVex.Mensagem;
-using FenvoVex.Wms;
 using GarriLor;
-using GarriLor.Tributacao.ClassificacaoTributaria;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Ipi;
 using GarriLor.Tributacao.SitTrib.Pis;
@@ -32,18 +24,13 @@ using System.Web;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using LinkPaf.Bases.Utilitario.DataTransferObject;
 using JalneRo.Cadastros.Produto.CategoriaCardapio;
 using JalneRo.Cadastros.Produto.CategoriaCardapio.DataTransferObject;
 using System.Text.Json;
-using RognusPAF.Business;
 using LinkConfig;
 using FenvoVex.Extensions;
 using System.Linq.Expressions;
-using LinkPaf.Bases.Faturamento.Smash;
 using System.Security.Cryptography;
-using LinkPaf.Bases.Enderecamento;
-using LinkPaf.SuporteWeb20200101.Services.Model;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {

@@ -6,23 +6,11 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Linq;
 using FenvoVex.Extensions;
-using FenvoVex.Controles;
-using FenvoVex.Data.PostgreSQL;
-using FenvoVex.Dialogs;
 using JalneRo.Financeiro.PagarReceber;
-using LinkPaf.Vendas.Recebimento;
-using LinkPaf.Conversoes;
-using LinkPaf.Conversoes.Unidades;
 using JalneRo.Cadastros.Produto.Localizacao;
 using JalneRo.Cadastros.Marca;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
-using FenvoVex.Utilities;
-using LinkPaf.NFe;
-using GarriLor.Arquivos;
-using LinkPaf.MeusArquivos;
-using FenvoVex.Arquivos;
-using FenvoVex.Hash;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {

@@ -4,19 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using FenvoVex.Classes;
 using FenvoVex.Componentes;
 using FenvoVex;
 using System.Data.SqlClient;
-using FenvoVex.BancoDados;
-using FenvoVex.BancoDados.Tabelas;
-using FenvoVex.Globais;
 using Registro;
-using ConsultaCadastro;
 using JalneRo.Cadastros.Cfop;
-using LinkPaf.Globais;
 using System.Linq.Expressions;
-using FenvoVex.Classes.ClassesEventArgs;
 using DevExpress.XtraEditors;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote

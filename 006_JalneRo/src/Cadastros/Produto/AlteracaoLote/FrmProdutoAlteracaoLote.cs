@@ -17,7 +17,6 @@ using JalneRo.Cadastros.Produto.ProdutoPrecoPorPlataforma;
 using QualaRio;
 using DaldeVio;
 using JalneRo.Administrativo.Caixa;
-using DaldeVio.Generico;
 using JalneRo.Relatorios;
 using JalneRo.Controles.Busca;
 using JalneRo.Relatorios.Fiscal.Central;

@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.GenericoBD;
-using FenvoVex.PadraoSistema;
-using FenvoVex.Funcoes;
-using FenvoVex.Dados;
 using JalneRo.Cadastros.Produto;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote

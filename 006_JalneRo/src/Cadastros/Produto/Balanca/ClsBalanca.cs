@@ -2,7 +2,7 @@ using JalneRo.Cadastros.Produto.Departamento;
 using JalneRo.Cadastros.Produto.InformacoesNutricionais;
 using JalneRo.Cadastros.Produto.Tara;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Text;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using FenvoVex;
 using FenvoVex.Extensions;
 using System;
 using JalneRo.Administrativo.Usuario;
-using LinkPaf.Ambiente;
-using LinkPaf.Empresa.Configuracoes;
 using JalneRo.Padroes;
 
 namespace JalneRo.Cadastros.Produto.OpcaoProduto

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Npgsql;
-using BriroTor.Objetos;
 using FenvoVex;
 using FenvoVex.Extensions;
 using JalneRo.Administrativo.Usuario;
-using LinkPaf.Ambiente;
 using JalneRo.Cadastros.Pedidos.Mesa;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using LinkPaf.Empresa.Configuracoes;
 using JalneRo.Padroes;
 
 namespace JalneRo.Cadastros.Produto.OpcaoProduto

@@ -1,24 +1,17 @@
 using System;
 using System.Windows.Forms;
 using FenvoVex;
-using FenvoVex.Combo;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
-using FenvoVex.Mensagem.Enum;
 using JalneRo.Administrativo.Usuario;
-using LinkPaf.Ambiente;
 using JalneRo.Cadastros.Cardapio.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.Grupo;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using LinkPaf.Diversos;
-using LinkPaf.Empresa.Configuracoes;
 using JalneRo.Estoque.Tabelas;
-using LinkPaf.ExecutaRotina;
 using JalneRo.Padroes;
-using LinkPaf.Principal;
 
 namespace JalneRo.Cadastros.Produto.OpcaoProduto
 {

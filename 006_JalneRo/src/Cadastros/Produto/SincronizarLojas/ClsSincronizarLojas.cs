@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Npgsql;
 using NpgsqlTypes;
-using LinkPaf.Ferramentas;
-using LinkPaf.Ecf;
 using System.Data.Odbc;
 using JalneRo.Administrativo.Configuracao;
-using LinkPaf.Ferramentas.RdStation;
 
 
 

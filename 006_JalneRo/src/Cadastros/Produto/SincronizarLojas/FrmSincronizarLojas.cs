@@ -1,13 +1,9 @@
-using FenvoVex.Unidades;
-using LinkPaf.Processos;
 using EtiquetasFramework;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GarriLor.NFeFornecedor;
-using FenvoVex.Excecoes;
 using System.Threading;
 using System.Text;
 using Registro;

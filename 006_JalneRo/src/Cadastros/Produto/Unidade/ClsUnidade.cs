@@ -1,10 +1,7 @@
-using LinkConfig.Padroes;
 using JalneRo.Padroes;
 using Microsoft.Win32;
 using Npgsql;
 using FenvoVex;
-using FenvoVex.Forms.Base;
-using FenvoVex.Padroes;
 using System;
 using System.Collections.Generic;
 using System.Data;

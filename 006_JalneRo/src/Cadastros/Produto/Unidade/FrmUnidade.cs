@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FenvoVex.Funcoes;
 using System.Data.SqlClient;
 using Npgsql;
 using JalneRo.Administrativo.Usuario;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using LinkPaf.Properties;
 
 namespace JalneRo.Comercial.Atendimento.Componentes
 {

@@ -16,7 +16,6 @@ using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using JalneRo.Padroes;
 using FenvoVex.ListenManagement;
-using FenvoVex.Query;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 
 namespace JalneRo.Comercial.Atendimento.ServidorImpressao

@@ -2,9 +2,7 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCa
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
-using LinkPaf.Util;
 using FenvoVex;
-using FenvoVex.Conexao;
 using System;
 using System.Linq;
 

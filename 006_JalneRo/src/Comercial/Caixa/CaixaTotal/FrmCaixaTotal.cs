@@ -11,7 +11,6 @@ using DaldeVio.Financeiro.PlanoDeContas;
 using DaldeVio.Relatorios.Contas;
 using FenvoVex;
 using FenvoVex.Extensions;
-using FenvoVex.Helpers;
 using FenvoVex.Mensagem;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using DaldeVio.Financeiro.Cheque;
 using System.ComponentModel;
 using System.Windows.Forms;
 

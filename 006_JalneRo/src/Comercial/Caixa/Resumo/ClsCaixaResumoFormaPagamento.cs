@@ -4,8 +4,7 @@ using System.Text;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
-using FenvoVex.ClsStatica;
-using FenvoVex.Data;
+using static FenvoVex.ClsStatica;
 using DaldeVio.Financeiro;
 using Npgsql;
 

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
-using FenvoVex.ClsStatica;
-using FenvoVex.Data;
+using static FenvoVex.ClsStatica;
 using DaldeVio.Financeiro;
 using Npgsql;
 

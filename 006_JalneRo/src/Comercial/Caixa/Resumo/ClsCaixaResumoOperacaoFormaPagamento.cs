@@ -1,7 +1,7 @@
 using JalneRo.Padroes.Componentes.SAT.CFe;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 
 namespace JalneRo.Comercial.Caixa.Resumo

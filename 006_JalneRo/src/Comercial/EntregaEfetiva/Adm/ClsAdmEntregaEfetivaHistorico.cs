@@ -3,9 +3,8 @@ using JalneRo.Padroes;
 using Npgsql;
 using System;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NFe;
-using GarriLor.NFe.ClsDataTreatment;
 
 namespace JalneRo.Comercial.EntregaEfetiva.Adm
 {

@@ -8,7 +8,7 @@ using System.Drawing;
 using DaldeVio.Financeiro.Lancamento;
 using JalneRo.Financeiro.Adm;
 using DaldeVio.Financeiro.Contas;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes;
 using JalneRo.Financeiro;
 

@@ -11,7 +11,6 @@ using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.ConfirmaCodigo;
 using JalneRo.Properties;
 using DaldeVio.Financeiro.Contas;
-using DaldeVio.PatternFuncionarios;
 using DaldeVio.Relatorios.PagamentosRecebimentos;
 using FenvoVex;
 using FenvoVex.Mensagem;

@@ -2,20 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FenvoVex;
-using LinkPaf.Atendimento;
 using JalneRo.Cadastros;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Financeiro.PagamentosRecebimentos;
 using JalneRo.Comercial.InformarNcm;
 using JalneRo.Comercial.Operacao;
-using LinkPaf.Ibpt;
 using JalneRo.Padroes;
 using JalneRo.NortaNia;
-using br.com.rognus.RognusSefazDFE.nfe.StateObject;
 using JalneRo.StateManagement;
-using LinkPaf.Log;
-using LinkPaf.Imagens;
 using JalneRo.Comercial.TrocaProdutos;
 namespace JalneRo.Comercial.Negociacao.Display
 {

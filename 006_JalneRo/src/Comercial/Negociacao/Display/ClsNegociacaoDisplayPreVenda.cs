@@ -1,5 +1,3 @@
-using LinkConsultaCadastro.Busca;
-using LinkConsultaCadastro.Classes;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Caixa;
@@ -7,7 +5,6 @@ using JalneRo.Comercial.Negociacao.Contas;
 using JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm;
 using JalneRo.Comercial.Negociacao.Finalizacao;
 using JalneRo.StandAlone;
-using DaldeVio.Financeiro.TEF.NT;
 using System;
 using System.Collections.Generic;
 using System.Linq;

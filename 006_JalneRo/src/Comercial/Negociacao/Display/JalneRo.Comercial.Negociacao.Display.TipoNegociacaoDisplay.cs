@@ -1,4 +1,3 @@
-using FenvoVex.Controles.Componentes;
 
 namespace JalneRo.Comercial.Negociacao.Display
 {

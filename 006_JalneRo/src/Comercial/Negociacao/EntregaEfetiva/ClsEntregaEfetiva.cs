@@ -1,5 +1,4 @@
 using LinkConsultaCadastro;
-using LinkConsultaCadastro.ClsCadastros;
 using QuaroTo;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros;
@@ -12,7 +11,6 @@ using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
 using FenvoVex.Extensions;
-using ZalteLix.builders;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using LinkPaf.Agenda;
 using JalneRo.Cadastros.Cliente;
-using LinkPaf.Caixa.Movimento;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Comercial.Negociacao.Parcela;
 using JalneRo.Comercial.Negociacao.Participante;

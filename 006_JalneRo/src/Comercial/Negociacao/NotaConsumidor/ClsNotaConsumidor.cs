@@ -14,7 +14,7 @@ using JalneRo.StateManagement;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NaturezaOperacao;
 using GarriLor.NotaFiscal;
 using System;

@@ -1,7 +1,5 @@
 using JalneRo.Padroes;
-using LinkPaf.Sistema.Auxiliar;
 using Npgsql;
-using DaldeVio.Auxiliar;
 using DaldeVio.Financeiro.Lancamento;
 using System;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using JalneRo.Comercial.Venda.Objetos;
 using JalneRo.Comercial.Venda.ConsultasReutilizaveis.Busca;
 using JalneRo.Comercial.Venda.Telas.Cadastros;
 using JalneRo.Comercial.Venda.ConsultasReutilizaveis;
-using DaldeVio.Auxiliares;
 
 namespace JalneRo.Comercial.Negociacao.ValePresente {
     public class ClsValePresenteItem : IDataTreatment {

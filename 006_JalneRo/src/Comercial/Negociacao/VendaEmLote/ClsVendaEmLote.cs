@@ -10,7 +10,6 @@ using Npgsql;
 using QualaRio.Boleto.Impressao;
 using QualaRio.Configuracoes;
 using QualaRio.Padroes.BDPostgreSQL;
-using FenvoVex.Controles.TreeViewMultValores;
 using FenvoVex.Utils;
 using DaldeVio.Financeiro.Contas;
 using System;

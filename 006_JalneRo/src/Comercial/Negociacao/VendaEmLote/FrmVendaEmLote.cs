@@ -13,10 +13,8 @@ using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.Pdf;
 using Npgsql;
 using QualaRio.Padroes.BDPostgreSQL;
-using QualaRio.Financeiro;
 
 namespace JalneRo.Comercial.Negociacao.VendaEmLote
 {

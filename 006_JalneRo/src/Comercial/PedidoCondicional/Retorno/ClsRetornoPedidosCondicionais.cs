@@ -1,6 +1,4 @@
-using QuaroTo.DataSets.RetornosPedidosCondicionais;
 using JalneRo.Administrativo.Usuario;
-using LinkPaf.AppRestify.PedidoCondicional;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.PedidoCondicional.Produto.Pedido;
 using JalneRo.Padroes;

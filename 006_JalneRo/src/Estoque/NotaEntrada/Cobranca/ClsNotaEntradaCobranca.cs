@@ -2,7 +2,6 @@ using FenvoVex;
 using GarriLor.NotaFiscal;
 using System;
 using System.Collections.Generic;
-using GarriLor.NotaFiscal.Destinatario;
 using GarriLor.NotaFiscal.Cobranca;
 
 namespace JalneRo.Estoque.NotaEntrada.Cobranca

@@ -1,5 +1,5 @@
 using JalneRo.Padroes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Windows.Forms;
 

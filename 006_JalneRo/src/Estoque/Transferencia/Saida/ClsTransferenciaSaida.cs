@@ -6,7 +6,7 @@ using System.Linq;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes.Controles.Endereco;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cidade;

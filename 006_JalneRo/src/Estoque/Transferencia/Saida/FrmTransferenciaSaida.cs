@@ -6,7 +6,7 @@ using JalneRo.Comercial.NFe;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 using FenvoVex.Mensagem;

@@ -1,6 +1,5 @@
 using System;
 using Npgsql;
-using FenvoVex.PostgreSQL;
 
 namespace JalneRo.Padroes.ColetaDados.Erros
 {

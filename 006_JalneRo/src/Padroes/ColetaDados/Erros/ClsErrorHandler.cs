@@ -6,7 +6,6 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Comercial.NFe;
 using JalneRo.TEF.PagamentoIntegrado;
 using FenvoVex.Extensions;
-using FenvoVex.PostgreSQL;
 using GarriLor.NFe;
 
 namespace JalneRo.Padroes.ColetaDados.Erros

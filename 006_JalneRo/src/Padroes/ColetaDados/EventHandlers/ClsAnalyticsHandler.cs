@@ -8,7 +8,6 @@ using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Contracts.Order
 using Newtonsoft.Json.Linq;
 using FenvoVex.Extensions;
 using System.Threading;
-using FenvoVex.PostgreSQL;
 
 namespace JalneRo.Padroes.ColetaDados.EventHandlers
 {

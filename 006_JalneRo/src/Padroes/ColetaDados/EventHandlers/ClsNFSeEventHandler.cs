@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Npgsql;
 using JalneRo.Comercial.NFSe;
 using System.Threading;
-using FenvoVex.PostgreSQL;
 
 namespace JalneRo.Padroes.ColetaDados.EventHandlers
 {

@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes.Componentes.BuscaLojas;
 using FenvoVex.Componentes;
-using FenvoVex.Geral;
 using FenvoVex.Mensagem;
 using System;
 using System.Collections.Generic;

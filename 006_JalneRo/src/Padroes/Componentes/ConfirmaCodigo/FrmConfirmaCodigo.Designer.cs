@@ -1,5 +1,3 @@
-using LinkPaf.Funcoes;
-using LinkPaf.Parametrizacoes.Funcionarios;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;

@@ -2,13 +2,8 @@ using JalneRo.Administrativo.Parametrizacoes;
 using FenvoVex.Extensions;
 using System;
 using System.Windows.Forms;
-using LinkPaf.Funcoes;
-using LinkPaf.Parametrizacoes.FormaPagamentoDefinidaUsuario;
-using LinkPaf.Entidades;
 using FenvoVex;
-using LinkPaf.Andamento;
 using JalneRo.Administrativo.Usuario;
-using QuaroTo.Report;
 using Registro;
 
 namespace JalneRo.Padroes.Componentes.ConfirmaCodigo

@@ -1,6 +1,6 @@
 using JalneRo.Properties;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
 using FenvoVex.Extensions;

@@ -1,5 +1,4 @@
 using LinkConfig;
-using LinkConfig.Enums;
 using JalneRo.Padroes.Componentes.MFe;
 using JalneRo.Padroes.Componentes.MFe.Retorno;
 using JalneRo.Padroes.Componentes.MFE.Retorno;

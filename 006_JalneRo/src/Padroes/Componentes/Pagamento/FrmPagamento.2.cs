@@ -5,33 +5,19 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using LinkConfig.DataContracts.Configs.IntegracoesPdv;
 using JalneRo.Administrativo.Enums;
 using JalneRo.Administrativo.Interfaces;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
 using JalneRo.Administrativo.Parametrizacoes.Sistema;
 using JalneRo.Administrativo.Parametrizacoes.Tefs;
-using LinkPaf.BONFCe;
 using JalneRo.Comercial;
 using JalneRo.Comercial.Comandas;
 using JalneRo.Comercial.DataContracts.ExportarAtendimentos;
-using LinkPaf.Common.CustomControls;
-using LinkPaf.Common.Http;
-using LinkPaf.GerenciadorPrePagamento.Interfaces;
-using LinkPaf.Gerencial;
-using LinkPaf.Main;
 using JalneRo.OrdemPagamento;
 using JalneRo.OrdemPagamento.DataContracts;
-using LinkPaf.Telefonia.DataContracts;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
-using FenvoVex.DAO;
 using FenvoVex.Extensions;
-using ElnetecNFCeFramework.Impressoras.DataAccess;
-using ElnetecReservas;
-using ElnetecReservas.Common.Impressoes.Docs;
-using ElnetecReservas.Common.Impressoes.Docs.DataContracts;
-using ElnetecReservas.Common.Impressoes.Docs.Enums;
 
 namespace JalneRo.Padroes.Componentes.Pagamento
 {

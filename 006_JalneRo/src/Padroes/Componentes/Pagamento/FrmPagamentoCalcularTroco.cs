@@ -2,7 +2,7 @@ using FenvoVex.Mensagem;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 

@@ -1,6 +1,6 @@
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using System;

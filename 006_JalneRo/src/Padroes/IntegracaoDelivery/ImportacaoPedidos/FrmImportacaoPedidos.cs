@@ -4,7 +4,6 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Tile;
-    using DevExpress.XtraGrid.Views.Tile.ViewInfo;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;

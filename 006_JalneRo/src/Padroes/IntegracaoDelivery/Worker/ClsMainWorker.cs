@@ -3,7 +3,6 @@ using JalneRo.Padroes.IntegracaoDelivery.Exceptions;
 using JalneRo.Padroes.IntegracaoDelivery.Repositories;
 using JalneRo.Padroes.IntegracaoDelivery.IMarket;
 using JalneRo.Padroes.IntegracaoDelivery.Tray;
-using LinkPaf.Properties;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;

@@ -9,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Usuario.Perfil;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace JalneRo.Relatorios.Comercial.Caixa
 {

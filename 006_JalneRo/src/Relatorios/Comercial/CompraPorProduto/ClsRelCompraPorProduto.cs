@@ -2,8 +2,6 @@ using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Padroes;
-using LinkPaf.Vendas.Venda;
-using LinkPaf.Vendas.Venda.VendaPorProduto;
 using Npgsql;
 using FenvoVex;
 using System;

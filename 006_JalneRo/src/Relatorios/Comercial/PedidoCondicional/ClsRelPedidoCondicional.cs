@@ -1,6 +1,6 @@
 using LinkConsultaCadastro;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static System.Windows.Forms.Ribbon;

@@ -1,5 +1,5 @@
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 

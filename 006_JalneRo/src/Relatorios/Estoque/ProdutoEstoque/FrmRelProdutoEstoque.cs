@@ -7,7 +7,7 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Marca;
 using Microsoft.Reporting.WinForms;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Padroes;
 using JalneRo.Cadastros.GrupoEmpresaEmpresaFilial;

@@ -4,7 +4,6 @@ using NpgsqlTypes;
 using System;
 using System.Data;
 using FenvoVex.Utils;
-using FenvoVex.Exceptions;
 using JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.Venda;
 using FenvoVex;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
-using FenvoVex.Protocolos;
 using JalneRo.Comandas.Tablet.Pedidos;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;

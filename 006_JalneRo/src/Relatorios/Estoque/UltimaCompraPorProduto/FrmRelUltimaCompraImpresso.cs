@@ -6,7 +6,6 @@ using JalneRo.Vendas;
 using Microsoft.Reporting.WinForms;
 using FenvoVex;
 using FenvoVex.Componentes;
-using FenvoVex.ControleGuridView;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

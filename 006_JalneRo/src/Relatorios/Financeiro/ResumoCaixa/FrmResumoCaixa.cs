@@ -9,8 +9,6 @@ namespace JalneRo.Relatorios.Financeiro.ResumoCaixa
 	using JalneRo.Comercial.Referencias;
 	using JalneRo.Financeiro.FundoCaixa;
 	using JalneRo.Financeiro.Movimento;
-	using LinkPaf.Pessoas;
-	using LinkPaf.Properties;
 	using JalneRo.Relatorios.Comercial.Caixa;
 	using Microsoft.Reporting.WinForms;
 	using FenvoVex;

@@ -8,7 +8,7 @@ using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.ApuracaoTributos.ICMS;
 using JalneRo.Relatorios.Fiscal.DocumentoFiscal;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using Npgsql;
 using NpgsqlTypes;

@@ -4,7 +4,6 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
 using FenvoVex.Componentes;
-using FenvoVex.Dados;
 using FenvoVex.Mensagem;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using GarriLor.NFe;

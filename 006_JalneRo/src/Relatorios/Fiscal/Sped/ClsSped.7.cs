@@ -15,11 +15,6 @@ using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoK;
 using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoM;
 using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoP;
 using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoZ;
-using LinkPaf.UserControlsRelatorios;
-using DaldeVio.DataBase;
-using DaldeVio.Financeiro.Cobranca;
-using GarriLor.CFOP;
-using GarriLor.NF_e;
 using GarriLor.NotaFiscal;
 using GarriLor.NotaFiscal.Transporte;
 

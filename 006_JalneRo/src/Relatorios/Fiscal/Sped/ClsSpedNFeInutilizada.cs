@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using JalneRo.Relatorios.Fiscal.Sped.ObservacaoLancamentoFiscal;
 using JalneRo.Relatorios.Fiscal.Sped.Registros;
-using DaldeVio.Financeiro.Cobranca;
 using DaldeVio.Financeiro.PlanoDeContas;
-using GarriLor.NF_e;
 using GarriLor.NotaFiscal;
 using GarriLor.NotaFiscal.Transporte;
-using GarriLor.TabelasIbpt;
 
 namespace JalneRo.Relatorios.Fiscal.Sped
 {

@@ -11,7 +11,7 @@ using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sped.Registros;
 using JalneRo.Cadastros.InstituicaoFinanceira;
 using JalneRo.Padroes.Componentes.BuscaProdutos;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
 
 namespace JalneRo.Relatorios.Fiscal.Sped

@@ -1,5 +1,4 @@
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Enum;
-using LinkPaf.Enums;
 using JalneRo.Padroes;
 using Newtonsoft.Json;
 using Npgsql;

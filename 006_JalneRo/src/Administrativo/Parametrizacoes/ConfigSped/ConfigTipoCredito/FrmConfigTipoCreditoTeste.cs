@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using GarriLor.NaturezaOperacao;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Cofins;

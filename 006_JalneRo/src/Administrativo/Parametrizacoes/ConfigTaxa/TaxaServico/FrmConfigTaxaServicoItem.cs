@@ -1,5 +1,3 @@
-using LinkPaf.Balcao.Parametrizacoes.Taxas.TaxaServico;
-using LinkPaf.Balcao.Parametrizacoes.Taxas.TaxaServicoSemanal;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;

@@ -1,7 +1,7 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cliente;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using GarriLor.NFe;
 using System;

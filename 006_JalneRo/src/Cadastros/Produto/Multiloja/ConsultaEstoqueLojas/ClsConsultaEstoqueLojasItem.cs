@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using LinkPaf.Produtos;
 using Npgsql;
 using NpgsqlTypes;
 

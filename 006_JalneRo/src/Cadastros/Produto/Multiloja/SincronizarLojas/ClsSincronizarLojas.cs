@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using FenvoVex.Funcoes;
 using JalneRo.Cadastros.Produto;
 
 namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas

@@ -1,6 +1,5 @@
 using JalneRo.Padroes;
 using JalneRo.Relatorios;
-using FenvoVex.Funcoes;
 using System;
  
 using System.Windows.Forms;

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Collections.Generic;
 using JalneRo.Padroes.IntegracaoDelivery.Imarket.Repository;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Comercial.Delivery;
 using JalneRo.Padroes.IntegracaoDelivery.Repositories;
 

@@ -4,7 +4,7 @@ using JalneRo.Padroes.IntegracaoDelivery.IMarket.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.IMarket.Helpers;
 using JalneRo.Padroes.IntegracaoDelivery.IMarket.WebClient;
 using JalneRo.Padroes.IntegracaoDelivery.Sync;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Drawing;
 using System.Net.Http;

@@ -1,15 +1,11 @@
 using System;
 using System.IO;
-using Amazon.S3.Transfer;
 using JalneRo.Administrativo.Licenca;
 using JalneRo.Padroes.S3;
 using JalneRo.Produto.Foto;
 using Newtonsoft.Json;
 using FenvoVex;
-using FenvoVex.RognusException;
 using FenvoVex.ThreadManagement.AndamentoThread;
-using FenvoVex.ThreadManagement.SyncThread;
-using FenvoVex.ThreadManagement.SyncThread.datatype;
 using Image = System.Drawing.Image;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market

@@ -9,9 +9,6 @@ using Newtonsoft.Json;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
-using FenvoVex.ThreadManagement.ResumoExibicaoEvento;
-using FenvoVex.ThreadManagement.SyncThread;
-using FenvoVex.ThreadManagement.SyncThread.datatype;
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Contracts.Order.GetOrder;
 using FenvoVex.Mensagem;
 

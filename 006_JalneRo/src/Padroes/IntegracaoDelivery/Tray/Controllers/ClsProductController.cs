@@ -9,7 +9,6 @@ using JalneRo.Padroes.IntegracaoDelivery.Tray.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Repositories;
 using JalneRo.Cadastros.CodigosCest;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Util;
-using LinkPaf.FisMovLoc.ListaPreco;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers
 {

@@ -5,7 +5,7 @@ using JalneRo.Padroes.IntegracaoDelivery.Tray.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.DataSimple;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Utils;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.Profissao;
 using JalneRo.Cadastros.RamoAtividade;
-using LinkPaf.Conexao;
 using JalneRo.Padroes;
 using Microsoft.Reporting.WinForms;
 using FenvoVex.Componentes;

@@ -7,7 +7,6 @@ using FenvoVex;
 using FenvoVex.Extensions;
 using JalneRo.Padroes.Componentes;
 using JalneRo.Comercial.Caixa;
-using LinkPaf.Negocios.Financeiro;
 using JalneRo.Administrativo.Usuario;
 
 namespace JalneRo.Relatorios.Comercial.Atendimento.Taxas

@@ -15,7 +15,7 @@ using JalneRo.Financeiro.Adm;
 using Npgsql;
 using DaldeVio.Financeiro.Movimentacao;
 using DaldeVio.Financeiro.PlanoDeContas;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes.Componentes;
 using JalneRo.Padroes.Componentes.Pagamento;
 

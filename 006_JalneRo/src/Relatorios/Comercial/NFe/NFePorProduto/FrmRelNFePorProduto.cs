@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
 using JalneRo.Padroes;
-using FenvoVex.Funcoes;
 using System.ComponentModel;
 using JalneRo.Comercial.NFe;
 using Npgsql;

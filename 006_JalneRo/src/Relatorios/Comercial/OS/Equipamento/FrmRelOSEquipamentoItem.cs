@@ -6,7 +6,6 @@ using JalneRo.Cadastros.ProdutoPreco;
 using JalneRo.Comercial.OS;
 using JalneRo.Cadastros.Equipamento;
 using FenvoVex.Componentes;
-using FenvoVex.Util;
 
 namespace JalneRo.Relatorios.Comercial.OS.Equipamento
 {

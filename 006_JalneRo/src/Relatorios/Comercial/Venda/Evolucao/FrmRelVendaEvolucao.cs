@@ -7,8 +7,6 @@ using JalneRo.Geral.Relatorios.Comercial.Venda.Evolucao;
 using Microsoft.Reporting.WinForms;
 using JalneRo.Padroes;
 using FenvoVex;
-using FenvoVex.Enumerados;
-using FenvoVex.Helpers;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
 
 namespace JalneRo.Relatorios.Comercial.Venda.Evolucao

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using JalneRo.Comercial.Devolucao;
 using JalneRo.Comercial.Financeiro.Liquidacao;
-using DaldeVio.Financeiro.InformacaoPagamento;
-using FenvoVex.Data;
 
 namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
 {

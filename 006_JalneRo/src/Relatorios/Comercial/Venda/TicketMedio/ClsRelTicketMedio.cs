@@ -5,7 +5,7 @@ using JalneRo.Padroes.Componentes;
 using JalneRo.Relatorios.Comercial.Venda.VendaPorProduto;
 using Npgsql;
 using FenvoVex;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using FenvoVex.Fiscal.TabelaBasica.SituacaoTributaria.HomoPaf;
 using FenvoVex.Componentes.Fone;
 using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using FenvoVex.Cadastro.Usuario;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaPorServico
 {

@@ -3,7 +3,6 @@ using JalneRo.Comercial.Caixa;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Financeiro;
 using FenvoVex;
-using FenvoVex.Relatorios.Financeiro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaPorVendedor
 {

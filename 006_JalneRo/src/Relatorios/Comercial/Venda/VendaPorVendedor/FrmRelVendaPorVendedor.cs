@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalneRo.Padroes.ConfigProperties;
 using JalneRo.Padroes.Componentes;
-using FenvoVex.Relatorios.Financeiro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaPorVendedor
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Caixa;
 using Npgsql;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 using JalneRo.Padroes.Estrategias.Relatorios;
 
 

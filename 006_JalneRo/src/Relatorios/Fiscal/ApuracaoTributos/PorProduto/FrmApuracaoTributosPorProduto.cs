@@ -9,7 +9,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using FenvoVex.Interfaces;
 using DevExpress.XtraLayout;
 using DevExpress.DataAccess.Sql;
 using DevExpress.Data;
@@ -18,7 +17,7 @@ using JalneRo.Administrativo.Usuario;
 using System.Drawing.Printing;
 using DevExpress.XtraDataLayout;
 using System.Drawing;
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos.PorProduto
 {

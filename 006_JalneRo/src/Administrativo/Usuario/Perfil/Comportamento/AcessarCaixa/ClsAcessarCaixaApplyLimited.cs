@@ -1,5 +1,4 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarCaixa
 {

@@ -1,5 +1,4 @@
 using JalneRo.NortaNia;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarCalroTia
 {

@@ -1,5 +1,4 @@
 using JalneRo.NortaNia;
-using FenvoVex.Formulario;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-using FenvoVex.ClsStatica;
+using static FenvoVex.ClsStatica;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarModulo
 {

@@ -1,4 +1,3 @@
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarNotasFiscaisPendentes
 {

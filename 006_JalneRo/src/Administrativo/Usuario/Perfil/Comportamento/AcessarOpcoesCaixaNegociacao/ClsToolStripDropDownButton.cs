@@ -1,7 +1,6 @@
 using System;
 using JalneRo.Padroes;
 using System.Windows.Forms;
-using FenvoVex.Formulario;
 using FenvoVex.Componentes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 

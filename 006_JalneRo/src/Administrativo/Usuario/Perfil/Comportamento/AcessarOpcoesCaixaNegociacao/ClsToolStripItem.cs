@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using JalneRo.Padroes;
-using FenvoVex.Formulario;
 using FenvoVex.Componentes;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarOpcoesCaixaNegociacao

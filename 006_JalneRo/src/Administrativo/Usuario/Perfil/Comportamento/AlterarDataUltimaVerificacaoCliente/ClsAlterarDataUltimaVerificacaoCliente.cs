@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Padroes;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarDataUltimaVerificacaoCliente
 {

@@ -4,7 +4,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Padroes;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarDataUltimaVerificacaoCliente
 {

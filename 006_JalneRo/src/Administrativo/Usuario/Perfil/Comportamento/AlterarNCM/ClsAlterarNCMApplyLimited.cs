@@ -1,6 +1,5 @@
 using System;
 using JalneRo.Administrativo.Usuario.Perfil;
-using FenvoVex.Formulario;
 using JalneRo.Padroes;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarNCM

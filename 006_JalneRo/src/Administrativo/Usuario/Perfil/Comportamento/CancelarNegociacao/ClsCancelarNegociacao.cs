@@ -1,5 +1,4 @@
 using JalneRo.Administrativo.Usuario.Perfil;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.CancelarNegociacao
 {

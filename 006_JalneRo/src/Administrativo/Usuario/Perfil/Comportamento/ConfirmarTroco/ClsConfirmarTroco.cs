@@ -3,7 +3,6 @@ using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.ConfirmarTroco
 {

@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirItem
 {

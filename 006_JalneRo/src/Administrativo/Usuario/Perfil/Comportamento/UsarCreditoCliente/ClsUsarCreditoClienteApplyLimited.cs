@@ -1,4 +1,3 @@
-using FenvoVex.Formulario;
 using System;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente

@@ -1,5 +1,4 @@
 using JalneRo.Cadastros.Cliente;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderComDataUltimaVerificacaoClienteAtrazada
 {

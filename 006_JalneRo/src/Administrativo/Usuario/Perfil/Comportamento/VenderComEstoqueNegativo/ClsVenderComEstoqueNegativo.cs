@@ -1,4 +1,3 @@
-using FenvoVex.Formulario;
 using JalneRo.Cadastros.Produto;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderComEstoqueNegativo

@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Padroes;
-using FenvoVex.Formulario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderComEstoqueNegativo
 {

@@ -3,7 +3,6 @@ using FenvoVex.Componentes.Controles.Endereco;
 using JalneRo.Cadastros.Cidade;
 using System.Linq;
 using GarriLor.NFe.Danfe;
-using GarriLor.NFe.Danfe.Componentes;
 using FenvoVex;
 using JalneRo.Config;
 using System.Windows.Forms;

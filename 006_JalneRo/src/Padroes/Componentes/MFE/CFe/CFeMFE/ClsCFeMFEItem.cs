@@ -1,6 +1,4 @@
 using FenvoVex.Extensions;
-using GarriLor.NFe.Danfe.Componentes;
-using GarriLor.NFe.Danfe.ItemVenda;
 
 namespace JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE
 {

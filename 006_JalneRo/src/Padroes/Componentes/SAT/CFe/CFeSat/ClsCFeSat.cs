@@ -4,7 +4,6 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.Endereco;
-using FenvoVex.Componentes.MetodosDeExtensao;
 using FenvoVex.Extensions;
 using FenvoVex.Utils;
 using GarriLor.NFe.XML;

@@ -13,9 +13,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Comercial.Caixa;
-using LinkPaf.Componentes;
 using JalneRo.Padroes.Componentes.SAT.Builder.CFeCancelamento;
-using LinkPaf.Properties;
 using JalneRo.Relatorios;
 using FenvoVex.Extensions;
 

@@ -5,7 +5,6 @@ using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Contracts.Produ
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Http;
 using Newtonsoft.Json;
 using FenvoVex.Extensions;
-using FenvoVex.Mapper;
 using System;
 using System.Collections.Generic;
 using System.Linq;
