@@ -12,6 +12,8 @@ using Xunit;
 
 namespace Tests.GarriLor
 {
+    // Falsos.Framework is one shared instance: the classes that register it run in one collection, not in parallel.
+    [Collection("GarriLor.Framework")]
     public class ItemTributacaoTests
     {
         private class Item : ClsNotaFiscalItem

@@ -5065,8 +5065,7 @@ CREATE OR REPLACE FUNCTION fnc_existe_movimentacao_jornada_fiscal() RETURNS bool
 $$ LANGUAGE sql STABLE;
 
 -- Triggers the code only switches off and on by name around its own bulk work (the Navi Vendas
--- import, the variant unlink, the replacement of an entry's sources); their rules are not in the
--- code, so they do nothing.
+-- import, the variant unlink); their rules are not in the code, so they do nothing.
 CREATE OR REPLACE FUNCTION fnc_trigger_sem_acao() RETURNS trigger AS $$
 BEGIN
 	RETURN NULL;
@@ -5075,7 +5074,14 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER valida_horario AFTER INSERT ON caixa_fechamento FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
 CREATE TRIGGER valida_horario_caixa AFTER INSERT ON caixa FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
 CREATE TRIGGER remove_produto AFTER DELETE ON prod_descricao_variacao_item_produto FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
-CREATE TRIGGER pc_lancamento_fonte_delete AFTER DELETE ON pc_lancamento_fonte FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
+-- A deleted source reopens the parcel it settled (ClsLancamentoFull.Update switches this off while it replaces the sources).
+CREATE OR REPLACE FUNCTION fnc_pc_lancamento_fonte_delete() RETURNS trigger AS $$
+BEGIN
+	UPDATE pc_lancamento_parcela SET liquidada = false WHERE id_pc_lancamento_parcela = OLD.id_pc_lancamento_parcela;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER pc_lancamento_fonte_delete AFTER DELETE ON pc_lancamento_fonte FOR EACH ROW EXECUTE FUNCTION fnc_pc_lancamento_fonte_delete();
 
 -- Stock follows the received entry items (ClsEntradaFull switches this off while it turns old
 -- purchases into entries, so that they do not change stock again).

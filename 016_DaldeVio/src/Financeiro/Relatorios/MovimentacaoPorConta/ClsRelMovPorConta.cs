@@ -207,7 +207,7 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
                ") AS r ";
 
             NpgsqlCommand vCmd = new NpgsqlCommand(vSQL);
-            vCmd.Parameters.Add("@pc_codigo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pContaFiltrada.Codigo;
+            vCmd.Parameters.Add("@pc_codigo", NpgsqlTypes.NpgsqlDbType.Text).Value = pContaFiltrada.Codigo;
             // The lower bound is DateTime.MinValue so that every entry before the period is
             // included.
             vCmd.Parameters.Add("@data_ini", NpgsqlTypes.NpgsqlDbType.Timestamp).Value = DateTime.MinValue;

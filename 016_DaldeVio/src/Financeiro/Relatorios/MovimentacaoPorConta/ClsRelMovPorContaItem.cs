@@ -200,7 +200,7 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
             "	            ORDER BY data_emissao ASC ";
 
             NpgsqlCommand vCmd = new NpgsqlCommand(vSQL);
-            vCmd.Parameters.Add("@pc_codigo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pOwner.ContaFiltrada.Codigo;
+            vCmd.Parameters.Add("@pc_codigo", NpgsqlTypes.NpgsqlDbType.Text).Value = pOwner.ContaFiltrada.Codigo;
             // The period ends are passed unchanged. BETWEEN includes both, and a time part in
             // PeriodoFim cuts off later entries on that day.
             vCmd.Parameters.Add("@periodo_ini", NpgsqlTypes.NpgsqlDbType.Timestamp).Value = pOwner.PeriodoIni;
