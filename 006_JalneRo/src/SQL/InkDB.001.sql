@@ -4634,10 +4634,15 @@ CREATE OR REPLACE FUNCTION fnc_get_id_fonte_by_id_pc_lancamento_fonte(p_id_pc_la
 	FROM pc_lancamento_fonte WHERE id_pc_lancamento_fonte = p_id_pc_lancamento_fonte;
 $$ LANGUAGE sql STABLE;
 
+-- A source that pays a parcel (a receipt or a payment) names the party of the parcel's entry.
 CREATE OR REPLACE FUNCTION fnc_get_desc_fonte_by_id_pc_lancamento_fonte(p_id_pc_lancamento_fonte bigint) RETURNS text AS $$
-	SELECT fnc_get_desc_fonte(fnc_get_id_fonte_by_id_pc_lancamento_fonte(p_id_pc_lancamento_fonte),
-		fnc_get_tipo_fonte_by_id_pc_lancamento_fonte(p_id_pc_lancamento_fonte));
-$$ LANGUAGE sql STABLE;
+BEGIN
+	RETURN COALESCE(fnc_get_desc_fonte(fnc_get_id_fonte_by_id_pc_lancamento_fonte(p_id_pc_lancamento_fonte),
+		fnc_get_tipo_fonte_by_id_pc_lancamento_fonte(p_id_pc_lancamento_fonte)),
+		(SELECT fnc_get_desc_fonte_by_id_pc_lancamento(pc_lancamento_parcela.id_pc_lancamento) FROM pc_lancamento_fonte
+		JOIN pc_lancamento_parcela USING (id_pc_lancamento_parcela) WHERE pc_lancamento_fonte.id_pc_lancamento_fonte = p_id_pc_lancamento_fonte));
+END;
+$$ LANGUAGE plpgsql STABLE;
 
 CREATE OR REPLACE FUNCTION fnc_get_id_fonte_by_id_pc_lancamento(p_id_pc_lancamento bigint) RETURNS bigint AS $$
 	SELECT fnc_get_id_fonte_by_id_pc_lancamento_fonte(id_pc_lancamento_fonte)
