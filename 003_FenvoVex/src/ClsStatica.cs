@@ -103,6 +103,23 @@ namespace FenvoVex
         }
 
         /// <summary>
+        /// Envia um e-mail em HTML pelo servidor SMTP informado (com SSL). Destinatários e anexos vêm
+        /// separados por ";" ou ",".
+        /// </summary>
+        public static void EnviarEmail(string pServidor, int pPorta, string pUsuario, string pSenha, string pEmails, string pAssunto, string pMensagem, string pCaminhoAnexos, int pTimeout)
+        {
+            using (var lSmtpClient = new System.Net.Mail.SmtpClient(pServidor, pPorta) { Credentials = new System.Net.NetworkCredential(pUsuario, pSenha), EnableSsl = true, Timeout = pTimeout })
+            using (var lMail = new System.Net.Mail.MailMessage { From = new System.Net.Mail.MailAddress(pUsuario), Subject = pAssunto, Body = pMensagem, IsBodyHtml = true })
+            {
+                foreach (string lEmail in pEmails.Split(";,".ToCharArray(), StringSplitOptions.RemoveEmptyEntries))
+                    lMail.To.Add(lEmail.Trim());
+                foreach (string lAnexo in (pCaminhoAnexos ?? "").Split(";,".ToCharArray(), StringSplitOptions.RemoveEmptyEntries))
+                    lMail.Attachments.Add(new System.Net.Mail.Attachment(lAnexo.Trim()));
+                lSmtpClient.Send(lMail);
+            }
+        }
+
+        /// <summary>
         /// O e-mail é válido quando o endereço é lido inteiro (mesma regra do TextBoxDefault).
         /// </summary>
         public static bool validaEmail(string email)
@@ -464,6 +481,14 @@ namespace FenvoVex
         public class ClsString
         {
             /// <summary>
+            /// O primeiro texto que não é nulo nem só espaços; null quando nenhum serve.
+            /// </summary>
+            public static string FirstNotNullOrWhiteSpace(params string[] pTextos)
+            {
+                return pTextos.FirstOrDefault(texto => !string.IsNullOrWhiteSpace(texto));
+            }
+
+            /// <summary>
             /// Troca as letras acentuadas pelas sem acento (ç vira c).
             /// </summary>
             public static string TiraAcentos(string pTexto)
@@ -473,6 +498,19 @@ namespace FenvoVex
 
                 string decomposto = pTexto.Normalize(NormalizationForm.FormD);
                 return new string(decomposto.Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark).ToArray()).Normalize(NormalizationForm.FormC);
+            }
+
+            /// <summary>
+            /// Tira os acentos e, com pRemoverEspeciais, também os caracteres que não são letra,
+            /// dígito ou espaço, exceto os de pManter ("Embu-Guaçu!" com '-' vira "Embu-Guacu").
+            /// </summary>
+            public static string TiraAcentos(string pTexto, bool pRemoverEspeciais, params char[] pManter)
+            {
+                string texto = TiraAcentos(pTexto);
+                if (texto == null || !pRemoverEspeciais)
+                    return texto;
+
+                return new string(texto.Where(c => char.IsLetterOrDigit(c) || c == ' ' || (pManter != null && pManter.Contains(c))).ToArray());
             }
 
             /// <summary>

@@ -38,7 +38,9 @@ namespace FenvoVex
             Inserir = Novo, Inserindo = Novo, inserindo = Novo, Incluindo = Novo, Insercao = Novo, inInserir = Novo, INSERT = Novo, New = Novo, novo = Novo,
             buscar = Buscar, busca = Buscar, EstadoBusca = Buscar, Pesquisar = Buscar, Consultando = Buscar, Navegando = Buscar, carregado = Buscar, Selecionado = Buscar, Visualizar = Buscar, Visualizando = Buscar,
             Alterando = Alterar, alterando = Alterar, inAlterar = Alterar, EstadoAlteracao = Alterar, AlterarBuscar = Alterar, Modificacao = Alterar, Editar = Alterar, Editando = Alterar, LEITURA_ESCRITA = Alterar,
-            Salvar = Salvo
+            Salvar = Salvo,
+            EIncluir = Novo,
+            EGravar = Alterar,
             #endregion
         }
 

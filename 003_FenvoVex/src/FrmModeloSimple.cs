@@ -54,7 +54,9 @@ namespace FenvoVex
             Cadastrar = Inserir, cadastrar = Inserir, cadastro = Inserir, CADASTRO = Inserir, Create = Inserir, btnNovo = Inserir, btnNovo_Click = Inserir,
             Busca = Buscar, Pesquisar = Buscar, pesquisar = Buscar, pesquisa = Buscar, PESQUISA = Buscar, PesquisaSemBalanca = Buscar, Consultar = Buscar, consultar = Buscar, Consulta = Buscar, consulta = Buscar, Consultando = Buscar, ConPorCpfCnpj = Buscar, Filtro = Buscar, EditaBuscaAvancada = Buscar,
             SomenteVisualizar = Ok, apenas_visualizacao = Ok, Visualizando = Ok, ViewOnly = Ok, ELeitura = Ok, simpleconfirm = Ok, Simples = Ok, modalsimples = Ok, NoAction = Ok, inalterado = Ok,
-            Nenhum = Ok, nenhum = Ok, Nenhuma = Ok, nenhuma = Ok, indefinido = Ok, NaoDefinida = Ok, naoDefinida = Ok, Inativo = Ok
+            Nenhum = Ok, nenhum = Ok, Nenhuma = Ok, nenhuma = Ok, indefinido = Ok, NaoDefinida = Ok, naoDefinida = Ok, Inativo = Ok,
+            Gerencia = Alterar,
+            InAltConsultaLimpa = Alterar,
             #endregion
         }
 

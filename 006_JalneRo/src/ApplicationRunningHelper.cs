@@ -20,6 +20,12 @@ namespace JalneRo
         //IsIconic : verifica se a janela está minimizada
         private static extern bool IsIconic(IntPtr hWnd);
 
+        // nCmdShow de ShowWindowAsync (SW_RESTORE).
+        private enum SHOW_Window_ShowType
+        {
+            Restore = 9
+        }
+
         /// <summary>
         /// Returns true when another process with the same name exists and its window was brought
         /// to the front. If that window cannot be activated, the other process is killed and false

@@ -17,7 +17,6 @@ using Npgsql;
 using NpgsqlTypes;
 using JalneRo.StateManagement;
 using JalneRo.NortaNia;
-using JalneRo.StandAlone.Transmissao;
 using JalneRo.StandAlone;
 using JalneRo.Relatorios.Fiscal.Sped;
 using System.Threading;
@@ -191,7 +190,7 @@ namespace JalneRo
             // The state is refreshed only when networked, because the offline till has no server
             // connection to inspect.
             if (!standAlone)
-                ClsStateManager.GetInstancia().AtualizarEstado();
+                ClsStateManager.GetInstancia().AtualizarEstado(null);
 
             _exibirLoja = false;
             // The store selector stays hidden whenever the till is offline, whether that comes
@@ -498,7 +497,7 @@ namespace JalneRo
             else
                 ClsBDPostgreSQL.GetInstancia();
 
-            ClsUsuarioFull usuario = ClsUsuarioFull.Get(pLogin, pSenha);
+            ClsUsuarioFull usuario = ClsUsuarioFull.Get(pLogin, pSenha, false);
             // Wrong credentials give null, and the method returns false. A user that exists but
             // has login disabled throws instead.
             if (usuario != null && !usuario.LoginHabilitado)

@@ -5,6 +5,7 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using System;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JalneRo.Telas;
 using FenvoVex.Componentes;
 using System.IO;
 using System.Drawing.Imaging;

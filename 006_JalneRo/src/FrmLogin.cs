@@ -22,8 +22,6 @@ using JalneRo.StateManagement;
 using JalneRo.Comercial.OS;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Comercial.Atendimento;
-using JalneRo.Administrativo.ContasBancarias;
-using JalneRo.Administrativo.TiposFormasPagamento;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using System.Threading;
 using System.ComponentModel;
@@ -31,6 +29,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
 using System.Data;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using EventText = JalneRo.Padroes.EventText;
 
 namespace JalneRo
 {
@@ -411,13 +411,13 @@ namespace JalneRo
                     {
                         if (ClsConfig.Usuario.IsPerfilAdministrador || ClsConfig.Usuario.IsPerfilPadrao)
                         {
-                            frmNotasPendentes.NotificarPrazoTransmissaoOffline();
+                            frmNotasPendentes.NotificarPrazoTransmissaoOffline(null);
                         }
                     }
                 }
 
                 // Verificando o vencimento do certificado.
-                if ((ClsStateManager.GetInstancia().State == EnumState.Padrao || ClsNortaNia.GetInstancia().OnLine) && GarriLor.ClsNFeFramework.GetInstancia().GetParametrizacoesNFe()?.CertificadoDigital != null)
+                if ((ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine) && GarriLor.ClsNFeFramework.GetInstancia().GetParametrizacoesNFe()?.CertificadoDigital != null)
                 {
                     var dataVencimentoCertificado = ClsNFeFramework.GetInstancia().GetParametrizacoesNFe().CertificadoDigital.NotAfter;
                     if (dataVencimentoCertificado.Date < DateTime.Now.Date)
@@ -448,7 +448,7 @@ namespace JalneRo
                 }
 
                 //Verificar se a contingência NFe está habilitada
-                if ((ClsStateManager.GetInstancia().State == EnumState.Padrao || ClsNortaNia.GetInstancia().OnLine))
+                if ((ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine))
                 {
                     if (ClsConfigNFe.GetInstancia().IsContingenciaNFe)
                     {
@@ -544,7 +544,7 @@ namespace JalneRo
             Cursor.Current = Cursors.WaitCursor;
             if (!ClsLogin.GetInstancia().TrocandoUsuario)
             {
-                FrmDadosEmpresaSelecionarLoja frmEscolherLoja = new FrmDadosEmpresaSelecionarLoja(pExibirDadosEmpresa: false, pExibirSelecionarConexao: true);
+                FrmDadosEmpresaSelecionarLoja frmEscolherLoja = new FrmDadosEmpresaSelecionarLoja(pHabilitarMultiSelect: false, pHabilitarUsarConexaoLocal: true);
                 frmEscolherLoja.btnConfirmarClick_User += frmEscolherLoja_btnConfirmarClick_User;
                 frmEscolherLoja.ShowDialog();
             }

@@ -1,3 +1,4 @@
+using JalneRo.Properties;
 
 namespace JalneRo
 {

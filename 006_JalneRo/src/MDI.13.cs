@@ -1,38 +1,15 @@
 using LinkConsultaCadastro;
 using QuaroTo;
 using JalneRo.Administrativo;
-using JalneRo.Administrativo.BuscaAvancada;
-using JalneRo.Administrativo.Contador;
-using JalneRo.Administrativo.Ecommerce.ECommerce;
-using JalneRo.Administrativo.Ecommerce.ECommerce.Administracao;
-using JalneRo.Administrativo.FormulariosCarnes;
 using JalneRo.Administrativo.NaviVenda;
-using JalneRo.Administrativo.SpedFiscal;
-using JalneRo.Administrativo.Usuarios;
 using JalneRo.Cloud;
 using JalneRo.Cloud.Repositories;
 using JalneRo.Comercial;
-using JalneRo.Comercial.Clientes;
-using JalneRo.Comercial.Clientes.Fidelidade;
-using JalneRo.Comercial.Fornecedores;
-using JalneRo.Comercial.Fornecedores.Models.SCPC;
-using JalneRo.Comercial.Fornecedores.Pedidos;
-using JalneRo.Comercial.NFCe;
 using JalneRo.Comercial.NFe;
 using JalneRo.Comercial.NFSe;
-using JalneRo.Comercial.ParceirosApp;
-using JalneRo.Comercial.ParceirosApp.ClassesParaRede;
-using JalneRo.Comercial.ParceirosApp.Repositories;
-using JalneRo.Comercial.ValePresente;
 using JalneRo.Financeiro;
-using JalneRo.Financeiro.Boletos;
-using JalneRo.Financeiro.CNAB;
-using JalneRo.Financeiro.CNAB.Models;
-using JalneRo.Financeiro.CNAB.Models.Enums;
 using JalneRo.Login;
 using JalneRo.Padroes;
-using JalneRo.Financeiro.CNAB.CnabService;
-using JalneRo.Comercial.Clientes.CreditoPessoal;
 using FenvoVex.Mensagem;
 using ZalteLix;
 using System;
@@ -45,7 +22,7 @@ using System.Threading;
 using System.Web;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using static JalneRo.Login.ClsLogin;
+using static JalneRo.ClsLogin;
 using static JalneRo.Padroes.ClsStatica;
 using AutoMapper;
 using JalneRo.Padroes.Extensions;
@@ -53,24 +30,9 @@ using System.Configuration;
 using ClsIOUtils = FenvoVex.ClsStatica.ClsIOUtils;
 using Npgsql;
 using System.Net;
-using JalneRo.Comercial.Clientes.Models;
-using JalneRo.Comercial.Fornecedores.Models;
-using JalneRo.Administrativo.DataBaseUserPrivilage;
 using System.Collections.Concurrent;
 using Microsoft.Web.WebView2.Core;
-using JalneRo.Comercial.EtapasNFSe;
-using JalneRo.Comercial.EtapasOperacaoNFSe;
-using JalneRo.Comercial.ClassesDoParceiroNfse;
-using JalneRo.Comercial.Consignacao;
-using static JalneRo.TipagensTransferencia.LinkApp.LinkAppObjects;
-using JalneRo.Financeiro.CNAB.CnabService.Models;
-using JalneRo.Comercial.Custom.Cynerio.RastreioCodigoAces;
-using JalneRo.Comercial.Custom.PMPF;
-using JalneRo.Comercial.EmpresasConvenio;
-using JalneRo.Comercial.EmpresasConvenio.ConvenioVeiculo;
-using JalneRo.Comercial.EmpresasConvenio.ConvenioMatriculasRh;
-using JalneRo.Comercial.Mdfe;
-using JalneRo.Comercial.Cte;
+using JalneRo.SplashScreen;
 
 namespace JalneRo
 {
@@ -263,7 +225,7 @@ namespace JalneRo
             // BDServer "server01". Each key must be present, or First throws. Every argument is
             // tested with Substring(0, 5), so every argument must be at least five characters
             // long. Only the first match for each key is used.
-            ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None))
+            ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(LinkConfig.FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema))
             {
                 BDServer = args.First(it => it.Substring(0, 5) == "host:").Substring(5),
                 BDPort = args.First(it => it.Substring(0, 5) == "port:").Substring(5),
@@ -324,7 +286,7 @@ namespace JalneRo
             try
             {
 
-                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None))
+                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(LinkConfig.FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema))
                 {
                     BDServer = args.First(it => it.Substring(0, 5) == "host:").Substring(5),
                     BDPort = args.First(it => it.Substring(0, 5) == "port:").Substring(5),
@@ -362,7 +324,7 @@ namespace JalneRo
             try
             {
 
-                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None))
+                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(LinkConfig.FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema))
                 {
                     BDServer = args.First(it => it.Substring(0, 5) == "host:").Substring(5),
                     BDPort = args.First(it => it.Substring(0, 5) == "port:").Substring(5),
@@ -398,7 +360,7 @@ namespace JalneRo
             try
             {
 
-                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None))
+                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(LinkConfig.FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema))
                 {
                     BDServer = args.First(it => it.Substring(0, 5) == "host:").Substring(5),
                     BDPort = args.First(it => it.Substring(0, 5) == "port:").Substring(5),
@@ -433,7 +395,7 @@ namespace JalneRo
             try
             {
 
-                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None))
+                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(LinkConfig.FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema))
                 {
                     BDServer = args.First(it => it.Substring(0, 5) == "host:").Substring(5),
                     BDPort = args.First(it => it.Substring(0, 5) == "port:").Substring(5),
@@ -470,7 +432,7 @@ namespace JalneRo
             try
             {
 
-                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None))
+                ClsConfig.SetConfigInk(new LinkConfig.ClsConfig(LinkConfig.FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema))
                 {
                     BDServer = args.First(it => it.Substring(0, 5) == "host:").Substring(5),
                     BDPort = args.First(it => it.Substring(0, 5) == "port:").Substring(5),
@@ -538,7 +500,7 @@ namespace JalneRo
                     {
                         // The question times out after 30 seconds. Only an explicit Yes kills the
                         // other instance, and any other result cancels start-up.
-                        if (FrmMensagem.ShowMsg("O Sistema Link já está aberto. Deseja encerrá-lo?", "Atenção", EnumMensagemButtons.yesNo, EnumMensagemIcon.Question, EnumMensagemDefaultButton.Button2, timeout: 30) == EnumMensagemResult.Yes)
+                        if (FrmMensagem.ShowMsg("O Sistema Link já está aberto. Deseja encerrá-lo?", "Atenção", EnumMensagemButtons.yesNo, EnumMensagemIcon.Question, EnumMensagemDefaultButton.Button2, pTempoFecharAutomaticamente: 30) == EnumMensagemResult.Yes)
                         {
                             ClsErrosLog.RegistrarErro("O Sistema Link já está aberto: O usuário confirmou o encerramento do sistema", "Progam.InitMain");
                             other.Kill();
@@ -562,7 +524,7 @@ namespace JalneRo
             {
                 // Any other failure while checking for a second instance also stops start-up,
                 // after a message that closes after 3 seconds.
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.ok, EnumMensagemIcon.Warning, EnumMensagemDefaultButton.Button1, timeout: 3);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.ok, EnumMensagemIcon.Warning, EnumMensagemDefaultButton.Button1, pTempoFecharAutomaticamente: 3);
                 ClsErrosLog.RegistrarErro(ex, "Program.Main");
                 return;
             }

@@ -20,13 +20,15 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.SetorEstoque;
 using JalneRo.Cloud.Config;
 using JalneRo.Exceptions;
+using JalneRo.Padroes.Monitor;
 using JalneRo.NortaNia;
 using JalneRo.Padroes;
-using JalneRo.Padroes.Monitor;
 using JalneRo.PrimeirosPassos;
 using JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais;
 using JalneRo.Relatorios.Dashboard;
 using JalneRo.StateManagement;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo
 {
@@ -34,7 +36,7 @@ namespace JalneRo
     {
         #region Dependências
 
-        private List<FrmDefault> _openedForms = new List<FrmDefault>();
+        private List<FenvoVex.FrmDefault> _openedForms = new List<FenvoVex.FrmDefault>();
 
         #endregion
 
@@ -103,7 +105,7 @@ namespace JalneRo
 
             // Menu tailoring reads the database, so it only runs when working locally or when the
             // sync connection is online; otherwise the ribbon keeps its designer layout.
-            if (ClsStateManager.GetInstancia().State == EnumAmbiente.LOCAL || ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
             {
                 #region Visibilidade das Abas
 
@@ -127,10 +129,10 @@ namespace JalneRo
 
                 #region Bares e Restaurantes - Comercial
 
-                rbbComandasAbertas.Text = ClsConfigGeral.GetComandaOuMesaDisplay();
+                rbbComandasAbertas.Text = ClsConfigGeral.GetComandaOuMesaDisplay(true);
                 rbbMesas.Text = ClsConfigGeral.GetComandaOuMesaDisplay(false);
 
-                rbbConfigComanda.Text = "Configuração de " + ClsConfigGeral.GetComandaOuMesaDisplay();
+                rbbConfigComanda.Text = "Configuração de " + ClsConfigGeral.GetComandaOuMesaDisplay(true);
                 rbbConfigMesa.Text = "Configuração de " + ClsConfigGeral.GetComandaOuMesaDisplay(false);
 
                 if (!ClsConfigGeral.GetInstancia().VerificaAmbienteHabilitado(EnumAmbientesCustomizaveis.BaresERestaurantes))
@@ -218,7 +220,7 @@ namespace JalneRo
             #region Pendências tratadas
             ribbon1.OrbDropDown.OptionItems.Remove(ribbonOrbOptionButton2);
 
-            if (ClsConfig.Usuario.GetPerfilUsuario() != EnumPerfilUsuario.USUARIO_MASTER)
+            if (ClsConfig.Usuario.GetPerfilUsuario() != Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador)
                 ribbon1.QuickAccessToolbar.Items.Remove(rbbDashboard);
 
             rbbGeracaoArquivosFiscais.DropDownItems.Remove(rbbArquivoDominio);
@@ -227,13 +229,13 @@ namespace JalneRo
             // Runs after the transfer buttons may have been removed above, so an emptied panel
             // does not linger as a blank panel.
             if (rbbTransferenciaEstoquePanel.Items.Count == 0)
-                rtbEstoque.Panels.Remove(rbbTransferenciaEstoquePanel);
+                rbtEstoque.Panels.Remove(rbbTransferenciaEstoquePanel);
 
-            rtbFinanceiro.Panels.Remove(ribbonPanel1);
+            rbtFinanceiro.Panels.Remove(ribbonPanel1);
             #endregion
 
             mnsRestaurar.Visible = false;
-            if (ClsStateManager.GetInstancia().State == EnumAmbiente.LOCAL || ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
             {
                 // Mostra o nome dono do DB onde está conectado
                 lblLojaLocalOuRemota.Text = "Loja:";
@@ -276,7 +278,7 @@ namespace JalneRo
             // The initial-setup wizard opens only locally, with a valid licence, while some setup
             // step is still incomplete; disposing it clears the reference and re-lays-out the
             // dashboards.
-            if (!_licencaExpirada && ClsStateManager.GetInstancia().State == EnumAmbiente.LOCAL && ClsEtapa.GetEtapas().Any(etapa => !etapa.VerificaEtapaConcluida()))
+            if (!_licencaExpirada && ClsStateManager.GetInstancia().State == EnumState.EmRede && ClsEtapa.GetEtapas().Any(etapa => !etapa.VerificaEtapaConcluida()))
             {
                 ConfiguracoesIniciais = new FrmConfiguracoesIniciais { MdiParent = this };
                 this.ConfiguracoesIniciais.Disposed += (_,__) =>
@@ -325,7 +327,7 @@ namespace JalneRo
             // licence get one, and the "abrir_dashboard_ao_iniciar_sistema" setting, default true,
             // can turn it off.
             if (Dashboard != null && !Dashboard.IsDisposed) return;
-            if (_licencaExpirada || ClsConfig.Usuario.GetPerfilUsuario() != EnumPerfilUsuario.USUARIO_MASTER) return;
+            if (_licencaExpirada || ClsConfig.Usuario.GetPerfilUsuario() != Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador) return;
             ClsLogin.Notificar($"Carregando Dashboard");
             var visualizarDashboardAoIniciarSistema =
                 ClsConfigKeyValue.GetValue<bool>("abrir_dashboard_ao_iniciar_sistema", null, true);
@@ -347,7 +349,7 @@ namespace JalneRo
         private void CarregarDependenciasDashboardTributone()
         {
             if (DashboardTributone != null && !DashboardTributone.IsDisposed) return;
-            if (ClsConfig.Usuario.GetPerfilUsuario() != EnumPerfilUsuario.USUARIO_MASTER) return;
+            if (ClsConfig.Usuario.GetPerfilUsuario() != Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador) return;
 
             if (DashboardTributone?.IsDisposed ?? false)
             {
@@ -415,21 +417,21 @@ namespace JalneRo
                 }
                 catch (ExcEscalaWindowsNaoCompativel e)
                 {
-                    FrmNotifyUser.ShowTopMost(e.MensagemTopMost, FrmNotifyUser.EnumTipoMensagem.Erro, onClick: delegate
+                    FrmNotifyUser.ShowTopMost(e.MensagemTopMost, FrmNotifyUser.EnumTipoMensagem.Erro, click: delegate
                                                                                      {
                                                                                          FrmMensagem.ShowMsg(e.Mensagem, e.Titulo);
                                                                                      });
                 }
                 catch (ExcErroObtencaoEscala e)
                 {
-                    FrmNotifyUser.ShowTopMost(e.TituloTopMost, FrmNotifyUser.EnumTipoMensagem.Erro, onClick: delegate
+                    FrmNotifyUser.ShowTopMost(e.TituloTopMost, FrmNotifyUser.EnumTipoMensagem.Erro, click: delegate
                                                                                      {
                                                                                          FrmMensagem.ShowMsg(e.Mensagem, e.Titulo);
                                                                                      });
                 }
                 catch (ExcMonitorNaoIdentificado e)
                 {
-                    FrmNotifyUser.ShowTopMost(e.TituloTopMost, FrmNotifyUser.EnumTipoMensagem.Erro, onClick: delegate
+                    FrmNotifyUser.ShowTopMost(e.TituloTopMost, FrmNotifyUser.EnumTipoMensagem.Erro, click: delegate
                                                                                      {
                                                                                          FrmMensagem.ShowMsg(e.Mensagem, e.Titulo);
                                                                                      });
@@ -440,7 +442,7 @@ namespace JalneRo
                 }
             });
         }
-        private void SetInformacoesCloud(DateTime? dataHoraUltimaSincCloud, EnumStatusCloud? status)
+        private void SetInformacoesCloud(DateTime? dataHoraUltimaSincCloud = null, EnumStatusCloud? status = null)
         {
             // Post marshals the update to the UI thread captured in the constructor, so this may
             // be called from a background task; _context must therefore be set before any call.
@@ -504,7 +506,7 @@ namespace JalneRo
         public void AtualizarSideBar()
         {
             ClsLogin.Notificar($"Atualizando sidebar");
-            if (ClsStateManager.GetInstancia().State == EnumAmbiente.LOCAL || ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
             {
                 var telaInicial = BriroTor.GetInstancia();
                 if (telaInicial != null)

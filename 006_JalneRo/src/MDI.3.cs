@@ -37,6 +37,7 @@ using JalneRo.Padroes.Listeners;
 using JalneRo.Relatorios.Dashboard;
 using JalneRo.StateManagement;
 using JalneRo.Calendar;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo
 {
@@ -142,7 +143,7 @@ namespace JalneRo
                         if (ClsStateManager.GetInstancia().State == EnumState.EmRede)
                             ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
                     }
-                    catch (ConfigNegociacaoCaixa.ExCaixaNaoIdentificado)
+                    catch (ExCaixaNaoIdentificado)
                     {
                         // Registrar caixa
                         ClsConfigNegociacaoCaixa _configCaixaNegociacao = new ClsConfigNegociacaoCaixa();
@@ -183,7 +184,7 @@ namespace JalneRo
                             // There is no catch here. A save failure skips the success notice, the
                             // close and the reopen, and leaves the exception to FrmCaixa's confirm
                             // handling.
-                            caixa.SaveOrUpdate();
+                            caixa.SaveOrUpdate(true, true, null, null, null, frmCaixa);
 
                             FrmNotifyUser.ShowTopMost("Recebimentos/Pagamentos realizados com sucesso.", FrmNotifyUser.EnumTipoMensagem.Successo);
 
@@ -317,7 +318,7 @@ namespace JalneRo
                 // The comparison ignores case, and a null value counts as not needing re-login.
                 if (loja_iFood_autenticada?.ToLower() == "true")
                 {
-                    bool atualizarCadastro = FrmMensagem.ShowMsgSimNao("Será necessário autenticar a sua loja iFood novamente.\nDeseja fazer isso agora?", "iFood", icon: EnumMensagemIcon.Question);
+                    bool atualizarCadastro = FrmMensagem.ShowMsgSimNao("Será necessário autenticar a sua loja iFood novamente.\nDeseja fazer isso agora?", "iFood", pIcone: EnumMensagemIcon.Question);
 
                     if (atualizarCadastro)
                     {
@@ -365,7 +366,7 @@ namespace JalneRo
 
         private void ClsSincBaseLinkConfig_CloudChangedStatus(EnumStatusCloud statusCloud)
         {
-            SetInformacoesCloud(statusCloud: statusCloud);
+            SetInformacoesCloud(status: statusCloud);
         }
 
         private void ClsSincBaseLinkConfig_CloudChangedDataHoraUltimaSincronizacao(DateTime? dataHoraUltimaSincCloud)

@@ -10,6 +10,10 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using ThreadState = System.Threading.ThreadState;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo {
     public partial class MDI : RibbonForm, IMdi, ITelaInicial, IFrmNotifyOwner {
@@ -35,9 +39,8 @@ namespace JalneRo {
             try {
                 ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.financeiro_lancamento_simples);
                 // The simple entry screen starts from a blank ClsLancamento with id 0 and the
-                // current date for both date fields, so it opens as a new entry and not as an
-                // edit.
-                new DaldeVio.Financeiro.Lancamento.FrmLancamentoSimples(new ClsLancamentoFull(new ClsLancamento(0L, DateTime.Now, 0m, null, null, DateTime.Now), null, null, new List<ClsLancamentoAdicional>(), false), false) { MdiParent = this }.Show();
+                // current date, so it opens as a new entry and not as an edit.
+                new DaldeVio.Financeiro.Lancamento.FrmLancamentoSimples(new ClsLancamentoFull(new ClsLancamento(0L, DateTime.Now, 0m, null, null), null, null, new List<ClsLancamentoAdicional>(), false)) { MdiParent = this }.Show();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Cursor.Current = Cursors.Default;
@@ -53,7 +56,7 @@ namespace JalneRo {
             Cursor.Current = Cursors.WaitCursor;
             try {
                 ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.financeiro_plano_contas);
-                new DaldeVio.Financeiro.PlanoDeContas.FrmPlanoDeContas(true) { MdiParent = this }.Show();
+                new DaldeVio.Financeiro.PlanoDeContas.FrmPlanoDeContas() { MdiParent = this }.Show();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Cursor.Current = Cursors.Default;
@@ -171,7 +174,7 @@ namespace JalneRo {
             Cursor.Current = Cursors.WaitCursor;
             try {
                 ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.rel_balanco_patrimonial);
-                new DaldeVio.Financeiro.Relatorios.BalancoPatrimonial.FrmRelBalancoPatrimonial(true) { MdiParent = this }.Show();
+                new DaldeVio.Financeiro.Relatorios.BalancoPatrimonial.FrmRelBalancoPatrimonial() { MdiParent = this }.Show();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Cursor.Current = Cursors.Default;
@@ -259,7 +262,7 @@ namespace JalneRo {
         }
         #endregion
         #region acesso rapido
-        public void FormChildActivate(FrmDefault val) {
+        public void FormChildActivate(FenvoVex.FrmDefault val) {
             uscPanelSideBarAtalhosTela.Atualizar(val);
 
             if (val != null) {
@@ -305,8 +308,8 @@ namespace JalneRo {
         }
 
         void val_FormClosed(object sender, FormClosedEventArgs e) {
-            if (sender is FrmDefault)
-                _openedForms.Remove((FrmDefault)sender);
+            if (sender is FenvoVex.FrmDefault)
+                _openedForms.Remove((FenvoVex.FrmDefault)sender);
         }
 
         private void val_FormMaximized(Form pForm) {

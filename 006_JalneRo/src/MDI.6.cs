@@ -304,7 +304,7 @@ namespace JalneRo {
             catch (Exception ex) {
                 // Asterisk is passed here as a named argument, so the framework dialog uses the
                 // same icon as the MessageBox handlers.
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -318,7 +318,7 @@ namespace JalneRo {
                 frm.Show();
             }
             catch (Exception ex) {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -333,7 +333,7 @@ namespace JalneRo {
                 frm.Show();
             }
             catch (Exception ex) {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -348,7 +348,7 @@ namespace JalneRo {
                 frm.Show();
             }
             catch (Exception ex) {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -364,7 +364,7 @@ namespace JalneRo {
                 frm.Show();
             }
             catch (Exception ex) {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -379,7 +379,7 @@ namespace JalneRo {
                 frm.Show();
             }
             catch (Exception ex) {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Asterisk);
             }
             Cursor.Current = Cursors.Default;
         }

@@ -2,38 +2,22 @@ using EtiquetasFramework;
 using JalneRo.Administrativo;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo;
 using JalneRo.Administrativo.Atendimento.ConfigIntegracoes;
-using JalneRo.Administrativo.CampanhasMarketing.Gerenciar;
-using JalneRo.Administrativo.Contas_a_Pagar___Receber;
-using JalneRo.Administrativo.DocumentosEntrada;
-using JalneRo.Administrativo.Empresa;
-using JalneRo.Administrativo.Etiquetas;
-using JalneRo.Administrativo.Forma_de_Pagamento;
 using JalneRo.Administrativo.Licenca;
-using JalneRo.Administrativo.NFCe;
-using JalneRo.Administrativo.NFSe;
-using JalneRo.Administrativo.OrdensPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
 using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCupom;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEtiqueta;
-using JalneRo.Administrativo.Parametrizacoes.ConfigIntegracoesFiscais;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline;
 using JalneRo.Administrativo.Parametrizacoes.ConfigOrdemPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPagamentoIntegrado;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPesagemAutomatica;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
-using JalneRo.Administrativo.Parametrizacoes.ConfigSystph;
 using JalneRo.Administrativo.Parametrizacoes.ConfigTributone;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros;
-using JalneRo.Cadastros.Cliente.GestaoClientes;
 using JalneRo.Cadastros.Entregador;
-using JalneRo.Cadastros.Forma_de_Pagamento;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Funcionario;
-using JalneRo.Cadastros.Grupo_de_Produtos;
 using JalneRo.Cadastros.POS;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.VerificacaoNcm;
@@ -42,16 +26,13 @@ using JalneRo.Financeiro;
 using JalneRo.Financeiro.FinanceiroClienteImportacao;
 using JalneRo.GarnoRio;
 using JalneRo.Padroes;
-using JalneRo.Padroes.ClsConfig;
+using JalneRo.Padroes.Listeners;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 using JalneRo.Padroes.Importador;
 using JalneRo.Padroes.IntegracaoDelivery.Worker;
-using JalneRo.Padroes.Listeners;
-using JalneRo.Padroes.VersaoSistema;
 using JalneRo.PrimeirosPassos;
 using JalneRo.Cloud.Config;
 using JalneRo.Cloud;
-using JalneRo.Cloud.CloudV3;
-using JalneRo.Cloud.CloudV3.Models;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -65,9 +46,6 @@ using System.Collections.Concurrent;
 using RestSharp;
 using Newtonsoft.Json;
 using Npgsql;
-using JalneRo.Administrativo.NPS;
-using JalneRo.Administrativo.Campanhas;
-using JalneRo.Padroes.KanbanAtendimento;
 
 namespace JalneRo
 {
@@ -350,7 +328,7 @@ namespace JalneRo
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                FrmConfigGarnoRio frm = new();
+                FrmRegistrarGarnoRio frm = new();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -374,7 +352,7 @@ namespace JalneRo
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Usuario.GetPerfil().AcessarModulo(JalneRo.Administrativo.Usuario.EnumModulo.adm_nfse);
+                ClsConfig.Usuario.GetPerfil().AcessarModulo(JalneRo.Administrativo.Usuario.EnumModulo.adm_nfse);
                 GarvoTro.Config.FrmConfigNFSe frm = new();
                 frm.MdiParent = this;
                 frm.Show();

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using System.Text.Json;
-using static JalneRo.Hardware.FormReporter;
 using TabControl = System.Windows.Forms.TabControl;
 using TabPage = System.Windows.Forms.TabPage;
 using BriroTor;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using FenvoVex;
 using JalneRo.Administrativo.DaldeTra;
 using JalneRo.PrimeirosPassos;
+using JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais;
 using JalneRo.Relatorios;
 using JalneRo.Relatorios.Dashboard;
 using JalneRo.Padroes;

@@ -60,15 +60,15 @@ namespace JalneRo
                             // PessoaFisica is set here, and the switch below fills exactly one of
                             // Cpf or Cnpj. The other is set to an empty string, so neither is left
                             // at the previous value.
-                            cadastroSalvar.PessoaFisica = informacoes.TipoPessoa == TipoPessoa.PessoaFisica;
+                            cadastroSalvar.PessoaFisica = informacoes.TipoPessoa == TipoPessoa.Fisica;
 
                             switch (informacoes.TipoPessoa)
                             {
-                                case TipoPessoa.PessoaFisica:
+                                case TipoPessoa.Fisica:
                                     cadastroSalvar.Cpf = informacoes.CpfCnpj;
                                     cadastroSalvar.Cnpj = "";
                                     break;
-                                case TipoPessoa.PessoaJuridica:
+                                case TipoPessoa.Juridica:
                                     cadastroSalvar.Cpf = "";
                                     cadastroSalvar.Cnpj = informacoes.CpfCnpj;
                                     break;
@@ -114,16 +114,14 @@ namespace JalneRo
                         }
                         else if (informacoes.TipoCadastro == typeof(Cadastros.Fornecedor.ClsFornecedorFull))
                         {
-                            // Suppliers and carriers are looked up directly by CPF/CNPJ. A
-                            // non-null result means the record already exists.
-                            Cadastros.Fornecedor.ClsFornecedorFull cadastroSalvar = Cadastros.Fornecedor.ClsFornecedorFull.Get(informacoes.CpfCnpj);
-
-                            if (cadastroSalvar != null)
+                            // Suppliers and carriers are looked up directly by CPF/CNPJ. Any
+                            // result means the record already exists.
+                            if (Cadastros.Fornecedor.ClsFornecedor.Get(pCpfCnpj: informacoes.CpfCnpj).Count > 0)
                             {
                                 throw new Exception("Fornecedor já cadastrado");
                             }
 
-                            cadastroSalvar = new Cadastros.Fornecedor.ClsFornecedorFull();
+                            Cadastros.Fornecedor.ClsFornecedorFull cadastroSalvar = new Cadastros.Fornecedor.ClsFornecedorFull();
 
                             cadastroSalvar.CpfCnpj = informacoes.CpfCnpj;
                             cadastroSalvar.InscEstadual = informacoes.IE;
@@ -143,7 +141,7 @@ namespace JalneRo
                             // Suppliers are always saved as ICMS contributors, even when IE is
                             // empty. Customers are handled differently: an empty IE makes them
                             // non-contributors.
-                            cadastroSalvar.TipoContribuinte = GarriLor.NFe.EnumIndicadorInscEstadual.ContribuinteICMS;
+                            cadastroSalvar.TipoContribuinte = GarriLor.NFe.EnumIndicadorInscEstadual.Contribuinte;
 
                             int codigoCidade = 0;
 
@@ -190,16 +188,16 @@ namespace JalneRo
                         }
                         else if (informacoes.TipoCadastro == typeof(Cadastros.Credor.ClsCredorFull))
                         {
-                            // The creditor lookup uses an exact-string match on CPF/CNPJ and
-                            // ignores the inactive flag, so an inactive creditor with the same
-                            // number also blocks the save.
+                            // The creditor lookup matches on CPF/CNPJ and includes inactive
+                            // creditors, so an inactive creditor with the same number also
+                            // blocks the save.
                             if (Cadastros.Credor.ClsCredor.GetByFiltro(
-                                codigo: 0,
-                                razaoSocial: string.Empty,
-                                cpfCnpj: informacoes.CpfCnpj,
-                                nomeFantasia: string.Empty,
-                                inativo: null,
-                                filtrarPorStringExata: true).Count > 0)
+                                0,
+                                string.Empty,
+                                informacoes.CpfCnpj,
+                                string.Empty,
+                                null,
+                                true).Count > 0)
                             {
                                 throw new Exception("Credor já cadastrado");
                             }
@@ -235,7 +233,7 @@ namespace JalneRo
                         }
 
 
-                        Mensagem.FrmMensagem.ShowMsg("Contribuinte salvo com sucesso.", "Salvo");
+                        FenvoVex.Mensagem.FrmMensagem.ShowMsg("Contribuinte salvo com sucesso.", "Salvo");
 
                     };
 
@@ -248,7 +246,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
 
             Cursor.Current = Cursors.Default;
@@ -264,7 +262,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
 
             Cursor.Current = Cursors.Default;
@@ -286,7 +284,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
 
             Cursor.Current = Cursors.Default;
@@ -412,7 +410,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
             finally
             {
@@ -453,7 +451,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -473,7 +471,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -491,7 +489,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -509,7 +507,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -528,7 +526,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -548,7 +546,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -566,7 +564,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -584,7 +582,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -602,7 +600,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -619,7 +617,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -645,7 +643,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
 
             Cursor.Current = Cursors.Default;
@@ -669,7 +667,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -691,7 +689,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -713,7 +711,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -735,7 +733,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -761,7 +759,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                Mensagem.FrmMensagem.ShowMsg(ex);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {

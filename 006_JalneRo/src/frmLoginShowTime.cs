@@ -1,6 +1,5 @@
 using LinkConfig;
 using JalneRo.Administrativo;
-using JalneRo.Ciclos;
 using JalneRo.Padroes;
 using FenvoVex.Mensagem;
 using System;
@@ -13,7 +12,7 @@ namespace JalneRo
     public partial class FrmLoginShowTime : JalneRo.Padroes.FrmModeloSimple
     {
         private DateTime _dtToShow;
-        public FrmLoginShowTime(DateTime pDtToShow) : base(Usuario.EnumModulo.indefinido)
+        public FrmLoginShowTime(DateTime pDtToShow) : base(Administrativo.Usuario.EnumModulo.indefinido)
         {
             _dtToShow = pDtToShow;
             InitializeComponent();

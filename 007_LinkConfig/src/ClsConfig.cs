@@ -274,6 +274,43 @@ namespace LinkConfig
             set { SetValue(TagSomAvisosPDV, value); }
         }
 
+        public bool HabilitarPreVenda//Default:false
+        {
+            get
+            {
+                string lStrValor = null;
+                try
+                {
+                    lStrValor = Descriptografar(GetValue(TagHabilitarPreVenda));
+                }
+                catch
+                {
+                    throw new ExcArquivoConfigInvalido(TagHabilitarPreVenda);
+                }
+
+                bool lBolRetorno = false;
+                if (bool.TryParse(lStrValor, out lBolRetorno))
+                    return lBolRetorno;
+                else
+                    throw new ExcArquivoConfigInvalido(TagHabilitarPreVenda);
+            }
+            set { SetValue(TagHabilitarPreVenda, Criptografar(value.ToString())); }
+        }
+
+        public bool StandAlone//default:false
+        {
+            get
+            {
+                string lStrValor = GetValue(TagStandAlone);
+                bool lBolRetorno = false;
+                if (bool.TryParse(lStrValor, out lBolRetorno))
+                    return lBolRetorno;
+                else
+                    throw new ExcArquivoConfigInvalido(TagStandAlone);
+            }
+            set { SetValue(TagStandAlone, value ? "true" : "false"); }
+        }
+
         public bool HabilitarTEF//Default:false
         {
             get

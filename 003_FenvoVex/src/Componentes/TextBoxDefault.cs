@@ -151,6 +151,8 @@ namespace FenvoVex.Componentes
             NumeroInteiro = Inteiro, Numero_Inteiro = Inteiro, NumeroInt = Inteiro, NumInt = Inteiro, Tipo_Numerico_Inteiro = Inteiro, SOMENTE_INTEIRO = Inteiro, SomenteNumeroInteiroPositivo = Inteiro, txtNumeroNatural = Inteiro, QtdItens = Inteiro,
             numerico = Numerico, Numero = Numerico, tvNUMERO = Numerico, _Numeros = Numerico, NumericoSemSeparadorMilhar = Numerico, NumericoSemVirgula = Numerico, Digito = Numerico, NCM = Numerico, Cep = Numerico, CNPJ_COMPLETO = Numerico,
             EMail = Email, EmailCaixaBaixa = Email,
+            PESQUISA_CODIGO = Numerico,
+            VALOR_AUTO = Indefinido,
             #endregion
         }
         #endregion

@@ -7,6 +7,14 @@ namespace FenvoVex.Extensions
     public static class ClsObject
     {
         /// <summary>
+        /// O objeto em JSON (Newtonsoft; respeita JsonProperty e DataMember).
+        /// </summary>
+        public static string ToJson(this object @this)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(@this);
+        }
+
+        /// <summary>
         /// Aplica uma função na instância e retorna um outro objeto de outro tipo, segundo a função.
         /// </summary>
         public static R Let<T, R>(this T @this, Func<T, R> block)
@@ -35,6 +43,14 @@ namespace FenvoVex.Extensions
         {
             // On false, defaultValue is returned, which is null for reference types when omitted.
             return block(@this) ? @this : defaultValue;
+        }
+
+        /// <summary>
+        /// The instance as T, or default(T) when it is not one (like the "as" operator).
+        /// </summary>
+        public static T As<T>(this object @this)
+        {
+            return @this is T valor ? valor : default(T);
         }
 
         public static bool IsSameOrSubclass<T>(this object obj)

@@ -110,6 +110,14 @@ namespace FenvoVex.Extensions
             return FenvoVex.ClsStatica.Converter.ToDecimal(@this, campo);
         }
 
+        /// <summary>
+        /// Same rule as ToDecimal: text that is not a date throws ExcConversaoInvalida naming campo.
+        /// </summary>
+        public static DateTime ToDateTime(this string @this, string campo = nameof(String))
+        {
+            return FenvoVex.ClsStatica.Converter.ToDateTime(@this, campo);
+        }
+
         public static int ToInt(this string @this, string campo = nameof(String))
         {
             return FenvoVex.ClsStatica.Converter.ToInt(@this, campo);

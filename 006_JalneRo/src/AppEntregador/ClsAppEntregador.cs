@@ -1,14 +1,9 @@
 using AutoMapper;
 using JalneRo.AppEntregador.DataContracts;
-using JalneRo.AppEntregador.DataContracts.Visitas;
 using JalneRo.AppEntregador.Enum;
 using JalneRo.Cadastros.Entregador;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Delivery;
-using JalneRo.Comercial.ModuloNFCe.NFCe.CFe;
-using JalneRo.Comercial.ModuloNFCe.NFCe.CFe.Abstracts;
-using JalneRo.Comercial.ModuloNFCe.NFCe.CFe.Interfaces;
-using JalneRo.Padroes.ExternalControls;
 using JalneRo.Padroes.Geolocator;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
@@ -21,7 +16,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Licenca;
-using JalneRo.Comercial.Atendimento.ContaDigital.Enum;
 
 namespace JalneRo.AppEntregador
 {

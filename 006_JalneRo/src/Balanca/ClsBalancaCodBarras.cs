@@ -66,7 +66,7 @@ namespace JalneRo.Balanca
             if (ClsConfigProduto.GetInstancia().UsarCodProdutoNaBalanca)
                 return ClsProduto.GetByCodigo(CodProduto);
             else
-                return ClsProduto.GetByCodBarras(CodProduto);
+                return ClsProduto.GetByCodBarras(CodProduto, false);
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace JalneRo.Boleto
             frm.Show();
         }
 
-        public override ICliente GetCliente(long pId)
+        public override QualaRio.Cliente.ICliente GetCliente(long pId)
         {
             return ClsClienteFull.GetById(pId);
         }
@@ -54,7 +54,7 @@ namespace JalneRo.Boleto
             return new FrmClienteBusca();
         }
 
-        public override void VisualizarCliente(ICliente pCliente, IMdi pMDI)
+        public override void VisualizarCliente(QualaRio.Cliente.ICliente pCliente, IMdi pMDI)
         {
             FrmCliente.Visualizar((ClsClienteFull)pCliente, pMDI);
         }
@@ -79,8 +79,8 @@ namespace JalneRo.Boleto
         /// </summary>
         public void TrataLeituraArquivos(ClsRetornoLeitura pRetornoLeitura)
         {
-            ClsPlanoDeContasItem pcJurosMulta = ClsPlanoDeContasItem.GetByCodigo("4.2.8.02"); //Juros e Multa Recebidos - Operacional
-            ClsPlanoDeContasItem pcBanco = ClsPlanoDeContasItem.GetByCodigo("1.1.1.02.04"); //Itaú
+            ClsPlanoDeContasItem pcJurosMulta = ClsPlanoDeContasItem.GetByCodigo("4.2.8.02", false); //Juros e Multa Recebidos - Operacional
+            ClsPlanoDeContasItem pcBanco = ClsPlanoDeContasItem.GetByCodigo("1.1.1.02.04", false); //Itaú
             foreach (ClsRetornoItem pItem in pRetornoLeitura.Retornos)
             {
                 // Exact type match, so subclasses of ClsRetornoItemComBoleto are not handled here.
@@ -90,9 +90,9 @@ namespace JalneRo.Boleto
                     ClsBoletoFull pBoleto = ClsBoletoFull.Get(pBoletoOrigem, new ClsTables());
                     if (pItem.ValorEfetivamentePago > 0)
                     {
-                        // Receivables for the slip's customer, slip-receivable account and slip
-                        // source, by due date today, at most 50.
-                        List<ClsContasPagarOuReceber> pConta = ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.NaoDefinido, 50, new List<ClsPlanoDeContasItem> { ClsFinanceiroAdm.GetInstancia().GetBoletoReceber() }, DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.TipoPeriodo.Vencimento, System.DateTime.Now, System.DateTime.Now, true, true, TiposLancamentoFonte.Boleto, pBoleto.GetCliente().GetId());
+                        // Receivables of the slip's customer (customer source), on the slip-receivable
+                        // account, by due date today, at most 50.
+                        List<ClsContasPagarOuReceber> pConta = ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.ambos, 50, 0, new List<ClsPlanoDeContasItem> { ClsFinanceiroAdm.GetInstancia().GetBoletoReceber() }, false, System.DateTime.Now, System.DateTime.Now, true, System.DateTime.Now, System.DateTime.Now, true, true, TiposLancamentoFonte.cliente, pBoleto.GetCliente().GetId(), null, false);
                         if (pConta != null && pConta.Count > 0)
                         {
                             ClsContasPagarOuReceber pContaReceber = null;
@@ -120,38 +120,35 @@ namespace JalneRo.Boleto
                                     pContaReceber = pCont;
                             }
 
-                            ClsLancamento pLan = new ClsLancamento(0, pItem.DataCredito, 0, "Liquidação automática de boleto.", null, System.DateTime.Now);
+                            ClsLancamento pLan = new ClsLancamento(0, pItem.DataCredito, 0, "Liquidação automática de boleto.", null);
                             ClsLancamentoFull pLancamento = new ClsLancamentoFull(pLan, null, null, new List<ClsLancamentoAdicional>(), false);
                             pLancamento.Fonte.Add(new ClsLancamentoFonte(0, pContaReceber.GetPcDestino(), "", pContaReceber.Valor, default(TiposLancamentoFonte), pContaReceber.GetId(), pContaReceber.Documento, pLancamento));
                             // The bank installment is the paid amount minus a fixed 2.00, and that
                             // same 2.00 is booked below as interest/fine received.
                             pLancamento.Parcelas.Add(new ClsLancamentoParcela(0, 0, pItem.ValorEfetivamentePago - 2.00M, System.DateTime.Now, "Liquidação automática de boleto.", pcBanco, pItem.NumeroDocumentoBoleto, null, false, true, pLancamento));
-                            pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, 2.00m, pcJurosMulta, pLancamento, pLancamento.Fonte.First()));
+                            pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, 2.00m, pcJurosMulta, pLancamento));
                             // Overpayment above the receivable value is booked as interest
                             // received. Example: paid 105, value 100, interest 5.
                             if (pItem.ValorEfetivamentePago > pContaReceber.Valor)
                             {
                                 decimal pJurosRecebidos = pItem.ValorEfetivamentePago - pContaReceber.Valor;
-                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, pJurosRecebidos, ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos(), pLancamento, pLancamento.Fonte.First()));
+                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, pJurosRecebidos, ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos(), pLancamento));
                             }
                             if (pItem.ValorDespesaDeCobranca > 0)
                             {
-                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, pItem.ValorDespesaDeCobranca, pcJurosMulta, pLancamento, pLancamento.Fonte.First()));
+                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, pItem.ValorDespesaDeCobranca, pcJurosMulta, pLancamento));
                             }
                             if (pItem.ValorDescontoConcedido > 0)
                             {
-                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, pItem.ValorDescontoConcedido, ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento, pLancamento.Fonte.First()));
+                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, pItem.ValorDescontoConcedido, ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento));
                             }
                             // Underpayment is booked as discount granted, as the positive
                             // difference. Example: paid 95, value 100, discount 5.
                             if (pItem.ValorEfetivamentePago < pContaReceber.Valor)
                             {
                                 decimal pDescontoConcedido = pItem.ValorEfetivamentePago - pContaReceber.Valor;
-                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, (pContaReceber.Valor - pItem.ValorEfetivamentePago), ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento, pLancamento.Fonte.First()));
+                                pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, (pContaReceber.Valor - pItem.ValorEfetivamentePago), ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento));
                             }
-                            // Marks the source as settled for its full net value after all extras
-                            // are added, so this line must stay after the additions.
-                            pLancamento.Fonte.First().ValorLiquidado = pLancamento.Fonte.First().ValorLiquido;
                             try
                             {
                                 // A failed save is ignored and processing goes on with the next

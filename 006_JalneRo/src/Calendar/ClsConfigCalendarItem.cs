@@ -141,9 +141,9 @@ namespace JalneRo.Calendar
                 if (!pCtaReceber)
                     tipo = ClsContasPagarOuReceber.tipoConta.pagar;
                 
-                List<ClsContasPagarOuReceber> contas = ClsContasPagarOuReceber.Get(null, tipo, 0, new List<ClsPlanoDeContasItem>(),
-                    ClsContasPagarOuReceber.TipoPeriodo.Vencimento, pInicio, pFinal, pAtivos, false,
-                    TiposLancamentoFonte.TODOS, 0, "", false, false
+                List<ClsContasPagarOuReceber> contas = ClsContasPagarOuReceber.Get(null, tipo, 0, 0, new List<ClsPlanoDeContasItem>(),
+                    false, pInicio, pFinal, true, pInicio, pFinal, pAtivos, false,
+                    TiposLancamentoFonte.outros, 0, "", false
                     );
                 foreach (ClsContasPagarOuReceber c in contas)
                 {

@@ -269,18 +269,18 @@ namespace JalneRo.Calendar
                             {
                                 // Grouped payment. The entry total is the grouped value, and one
                                 // source is added per active account in the group.
-                                ClsLancamentoFull lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, item.valorAgrupado, "", "", DateTime.Now), null, null, null, false);
+                                ClsLancamentoFull lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, item.valorAgrupado, "", ""), null, null, null, false);
                                 foreach (ClsContasPagarOuReceber conta in item._tags)
                                 {
                                     // Inactive accounts are left out of the payment.
                                     if (conta.Ativo)
                                     {
                                         ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.financeiro_lancamento_simples);
-                                        TiposLancamentoFonte tipo = TiposLancamentoFonte.contaReceber;
+                                        TiposLancamentoFonte tipo = TiposLancamentoFonte.parcelaPositiva;
                                         if (item.GetTipo() == ClsConfigCalendarItem.CalendarTipoItem.ctaPagar)
-                                            tipo = TiposLancamentoFonte.contaPagar;
+                                            tipo = TiposLancamentoFonte.parcelaNegativa;
 
-                                        lanc.Fonte.Add(new ClsLancamentoFonte(0, conta.GetPcDestino(), conta.FonteDesc, conta.Valor, tipo, conta.GetId(), "", lanc, conta.Valor));
+                                        lanc.Fonte.Add(new ClsLancamentoFonte(0, conta.GetPcDestino(), conta.FonteDesc, conta.Valor, tipo, conta.GetId(), "", lanc));
                                     }
                                 }
                                 //ABRIR TELA
@@ -288,7 +288,7 @@ namespace JalneRo.Calendar
                                 {
                                     // A single installment covers the whole grouped value, in
                                     // cash, due today.
-                                    lanc.Parcelas.Add(new ClsLancamentoParcela(0, 0, item.valorAgrupado, DateTime.Now, "", ClsFinanceiroAdm.GetInstancia().GetDinheiro(), "", "", false, false, lanc, null));
+                                    lanc.Parcelas.Add(new ClsLancamentoParcela(0, 0, item.valorAgrupado, DateTime.Now, "", ClsFinanceiroAdm.GetInstancia().GetDinheiro(), "", "", false, false, lanc));
                                     var frm = new FrmLancamento(lanc);
                                     frm.SetHabilitarSalvarEstadoNovo(true);
                                     // The dialog is modal, so the refresh below runs after it
@@ -306,19 +306,19 @@ namespace JalneRo.Calendar
                                 if (conta.Ativo)
                                 {
                                     ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.financeiro_lancamento_simples);
-                                    ClsLancamentoFull lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, conta.Valor, "", "", DateTime.Now), null, null, null, true);
-                                    TiposLancamentoFonte tipo = TiposLancamentoFonte.contaReceber;
+                                    ClsLancamentoFull lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, conta.Valor, "", ""), null, null, null, true);
+                                    TiposLancamentoFonte tipo = TiposLancamentoFonte.parcelaPositiva;
                                     if (item.GetTipo() == ClsConfigCalendarItem.CalendarTipoItem.ctaPagar)
-                                        tipo = TiposLancamentoFonte.contaPagar;
+                                        tipo = TiposLancamentoFonte.parcelaNegativa;
 
-                                    lanc.Fonte.Add(new ClsLancamentoFonte(0, conta.GetPcDestino(), conta.FonteDesc, conta.Valor, tipo, conta.GetId(), "", lanc, 0));
-                                    lanc.Parcelas.Add(new ClsLancamentoParcela(0, 0, conta.Valor, DateTime.Now, "", ClsFinanceiroAdm.GetInstancia().GetDinheiro(), "", "", false, false, lanc, null));
+                                    lanc.Fonte.Add(new ClsLancamentoFonte(0, conta.GetPcDestino(), conta.FonteDesc, conta.Valor, tipo, conta.GetId(), "", lanc));
+                                    lanc.Parcelas.Add(new ClsLancamentoParcela(0, 0, conta.Valor, DateTime.Now, "", ClsFinanceiroAdm.GetInstancia().GetDinheiro(), "", "", false, false, lanc));
 
                                     //ABRIR TELA
-                                    var frm = new FrmLancamentoSimples(lanc, false);
+                                    var frm = new FrmLancamentoSimples(lanc);
                                     // This form is non-modal, so the calendar refreshes through
                                     // the saved event instead of after Show returns.
-                                    frm._onSalvedOrUpdated += frm_OnSalvedOrUpdated;
+                                    frm.OnSalvedOrUpdated += frm_OnSalvedOrUpdated;
                                     frm.MdiParent = this.MdiParent;
                                     frm.Show();
                                     // Focus goes to the value field so the user can type over the
@@ -386,9 +386,9 @@ namespace JalneRo.Calendar
                 ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.financeiro_lancamento_simples);
                 // Starts a blank entry with one zero-value installment. The selected day is then
                 // written as the issue date and due date.
-                ClsLancamentoFull lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, 0, null, null, DateTime.Now), null, null, new System.Collections.Generic.List<ClsLancamentoAdicional>(), false);
+                ClsLancamentoFull lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, 0, null, null), null, null, new System.Collections.Generic.List<ClsLancamentoAdicional>(), false);
                 lanc.Parcelas = new ClsLancamentoParcelaCollection(lanc);
-                var parcela = new ClsLancamentoParcela(0, 0, 0, DateTime.Now, null, null, null, null, true, false, lanc, null);
+                var parcela = new ClsLancamentoParcela(0, 0, 0, DateTime.Now, null, null, null, null, true, false, lanc);
                 lanc.Parcelas.Add(parcela);
 
                 // Only the first selected item is used, as in the day listing.
@@ -396,9 +396,9 @@ namespace JalneRo.Calendar
                 {
                     lanc.DataEmissao = item.StartDate;
                     parcela.DataVencimento = item.StartDate;
-                    var frm = new FrmLancamentoSimples(lanc, false);
+                    var frm = new FrmLancamentoSimples(lanc);
                     frm.MdiParent = this.MdiParent;
-                    frm._onSalvedOrUpdated += frm_OnSalvedOrUpdated;
+                    frm.OnSalvedOrUpdated += frm_OnSalvedOrUpdated;
                     frm.Show();
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
                     break;
@@ -408,9 +408,9 @@ namespace JalneRo.Calendar
                 {
                     lanc.DataEmissao = calendar.SelectedElementStart.Date;
                     parcela.DataVencimento = calendar.SelectedElementStart.Date;
-                    var frm = new FrmLancamentoSimples(lanc, false);
+                    var frm = new FrmLancamentoSimples(lanc);
                     frm.MdiParent = this.MdiParent;
-                    frm._onSalvedOrUpdated += frm_OnSalvedOrUpdated;
+                    frm.OnSalvedOrUpdated += frm_OnSalvedOrUpdated;
                     frm.Show();
                 }
             }

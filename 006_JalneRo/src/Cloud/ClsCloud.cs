@@ -19,6 +19,7 @@ using FenvoVex.ThreadManagement.AndamentoThread;
 using FenvoVex.Utils;
 using RestSharp;
 using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cloud
 {

@@ -14,6 +14,7 @@ using FenvoVex.Mensagem;
 using FenvoVex.Utils;
 using Timer = System.Timers.Timer;
 using ClsStatica = FenvoVex.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cloud
 {

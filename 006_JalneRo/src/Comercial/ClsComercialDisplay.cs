@@ -2,6 +2,7 @@ using JalneRo.Padroes;
 using FenvoVex;
 using System.Drawing;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial
 {

@@ -2,7 +2,6 @@ using JalneRo.Administrativo.Licenca;
 using JalneRo.Cadastros.InstituicaoFinanceira;
 using JalneRo.ContaDigital.DataContracts.ContaDigitalCobranca;
 using JalneRo.ContaDigital.DataContracts.ContaDigitalCriarCobranca;
-using JalneRo.ContaDigital.DataContracts.ContaDigitalPagamentoIntegrado;
 using JalneRo.ContaDigital.Enums;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.ContaDigital.Polling;

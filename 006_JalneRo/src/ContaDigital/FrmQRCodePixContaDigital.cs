@@ -21,6 +21,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
+using JalneRo.Properties;
 
 namespace JalneRo.ContaDigital
 {

@@ -6,6 +6,7 @@ using FenvoVex.ThreadManagement.AndamentoThread;
 using System;
 using System.Windows.Forms;
 using Npgsql;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.DadosFicticios
 {

@@ -1,14 +1,12 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
-using JalneRo.Administrativo.Parametrizacoes.Usuario;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.ProdutoPrecoPorPlataforma;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Etiqueta;
-using JalneRo.nfce;
-using JalneRo.Utils;
 using FenvoVex;
 using FenvoVex.Componentes;
+using Npgsql;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -1199,7 +1197,7 @@ namespace JalneRo.Etiqueta
             this.dupLarguraCodBarras.Size = new System.Drawing.Size(63, 20);
             this.dupLarguraCodBarras.TabIndex = 3;
             this.dupLarguraCodBarras.Text = "0";
-            this.dupLarguraCodBarras.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.DoisDecimais;
+            this.dupLarguraCodBarras.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupLarguraCodBarras.ValorPadrao_User = "0";
             this.dupLarguraCodBarras.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -1229,7 +1227,7 @@ namespace JalneRo.Etiqueta
             this.dupAlturaCodBarras.Size = new System.Drawing.Size(63, 20);
             this.dupAlturaCodBarras.TabIndex = 1;
             this.dupAlturaCodBarras.Text = "0";
-            this.dupAlturaCodBarras.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.DoisDecimais;
+            this.dupAlturaCodBarras.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupAlturaCodBarras.ValorPadrao_User = "0";
             this.dupAlturaCodBarras.ValorUpDown_User = new decimal(new int[] {
             1,

@@ -11,7 +11,7 @@ namespace JalneRo.Etiqueta
     {
         private FrmEtiqueta _frmInserirEtiqueta;
 
-        public FrmEtiquetaBusca() : base(FenvoVex.FrmModeloSimple.Eoperacao.Consultando, Usuario.EnumModulo.adm_etiquetas)
+        public FrmEtiquetaBusca() : base(FenvoVex.FrmModeloSimple.Eoperacao.Consultando, Administrativo.Usuario.EnumModulo.adm_etiquetas)
         {
             InitializeComponent();
             

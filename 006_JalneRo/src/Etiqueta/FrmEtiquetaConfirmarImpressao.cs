@@ -1,3 +1,4 @@
+using Npgsql;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -58,7 +58,7 @@ namespace JalneRo.Etiqueta
                 // and width, on whatever printer name is typed or picked in the combo. The layout
                 // is forced to a single column first, and this changes the shared ClsEtiquetaInk
                 // object held by the combo's list.
-                var util = new ClsPrintReportUtils((ReportViewer)new FrmEtiquetaRelatorio(new ClsEtiquetaInkImpressao(etiqueta, new List<ClsEtiquetaInkProduto> { new ClsEtiquetaInkProduto(ClsProdutoFull.Get(Produto.GetId()), 1) }, true).GerarRelatorio()).GetReportViewer(), cmbNomeImpressoraSomenteTexto.Text, (double)etiqueta.Config.AlturaColuna, (double)etiqueta.Config.LarguraColuna);
+                var util = new ClsPrintReportUtils((ReportViewer)new FrmEtiquetaRelatorio(new ClsEtiquetaInkImpressao(etiqueta, new List<ClsEtiquetaInkProduto> { new ClsEtiquetaInkProduto(ClsProdutoFull.Get(Produto.GetId()), 1) }, true, 1).GerarRelatorio()).GetReportViewer(), cmbNomeImpressoraSomenteTexto.Text, (double)etiqueta.Config.AlturaColuna, (double)etiqueta.Config.LarguraColuna, (double)etiqueta.Config.MargemEsquerda, (double)etiqueta.Config.MargemDireita, (double)etiqueta.Config.MargemSuperior, (double)etiqueta.Config.MargemInferior);
                 util.ImprimirReport(null);
                 util.Dispose();
             }

@@ -26,6 +26,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FrmDefault = FenvoVex.FrmDefault;
+using FrmModeloBusca = FenvoVex.FrmModeloBusca;
 
 namespace JalneRo.Financeiro
 {
@@ -49,7 +53,7 @@ namespace JalneRo.Financeiro
             LancamentoSaved += ClsFinanceiro_LancamentoSaved;
             // Full or simplified finance access is checked against the current user's profile each
             // time an entry is opened.
-            OnValidarAcessoLancamento = (completo) => ClsConfig.Usuario.GetPerfil().AcessarModulo(completo ? EnumModulo.FINANCEIRO_CONTAS_COMPLETO : EnumModulo.FINANCEIRO_CONTAS_SIMPLIFICADO);
+            OnValidarAcessoLancamento = (completo) => ClsConfig.Usuario.GetPerfil().AcessarModulo(completo ? EnumModulo.financeiro_lancamento_completo : EnumModulo.financeiro_lancamento_simples);
 
             _banco = pBanco;
             // Subscribes to the main database so a switch to another connection is refused.
@@ -118,18 +122,16 @@ namespace JalneRo.Financeiro
 
                         // Settlement date of the slip is used as the entry date, or now when it
                         // has none.
-                        ClsLancamento lancamento = new ClsLancamento(0, (pBoleto?.GetDataLiquidacao(new QualaRio.Padroes.BDPostgreSQL.ClsTables()) ?? DateTime.Now), valor, "", "", DateTime.Now);
+                        ClsLancamento lancamento = new ClsLancamento(0, (pBoleto?.GetDataLiquidacao(new QualaRio.Padroes.BDPostgreSQL.ClsTables()) ?? DateTime.Now), valor, "", "");
                         ClsLancamentoFull lancamento_full = new ClsLancamentoFull(lancamento, null, null, null, false);
-                        // With a floating settlement account the realized amount is zero,
-                        // otherwise the full instalment value.
-                        lancamento_full.Fonte.Add(new ClsLancamentoFonte(0, plano_conta_parcela, "", valor, default(TiposLancamentoFonte), id_parcela, "", lancamento_full, (ClsFinanceiroAdm.GetInstancia().GetLiquidacaoBoleto().Flutuante ? Decimal.Zero : valor)));
+                        lancamento_full.Fonte.Add(new ClsLancamentoFonte(0, plano_conta_parcela, "", valor, default(TiposLancamentoFonte), id_parcela, "", lancamento_full));
                         lancamento_full.Parcelas.Add(new ClsLancamentoParcela(0, 0, lancamento.Valor, (data_vencimento ?? DateTime.Now), lancamento.Obs, ClsFinanceiroAdm.GetInstancia().GetLiquidacaoBoleto(), lancamento.Obs, "", false, ClsFinanceiroAdm.GetInstancia().GetLiquidacaoBoleto().Flutuante, lancamento_full));
 
                         using (NpgsqlTransaction transacao = conexao.BeginTransaction())
                         {
                             try
                             {
-                                lancamento_full.Save(banco: conexao);
+                                lancamento_full.Save(null, null, conexao);
 
                                 transacao.Commit();
                             }
@@ -201,25 +203,25 @@ namespace JalneRo.Financeiro
 
             switch (pTipo)
             {
-                case TiposLancamentoFonte.Cliente:
+                case TiposLancamentoFonte.cliente:
                     frm = new JalneRo.Cadastros.Cliente.FrmCliente(ClsClienteFull.GetById(pId), true);
                     ((JalneRo.Cadastros.Cliente.FrmCliente)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Comissao:
+                case TiposLancamentoFonte.comissao_acerto:
                     frm = new FrmComissaoAcerto(ClsComissaoAcerto.Get(pId));
                     ((FrmComissaoAcerto)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Consignado:
+                case TiposLancamentoFonte.consignado:
                     throw new Exception("Não existe fonte para o tipo consignado");
-                case TiposLancamentoFonte.Credor:
+                case TiposLancamentoFonte.credor:
                     frm = new FrmCredor(ClsCredorFull.GetById(pId));
                     ((FrmCredor)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Devolução_Cliente:
+                case TiposLancamentoFonte.devolucao_cliente:
                     throw new Exception("Não existe fonte para o tipo devolução de cliente");
-                case TiposLancamentoFonte.Devolução_Fornecedor:
+                case TiposLancamentoFonte.devolucao_fornecedor:
                     throw new Exception("Não existe fonte para o tipo devolução de fornecedor");
-                case TiposLancamentoFonte.Entrada_Estoque:
+                case TiposLancamentoFonte.entrada:
                     frm = new FrmCompra(JalneRo.Estoque.Compra.ClsCompraFull.Get(pId));
                     ((FrmCompra)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
@@ -237,26 +239,26 @@ namespace JalneRo.Financeiro
                         #endregion
 
                         // For a negotiation the id is a sale id, loaded through the cash module.
-                        frm = new FrmImpressoNegociacao(ClsCaixaFull.Get(idVenda: pId));
+                        frm = new FrmImpressoNegociacao(ClsCaixaFull.Get(null, pIdNegociacao: pId));
                         ((FrmImpressoNegociacao)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     }
                     catch { throw new Exception("Fonte não disponível."); }
                     break;
-                case TiposLancamentoFonte.Fornecedor:
+                case TiposLancamentoFonte.fornecedor:
                     frm = new FrmFornecedor(ClsFornecedorFull.Get(pId), true);
                     ((FrmFornecedor)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Funcionario:
+                case TiposLancamentoFonte.funcionario:
                     frm = new FrmFuncionario(ClsFuncionarioFull.Get(ClsFuncionario.GetById(pId)));
                     ((FrmFuncionario)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Nota_Entrada:
+                case TiposLancamentoFonte.nota_entrada:
                     throw new Exception("Não existe fonte para o tipo nota de entrada");
-                case TiposLancamentoFonte.Nota_Saida:
+                case TiposLancamentoFonte.nota_saida:
                     frm = new JalneRo.Comercial.NFe.FrmNFeInk((JalneRo.Comercial.NFe.ClsNFeInk)ClsNFeFull.Get((NpgsqlConnection)null, pId), false);
                     ((JalneRo.Comercial.NFe.FrmNFeInk)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Outros:
+                case TiposLancamentoFonte.outros:
                     throw new Exception("Fonte sem visualização.");
                 default:
                     throw new Exception("Fonte sem visualização.");

@@ -4,10 +4,11 @@ using QuaroTo;
 
 namespace JalneRo.GeradorRelatorios {
     /// <summary>
-    /// Report generator bound to this application's own executable configuration file.
+    /// Report generator bound to the station's configuration file (Link Pro.exe.config), opened
+    /// through LinkConfig like the rest of the application's settings.
     /// </summary>
     public class ClsQuaroTo : ClsQuaroToBase {
-        private readonly Configuration _configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+        private readonly Configuration _configFile = LinkConfig.FrmConfig.AbrirArquivoConfig(Padroes.ClsConfig.LocalInstalacaoSistema);
 
         private ClsQuaroTo() { }
 

@@ -2,7 +2,6 @@ using ImpressoraFiscalFramework;
 using FenvoVex;
 using static FenvoVex.ClsStatica;
 using System;
-using static FenvoVex.ClsStatica.ClsDataSet;
 
 namespace JalneRo.ImpressoraFiscal
 {

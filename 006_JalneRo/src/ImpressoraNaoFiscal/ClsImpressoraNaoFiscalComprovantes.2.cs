@@ -36,7 +36,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             );
 
             texto.AppendLine(
-                impressoraNaoFiscal.AlinharCentro($"FECHAMENTO{(pSegundaVia ? " - SEGUNDA VIA" : "")}", pNegrito: true)
+                impressoraNaoFiscal.AlinharCentro($"FECHAMENTO{(pSegundaVia ? " - SEGUNDA VIA" : "")}", pTextoNegrito: true)
             );
 
             texto.AppendLine(
@@ -134,7 +134,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 texto.AppendLine();
 
                 texto.AppendLine(
-                    impressoraNaoFiscal.AlinharEsquerda("* CODIGO: Codigo da Movimentacao de Caixa", pNegrito: true)
+                    impressoraNaoFiscal.AlinharEsquerda("* CODIGO: Codigo da Movimentacao de Caixa", pTextoNegrito: true)
                 );
                 texto.AppendLine(
                     impressoraNaoFiscal.AlinharEsquerda("* TP: T - Total    P - Parcial")
@@ -168,7 +168,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             );
 
             texto.AppendLine(
-                impressoraNaoFiscal.AlinharCentro($"SUPRIMENTO{(pSegundaVia ? " - SEGUNDA VIA" : "")}", pNegrito: true)
+                impressoraNaoFiscal.AlinharCentro($"SUPRIMENTO{(pSegundaVia ? " - SEGUNDA VIA" : "")}", pTextoNegrito: true)
             );
 
             texto.AppendLine(
@@ -210,7 +210,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             );
 
             texto.AppendLine(
-                impressoraNaoFiscal.AlinharCentro($"CANCELAMENTO DE SUPRIMENTO", pNegrito: true)
+                impressoraNaoFiscal.AlinharCentro($"CANCELAMENTO DE SUPRIMENTO", pTextoNegrito: true)
             );
 
             texto.AppendLine(
@@ -260,7 +260,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             );
 
             texto.AppendLine(
-                impressoraNaoFiscal.AlinharCentro($"DEVOLUCAO{(pSegundaVia ? " - SEGUNDA VIA" : "")}", pNegrito: true)
+                impressoraNaoFiscal.AlinharCentro($"DEVOLUCAO{(pSegundaVia ? " - SEGUNDA VIA" : "")}", pTextoNegrito: true)
             );
 
             //Cliente
@@ -388,7 +388,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             );
 
             texto.AppendLine(
-               impressoraNaoFiscal.AlinharCentro("CARNE DE PAGAMENTO", pNegrito: true)
+               impressoraNaoFiscal.AlinharCentro("CARNE DE PAGAMENTO", pTextoNegrito: true)
             );
 
             //Carne Cliente
@@ -511,7 +511,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                                                                     .Replace("{nome_cliente}", carne.ClienteParticipanteDisplay)
                                                                     .Replace("{razao_social_empresa}", JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().RazaoSocial)
                                                                     .Replace("{cnpj_empresa}", JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().cpfCnpjEmpresaDisplay),
-                                                                pNegrito: true
+                                                                pTextoNegrito: true
                             )
                         );
                     }

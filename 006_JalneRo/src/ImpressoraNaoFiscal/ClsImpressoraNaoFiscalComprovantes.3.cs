@@ -7,7 +7,6 @@ using JalneRo.Comercial.Caixa.Resumo;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.ValePresente;
 using JalneRo.Padroes;
-using JalneRo.Padroes.ClassesModuloPaf.ReportOrdemServicoFutur;
 using JalneRo.Padroes.Componentes.Pix;
 using static FenvoVex.ClsStatica;
 using FenvoVex.Extensions;

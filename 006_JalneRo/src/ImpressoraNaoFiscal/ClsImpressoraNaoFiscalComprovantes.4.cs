@@ -1,8 +1,4 @@
 using AutoMapper;
-using JalneRo.Comercial.Caixa.Cancelamento;
-using JalneRo.Comercial.Caixa.NotaFiscal.ClassesApoio;
-using JalneRo.Comercial.Caixa.NotaFiscal;
-using JalneRo.Comercial.Comanda;
 using JalneRo.Comercial.Negociacao;
 using GarriLor.NFe;
 using System;
@@ -11,7 +7,6 @@ using System.Text;
 using GarriLor.NFe.Danfe;
 using System.Windows.Forms;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Comercial.Caixa.Cancelamento.NFCe;
 using ZalteLix.ImpressoraNaoFiscal;
 using JalneRo.Comercial.PedidoCondicional;
 using JalneRo.Comercial.Caixa;

@@ -3,12 +3,7 @@ using ZalteLix.ImpressoraNaoFiscal;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using JalneRo.Base.Clientes;
 using JalneRo.Comercial.OS;
-using JalneRo.Comercial.Vendas;
-using JalneRo.Configuracoes;
-using JalneRo.Financeiro.Boleto.LinkPagamentoBoleto;
-using JalneRo.ImpressoraNaoFiscal.BancoDeDados.InformacoesDoEstabelecimento;
 using System.Text;
 
 namespace JalneRo.ImpressoraNaoFiscal
@@ -40,10 +35,10 @@ namespace JalneRo.ImpressoraNaoFiscal
             foreach (var equipamento in pOS.EquipamentosItens)
             {
                 wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('='));
-                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharCentro(equipamento.EquipamentoIdentificador, negrito: true));
+                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharCentro(equipamento.EquipamentoIdentificador, pTextoNegrito: true));
                 wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('-'));
-                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"Reclamado: {equipamento.ProblemaReclamado}", negrito: true, italico: true));
-                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"Constatado: {equipamento.ProblemaConstatado}", negrito: true, italico: true));
+                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"Reclamado: {equipamento.ProblemaReclamado}", pTextoNegrito: true));
+                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"Constatado: {equipamento.ProblemaConstatado}", pTextoNegrito: true));
                 wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('-'));
 
                 // Services and parts are merged into one list and grouped by code, description,
@@ -68,7 +63,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                     // one space, so the right block, which gets a leading space, ends at the right
                     // margin.
                     wTextoSB.AppendLine(
-                        $"{wImpressoraNaoFiscal.AlinharEsquerda(wTituloEsquerda, wImpressoraNaoFiscal.GetLargutaTextoCondensado() - wTituloDireita.Length - 1, italico: true)}{wImpressoraNaoFiscal.GetTextoCondensado($" {wTituloDireita}")}"
+                        $"{wImpressoraNaoFiscal.AlinharEsquerda(wTituloEsquerda, wImpressoraNaoFiscal.GetLargutaTextoCondensado() - wTituloDireita.Length - 1)}{wImpressoraNaoFiscal.GetTextoCondensado($" {wTituloDireita}")}"
                     );
                     wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('='));
 
@@ -80,7 +75,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                         // numbers.
                         wTituloDireita = $"{produto.Qtd.ToString()} {produto.UN} {produto.ValorUnitario.ToString("0.00")} {produto.ValorTotal.ToString("0.00")}";
                         wTextoSB.AppendLine(
-                            $"{wImpressoraNaoFiscal.AlinharEsquerda(wTituloEsquerda, wImpressoraNaoFiscal.GetLargutaTextoCondensado() - wTituloDireita.Length - 1, italico: true)}{wImpressoraNaoFiscal.GetTextoCondensado($" {wTituloDireita}")}"
+                            $"{wImpressoraNaoFiscal.AlinharEsquerda(wTituloEsquerda, wImpressoraNaoFiscal.GetLargutaTextoCondensado() - wTituloDireita.Length - 1)}{wImpressoraNaoFiscal.GetTextoCondensado($" {wTituloDireita}")}"
                         );
                     }
                 }
@@ -101,7 +96,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                     wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('='));
                     foreach (var produto in produtosOrdenados)
                     {
-                        wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"{produto.Codigo} {produto.Descricao}", italico: true));
+                        wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"{produto.Codigo} {produto.Descricao}"));
                         wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharValores(new[] {
                         new ClsValorTabelado(produto.Qtd.ToString(), 20, HorizontalAlignment.Left),
                         new ClsValorTabelado(produto.UN, 17, HorizontalAlignment.Left),
@@ -142,7 +137,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             if (!string.IsNullOrWhiteSpace(pOS.Obs))
             {
                 wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('-'));
-                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"OBS.: {pOS.Obs}", negrito: true, italico: true));
+                wTextoSB.AppendLine(wImpressoraNaoFiscal.AlinharEsquerda($"OBS.: {pOS.Obs}", pTextoNegrito: true));
             }
 
             wTextoSB.AppendLine(wImpressoraNaoFiscal.Separador('='));

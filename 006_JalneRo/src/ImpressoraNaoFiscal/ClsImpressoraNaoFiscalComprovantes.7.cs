@@ -1,13 +1,8 @@
-using JalneRo.Cadastros.Bairro;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Atendimento;
-using JalneRo.Comercial.Venda.Delivery;
-using JalneRo.Comercial.Venda.Delivery.Enums;
-using JalneRo.Comercial.Venda.VendaAtendimentoEntrega;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using JalneRo.Administrativo.Parametrizacoes.EmpresaPaf;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.Administrativo.Usuario;
@@ -39,13 +34,13 @@ namespace JalneRo.ImpressoraNaoFiscal
 
             // Table or tab number only when the attendance has one.
             if (pAtendimento.TemComandaOuMesa)
-                comprovante.AppendLine(impressora.AlinharEsquerda(string.Format("{0}: {1}", pAtendimento.TipoAtendimentoDisplay, pAtendimento.NumeroTipoAtendimento), quebrarLinha: false));
+                comprovante.AppendLine(impressora.AlinharEsquerda(string.Format("{0}: {1}", pAtendimento.TipoAtendimentoDisplay, pAtendimento.NumeroTipoAtendimento), pMultiplasLinhas: false));
 
             // The attendance number and opening time are printed only under the ND profile; line
             // 216 applies the same rule to order slips.
             if (ClsPerfilRequisitos.GetInstancia().Perfil == PerfilPafEcf.ND)
             {
-                comprovante.AppendLine(impressora.AlinharEsquerda("Nº Atendimento: " + pAtendimento.NumeroAtendimento.ToString(), quebrarLinha: false));
+                comprovante.AppendLine(impressora.AlinharEsquerda("Nº Atendimento: " + pAtendimento.NumeroAtendimento.ToString(), pMultiplasLinhas: false));
                 comprovante.AppendLine(impressora.AlinharEsquerda("Tempo abertura: " + pAtendimento.TempoAbertura));
             }
 
@@ -76,8 +71,8 @@ namespace JalneRo.ImpressoraNaoFiscal
             comprovante.AppendLine(impressora.AlinharCentro("ATENDIMENTO ENTREGA" + (pSegundaVia ? " - SEGUNDA VIA" : ""), 0, true));
             comprovante.AppendLine(impressora.Separador('-'));
             
-            comprovante.AppendLine(impressora.AlinharEsquerda("Nº Atendimento: " + pAtendimento.NumeroAtendimento.ToString(), quebrarLinha: false));
-            comprovante.AppendLine(impressora.AlinharEsquerda("Data e hora abertura: " + pAtendimento.DataHoraAbertura.ToString("dd/MM/yyyy HH:mm"), quebrarLinha: false));
+            comprovante.AppendLine(impressora.AlinharEsquerda("Nº Atendimento: " + pAtendimento.NumeroAtendimento.ToString(), pMultiplasLinhas: false));
+            comprovante.AppendLine(impressora.AlinharEsquerda("Data e hora abertura: " + pAtendimento.DataHoraAbertura.ToString("dd/MM/yyyy HH:mm"), pMultiplasLinhas: false));
             comprovante.AppendLine();
 
             // Registered clients are reloaded in full to get phones. Any other non-null client is
@@ -86,7 +81,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             {
                 ClsClienteFull cliente = ClsClienteFull.GetByCliente((ClsCliente)pAtendimento.Cliente);
 
-                comprovante.AppendLine(impressora.AlinharEsquerda("Cliente: " + cliente.Nome, quebrarLinha: false));
+                comprovante.AppendLine(impressora.AlinharEsquerda("Cliente: " + cliente.Nome, pMultiplasLinhas: false));
 
                 // When the atendimento has a delivery, only its address is printed, never the
                 // client's registered one.
@@ -112,7 +107,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                     ClsClienteNaoCadastrado clienteNaoCadastrado = (ClsClienteNaoCadastrado)pAtendimento.Cliente;
 
                     // A client with no name is shown by CPF/CNPJ.
-                    comprovante.AppendLine(impressora.AlinharEsquerda("Cliente (NC): " + (clienteNaoCadastrado.Nome.IsNullOrWhiteSpace() ? clienteNaoCadastrado.CpfCnpj : clienteNaoCadastrado.Nome), quebrarLinha: false));
+                    comprovante.AppendLine(impressora.AlinharEsquerda("Cliente (NC): " + (clienteNaoCadastrado.Nome.IsNullOrWhiteSpace() ? clienteNaoCadastrado.CpfCnpj : clienteNaoCadastrado.Nome), pMultiplasLinhas: false));
 
                     if (clienteNaoCadastrado.EnderecoCompleto.NotIsNullOrWhiteSpace())
                         comprovante.AppendLine(impressora.AlinharEsquerda("Endereço: " + clienteNaoCadastrado.EnderecoCompleto));
@@ -126,7 +121,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             }
 
             if (atendimento.Delivery?.Entregador != null)
-                comprovante.AppendLine(impressora.AlinharEsquerda("Entregador: " + atendimento.Delivery.Entregador.Nome, quebrarLinha: false));
+                comprovante.AppendLine(impressora.AlinharEsquerda("Entregador: " + atendimento.Delivery.Entregador.Nome, pMultiplasLinhas: false));
             
             // The layout comes from the delivery slip settings, not from a parameter.
             ClsConfigNegociacaoComprovante configComprovante = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.AtendimentoEntrega);
@@ -248,10 +243,10 @@ namespace JalneRo.ImpressoraNaoFiscal
                 pedidosAtendimento.AppendLine(impressora.Separador('-'));
 
                 if (primeiroItem.Atendimento.TemComandaOuMesa)
-                    pedidosAtendimento.AppendLine(impressora.AlinharEsquerda(string.Format("{0}: {1}", primeiroItem.Atendimento.TipoAtendimentoDisplay, primeiroItem.Atendimento.NumeroTipoAtendimento), quebrarLinha: false));
+                    pedidosAtendimento.AppendLine(impressora.AlinharEsquerda(string.Format("{0}: {1}", primeiroItem.Atendimento.TipoAtendimentoDisplay, primeiroItem.Atendimento.NumeroTipoAtendimento), pMultiplasLinhas: false));
 
                 if (ClsPerfilRequisitos.GetInstancia().Perfil == PerfilPafEcf.ND)
-                    pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Nº atendimento: " + primeiroItem.Atendimento.NumeroAtendimento.ToString(), quebrarLinha: false));
+                    pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Nº atendimento: " + primeiroItem.Atendimento.NumeroAtendimento.ToString(), pMultiplasLinhas: false));
 
                 if (primeiroItem.Atendimento.LocalizacaoDisplay.NotIsNullOrWhiteSpace())
                     pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Localização: " + primeiroItem.Atendimento.LocalizacaoDisplay));
@@ -265,7 +260,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                         var cliente = ClsClienteFull.GetById(((ClsCliente)atendimento.Cliente).GetId(), pConnection);
                         
                         pedidosAtendimento.AppendLine();
-                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Cliente: " + cliente.Nome, quebrarLinha: false));
+                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Cliente: " + cliente.Nome, pMultiplasLinhas: false));
                     
                         // A delivery address, when present, replaces the client's registered
                         // address. If the delivery has no address, none is printed.
@@ -295,7 +290,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                     else if (atendimento.Cliente != null)
                     {
                         pedidosAtendimento.AppendLine();
-                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Cliente (NC): " + (atendimento.Cliente.Nome.IsNullOrWhiteSpace() ? atendimento.Cliente.CpfCnpj : atendimento.Cliente.Nome), quebrarLinha: false));
+                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Cliente (NC): " + (atendimento.Cliente.Nome.IsNullOrWhiteSpace() ? atendimento.Cliente.CpfCnpj : atendimento.Cliente.Nome), pMultiplasLinhas: false));
                         
                         if (!atendimento.Cliente.EnderecoCompleto.IsNullOrWhiteSpace())
                             pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Endereço: " + atendimento.Cliente.EnderecoCompleto));
@@ -322,15 +317,15 @@ namespace JalneRo.ImpressoraNaoFiscal
                     // The total is omitted when it is zero or negative.
                     if (atendimento.ValorTotalPagamento > 0)
                     {
-                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("TOTAL R$: " + atendimento.ValorTotalPagamento.ToString("0.00"), quebrarLinha: false));
+                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("TOTAL R$: " + atendimento.ValorTotalPagamento.ToString("0.00"), pMultiplasLinhas: false));
                     }
                     
                     if (primeiroItem.Atendimento.Delivery?.Entregador != null)
-                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Entregador: " + primeiroItem.Atendimento.Delivery.Entregador.Nome, quebrarLinha: false));
+                        pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Entregador: " + primeiroItem.Atendimento.Delivery.Entregador.Nome, pMultiplasLinhas: false));
                 }
                 
                 pedidosAtendimento.AppendLine(impressora.Separador('-'));
-                pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Qtd Descrição", quebrarLinha: false, negrito: true));
+                pedidosAtendimento.AppendLine(impressora.AlinharEsquerda("Qtd Descrição", pMultiplasLinhas: false, pTextoNegrito: true));
                 pedidosAtendimento.AppendLine(impressora.Separador('='));
 
                 var itensMistos = new List<ClsAtendimentoItemMisto>();
@@ -354,7 +349,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                             pedidosAtendimento.AppendLine();
                         }
                         
-                        pedidosAtendimento.AppendLine(impressora.AlinharCentro("Atendente: " + atendentes.Key.Nome, quebrarLinha: false));
+                        pedidosAtendimento.AppendLine(impressora.AlinharCentro("Atendente: " + atendentes.Key.Nome, pMultiplasLinhas: false));
                     }
 
                     foreach (var item in atendentes)

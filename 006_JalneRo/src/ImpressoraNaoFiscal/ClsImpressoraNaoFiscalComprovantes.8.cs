@@ -1,10 +1,5 @@
 using JalneRo.Comercial.Atendimento;
-using JalneRo.Comercial.Produto;
 using JalneRo.Comercial.Delivery;
-using JalneRo.Comercial.Balanca;
-using JalneRo.Padroes.Consultas;
-using JalneRo.Padroes.Modelo;
-using JalneRo.Padroes.Componentes.Endereco;
 using JalneRo.Padroes.Componentes.Pagamento;
 using FenvoVex.Extensions;
 using ZalteLix.ImpressoraNaoFiscal;

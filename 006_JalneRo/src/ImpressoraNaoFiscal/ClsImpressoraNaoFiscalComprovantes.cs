@@ -1,24 +1,6 @@
-using JalneRo.Administrativo.Cadastros;
-using JalneRo.Administrativo.Cadastros.CtasBco;
-using JalneRo.Administrativo.Parametrizacoes.ConfigDados;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEmpresa;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using JalneRo.Administrativo.Parametrizacoes.ConfigNF;
-using JalneRo.Administrativo.Parametrizacoes.ConfigPAFECF;
-using JalneRo.Administrativo.Parametrizacoes.ConfigTipoVolume;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.Etiqueta;
 using JalneRo.ImpressoraFiscal;
-using JalneRo.Padroes.Persistencia;
-using JalneRo.Padroes.Sistema.Caixa;
-using JalneRo.Padroes.Sistema.Caixa.MovimentoCaixa;
-using JalneRo.Padroes.Sistema.Caixa.OperacaoCaixa;
-using JalneRo.Padroes.Sistema.Configuracoes;
-using JalneRo.Padroes.Sistema.DadosUsuario;
-using JalneRo.Padroes.Sistema.EmailNaoFis;
-using JalneRo.Padroes.Sistema.GeradorDados;
-using JalneRo.Padroes.Sistema.Login;
-using JalneRo.Padroes.Sistema.Relatorios;
 using JalneRo.Relatorios;
 using JalneRo.Relatorios.Carne;
 using ZalteLix.ImpressoraNaoFiscal;
@@ -233,7 +215,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 // still to pay.
                 var minValor = somaRecebidos < somaPagamentos ? somaRecebidos : somaPagamentos;
 
-                pPagamentoList.Add(new ClsImpressoraFiscalPagamento(ImpressoraFiscalFramework.EnumFormaPagamento.NotaPromissoria, minValor));
+                pPagamentoList.Add(new ClsImpressoraFiscalPagamento(ImpressoraFiscalFramework.EnumFormaPagamento.Crediario, minValor));
 
                 somaRecebidos -= minValor;
                 somaPagamentos -= minValor;
@@ -244,26 +226,26 @@ namespace JalneRo.ImpressoraNaoFiscal
             // second line appears.
             if (somaPagamentos > 0)
             {                
-                var formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.NotaPromissoria;
+                var formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.Crediario;
 
                 switch (pCaixa.OpcaoTrocoSaida) 
                 {
                     case Padroes.Componentes.Pagamento.EnumFormaPagamentoTrocoSaida.Cheque:
-                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.CHEQUE;
+                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.Cheque;
                         break;
                     case Padroes.Componentes.Pagamento.EnumFormaPagamentoTrocoSaida.Cartao:
-                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.CARTAO_CREDITO;
+                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.Cartao;
                         break;
                     case Padroes.Componentes.Pagamento.EnumFormaPagamentoTrocoSaida.Dinheiro:
-                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.DINHEIRO;
+                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.Dinheiro;
                         break;
                     case Padroes.Componentes.Pagamento.EnumFormaPagamentoTrocoSaida.NotaPromissoria:
-                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.NotaPromissoria;
+                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.Crediario;
                         break;
                     // Pix has no mapping of its own here and prints under the same promissory-note
                     // form as the offset line.
                     case Padroes.Componentes.Pagamento.EnumFormaPagamentoTrocoSaida.Pix:
-                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.NotaPromissoria;
+                        formaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento.Crediario;
                         break;
                     default:
                         // An unmapped payout option aborts the whole slip before anything is sent

@@ -32,7 +32,7 @@ namespace JalneRo.Janelas
             this.lblTituloLog = new FenvoVex.Componentes.LabelDefault();
             this.contextMenuStripDefault1 = new FenvoVex.Componentes.ContextMenuStripDefault();
             this.tsmImprimir = new FenvoVex.Componentes.ToolStripMenuItemDefault();
-            this.errorProviderDefault.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProviderDefault)).BeginInit();
             this.contextMenuStripDefault1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -101,7 +101,7 @@ namespace JalneRo.Janelas
             this.Controls.SetChildIndex(this.pnlDefault, 0);
             this.Controls.SetChildIndex(this.rtbLog, 0);
             this.Controls.SetChildIndex(this.lblTituloLog, 0);
-            this.errorProviderDefault.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProviderDefault)).EndInit();
             this.contextMenuStripDefault1.ResumeLayout(false);
             this.ResumeLayout(false);
 

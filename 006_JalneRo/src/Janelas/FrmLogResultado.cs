@@ -1,3 +1,4 @@
+using JalneRo.Padroes;
 using FenvoVex.Mensagem;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using System;

@@ -5,6 +5,7 @@ using FenvoVex.Extensions;
 using GarriLor.NFe.FormaPagamento;
 
 using System;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.OrdemPagamento
 {

@@ -520,7 +520,7 @@ namespace JalneRo.Padroes
 
                 if (Debugger.IsAttached)
                 {
-                    throw new Exception(@"
+                    throw new Exception(string.Format(@"
                         APENAS DEBUG - APENAS DEBUG - APENAS DEBUG
 
                         - Tela aberta dentro de transação
@@ -529,7 +529,7 @@ namespace JalneRo.Padroes
                         - Verifique o StackTrace na tabela erros_logs
 
                         APENAS DEBUG - APENAS DEBUG - APENAS DEBUG
-                    ".Format(CountBeginWork).TrimIdent());
+                    ", CountBeginWork).TrimIdent());
                 }
             }
         }
@@ -779,7 +779,7 @@ namespace JalneRo.Padroes
         /// only a server or network error rolls back. Reader-state and other errors are wrapped
         /// without a rollback, so an enclosing transaction stays open.
         /// </summary>
-        public System.Data.DataTable PreencheDataTable(NpgsqlCommand pCommand, System.Data.DataTable pDataTable)
+        public System.Data.DataTable PreencheDataTable(NpgsqlCommand pCommand, System.Data.DataTable pDataTable = null)
         {
             if (pCommand.Connection == null)
             {
@@ -1157,7 +1157,7 @@ namespace JalneRo.Padroes
                             configLinkConfig.LarguraCondensada = nColunasPadraoImpressoraFiscalComprovanteCompleto;
                             // Forty columns is the cut-off between the narrow and wide spooler
                             // widths.
-                            configLinkConfig.LarguraImpressaoSpooler = nColunasPadraoImpressoraFiscalComprovanteCompleto <= 40 ? ZalteLix.Config.EnumLarguraImpressaoSpooler.CCSL_40 : ZalteLix.Config.EnumLarguraImpressaoSpooler.CCSL_80_144_420;
+                            configLinkConfig.LarguraImpressaoSpooler = nColunasPadraoImpressoraFiscalComprovanteCompleto <= 40 ? ZalteLix.Config.EnumLarguraImpressaoSpooler.mm58 : ZalteLix.Config.EnumLarguraImpressaoSpooler.mm80;
                             configLinkConfig.Save();
                         }
                         /*FIM Passando as informações para o novo arquivo de configuração da LinkConfig*/
@@ -1387,7 +1387,7 @@ namespace JalneRo.Padroes
         /// When no local password is stored, the network super-user password is copied into the
         /// config and saved before connecting to the offline database.
         /// </summary>
-        public static NpgsqlConnection GetNewConnectionStandAlone(bool pPooling, bool pSyncNotification = false)
+        public static NpgsqlConnection GetNewConnectionStandAlone(bool pPooling = false, bool pSyncNotification = false)
         {
             if (string.IsNullOrWhiteSpace(ClsConfig.BDSuperUsuarioPasswordLocal))
             {
@@ -1402,7 +1402,7 @@ namespace JalneRo.Padroes
                                     pSyncNotification);
         }
 
-        public static NpgsqlConnection GetNewConnectionEmRede(bool pPooling, bool pSyncNotification = false)
+        public static NpgsqlConnection GetNewConnectionEmRede(bool pPooling = false, bool pSyncNotification = false)
         {
             return GetNewConnection(ClsConfig.BDServer,
                                     ClsConfig.BDPort,
@@ -1512,7 +1512,7 @@ namespace JalneRo.Padroes
                            szPooling + 
                            (pConnectionTimeout.HasValue ? $";timeout={pConnectionTimeout.Value}" : "") +
                            ";CommandTimeout=" + COMMAND_TIMEOUT_DEFAULT.ToString() +
-                           ";ApplicationName="+ ClsConfig.NomeProduto;
+                           ";ApplicationName="+ ClsConfig.NomeProduto + " <" + ClsStatica.GetApplicationId() + ">";
             
             var conn = new NpgsqlConnection(aux);
             return conn;
@@ -2550,7 +2550,7 @@ namespace JalneRo.Padroes
                     // own ICMS are added before dividing. Lines where all five values are zero are
                     // skipped.
                     if (vBCST != decimal.Zero || vICMSST != decimal.Zero || pICMSST != decimal.Zero || pRedBCST != decimal.Zero || vICMS != decimal.Zero)
-                        inserts.Add("({0}, {1}, {2}, {3}, {4})".Format(
+                        inserts.Add(string.Format("({0}, {1}, {2}, {3}, {4})",
                             id_produto,
                             (vBCST / (qtd_nf * qtd_produto)).ToString().Replace(',', '.'),
                             ((vICMSST + vICMS) / (qtd_nf * qtd_produto)).ToString().Replace(',', '.'),
@@ -2696,8 +2696,8 @@ namespace JalneRo.Padroes
         {
             try
             {
-                ClsStatica.EscreverLog(">>>>> Iniciando Backup", ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
-                ClsStatica.EscreverLog("Preparando ambiente", ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                ClsStatica.EscreverLog(">>>>> Iniciando Backup", ClsConfig.PathLogBackups);
+                ClsStatica.EscreverLog("Preparando ambiente", ClsConfig.PathLogBackups);
 
                 //Criar diretorio de backup se não existir
                 string diretorioArquivo = Path.GetDirectoryName(pDiretorioNome);
@@ -2728,7 +2728,7 @@ namespace JalneRo.Padroes
                         " --port " + pBDPort +
                         " --verbose \"" + pBDDatabase + "\"";
 
-                ClsStatica.EscreverLog("Fazendo backup", ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                ClsStatica.EscreverLog("Fazendo backup", ClsConfig.PathLogBackups);
 
                 using (Process backup = new Process())
                 {
@@ -2787,17 +2787,17 @@ namespace JalneRo.Padroes
                     if (backup.ExitCode != 0)
                     {
                         sb.AppendLine(erro);
-                        ClsStatica.EscreverLog(sb.ToString(), ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                        ClsStatica.EscreverLog(sb.ToString(), ClsConfig.PathLogBackups);
                         throw new Exception("Erro ao fazer backup", new Exception(sb.ToString()));
                     }
 
-                    ClsStatica.EscreverLog(sb.ToString(), ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                    ClsStatica.EscreverLog(sb.ToString(), ClsConfig.PathLogBackups);
                 }
 
                 if (criptografarBackup)
                 {
                     ///////// ENCRYPT ARQUIVO !!!!!!!!!!!!!!!!!!!
-                    ClsStatica.EscreverLog("Criptografando arquivo", ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                    ClsStatica.EscreverLog("Criptografando arquivo", ClsConfig.PathLogBackups);
                     // Creates the target file if it is missing, before the encrypted content is
                     // written to it.
                     FileStream fileStream = new FileStream(pDiretorioNome, FileMode.OpenOrCreate);
@@ -2817,12 +2817,12 @@ namespace JalneRo.Padroes
             }
             catch(Exception exc)
             {
-                ClsStatica.EscreverLog("Erro: "+ exc.Message, ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                ClsStatica.EscreverLog("Erro: "+ exc.Message, ClsConfig.PathLogBackups);
                 throw;
             }
             finally
             {
-                ClsStatica.EscreverLog(">>>>> Concluído Backup\n\n", ClsConfig.PathLogBackups, pLogarSomenteSePreenchido: false);
+                ClsStatica.EscreverLog(">>>>> Concluído Backup\n\n", ClsConfig.PathLogBackups);
             }
         }
 

@@ -127,7 +127,7 @@ namespace JalneRo.Padroes
             }
         }
 
-        public DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable)
+        public DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable = null)
         {
             if (pCommand.Connection == null)
                 pCommand.Connection = Conexao;

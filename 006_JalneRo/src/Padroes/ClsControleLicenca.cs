@@ -1,9 +1,7 @@
 using LinkConfig;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using JalneRo.Administrativo.Parametrizacoes.ConfigImpressoraFiscal;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Padroes.VersaoControle;
 using Npgsql;
 using Registro;
 using Registro.Padroes;
@@ -57,7 +55,7 @@ namespace JalneRo.Padroes
                 // An expired licence still lets in an administrator; every other profile is
                 // refused.
                 ClsDados.GetInstancia().LicencaExpirada = clsRegistro.LicencaVencida;
-                if (ClsDados.GetInstancia().LicencaExpirada && ClsConfig.Usuario.Perfil != EnumUsuarioPerfil.ADMIN)
+                if (ClsDados.GetInstancia().LicencaExpirada && ClsConfig.Usuario.Perfil != Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador)
                     throw new Exception("Somente usuário com perfil Administrador pode acessar o sistema após o vencimento da licença.");
             }
         }
@@ -72,7 +70,7 @@ namespace JalneRo.Padroes
                 {
                     ClsBDPostgreSQL.UsingNewConnectionEmRede((NpgsqlConnection conn) =>
                     {
-                        bool atualAutorizado = ClsConfigKeyValue.GetValue<bool>("licenca_autorizada", conexao: conn);
+                        bool atualAutorizado = ClsConfigKeyValue.GetValue<bool>("licenca_autorizada", connection: conn);
                         bool autorizadoServidor = ClsRegistro.VerificarLicencaAutorizada();
 
                         if (atualAutorizado != autorizadoServidor)

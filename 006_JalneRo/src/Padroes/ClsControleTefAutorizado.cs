@@ -1,5 +1,4 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
-using JalneRo.Padroes.VersaoControle;
 using Npgsql;
 using FenvoVex;
 using System;
@@ -22,7 +21,7 @@ namespace JalneRo.Padroes
 
                 ClsBDPostgreSQL.UsingNewConnectionEmRede((NpgsqlConnection conn) =>
                 {
-                    bool atualAutorizado = ClsConfigKeyValue.GetValue<bool>("tef_autorizado", conexao: conn);
+                    bool atualAutorizado = ClsConfigKeyValue.GetValue<bool>("tef_autorizado", connection: conn);
                     bool autorizadoServidor = Registro.ClsRegistro.VerificarTefAutorizado(Registro.ClsRegistro.idCliente);
 
                     // Writes only when the value differs, so an unchanged authorization costs no

@@ -1032,7 +1032,7 @@ namespace JalneRo.Padroes
                                     // The company's tax regime decides which ICMS status column
                                     // counts: sit_trib_icms under the normal regime,
                                     // sit_trib_icms_simples otherwise.
-                                    if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.RegimeNormal)
+                                    if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
                                     {
                                         if (!dr.IsDBNull(dr.GetOrdinal("sit_trib_icms")))
                                         {
@@ -1340,48 +1340,46 @@ namespace JalneRo.Padroes
                     !pDr.IsDBNull(pDr.GetOrdinal("id_marca")) ? new ClsMarca(pDr.GetInt64(pDr.GetOrdinal("id_marca")), pDr.GetInt64(pDr.GetOrdinal("marca_codigo")), pDr.GetString(pDr.GetOrdinal("marca_descricao")), !pDr.IsDBNull(pDr.GetOrdinal("marca_obs")) ? pDr.GetString(pDr.GetOrdinal("marca_obs")) : "", pDr.Get<long>("marca_id_tray", 0))
                            : (ClsMarca)null
                 )
-                , codigo_cest: (string)(pDr.IsDBNull(pDr.GetOrdinal("cest")) ? "" : pDr.GetString(pDr.GetOrdinal("cest")))
-                , recebido_consignacao: (bool)pDr.GetBoolean(pDr.GetOrdinal("recebido_consignacao"))
-                , origem: ClsIcmsOrigem.Get(pDr.GetInt32(pDr.GetOrdinal("origem_mercadoria")))
-                , codigo_anp: (string)(pDr.IsDBNull(pDr.GetOrdinal("codigo_anp")) ? "" : pDr.GetString(pDr.GetOrdinal("codigo_anp")))
-                , descricao_anp: (string)(pDr.IsDBNull(pDr.GetOrdinal("descricao_anp")) ? "" : pDr.GetString(pDr.GetOrdinal("descricao_anp")))
-                , percentual_glp: (decimal)(pDr.IsDBNull(pDr.GetOrdinal("percentual_glp")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("percentual_glp")))
-                , percentual_glgnn: (decimal)(pDr.IsDBNull(pDr.GetOrdinal("percentual_glgnn")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("percentual_glgnn")))
-                , percentual_glgni: (decimal)(pDr.IsDBNull(pDr.GetOrdinal("percentual_glgni")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("percentual_glgni")))
-                , valor_partida_glp: (decimal)(pDr.IsDBNull(pDr.GetOrdinal("valor_partida_glp")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("valor_partida_glp")))
-                , vendido_atendimento: (bool)pDr.GetBoolean(pDr.GetOrdinal("vendido_atendimento"))
+                , (string)(pDr.IsDBNull(pDr.GetOrdinal("cest")) ? "" : pDr.GetString(pDr.GetOrdinal("cest")))
+                , (bool)pDr.GetBoolean(pDr.GetOrdinal("recebido_consignacao"))
+                , ClsIcmsOrigem.Get(pDr.GetInt32(pDr.GetOrdinal("origem_mercadoria")))
+                , (string)(pDr.IsDBNull(pDr.GetOrdinal("codigo_anp")) ? "" : pDr.GetString(pDr.GetOrdinal("codigo_anp")))
+                , (string)(pDr.IsDBNull(pDr.GetOrdinal("descricao_anp")) ? "" : pDr.GetString(pDr.GetOrdinal("descricao_anp")))
+                , (decimal)(pDr.IsDBNull(pDr.GetOrdinal("percentual_glp")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("percentual_glp")))
+                , (decimal)(pDr.IsDBNull(pDr.GetOrdinal("percentual_glgnn")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("percentual_glgnn")))
+                , (decimal)(pDr.IsDBNull(pDr.GetOrdinal("percentual_glgni")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("percentual_glgni")))
+                , (decimal)(pDr.IsDBNull(pDr.GetOrdinal("valor_partida_glp")) ? (decimal)0.00M : pDr.GetDecimal(pDr.GetOrdinal("valor_partida_glp")))
+                , (bool)pDr.GetBoolean(pDr.GetOrdinal("vendido_atendimento"))
                 , (string)(pDr.IsDBNull(pDr.GetOrdinal("aplicacao")) ? null : pDr.GetString(pDr.GetOrdinal("aplicacao"))),
-                cean: pDr.IsDBNull(pDr.GetOrdinal("cean")) ? "" : pDr.GetString(pDr.GetOrdinal("cean")),
-                ceanTrib: pDr.IsDBNull(pDr.GetOrdinal("cean_trib")) ? "" : pDr.GetString(pDr.GetOrdinal("cean_trib")),
-                isento_taxa_servico: pDr.GetBoolean(pDr.GetOrdinal("isento_taxa_servico")),
-                fator_conversao_unidade_tributavel: pDr.IsDBNull(pDr.GetOrdinal("fator_conversao_unidade_tributavel")) ? decimal.Zero : pDr.GetDecimal(pDr.GetOrdinal("fator_conversao_unidade_tributavel")),
-                uni_tributavel:
+                pDr.IsDBNull(pDr.GetOrdinal("cean")) ? "" : pDr.GetString(pDr.GetOrdinal("cean")),
+                pDr.IsDBNull(pDr.GetOrdinal("cean_trib")) ? "" : pDr.GetString(pDr.GetOrdinal("cean_trib")),
+                pDr.GetBoolean(pDr.GetOrdinal("isento_taxa_servico")),
+                pDr.IsDBNull(pDr.GetOrdinal("fator_conversao_unidade_tributavel")) ? decimal.Zero : pDr.GetDecimal(pDr.GetOrdinal("fator_conversao_unidade_tributavel")),
                                     !pDr.IsDBNull(pDr.GetOrdinal("id_prod_unidade_tributavel"))
                                         ?
                                         new ClsUnidade
                                         (
-                                            idUnidade: pDr.GetInt64(pDr.GetOrdinal("id_prod_unidade_tributavel")),
-                                            descricao: pDr.GetString(pDr.GetOrdinal("desc_unidade_tributavel")),
-                                            numeroCasasDecimais: pDr.GetInt32(pDr.GetOrdinal("numero_casas_decimais_unidade_tributavel")),
-                                            descricaoCompleta: !pDr.IsDBNull(pDr.GetOrdinal("descricao_completa_unidade_tributavel")) ? pDr.GetString(pDr.GetOrdinal("descricao_completa_unidade_tributavel")) : "",
-                                            inativo: pDr.GetBoolean(pDr.GetOrdinal("inativo_unidade_unidade_tributavel"))
+                                            pDr.GetInt64(pDr.GetOrdinal("id_prod_unidade_tributavel")),
+                                            pDr.GetString(pDr.GetOrdinal("desc_unidade_tributavel")),
+                                            pDr.GetInt32(pDr.GetOrdinal("numero_casas_decimais_unidade_tributavel")),
+                                            !pDr.IsDBNull(pDr.GetOrdinal("descricao_completa_unidade_tributavel")) ? pDr.GetString(pDr.GetOrdinal("descricao_completa_unidade_tributavel")) : "",
+                                            pDr.GetBoolean(pDr.GetOrdinal("inativo_unidade_unidade_tributavel"))
                                         )
                                         : (ClsUnidade)null,
-                idProdutoImarket:
                                     !pDr.IsDBNull(pDr.GetOrdinal("id_produto_imarket"))
                                         ? pDr.GetInt64(pDr.GetOrdinal("id_produto_imarket"))
                                         : (long?)null,
-                produto_fisico_virtual: pDr.Get<bool>("produto_fisico_virtual", false),
-                peso_produto_fisico: pDr.Get<int>("peso_produto_fisico", 0),
-                altura_produto_fisico: pDr.Get<int>("altura_produto_fisico", 0),
-                largura_produto_fisico: pDr.Get<int>("largura_produto_fisico", 0),
-                comprimento_produto_fisico: pDr.Get<int>("comprimento_produto_fisico", 0),
-                ad_rem_icms_ret: pDr.IsDBNull(pDr.GetOrdinal("ad_rem_icms_ret")) ? 0.00M : pDr.GetDecimal(pDr.GetOrdinal("ad_rem_icms_ret")),
-                pontoImpressaoItem: pDr.IsDBNull(pDr.GetOrdinal("id_ponto_impressao")) ? null : pontosImpressao.Find(it => it.GetId() == pDr.GetInt64(pDr.GetOrdinal("id_ponto_impressao"))),
-                ingredientes_producao: pDr.IsDBNull(pDr.GetOrdinal("ingredientes_producao")) ? null : pDr.Get<string>("ingredientes_producao"),
-                modo_preparo: pDr.IsDBNull(pDr.GetOrdinal("modo_preparo")) ? null : pDr.Get<string>("modo_preparo"),
-                codigoBeneficioFiscal: pDr.IsDBNull(pDr.GetOrdinal("codigo_beneficio_fiscal")) ? "" : pDr.Get<string>("codigo_beneficio_fiscal"),
-                percentualFcpNoEstado: pDr.Get<decimal>("percentual_fcp_no_estado")
+                pDr.Get<bool>("produto_fisico_virtual", false),
+                pDr.Get<int>("peso_produto_fisico", 0),
+                pDr.Get<int>("altura_produto_fisico", 0),
+                pDr.Get<int>("largura_produto_fisico", 0),
+                pDr.Get<int>("comprimento_produto_fisico", 0),
+                pDr.IsDBNull(pDr.GetOrdinal("ad_rem_icms_ret")) ? 0.00M : pDr.GetDecimal(pDr.GetOrdinal("ad_rem_icms_ret")),
+                pDr.IsDBNull(pDr.GetOrdinal("id_ponto_impressao")) ? null : pontosImpressao.Find(it => it.GetId() == pDr.GetInt64(pDr.GetOrdinal("id_ponto_impressao"))),
+                pDr.IsDBNull(pDr.GetOrdinal("ingredientes_producao")) ? null : pDr.Get<string>("ingredientes_producao"),
+                pDr.IsDBNull(pDr.GetOrdinal("modo_preparo")) ? null : pDr.Get<string>("modo_preparo"),
+                pDr.IsDBNull(pDr.GetOrdinal("codigo_beneficio_fiscal")) ? "" : pDr.Get<string>("codigo_beneficio_fiscal"),
+                pDr.Get<decimal>("percentual_fcp_no_estado")
                 );
 
             // Only the columns for the company's current regime are read. Fields for the other
@@ -1389,7 +1387,7 @@ namespace JalneRo.Padroes
             // value when the regime's status is NULL.
             switch (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
             {
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Simples:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES:
                     if (!pDr.IsDBNull(pDr.GetOrdinal("sit_trib_icms_simples")))
                     {
                         novoProduto.SetIcms
@@ -1432,7 +1430,7 @@ namespace JalneRo.Padroes
                         novoProduto.InformarIcms = true;
                     }
                     break;
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.RegimeNormal:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL:
                     if (!pDr.IsDBNull(pDr.GetOrdinal("sit_trib_icms")))
                     {
                         novoProduto.SetIcms
@@ -1510,7 +1508,7 @@ namespace JalneRo.Padroes
             // ConfigFiscalEntrada.
             switch (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
             {
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Simples:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES:
                     if (!pDr.IsDBNull(pDr.GetOrdinal("sit_trib_icms_simples_entrada")))
                     {
                         novoProduto.ConfigFiscalEntrada.SetICMS
@@ -1554,7 +1552,7 @@ namespace JalneRo.Padroes
                         novoProduto.InformarIcmsEntrada = true;
                     }
                     break;
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.RegimeNormal:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL:
                     if (!pDr.IsDBNull(pDr.GetOrdinal("sit_trib_icms_entrada")))
                     {
                         novoProduto.ConfigFiscalEntrada.SetICMS

@@ -1,7 +1,6 @@
 using JalneRo.StateManagement;
 using Npgsql;
 using static FenvoVex.ClsStatica;
-using FenvoVex.ClsStatica.Mensagem;
 using System;
 using System.Drawing;
 

@@ -2,6 +2,7 @@ using System.IO;
 using System.IO.Compression;
 using Ionic;
 using Ionic.Zip;
+using ZipFile = Ionic.Zip.ZipFile;
 
 namespace JalneRo.Padroes
 {

@@ -56,7 +56,7 @@ namespace JalneRo.Padroes
         private void Save()
         {
             // Either flag counts as online. Offline errors go straight to the local file.
-            if((ClsStateManager.GetInstancia().State == EnumState.ON || ClsNortaNia.GetInstancia().OnLine))
+            if((ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine))
             {
                 NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO erros_logs(msg, obs) VALUES (@msg, @obs);");
                 cmd.Parameters.Add("@msg", NpgsqlTypes.NpgsqlDbType.Text).Value = Msg;
@@ -64,7 +64,7 @@ namespace JalneRo.Padroes
                 // 64-bit Windows is told apart from a native one.
                 cmd.Parameters.Add("@obs", NpgsqlTypes.NpgsqlDbType.Text).Value = string.Format("{0} - Estação: {1} - Plataforma: {2}",
                                                                                                    Obs, System.Windows.Forms.SystemInformation.ComputerName, (Environment.Is64BitOperatingSystem == Environment.Is64BitProcess ? (Environment.Is64BitProcess ? "64 bits" : "32 bits") : (Environment.Is64BitProcess ? "Windows 32 bits/Sistema 64 bits" : "Windows 64 bits/Sistema 32 bits")));
-                cmd.Connection = ClsBDPostgreSQL.GetNewConnectionEmRede(fConectar: true);
+                cmd.Connection = ClsBDPostgreSQL.GetNewConnectionEmRede();
                 try
                 {
                     cmd.Connection.Open();
@@ -74,7 +74,7 @@ namespace JalneRo.Padroes
                 {
                     // If the database write fails, the error still reaches the local file, along
                     // with why the insert failed.
-                    ClsStatica.EscreverLog(string.Format("Erro ao salvar em erros_logs o seguinte erro:\n    msg.: {0}.\n    obs.: {1}\n    motivo: {2}.", Msg, Obs, exc.Message), ClsConfig.PathLogErros, fSobreposicao: false);
+                    ClsStatica.EscreverLog(string.Format("Erro ao salvar em erros_logs o seguinte erro:\n    msg.: {0}.\n    obs.: {1}\n    motivo: {2}.", Msg, Obs, exc.Message), ClsConfig.PathLogErros);
                 }
                 finally
                 {
@@ -84,7 +84,7 @@ namespace JalneRo.Padroes
             }
             else
             {
-                ClsStatica.EscreverLog(string.Format("Erro ao salvar em erros_logs o seguinte erro:\n    msg.: {0}.\n    obs.: {1}.", Msg, Obs), ClsConfig.PathLogErros, fSobreposicao: false);
+                ClsStatica.EscreverLog(string.Format("Erro ao salvar em erros_logs o seguinte erro:\n    msg.: {0}.\n    obs.: {1}.", Msg, Obs), ClsConfig.PathLogErros);
             }
         }
 

@@ -15,5 +15,14 @@ namespace JalneRo.Padroes
         /// Erro de tentar apagar um valor que esta sendo usado em outra chave estrangeira
         /// </summary>
         public const string CHAVE_ESTRANGEIRA = "23503";
+
+        /// <summary>
+        /// Erro de conexão: classe 08 (connection exception) ou servidor sendo desligado (57P01 a
+        /// 57P03).
+        /// </summary>
+        public static bool CheckErroConexao(string pCodigo)
+        {
+            return pCodigo != null && (pCodigo.StartsWith("08") || pCodigo.StartsWith("57P0"));
+        }
     }
 }

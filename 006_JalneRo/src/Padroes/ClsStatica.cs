@@ -1,44 +1,29 @@
 using LinkConfig;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo;
-using JalneRo.Administrativo.Entregador;
 using JalneRo.Administrativo.Licenca;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCategoria;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCfopGeradorReceita;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCupom;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEstoque;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFinanceiro;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
-using JalneRo.Administrativo.Parametrizacoes.ConfigFornecedor;
-using JalneRo.Administrativo.Parametrizacoes.ConfigFranquia;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using JalneRo.Administrativo.Parametrizacoes.ConfigMenuRapido;
-using JalneRo.Administrativo.Parametrizacoes.ConfigMenuRapidoTema;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNcm;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
-using JalneRo.Administrativo.Parametrizacoes.ConfigPedidoVenda;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.Venda;
-using JalneRo.Administrativo.Parametrizacoes.ConfigServico;
 using JalneRo.Administrativo.Parametrizacoes.ConfigSped;
-using JalneRo.Administrativo.Parametrizacoes.ConfigTipoProduto;
-using JalneRo.Administrativo.Parametrizacoes.ConfigVendedora;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.AppEntregador.Polling;
 using JalneRo.Boleto;
-using JalneRo.Boleto.CaixaEconomica;
 using JalneRo.Cloud;
 using JalneRo.Cloud.Config;
 using JalneRo.Comercial.Atendimento.ServidorImpressao;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.NFe;
 using JalneRo.Comercial.NFSe;
-using JalneRo.Comercial.Reducao;
-using JalneRo.Comercial.VendaListaVolume;
 using JalneRo.Financeiro;
 using JalneRo.Financeiro.Adm;
 using JalneRo.GeradorRelatorios;
@@ -408,12 +393,6 @@ namespace JalneRo.Padroes
             }
         }      
 
-        private static void CarregaFormFindUpdate()
-        {
-            FrmFindUpdate frm = new FrmFindUpdate();
-            frm.ShowDialog();
-        }
-
         private static void VerificaAtualizacoesLocal(out List<ClsLinkAtualizacao> atualizacoes, out ClsLinkAtualizacao versaoAtualizar)
         {
             DirectoryInfo diretorio = new DirectoryInfo(ClsConfig.LocalAtualizacoes);
@@ -585,6 +564,17 @@ namespace JalneRo.Padroes
                 throw new Exception("Código de barras informado deve ter 7 dígitos.");
             }
         }
+        /// <summary>
+        /// The value of a base-36 digit: '0'-'9' give 0-9 and 'A'-'Z' (either case) give 10-35; any
+        /// other character throws FormatException.
+        /// </summary>
+        public static int CharToValue(char pCaractere)
+        {
+            if (pCaractere >= '0' && pCaractere <= '9') return pCaractere - '0';
+            char maiuscula = char.ToUpperInvariant(pCaractere);
+            if (maiuscula >= 'A' && maiuscula <= 'Z') return maiuscula - 'A' + 10;
+            throw new FormatException($"Caractere inválido: '{pCaractere}'.");
+        }
         public static string GerarCodigoBarras(long pIdParcela)
         {
             string numero = pIdParcela.ToString("0000000");
@@ -670,6 +660,31 @@ namespace JalneRo.Padroes
 
             if (folderPadrao != null) ClsBDPostgreSQL.BackupDatabasePrincipal(caminhoArquivo, true, pStatusBackupUser);
         }
+        private static readonly string _applicationId = Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        /// <summary>
+        /// Identifica esta execução do sistema: as conexões levam "&lt;id&gt;" no application_name
+        /// (ClsBDPostgreSQL.GetNewConnection), e a atualização do banco ignora só as conexões dela.
+        /// </summary>
+        public static string GetApplicationId() => _applicationId;
+
+        /// <summary>
+        /// Criptografa o arquivo pOrigem em pDestino com AES, usando chave e vetor derivados de pChave.
+        /// </summary>
+        public static void Encrypt(string pOrigem, string pDestino, string pChave)
+        {
+            using (var lDerivacao = new Rfc2898DeriveBytes(pChave, Encoding.UTF8.GetBytes(pChave.PadRight(8, '0'))))
+            using (Aes lAes = Aes.Create())
+            {
+                lAes.Key = lDerivacao.GetBytes(32);
+                lAes.IV = lDerivacao.GetBytes(16);
+                using (FileStream lEntrada = File.OpenRead(pOrigem))
+                using (FileStream lSaida = File.Create(pDestino))
+                using (CryptoStream lCripto = new CryptoStream(lSaida, lAes.CreateEncryptor(), CryptoStreamMode.Write))
+                    lEntrada.CopyTo(lCripto);
+            }
+        }
+
         public static void EnviarEmail(string pEmails, string pAssunto, string pMensagem, string pCaminhoAnexos, int pTimeout = 100000)
         {
             ClsDadosEmpresa objDadosEmpresa = ClsDadosEmpresa.GetInstancia();
@@ -691,7 +706,7 @@ namespace JalneRo.Padroes
                 ClsTables objTable = new ClsTables();
                 ClsConfiguracoes objConfiguracoes = ClsConfiguracoes.Get(objTable, null);
 
-                if (objConfiguracoes.TipoImpressaoBoleto == EnumTipoImpressaoBoleto.PDF)
+                if (objConfiguracoes.TipoImpressaoBoleto == EnumTipoImpressaoBoleto.carne)
                 {
                     FrmImpressaoTipoCarne objForm = new FrmImpressaoTipoCarne(pBoletos);
                     objForm.ShowDialog();
@@ -734,7 +749,7 @@ namespace JalneRo.Padroes
         {
             try
             {
-                if (ClsConfig.TEFSistema == EnumSistemaTEF.Scope)
+                if (FenvoVex.ClsStatica.ClsEnums.GetValue<EnumSistemaTEF>(ClsConfig.TEFSistema) == EnumSistemaTEF.Scope)
                 {
                     var diretorioContext = ClsConfig.LocalArquivosScopeContext;
                     var diretorioCupom = ClsConfig.LocalArquivosScopeCupom;
@@ -810,7 +825,7 @@ namespace JalneRo.Padroes
             System.Configuration.ExeConfigurationFileMap fileMapOld = new System.Configuration.ExeConfigurationFileMap();
             fileMapOld.ExeConfigFilename = pCaminhoConfigOld;
             System.Configuration.Configuration configFileOld = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(fileMapOld, System.Configuration.ConfigurationUserLevel.None);
-            ClsConfig confInkOld = new ClsConfig(configFileOld);
+            LinkConfig.ClsConfig confInkOld = new LinkConfig.ClsConfig(configFileOld);
 
             if (pCaminhoConfigECFOld != null)
             {
@@ -820,7 +835,7 @@ namespace JalneRo.Padroes
             System.Configuration.ExeConfigurationFileMap fileMapInk = new System.Configuration.ExeConfigurationFileMap();
             fileMapInk.ExeConfigFilename = pCaminhoConfigAtual;
             System.Configuration.Configuration configFileInk = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(fileMapInk, System.Configuration.ConfigurationUserLevel.None);
-            ClsConfig confInk = new ClsConfig(configFileInk);
+            LinkConfig.ClsConfig confInk = new LinkConfig.ClsConfig(configFileInk);
 
             existeCorrecao = confInk.Update(confInkOld);
             ClsConfig.RecarregaConfiguracao();
@@ -839,7 +854,7 @@ namespace JalneRo.Padroes
         private static void VerificarArquivoInstalacao()
         {
             ClsLogin.Notificar("Verificando configurações de instalação.");
-            ClsConfig clsConfInk = ClsConfig.GetConfigInk();
+            LinkConfig.ClsConfig clsConfInk = ClsConfig.GetConfigInk();
 
             if (clsConfInk.BDServer.IsNullOrWhiteSpace())
             {

@@ -1,3 +1,4 @@
+using Npgsql;
 using System;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
@@ -113,7 +114,7 @@ namespace JalneRo.Padroes
         /// <param name="pUsarComportamentoPadrao"></param>
         /// <param name="pNewMethod"></param>
         /// <param name="pRetornoBuscaMethod"></param>
-        public FrmModeloFull(JalneRo.Administrativo.Usuario.EnumModulo pModulo, bool pUsarComportamentoPadrao, MethodNew pNewMethod, MethodRetornoBusca pRetornoBuscaMethod) : base()
+        public FrmModeloFull(JalneRo.Administrativo.Usuario.EnumModulo pModulo, bool pUsarComportamentoPadrao, MethodNew pNewMethod, MethodRetornoBusca pRetornoBuscaMethod = null) : base()
         {
             _modulo = pModulo;
             // The default behavior calls _newMethod on every "Novo" click, so it is required here.

@@ -7,6 +7,7 @@ using FenvoVex;
 using FenvoVex.ReportManagement;
 using JalneRo.Padroes;
 using System;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios
 {

@@ -27,7 +27,6 @@ namespace JalneRo.StandAlone
 	using JalneRo.Padroes.Componentes.Pagamento;
 	using JalneRo.Padroes.ThreadManagement.PilhaThread;
 	using JalneRo.StateManagement;
-	using JalneRo.StandAlone.Transmissao;
 	using Npgsql;
 	using NpgsqlTypes;
 	using GarriLor.NaturezaOperacao;

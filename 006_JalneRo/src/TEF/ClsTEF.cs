@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPagamentoIntegrado;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.TEF
 {
@@ -120,15 +121,15 @@ namespace JalneRo.TEF
 			// With TEF disabled, Tef stays null, and TefAdapter.Get(Tef) then throws.
 			if (_instancia.Tef == null && ClsConfig.HabilitarTEF)
 			{
-				switch (ClsConfig.TEFSistema)
+				switch (FenvoVex.ClsStatica.ClsEnums.GetValue<EnumSistemaTEF>(ClsConfig.TEFSistema))
 				{
-					case EnumSistemaTEF.SITEF:
+					case EnumSistemaTEF.SiTef:
 						_instancia.Tef = new ClsSiTef(_instancia.Impressora);
 						break;
-					case EnumSistemaTEF.VSPAGUE:
+					case EnumSistemaTEF.VsPague:
 						_instancia.Tef = new ClsVSPague(_instancia.Impressora);
 						break;
-					case EnumSistemaTEF.SCOPE:
+					case EnumSistemaTEF.Scope:
 						_instancia.Tef = new ClsScope(_instancia.Impressora);
 						break;
 					default:

@@ -11,7 +11,6 @@ using System.Text;
 using System.Linq;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
-using static GarriLor.NFe.FormaPagamento.ClsPagtoOutrosDadosEC;
 
 namespace JalneRo.TEF {
     public class ClsTEFRetorno

@@ -166,6 +166,14 @@ namespace ZalteLix.ImpressoraNaoFiscal
             return AlinharTexto(pTexto, pTamanho, pMultiplasLinhas, pTextoCondensado, pTextoDuplaAltura, pTextoNegrito, HorizontalAlignment.Center);
         }
 
+        /// <summary>
+        /// Forma com as colunas passadas uma a uma.
+        /// </summary>
+        public string AlinharValores(params ClsValorTabelado[] pValoresAlinhados)
+        {
+            return AlinharValores(pValoresAlinhados, ' ');
+        }
+
         public string AlinharValores(ClsValorTabelado[] pValoresAlinhados, char pSeparadorColuna = ' ', bool pTextoCondensado = false, bool pTextoNegrito = false)
         {
             string novaLinha = "";

@@ -475,6 +475,11 @@ namespace GarriLor.NFe
         }
 
         /// <summary>
+        /// True for an operation inside the issuer's state (DestinoOperacao Interna).
+        /// </summary>
+        public bool IsOperacaoNoEstado => DestinoOperacao == EnumDestinoOperacao.Interna;
+
+        /// <summary>
         /// Every failed check throws with its reason, so the result is always true. The checks run
         /// in order, each after the object it reads has been confirmed to exist.
         /// </summary>

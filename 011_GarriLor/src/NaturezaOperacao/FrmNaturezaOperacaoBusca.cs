@@ -23,9 +23,21 @@ namespace GarriLor.NaturezaOperacao
             set { txtCfop.Text = value; }
         }
 
+        /// <summary>
+        /// With true only natures that have a CFOP are listed, with false only those without;
+        /// null lists both.
+        /// </summary>
+        [DefaultValue(null)]
+        public bool? NaturezasComCfop { get; set; }
+
         public FrmNaturezaOperacaoBusca()
         {
             InitializeComponent();
+        }
+
+        public FrmNaturezaOperacaoBusca(bool? pNaturezasComCfop) : this()
+        {
+            NaturezasComCfop = pNaturezasComCfop;
         }
 
         public override void FiltrarDefault(string pValor)
@@ -36,7 +48,7 @@ namespace GarriLor.NaturezaOperacao
 
         public override void btnFiltrar_Click(object sender, EventArgs e)
         {
-            bdsBusca.DataSource = ClsNaturezaOperacao.Get(Vazio(txtDescricao.Text), Vazio(txtCfop.Text), null);
+            bdsBusca.DataSource = ClsNaturezaOperacao.Get(Vazio(txtDescricao.Text), Vazio(txtCfop.Text), NaturezasComCfop);
             base.btnFiltrar_Click(sender, e);
         }
 

@@ -15,6 +15,11 @@ namespace FenvoVex.Componentes.Fone
             Fone = pFone;
         }
 
+        /// <summary>
+        /// O número só com os dígitos.
+        /// </summary>
+        public string FoneSemMascara => Fone == null ? "" : new string(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(Fone, char.IsDigit)));
+
         public static List<ClsFone> ArrayToFones(string[] pFones)
         {
             List<ClsFone> fones = new List<ClsFone>();

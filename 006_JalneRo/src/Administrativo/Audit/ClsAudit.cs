@@ -98,7 +98,7 @@ namespace JalneRo.Administrativo.Audit
         {
             // Unlike the other openers, there is no not-found check here. Whatever
             // ClsProdutoFull.Get returns is passed straight to the form.
-            FrmProduto frm = new FrmProduto(ClsProdutoFull.Get(pId), true);
+            FrmProduto frm = new FrmProduto(ClsProdutoFull.Get(pId), true, null, false);
             frm.MdiParent = pMDI;
             return frm;
         }
@@ -114,7 +114,7 @@ namespace JalneRo.Administrativo.Audit
         }
         public FrmLancamento GetLancamento(long pId, Form pMDI)
         {
-            var lancamento = ClsLancamentoFull.Get(pId, false);
+            var lancamento = ClsLancamentoFull.Get(pId);
             if (lancamento == null)
                 throw new Exception("Lançamento não encontrado.");
             var frm = new FrmLancamento(lancamento);
@@ -127,7 +127,7 @@ namespace JalneRo.Administrativo.Audit
         /// </summary>
         public FrmLancamento GetLancamentoParcela(long pId, Form pMDI)
         {
-            var lancamento = ClsLancamentoParcela.GetLancamento(pId);
+            var lancamento = ClsLancamento.Get(pId);
             if (lancamento == null)
                 throw new Exception("Lançamento não encontrado.");
             return GetLancamento(lancamento.GetId(), pMDI);

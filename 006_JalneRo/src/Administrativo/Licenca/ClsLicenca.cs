@@ -17,8 +17,8 @@ using JalneRo.Administrativo.Portal.Contracts;
 using JalneRo.Administrativo.Portal.Resources;
 using JalneRo.StateManagement;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.Repositories;
 using FenvoVex.Utils;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Administrativo.Licenca
 {
@@ -639,7 +639,7 @@ namespace JalneRo.Administrativo.Licenca
         
         public static void RecriaFuncaoConfereRegistroGarnoRio()
         {
-            if (ClsStateManager.GetInstancia().State != StateManagement.ApplicationState.Server) return;
+            if (ClsStateManager.GetInstancia().State != StateManagement.EnumState.EmRede) return;
 
             String sqlFull = ClsAssemblyUtils.GetStringFromDependencyResource("LinkPaf.SQL.InkDB.Licenca.sql", Assembly.GetExecutingAssembly());
             using (NpgsqlCommand command = new NpgsqlCommand(sqlFull, ClsBDPostgreSQL.GetNewConnectionEmRede(false, false)))

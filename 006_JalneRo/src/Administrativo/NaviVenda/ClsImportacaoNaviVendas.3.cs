@@ -1,10 +1,4 @@
 using LinkConfig;
-using JalneRo.Administrativo.CadFornecedor;
-using JalneRo.Administrativo.CadProduto;
-using JalneRo.Administrativo.CadProduto.CadProdCategorias;
-using JalneRo.Administrativo.CadProduto.CadProdUnidades;
-using JalneRo.Administrativo.CadVendaMesa;
-using JalneRo.Administrativo.CadVendedor;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Extensions;
 using Npgsql;
@@ -17,7 +11,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using static FenvoVex.Operacoes.ClsOperacoesAcessorios;
 
 namespace JalneRo.Administrativo.NaviVenda {
     public partial class ClsImportacaoNaviVendas {

@@ -3,18 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using Npgsql;
-using JalneRo.Administrativo.Catalogo.Contas.ClasseExtensaoFormaPagamentoNavi;
-using JalneRo.Administrativo.Catalogo.Contas.Mesa;
-using JalneRo.Administrativo.Catalogo.Contas.Mesa.Status;
-using JalneRo.Administrativo.Catalogo.Contas.QuickPos;
-using JalneRo.Administrativo.Catalogo.Contas.QuickPos.WebService;
-using JalneRo.Administrativo.Catalogo.MovimentacaoCaixa;
-using JalneRo.Administrativo.Catalogo.MovimentacaoCaixa.Movimentos;
-using JalneRo.Administrativo.Catalogo.Produto.WebService;
-using JalneRo.Administrativo.Catalogo.Unidade;
-using JalneRo.Administrativo.Catalogo.Unidade.WebService;
-using JalneRo.Administrativo.Financeiro.FormasPagamento;
-using JalneRo.Administrativo.Financeiro.FormasPagamento.WebService;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Extensions;
 using FenvoVex.ThreadManagement.AndamentoThread;
@@ -261,13 +249,13 @@ namespace JalneRo.Administrativo.NaviVenda {
                     
                     switch (plataforma) {
                         case 0:
-                            parameters.Add(new NpgsqlParameter($"@plataforma_vinculada_{j}", (int)Plataforma.PlataformasVenda.Lanchonete));
+                            parameters.Add(new NpgsqlParameter($"@plataforma_vinculada_{j}", plataforma)); // Navi's lanchonete, kept as the same code
                             break;
                         case 1:
-                            parameters.Add(new NpgsqlParameter($"@plataforma_vinculada_{j}", (int)Plataforma.PlataformasVenda.Restaurante));
+                            parameters.Add(new NpgsqlParameter($"@plataforma_vinculada_{j}", plataforma)); // Navi's restaurante, kept as the same code
                             break;
                         case 2:
-                            parameters.Add(new NpgsqlParameter($"@plataforma_vinculada_{j}", (int)Plataforma.PlataformasVenda.Delivery));
+                            parameters.Add(new NpgsqlParameter($"@plataforma_vinculada_{j}", plataforma)); // Navi's delivery, kept as the same code
                             break;
                         // Any other platform code throws. The batch collected so far is never
                         // written, and the import stops.

@@ -12,12 +12,8 @@ using FenvoVex.ThreadManagement.AndamentoThread;
 
 namespace JalneRo.Administrativo.NaviVenda
 {
-    public class ClsImportacaoNaviVendas
+    public partial class ClsImportacaoNaviVendas
     {
-        private const int maxInserts = 1000;
-
-        public int VersaoSqliteNaviVendas { get; set; }
-
         /// <summary>
         /// Reads every customer from the SQLite database and inserts them into the PostgreSQL
         /// cliente table in batches of maxInserts rows. A cancellation check runs before the read,

@@ -23,7 +23,7 @@ namespace JalneRo.Administrativo.NaviVenda
         {
             // If the receipts table is absent, the database has nothing to import, so the method
             // returns without querying.
-            if (!this.TableExists(naviConnection, "recebimento_pagamento"))
+            if (!TableExists(naviConnection, "recebimento_pagamento"))
             {
                 return;
             }

@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Linq;
 using System.Text;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.NaviVenda
 {
@@ -165,7 +166,7 @@ namespace JalneRo.Administrativo.NaviVenda
 
                     // A finishing option is recorded only when the sale has an invoice; otherwise
                     // it is null.
-                    var opcaoFinalizacao = idNotaFiscal == null ? null : (int?)Padroes.Enumerators.ClsOpcaoFinalizacao.NotaFiscal;
+                    var opcaoFinalizacao = idNotaFiscal == null ? null : (int?)Comercial.Caixa.OpcaoFinalizacaoCaixa.NFCe;
 
                     // A CPF/CNPJ without its mask is kept only when no registered client is linked
                     // and the invoice CPF field is not blank.

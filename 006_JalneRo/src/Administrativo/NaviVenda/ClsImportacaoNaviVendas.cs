@@ -1,9 +1,5 @@
 using Npgsql;
-using JalneRo.Administrativo.Produto.PromocaoProduto;
-using JalneRo.Cadastros.CNAE;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Padroes.Application;
-using JalneRo.Padroes.CredenciaisUsuario;
 using JalneRo.Padroes.Extensions;
 using BrightIdeasSoftware;
 using FenvoVex;
@@ -138,7 +134,7 @@ namespace JalneRo.Administrativo.NaviVenda
                 // import with an exception.
                 if (reader.IsDBNull(reader.GetOrdinal("codigo_cidade")))
                 {
-                    if (FrmMensagem.ShowMsgSimNao("A cidade da empresa não foi informada no aplicativo Navi.\nDeseja informar agora?\n\n - Caso não informe, a importação será cancelada.", "Atenção", icon: EnumMensagemIcon.Info))
+                    if (FrmMensagem.ShowMsgSimNao("A cidade da empresa não foi informada no aplicativo Navi.\nDeseja informar agora?\n\n - Caso não informe, a importação será cancelada.", "Atenção", pIcone: EnumMensagemIcon.Info))
                     {
                         var frm = new Cadastros.Cidade.FrmCidadeBusca();
 
@@ -234,7 +230,7 @@ namespace JalneRo.Administrativo.NaviVenda
                 var cstPisCofins        = reader.IsDBNull(reader.GetOrdinal("cst_pis_cofins")) ? null : reader.GetString(reader.GetOrdinal("cst_pis_cofins"));
                 // Only the general fiscal configuration row is updated; every Navi row writes to
                 // it, so the last row read prevails.
-                int tipoConfigGeral     = (int)EnumConfigFiscalTipo.Geral;
+                int tipoConfigGeral     = (int)Parametrizacoes.ConfigFiscal.EnumTipoConfigFiscal.Saida;
                 // PIS and COFINS rates are always written as zero, while both situations take the
                 // single cst_pis_cofins value.
                 decimal pis             = 0,
@@ -299,7 +295,7 @@ namespace JalneRo.Administrativo.NaviVenda
                 // last 150 gives 151; with no last number the series starts at 1.
                 int proximoNumero           = ultimoNumero + 1;
                 var cnpjCpfAutorizado       = reader.IsDBNull(reader.GetOrdinal("cnpj_cpf_autorizado_obter_xml")) ? null : reader.GetString(reader.GetOrdinal("cnpj_cpf_autorizado_obter_xml"));
-                int modelo                  = (int)EnumNFeModelo.Modelo65_NFCe;
+                int modelo                  = (int)GarriLor.NotaFiscal.EnumModeloNF.NFCe;
 
                 var command = new NpgsqlCommand();
 

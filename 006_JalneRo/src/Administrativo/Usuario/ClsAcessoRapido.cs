@@ -4,60 +4,20 @@ using GarriLor.NFe.DistribuicaoDFe;
 using System;
 using System.Windows.Forms;
 using QuaroTo.RelatorioPersonalizado;
-using JalneRo.Administrativo.Configuracoes;
 using JalneRo.Administrativo.Licenca;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
-using JalneRo.Administrativo.Parametrizacoes.ConfigSintegra;
-using JalneRo.Administrativo.Parametrizacoes.IdNFCe;
-using JalneRo.Administrativo.Parametrizacoes.SangriaSuprimento;
-using JalneRo.Administrativo.Parametrizacoes.SecretariaEstadualFazenda;
-using JalneRo.Administrativo.Sistema;
-using JalneRo.Cadastros.Cfop;
 using JalneRo.Cadastros.Cidade;
-using JalneRo.Cadastros.CodigoIsencao;
-using JalneRo.Cadastros.DoacaoRepasse;
-using JalneRo.Cadastros.Fabricante;
-using JalneRo.Cadastros.FormaPagamentoNFCe;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Fornecedor.ImportadorFornecedor;
-using JalneRo.Cadastros.IndicadorEscala;
-using JalneRo.Cadastros.OrigemMercadoria;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.ConfigEstoque;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.ControleTrocaProduto;
-using JalneRo.Comercial.XTabPageFluxoListaProduto;
-using JalneRo.Comercial.Pedido;
-using JalneRo.Comercial.Venda.Orcamento;
-using JalneRo.Comercial.Venda.Orcamento.Cancelados;
-using JalneRo.Comercial.Venda.Venda;
-using JalneRo.Comercial.Venda.Venda.SolicitarAutorizacao;
-using JalneRo.Comercial.Venda.VendaNFe;
-using JalneRo.Comercial.VendaNFCeServ.Modal;
-using JalneRo.Comercial.VendaNFCeServ.PainelConsultaCardapio;
-using JalneRo.Cadastros.MedidaProduto.MedidaProdutoPESQ;
-using JalneRo.Cadastros.PorcentagemFrete;
 using JalneRo.Cadastros.Transportadora;
-using JalneRo.Cadastros.UnidadeMedida;
-using JalneRo.Cadastros.UsuarioSemSenha;
-using JalneRo.Cadastros.Vendedor;
-using JalneRo.Cadastros.Vendedor.ConfiguracoesVendedor;
-using JalneRo.Cadastros.MargemLucro;
-using JalneRo.Cadastros.ImportadorXMLProduto.ConfigTributaiaPreExistente;
-using JalneRo.Comercial.Caixa.PrincipaisOperacoes;
-using JalneRo.Comercial.Separacao.ControleSeparacaoProduto;
-using JalneRo.Comercial.Venda.Orcamento.RetornoOrcamentoWeb;
-using JalneRo.Comercial.Venda.VendaImportadoXML;
-using JalneRo.Relatorios.UltimasCompras;
 using JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral;
 using JalneRo.Relatorios.Cadastros.Produto.AlteracaoPrecoVenda;
 using JalneRo.Relatorios.Cadastros.Produto.ListaPreco;
 using JalneRo.Relatorios.Cadastros.Produto.LotesValidades;
-using JalneRo.Comercial.PreVenda;
 using LinkConsultaCadastro;
-using JalneRo.Administrativo.Loja;
 using FenvoVex.Extensions;
-using JalneRo.Comercial.EtiquetaProduto;
 
 namespace JalneRo.Administrativo.Usuario
 {
@@ -73,7 +33,7 @@ namespace JalneRo.Administrativo.Usuario
 
         public static Type Get(EnumModulo pModulo)
         {
-            if (pModulo != EnumModulo.nenhum)
+            if (pModulo != EnumModulo.indefinido)
             {
                 var memberInfo = pModulo.GetType().GetMember(pModulo.ToString());
                 if (memberInfo != null && memberInfo.Length > 0)
@@ -262,7 +222,7 @@ namespace JalneRo.Administrativo.Usuario
                     }
                     else if (parameters.Length == 1 && parameters[0].ParameterType == typeof(EnumFiltroStatusDFe))
                     {
-                        var obj = Activator.CreateInstance(type, new object[] { EnumFiltroStatusDFe.Todos });
+                        var obj = Activator.CreateInstance(type, new object[] { EnumFiltroStatusDFe.QualquerOpcao });
                         ((Form)obj).MdiParent = pMdiParent;
                         ((Form)obj).Show();
                         break;

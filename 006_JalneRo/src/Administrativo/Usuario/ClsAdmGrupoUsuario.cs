@@ -38,7 +38,7 @@ namespace JalneRo.Administrativo.Usuario
             _usuarioPrincipal = pUsuario;
             _setores = ClsSetor.Get().OrderBy(it => it.NomeSetor).ToList();
 
-            List<ClsUsuario> usuarios = ClsUsuario.Get().OrderBy(it => it.Nome).ToList();
+            List<ClsUsuario> usuarios = ClsUsuario.Get(false).OrderBy(it => it.Nome).ToList();
             //Coloca o usuário principal na listagem, apenas no processo se FinalizarVenda
             if (pUsuario.GetId() == 0 && pUsuario.GetPerfilUsuario() == EnumPerfilUsuario.Padrao)
             {

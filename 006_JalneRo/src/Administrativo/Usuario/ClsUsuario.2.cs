@@ -4,10 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using JalneRo.Administrativo.Grupo;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Padroes;
-using JalneRo.Administrativo.Empresa;
 using JalneRo.StateManagement;
 using FenvoVex.Extensions;
 
@@ -411,7 +409,7 @@ namespace JalneRo.Administrativo.Usuario
             ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmm);
         }
 
-        public static ClsUsuarioFull AutenticarUsuario(EnumFormaAutenticacaoUsuario pFormaAutenticacao, string pMensagemUsuario, string pTitulo)
+        public static ClsUsuarioFull AutenticarUsuario(EnumFormaAutenticacaoUsuario pFormaAutenticacao, string pMensagemUsuario = null, string pTitulo = null)
         {
             switch(pFormaAutenticacao)
             {

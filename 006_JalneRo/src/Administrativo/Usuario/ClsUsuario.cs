@@ -1,4 +1,3 @@
-using JalneRo.Fin;
 using JalneRo.Padroes;
 using Npgsql;
 using static FenvoVex.ClsStatica;

@@ -7,10 +7,6 @@ using JalneRo.Administrativo.Usuario.Perfil;
 using Npgsql;
 using static FenvoVex.ClsStatica;
 using JalneRo.Padroes;
-using JalneRo.Administrativo.Empresa.Unidades;
-using JalneRo.Administrativo.Comissao;
-using JalneRo.Administrativo.Empresa;
-using JalneRo.Administrativo.Usuario.Grupo;
 using DaldeVio.Financeiro.PlanoDeContas;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
 

@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Parametrizacoes.ConfigImpressora.ConfigImpressoraNaoFiscal;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using GarriLor.DadosEmpresa;
 using System.ComponentModel;

@@ -155,7 +155,7 @@ namespace JalneRo.Administrativo.Usuario
         {
             // Only users flagged to appear when finishing a sale are listed; the result is the
             // selected user, or null when the form is closed without confirming.
-            var lista = ClsUsuarioFull.GetLista().Where(it => it.ExibirListaUsuarioFinalizarVenda)?.Cast<ClsUsuario>().ToList();
+            var lista = ClsUsuarioFull.GetLista(false, null).Where(it => it.ExibirListaUsuarioFinalizarVenda)?.Cast<ClsUsuario>().ToList();
             FrmUsuarioLista frm = new FrmUsuarioLista(lista, pUsuarioSelecionado, pTitulo);
             frm.ShowDialog();
             return frm._usuarioSelecionado;

@@ -4,13 +4,9 @@ using JalneRo.Cadastros.InstituicaoFinanceira;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Delivery;
 using JalneRo.Padroes;
-using JalneRo.Padroes.ContaDigital.Enum;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Padroes.Componentes.Pagamento.Interfaces;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using JalneRo.Padroes.Polling;
-using JalneRo.Vendas.OrdemPagamento.DataContracts;
-using JalneRo.Vendas.OrdemPagamentoFormaPagamento;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;
@@ -20,9 +16,9 @@ using System.Linq;
 using System.Net.Sockets;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
 using JalneRo.Cadastros.Entregador;
-using JalneRo.Cadastros.Entregador.Exceptions;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataContract;
 using FenvoVex.Componentes.Controles.Endereco;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.AppEntregador.Polling
 {
@@ -182,7 +178,7 @@ namespace JalneRo.AppEntregador.Polling
                                     // For Pix payments the financial institution is matched by
                                     // CNPJ among active ones, and created when none matches so the
                                     // instalment can reference it.
-                                    instituicaoFinanceira = ClsInstituicaoFinanceira.Get(soAtivos: true, conexao: _banco.Conexao).
+                                    instituicaoFinanceira = ClsInstituicaoFinanceira.Get(pIsOnlyIsActive: true, pConnection: _banco.Conexao).
                                         FirstOrDefault(it => it.Cnpj == formaPagamento.CnpjInstituicaoFinanceira);
 
                                     if (instituicaoFinanceira == null)

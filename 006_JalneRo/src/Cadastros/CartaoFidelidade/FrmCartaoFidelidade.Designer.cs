@@ -119,7 +119,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             this.frmPcItemBusca.KeyPreview = true;
             this.frmPcItemBusca.Location = new System.Drawing.Point(0, 0);
             this.frmPcItemBusca.Name = "frmPcItemBusca";
-            this.frmPcItemBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.Todas);
+            this.frmPcItemBusca.Orientacao.AddRange((DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao[])System.Enum.GetValues(typeof(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao)));
             this.frmPcItemBusca.ShowIcon = false;
             this.frmPcItemBusca.ShowInTaskbar = false;
             this.frmPcItemBusca.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Text;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Cidade
 {
@@ -300,7 +301,7 @@ namespace JalneRo.Cadastros.Cidade
         /// <summary>
         /// Retorna uma lista de cidades conforme os parâmetros informados em pDescricao, pSiglaEstado, pVerInativos e/ou pCodCidade.
         /// </summary>
-        public static List<ClsCidade> Get(string pDescricao, string pSiglaEstado, bool pVerInativos, int pCodCidade, NpgsqlConnection pConnection = null)
+        public static List<ClsCidade> Get(string pDescricao, string pSiglaEstado, bool pVerInativos, int pCodCidade = 0, NpgsqlConnection pConnection = null)
         {
             List<ClsCidade> lista = new List<ClsCidade>();
 

@@ -1,5 +1,4 @@
 using FenvoVex;
-using JalneRo.Cadastros.Estado;
 using Npgsql;
 using System;
 using System.Collections.Generic;

@@ -12,6 +12,7 @@ using FenvoVex.Componentes.Fone;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Cliente
 {
@@ -52,10 +53,10 @@ namespace JalneRo.Cadastros.Cliente
         public string PessoaFisicaOuJuridica { get => PessoaFisica ? "Física" : "Jurídica"; }
         public decimal LimiteCredito { get => _limiteCredito; set => _limiteCredito = value; }
         /// <summary>
-        /// PessoaFisica is always the negation of PessoaJuridica, so Naoinformada is never
+        /// PessoaFisica is always the negation of PessoaJuridica, so Outro is never
         /// returned.
         /// </summary>
-        public TipoPessoa TipoPessoa { get => PessoaJuridica ? TipoPessoa.Juridica : PessoaFisica ? TipoPessoa.Fisica : TipoPessoa.Naoinformada; }
+        public TipoPessoa TipoPessoa { get => PessoaJuridica ? TipoPessoa.Juridica : PessoaFisica ? TipoPessoa.Fisica : TipoPessoa.Outro; }
         public string Cnpj { get => _cnpj; set => _cnpj = value; }
         public string Cpf { get => _cpf; set => _cpf = value; }
         public decimal Desconto { get => _desconto; set => _desconto = value; }

@@ -165,7 +165,7 @@ namespace JalneRo.Cadastros.Cliente
         /// Appends one entry per stored attachment to pLista without clearing it; bytes are not
         /// fetched, so each entry needs CarregarAnexo before use.
         /// </summary>
-        public static void PreencheByCliente(ClsCliente pOwner, ref List<ClsClienteAnexo> pLista, NpgsqlConnection pConnection)
+        public static void PreencheByCliente(ClsCliente pOwner, ref List<ClsClienteAnexo> pLista, NpgsqlConnection pConnection = null)
         {
             if (pOwner == null) throw new Exception("Cliente não informado");
             if (pLista == null) throw new Exception("Lista de anexos não informada");

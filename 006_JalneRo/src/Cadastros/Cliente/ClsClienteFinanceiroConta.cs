@@ -1,4 +1,3 @@
-using JalneRo.Cadastros.PessoaFisicaJuridica;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Relatorios.Contas;
 using FenvoVex;

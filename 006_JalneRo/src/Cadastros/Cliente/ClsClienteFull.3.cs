@@ -23,6 +23,7 @@ using GarvoTro.NFSe.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cadastros.Cliente
 {
@@ -44,7 +45,7 @@ namespace JalneRo.Cadastros.Cliente
             // value, the new value and the customer. This lets the profile refuse or log the
             // change.
             if (LimiteCredito != pCliente.LimiteCredito)
-                ClsConfig.Usuario.GetPerfil().AlterarLimiteCreditoCliente(LimiteCredito, pCliente.LimiteCredito, (ClsCliente)pCliente);
+                ClsConfig.Usuario.GetPerfil().AlterarLimiteCreditoCliente(LimiteCredito, pCliente.LimiteCredito, pCliente);
 
             // Flipping the inactive flag needs its own authentication through the profile,
             // separate from the credit limit check.

@@ -32,38 +32,8 @@ namespace JalneRo.Cadastros.Cliente
     /// ClsCliente. It implements the participant and party interfaces that the invoice, tax report,
     /// billing and fingerprint code consume.
     /// </summary>
-    public class ClsClienteFull : ClsCliente, QualaRio.Cliente.ICliente, INFeParticipante, IRelClienteImpresso, ISpedParticipante, ISintegraParticipante, INegociacaoCliente, ICliente, IFrmModeloBuscaItem, IImpressaoDigitalPessoa, IDataTreatment, IEnderecoCEP, INFSeTomador, IBaseEntity
+    public partial class ClsClienteFull : ClsCliente, QualaRio.Cliente.ICliente, INFeParticipante, IRelClienteImpresso, ISpedParticipante, ISintegraParticipante, INegociacaoCliente, ICliente, IFrmModeloBuscaItem, IImpressaoDigitalPessoa, IDataTreatment, IEnderecoCEP, INFSeTomador, IBaseEntity
     {
-
-        #region Propriedades
-
-        /// <summary>
-        /// This is filled by reference through ClsClienteAnexo.PreencheByCliente during
-        /// GetByCodigo, not through a property setter.
-        /// </summary>
-        private List<ClsClienteAnexo> _anexos;
-
-        public ClsCidade Cidade { get; set; }
-
-        public ClsRamoAtividade RamoAtividade { get; set; }
-
-        public ClsProfissao Profissao { get; set; }
-
-        /// <summary>
-        /// This property is get-only, so the constructor must create it. GetByCodigo calls
-        /// CarregarEnderecos on it without a null check.
-        /// </summary>
-        public ClsEnderecoLista ListaEnderecos { get;}
-
-        public List<ClsClienteParticipante> Participantes { get; set; }
-
-        public ClsTabelaPreco TabelaPreco { get; set; }
-
-        public List<ClsClienteVerificacao> Verificacoes { get; set; }
-
-        public List<ClsImpressaoDigital> ImpressoesDigitais { get; set; }
-
-        #endregion
 
         #region Métodos
         

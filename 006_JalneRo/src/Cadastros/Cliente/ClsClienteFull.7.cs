@@ -1,4 +1,3 @@
-using JalneRo.Cadastros.Tabelas;
 using JalneRo.Comercial;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Relatorios.Ficha.ClienteImpresso;

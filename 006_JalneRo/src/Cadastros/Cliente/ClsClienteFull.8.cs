@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JalneRo.Arquivos.RegistroPaf.TiposRelatorio.RelMemoriaFiscalPorMFD;
 using JalneRo.Cadastros.CartaoFidelidade;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.ImpressaoDigital;
@@ -22,6 +21,7 @@ using FenvoVex.Componentes.Fone;
 using FenvoVex.Extensions;
 using GarriLor.NFe;
 using GarvoTro.NFSe.Entities;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Cliente
 {

@@ -4,8 +4,6 @@ using JalneRo.Cadastros.ImpressaoDigital;
 using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Cadastros.Profissao;
 using JalneRo.Cadastros.RamoAtividade;
-using JalneRo.Cadastros.Representante;
-using JalneRo.Configuracoes;
 using JalneRo.Padroes;
 using Npgsql;
 using DaldeVio.Financeiro.PlanoDeContas;
@@ -14,11 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using static JalneRo.Configuracoes.ClsParametrosEMPRESA;
-using static JalneRo.Configuracoes.ClsParametrosEXPORTACAONFE;
-using static JalneRo.Configuracoes.ClsParametrosFILIAL;
-using static JalneRo.Configuracoes.ClsParametrosFINANCEIRO;
-using static JalneRo.Configuracoes.ClsParametrosGERAIS;
 
 using JalneRo.Cadastros.Cliente;
 
@@ -209,7 +202,7 @@ namespace JalneRo.Cadastros.Cliente {
                                 pNome: pResult.GetString(pResult.GetOrdinal("nome")),
                                 pApelido: !pResult.IsDBNull(pResult.GetOrdinal("apelido")) ? pResult.GetString(pResult.GetOrdinal("apelido")) : "",
                                 pInativo: pResult.GetBoolean(pResult.GetOrdinal("inativo")),
-                                pFisicaOrJuridica: pResult.GetBoolean(pResult.GetOrdinal("pessoa_fisica")),
+                                pPessoaFisica: pResult.GetBoolean(pResult.GetOrdinal("pessoa_fisica")),
                                 pRazaoSocial: !pResult.IsDBNull(pResult.GetOrdinal("razao_social")) ? pResult.GetString(pResult.GetOrdinal("razao_social")) : "",
                                 pLimiteCredito: pResult.GetDecimal(pResult.GetOrdinal("limite_credito")),
                                 pCidade: pResult.GetInt64(pResult.GetOrdinal("id_cidade")),
@@ -239,7 +232,7 @@ namespace JalneRo.Cadastros.Cliente {
                                 pNumero: !pResult.IsDBNull(pResult.GetOrdinal("numero")) ? pResult.GetString(pResult.GetOrdinal("numero")) : "",
                                 pComplemento: !pResult.IsDBNull(pResult.GetOrdinal("complemento")) ? pResult.GetString(pResult.GetOrdinal("complemento")) : "",
                                 pBairro: !pResult.IsDBNull(pResult.GetOrdinal("bairro")) ? pResult.GetString(pResult.GetOrdinal("bairro")) : "",
-                                pCEP: !pResult.IsDBNull(pResult.GetOrdinal("cep")) ? pResult.GetString(pResult.GetOrdinal("cep")) : "",
+                                pCep: !pResult.IsDBNull(pResult.GetOrdinal("cep")) ? pResult.GetString(pResult.GetOrdinal("cep")) : "",
                                 pPontoReferencia: !pResult.IsDBNull(pResult.GetOrdinal("ponto_referencia")) ? pResult.GetString(pResult.GetOrdinal("ponto_referencia")) : "",
                                 pEMail: !pResult.IsDBNull(pResult.GetOrdinal("email")) ? pResult.GetString(pResult.GetOrdinal("email")) : "",
                                 pHomepage: !pResult.IsDBNull(pResult.GetOrdinal("site")) ? pResult.GetString(pResult.GetOrdinal("site")) : "",

@@ -4,7 +4,6 @@ using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.ImpressaoDigital;
 using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Cadastros.Produto.TabelaPreco;
-using JalneRo.Cadastros.Produto.TabelaPreco.ListaPrecos;
 using JalneRo.Cadastros.Profissao;
 using JalneRo.Cadastros.RamoAtividade;
 using JalneRo.Comercial.Negociacao;
@@ -28,6 +27,7 @@ using System.Linq;
 using GarriLor.NFe;
 using GarvoTro.NFSe.Entities;
 using JalneRo.Padroes.FenvoVexLink;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Cliente {
     public partial class ClsClienteFull : ClsCliente, QualaRio.Cliente.ICliente, INFeParticipante, JalneRo.Relatorios.Ficha.ClienteImpresso.IRelClienteImpresso, ISpedParticipante, ISintegraParticipante, INegociacaoCliente, ICliente, IFrmModeloBuscaItem, IImpressaoDigitalPessoa, IDataTreatment, FenvoVex.Componentes.Controles.BuscaCep.IEnderecoCEP, INFSeTomador, GarvoTro.Padroes.Repositories.IBaseEntity {
@@ -460,7 +460,7 @@ namespace JalneRo.Cadastros.Cliente {
                 _tipoContribuinte = value;
                 // Choosing this type clears the state registration to null, which keeps Validar
                 // from rejecting a leftover value; other types leave the field untouched.
-                if (_tipoContribuinte == EnumIndicadorInscEstadual.CriadoPorOutrosContribuintes) _inscEstadual = null;
+                if (_tipoContribuinte == EnumIndicadorInscEstadual.Isento) _inscEstadual = null;
             }
         }
 
@@ -470,7 +470,7 @@ namespace JalneRo.Cadastros.Cliente {
         /// </summary>
         public bool PodeInformarIE {
             get {
-                return _tipoContribuinte != EnumIndicadorInscEstadual.CriadoPorOutrosContribuintes;
+                return _tipoContribuinte != EnumIndicadorInscEstadual.Isento;
             }
         }
         public bool ExcecaoNotificacaoUltimaVerificacao {
@@ -797,8 +797,8 @@ namespace JalneRo.Cadastros.Cliente {
                     // Receivables are fetched for this client's id with the cadastro exception
                     // source; the Now/Now period arguments are passed as they stand alongside the
                     // two true flags.
-                    _ctaAtivas = ClsContasPagarOuReceber.Get(Bd, ClsContasPagarOuReceber.tipoConta.Recebimento, 0, null, ClsContasPagarOuReceber.TipoPeriodo.DataEmissao,
-                        DateTime.Now, DateTime.Now, true, true, TiposLancamentoFonte.ExcecaoCadastrosDeCliente, GetId(), null, false, false);
+                    _ctaAtivas = ClsContasPagarOuReceber.Get(Bd, ClsContasPagarOuReceber.tipoConta.receber, 0, 0, null, true,
+                        DateTime.Now, DateTime.Now, false, DateTime.Now, DateTime.Now, true, true, TiposLancamentoFonte.cliente, GetId(), null, false);
                 } finally {
                     if (pConnection == null && Bd != null && Bd.State != ConnectionState.Closed)
                         Bd.Close();
@@ -833,7 +833,7 @@ namespace JalneRo.Cadastros.Cliente {
             if (TipoContribuinte == EnumIndicadorInscEstadual.Contribuinte && string.IsNullOrWhiteSpace(InscEstadual)) {
                 throw new Exception(string.Format("Tipo de contribuinte e/ou IE inválido(s).\nO IE deve ser informado para o tipo de contribuinte \"{0}\"", ClsStatica.ClsEnums.ObterDescricao(TipoContribuinte)));
             }
-            if (TipoContribuinte == EnumIndicadorInscEstadual.CriadoPorOutrosContribuintes && !string.IsNullOrWhiteSpace(InscEstadual)) {
+            if (TipoContribuinte == EnumIndicadorInscEstadual.Isento && !string.IsNullOrWhiteSpace(InscEstadual)) {
                 throw new Exception(string.Format("Tipo de contribuinte e/ou IE inválido(s).\nNão deve ter valor para o IE se o tipo de contribuinte for \"{0}\"", ClsStatica.ClsEnums.ObterDescricao(TipoContribuinte)));
             }
 

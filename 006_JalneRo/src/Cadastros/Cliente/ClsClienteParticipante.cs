@@ -10,6 +10,8 @@ using FenvoVex;
 using JalneRo.Cadastros.ImpressaoDigital;
 using JalneRo.Relatorios.Ficha.ClienteImpresso;
 using FenvoVex.Componentes.Controles.BuscaCep;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FenvoVex.Componentes;
 
 namespace JalneRo.Cadastros.Cliente
 {

@@ -197,7 +197,7 @@ namespace JalneRo.Cadastros.Cliente
         /// Returns the customer's checks, newest insertion first, each with its user built from the
         /// joined row.
         /// </summary>
-        public static List<ClsClienteVerificacao> Get(ClsCliente pOwner, NpgsqlConnection pConnection)
+        public static List<ClsClienteVerificacao> Get(ClsCliente pOwner, NpgsqlConnection pConnection = null)
         {
             if (pOwner == null) throw new Exception("Cliente não informado");
             List<ClsClienteVerificacao> resultado = new List<ClsClienteVerificacao>();

@@ -6,7 +6,6 @@ using JalneRo.Cadastros.ConsultaCadastro;
 using JalneRo.Cadastros.Profissao;
 using JalneRo.Cadastros.RamoAtividade;
 using JalneRo.Exceptions;
-using JalneRo.Financeiro.Cliente;
 using JalneRo.Financeiro.Lancamento;
 using JalneRo.Padroes;
 using Npgsql;
@@ -19,6 +18,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Cadastros.Cliente
 {
@@ -40,10 +43,10 @@ namespace JalneRo.Cadastros.Cliente
 
             // Individuals have no state registration, so the field is disabled for Pessoa_fisica
             // and enabled for every other contributor type.
-            txtInscricaoEstadual.Enabled = !(((ClsClienteFull)bdsCliente.Current).TipoContribuinte == GarriLor.NFe.EnumIndicadorInscEstadual.Pessoa_fisica);
+            txtInscricaoEstadual.Enabled = !(((ClsClienteFull)bdsCliente.Current).TipoContribuinte == GarriLor.NFe.EnumIndicadorInscEstadual.NaoContribuinte);
             txtInscricaoEstadual.ReadOnly = false;
 
-            txtInscricaoEstadualPF.Enabled = !(((ClsClienteFull)bdsCliente.Current).TipoContribuinte == GarriLor.NFe.EnumIndicadorInscEstadual.Pessoa_fisica);
+            txtInscricaoEstadualPF.Enabled = !(((ClsClienteFull)bdsCliente.Current).TipoContribuinte == GarriLor.NFe.EnumIndicadorInscEstadual.NaoContribuinte);
             txtInscricaoEstadualPF.ReadOnly = false;
 
             dtpDataHora.Enabled = false;
@@ -145,7 +148,7 @@ namespace JalneRo.Cadastros.Cliente
             // InscEstadual keeps its old value; otherwise only InscEstadual is set and
             // TipoContribuinte is left as it was.
             if (string.IsNullOrEmpty(informacoes.IE))
-                ((ClsClienteFull)this.bdsCliente.Current).TipoContribuinte = GarriLor.NFe.EnumIndicadorInscEstadual.Nao_Contribuinte;
+                ((ClsClienteFull)this.bdsCliente.Current).TipoContribuinte = GarriLor.NFe.EnumIndicadorInscEstadual.NaoContribuinte;
             else
                 ((ClsClienteFull)this.bdsCliente.Current).InscEstadual = informacoes.IE;
 
@@ -495,9 +498,9 @@ namespace JalneRo.Cadastros.Cliente
                 {
                     if (ClsConfig.Usuario.GetPerfil().PermiteAlterarFinanceiroCliente(EnumModulo.financeiro_lancamento_simples))
                     {
-                        FrmLancamentoSimple frm = new FrmLancamentoSimple(DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Cliente,
+                        FrmLancamentoSimple frm = new FrmLancamentoSimple(DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente,
                                                                                     (DaldeVio.IFonte)bdsCliente.Current, false, true, true);
-                        frm._onSalvedOrUpdated += FrmLancamento_OnSalvedOrUpdated;
+                        frm.OnSalvedOrUpdated += FrmLancamento_OnSalvedOrUpdated;
                         frm.MdiParent = this.MdiParent;
                         frm.Show();
                         frm.txtValor.Focus();
@@ -548,7 +551,7 @@ namespace JalneRo.Cadastros.Cliente
                         // The grid row only carries the id, so the entry is loaded first and then
                         // its full version, which performs the delete.
                         ClsLancamento lancamentoLight = ClsLancamento.Get(((DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber)bdsClienteFinanceiro.Current).GetId());
-                        ClsLancamentoFull lancamento_ = ClsLancamentoFull.Get(lancamentoLight.GetId(), false);
+                        ClsLancamentoFull lancamento_ = ClsLancamentoFull.Get(lancamentoLight.GetId());
                         lancamento_.Delete();
                         FrmMensagem.ShowMsg("Lançamento deletado com sucesso.", "Sucesso", EnumMensagemButtons.OK, EnumMensagemIcon.Information, EnumMensagemDefaultButton.Button1, false, this);
                     }

@@ -41,14 +41,14 @@ namespace JalneRo.Cadastros.Cliente
                 {
                     // The entry is reloaded by id, so the editor works on a fresh copy rather than
                     // the grid row object.
-                    ClsLancamentoFull lancamento = ClsLancamentoFull.Get(((ClsContasPagarOuReceber)bdsClienteFinanceiro.Current).GetIdLancamento(), false);
+                    ClsLancamentoFull lancamento = ClsLancamentoFull.Get(((ClsContasPagarOuReceber)bdsClienteFinanceiro.Current).GetIdLancamento());
                     // Sources tagged as a plain customer are re-tagged as customer-financial under
                     // the current customer's id before either editor opens. Only CLIENTE sources
                     // change; any other source type is left as it is.
                     foreach (ClsLancamentoFonte itLanFonte in lancamento.Fonte)
                     {
-                        if (itLanFonte.GetTipoLancamento() == TiposLancamentoFonte.CLIENTE)
-                            itLanFonte.SetFonte(itLanFonte.DescricaoFonte, TiposLancamentoFonte.CLIENTE_FINANCEIRO, ((ClsClienteFull)bdsCliente.Current).GetId());
+                        if (itLanFonte.GetTipoLancamento() == TiposLancamentoFonte.cliente)
+                            itLanFonte.SetFonte(itLanFonte.DescricaoFonte, TiposLancamentoFonte.cliente, ((ClsClienteFull)bdsCliente.Current).GetId());
                     }
                     // An entry counts as complete when it has more than one source, more than one
                     // installment, or any additions. For example, one source, one installment and
@@ -58,7 +58,7 @@ namespace JalneRo.Cadastros.Cliente
                     // The permission checked depends on how complex the entry is, so a profile may
                     // edit simple entries but not complete ones.
                     if (ClsConfig.Usuario.GetPerfil().PermiteAlterarFinanceiroCliente(
-                        bConsideraLancamentoCompleto ? EnumModulo.FINANCEIRO_CLIENTE_COMPLETO : EnumModulo.FINANCEIRO_CLIENTE_SIMPLES))
+                        bConsideraLancamentoCompleto ? EnumModulo.financeiro_lancamento_completo : EnumModulo.financeiro_lancamento_simples))
                     {
                         // Complete entries need the full editor. Simple ones open the compact form
                         // with the value field focused and selected for quick retyping.
@@ -72,7 +72,7 @@ namespace JalneRo.Cadastros.Cliente
                         else
                         {
                             FrmLancamentoSimple frm = new FrmLancamentoSimple(lancamento, true);
-                            frm._onSalvedOrUpdated += FrmLancamento_OnSalvedOrUpdated;
+                            frm.OnSalvedOrUpdated += FrmLancamento_OnSalvedOrUpdated;
                             frm.MdiParent = this.MdiParent;
                             frm.Show();
                             frm.txtValor.Focus();
@@ -141,7 +141,7 @@ namespace JalneRo.Cadastros.Cliente
                             DateTime.Now.AddDays(-1).Date.AddSeconds(1),
                             DateTime.Now.AddDays(2).Date.AddSeconds(-1),
                             "",
-                            ClsFinMovimentacao.FiltroContas.Vencimento,
+                            ClsFinMovimentacao.FiltroContas.todos,
                             false));
 
                     frmFinMovimentacao.MdiParent = this.MdiParent;

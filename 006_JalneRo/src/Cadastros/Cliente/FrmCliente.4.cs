@@ -10,14 +10,12 @@ using JalneRo.Padroes;
 using FenvoVex.Mensagem;
 using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Cadastros.CartaoFidelidade;
-using JalneRo.Administrativo.Impressao;
 using FenvoVex;
 using Newtonsoft.Json;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Cadastros.ClienteSefaz;
-using JalneRo.Cadastros.Vendedor;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Administrativo.lote;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cadastros.Cliente
 {

@@ -3,6 +3,7 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using System;
 using System.Windows.Forms;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Cliente
 {

@@ -99,7 +99,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoOEAd.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoOEAd.TabIndex = 27;
             this.dupnPertoOEAd.Text = "0";
-            this.dupnPertoOEAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoOEAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoOEAd.ValorPadrao_User = "0";
             this.dupnPertoOEAd.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -131,7 +131,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeOEAd.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeOEAd.TabIndex = 13;
             this.dupnLongeOEAd.Text = "0";
-            this.dupnLongeOEAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeOEAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeOEAd.ValorPadrao_User = "0";
             this.dupnLongeOEAd.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -163,7 +163,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoODAd.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoODAd.TabIndex = 20;
             this.dupnPertoODAd.Text = "0";
-            this.dupnPertoODAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoODAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoODAd.ValorPadrao_User = "0";
             this.dupnPertoODAd.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -195,7 +195,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeODAd.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeODAd.TabIndex = 6;
             this.dupnLongeODAd.Text = "0";
-            this.dupnLongeODAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeODAd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeODAd.ValorPadrao_User = "0";
             this.dupnLongeODAd.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -215,7 +215,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeODEsf.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeODEsf.TabIndex = 1;
             this.dupnLongeODEsf.Text = "0";
-            this.dupnLongeODEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeODEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeODEsf.ValorPadrao_User = "0";
             this.dupnLongeODEsf.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -235,7 +235,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoOEAlt.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoOEAlt.TabIndex = 26;
             this.dupnPertoOEAlt.Text = "0";
-            this.dupnPertoOEAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoOEAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoOEAlt.ValorPadrao_User = "0";
             this.dupnPertoOEAlt.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -255,7 +255,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeODCil.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeODCil.TabIndex = 2;
             this.dupnLongeODCil.Text = "0";
-            this.dupnLongeODCil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeODCil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeODCil.ValorPadrao_User = "0";
             this.dupnLongeODCil.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -275,7 +275,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeOEAlt.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeOEAlt.TabIndex = 12;
             this.dupnLongeOEAlt.Text = "0";
-            this.dupnLongeOEAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeOEAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeOEAlt.ValorPadrao_User = "0";
             this.dupnLongeOEAlt.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -295,7 +295,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoODEsf.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoODEsf.TabIndex = 15;
             this.dupnPertoODEsf.Text = "0";
-            this.dupnPertoODEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoODEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoODEsf.ValorPadrao_User = "0";
             this.dupnPertoODEsf.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -315,7 +315,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoODAlt.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoODAlt.TabIndex = 19;
             this.dupnPertoODAlt.Text = "0";
-            this.dupnPertoODAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoODAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoODAlt.ValorPadrao_User = "0";
             this.dupnPertoODAlt.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -335,7 +335,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeOEEsf.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeOEEsf.TabIndex = 8;
             this.dupnLongeOEEsf.Text = "0";
-            this.dupnLongeOEEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeOEEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeOEEsf.ValorPadrao_User = "0";
             this.dupnLongeOEEsf.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -355,7 +355,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeODAlt.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeODAlt.TabIndex = 5;
             this.dupnLongeODAlt.Text = "0";
-            this.dupnLongeODAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeODAlt.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeODAlt.ValorPadrao_User = "0";
             this.dupnLongeODAlt.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -375,7 +375,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoODCil.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoODCil.TabIndex = 16;
             this.dupnPertoODCil.Text = "0";
-            this.dupnPertoODCil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoODCil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoODCil.ValorPadrao_User = "0";
             this.dupnPertoODCil.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -395,7 +395,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoOEDNP.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoOEDNP.TabIndex = 25;
             this.dupnPertoOEDNP.Text = "0";
-            this.dupnPertoOEDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoOEDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoOEDNP.ValorPadrao_User = "0";
             this.dupnPertoOEDNP.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -415,7 +415,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeOECil.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeOECil.TabIndex = 9;
             this.dupnLongeOECil.Text = "0";
-            this.dupnLongeOECil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeOECil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeOECil.ValorPadrao_User = "0";
             this.dupnLongeOECil.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -435,7 +435,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoODDNP.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoODDNP.TabIndex = 18;
             this.dupnPertoODDNP.Text = "0";
-            this.dupnPertoODDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoODDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoODDNP.ValorPadrao_User = "0";
             this.dupnPertoODDNP.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -455,7 +455,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoOEEsf.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoOEEsf.TabIndex = 22;
             this.dupnPertoOEEsf.Text = "0";
-            this.dupnPertoOEEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoOEEsf.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoOEEsf.ValorPadrao_User = "0";
             this.dupnPertoOEEsf.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -475,7 +475,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeOEDNP.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeOEDNP.TabIndex = 11;
             this.dupnLongeOEDNP.Text = "0";
-            this.dupnLongeOEDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeOEDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeOEDNP.ValorPadrao_User = "0";
             this.dupnLongeOEDNP.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -533,7 +533,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnPertoOECil.Size = new System.Drawing.Size(51, 20);
             this.dupnPertoOECil.TabIndex = 23;
             this.dupnPertoOECil.Text = "0";
-            this.dupnPertoOECil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnPertoOECil.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnPertoOECil.ValorPadrao_User = "0";
             this.dupnPertoOECil.ValorUpDown_User = new decimal(new int[] {
             25,
@@ -553,7 +553,7 @@ namespace JalneRo.Cadastros.Cliente
             this.dupnLongeODDNP.Size = new System.Drawing.Size(51, 20);
             this.dupnLongeODDNP.TabIndex = 4;
             this.dupnLongeODDNP.Text = "0";
-            this.dupnLongeODDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Default;
+            this.dupnLongeODDNP.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupnLongeODDNP.ValorPadrao_User = "0";
             this.dupnLongeODDNP.ValorUpDown_User = new decimal(new int[] {
             25,

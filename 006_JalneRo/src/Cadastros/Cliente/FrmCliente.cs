@@ -1,8 +1,4 @@
 using LinkConfig;
-using JalneRo.Cadastros.Cliente.TelaInicialClientes;
-using JalneRo.Cadastros.ContatoApi.Ordem_serviço.Api.LinkPaf.Api.ContatoApi.Ordem_serviço;
-using JalneRo.Cadastros.ContatoApi.OrdemServico;
-using JalneRo.Cadastros.OrdemServico;
 using JalneRo.Padroes;
 using Newtonsoft.Json;
 using RestSharp;
@@ -19,8 +15,8 @@ using System.Management;
 using System.Net.Http;
 using System.Text.Json;
 using System.Windows.Forms;
-using static JalneRo.Consts.enums2;
 using static JalneRo.Padroes.ClsDados;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Cliente
 {
@@ -451,9 +447,9 @@ namespace JalneRo.Cadastros.Cliente
             // The state registration fields are locked only when the taxpayer type is IndIEDest_2.
             // Both the company and the individual fields follow the same rule, because only one
             // panel is visible at a time.
-            txtInscricaoEstadual.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.IndIEDest_2);
+            txtInscricaoEstadual.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.Isento);
             txtInscricaoEstadual.ReadOnly = false;
-            txtInscricaoEstadualPF.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.IndIEDest_2);
+            txtInscricaoEstadualPF.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.Isento);
             txtInscricaoEstadualPF.ReadOnly = false;
 
             // Credit checks cannot be entered for a record not yet saved, so all check controls
@@ -520,9 +516,9 @@ namespace JalneRo.Cadastros.Cliente
 
             // This reads bdsCliente.Current without the null check used above, so it expects a
             // bound client.
-            txtInscricaoEstadual.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.IndIEDest_2);
+            txtInscricaoEstadual.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.Isento);
             txtInscricaoEstadual.ReadOnly = false;
-            txtInscricaoEstadualPF.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.IndIEDest_2);
+            txtInscricaoEstadualPF.Enabled = (((ClsClienteFull)bdsCliente.Current).TipoContribuinte != EnumIndicadorInscEstadual.Isento);
             txtInscricaoEstadualPF.ReadOnly = false;
 
             dtpDataHora.Enabled = false;

@@ -12,6 +12,7 @@ using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 using System.Data.OleDb;
 using JalneRo.Relatorios;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Cliente
 {

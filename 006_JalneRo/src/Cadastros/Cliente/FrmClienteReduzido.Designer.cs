@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Cliente;
 
 namespace JalneRo.Cadastros.Cliente
 {
@@ -146,7 +145,7 @@ namespace JalneRo.Cadastros.Cliente
             // 
             // bdsCliente
             // 
-            this.bdsCliente.DataSource = typeof(JalneRo.Administrativo.Cliente.ClsClienteFull);
+            this.bdsCliente.DataSource = typeof(JalneRo.Cadastros.Cliente.ClsClienteFull);
             this.bdsCliente.SupportsSorting_User = true;
             // 
             // lstFones
@@ -622,7 +621,7 @@ namespace JalneRo.Cadastros.Cliente
         private FenvoVex.Componentes.LabelDefault lblCep;
         private FenvoVex.Componentes.ToolTipDefault ttpCliente;
         private FenvoVex.Componentes.LinkLabelDefault lklCadastroCompleto;
-        private Administrativo.Cliente.FrmClienteBusca _frmClienteBusca = new Administrativo.Cliente.FrmClienteBusca();
+        private FrmClienteBusca _frmClienteBusca = new FrmClienteBusca();
         private FenvoVex.Componentes.TextBoxDefault txtApelido;
         private FenvoVex.Componentes.LabelDefault labelDefault1;
         private FenvoVex.Componentes.MaskedTextBoxDefault mskCPF;

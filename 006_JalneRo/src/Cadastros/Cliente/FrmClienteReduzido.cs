@@ -1,5 +1,4 @@
 using LinkConsultaCadastro;
-using JalneRo.Administrativo.Cliente;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Exceptions;
@@ -224,9 +223,9 @@ namespace JalneRo.Cadastros.Cliente
                 // PessoaFisica and PessoaJuridica, so it matches the bound client.
                 TipoPessoa tipoPessoa;
                 if (rdbPessoaJuridica.Checked)
-                    tipoPessoa = TipoPessoa.PessoaJuridica;
+                    tipoPessoa = TipoPessoa.Juridica;
                 else
-                    tipoPessoa = TipoPessoa.PessoaFisica;
+                    tipoPessoa = TipoPessoa.Fisica;
 
                 ConsultaCadastro.FrmBuscarInformacoesSEFAZ frmBuscarInformacoesSEFAZ = new ConsultaCadastro.FrmBuscarInformacoesSEFAZ(
                         Eoperacao.Cadastrar,
@@ -275,7 +274,7 @@ namespace JalneRo.Cadastros.Cliente
         {
             // Only the document that matches the person type is kept; the other is cleared so the
             // record never holds both a CPF and a CNPJ.
-            if (informacoes.TipoPessoa == TipoPessoa.PessoaJuridica)
+            if (informacoes.TipoPessoa == TipoPessoa.Juridica)
             {
                 rdbPessoaJuridica.Checked = true;
                 (bdsCliente.Current as ClsClienteFull).Cnpj = informacoes.CpfCnpj;
@@ -292,7 +291,7 @@ namespace JalneRo.Cadastros.Cliente
             // InscEstadual stays as it was; with one, the type is set to ICMS contributor further
             // down.
             if (String.IsNullOrEmpty(informacoes.IE))
-                (bdsCliente.Current as ClsClienteFull).TipoContribuinte = EnumIndicadorInscEstadual.eiNaoContribuinte;
+                (bdsCliente.Current as ClsClienteFull).TipoContribuinte = EnumIndicadorInscEstadual.NaoContribuinte;
             else
                 (bdsCliente.Current as ClsClienteFull).InscEstadual = informacoes.IE;
 
@@ -310,7 +309,7 @@ namespace JalneRo.Cadastros.Cliente
             (bdsCliente.Current as ClsClienteFull).Logradouro = informacoes.XLgr;
             (bdsCliente.Current as ClsClienteFull).Numero = informacoes.Nro;
             if (!String.IsNullOrEmpty(informacoes.IE))
-                (bdsCliente.Current as ClsClienteFull).TipoContribuinte = EnumIndicadorInscEstadual.eiContribuinte_ICMS;
+                (bdsCliente.Current as ClsClienteFull).TipoContribuinte = EnumIndicadorInscEstadual.Contribuinte;
             int idCidade = 0;
             // The city is looked up by the returned municipality code; "0" or a non-numeric code
             // leaves the current city unchanged.

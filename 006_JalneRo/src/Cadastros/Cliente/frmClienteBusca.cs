@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using JalneRo.Buscas;
 using JalneRo.Padroes;
-using JalneRo.Pesquisas;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
@@ -16,15 +14,9 @@ using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes.Componentes.Pagamento;
 using FenvoVex.Extensions;
 using System.ComponentModel;
-using JalneRo.Comercial.Negociacoes.Atendimentos.Default;
-using JalneRo.Administrativo.FormasPagamentos;
-using JalneRo.Negociacoes.Pagamentos.Default;
-using JalneRo.Cadastros.CondicaoPagamentos;
-using JalneRo.Administrativo.TabPrecosCabecas;
-using JalneRo.Comercial.Negocicacoes.Moedas.Default;
-using JalneRo.Cadastros.Cidade.Bairro;
-using JalneRo.Padroes.Componentes.Padroes;
 using JalneRo.Cadastros.Cliente.InformarCliente;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ConfigNegociacao = JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 
 namespace JalneRo.Cadastros.Cliente
 {
@@ -337,7 +329,7 @@ namespace JalneRo.Cadastros.Cliente
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Exclamation, innerException: ex.InnerException != null ? ex.InnerException.Message : "");
+                FrmMensagem.ShowMsg(ex.Message + (ex.InnerException != null ? "\n" + ex.InnerException.Message : ""), "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Exclamation);
             }
         }
 

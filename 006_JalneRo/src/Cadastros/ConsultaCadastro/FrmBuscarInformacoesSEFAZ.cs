@@ -17,7 +17,6 @@ using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Transportadora;
 using JalneRo.Padroes;
 using JalneRo.Padroes.ColetaDados.EventHandlers;
-using JalneRo.Padroes.Monitor;
 using JalneRo.Exceptions;
 using QualaRio.Cliente;
 using FenvoVex;
@@ -27,7 +26,9 @@ using FenvoVex.Mensagem;
 using GarriLor;
 using GarriLor.Parametrizacoes;
 using GarriLor.Padroes;
-using static JalneRo.Padroes.Monitor.ClsMonitor;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using JalneRo.Padroes.Monitor;
+using static JalneRo.Padroes.Monitor.ClsEscalaDpiUtils;
 
 namespace JalneRo.Cadastros.ConsultaCadastro
 {
@@ -96,7 +97,7 @@ namespace JalneRo.Cadastros.ConsultaCadastro
         /// <summary>
         /// Este construtor foi inserido após a criação de usuários, servirá exclusivamente para não retornar erros em cadastros
         /// </summary>
-        public FrmBuscarInformacoesSEFAZ() : this(Eoperacao.InserirAlterar, string.Empty, TipoPessoa.PJ , null, null) { }
+        public FrmBuscarInformacoesSEFAZ() : this(Eoperacao.InserirAlterar, string.Empty, TipoPessoa.Juridica , null, null) { }
 
         /// <summary>
         /// Criação do formulário FrmBuscarInformacoesSEFAZ
@@ -208,9 +209,9 @@ namespace JalneRo.Cadastros.ConsultaCadastro
                 // valid CPF means PF. Anything else aborts the save.
                 string ccnpjouCpf = ClsConsultaCadastroDocumento.ResolverDocumentoConsulta(_documento, mskDocumento.TextSemMascara_User);
                 if (ClsStatica.ValidaCnpj(ccnpjouCpf))
-                    ((ClsConsultaCadastroModel)bdsConsultaCadastroModel.DataSource).TipoPessoa = TipoPessoa.PJ;
+                    ((ClsConsultaCadastroModel)bdsConsultaCadastroModel.DataSource).TipoPessoa = TipoPessoa.Juridica;
                 else if (ClsStatica.ValidaCpf(ccnpjouCpf))
-                    ((ClsConsultaCadastroModel)bdsConsultaCadastroModel.DataSource).TipoPessoa = TipoPessoa.PF;
+                    ((ClsConsultaCadastroModel)bdsConsultaCadastroModel.DataSource).TipoPessoa = TipoPessoa.Fisica;
                 else
                     throw new Exception("Formato do número do documento inválido.");
                 ((ClsConsultaCadastroModel)bdsConsultaCadastroModel.DataSource).CpfCnpj = ccnpjouCpf;

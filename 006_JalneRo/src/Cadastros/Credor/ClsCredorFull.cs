@@ -1,7 +1,5 @@
 using JalneRo.Cadastros.Cidade;
-using JalneRo.Cadastros.Pessoa;
 using JalneRo.Padroes;
-using JalneRo.Relatorios.Configurador;
 using JalneRo.Relatorios.Ficha.PessoaImpresso;
 using Npgsql;
 using FenvoVex;

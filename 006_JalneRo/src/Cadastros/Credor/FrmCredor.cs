@@ -222,8 +222,8 @@ namespace JalneRo.Cadastros.Credor {
         /// metadata too, because the city and state bound fields come from the updated object.
         /// </summary>
         private void uscCep_BuscaCepResult(FenvoVex.Componentes.Controles.BuscaCep.ClsCepContract endereco) {
-            Cadastros.Endereco.IEndereco enderecoCadastro = (ClsCredorFull)bdsCredor.Current;
-            Cadastros.Endereco.ClsEnderecoMetodosStaticos.AtualizaEnderecoCadastro(endereco, ref enderecoCadastro);
+            FenvoVex.Componentes.Controles.BuscaCep.IEnderecoCEP enderecoCadastro = (ClsCredorFull)bdsCredor.Current;
+            FenvoVex.Componentes.Controles.BuscaCep.ClsBuscaCep.AtualizaEnderecoCadastro(endereco, ref enderecoCadastro);
             bdsCredor.ResetBindings(true);
         }
     }

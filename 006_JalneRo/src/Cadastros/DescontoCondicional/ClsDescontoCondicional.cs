@@ -6,6 +6,7 @@ using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.DescontoCondicional
 {

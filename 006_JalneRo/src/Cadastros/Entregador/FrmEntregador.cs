@@ -5,12 +5,12 @@ using System;
 using System.Windows.Forms;
 using FenvoVex.Extensions;
 using JalneRo.AppEntregador;
-using JalneRo.TalriTixPlataformaServicos;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
 using FenvoVex.Mensagem;
 using JalneRo.Properties;
 using System.Drawing;
 using FenvoVex.Componentes.Controles.BuscaCep;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Entregador
 {
@@ -57,7 +57,7 @@ namespace JalneRo.Cadastros.Entregador
 		public FrmEntregador() : 
 			base(
 				Administrativo.Usuario.EnumModulo.cadastro_entregador,
-				pNovo: true,
+				true,
 				new MethodNew(Novo), new MethodRetornoBusca(OnRetornoBusca))
 		{
 			InitializeComponent();

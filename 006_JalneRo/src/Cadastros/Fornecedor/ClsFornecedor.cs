@@ -113,7 +113,7 @@ namespace JalneRo.Cadastros.Fornecedor
                     if (_cpfCnpj.Trim().Length == 11)                    
                         retorno = String.Format(@"{0:000\.###\.###-##}", Convert.ToDouble(_cpfCnpj.Trim()));
                     else if (_cpfCnpj.Trim().Length == 14)
-                        retorno = _cpfCnpj.FormatarCNPJ();
+                        retorno = _cpfCnpj.FormatarCPFCNPJ();
                 
                 return retorno;
             }
@@ -141,7 +141,7 @@ namespace JalneRo.Cadastros.Fornecedor
                 {
                     RazaoSocial = "USO INTERNO",
                     NomeFantasia = "USO INTERNO",
-                    TipoContribuinte = EnumIndicadorInscEstadual.noContribuinte
+                    TipoContribuinte = EnumIndicadorInscEstadual.NaoContribuinte
                 };
 
                 ((ClsFornecedorFull)fornecedor).Save();

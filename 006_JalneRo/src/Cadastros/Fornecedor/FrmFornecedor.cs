@@ -11,6 +11,8 @@ using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using FenvoVex.Mensagem;
 using GarriLor.NFe;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Fornecedor
 {
@@ -96,11 +98,11 @@ namespace JalneRo.Cadastros.Fornecedor
                 // The cursor is reset in finally, so it does not stay on wait after an error or
                 // after the dialog closes.
                 Cursor.Current = Cursors.WaitCursor;
-                var operacao = Eoperacao.Incluir;
+                var operacao = FenvoVex.FrmModeloSimple.Eoperacao.Incluir;
 
                 var cpfCnpj = ((ClsFornecedorFull)bdsFornecedor.Current).CpfCnpj;
 
-                var tipoPessoa = TipoPessoa.FisicaOuJuridica;
+                var tipoPessoa = TipoPessoa.Outro;
                 // The null-conditional chain passes a null state when no city is set yet, instead
                 // of throwing.
                 var ufCliente = ((ClsFornecedorFull)bdsFornecedor.Current)?.Cidade?.SiglaEstado;
@@ -142,7 +144,7 @@ namespace JalneRo.Cadastros.Fornecedor
             // With no IE returned, only the contributor type changes, and any IE already typed is
             // kept.
             if (string.IsNullOrEmpty(informacoes.IE))
-                ((ClsFornecedorFull)bdsFornecedor.Current).TipoContribuinte = EnumIndicadorInscEstadual.NaoContribuinteMesmoIsento;
+                ((ClsFornecedorFull)bdsFornecedor.Current).TipoContribuinte = EnumIndicadorInscEstadual.NaoContribuinte;
             else
                 ((ClsFornecedorFull)bdsFornecedor.Current).InscEstadual = informacoes.IE;
             ((ClsFornecedorFull)bdsFornecedor.Current).RazaoSocial = informacoes.XNome;

@@ -7,6 +7,7 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using System;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Funcionario
 {

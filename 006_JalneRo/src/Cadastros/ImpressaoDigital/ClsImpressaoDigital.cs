@@ -143,7 +143,7 @@ namespace JalneRo.Cadastros.ImpressaoDigital
         /// text, grouped by column, e.g. two clients and one participant give "id_cliente IN (1, 2)
         /// OR id_cliente_participante IN (7)".
         /// </summary>
-        public static List<ClsImpressaoDigital> Get(List<IImpressaoDigitalPessoa> pPessoas, NpgsqlConnection pConnection)
+        public static List<ClsImpressaoDigital> Get(List<IImpressaoDigitalPessoa> pPessoas, NpgsqlConnection pConnection = null)
         {
             List<ClsImpressaoDigital> impressoesDigitais = new List<ClsImpressaoDigital>();
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Permissoes;
 
 namespace JalneRo.Cadastros.ImpressaoDigital
 {

@@ -9,6 +9,7 @@ using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.InstituicaoFinanceira {
 	public class FrmInstituicaoFinanceira : FrmModeloFull {

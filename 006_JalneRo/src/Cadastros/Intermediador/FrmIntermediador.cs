@@ -8,6 +8,9 @@ using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using FenvoVex.Mensagem;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
+using Usuario = JalneRo.Administrativo.Usuario;
+using FormatarControle = FenvoVex.Componentes.Behaviors.FormatarControle;
 
 namespace JalneRo.Cadastros.Intermediador
 {

@@ -1,3 +1,4 @@
+using Npgsql;
 using JalneRo.Padroes;
 using System;
 using System.Windows.Forms;

@@ -36,7 +36,7 @@ namespace JalneRo.Cadastros.POS
         public ClsInstituicaoFinanceira AdministradoraCartao {
             get
             {
-                return ClsInstituicaoFinanceira.Get(_codigoCredenciadora).FirstOrDefault();
+                return ClsInstituicaoFinanceira.Get().FirstOrDefault(it => it.Codigo.ToString() == _codigoCredenciadora);
             }
         }
 

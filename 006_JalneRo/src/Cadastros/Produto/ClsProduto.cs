@@ -39,6 +39,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cadastros.Produto
 {
@@ -831,7 +832,7 @@ namespace JalneRo.Cadastros.Produto
         {
             get
             {
-                return TipoRegimeTributario == EnumTipoRegimeTributario.Simples;
+                return TipoRegimeTributario == EnumTipoRegimeTributario.SIMPLES;
             }
         }
 
@@ -865,7 +866,7 @@ namespace JalneRo.Cadastros.Produto
             {
                 List<ClsSitTribIcms> lstSitTrib = new List<ClsSitTribIcms>();
 
-                if (this.TipoRegimeTributario == EnumTipoRegimeTributario.Simples)
+                if (this.TipoRegimeTributario == EnumTipoRegimeTributario.SIMPLES)
                 {
                     foreach (ClsSitTribIcmsSimples cst in SituacoesTributariasICMSSimples)
                         lstSitTrib.Add(cst);
@@ -1031,14 +1032,14 @@ namespace JalneRo.Cadastros.Produto
         {
             // The cast is only made when the ICMS regime is Simples. For any other regime the
             // value is 0.
-            get { return _icms == null ? 0 : (_icms.Regime == EnumTipoRegimeTributario.Simples ? ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples : 0); }
+            get { return _icms == null ? 0 : (_icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples : 0); }
             set
             {
                 if (_icms != null)
                 {
                     // The setter checks the company regime rather than the ICMS object's regime.
                     // The cast assumes the two agree.
-                    if (ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == EnumTipoRegimeTributario.Simples)
+                    if (ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == EnumTipoRegimeTributario.SIMPLES)
                         ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples = value;
                     else
                         throw new Exception("O Regime Tributário não é o Simples Nacional.");
@@ -1088,11 +1089,11 @@ namespace JalneRo.Cadastros.Produto
                 {
                     switch (_icms.Regime)
                     {
-                        case EnumTipoRegimeTributario.Simples:
+                        case EnumTipoRegimeTributario.SIMPLES:
                             // Under Simples, a product taxed on the fiscal receipt also counts as
                             // having a rate, even if its tax situation has none.
                             return (_icms.SitTrib.TemAliquota || this.TributacaoCupomFiscal == ImpressoraFiscalFramework.EnumTributacao.Tributado);
-                        case EnumTipoRegimeTributario.Normal:
+                        case EnumTipoRegimeTributario.NORMAL:
                             return _icms.SitTrib.TemAliquota;
                         default:
                             throw new Exception("Regime tributário não identificado.");
@@ -1190,7 +1191,7 @@ namespace JalneRo.Cadastros.Produto
         {
             get
             {
-                return _icms != null && (_icms.Regime == EnumTipoRegimeTributario.Simples ? ((ClsIcmsSimples)_icms).GetSitTrib().TemAliquotaIcmsSimples : false);
+                return _icms != null && (_icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).GetSitTrib().TemAliquotaIcmsSimples : false);
             }
         }
 
@@ -1198,7 +1199,7 @@ namespace JalneRo.Cadastros.Produto
         {
             get
             {
-                return _icms != null && (_icms.Regime == EnumTipoRegimeTributario.Simples ? ((ClsIcmsSimples)_icms).GetSitTrib().TemValorIcmsSimples : false);
+                return _icms != null && (_icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).GetSitTrib().TemValorIcmsSimples : false);
             }
         }
 
@@ -2046,7 +2047,7 @@ namespace JalneRo.Cadastros.Produto
             }
             else
             {
-                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.Normal)
+                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.NORMAL)
                     _icms = new ClsIcmsNormal();
                 else
                     _icms = new ClsIcmsSimples();
@@ -2062,7 +2063,7 @@ namespace JalneRo.Cadastros.Produto
             // The purchase fiscal configuration is only created when the state is operational or
             // the link is online. Otherwise it stays null, and every ...Entrada property would
             // fail on access.
-            if (ClsStateManager.GetInstancia().State == JalneRo.StateManagement.EnumState.Operacional || NortaNia.ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == JalneRo.StateManagement.EnumState.EmRede || NortaNia.ClsNortaNia.GetInstancia().OnLine)
             {
                 if (pConfigFiscalEntrada != null)
                     _configFiscalEntrada = pConfigFiscalEntrada;
@@ -2126,7 +2127,7 @@ namespace JalneRo.Cadastros.Produto
         {
             // The empty constructor always has an ICMS, a purchase configuration and IbsCbs
             // object, so the property setters can be used right away.
-            if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.Normal)
+            if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.NORMAL)
                 _icms = new ClsIcmsNormal();
             else
                 _icms = new ClsIcmsSimples();
@@ -2455,7 +2456,7 @@ namespace JalneRo.Cadastros.Produto
             {
                 // Under Simples only the situation code is returned. Under the normal regime the
                 // origin digit comes first.
-                if (icms.Regime == EnumTipoRegimeTributario.Simples)
+                if (icms.Regime == EnumTipoRegimeTributario.SIMPLES)
                     return icms.SitTrib.Codigo;
                 else
                     return this.OrigemMercadoria.Codigo.ToString() + icms.SitTrib.Codigo;
@@ -2974,8 +2975,8 @@ namespace JalneRo.Cadastros.Produto
                     return ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria;
                 case TipoTributacaoIcms.NaoIncidencia:
                     return ImpressoraFiscalFramework.EnumTributacao.NaoIncidencia;
-                case TipoTributacaoIcms.Isento:
-                    return ImpressoraFiscalFramework.EnumTributacao.Isento;
+                case TipoTributacaoIcms.Isencao:
+                    return ImpressoraFiscalFramework.EnumTributacao.Isencao;
                 default:
                     throw new Exception("Tipo de tributação não identificada.");
             }
@@ -2991,8 +2992,8 @@ namespace JalneRo.Cadastros.Produto
                     return TipoTributacaoIcms.SubstituicaoTributaria;
                 case ImpressoraFiscalFramework.EnumTributacao.NaoIncidencia:
                     return TipoTributacaoIcms.NaoIncidencia;
-                case ImpressoraFiscalFramework.EnumTributacao.Isento:
-                    return TipoTributacaoIcms.Isento;
+                case ImpressoraFiscalFramework.EnumTributacao.Isencao:
+                    return TipoTributacaoIcms.Isencao;
                 default:
                     throw new Exception("Tipo de tributação não identificada.");
             }
@@ -3002,7 +3003,7 @@ namespace JalneRo.Cadastros.Produto
         {
             switch (pTipoTributacaoIcms)
             {
-                case TipoTributacaoIcms.Isento:
+                case TipoTributacaoIcms.Isencao:
                     return pOpcaoTributacao == EnumTipoTributacaoProdutoFiltro.Isencao;
                 case TipoTributacaoIcms.NaoIncidencia:
                     return pOpcaoTributacao == EnumTipoTributacaoProdutoFiltro.NaoIncidencia;

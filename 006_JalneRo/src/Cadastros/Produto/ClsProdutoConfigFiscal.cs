@@ -29,7 +29,7 @@ namespace JalneRo.Cadastros.Produto
         }
         public bool IsRegimeSimples
         {
-            get { return RegimeTributario == EnumTipoRegimeTributario.Simples; }
+            get { return RegimeTributario == EnumTipoRegimeTributario.SIMPLES; }
         }
 
         /// <summary>
@@ -44,12 +44,12 @@ namespace JalneRo.Cadastros.Produto
                 {
                     case TipoTributacaoIcms.Tributado:
                         return EnumTributacao.Tributado;
-                    case TipoTributacaoIcms.Substituicao:
-                        return EnumTributacao.Substituicao;
-                    case TipoTributacaoIcms.Nao_Tributado:
-                        return EnumTributacao.NaoTributado;
-                    case TipoTributacaoIcms.Isento:
-                        return EnumTributacao.Isento;
+                    case TipoTributacaoIcms.SubstituicaoTributaria:
+                        return EnumTributacao.SubstituicaoTributaria;
+                    case TipoTributacaoIcms.NaoIncidencia:
+                        return EnumTributacao.NaoIncidencia;
+                    case TipoTributacaoIcms.Isencao:
+                        return EnumTributacao.Isencao;
                     default:
                         throw new Exception("Tipo de tributação não identificada.");
                 }
@@ -72,7 +72,7 @@ namespace JalneRo.Cadastros.Produto
             get
             {
                 List<ClsSitTribIcms> lSitTrib = new List<ClsSitTribIcms>();
-                if (RegimeTributario == EnumTipoRegimeTributario.Simples)
+                if (RegimeTributario == EnumTipoRegimeTributario.SIMPLES)
                 {
                     foreach (var sitTrib in SituacoesTributariasICMSSimples)
                         lSitTrib.Add(sitTrib);
@@ -163,11 +163,11 @@ namespace JalneRo.Cadastros.Produto
         /// </summary>
         public decimal ValorAliquotaICMSSimples
         {
-            get { return _icms == null ? decimal.Zero : _icms.Regime == EnumTipoRegimeTributario.Simples ? ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples : decimal.Zero; }
+            get { return _icms == null ? decimal.Zero : _icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples : decimal.Zero; }
             set
             {
                 if (_icms != null)                
-                    if (JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == EnumTipoRegimeTributario.Simples)
+                    if (JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == EnumTipoRegimeTributario.SIMPLES)
                         ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples = value;
                     else throw new Exception("O Regime Tributário não é o Simples Nacional.");
             }
@@ -198,9 +198,9 @@ namespace JalneRo.Cadastros.Produto
                 {
                     switch (_icms.Regime)
                     {
-                        case EnumTipoRegimeTributario.Simples:
+                        case EnumTipoRegimeTributario.SIMPLES:
                             return _icms.SitTrib.TemAliquota || TributacaoCupomFiscal == EnumTributacao.Tributado;
-                        case EnumTipoRegimeTributario.Normal:
+                        case EnumTipoRegimeTributario.NORMAL:
                             return _icms.SitTrib.TemAliquota;
                         default:
                             throw new Exception("Regime tributário não identificado.");
@@ -255,11 +255,11 @@ namespace JalneRo.Cadastros.Produto
         /// </summary>
         public bool TemAliquotaICMSSimples
         {
-            get { return _icms == null ? false : (_icms.Regime == EnumTipoRegimeTributario.Simples ? ((ClsIcmsSimples)_icms).GetSitTrib().TemAliquotaIcmsSimples : false); }
+            get { return _icms == null ? false : (_icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).GetSitTrib().TemAliquotaIcmsSimples : false); }
         }
         public bool TemValorICMSSimples
         {
-            get { return _icms == null ? false : (_icms.Regime == EnumTipoRegimeTributario.Simples ? ((ClsIcmsSimples)_icms).GetSitTrib().TemValorIcmsSimples : false); }
+            get { return _icms == null ? false : (_icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).GetSitTrib().TemValorIcmsSimples : false); }
         }
 
 
@@ -318,10 +318,10 @@ namespace JalneRo.Cadastros.Produto
 
             switch (JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
             {
-                case EnumTipoRegimeTributario.Normal:
+                case EnumTipoRegimeTributario.NORMAL:
                     _icms = new ClsIcmsNormal();
                     break;
-                case EnumTipoRegimeTributario.Simples:
+                case EnumTipoRegimeTributario.SIMPLES:
                     _icms = new ClsIcmsSimples();
                     break;
             }
@@ -334,10 +334,10 @@ namespace JalneRo.Cadastros.Produto
             {
                 switch (pRegimeNew)
                 {
-                    case EnumTipoRegimeTributario.Normal:
+                    case EnumTipoRegimeTributario.NORMAL:
                         _icms = new ClsIcmsNormal();
                         break;
-                    case EnumTipoRegimeTributario.Simples:
+                    case EnumTipoRegimeTributario.SIMPLES:
                         _icms = new ClsIcmsSimples();
                         break;
                 }

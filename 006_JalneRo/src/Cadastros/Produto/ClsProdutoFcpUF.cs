@@ -6,6 +6,7 @@ using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto
 {

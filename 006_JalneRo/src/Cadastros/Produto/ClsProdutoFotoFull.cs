@@ -7,6 +7,7 @@ using FenvoVex;
 using System.Drawing;
 using FenvoVex.Extensions;
 using NpgsqlTypes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto
 {

@@ -11,6 +11,7 @@ using GarriLor.Tributacao.SitTrib.Pis;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto
 {
@@ -410,7 +411,7 @@ namespace JalneRo.Cadastros.Produto
         public new void Save(NpgsqlConnection pConexao)
         {
             // Save always passes these fixed arguments to the base save.
-            base.Save(pConexao, false, null, false);
+            Save(pConexao, false, null, false);
         }
     }
 }

@@ -1,18 +1,9 @@
-using JalneRo.Cadastros.DescontoProgressivo;
-using JalneRo.Cadastros.Fornecedores.Fornecedores;
-using JalneRo.Cadastros.Fornecedores.Recebimento;
-using JalneRo.Cadastros.FotoProduto;
 using JalneRo.Cadastros.Marca;
-using JalneRo.Cadastros.Prato;
 using JalneRo.Cadastros.Produto.AjusteEstoque;
-using JalneRo.Cadastros.Produto.CodBarras;
 using JalneRo.Cadastros.Produto.Combo;
-using JalneRo.Cadastros.Produto.Composicao;
-using JalneRo.Cadastros.Produto.Departamentos;
 using JalneRo.Cadastros.Produto.InformacoesNutricionais;
 using JalneRo.Cadastros.Produto.Log;
 using JalneRo.Cadastros.Produto.LoteValidade;
-using JalneRo.Cadastros.Produto.SetorEstoque;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Padroes;
 using Npgsql;
@@ -26,10 +17,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
-using static JalneRo.Cadastros.Produto.Composicao.ClsProdutoCombo;
-using static JalneRo.Cadastros.Produto.Log.ClsLogProdutoFlutuacaoPreco;
-using static JalneRo.Sintegra.Layout.ClsTabelaReg60R.Item;
-using static JalneRo.Sintegra.Layout.ClsTabelaReg60R.Item.ItemPisCofins;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cadastros.Produto
 {
@@ -169,7 +157,7 @@ namespace JalneRo.Cadastros.Produto
 
                     // Normal-regime codes and Simples Nacional codes go into separate columns;
                     // only one of them is filled and the other stays null.
-                    if (GetIcms().Regime == EnumTipoRegimeTributario.REGIME_NORMAL)
+                    if (GetIcms().Regime == EnumTipoRegimeTributario.NORMAL)
                         comandoSql.Parameters["@sit_trib_icms"].Value = GetIcms().SitTrib.Codigo;
                     else //-> Simples Nacional
                         comandoSql.Parameters["@sit_trib_icms_simples"].Value = GetIcms().SitTrib.Codigo;
@@ -260,7 +248,7 @@ namespace JalneRo.Cadastros.Produto
                     if (ConfigFiscalEntrada.SitTribICMS == null)
                         throw new Exception("Situação Tributária do ICMS de Entrada não informada.");
 
-                    if (ConfigFiscalEntrada.RegimeTributario == EnumTipoRegimeTributario.REGIME_NORMAL)
+                    if (ConfigFiscalEntrada.RegimeTributario == EnumTipoRegimeTributario.NORMAL)
                         comandoSql.Parameters["@sit_trib_icms_entrada"].Value = ConfigFiscalEntrada.GetIcms().SitTrib.Codigo;
                     else //-> Simples Nacional
                         comandoSql.Parameters["@sit_trib_icms_simples_entrada"].Value = ConfigFiscalEntrada.GetIcms().SitTrib.Codigo;
@@ -561,7 +549,7 @@ namespace JalneRo.Cadastros.Produto
                     if (pOpcoesSinc == null || pOpcoesSinc.Foto == true)
                     {
                         if (this.FotoManager.TemFotoCarregada)
-                            this.FotoManager.Sincronizar(pConexao);
+                            this.FotoManager.Sincronizar(pConexao, null);
                     }
 
                     foreach (var codBarras in this.CodBarras)
@@ -690,7 +678,7 @@ namespace JalneRo.Cadastros.Produto
                     if (pOpcoesSinc == null || pOpcoesSinc.Foto == true)
                     {
                         if (this.FotoManager.TemFotoCarregada)
-                            this.FotoManager.Sincronizar(pConexao);
+                            this.FotoManager.Sincronizar(pConexao, null);
                     }
 
                     //Grava Codigos de Barras

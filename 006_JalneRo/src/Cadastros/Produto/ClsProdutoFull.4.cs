@@ -317,7 +317,7 @@ namespace JalneRo.Cadastros.Produto
                 // The regime decides which of the two situation columns gets the code: the normal
                 // regime uses sit_trib_icms and any other regime uses sit_trib_icms_simples. The
                 // other column stays empty.
-                if (this.GetIcms().Regime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal)
+                if (this.GetIcms().Regime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
                     cmd.Parameters["@sit_trib_icms"].Value = this.GetIcms().SitTrib.Codigo;
                 else
                     cmd.Parameters["@sit_trib_icms_simples"].Value = this.GetIcms().SitTrib.Codigo;
@@ -401,7 +401,7 @@ namespace JalneRo.Cadastros.Produto
 
                 // The purchase-side regime comes from ConfigFiscalEntrada, not from the sales
                 // ICMS, so the two sides can use different regimes.
-                if (ConfigFiscalEntrada.RegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal)
+                if (ConfigFiscalEntrada.RegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
                     cmd.Parameters["@sit_trib_icms_entrada"].Value = this.ConfigFiscalEntrada.GetIcms().SitTrib.Codigo;
                 else
                     cmd.Parameters["@sit_trib_icms_simples_entrada"].Value = this.ConfigFiscalEntrada.GetIcms().SitTrib.Codigo;

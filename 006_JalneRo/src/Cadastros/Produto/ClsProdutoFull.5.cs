@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-using JalneRo.Administrativo.Parametrizacoes.Aliquotas;
-using JalneRo.Administrativo.Parametrizacoes.CFOPs;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
-using JalneRo.Financeiro.Enums;
-using JalneRo.Financeiro.Model;
 using JalneRo.Padroes.CadastroAutomaticoProduto;
 
 using Npgsql;
@@ -22,16 +18,13 @@ using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Ipi;
 using GarriLor.Tributacao.SitTrib.Pis;
 
-using static JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa;
 
 using RegimeTributario = GarriLor.DadosEmpresa.ClsRegimeTributario;
 using static FenvoVex.ClsStatica;
 using Convert = System.Convert;
 using Img = System.Drawing.Image;
-using DALUnidade = JalneRo.Cadastros.Produto.Unidade.ClsUnidadeDAL;
 using GarriLor.Tributacao.SitTrib.Icms;
 using JalneRo.Cadastros.Marca;
-using static JalneRo.Modulos.NFe.Helpers.ClsNFeConfig;
 using System.Data;
 
 namespace JalneRo.Cadastros.Produto

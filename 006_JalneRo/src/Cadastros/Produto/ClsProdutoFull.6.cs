@@ -8,11 +8,18 @@ using GarriLor.Tributacao;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto
 {
     public partial class ClsProdutoFull : ClsProduto, IDataTreatment
     {
+        void IDataTreatment.Update(IDataTreatment pNovoObjeto)
+        {
+            Update((ClsProdutoFull)pNovoObjeto);
+        }
+
         /// <summary>
         /// Saves the edited copy pProduto over the product this instance holds. "this" is the state
         /// as loaded and pProduto the new values. Stock differences, price and stock logs, and the
@@ -188,7 +195,7 @@ namespace JalneRo.Cadastros.Produto
                     if (pProduto.GetIcms().SitTrib == null)
                         throw new Exception("Situação Tributária do ICMS não informada.");
 
-                    if (pProduto.GetIcms().Regime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Regular)
+                    if (pProduto.GetIcms().Regime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
                         lCommand.Parameters["@sit_trib_icms"].Value = pProduto.GetIcms().SitTrib.Codigo;
                     else
                         lCommand.Parameters["@sit_trib_icms_simples"].Value = pProduto.GetIcms().SitTrib.Codigo;
@@ -291,7 +298,7 @@ namespace JalneRo.Cadastros.Produto
 
                     // As on output, the regime decides which of the two entry ICMS situation
                     // columns gets the code.
-                    if (pProduto.ConfigFiscalEntrada.RegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Regular)
+                    if (pProduto.ConfigFiscalEntrada.RegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
                         lCommand.Parameters["@sit_trib_icms_entrada"].Value = pProduto.ConfigFiscalEntrada.GetIcms().SitTrib.Codigo;
                     else
                         lCommand.Parameters["@sit_trib_icms_simples_entrada"].Value = pProduto.ConfigFiscalEntrada.GetIcms().SitTrib.Codigo;
@@ -707,7 +714,7 @@ namespace JalneRo.Cadastros.Produto
                         //Sincroniza os produtos do estoque                        
                         foreach (ClsProdutoSetorEstoque setorEstoqueProdutoOld in this.SetoresEstoqueProduto)
                         {
-                            ClsProdutoSetorEstoque setorEstoqueProdutoNew = pProduto.SetoresEstoqueProduto.Find(x => x.GetOwner().GetId() == setorEstoqueProdutoOld.GetOwner().GetId());
+                            ClsProdutoSetorEstoque setorEstoqueProdutoNew = pProduto.SetoresEstoqueProduto.Find(x => x.GetSetorEstoque().GetId() == setorEstoqueProdutoOld.GetSetorEstoque().GetId());
 
                             if (setorEstoqueProdutoNew == null)
                                 throw new Exception("Setor de estoque não encontrado.");
@@ -719,9 +726,9 @@ namespace JalneRo.Cadastros.Produto
                     //Sincroniza os produtos compostos (O estoque destes produtos ficou no final)
                     ClsStatica.SincronizarLista(this._composicao, pProduto._composicao, ClsProdutoComposicao.Find);
                     //Sincroniza Itens de combo
-                    ClsStatica.SincronizarLista(this.ItensCombo, pProduto.ItensCombo, x => JalneRo.Cadastros.Produto.Combo.ClsProdutoCombo.Find(this.composicoesCombo, x.produtoCombo), null);
+                    ClsStatica.SincronizarLista(this.ItensCombo, pProduto.ItensCombo, (l, o) => l.Find(it => it.GetId() == o.GetId()), null);
                     // pConexao is always null in this branch and is passed as such.
-                    pProduto.FcpsUFProduto.ForEach(x => x.Save(pConexao));
+                    pProduto.FcpsUFProduto.ForEach(x => x.Sincronizar(pConexao));
 
                     //Ajustes estoque compostos
                     pProduto.SincronizarEstoqueProdutoComposto();
@@ -733,7 +740,7 @@ namespace JalneRo.Cadastros.Produto
                     //Log de alteração de preco de venda
                     if (this.PrecoVenda != pProduto.PrecoVenda)
                     {
-                        Relatorios.Cadastros.Produto.AlteracaoPrecoVenda.ClsProdutoLogPrecoVenda lProdLogPrecoVenda = new Relatorios.Cadastros.Produto.AlteracaoPrecoVenda.ClsProdutoLogPrecoVenda(this, ClsConfig.Usuario, "");
+                        Relatorios.Cadastros.Produto.AlteracaoPrecoVenda.ClsProdutoLogPrecoVenda lProdLogPrecoVenda = new Relatorios.Cadastros.Produto.AlteracaoPrecoVenda.ClsProdutoLogPrecoVenda(this, ClsConfig.Usuario, "", null);
 
                         lProdLogPrecoVenda.Save();
                     }
@@ -858,7 +865,7 @@ namespace JalneRo.Cadastros.Produto
 
                     // Tax-by-state entries and the hash are written to the other branch's
                     // connection inside the same transaction.
-                    pProduto.FcpsUFProduto.ForEach(x => x.Save(pConexao));
+                    pProduto.FcpsUFProduto.ForEach(x => x.Sincronizar(pConexao));
 
                     pProduto.GetHashController().Update(pConexao);
 

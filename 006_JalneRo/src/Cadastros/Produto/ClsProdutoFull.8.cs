@@ -605,7 +605,7 @@ namespace JalneRo.Cadastros.Produto
                         int? tpLimiteProdutosMultisabores = dr.IsDBNull(dr.GetOrdinal("limite_produtos_multisabores")) ? (int?)null : dr.GetInt32(dr.GetOrdinal("limite_produtos_multisabores"));
                         // When no calculation method is stored for multi-flavour items, Media is
                         // used.
-                        EnumFormaCalculoPrecoVendaMultisabores tpFormaCalculoPrecoVendaMultisabores = dr.IsDBNull(dr.GetOrdinal("forma_calculo_preco_venda_multisabores")) ? EnumFormaCalculoPrecoVendaMultisabores.Media : (EnumFormaCalculoPrecoVendaMultisabores)dr.GetInt32(dr.GetOrdinal("forma_calculo_preco_venda_multisabores"));
+                        EnumFormaCalculoPrecoVendaMultisabores tpFormaCalculoPrecoVendaMultisabores = dr.IsDBNull(dr.GetOrdinal("forma_calculo_preco_venda_multisabores")) ? EnumFormaCalculoPrecoVendaMultisabores.Proporcional : (EnumFormaCalculoPrecoVendaMultisabores)dr.GetInt32(dr.GetOrdinal("forma_calculo_preco_venda_multisabores"));
                         bool tpIsentoTaxaServico = dr.GetBoolean(dr.GetOrdinal("isento_taxa_servico"));
                         List<ClsProdutoFcpUF> tpFcpUFsProdutos = new List<ClsProdutoFcpUF>();
                         decimal? tpFatorConversaoUnidadeTributavel = dr.IsDBNull(dr.GetOrdinal("fator_conversao_unidade_tributavel")) ? 0 : dr.GetDecimal(dr.GetOrdinal("fator_conversao_unidade_tributavel"));
@@ -652,7 +652,7 @@ namespace JalneRo.Cadastros.Produto
                         // is NULL, no ICMS is set and InformarIcms keeps its default.
                         switch (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
                         {
-                            case EnumTipoRegimeTributario.Simples:
+                            case EnumTipoRegimeTributario.SIMPLES:
                                 if (!dr.IsDBNull(dr.GetOrdinal("sit_trib_icms_simples")))
                                 {
                                     tpIcms = new ClsIcmsSimples(
@@ -675,7 +675,7 @@ namespace JalneRo.Cadastros.Produto
                                 }
                                 break;
 
-                            case EnumTipoRegimeTributario.Normal:
+                            case EnumTipoRegimeTributario.NORMAL:
                                 if (!dr.IsDBNull(dr.GetOrdinal("sit_trib_icms")))
                                 {
                                     tpIcms = new ClsIcmsNormal(dr.IsDBNull(dr.GetOrdinal("modalidade_bc_icms")) ? null : ClsIcmsNormalModalidadeBC.Get(dr.GetInt32(dr.GetOrdinal("modalidade_bc_icms"))), dr.IsDBNull(dr.GetOrdinal("perc_red_bc_icms")) ? 0 : dr.GetDecimal(dr.GetOrdinal("perc_red_bc_icms")), ClsSitTribIcmsNormal.Get(dr.GetString(dr.GetOrdinal("sit_trib_icms"))), dr.IsDBNull(dr.GetOrdinal("modalidade_bc_st_icms")) ? null : ClsIcmsModalidadeBCST.Get(dr.GetInt32(dr.GetOrdinal("modalidade_bc_st_icms"))), dr.IsDBNull(dr.GetOrdinal("mva_st_icms")) ? 0 : dr.GetDecimal(dr.GetOrdinal("mva_st_icms")), dr.IsDBNull(dr.GetOrdinal("aliquota_st_icms")) ? 0 : dr.GetDecimal(dr.GetOrdinal("aliquota_st_icms")), dr.IsDBNull(dr.GetOrdinal("perc_red_bc_st_icms")) ? 0 : dr.GetDecimal(dr.GetOrdinal("perc_red_bc_st_icms")), dr.IsDBNull(dr.GetOrdinal("aliquota_icms")) ? 0 : dr.GetDecimal(dr.GetOrdinal("aliquota_icms")), dr.IsDBNull(dr.GetOrdinal("bc_icms_st_retido_anteriormente")) ? 0 : dr.GetDecimal(dr.GetOrdinal("bc_icms_st_retido_anteriormente")), dr.IsDBNull(dr.GetOrdinal("icms_st_retido_anteriormente")) ? 0 : dr.GetDecimal(dr.GetOrdinal("icms_st_retido_anteriormente")), dr.IsDBNull(dr.GetOrdinal("perc_diferimento")) ? 0 : dr.GetDecimal(dr.GetOrdinal("perc_diferimento")));
@@ -729,7 +729,7 @@ namespace JalneRo.Cadastros.Produto
                         // ConfigFiscalEntrada together with the incoming ICMS rate.
                         switch (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
                         {
-                            case EnumTipoRegimeTributario.Simples:
+                            case EnumTipoRegimeTributario.SIMPLES:
                                 if (!dr.IsDBNull(dr.GetOrdinal("sit_trib_icms_simples_entrada")))
                                 {
                                     tpIcms = new ClsIcmsSimples(
@@ -751,7 +751,7 @@ namespace JalneRo.Cadastros.Produto
                                 }
                                 break;
 
-                            case EnumTipoRegimeTributario.Normal:
+                            case EnumTipoRegimeTributario.NORMAL:
                                 if (!dr.IsDBNull(dr.GetOrdinal("sit_trib_icms_entrada")))
                                 {
                                     tpIcms = new ClsIcmsNormal(dr.IsDBNull(dr.GetOrdinal("modalidade_bc_icms_entrada")) ? null : ClsIcmsNormalModalidadeBC.Get(dr.GetInt32(dr.GetOrdinal("modalidade_bc_icms_entrada"))), dr.IsDBNull(dr.GetOrdinal("perc_red_bc_icms_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("perc_red_bc_icms_entrada")), ClsSitTribIcmsNormal.Get(dr.GetString(dr.GetOrdinal("sit_trib_icms_entrada"))), dr.IsDBNull(dr.GetOrdinal("modalidade_bc_st_icms_entrada")) ? null : ClsIcmsModalidadeBCST.Get(dr.GetInt32(dr.GetOrdinal("modalidade_bc_st_icms_entrada"))), dr.IsDBNull(dr.GetOrdinal("mva_st_icms_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("mva_st_icms_entrada")), dr.IsDBNull(dr.GetOrdinal("aliquota_st_icms_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("aliquota_st_icms_entrada")), dr.IsDBNull(dr.GetOrdinal("perc_red_bc_st_icms_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("perc_red_bc_st_icms_entrada")), dr.IsDBNull(dr.GetOrdinal("aliquota_icms_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("aliquota_icms_entrada")), dr.IsDBNull(dr.GetOrdinal("bc_icms_st_retido_anteriormente_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("bc_icms_st_retido_anteriormente_entrada")), dr.IsDBNull(dr.GetOrdinal("icms_st_retido_anteriormente_entrada")) ? 0 : dr.GetDecimal(dr.GetOrdinal("icms_st_retido_anteriormente_entrada")), dr.IsDBNull(dr.GetOrdinal("perc_diferimento")) ? 0 : dr.GetDecimal(dr.GetOrdinal("perc_diferimento")));

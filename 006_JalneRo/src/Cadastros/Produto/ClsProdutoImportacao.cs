@@ -1,19 +1,11 @@
 using LinkConsultaCadastro;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Marca;
-using JalneRo.Cadastros.Modulo;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.TabelaPreco;
 using JalneRo.Cadastros.Produto.Unidade;
-using JalneRo.Funcoes;
-using JalneRo.Nota.Fiscal;
 using JalneRo.Padroes;
-using JalneRo.Padroes.File;
 using JalneRo.Padroes.Importador;
-using JalneRo.Telas;
-using JalneRo.Telas.Cadastros;
-using JalneRo.Telas.Cadastros.Componentes;
-using JalneRo.Telas.NFe.NFeImport;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;
@@ -146,10 +138,7 @@ namespace JalneRo.Cadastros.Produto {
                         pId: 0,
                         pDescricao: descricao,
                         pCodigo: idGrupoDefault + 1,
-                        pBolPaf: false,
-                        pAliquotaPisPadrao: "",
-                        pAliquotaCofinsPadrao: null,
-                        pAliquotaPisSTPadrao: null
+                        pInativo: false
                     ),
                     new List<ClsSubGrupo>()
                 );
@@ -166,11 +155,7 @@ namespace JalneRo.Cadastros.Produto {
                     pId: 0,
                     pDescricao: descricao,
                     pCodigo: idGrupoDefault + 1,
-                    pGrupo: grupo,
-                    pBolPaf: false,
-                    pAliquotaPisPadrao: "",
-                    pAliquotaCofinsPadrao: null,
-                    pAliquotaPisSTPadrao: null
+                    pGrupo: grupo
                 );
                 // A subgroup of an unsaved group cannot be saved alone. It is added to the group
                 // below, and the group saves both.
@@ -277,7 +262,7 @@ namespace JalneRo.Cadastros.Produto {
                         NomeFantasia = FornecedorNomeFantasia,
                         RazaoSocial = FornecedorRazaoSocial,
                         CpfCnpj = FornecedorCPFCNPJ,
-                        TipoContribuinte = EnumIndicadorInscEstadual.TiOperacaoComNaoContribuinte,
+                        TipoContribuinte = EnumIndicadorInscEstadual.NaoContribuinte,
                     };
                     fornecedorNovo.Save();
                     ItemPadrao.Fornecedor = fornecedorNovo;

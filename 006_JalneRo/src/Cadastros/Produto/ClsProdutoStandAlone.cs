@@ -759,7 +759,7 @@ namespace JalneRo.Cadastros.Produto
                                 ClsSitTribIcms vSitTribIcms = null;
                                 // The tax situation column that is read depends on the company's
                                 // regime: normal regime or simplified.
-                                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.RegimeNormal)
+                                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.NORMAL)
                                 {
                                     if (!vReader.IsDBNull(vReader.GetOrdinal("sit_trib_icms")))
                                     {

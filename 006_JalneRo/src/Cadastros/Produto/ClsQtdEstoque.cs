@@ -1,5 +1,3 @@
-using JalneRo.Cadastros.Modulo;
-using JalneRo.Nota.Fiscal;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using static FenvoVex.ClsStatica;
 using JalneRo.Administrativo;
+using Usuario = JalneRo.Administrativo.Usuario;
 
 namespace JalneRo.Cadastros.Produto
 {

@@ -1,21 +1,5 @@
 using DevExpress.XtraEditors;
 using JalneRo.Administrativo.Parametrizacoes.ConfigTributone;
-using JalneRo.Administrativo.Parametrizacoes.Diversos;
-using JalneRo.Administrativo.Parametrizacoes.EstoqueProduto;
-using JalneRo.Administrativo.Parametrizacoes.FinalizarPedido;
-using JalneRo.Administrativo.Parametrizacoes.IntegracaoConector;
-using JalneRo.Administrativo.Parametrizacoes.ModuloNFe;
-using JalneRo.Administrativo.Parametrizacoes.PDV;
-using JalneRo.Administrativo.Parametrizacoes.PDVLanchonete;
-using JalneRo.Administrativo.Parametrizacoes.PDVRestaurante;
-using JalneRo.Administrativo.Parametrizacoes.PDVSetting;
-using JalneRo.Administrativo.Parametrizacoes.SetorImpressoraProducaoComanda;
-using JalneRo.Administrativo.Parametrizacoes.TEF.Ozmap;
-using JalneRo.Administrativo.Parametrizacoes.TEF.Stone;
-using JalneRo.Administrativo.Parametrizacoes.TEF.Tref;
-using JalneRo.Administrativo.Parametrizacoes.TEF.WinBox;
-using JalneRo.Administrativo.UtilitariosPontoVenda.ValorLivre;
-using JalneRo.Administrativo.UtilitariosPontoVenda.Vendedor;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto.Departamento;
@@ -23,16 +7,7 @@ using JalneRo.Cadastros.Produto.DescricaoVariacao;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.Tara;
 using JalneRo.Cadastros.Produto.Unidade;
-using JalneRo.Cadastros.Produto.Variacao;
-using JalneRo.Faturamento.Nfe.GeradorNFe.GeradorNFeDataSet;
-using JalneRo.Tributone.Api.Client;
 using JalneRo.Tributone.Api.DataContracts;
-using JalneRo.Tributone.Helpers;
-using JalneRo.Tributone.Net.Exceptions;
-using JalneRo.Utils;
-using JalneRo.Utils.Enums;
-using JalneRo.Utils.Extensions;
-using JalneRo.Utils.Helpers;
 using FenvoVex;
 using FenvoVex.Componentes;
 using GarriLor.Tributacao;
@@ -46,23 +21,9 @@ using System.Text.Json;
 using System.Threading;
 using System.Windows.Forms;
 using VisualStudioTabControl;
-using static GarriLor.Tributacao.ClsIcmsNFe;
-using static GarriLor.Tributacao.ClsPisNFe;
-using JalneRo.Administrativo.Parametrizacoes.ValeCompra;
-using JalneRo.Cadastros.Fornecedor.Rotas;
-using FrmConfigKDS = JalneRo.Administrativo.Parametrizacoes.KDS.FrmConfigKDS;
-using static FenvoVex.Utilidades.ClsInputBox;
-using JalneRo.Faturamento.OnLine.Delivery.ColetaDados;
-using JalneRo.Utils.Enums.Delivery;
-using JalneRo.Faturamento.Devolucao.DevolucaoCliente;
-using JalneRo.Padroes.Devolucao.DevolucaoCliente;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEcommerce;
 using JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline;
-using JalneRo.Administrativo.Parametrizacoes.QRCodes;
-using JalneRo.Administrativo.Parametrizacoes.TabelaPreco;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo;
-using JalneRo.Cadastros.Cliente.ListaEmailProduto;
 
 namespace JalneRo.Cadastros.Produto
 {
@@ -357,7 +318,7 @@ namespace JalneRo.Cadastros.Produto
                 uscGrupo.Grupo = ((ClsProdutoFull)bdsProduto.Current).Grupo;
 
                 if (ClsSubGrupo.GetCountAtivos(((ClsProdutoFull)bdsProduto.Current).Grupo) == 1)
-                    ((ClsProdutoFull)bdsProduto.Current).Subgrupo = ClsSubGrupo.Get(ativo: false, grupo: ((ClsProdutoFull)bdsProduto.Current).Grupo).FirstOrDefault();
+                    ((ClsProdutoFull)bdsProduto.Current).Subgrupo = ClsSubGrupo.Get(false, pGrupo: ((ClsProdutoFull)bdsProduto.Current).Grupo).FirstOrDefault();
 
                 // The control is updated only when a subgroup is set. A subgroup the loaded
                 // product already had is also pushed to uscSubgrupo here.

@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
 using JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline;
-using JalneRo.Administrativo.Parametrizacoes.Moeda;
 using JalneRo.Cadastros.Produto.Departamento;
 using JalneRo.Cadastros.Produto.DescricaoVariacao;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
@@ -8,11 +7,8 @@ using JalneRo.Cadastros.Produto.InformacoesNutricionais;
 using JalneRo.Cadastros.Produto.ProdutoPrecoPorPlataforma;
 using JalneRo.Cadastros.Produto.Tara;
 using JalneRo.Cadastros.SetorEstoque;
-using JalneRo.Cadastros.SintegraPaf;
-using JalneRo.Cadastros.SintegraPaf.AliquotaFiscalOperacao;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.ImageSlider;
-using JalneRo.Padroes.Coordernadas;
 using Newtonsoft.Json;
 using FenvoVex;
 using FenvoVex.Componentes;
@@ -26,6 +22,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Produto
 {

@@ -136,7 +136,7 @@ namespace JalneRo.Cadastros.Produto
             dupQtdRefComposicao.Size = new System.Drawing.Size(60, 20);
             dupQtdRefComposicao.TabIndex = 1;
             dupQtdRefComposicao.Text = "1";
-            dupQtdRefComposicao.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.QuantidadeNumerica;
+            dupQtdRefComposicao.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             dupQtdRefComposicao.ValorPadrao_User = "0";
             dupQtdRefComposicao.ValorUpDown_User = new decimal(new int[] { 1, 0, 0, 0 });
             // 
@@ -318,7 +318,7 @@ namespace JalneRo.Cadastros.Produto
             dupQtdDesmontarComposicao.Size = new System.Drawing.Size(57, 20);
             dupQtdDesmontarComposicao.TabIndex = 2;
             dupQtdDesmontarComposicao.Text = "0";
-            dupQtdDesmontarComposicao.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.QuantidadeNumerica;
+            dupQtdDesmontarComposicao.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             dupQtdDesmontarComposicao.ValorPadrao_User = "0";
             dupQtdDesmontarComposicao.ValorUpDown_User = new decimal(new int[] { 1, 0, 0, 0 });
             // 
@@ -334,7 +334,7 @@ namespace JalneRo.Cadastros.Produto
             dupQtdMontarComposicao.Size = new System.Drawing.Size(57, 20);
             dupQtdMontarComposicao.TabIndex = 0;
             dupQtdMontarComposicao.Text = "0";
-            dupQtdMontarComposicao.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.QuantidadeNumerica;
+            dupQtdMontarComposicao.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             dupQtdMontarComposicao.ValorPadrao_User = "0";
             dupQtdMontarComposicao.ValorUpDown_User = new decimal(new int[] { 1, 0, 0, 0 });
             // 

@@ -1,8 +1,6 @@
 using LinkConsultaCadastro;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.Administrativo.Parametrizacoes;
-using JalneRo.Cadastros.ProdutoSetorEstoque;
-using JalneRo.Padroes.Classes;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Comparers;
 using JalneRo.Padroes.Componentes.ImageSlider;
@@ -20,11 +18,9 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using JalneRo.Cadastros.Produto.OpcaoProduto;
 using JalneRo.Cadastros.Produto.Combo;
-using JalneRo.Cadastros.ProdutoSetorEstoque.Locais;
 using Microsoft.AspNetCore.SignalR.Client;
-using JalneRo.Padroes.Json;
-using JalneRo.Estoque.NotaEntrada.ItemAjusteEstoque.LoteValidade;
 using JalneRo.Cadastros.Produto.LoteValidade;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Produto
 {

@@ -7,6 +7,7 @@ using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.FormatarControle;
 using System.Drawing;
 using System.Windows.Forms;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Produto
 {

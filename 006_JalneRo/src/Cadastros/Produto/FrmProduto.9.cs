@@ -23,11 +23,11 @@ using System.Linq.Expressions;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
 using static FenvoVex.Componentes.TextBoxDefault;
-using static FenvoVex.Componentes.Behaviors.FormatarControle;
+using FenvoVex.Componentes.Behaviors.FormatarControle;
 using JalneRo.Cadastros;
 using JalneRo.Padroes;
-using JalneRo.Cadastros.Pessoa;
 using DevExpress.XtraEditors;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Cadastros.Produto
 {

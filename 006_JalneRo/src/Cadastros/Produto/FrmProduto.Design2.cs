@@ -1,5 +1,6 @@
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
+using FormatarControle = FenvoVex.Componentes.Behaviors.FormatarControle;
 
 namespace JalneRo.Cadastros.Produto
 {

@@ -6,14 +6,10 @@ using ExcelDataReader;
 using LinkConfig;
 using LinkConsultaCadastro;
 using QuaroTo;
-using JalneRo.Administrativo.Parametrizacoes.ConfigParametro;
 using JalneRo.Administrativo.Parametrizacoes.ConfigTributone;
-using JalneRo.Cadastros.Categoria;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Fabricante;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Marca;
-using JalneRo.Cadastros.Origem;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sped;
@@ -28,7 +24,7 @@ using System.Runtime.Remoting.Contexts;
 using System.Threading;
 using System.Windows.Forms;
 using VisualStudioTabControl;
-using JalneRo.Administrativo.Parametrizacoes.CatalogoOnline;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 #endregion
 

@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
-using JalneRo.Componente;
 using JalneRo.Properties;
 using FenvoVex;
 using FenvoVex.Componentes.Behaviors;
 using QuaroTo;
+using FormatarControle = FenvoVex.Componentes.Behaviors.FormatarControle;
 
 namespace JalneRo.Cadastros.Produto {
     public partial class FrmProduto : JalneRo.Padroes.FrmModeloFull {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -19,13 +20,8 @@ using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.Multiloja.ConsultaEstoqueLojas;
 using JalneRo.Cadastros.Produto.ProdutoPrecoPorPlataforma;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Venda;
-using JalneRo.Comercial.Venda.LinkCLiSATSAT;
-using JalneRo.Comercial.Venda.Sped.Fiscal.Evento;
-using JalneRo.Estoque.InventarioEstoque;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Comercial.Venda.VendaPorProduto;
-using JalneRo.Relatorios.Comercial.Venda.VendaPorProdutoETipoPlataformaVenda;
 using JalneRo.StateManagement;
 using Newtonsoft.Json;
 using Npgsql;
@@ -34,7 +30,7 @@ using RestSharp;
 using FenvoVex;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
-using funcProdutoMiocou = JalneRo.Cadastros.Produto.Miocou;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto
 {
@@ -322,7 +318,7 @@ namespace JalneRo.Cadastros.Produto
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, MessageBoxIcon: EnumMensagemIcon.Information);
+                FrmMensagem.ShowMsg(ex.Message, pIcone: EnumMensagemIcon.Information);
             }
         }
 

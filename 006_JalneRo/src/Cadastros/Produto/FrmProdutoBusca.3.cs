@@ -1,6 +1,5 @@
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Marca;
-using JalneRo.Cadastros.Produto.Composicao;
 using JalneRo.Cadastros.Produto.DescricaoVariacao;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Comparers;
@@ -16,6 +15,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cadastros.Produto
 {

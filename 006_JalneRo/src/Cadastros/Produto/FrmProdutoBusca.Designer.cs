@@ -3,11 +3,6 @@ namespace JalneRo.Cadastros.Produto
     public partial class FrmProdutoBusca : JalneRo.Padroes.FrmModeloBusca
     {
         /// <summary>
-        ///  Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         ///  Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -19,18 +14,6 @@ namespace JalneRo.Cadastros.Produto
             }
             base.Dispose(disposing);
         }
-
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault CodBarrasConcatenado;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault DescricaoUnidade;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault TipoProdutoComposicaoDisplay;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault MarcaDescricao;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault QtdEstoque;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault QtdEstoqueMinimo;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault PrecoCusto;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault OutrosCustosReais;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault CustoTotal;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault PrecoVenda;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault PrecoCondicionalDisplay;
 
         private static System.Data.DataTable NewDataTable()
         {

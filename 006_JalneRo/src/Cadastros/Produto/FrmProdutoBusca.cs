@@ -102,7 +102,7 @@ namespace JalneRo.Cadastros.Produto
                 {
                     // The new-product button needs an unexpired licence and the Administrator or
                     // Standard profile.
-                    btnNovoProduto.Visible = !ClsDados.GetInstancia().LicencaExpirada && (ClsConfig.Usuario.Perfil == EnumPerfilUsuario.Aministrador | ClsConfig.Usuario.Perfil == EnumPerfilUsuario.Padrao);
+                    btnNovoProduto.Visible = !ClsDados.GetInstancia().LicencaExpirada && (ClsConfig.Usuario.Perfil == EnumPerfilUsuario.Administrador | ClsConfig.Usuario.Perfil == EnumPerfilUsuario.Padrao);
                 }
 
                 // Only administrators may toggle the cost columns. This line reads

@@ -3,6 +3,8 @@ using JalneRo.Padroes;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto
 {

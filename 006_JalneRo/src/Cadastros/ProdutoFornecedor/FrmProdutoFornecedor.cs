@@ -12,6 +12,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using Usuario = JalneRo.Administrativo.Usuario;
 
 namespace JalneRo.Cadastros.ProdutoFornecedor
 {

@@ -4,6 +4,7 @@ using JalneRo.Cadastros.Profissao;
 using JalneRo.Padroes;
 using Npgsql;
 using System.Windows.Forms;
+using Usuario = JalneRo.Administrativo.Usuario;
 
 namespace JalneRo.Cadastros.Profissao
 {

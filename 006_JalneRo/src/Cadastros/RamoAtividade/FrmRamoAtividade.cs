@@ -1,6 +1,5 @@
 using JalneRo.Administrativo;
 using JalneRo.Padroes;
-using JalneRo.Vendas.PadraoPesquisaCnpj;
 using Npgsql;
 using FenvoVex;
 using System;

@@ -57,7 +57,7 @@ namespace JalneRo.Cadastros.SetorEstoque
         /// <summary>
         /// Lists sectors ordered by description; a null, empty or blank filter returns every row.
         /// </summary>
-        public static List<ClsSetorEstoque> Get(NpgsqlConnection pConnection, string pDescricao)
+        public static List<ClsSetorEstoque> Get(NpgsqlConnection pConnection = null, string pDescricao = null)
         {
             List<ClsSetorEstoque> lstSetoresEstoque = new List<ClsSetorEstoque>();
 

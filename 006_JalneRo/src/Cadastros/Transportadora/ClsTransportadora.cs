@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Transportadora
 {
@@ -535,7 +536,7 @@ namespace JalneRo.Cadastros.Transportadora
                         row.IsNull("bairro") ? "" : (String)row["bairro"],
                         row.IsNull("id_cidade") ? null : new ClsCidade((Int64)row["id_cidade"], (Int32)row["cod_cidade"], (String)row["descricao"], (Int32)row["cod_estado"], (String)row["sigla_estado"], (Int32)row["populacao"], (Boolean)row["cidade_inativo"]),
                         row.IsNull("rntrc") ? "" : (String)row["rntrc"],
-                        row.IsNull("tipo_proprietario") ? EnumTipoProprietario.OutrosGeradorDotCTe : (EnumTipoProprietario)row["tipo_proprietario"]);
+                        row.IsNull("tipo_proprietario") ? EnumTipoProprietario.Outros : (EnumTipoProprietario)row["tipo_proprietario"]);
                 }
 
                 else
@@ -657,7 +658,7 @@ namespace JalneRo.Cadastros.Transportadora
                         row.IsNull("bairro") ? "" : (String)row["bairro"],
                         row.IsNull("id_cidade") ? null : new ClsCidade((Int64)row["id_cidade"], (Int32)row["cod_cidade"], (String)row["descricao"], (Int32)row["cod_estado"], (String)row["sigla_estado"], (Int32)row["populacao"], (Boolean)row["cidade_inativo"]),
                         row.IsNull("rntrc") ? "" : (String)row["rntrc"],
-                        row.IsNull("tipo_proprietario") ? EnumTipoProprietario.OutrosGeradorDotCTe : (EnumTipoProprietario)row["tipo_proprietario"]));
+                        row.IsNull("tipo_proprietario") ? EnumTipoProprietario.Outros : (EnumTipoProprietario)row["tipo_proprietario"]));
                 }
             }
             return transportadoras;

@@ -1,4 +1,3 @@
-using JalneRo.Comercial.Cliente;
 using JalneRo.Comercial.Negociacao;
 using FenvoVex;
 using FenvoVex.Extensions;

@@ -1,5 +1,4 @@
 using JalneRo.Cloud.Models;
-using JalneRo.Cloud.Models.Enums;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Cliente;
 using JalneRo.Cloud.Models;
 using JalneRo.Cloud.Repositories;
 using Npgsql;

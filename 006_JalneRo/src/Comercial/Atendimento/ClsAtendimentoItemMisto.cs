@@ -9,6 +9,7 @@ using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Atendimento
 {

@@ -2,84 +2,20 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
-using JalneRo.Administrativo.Atendimento.ComandaMesa;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Enum;
-using JalneRo.Administrativo.Atendimento.Cupom;
-using JalneRo.Administrativo.Atendimento.Cupom.Balanca;
-using JalneRo.Administrativo.Atendimento.IfoodIntegracao;
-using JalneRo.Administrativo.Atendimento.Print;
-using JalneRo.Administrativo.Atendimento.SitePedido;
-using JalneRo.Administrativo.NotaEntrada;
-using JalneRo.Administrativo.NotaEntrada.ConfigNotaEntrada.Enum;
-using JalneRo.Administrativo.OrdemServico;
-using JalneRo.Administrativo.OrdemServico.Into;
 using JalneRo.Administrativo.Parametrizacoes;
-using JalneRo.Administrativo.Parametrizacoes.Balanca.Instance;
-using JalneRo.Administrativo.Parametrizacoes.Balanca.ItemBalanca.Instance;
-using JalneRo.Administrativo.Parametrizacoes.Balanca.ItemBalanca.SetupBalanca.Instance;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCatalogoTabletWaiter;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCatalogoTabletWaiter.Instance;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
-using JalneRo.Administrativo.Parametrizacoes.ConfigDelivery;
-using JalneRo.Administrativo.Parametrizacoes.ConfigDelivery.ConfigHorario;
-using JalneRo.Administrativo.Parametrizacoes.ConfigDelivery.ConfigPadrao;
-using JalneRo.Administrativo.Parametrizacoes.ConfigFinalizacaoVenda;
-using JalneRo.Administrativo.Parametrizacoes.ConfigFinalizacaoVenda.ConfigFinalizacaoVendaPDV;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
-using JalneRo.Administrativo.Parametrizacoes.ConfigProduto.Instance;
-using JalneRo.Administrativo.Parametrizacoes.FormasPagamento.Instance;
-using JalneRo.Administrativo.Parametrizacoes.Impressora.Instance;
-using JalneRo.Administrativo.Parametrizacoes.LayoutImpressao.Instance;
-using JalneRo.Administrativo.Parametrizacoes.VariacaoPreco.Instance;
 using JalneRo.AppEntregador.Enum;
 using JalneRo.Balanca;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.ContaAReceber;
 using JalneRo.Cadastros.Entregador;
-using JalneRo.Cadastros.FormasPagamento.ConfigFormaPagamento.Enum;
-using JalneRo.Cadastros.Pessoa;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produtos.ModeloBalanca.ConfigProdutoModeloBalanca.Enum;
-using JalneRo.Cadastros.VariacaoPreco;
-using JalneRo.Comercial.AndroidCatalogo;
-using JalneRo.Comercial.Atendimento.Enum;
-using JalneRo.Comercial.Atendimento.TabletWaiter;
-using JalneRo.Comercial.AtendimentoPendente;
-using JalneRo.Comercial.BalancaCozinha;
-using JalneRo.Comercial.Balcao;
-using JalneRo.Comercial.Custeio;
 using JalneRo.Comercial.Delivery;
-using JalneRo.Comercial.Delivery.ConfigConexaoInternet;
-using JalneRo.Comercial.Delivery.EMenu;
-using JalneRo.Comercial.Delivery.EMenu.ConfigQrCodeEntrega;
-using JalneRo.Comercial.Pdv.SincronizacaoLocal;
-using JalneRo.EmissorNFCe.Cancelamento;
-using JalneRo.EmissorNFCe.SincronizacaoAutomatica;
-using JalneRo.EmissorNFe;
-using JalneRo.Financeiro.Caixa;
-using JalneRo.Financeiro.Pagamento;
-using JalneRo.Financeiro.Troca;
-using JalneRo.MobileInteger;
 using JalneRo.Padroes;
-using JalneRo.Padroes.Componentes.DeliveryImpressao;
-using JalneRo.Padroes.Componentes.FrmPagamentoFormaPagamentoPanel;
-using JalneRo.Padroes.Componentes.FrmPagamentoFormaPagamentoPanel.Enum;
-using JalneRo.Padroes.Componentes.FrmVenda.Context;
-using JalneRo.Padroes.Componentes.FrmVenda.Finalizacao;
-using JalneRo.Padroes.Componentes.FrmVenda.OperacoesTipoEntregaVenda.AlterarTipoEntrega;
 using JalneRo.Padroes.Componentes.PDV;
-using JalneRo.Padroes.Componentes.PDV.BuscaPDV;
-using JalneRo.Padroes.Enum;
-using JalneRo.Padroes.IfoodIntegracao;
-using JalneRo.Padroes.IfoodIntegracao.Enum;
-using JalneRo.Padroes.WsAppConnection;
-using JalneRo.Utilidades.LiberacaoUsuario;
-using JalneRo.Utilidades.ParcelamentoPagamentos.Enum;
-using JalneRo.Utilidades.ParcelamentoPagamentos.Instance;
-using JalneRo.Utilidades.ParcelamentoPagamentos.Into;
-using JalneRo.Utilidades.ParcelamentoPagamentos.ParcelamentoPagamentosConfig;
 using Newtonsoft.Json;
 using RestSharp;
 using FenvoVex;
@@ -97,7 +33,9 @@ using System.Linq;
 using System.Net.Http;
 using System.Web;
 using System.Windows.Forms;
-using static JalneRo.Comercial.Delivery.FrmBuscaClienteDeliveryOF;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Atendimento
 {
@@ -120,7 +58,7 @@ namespace JalneRo.Comercial.Atendimento
                 uscBuscaProduto.txtBusca.Text = string.Empty;
 
                 //adiciona item na grid
-                AdicionarItem(pProduto, pPreencherPreco: true, pIsCodBarrasBalanca: pIsCodBarrasBalanca);
+                AdicionarItem(pProduto, pIsCodBarrasBalanca: pIsCodBarrasBalanca);
             }
             catch (OperationCanceledException)
             {
@@ -196,7 +134,7 @@ namespace JalneRo.Comercial.Atendimento
                         // Exact barcode match wins first; GetByCodBarras throws
                         // ExcProdutoNaoEncontrado when nothing matches, which drives the fallback
                         // to a description search.
-                        produtoEncontrado = ClsProduto.GetByCodBarras(textoBusca);
+                        produtoEncontrado = ClsProduto.GetByCodBarras(textoBusca, false);
 
                         // Cancel stops the search control from opening its own result form, since
                         // the item is added directly here.
@@ -641,7 +579,7 @@ namespace JalneRo.Comercial.Atendimento
                     xtpDelivery.PageVisible = true;
                     // Client info is not copied, so the delivery starts empty for the user to pick
                     // the client.
-                    CarregarDelivery(atendimento, naoCopiarInfoCliente: true);
+                    CarregarDelivery(atendimento, isAtivandoDelivery: true);
 
                     lkpClienteBuscaDelivery.Focus();
                     lkpClienteBuscaDelivery.SelectAll();

@@ -66,17 +66,8 @@ namespace JalneRo.Comercial.Atendimento
             {
                 // A failed resend enables the link again so the user can retry.
                 lnkReenviarPedidoConectaEntregador.Enabled = true;
-                FrmMensagem.ShowMsg("Não foi possível re-enviar o pedido para o entregador.", "Reenviar pedido", EnumMensagemButtons.OK, EnumMensagemIcon.Warning, EnumMensagemDefaultButton.Button1, false, message: ex.Message);
+                FrmMensagem.ShowMsg("Não foi possível re-enviar o pedido para o entregador.", "Reenviar pedido", EnumMensagemButtons.OK, EnumMensagemIcon.Warning, EnumMensagemDefaultButton.Button1, false, pDetalhes: ex.Message);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -12,6 +12,9 @@ using FenvoVex.Mensagem;
 using FenvoVex.Extensions;
 using BrightIdeasSoftware;
 using JalneRo.Padroes.Componentes.Pagamento;
+using JalneRo.Properties;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Atendimento
 {

@@ -15,6 +15,7 @@ using JalneRo.Padroes.Componentes.Pagamento;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
+using JalneRo.Properties;
 
 namespace JalneRo.Comercial.Atendimento
 {
@@ -52,8 +53,8 @@ namespace JalneRo.Comercial.Atendimento
                     // Lets the operator enter an unregistered customer; BtnConfirmarClick is
                     // expected to set atendimentoNew.Cliente, since the limit check below reads it
                     // right after the dialog closes.
-                    var frmInfClie = new FrmInformarCliente(new ClsClienteNaoCadastrado(), false);
-                    frmInfClie.btnConfirmarClick_User += BtnConfirmarClick;
+                    var frmInfClie = new FrmInformarCliente(new ClsClienteNaoCadastrado("", "", "", "", null), false);
+                    frmInfClie.btnConfirmarClick_User += (s1, e1) => atendimentoNew.Cliente = (ICliente)s1;
                     frmInfClie.ShowDialog();
                 }
 
@@ -145,7 +146,7 @@ namespace JalneRo.Comercial.Atendimento
                 // is already saved.
                 if(atendimentoNew.IsDelivery && atendimentoNew.Delivery.IsIFood && atendimentoNew.Cliente?.CpfCnpj != null && ((ClsClienteFull)atendimentoNew.Cliente)?.CidadeSiglaEstado != ClsDadosEmpresa.GetInstancia().CidadeUF)
                 {
-                    bool IsNFE = FrmMensagem.ShowMsg("Para cliente de outro estado é necessário emissão de NF-e modelo 55.", "Atenção", EnumMensagemButtons.OKCancel, EnumMensagemIcon.Warning) == DialogResult.OK;
+                    bool IsNFE = FrmMensagem.ShowMsg("Para cliente de outro estado é necessário emissão de NF-e modelo 55.", "Atenção", EnumMensagemButtons.OKCancel, EnumMensagemIcon.Warning) == EnumMensagemResult.Ok;
 
                     if (IsNFE == false)
                         throw new OperationCanceledException();
@@ -283,7 +284,7 @@ namespace JalneRo.Comercial.Atendimento
             }
             finally
             {
-                atendimentoAtualizado?.Invoke(atendimentoNew);
+                AtendimentoAtualizado?.Invoke(atendimentoNew);
                 _caixaCriadoParaFinalizarAtendimento?.RealizarOperacoesAposCaixaFinalizado(this);                
                 RealizaImpressoes(_atendimentoOld, atendimentoNew);
             }

@@ -11,6 +11,7 @@ using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.PDV;
 using FenvoVex;
 using FenvoVex.Extensions;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.Comercial.Atendimento
 {

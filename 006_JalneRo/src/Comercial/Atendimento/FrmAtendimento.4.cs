@@ -66,19 +66,19 @@ namespace JalneRo.Comercial.Atendimento
                     pAtendimento: atendimento,
                     pProduto: pProduto,
                     pQtd: pQtd ?? FenvoVex.ClsStatica.Converter.ToDecimal(this.txtQtd.Text, "Quantidade"),
-                    pNCM: pProduto.CodNcm,
-                    pInformacoesTransferencia: null,
-                    opcoes: pItemMisto != null && _produtoMultisaboresSelecionado.TipoProdutoComposicao == EnumTipoProdutoComposicao.Multisabores
+                    pCodNCM: pProduto.CodNcm,
+                    pTransferencia: null,
+                    pOpcoes: pItemMisto != null && _produtoMultisaboresSelecionado.TipoProdutoComposicao == EnumTipoProdutoComposicao.Multisabores
                                 ? new List<ClsAtendimentoItemOpcao>()
                                 : ClsAtendimentoItemOpcao.CarregarBySubgrupo(pProduto.GetIdSubGrupo()),
                     pItemMisto: pItemMisto,
-                    pUsuarioAdiciounItem: (ClsUsuario)atendimento.UsuarioAtendenteFazendoPedidoAtendimento,
-                    pIDAssociacaoProduto: null);
+                    pUsuarioAtendente: (ClsUsuario)atendimento.UsuarioAtendenteFazendoPedidoAtendimento,
+                    pIdAtendimentoItemUltimoPedido: null);
 
                 // The conditional discount is applied only in admin-only state or while sync is
                 // online. It is skipped when the product has a minimum quantity for its current
                 // discount.
-                if ((ClsStateManager.GetInstancia().State == EnumAppState.SoAdmin || ClsNortaNia.GetInstancia().OnLine))
+                if ((ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine))
                 {
                     var produto = (ClsProduto)item.GetProdutoOuServico();
                     if (item.GetProdutoOuServico().IsProdutoOuServico && !produto.TemQtdMinimaDescontoAtual)
@@ -91,7 +91,7 @@ namespace JalneRo.Comercial.Atendimento
 
                 // When NFCe is enabled, an item without an NCM code cannot be added. The user is
                 // asked for one, and closing the dialog without it aborts the add.
-                if (ClsConfig.HabilitarNFCe && (ClsStateManager.GetInstancia().State == EnumAppState.SoAdmin || ClsNortaNia.GetInstancia().OnLine))
+                if (ClsConfig.HabilitarNFCe && (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine))
                 {
                     if (string.IsNullOrEmpty(item.CodNcm))
                     {
@@ -493,7 +493,7 @@ namespace JalneRo.Comercial.Atendimento
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Cancelar Atendimento", icone: EnumMensagemIcon.Erro);
+                FrmMensagem.ShowMsg(ex.Message, "Cancelar Atendimento", pIcone: EnumMensagemIcon.Erro);
             }
             finally
             {

@@ -12,33 +12,19 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.AppEntregador.Enum;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Cliente.InformarCliente;
-using JalneRo.Cadastros.ClientePreco;
-using JalneRo.Cadastros.ContasReceber;
-using JalneRo.Cadastros.Conveniado;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.Combo;
-using JalneRo.Cadastros.ProdutoLote;
-using JalneRo.Comercial.Atendimento.Consulta;
-using JalneRo.Comercial.Atendimento.Impressao;
-using JalneRo.Comercial.Atendimento.Pagamento;
-using JalneRo.Comercial.Atendimento.Pagamento.RognusFinanceiroPagamento;
 using JalneRo.Comercial.Delivery;
-using JalneRo.Enum;
 using JalneRo.Padroes;
-using JalneRo.Padroes.ClassesGenericas;
 using JalneRo.Padroes.Componentes.PDV;
-using JalneRo.Suprimentos.Estoque;
-using JalneRo.Suprimentos.Seriais;
-using JalneRo.Suprimentos.Seriais.InformarSeriais;
-using JalneRo.Suprimentos.Seriais.LoteSeriais;
-using JalneRo.Suprimentos.ValidadeProduto;
-using JalneRo.XmlNfGenerator.NFCe;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using static FenvoVex.Mensagem.FrmMensagem;
 using MensagemDefaultButton = FenvoVex.Mensagem.EnumMensagemDefaultButton;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Atendimento
 {
@@ -61,10 +47,7 @@ namespace JalneRo.Comercial.Atendimento
                 if (cliente.IsCadastrado)
                 {
                     var ultimosPedidosCliente = ClsAtendimentoFull.GetFull(
-                        pTrazerItens: false, pTrazerMisto: null, pTrazerCombo: null, pTrazerProdutosDoCombo: default, pTrazerPagamento: false,
-                        pNumeroAtendimento: default, pTipoAtendimento: null, pSituacaoAtendimento: null, pTrazerTroca: true,
-                        pTrazerDelivery: false, pTrazerVendaPresencial: false, pIdCliente: cliente.GetId(), pMaxRegistros: 15,
-                        pTrazerClienteDelivery: true, pTrazerAtendimentoRepresentante: true
+                        idCliente: cliente.GetId(), maxRegistros: 15, incluirInativos: true
                     ) ?? new List<ClsAtendimentoFull>();
 
                     // The list is never null here, because the query result is replaced by an
@@ -217,10 +200,10 @@ namespace JalneRo.Comercial.Atendimento
         {
             pAtendimento.Itens.Add(
                 new ClsAtendimentoItem(
-                    (ClsAtendimentoFull)bdsAtendimento.Current, pItem.Produto, pItem.Qtd, pItem.Produto.CodNcm, pInfoTransferencia: null,
+                    (ClsAtendimentoFull)bdsAtendimento.Current, pItem.Produto, pItem.Qtd, pItem.Produto.CodNcm, pTransferencia: null,
                     pOpcoes: pItem.Opcoes, VerificarItemMisto(pAtendimento, pItem.ItemMisto),
                     (ClsUsuario)((ClsAtendimentoFull)bdsAtendimento.Current).UsuarioAtendenteFazendoPedidoAtendimento,
-                    pIdAtendimentoItem: pItem.GetId()
+                    pIdAtendimentoItemUltimoPedido: pItem.GetId()
                 )
             );
         }

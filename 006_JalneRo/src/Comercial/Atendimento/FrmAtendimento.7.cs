@@ -13,25 +13,13 @@ using FenvoVex;
 using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Atendimento
 {
     public partial class FrmAtendimento : FrmDefault, UserControlBuscaPDV.IUserControlBuscaCallBack
     {
-        Cadastros.Produto.GrupoSubGrupo.ClsGrupo _ultimoGrupoSelecionado;
-        TextBoxPDV txtQtd;
-        public UserControlBuscaPDV uscBuscaProduto;
-        BindingSourceDefault bdsAtendimento;
-        BindingSourceDefault bdsItemAInserir;
-        LabelDefault lblNumeroItens;
-        ObjectListView lstProdutos;
-        ObjectListView lstItens;
-        public bool TemAlteracoes { get; set; }
-        ObjectListView lstProdutoMultisabores;
-        ToolStripMenuItemDefault tsmAlterarItem;
-        ToolStripDropDownButtonDefault tsbLocalizacao;
-        ClsProdutoFull _produtoMultisaboresSelecionado;
-
         private void lstProdutoMisto_CellClick(object sender, CellClickEventArgs e)
         {
             try
@@ -65,7 +53,7 @@ namespace JalneRo.Comercial.Atendimento
                                               null,
                                               null,
                                               false,
-                                              itemNaoMisto: true);
+                                              pertenceAoItemMisto: false);
                             }
                             else
                             {
@@ -96,7 +84,8 @@ namespace JalneRo.Comercial.Atendimento
                                                       _produtoMultisaboresSelecionado.DescricaoProdutoAtendimento,
                                                       new List<ClsAtendimentoItemOpcao>(),
                                                       _produtoMultisaboresSelecionado.TipoProdutoComposicao,
-                                                      _produtoMultisaboresSelecionado);
+                                                      _produtoMultisaboresSelecionado,
+                                                      null);
 
                                 decimal? qtd = null;
                                 if (_produtoMultisaboresSelecionado.TipoProdutoComposicao == EnumTipoProdutoComposicao.Multisabores)
@@ -305,7 +294,7 @@ namespace JalneRo.Comercial.Atendimento
                 opcoesObrigatoriasSelecionadas = true;
                 callback?.Invoke(newItem);
             },
-                                   _titulo: "Adicionar Item")
+                                   pTitulo: "Adicionar Item")
                                    .ShowDialog(this);
 
             if (!opcoesObrigatoriasSelecionadas)
@@ -358,7 +347,7 @@ namespace JalneRo.Comercial.Atendimento
 
                             AtualizarItensDisplay();
                             bdsAtendimento.ResetBindings(false);
-                        }, _titulo: "Alterar Item").ShowDialog(this);
+                        }, pTitulo: "Alterar Item").ShowDialog(this);
                 }
             }
             catch (ExcAcessoNegado) { }
@@ -409,11 +398,11 @@ namespace JalneRo.Comercial.Atendimento
             }
             catch (ExcAcessoNegado)
             {
-                FrmMensagem.ShowMsg("Operação cancelada pelo usuário.", "Cancelar Item", EnumMensagemIcon: EnumMensagemIcon.Error);
+                FrmMensagem.ShowMsg("Operação cancelada pelo usuário.", "Cancelar Item", pIcone: EnumMensagemIcon.Error);
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Cancelar Item", EnumMensagemIcon: EnumMensagemIcon.Warning);
+                FrmMensagem.ShowMsg(ex.Message, "Cancelar Item", pIcone: EnumMensagemIcon.Warning);
             }
         }
 

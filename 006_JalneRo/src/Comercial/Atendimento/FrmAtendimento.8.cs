@@ -5,50 +5,22 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using JalneRo.Administrativo.Parametrizacoes.ConfigModuloExtra;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.AppEntregador;
-using JalneRo.Comercial.Atendimento.Cancelamento;
-using JalneRo.Comercial.Atendimento.Localizacao;
-using JalneRo.Comercial.Atendimento.Observacao;
-using JalneRo.Comercial.Atendimento.Pesquisa;
 using JalneRo.Comercial.Atendimento.Reimpressao;
-using JalneRo.Comercial.Atendimento.SelecaoMesaComanda;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.Conta;
 using JalneRo.Comercial.Delivery;
-using JalneRo.Comercial.Database;
 using JalneRo.Comercial.NFe;
-using JalneRo.ComunicacaoCentral;
 using JalneRo.ContaDigital;
 using JalneRo.Exceptions;
-using JalneRo.Financeiro.NFSe.EmissaoImpressaoNota;
-using JalneRo.Financeiro.NFSe.EmissaoImpressaoNota.NfseInutilizacaoNumeroLote;
-using JalneRo.Financeiro.Promissoria;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.OrdemPagamento;
 using JalneRo.Padroes;
-using JalneRo.Padroes.ComunicacaoSocket.Cliente;
-using JalneRo.Padroes.Componentes.ListViewCustom;
-using JalneRo.Padroes.Componentes.PDV.UserControlBuscaPDV;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Padroes.Componentes.ToolTipEx;
-using JalneRo.Padroes.Exceptions;
-using JalneRo.Padroes.Impotacao;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.CancelamentoAtendimentoEstabelecimento;
-using JalneRo.Padroes.IntegracaoFuncionalidade;
-using JalneRo.Padroes.LoginSistema;
-using JalneRo.Padroes.PasswordHash;
-using JalneRo.Padroes.Produto;
-using JalneRo.Padroes.Usuario;
-using JalneRo.Retaguarda.Imposto.Produto;
-using JalneRo.Retaguarda.Negociacao;
-using JalneRo.Retaguarda.Negociacao.Desconto;
-using JalneRo.Retaguarda.Negociacao.Desconto.Servicos;
-using JalneRo.Retaguarda.ProdutoPromocao.Promocao;
 using JalneRo.TEF;
 using Npgsql;
 using FenvoVex.Componentes;
@@ -62,6 +34,7 @@ using Registro;
 using JalneRo.ContaDigital.Interface;
 using System.Linq;
 using System.Windows.Forms.Calendar;
+using JalneRo.Padroes.Componentes.PDV;
 
 
 namespace JalneRo.Comercial.Atendimento
@@ -115,9 +88,9 @@ namespace JalneRo.Comercial.Atendimento
                         // An empty or blank reason counts as a cancel: nothing is saved and the
                         // check state is reverted by the catch below.
                         if (string.IsNullOrWhiteSpace(just)) throw new OperationCanceledException();
-                        configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.Offline_NFCe, DateTime.Now, just);
+                        configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.NFCeOffLine, DateTime.Now, just);
                     }
-                    else configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.Normal, DateTime.Now);
+                    else configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.EmissaoNormal, DateTime.Now);
 
                     // A separate stand-alone connection is used so that saving the contingency
                     // mode does not depend on any transaction the order screen may have open.
@@ -194,7 +167,7 @@ namespace JalneRo.Comercial.Atendimento
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Alerta);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Alerta);
             }
             finally { Cursor.Current = Cursors.Default; }
         }
@@ -208,7 +181,7 @@ namespace JalneRo.Comercial.Atendimento
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: FenvoVex.Mensagem.EnumMensagemIcon.Alerta);
+                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Alerta);
             }
             finally { Cursor.Current = Cursors.Default; }
         }
@@ -339,8 +312,8 @@ namespace JalneRo.Comercial.Atendimento
                     FrmMensagem.ShowMsg(new ExcTEFNaoFoiCancelado("Atendimento cancelado com sucesso!\nNão foi possível cancelar o TEF.", ex));
                 }
 
-                OnOperacaoFinalizada();
-                atendimentoAtualizado?.Invoke(_atendimentoOld);
+                OnOperacaoFinalizada(false);
+                AtendimentoAtualizado?.Invoke(_atendimentoOld);
             }
             catch (ExcAcessoNegado) { }
             catch (Exception ex)
@@ -410,7 +383,7 @@ namespace JalneRo.Comercial.Atendimento
 
                     frmPagamento.ShowDialog(this);
 
-                    if (frmPagamento.DialogResult == DialogResult.OK) OnOperacaoFinalizada();
+                    if (frmPagamento.DialogResult == DialogResult.OK) OnOperacaoFinalizada(false);
                     // The payment dialog may have switched the consumer e-invoice mode, so the
                     // menu check and tooltip are re-read from the cached setting whether or not
                     // payment was confirmed.
@@ -433,7 +406,7 @@ namespace JalneRo.Comercial.Atendimento
                     // Prints by comparing the previously loaded order with the new one, so the
                     // clone must already be bound as the current order.
                     RealizaImpressoes(_atendimentoOld, atendimentoNew);
-                    OnOperacaoFinalizada();
+                    OnOperacaoFinalizada(false);
                 }
 
                 // Changes are marked as saved only on the free order display.
@@ -441,7 +414,7 @@ namespace JalneRo.Comercial.Atendimento
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: EnumMensagemIcon.Interrogacao, innerException: ex.InnerException?.Message);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Interrogacao, pDetalhes: ex.InnerException?.Message);
             }
             finally { Cursor.Current = Cursors.Default; }
         }

@@ -7,58 +7,22 @@ using BrightIdeasSoftware;
 using DevExpress.XtraEditors.Controls;
 using JalneRo.Administrativo.Atendimento;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Enum;
-using JalneRo.Administrativo.Parametrizacoes.ConfigAlertas;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEmpresa.MeiosPagamento.Taxas;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
-using JalneRo.Administrativo.Parametrizacoes.ConfigMesa;
-using JalneRo.Administrativo.Parametrizacoes.ConfigSistemaOperacional;
 using JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaDelivery;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.HardwareSoftware;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.Composicoes.GruposComplementaresDeComposicao;
-using JalneRo.Cadastros.Produto.GrupoProduto;
-using JalneRo.Cadastros.Produto.PlanoPreco;
-using JalneRo.Cadastros.Profissional;
-using JalneRo.Comercial.Atendimento.Pagamentos;
 using JalneRo.Comercial.Atendimento.Transferencia;
-using JalneRo.Comercial.Atendimento.Transferencia.JanelaTransferencia;
-using JalneRo.Comercial.Atendimento.Transferencia.JanelaTransferencia.ItemOrigem;
-using JalneRo.Comercial.CancelamentoVenda;
-using JalneRo.Comercial.CancelamentoVenda.Motivo;
 using JalneRo.Comercial.ComandasAbertas;
 using JalneRo.Comercial.Delivery;
-using JalneRo.Comercial.Delivery.Enum;
-using JalneRo.Comercial.DescontoGerencial;
-using JalneRo.Comercial.IFood;
-using JalneRo.Comercial.IFood.EventoIntegracao;
 using JalneRo.Comercial.Mesas;
-using JalneRo.Comercial.MeuDelivery;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Negociacao.BaixaAVista;
-using JalneRo.Comercial.Negociacao.BaixaAVista.Financeiro;
 using JalneRo.Comercial.Negociacao.Display;
-using JalneRo.Comercial.Negociacao.JanelaInformacoesDisplay;
-using JalneRo.Comercial.Negociacao.JanelaInformacoesDisplay.MesaOuComanda;
-using JalneRo.Comercial.Negociacao.ObjectListViewComandas;
-using JalneRo.Comercial.ObjectListViewItem.ItemVenda;
-using JalneRo.Comercial.Preferencia;
-using JalneRo.Comercial.Preferencia.Cliente;
-using JalneRo.Comercial.PromocaoCupom.OrigemCupom;
-using JalneRo.Comercial.TransferenciaClientes;
-using JalneRo.Comercial.TransferenciaVendedor;
-using JalneRo.Comercial.TransferenciaVendedorCliente;
-using JalneRo.Comercial.VendaRapida;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.PDV;
-using JalneRo.Padroes.Eventos;
-using JalneRo.Padroes.Eventos.AcoesUsuario;
-using JalneRo.Padroes.WorkFlow;
 using Newtonsoft.Json;
 using BriroTor;
 using QualaRio;
@@ -68,37 +32,14 @@ using FenvoVex.Componentes.Fone;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using ZalteLix;
-using DeliveryMotoboy = JalneRo.Cadastros.Cliente.DeliveryMotoboy;
 using Timer = System.Windows.Forms.Timer;
-using static LinkConsultaCadastro.ClsServicoReceita;
-using static JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupom.Enum.EnumAplicacaoCupom;
-using static JalneRo.Comercial.Atendimento.EnumAbaAtendimento;
-using static JalneRo.Comercial.Delivery.ClsAtendimentoDelivery.EnumTipoPedido;
-using static JalneRo.Comercial.IFood.EventoIntegracao.Enum.EnumEventoStatus;
-using static JalneRo.Comercial.Preferencia.Cliente.EnumTermoRestricao;
-using static JalneRo.Comercial.Preferencia.Cliente.EnumTipoPreferencia;
-using static JalneRo.Financeiro.EnumTipoPeriodoContaParcela;
 using static JalneRo.Padroes.ClsConfig;
 using static JalneRo.Padroes.ClsDados;
-using static JalneRo.Padroes.Eventos.EnumAcaoEventoUsuario;
-using static JalneRo.Padroes.EnumExporta;
 using static FenvoVex.ClsStatica;
-using static FenvoVex.ClsStatica.ClsArquivosImportar;
-using static FenvoVex.ClsStatica.ClsXml;
-using static FenvoVex.ClsStatica.Palavra;
-using static RognusNFCeFramework.XML.Envio.EnviNFe.EnumIntIndPres;
-using static GarriLor.XML.AssinaturaXml;
-using static GarriLor.XML.Distribuicao.LerEventos.Evento;
-using Attribute = FenvoVex.Attributes.Attribute;
-using ClsGrupoComposicao = JalneRo.Cadastros.Produto.Composicoes.ClsGrupoComposicao;
 using ClsTaxaDelivery = JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaDelivery.ClsTaxaDelivery;
-using Comanda = JalneRo.Cadastros.Produto.Comanda;
-using TpAmb = FenvoVex.ClsStatica.ClsXmlDistribuicao.TpAmb;
-using static LinkConsultaCadastro.KeepContactData.Parse.EnumDecoderStrategy;
 using JalneRo.Cadastros;
-using JalneRo.Cadastros.Cliente.ScoreSpc;
-using JalneRo.Comercial.Nfce;
-using static JalneRo.Cadastros.Produto.Recursos.EnumOrigemComposicao;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Atendimento
 {
@@ -119,7 +60,7 @@ namespace JalneRo.Comercial.Atendimento
                 // shown. Both pickers follow the same disable and reload pattern.
                 if (ClsConfigGeral.GetInstancia().MesaOuComanda)
 				{
-					FrmMesas frmMesas = new FrmMesas(manterAberto: false, pTiraFoco: true);
+					FrmMesas frmMesas = new FrmMesas(false, true);
 					lstProdutos.Enabled = false;
 					frmMesas.FormClosed += (s1, e1) =>
 					{
@@ -150,7 +91,7 @@ namespace JalneRo.Comercial.Atendimento
 				}
 				else
 				{
-					FrmComandasAbertas frmComandasAbertas = new FrmComandasAbertas(manterAberto: false, pTiraFoco: true);
+					FrmComandasAbertas frmComandasAbertas = new FrmComandasAbertas(false, true);
 					lstProdutos.Enabled = false;
 					frmComandasAbertas.FormClosed += (s1, e1) =>
 					{
@@ -183,7 +124,7 @@ namespace JalneRo.Comercial.Atendimento
                 if (TemAlteracoes)
                     ClsConfig.Usuario.GetPerfil().CancelarNegociacao(ClsConfig.Usuario);
 
-                FrmAtendimentoDelivery frm = new FrmAtendimentoDelivery(manterAberto: false);
+                FrmAtendimentoDelivery frm = new FrmAtendimentoDelivery(false);
                 frm.Owner = this;
                 lstProdutos.Enabled = false;
                 frm.FormClosed += (s1, e1) =>
@@ -242,7 +183,7 @@ namespace JalneRo.Comercial.Atendimento
 								if (!pTransferido.AtendimentoOrigem.Inativo)
 									CarregarAtendimento(pTransferido.AtendimentoOrigem);
 								else
-									OnOperacaoFinalizada();
+									OnOperacaoFinalizada(false);
 							});
 				janelaTransferencia.ShowDialog(this);
 			}
@@ -292,7 +233,7 @@ namespace JalneRo.Comercial.Atendimento
 			}
 			catch (Exception ex)
 			{
-				ex.Show();
+				FrmMensagem.ShowMsg(ex);
 			}
 			finally
 			{
@@ -317,7 +258,7 @@ namespace JalneRo.Comercial.Atendimento
 			}
 			catch (System.Exception ex)
 			{
-				ex.Show();
+				FrmMensagem.ShowMsg(ex);
 			}
             finally
             {
@@ -343,7 +284,7 @@ namespace JalneRo.Comercial.Atendimento
 				// compares equal and returns without another message.
 				if (((ChangingEventArgs) e).OldValue != null && (long) ((ChangingEventArgs) e).NewValue != atendimento.Delivery.EnderecoDelivery.IdClienteEndereco)
 				{
-					ex.Show();
+					FrmMensagem.ShowMsg(ex);
 					lkpEnderecos.EditValue = atendimento.Delivery.EnderecoDelivery.IdClienteEndereco;
 				}
 
@@ -376,7 +317,7 @@ namespace JalneRo.Comercial.Atendimento
 				// the stored id and exits quietly.
 				if (((ChangingEventArgs)e).OldValue != null && (long)((ChangingEventArgs)e).NewValue != atendimento.Delivery.TaxaDelivery.IdTaxa)
 				{
-					ex.Show();
+					FrmMensagem.ShowMsg(ex);
 					lkpTaxaEntrega.EditValue = atendimento.Delivery.TaxaDelivery.IdTaxa;
 				}
 
@@ -482,7 +423,7 @@ namespace JalneRo.Comercial.Atendimento
 				// current client id, no second message appears.
 				if (((ChangingEventArgs)e).OldValue != null && (long)((ChangingEventArgs)e).NewValue != atendimento.Cliente.GetId())
 				{
-					ex.Show();
+					FrmMensagem.ShowMsg(ex);
 					lkpClienteBuscaDelivery.EditValue = atendimento.Cliente.GetId();
 				}
 				return;
@@ -504,7 +445,7 @@ namespace JalneRo.Comercial.Atendimento
                     }
 					catch (System.Exception ex)
 					{
-						ex.Show();
+						FrmMensagem.ShowMsg(ex);
 						return;
 					}
 					break;
@@ -525,7 +466,7 @@ namespace JalneRo.Comercial.Atendimento
                     }
 					catch (System.Exception ex)
 					{
-						ex.Show();
+						FrmMensagem.ShowMsg(ex);
 						return;
 					}
 

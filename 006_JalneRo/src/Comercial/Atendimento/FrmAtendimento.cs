@@ -11,19 +11,12 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Entregador;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Funcionario;
-using JalneRo.Cadastros.Grupo;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using JalneRo.Comercial.Conferencia;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.PDV;
-using JalneRo.Padroes.Dados;
-using JalneRo.Padroes.Dados.Helpers;
-using JalneRo.Padroes.Enums;
-using JalneRo.Padroes.IntegracaoDelivery.Conecta;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync;
-using JalneRo.Padroes.Inputs;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles;
@@ -31,6 +24,7 @@ using FenvoVex.Extensions;
 using GarriLor.ConfigContingencia;
 using System;
 using System.Windows.Forms;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.Comercial.Atendimento
 {

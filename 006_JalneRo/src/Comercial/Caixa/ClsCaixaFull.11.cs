@@ -11,6 +11,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -58,7 +60,7 @@ namespace JalneRo.Comercial.Caixa
                             // An offline-contingency NFC-e is completed through its own routine.
                             // Every other state goes through the normal NFe/NFC-e completion
                             // below.
-                            if (Nfe.Situacao == GarriLor.NFe.SituacaoNFe.ContingenciaOffLine)
+                            if (Nfe.Situacao == GarriLor.NFe.SituacaoNFe.Offline)
                             {
                                 if (ClsConfig.NFCeTratarNotasPendentes)
                                 {

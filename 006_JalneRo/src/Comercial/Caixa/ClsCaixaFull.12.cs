@@ -1,66 +1,24 @@
-using JalneRo.Administrativo.Componentes.Sincronizador.Models;
-using JalneRo.Administrativo.Parametrizacoes.Adquirente;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.MixMonitor;
-using JalneRo.Administrativo.Parametrizacoes.PreferenciasSistema;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
 using JalneRo.Cadastros;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Cliente.Entities;
-using JalneRo.Cadastros.MeioPagamento;
 using JalneRo.Cadastros.Servico;
-using JalneRo.Comercial.Caixa.POS;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.ContaDigital.Interface;
-using JalneRo.Contratos.Soap.WsClienteObserver;
-using JalneRo.Contratos.Soap.WsClienteObserver.Client;
-using JalneRo.Contratos.Soap.WsContas.Servicos;
-using JalneRo.Contratos.Soap.WsContatoTransferenciaBancaria.Client;
-using JalneRo.Contratos.Soap.WsCreditoClientePagamento.Client;
-using JalneRo.Contratos.Soap.WsVendas.Client;
-using JalneRo.Contratos.Soap.WsVendas.Servicos;
-using JalneRo.Contratos.WebAPI.WsGerenciador;
-using JalneRo.Contratos.WebAPI.WsGerenciador.Servicos;
-using JalneRo.ForaDoXML;
-using JalneRo.ForaDoXML.Entities.FAT;
-using JalneRo.ForaDoXML.Entities.LNK;
-using JalneRo.ForaDoXML.Services;
-using JalneRo.ForaDoXML.Services.FAT;
-using JalneRo.ForaDoXML.Services.LNK;
-using JalneRo.ForaDoXML.ValueObjects;
-using JalneRo.GerenciadorRemoto;
-using JalneRo.GerenciadorRemoto.Builders;
-using JalneRo.GerenciadorRemoto.Ovr;
-using JalneRo.GerenciadorRemoto.ValueObjects;
 using JalneRo.ImpressoraFiscal;
-using JalneRo.ImpressoraFiscal.ValueObjects;
 using JalneRo.ImpressoraNaoFiscal;
-using JalneRo.Loja;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.MFE;
 using JalneRo.Padroes.Componentes.MFE.CFe;
 using JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE;
-using JalneRo.Padroes.Componentes.MFE.CFe.Retorno;
-using JalneRo.Padroes.Componentes.MFE.EnvioComandoMFe;
 using JalneRo.Padroes.Componentes.MFE.Impressao;
-using JalneRo.Padroes.Componentes.SAT.CFe.CFe.Informacoes.Pagamento;
-using JalneRo.Padroes.Componentes.SAT.CFe.CFe.Total;
-using JalneRo.Padroes.Componentes.SAT.CFe.CFe.Total.DescontoAcrescimoSubTotal;
 using JalneRo.Padroes.Componentes.SAT.CFe.CFeSat;
-using JalneRo.Padroes.Componentes.SAT.EnvioComandoSat;
 using JalneRo.Padroes.Componentes.SAT.Impressao;
-using JalneRo.Padroes.Ferramentas;
-using JalneRo.Padroes.Gerenciadores;
-using JalneRo.Padroes.Gerenciadores.ConfigSistema;
-using JalneRo.Padroes.VO;
-using JalneRo.RelatoriosCustomizados.RelatorioFrom;
 using JalneRo.TEF;
-using JalneRo.TEF.Entities.PGWeb;
-using JalneRo.TEF.ValueObjects;
 using QualaRio.Boleto;
 using FenvoVex;
 using FenvoVex.Extensions;
@@ -87,16 +45,11 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Media;
 using LinkConsultaCadastro;
-using JalneRo.ForaDoXML.Entities.SND;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.Epaf;
 using JalneRo.ContaDigital;
-using JalneRo.Tef.Sitef;
-using JalneRo.Comercial.Caixa.Ecommerce.ModoPagamento;
-using JalneRo.Comercial.Caixa.Ecommerce;
-using JalneRo.Comercial.Caixa.Ecommerce.WebAPIService.ValueObjects;
-using JalneRo.Comercial.Caixa.Ecommerce.WebAPIService;
 using static JalneRo.ImpressoraNaoFiscal.ClsImpressoraNaoFiscalComprovantes;
 using JalneRo.Comercial.NFe;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -133,7 +86,7 @@ namespace JalneRo.Comercial.Caixa
                 ClsConfigNegociacaoComprovante config = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.DanfeNFCe);
                 // The automatic DANFE only applies to an NFC-e in normal emission; other emission
                 // types print nothing here.
-                if (config.HabilitarComprovante && caixa.Nfe.Modelo == GarriLor.NotaFiscal.EnumModeloNF.ModeloNFCe && caixa.Nfe.TipoEmissao == EnumTipoEmissao.TeNormal)
+                if (config.HabilitarComprovante && caixa.Nfe.Modelo == GarriLor.NotaFiscal.EnumModeloNF.NFCe && caixa.Nfe.TipoEmissao == EnumTipoEmissao.EmissaoNormal)
                 {
                     try
                     {
@@ -196,7 +149,7 @@ namespace JalneRo.Comercial.Caixa
                 ClsCaixaFull caixa = (ClsCaixaFull)pParams[0];
 
                 ClsConfigNegociacaoComprovante config = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.DanfeNFCe);
-                if (config.HabilitarComprovante && caixa.Nfe.Modelo == GarriLor.NotaFiscal.EnumModeloNF.ModeloNFCe)
+                if (config.HabilitarComprovante && caixa.Nfe.Modelo == GarriLor.NotaFiscal.EnumModeloNF.NFCe)
                 {
                     try
                     {
@@ -639,7 +592,7 @@ namespace JalneRo.Comercial.Caixa
             var cartaoPOS = new ClsDadosPagamentoCartaoPOS()
             {
                 Valor = parcela.Valor,
-                tipoCartao = parcela.CreditoOuDebitoFormaPagamentoCartao.GetValueOrDefault(true) ? EnumFormaPagamento.TipoCredito : EnumFormaPagamento.TipoDebito,
+                tipoCartao = parcela.CreditoOuDebitoFormaPagamentoCartao.GetValueOrDefault(true) ? GarriLor.NFe.FormaPagamento.EnumFormaPagamento.CartaoCredito : GarriLor.NFe.FormaPagamento.EnumFormaPagamento.CartaoDebito,
             };
             if (parcela.Bandeira != null)
                 cartaoPOS.BandeiraCartao = parcela.Bandeira.Value;

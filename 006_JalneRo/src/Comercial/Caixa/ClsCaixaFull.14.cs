@@ -18,6 +18,8 @@ using FenvoVex;
 using JalneRo.TEF;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {

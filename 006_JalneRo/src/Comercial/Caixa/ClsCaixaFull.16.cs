@@ -5,9 +5,7 @@ using System.Linq;
 using Npgsql;
 using NpgsqlTypes;
 using System.Windows.Forms;
-using JalneRo.Administrativo.Parametrizacoes.ConfigImpressoraFiscal;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.Endereco;
 using JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.Venda;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNcm;
 using JalneRo.Administrativo.Usuario;
@@ -18,34 +16,16 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.InstituicaoFinanceira;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Servico;
-using JalneRo.Cadastros.Status;
 using JalneRo.Cadastros.POS;
 using JalneRo.Comercial.Atendimento;
-using JalneRo.Comercial.Caixa.CFeSat;
-using JalneRo.Comercial.Caixa.CFeMFe;
-using JalneRo.Comercial.CFOP;
-using JalneRo.Comercial.CODIGO_ANP;
-using JalneRo.Comercial.CSOSN;
-using JalneRo.Comercial.CST;
-using JalneRo.Comercial.ECF;
-using JalneRo.Comercial.Empresa;
-using JalneRo.Comercial.NFCe;
 using JalneRo.Comercial.NFe;
-using JalneRo.Comercial.NFSePadrao;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Comercial.Negociacao.Parcela;
-using JalneRo.Comercial.Pessoa;
-using JalneRo.Comercial.Venda;
-using JalneRo.Comercial.Caixa.NFe;
 using JalneRo.Comercial.Caixa.Resumo;
 using JalneRo.ContaDigital.Interface;
-using JalneRo.ContaDigital.RecebimentoPaf;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.NortaNia;
-using JalneRo.NortaNia.DTO;
-using JalneRo.NortaNia.FilasDapper.ContaDigital.RecebimentoPaf;
-using JalneRo.NortaNia.FilasDapper.ContaDigital.RecebimentoPaf.Item;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
 using JalneRo.StateManagement;
@@ -56,9 +36,6 @@ using ZalteLix;
 using GarvoTro;
 using GarriLor.NFe;
 using GarriLor.NFe.FormaPagamento;
-using ClsCstCson = JalneRo.Comercial.CSOSN.ClsCstCson;
-using ClsCstIcms = JalneRo.Comercial.CST.ClsCstIcms;
-using ClsCstPisCofins = JalneRo.Comercial.CST.ClsCstPisCofins;
 using static FenvoVex.ClsStatica;
 using Convert = System.Convert;
 
@@ -281,7 +258,7 @@ namespace JalneRo.Comercial.Caixa {
                 // comes from the standalone config. Otherwise it comes from the config instance. A
                 // blank source adds no line.
                 string fonte =
-                    !(ClsStateManager.GetInstancia().State != EnumState.STANDALONE && !ClsNortaNia.GetInstancia().OnLine) ?
+                    !(ClsStateManager.GetInstancia().State != EnumState.StandAlone && !ClsNortaNia.GetInstancia().OnLine) ?
                         !string.IsNullOrWhiteSpace(ClsConfigNcm.GetInstancia().Fonte) ?
                             "\nFonte: " + ClsConfigNcm.GetInstancia().Fonte :
                             ""

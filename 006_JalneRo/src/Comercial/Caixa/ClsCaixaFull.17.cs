@@ -358,7 +358,7 @@ namespace JalneRo.Comercial.Caixa
                 // When online, either through the state manager or the sync service, the source
                 // comes from the NCM config. Otherwise the stand-alone source is used. Without a
                 // source, the result is empty.
-                var resp = ClsStateManager.GetInstancia().State == EnumState.OnLine || ClsNortaNia.GetInstancia().OnLine ? (!string.IsNullOrWhiteSpace(ClsConfigNcm.GetInstancia().Fonte) ? $"Fonte: {ClsConfigNcm.GetInstancia().Fonte}" : "") : (!string.IsNullOrWhiteSpace(ClsConfigNcm.GetFonteConfigNcmStandAlone()) ? $"Fonte: {ClsConfigNcm.GetFonteConfigNcmStandAlone()}" : "");
+                var resp = ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine ? (!string.IsNullOrWhiteSpace(ClsConfigNcm.GetInstancia().Fonte) ? $"Fonte: {ClsConfigNcm.GetInstancia().Fonte}" : "") : (!string.IsNullOrWhiteSpace(ClsConfigNcm.GetFonteConfigNcmStandAlone()) ? $"Fonte: {ClsConfigNcm.GetFonteConfigNcmStandAlone()}" : "");
                 return resp;
             }
         }

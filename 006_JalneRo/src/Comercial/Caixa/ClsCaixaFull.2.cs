@@ -13,22 +13,18 @@ using JalneRo.Comercial.NFe;
 using GarriLor.NFe;
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 using QualaRio.Boleto;
-using JalneRo.Padroes.NotaPromissoria;
 using JalneRo.Relatorios.Carne;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using static FenvoVex.ClsStatica;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.ImpressoraFiscal;
-using JalneRo.Administrativo.ValeTroca;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.Comercial.Negociacao.ValePresente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using ZalteLix;
 using JalneRo.ImpressoraNaoFiscal;
-using JalneRo.ImpressoraFiscal.Excecoes;
 using JalneRo.StateManagement;
 using BriroTor;
-using static JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCapaCaixa;
 using JalneRo.TEF;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
 
@@ -40,7 +36,7 @@ namespace JalneRo.Comercial.Caixa
         {
             // The NF-e is looked up only when working offline or when sync is online. Otherwise
             // the current Nfe value is left unchanged.
-            if (ClsStateManager.GetInstancia().State == EnumStateManager.OffLine || NortaNia.ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == EnumState.StandAlone || NortaNia.ClsNortaNia.GetInstancia().OnLine)
             {
                 //Carrega N.F.C-e de contexto, se for cenario de O.F.F. ou ON.
                 ClsNFeFull nfeDeContexto = ClsNFeFull.GetByOrigem(null, this, FenvoVex.ClsStatica.ClsEnums.GetValuesWithExceptions<SituacaoNFe>(

@@ -109,7 +109,7 @@ namespace JalneRo.Comercial.Caixa
             // passed entry is extended in place.
             if (pLancamento == null)
             {
-                ClsLancamento lCabecalho = new ClsLancamento(0, DataHora, ValorTotalVenda, "", "Venda - Caixa. Lançamento automático.", DateTime.Now);
+                ClsLancamento lCabecalho = new ClsLancamento(0, DataHora, ValorTotalVenda, "", "Venda - Caixa. Lançamento automático.");
 
                 pLancamento = new ClsLancamentoFull(lCabecalho, null, null, new List<ClsLancamentoAdicional>(), false);
             }
@@ -129,12 +129,10 @@ namespace JalneRo.Comercial.Caixa
                             recebimento.GetContaPagarReceber().GetPcDestino(), 
                             recebimento.GetContaPagarReceber().GetPcDestino().DescricaoCompleta,
                             recebimento.GetContaPagarReceber().Valor,
-                            TiposLancamentoFonte.enCdPlanoDeContasAReceber, 
+                            TiposLancamentoFonte.parcelaPositiva, 
                             recebimento.GetContaPagarReceber().GetId(), 
                             recebimento.GetContaPagarReceber().Documento, 
-                            pLancamento, 
-                            resumo.Operacoes.Find(operacao => operacao.Tipo == EnumTipoOperacaoCaixaResumo.Recebimento && operacao.GetId() == recebimento.GetId()).ValorTotalLiquidado
-                        )
+                            pLancamento)
                     );
 
                     // These adjustments attach to pLancamento.Fonte.Last(). They must be added
@@ -142,12 +140,12 @@ namespace JalneRo.Comercial.Caixa
                     // appended.
                     if (recebimento.GetContaPagarReceber().ValorDesconto > decimal.Zero)
                     {
-                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, Decimal.Round(recebimento.GetContaPagarReceber().ValorDesconto, 2, MidpointRounding.ToEven), ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento, pLancamento.Fonte.Last()));
+                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, Decimal.Round(recebimento.GetContaPagarReceber().ValorDesconto, 2, MidpointRounding.ToEven), ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento));
                     }
 
                     if (recebimento.GetContaPagarReceber().ValorJuros > decimal.Zero)
                     {
-                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorJuros, ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos(), pLancamento, pLancamento.Fonte.Last()));
+                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorJuros, ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos(), pLancamento));
                     }
 
                     if (recebimento.GetContaPagarReceber().ValorMulta > decimal.Zero)
@@ -157,7 +155,7 @@ namespace JalneRo.Comercial.Caixa
                         if (ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas() == null)
                             throw new Exception("Conta \"Multas Recebidas\" não foi configurada em Contas Automáticas.");
 
-                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorMulta, ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas(), pLancamento, pLancamento.Fonte.Last()));
+                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorMulta, ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas(), pLancamento));
                     }
                 }
 
@@ -175,9 +173,7 @@ namespace JalneRo.Comercial.Caixa
                                 null,
                                 true,
                                 false,
-                                pLancamento,
-                                resumo.Operacoes.Find(operacao => operacao.Tipo == EnumTipoOperacaoCaixaResumo.Pagamento && operacao.GetId() == pagamento.GetId()).ValorTotalLiquidado * -1
-                            )
+                                pLancamento)
                         );
                 }
 
@@ -188,12 +184,10 @@ namespace JalneRo.Comercial.Caixa
                                 0,
                                 ClsFinanceiroAdm.GetInstancia().GetVendaOrigem(), "",
                                 Math.Max(lTotalVenda, decimal.Zero), //pode ser que seja venda + recebimentos < devolucao + pagamentos
-                                TiposLancamentoFonte.enCdPlanoDeContasReceita,
+                                TiposLancamentoFonte.outros,
                                 GetNegociacao().GetId(),
                                 null,
-                                pLancamento,
-                                null
-                            )
+                                pLancamento)
                         );
                 }
 
@@ -212,12 +206,10 @@ namespace JalneRo.Comercial.Caixa
                             new ClsLancamentoFonte(
                                 0,
                                 ClsFinanceiroAdm.GetInstancia().GetVendaValePresente(), $"Venda: {this._negociacao.CodVenda}", lTotalValesPresente,
-                                ValorTotalVenda > decimal.Zero ? TiposLancamentoFonte.enCdPlanoDeContasDespesa : TiposLancamentoFonte.enCdPlanoDeContasReceita,
+                                ValorTotalVenda > decimal.Zero ? TiposLancamentoFonte.outros : TiposLancamentoFonte.outros,
                                 GetNegociacao().GetId(),
                                 null,
-                                pLancamento,
-                                null
-                            )
+                                pLancamento)
                         );
                 }
 
@@ -229,12 +221,10 @@ namespace JalneRo.Comercial.Caixa
                             new ClsLancamentoFonte(
                                 0,
                                 ClsFinanceiroAdm.GetInstancia().GetVendaOrigem(), "", decimal.Zero,
-                                TiposLancamentoFonte.enCdPlanoDeContasReceita,
+                                TiposLancamentoFonte.outros,
                                 GetNegociacao().GetId(),
                                 null,
-                                pLancamento,
-                                null
-                            )
+                                pLancamento)
                         );
                 }
 
@@ -304,21 +294,19 @@ namespace JalneRo.Comercial.Caixa
                                 null,
                                 true,
                                 false,
-                                pLancamento,
-                                resumo.Operacoes.Find(operacao => operacao.Tipo == EnumTipoOperacaoCaixaResumo.Recebimento && operacao.GetId() == recebimento.GetId()).ValorTotalLiquidado
-                            )
+                                pLancamento)
                         );
 
                     if (recebimento.GetContaPagarReceber().ValorDesconto > decimal.Zero)
                     {
                         // In this branch adjustments attach to the last instalment (no source), so
                         // they must follow their own receivable instalment immediately.
-                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, Decimal.Round(recebimento.GetContaPagarReceber().ValorDesconto, 2, MidpointRounding.ToEven), ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento, null, pLancamento.Parcelas.Last()));
+                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, Decimal.Round(recebimento.GetContaPagarReceber().ValorDesconto, 2, MidpointRounding.ToEven), ClsFinanceiroAdm.GetInstancia().GetDescontoConcedido(), pLancamento));
                     }
 
                     if (recebimento.GetContaPagarReceber().ValorJuros > decimal.Zero)
                     {
-                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorJuros, ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos(), pLancamento, null, pLancamento.Parcelas.Last()));
+                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorJuros, ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos(), pLancamento));
                     }
 
                     if (recebimento.GetContaPagarReceber().ValorMulta > decimal.Zero)
@@ -326,7 +314,7 @@ namespace JalneRo.Comercial.Caixa
                         if (ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas() == null)
                             throw new Exception("Conta \"Multas Recebidas\" não foi configurada em Contas Automáticas.");
 
-                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorMulta, ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas(), pLancamento, null, pLancamento.Parcelas.Last()));
+                        pLancamento.Adicionais.Add(new ClsLancamentoAdicional(0, recebimento.GetContaPagarReceber().ValorMulta, ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas(), pLancamento));
                     }
                 }
 
@@ -338,12 +326,10 @@ namespace JalneRo.Comercial.Caixa
                                 pagamento.GetContaPagarReceber().GetPcDestino(),
                                 pagamento.GetContaPagarReceber().GetPcDestino().DescricaoCompleta,
                                 pagamento.GetContaPagarReceber().Valor,
-                                TiposLancamentoFonte.enCdPlanoDeContasAPagar,
+                                TiposLancamentoFonte.parcelaNegativa,
                                 pagamento.GetContaPagarReceber().GetId(),
                                 pagamento.GetContaPagarReceber().Documento,
-                                pLancamento,
-                                resumo.Operacoes.Find(operacao => operacao.Tipo == EnumTipoOperacaoCaixaResumo.Pagamento && operacao.GetId() == pagamento.GetId()).ValorTotalLiquidado * -1
-                            )
+                                pLancamento)
                         );
                 }
 
@@ -359,12 +345,10 @@ namespace JalneRo.Comercial.Caixa
                     pLancamento.Fonte.Add(
                         new ClsLancamentoFonte(0,
                             ClsFinanceiroAdm.GetInstancia().GetDevolucao(), "", lTotalDevolvido,
-                            GetClienteCadastrado() == null ? TiposLancamentoFonte.enCdPlanoDeContasDespesa : TiposLancamentoFonte.enCdPlanoDeContasCliente,
+                            GetClienteCadastrado() == null ? TiposLancamentoFonte.outros : TiposLancamentoFonte.cliente,
                             GetClienteCadastrado() == null ? 0 : GetClienteCadastrado().GetId(),
                             "",
-                            pLancamento,
-                            null
-                        )
+                            pLancamento)
                     );
                 }
 

@@ -1,4 +1,3 @@
-using JalneRo.Comercial.Negociacao.Impresso.Campos;
 using JalneRo.TEF;
 using FenvoVex;
 using System;
@@ -11,7 +10,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
 using Npgsql;
 using DaldeVio.Financeiro.Lancamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using JalneRo.Administrativo.ConfiguracoesGeral;
 using JalneRo.Administrativo.Parametrizacoes.ConfigMoeda;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Comercial.Negociacao.Parcela;
@@ -19,7 +17,6 @@ using JalneRo.Financeiro;
 using JalneRo.Comercial.Negociacao;
 using GarriLor.NFe;
 using JalneRo.Comercial.NFe;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento.Impresso.ImpressoCampos;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
 using JalneRo.ContaDigital;
@@ -59,15 +56,15 @@ namespace JalneRo.Comercial.Caixa
             // A zero cost posts nothing, so sales without cost produce no entry.
             if (custoTotal > 0)
             {
-                ClsLancamento lancamento = new ClsLancamento(0, DataHora, custoTotal, "", "Custo mercadoria vendida referente ao código da venda: " + CodVenda.ToString(), System.DateTime.Now);
+                ClsLancamento lancamento = new ClsLancamento(0, DataHora, custoTotal, "", "Custo mercadoria vendida referente ao código da venda: " + CodVenda.ToString());
                 lancamentoCustoMercadoriaVendida = new ClsLancamentoFull(lancamento, null, null, new List<ClsLancamentoAdicional>(), false);
-                lancamentoCustoMercadoriaVendida.Fonte.Add(new ClsLancamentoFonte(0, ClsFinanceiroAdm.GetInstancia().GetCustoMercadoriaVendida(), "Custo Mercadoria Vendida", custoTotal, TiposLancamentoFonte.EmissaoValePresente14, GetNegociacao().GetId(), null, lancamentoCustoMercadoriaVendida, null));
+                lancamentoCustoMercadoriaVendida.Fonte.Add(new ClsLancamentoFonte(0, ClsFinanceiroAdm.GetInstancia().GetCustoMercadoriaVendida(), "Custo Mercadoria Vendida", custoTotal, TiposLancamentoFonte.outros, GetNegociacao().GetId(), null, lancamentoCustoMercadoriaVendida));
 
                 //Conta de Destino
                 lancamentoCustoMercadoriaVendida.Parcelas.Add(new ClsLancamentoParcela(0, 0, custoTotal, DataHora, null, ClsFinanceiroAdm.GetInstancia().GetCompraOrigem(), "", "", true, false, lancamentoCustoMercadoriaVendida));
 
                 //Gravar com a forma de pagamento
-                lancamentoCustoMercadoriaVendida.Save("id_caixa_cmv_cmd", GetId().ToString(), pConnection, false);
+                lancamentoCustoMercadoriaVendida.Save("id_caixa_cmv_cmd", GetId().ToString(), pConnection);
             }
         }
 
@@ -95,15 +92,15 @@ namespace JalneRo.Comercial.Caixa
             // Same rules as for goods sold: a zero total for returned items creates no entry.
             if (custoTotal > 0)
             {
-                ClsLancamento lancamento = new ClsLancamento(0, DataHora, custoTotal, "", "Custo mercadoria devolvida referente ao código da venda: " + CodVenda.ToString(), System.DateTime.Now);
+                ClsLancamento lancamento = new ClsLancamento(0, DataHora, custoTotal, "", "Custo mercadoria devolvida referente ao código da venda: " + CodVenda.ToString());
                 lancamentoCustoMercadoriaDevolvida = new ClsLancamentoFull(lancamento, null, null, new List<ClsLancamentoAdicional>(), false);
-                lancamentoCustoMercadoriaDevolvida.Fonte.Add(new ClsLancamentoFonte(0, ClsFinanceiroAdm.GetInstancia().GetCustoMercadoriaDevolvida(), "Custo Mercadoria Devolvida", custoTotal, TiposLancamentoFonte.EmissaoValePresente14, GetNegociacao().GetId(), null, lancamentoCustoMercadoriaDevolvida, null));
+                lancamentoCustoMercadoriaDevolvida.Fonte.Add(new ClsLancamentoFonte(0, ClsFinanceiroAdm.GetInstancia().GetCustoMercadoriaDevolvida(), "Custo Mercadoria Devolvida", custoTotal, TiposLancamentoFonte.outros, GetNegociacao().GetId(), null, lancamentoCustoMercadoriaDevolvida));
 
                 //Conta de Destino
                 lancamentoCustoMercadoriaDevolvida.Parcelas.Add(new ClsLancamentoParcela(0, 0, custoTotal, DataHora, null, ClsFinanceiroAdm.GetInstancia().GetCompraOrigem(), "", "", true, false, lancamentoCustoMercadoriaDevolvida));
 
                 //Gravar com a forma de pagamento
-                lancamentoCustoMercadoriaDevolvida.Save("id_caixa_cmv_cmd", GetId().ToString(), pConnection, false);
+                lancamentoCustoMercadoriaDevolvida.Save("id_caixa_cmv_cmd", GetId().ToString(), pConnection);
             }
         }
 
@@ -478,7 +475,7 @@ namespace JalneRo.Comercial.Caixa
                     if (ClsFinanceiroAdm.GetInstancia().GetValePresente() == null) throw new Exception("Conta automática para o vale presente não configurada.");
 
                     //Adiciona o lançamento de emissão de Vale Presente a partir desse documento.
-                    ClsLancamento lancamento = new ClsLancamento(0, DataHora, ValorTotalValesPresente, "", "Vale presente da venda " + base.CodVenda, System.DateTime.Now);
+                    ClsLancamento lancamento = new ClsLancamento(0, DataHora, ValorTotalValesPresente, "", "Vale presente da venda " + base.CodVenda);
                     lancamentoValePresente = new ClsLancamentoFull(lancamento, null, null, null, false);
 
                     //adicionando a conta de emissão de Vale Presente.
@@ -487,7 +484,7 @@ namespace JalneRo.Comercial.Caixa
                             ClsFinanceiroAdm.GetInstancia().GetEmissaoValePresente(),
                             string.Format("Venda: {0}", _negociacao.CodVenda),
                             ValorTotalValesPresente,
-                            TiposLancamentoFonte.EmissaoValePresente14, 0, "", lancamentoValePresente)
+                            TiposLancamentoFonte.outros, 0, "", lancamentoValePresente)
                     );
 
                     //adicionando parcelas de debito de Vale Presente.

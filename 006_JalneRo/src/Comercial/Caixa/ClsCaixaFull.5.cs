@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using FenvoVex.Extensions;
 using FenvoVex.Componentes.Controles.Endereco;
 using GarriLor.NFe;
-using JalneRo.Administrativo.Configuracao.ConfigNFCe;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
@@ -236,9 +235,9 @@ namespace JalneRo.Comercial.Caixa
             // Address delivery is reported to NFC-e as an internet sale; anything else is
             // in-person.
             if (atendimento.IsDelivery && atendimento.Delivery.TipoEntrega == EnumTipoEntrega.EntregarNoEndereco)
-                this.IndicadorPresencaNFCe = EnumIndicadorPresenca.NFCe_Internet;
+                this.IndicadorPresencaNFCe = EnumIndicadorPresenca.OperacaoNaoPresencialInternet;
             else
-                this.IndicadorPresencaNFCe = EnumIndicadorPresenca.Operacao_Presencial;
+                this.IndicadorPresencaNFCe = EnumIndicadorPresenca.OperacaoPresencial;
         }
 
         /// <summary>
@@ -293,7 +292,7 @@ namespace JalneRo.Comercial.Caixa
                 {
                     if(IsTrocoNotaPromissoria || IsTrocoCheque)
                     {
-                        bool resposta = FrmMensagem.ShowMsgSimNao("Deseja emitir um vale presente com o valor restante?", "Atenção", icon: EnumMensagemIcon.Question);
+                        bool resposta = FrmMensagem.ShowMsgSimNao("Deseja emitir um vale presente com o valor restante?", "Atenção", pIcone: EnumMensagemIcon.Question);
                         if(resposta)
                         {
                             GetNegociacao().ValesPresente.Add(new ClsValePresenteItem(GetNegociacao(), 0, "Vale presente gerado automaticamente", this.ValorTroco));

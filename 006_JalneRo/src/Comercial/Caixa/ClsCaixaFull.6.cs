@@ -1,81 +1,36 @@
 using AutoMapper;
 using LinkConfig;
 using JalneRo.Administrativo.Parametrizacoes;
-using JalneRo.Administrativo.Parametrizacoes.ConfigFidelidade;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFinanceiro;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
-using JalneRo.Administrativo.Parametrizacoes.ConfigImpressoras;
-using JalneRo.Administrativo.Parametrizacoes.ConfigIntegrador;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using JalneRo.Administrativo.Parametrizacoes.ConfigNFCe;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
-using JalneRo.Administrativo.Parametrizacoes.ConfigPaf;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
-using JalneRo.Administrativo.Parametrizacoes.ConfigSistemaOperacional;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
-using JalneRo.Administrativo.Usuario.Permissao;
-using JalneRo.Cadastros.CadastrosExternos.Empresa;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.InstituicaoFinanceira;
-using JalneRo.Cadastros.Loja;
 using JalneRo.Cadastros.POS;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.Combustivel;
-using JalneRo.Cadastros.Produto.ProdutoPrecoAlterar;
-using JalneRo.Cadastros.VendedorExterno;
-using JalneRo.Cadastros.Vendedores;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.Caixa.Configuracao;
-using JalneRo.Comercial.Caixa.DadosAdicionaisCaixa;
-using JalneRo.Comercial.Caixa.EmissaoNotaCliente;
-using JalneRo.Comercial.Caixa.Gorjeta;
-using JalneRo.Comercial.Caixa.PrevisaoEntrega;
-using JalneRo.Comercial.Caixa.TEF;
-using JalneRo.Comercial.Cozinha;
-using JalneRo.Comercial.CTe;
-using JalneRo.Comercial.EventoNFe;
-using JalneRo.Comercial.Identificacao;
-using JalneRo.Comercial.Identificacao.PedidoDelivery;
-using JalneRo.Comercial.Identificacao.PedidoDelivery.StatusChecker;
-using JalneRo.Comercial.Identificacao.PedidoMesa;
-using JalneRo.Comercial.IndiceIBGE;
-using JalneRo.Comercial.Itens;
-using JalneRo.Comercial.Itens.IPI;
-using JalneRo.Comercial.Itens.IPI.VIPI;
-using JalneRo.Comercial.MDFe;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Comercial.Negociacao.ValePresente;
-using JalneRo.Comercial.NFCeSemCliente;
 using JalneRo.Comercial.NFe;
-using JalneRo.Comercial.Orcamento;
-using JalneRo.Comercial.OrdemServico;
-using JalneRo.Comercial.PagamentoPix.Facade;
-using JalneRo.Comercial.Pedido;
-using JalneRo.Comercial.Pedido.Comprador;
-using JalneRo.Comercial.Preco;
-using JalneRo.Comercial.PreVenda;
 using JalneRo.ContaDigital.Interface;
-using JalneRo.DeparaERP.ProdutoDepara;
 using JalneRo.Financeiro;
 using JalneRo.Financeiro.Adm;
-using JalneRo.Gerencial;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.NortaNia;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.MFE.Integrador;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Padroes.DataObject;
-using JalneRo.Padroes.TEF;
 using JalneRo.StateManagement;
 using JalneRo.TEF.SiTef;
 using JalneRo.TEF.SiTef.Bandeiras;
-using JalneRo.TEF.SiTef.ParametrosTransacao;
-using JalneRo.TEF.UsersManager;
 using Microsoft.Web.WebView2.WinForms;
 using Npgsql;
 using QualaRio.Boleto;
@@ -96,9 +51,13 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
+using JalneRo.TEF;
+using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
+using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using ClsBDPostgreSQL = JalneRo.Padroes.ClsBDPostgreSQL;
 using EnumFormaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento;
 using EnumRelatorioGerencial = ImpressoraFiscalFramework.EnumRelatorioGerencial;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -859,11 +818,11 @@ namespace JalneRo.Comercial.Caixa
                         // A new gift-voucher entry is inserted. An existing one, taken from the
                         // old checkout, is updated so it is not duplicated.
                         if ((lancaValePresente?.GetId() ?? 0) == 0)
-                            lancaValePresente?.Save("id_caixa_vale_presente", GetId().ToString(), pConnection, incluirLancamentosParaoTitulosSeremRateados);
+                            lancaValePresente?.Save("id_caixa_vale_presente", GetId().ToString(), pConnection);
                         else
                             lancaValePresenteAux?.Update(lancaValePresente, "id_caixa_vale_presente", GetId().ToString());
 
-                        lancaVenda?.Save("id_caixa", GetId().ToString(), pConnection, incluirLancamentosParaoTitulosSeremRateados);
+                        lancaVenda?.Save("id_caixa", GetId().ToString(), pConnection);
                         #endregion
 
                         #region Salvar Custo Mercadoria Vendida

@@ -1,104 +1,28 @@
-using JalneRo.Administrativo.Caixas;
-using JalneRo.Administrativo.Cartoes.CartoesCredito;
-using JalneRo.Administrativo.Cartoes.CartoesDebito;
-using JalneRo.Administrativo.Config.CFOP;
-using JalneRo.Administrativo.Config.CST;
-using JalneRo.Administrativo.Config.CSTB;
-using JalneRo.Administrativo.Config.CSTPISCOFINS;
-using JalneRo.Administrativo.Config.CSTSOCIAIS;
-using JalneRo.Administrativo.Config.Delivery;
-using JalneRo.Administrativo.DashboardGerencial;
-using JalneRo.Administrativo.Empresa;
-using JalneRo.Administrativo.Historicos.Nota;
-using JalneRo.Administrativo.Historicos.Venda;
-using JalneRo.Administrativo.Key;
 using JalneRo.Administrativo.Licenca;
-using JalneRo.Administrativo.LogrognusUsuarios;
-using JalneRo.Administrativo.LogUsuarios;
-using JalneRo.Administrativo.NaoFiscal;
-using JalneRo.Administrativo.Parametrizacoes.Comercial;
 using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCreditos;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
-using JalneRo.Administrativo.Parametrizacoes.ConfigTEF;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.DadosNFC;
-using JalneRo.Administrativo.Parametrizacoes.DadosNFSE;
-using JalneRo.Administrativo.Parametrizacoes.FidelizacaoClientes;
-using JalneRo.Administrativo.Parametrizacoes.Fiscal;
-using JalneRo.Administrativo.Parametrizacoes.IntegracaoBoleto;
-using JalneRo.Administrativo.Parametrizacoes.Marketing;
-using JalneRo.Administrativo.Recebimentos;
-using JalneRo.Administrativo.Seguros;
-using JalneRo.Administrativo.TransferenciaPeriodica;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.EditarTasksAgendadas;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
-using JalneRo.AdministrativoOld.Centros;
-using JalneRo.AdministrativoOld.FormasPag;
-using JalneRo.AdministrativoOld.MetodosPagamento;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarAcerto;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarCredito;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarEntrada;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarFormaPagamento;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarProgramacaoPagamento;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarProgramacaoPagamento.Opcoes.UsarContaDigital;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarProgramacaoPagamento.Opcoes.UsarNotaPromissoria;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarProgramacaoPagamento.Opcoes.UsarPix;
-using JalneRo.AdministrativoOld.MetodosPagamento.Opcoes.UsarProgramacaoPagamento.Opcoes.UsarTEF;
-using JalneRo.AdministrativoOld.Padroes;
-using JalneRo.AdministrativoOld.PreencherCaixaAutomaticamente;
-using JalneRo.AdministrativoOld.ProdutoS;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.FormaPag;
-using JalneRo.Cadastros.Pessoa;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.Filial;
 using JalneRo.Cadastros.Produto.Unidade;
-using JalneRo.Cadastros.Produto.Unidade.Referencias;
-using JalneRo.Cadastros.Produto.Venda.Kit;
-using JalneRo.Comercial.Caixa.Cupom;
-using JalneRo.Comercial.Credito.Repositories;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Acerto;
-using JalneRo.Comercial.Negociacao.Destinos;
 using JalneRo.Comercial.Negociacao.Devolucao;
-using JalneRo.Comercial.Negociacao.Devolucao.Item;
 using JalneRo.Comercial.Negociacao.Impresso;
-using JalneRo.Comercial.Negociacao.Item;
-using JalneRo.Comercial.Negociacao.Item.Series;
-using JalneRo.Comercial.Negociacao.Opcoes.Opcao;
-using JalneRo.Comercial.Negociacao.Propriedade.Cupom;
-using JalneRo.Comercial.Negociacao.Repositories;
-using JalneRo.Comercial.Negociacao.Vendedor;
 using JalneRo.Comercial.NFe;
 using JalneRo.Comercial.NFSe;
-using JalneRo.Comercial.NFSe.NFS;
-using JalneRo.ConsultaCadastro.ConsultaRetorno.Nomes;
 using JalneRo.ContaDigital;
-using JalneRo.ContaDigital.Cobrancas;
 using JalneRo.ContaDigital.Enums;
-using JalneRo.ContaDigital.FrmContingenciaPix.Enums;
 using JalneRo.ContaDigital.Interface;
-using JalneRo.ContaDigital.Retornos;
-using JalneRo.ContaDigital.Retornos.Enums;
-using JalneRo.ContaDigital.Teclado;
-using JalneRo.Financeiro.Boleto;
-using JalneRo.Financeiro.Boleto.Enum;
 using JalneRo.ImpressoraFiscal;
-using JalneRo.ImpressoraFiscal.Enum;
-using JalneRo.ImpressoraFiscal.Retornos;
 using JalneRo.Padroes;
 using JalneRo.Padroes.ColetaDados.EventHandlers;
 using JalneRo.Padroes.Componentes.Pix;
-using JalneRo.QRCodePix.Cobranca;
-using JalneRo.QRCodePix.Cobranca.Dto.Enums;
-using JalneRo.QRCodePix.Cobranca.Dto.Get;
 using JalneRo.TEF;
-using JalneRo.TEF.Enum;
 using DaldeVio;
 using static FenvoVex.ClsStatica;
 using GarriLor.NFe;
@@ -109,27 +33,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using JalneRo.Administrativo.Produto.ProdutoExcluido;
-using JalneRo.Comercial.Negociacao.OpcoesCaixa.Codigos;
-using JalneRo.Comercial.Negociacao.OpcoesCaixa.Inserir;
-using JalneRo.ImpressoraFiscal.Enum.TipoEvento;
-using JalneRo.Padroes.ColetaDados.EventHandlers.Enum;
-using JalneRo.Padroes.Componentes.ConsultaGeralPDV;
-using JalneRo.Padroes.Tarja;
-using JalneRo.Administrativo.Caixas.CaixasFechados;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.EditarCaixasFechados;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCaixaFull;
-using JalneRo.API.Link.Endpoints.LinkControlPendencia.Model.Request;
-using JalneRo.Administrativo.Cartoes.CartoesCredito.CartaoCreditoLiberados;
-using JalneRo.API.Link.ApiController;
 using JalneRo.Cadastros.PlanoFidelidade;
-using JalneRo.Cadastros.VencimentoManipulavel;
-using JalneRo.API.Link.Repositories;
-using JalneRo.NFCe.NFceDevolucao;
-using JalneRo.NFCe.CFe.DevolucaoCancelamento;
-using JalneRo.API.Cadastros.Link;
-using JalneRo.Cadastros.PlanoFidelidade.ClienteFidelidade;
-using JalneRo.Cadastros.PlanoFidelidade.ClienteFidelidade.Pessoa;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -300,7 +204,7 @@ namespace JalneRo.Comercial.Caixa
         /// The SAT document must already be loaded, because its id is written into this register
         /// row.
         /// </summary>
-        public void UpdateIdSAT(Npgsql.NpgsqlConnection pConnection)
+        public void UpdateIdSAT(Npgsql.NpgsqlConnection pConnection = null)
         {
             if (_caixaCFeSat == null)
                 throw new Exception("CF-e-SAT não carregado.");
@@ -317,7 +221,7 @@ namespace JalneRo.Comercial.Caixa
         /// The MFe document must already be loaded, because its id is written into this register
         /// row.
         /// </summary>
-        public void UpdateIdMFe(Npgsql.NpgsqlConnection pConnection)
+        public void UpdateIdMFe(Npgsql.NpgsqlConnection pConnection = null)
         {
             if (_caixaCFeMFe == null)
                 throw new Exception("CF-e-MFE não carregado.");
@@ -335,7 +239,7 @@ namespace JalneRo.Comercial.Caixa
         /// option is set only after the UPDATE runs. If the UPDATE throws, memory and database stay
         /// as they were.
         /// </summary>
-        public void UpdateOpcaoFinalizacao(OpcaoFinalizacaoCaixa pOpcaoFinalizacaoCaixa, Npgsql.NpgsqlConnection pConnection)
+        public void UpdateOpcaoFinalizacao(OpcaoFinalizacaoCaixa pOpcaoFinalizacaoCaixa, Npgsql.NpgsqlConnection pConnection = null)
         {
             if (GetId() == 0)
                 throw new Exception("O caixa ainda não foi salvo.");

@@ -4,13 +4,11 @@ using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 
-using JalneRo.Comercial.NFe.Container;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using GarriLor.NotaFiscal;
 using GarriLor.NFe;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using FenvoVex.Mensagem;
-using JalneRo.Padroes.Componentes.Pessoa.BuscarPessoa;
 
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao.Parcela;
@@ -18,24 +16,15 @@ using JalneRo.ImpressoraFiscal;
 using JalneRo.Comercial.NFe;
 using JalneRo.TEF;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Padroes.ClsImpressaoSumarizada;
-using JalneRo.Comercial.Negociacao.Itens;
 using JalneRo.Comercial.Negociacao.Impresso;
-using JalneRo.Padroes.Objetos;
 using JalneRo.Padroes;
-using JalneRo.Comercial.Comprovante;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using JalneRo.Comercial.Atendimento;
 using System.Linq.Expressions;
 using Npgsql;
 using NpgsqlTypes;
-using JalneRo.Administrativo.Parametrizacoes.ConfigBoleto;
-using JalneRo.Comercial.NFe.Exceptions;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
-using JalneRo.Comercial.Comprovante.ImprimirComprovanteAoVender;
-using JalneRo.ImpressoraNaoFiscal.Imprimir;
 using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
-using JalneRo.Padroes.Env_Enum;
 using JalneRo.ContaDigital.Enums;
 
 namespace JalneRo.Comercial.Caixa
@@ -314,7 +303,7 @@ namespace JalneRo.Comercial.Caixa
 
             // A note waiting for a status query is refreshed first, so the switch below acts on
             // its real state.
-            if (Nfe.Situacao == SituacaoNFe.Aguardando_consulta)
+            if (Nfe.Situacao == SituacaoNFe.NaoConsultada)
             {
                 var Ret = Nfe.ConsultarSituacao();
                 Nfe.AtualizarSituacao(null, Ret, null);
@@ -442,7 +431,7 @@ namespace JalneRo.Comercial.Caixa
             if (StatusQrCodePixContaDigitalDialog == EnumStatusQrCodePixContaDigitalDialog.ContinuarSemConfirmacao) return;
             // TEF is preferred when present; the Pix dialog choice can force the integrated
             // payment path.
-            EnumTipoTef tipoTef = PossuiPagamentoTEF ? EnumTipoTef.TEF : EnumTipoTef.PagamentoIntegrado;
+            EnumTipoTef tipoTef = PossuiPagamentoTEF ? EnumTipoTef.Tef : EnumTipoTef.PagamentoIntegrado;
             if (StatusQrCodePixContaDigitalDialog == EnumStatusQrCodePixContaDigitalDialog.ContinuarComPagamentoIntegrado) 
                 tipoTef = EnumTipoTef.PagamentoIntegrado;
             if (!PossuiPagamentoTEF && !PossuiPagamentoIntegrado)
@@ -476,7 +465,7 @@ namespace JalneRo.Comercial.Caixa
                 pIntegradoParcelasPgto = Parcelas.FindAll(it => !it.IsTEFAprovado && !it.CobrancaPagaPelaContaDigital && formasPagamento.Contains(it.FormaPagamento)).OfType<ITEFParcela>().ToList();
                 
                 // Caso a opção selecionada tenha sido o TEF e seja possível PagamentoIntegrado, realizar o uso do mesmo.
-                if (tipoTef == EnumTipoTef.TEF && pIntegradoParcelasPgto.Any())
+                if (tipoTef == EnumTipoTef.Tef && pIntegradoParcelasPgto.Any())
                 {
                     // The fallback runs only when at least one POS is configured for integrated
                     // payment.
@@ -575,7 +564,7 @@ namespace JalneRo.Comercial.Caixa
         {
             if (Nfe == null) throw new Exception("Não existe NF-e relacionada com a venda.");
 
-            if (Nfe.Situacao == SituacaoNFe.Aguardando_consulta)
+            if (Nfe.Situacao == SituacaoNFe.NaoConsultada)
             {
                 var Ret = Nfe.ConsultarSituacao();
                 Nfe.AtualizarSituacao(null, Ret, null);

@@ -7,7 +7,6 @@ using GarvoTro;
 using System.Windows.Forms;
 using DaldeVio;
 using JalneRo.Administrativo;
-using JalneRo.Comercial.Fornecedor;
 using FenvoVex;
 using JalneRo.Administrativo.Usuario;
 using FenvoVex.ThreadManagement.AndamentoThread;
@@ -16,43 +15,28 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using GarriLor.NFe;
 using JalneRo.Padroes;
-using JalneRo.Comercial.Fornecedor.FornecedorDocumento;
 using static FenvoVex.ClsStatica;
 using FenvoVex.Mensagem;
-using JalneRo.Comercial.Cliente.ClienteDocumentoCobranca;
 using GarriLor;
 using GarriLor.NotaFiscal;
 using JalneRo.ImpressoraFiscal;
-using JalneRo.Comercial.Produtos;
 using QualaRio;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFinanceiro;
 using JalneRo.Comercial.Caixa.Resumo;
-using JalneRo.Comercial.Configuracao.Etiqueta;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.Financeiro;
 using Npgsql;
 using JalneRo.Comercial.NFe;
-using JalneRo.Comercial.FormaPagamento;
 using GarriLor.ConfigContingencia;
-using JalneRo.Administrativo.DummyFist;
 using JalneRo.Comercial.Negociacao.ValePresente;
-using JalneRo.Comercial.Transportadora;
 using JalneRo.Comercial.Negociacao.Impresso;
-using JalneRo.Comercial.Produtos.KitProdutos;
-using JalneRo.Comercial.Negociacao.BalancaFechamento;
 using LinkConfig;
 using JalneRo.TEF;
 using QuaroTo;
 using System.Drawing.Printing;
-using FenvoVex.ClsStatica.ImageDocHandling;
-using JalneRo.Comercial.Cliente;
 using Newtonsoft.Json;
-using JalneRo.Padroes.ClassesBase;
-using JalneRo.ImpressoraNaoFiscal.Comanda;
-using JalneRo.Comercial.Negociacao.Servico;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.PerfilCaixa;
-using JalneRo.Administrativo.Transportadora;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -215,7 +199,7 @@ namespace JalneRo.Comercial.Caixa
                 // it again.
                 throw new OperationCanceledException("Emissão de NFC-e Offline cancelada. Justificativa não informada", pErro);
             }
-            ClsConfigContingencia config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.eContingenciaOffLineNFCe, pDhCont: DateTime.Now, pXJust: justificativa);
+            ClsConfigContingencia config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.NFCeOffLine, pDhCont: DateTime.Now, pXJust: justificativa);
             NpgsqlConnection conn;
             // This connection is separate and unpooled. The contingency mode is saved and
             // committed on its own before the note is built, so the new note is created while that
@@ -268,7 +252,7 @@ namespace JalneRo.Comercial.Caixa
             finally
             {
                 //retira do modo de emissão de contingência offline NFC-e
-                config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.eNormal, pDhCont: DateTime.Now, pXJust: null);
+                config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.EmissaoNormal, pDhCont: DateTime.Now, pXJust: null);
                 conn.Open();
                 try
                 {

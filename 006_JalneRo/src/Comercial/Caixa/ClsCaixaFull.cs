@@ -1,5 +1,4 @@
 using JalneRo.Comercial.Atendimento;
-using JalneRo.Comercial.Caixa.Gerenciamento.PIX;
 using JalneRo.Comercial.NFe;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Impresso;
@@ -21,19 +20,10 @@ using GarriLor.NFe;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioBaseFiscal.ClsBaseFiscalProdutoNFCe;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodo.ClsPeriodoVendaProdutoNFCe;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodo.ClsPeriodoVendaProdutoNFCe.Enumerador;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodo.ClsPeriodoVendaProdutoNFCe.Interfaces;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodoCancelamento.Enumeradores;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodoProduto.Enumeradores;
-using JalneRo.Comercial.Caixa.Gerenciamento.Relatorios.V2.Relatorios.CriarRelatorioPeriodoServico.Enumeradores;
 using JalneRo.Comercial.Negociacao.Parcela;
-using FenvoVex.ClsStatica.ClsUteis;
 using JalneRo.ContaDigital;
 using JalneRo.ContaDigital.Enums;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
-using JalneRo.Comercial.Repositories.Atendimento;
 using JalneRo.ContaDigital.Interface;
 
 namespace JalneRo.Comercial.Caixa
@@ -45,7 +35,6 @@ namespace JalneRo.Comercial.Caixa
         private GarvoTro.Config.Services.INFSeConfigDadosEmpresaService _nfseConfigDadosEmpresaService = NFSe.ClsNFSeFrameworkInk.Get<GarvoTro.Config.Services.INFSeConfigDadosEmpresaService>();
 
         private  readonly Negociacao.ClsNegociacaoFull _negociacao;
-        public bool ExibirFormaPagamentoAvistaVenda { get; }
 
         private NFe.ClsNFeInk _nfe;
         /// <summary>
@@ -416,7 +405,7 @@ namespace JalneRo.Comercial.Caixa
             get { return _imprimirDanfeNFCeResumido; }
             set { _imprimirDanfeNFCeResumido = value; }
         }
-        private EnumIndicadorPresenca _indicadorPresencaNFCe = EnumIndicadorPresenca.VAZIO;
+        private EnumIndicadorPresenca _indicadorPresencaNFCe = EnumIndicadorPresenca.NaoSeAplica;
 
         public EnumIndicadorPresenca IndicadorPresencaNFCe
         {
@@ -676,7 +665,7 @@ namespace JalneRo.Comercial.Caixa
             if (ClsConfig.HabilitarNFCe)
             {
                 var configComprovanteNFCe = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(Administrativo.Parametrizacoes.ConfigNegociacao.EnumConfigNegociacaoComprovante.DanfeNFCe);
-                if (configComprovanteNFCe.LayoutDanfeNFCe != EnumLayoutDanfeNFCe.Indefinido)
+                if (configComprovanteNFCe.LayoutDanfeNFCe != EnumLayoutDanfeNFCe.Nenhum)
                 {
                     _imprimirDanfeNFCeResumido = configComprovanteNFCe.LayoutDanfeNFCe == EnumLayoutDanfeNFCe.Resumido;
                 }
@@ -690,7 +679,7 @@ namespace JalneRo.Comercial.Caixa
                 // home delivery. This runs after the configuration is read so that the delivery
                 // value wins.
                 if(IsDeliveryComEntrega)
-                    _indicadorPresencaNFCe = EnumIndicadorPresenca.OperacaoNaoPresencialEntregaDomicilio;
+                    _indicadorPresencaNFCe = EnumIndicadorPresenca.NFCeEntregaDomicilio;
             }
         }
 

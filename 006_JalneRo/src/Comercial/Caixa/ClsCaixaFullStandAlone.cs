@@ -3,8 +3,6 @@ using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes;
 using DaldeVio.Financeiro.PlanoDeContas;
 using ZalteLix;
-using JalneRo.Cadastro.Clientes;
-using JalneRo.Cadastro.Empresas;
 using Npgsql;
 
 namespace JalneRo.Comercial.Caixa

@@ -35,6 +35,7 @@ using ILinkImpressoNegociacaoFormaPagamento = JalneRo.Comercial.Negociacao.Impre
 using JalneRo.Cadastros.POS;
 using JalneRo.OrdemPagamento;
 using ILinkContaDigitalParcela = JalneRo.ContaDigital.Interface.IContaDigitalParcela;
+using EnumFormaPagamento = ImpressoraFiscalFramework.EnumFormaPagamento;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -914,7 +915,7 @@ namespace JalneRo.Comercial.Caixa
             foreach (DataRow row in dt.Rows)
             {
                 ClsInstituicaoFinanceira instituicaoFinanceira = null;
-                if (ClsString.NotIsNullOrWhiteSpace(row["id_instituicao_financeira"].ToString()))
+                if (FenvoVex.Extensions.ClsString.NotIsNullOrWhiteSpace(row["id_instituicao_financeira"].ToString()))
                     instituicaoFinanceira = ClsInstituicaoFinanceira.Get(null, null, true, Convert.ToInt64(row["id_instituicao_financeira"]), false, pConnectionStandAlone).FirstOrDefault();
 
                 // A negotiation link that is not found in the loaded negotiation becomes null
@@ -945,7 +946,7 @@ namespace JalneRo.Comercial.Caixa
                     fpagamento = EnumFormaPagamento.Cheque;
                     break;
                 case EnumTipoFormaPagamentoCaixaResumo.NotaPromissoria:
-                    fpagamento = EnumFormaPagamento.Nota_Promissoria;
+                    fpagamento = EnumFormaPagamento.Crediario;
                     break;
                 case EnumTipoFormaPagamentoCaixaResumo.Boleto:
                     fpagamento = EnumFormaPagamento.Boleto;
@@ -1025,7 +1026,7 @@ namespace JalneRo.Comercial.Caixa
                 case EnumFormaPagCaixaAPrazo.Cheque:
                     return EnumFormaPagamento.Cheque;                
                 case EnumFormaPagCaixaAPrazo.Nota_Promissoria:
-                    return EnumFormaPagamento.Nota_Promissoria;
+                    return EnumFormaPagamento.Crediario;
                 case EnumFormaPagCaixaAPrazo.Dinheiro:
                     return EnumFormaPagamento.Dinheiro;
                 default:

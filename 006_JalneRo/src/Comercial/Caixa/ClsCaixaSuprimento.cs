@@ -66,7 +66,7 @@ namespace JalneRo.Comercial.Caixa {
                         PcItem ,
                         "" ,
                         0 ,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.OutroCredito ,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.outros ,
                         0 ,
                         null ,
                         lanFull

@@ -5,6 +5,8 @@ using JalneRo.Padroes;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
 using JalneRo.Comercial.Caixa.CaixaTotal;
 using FenvoVex;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa {
     public partial class FrmAberturaCaixa : Padroes.FrmModeloSimple {

@@ -1,22 +1,11 @@
 using DevExpress.XtraEditors;
-using JalneRo.Banco;
-using JalneRo.Comercial.Componentes;
-using JalneRo.Comercial.EmissorNaoFiscal;
-using JalneRo.Comercial.EmissorNaoFiscal.Classes;
-using JalneRo.Comercial.EmissorNaoFiscal.Componentes;
-using JalneRo.Comercial.ImpressoraFiscal;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Produtos;
-using JalneRo.Comercial.Utils;
-using JalneRo.Comum.Classes;
 using JalneRo.ContaDigital;
-using JalneRo.ContaDigital.Classes;
 using JalneRo.ContaDigital.Enums;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Principal.DataAccessObject;
 using JalneRo.Properties;
 using FenvoVex;
 using FenvoVex.Componentes;
@@ -28,7 +17,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ClsConfigNegociacao = JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ClsConfigNegociacao;
-using PagamentoContaDigital = JalneRo.ContaDigital.Classes.Pagamento;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Comercial.Caixa
 {

@@ -4,27 +4,18 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Cliente.Endereco;
-using JalneRo.Cadastros.Cliente.Endereco.ConsultaBairro;
-using JalneRo.Cadastros.Cliente.Endereco.Entrega;
 using JalneRo.Cadastros.Cliente.InformarCliente;
-using JalneRo.Cadastros.Modalidade;
-using JalneRo.Comercial.CupomPreImpresso;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Negociacao.Participante;
-using JalneRo.Comercial.CaixaCombo;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
 using JalneRo.Exceptions;
 using JalneRo.Financeiro;
 using JalneRo.Financeiro.Adm;
-using JalneRo.Financeiro.ContaFormaPagamento;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.Padroes;
 using JalneRo.TEF;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Estoque;
-using JalneRo.TEF.SiTEF;
 using FenvoVex.Mensagem;
 using FenvoVex.Componentes;
 using FenvoVex.Extensions;
@@ -34,8 +25,9 @@ using JalneRo.Cadastros.ImpressaoDigital;
 using JalneRo.StateManagement;
 using JalneRo.NortaNia;
 using GarriLor.NFe;
-using JalneRo.Administrativo.Caixa.Fechamento;
 using FenvoVex;
+using JalneRo.Comercial.Negociacao.Participante;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -208,7 +200,7 @@ namespace JalneRo.Comercial.Caixa
 								{
 										caixa.ImprimirDanfeNFCeResumido = tsmDanfeNFCeResumido.Checked;
 										caixa.IndicadorPresencaNFCe = tsmEntregaDomicilio.Checked ?
-												EnumIndicadorPresenca.NAO_PRESENCIAL_ENTREGA : EnumIndicadorPresenca.OPERACAO_PRESENCIAL;
+												EnumIndicadorPresenca.NFCeEntregaDomicilio : EnumIndicadorPresenca.OperacaoPresencial;
 								}
 
 								// The seller is set only for new sales that are not pre-sales.
@@ -218,7 +210,7 @@ namespace JalneRo.Comercial.Caixa
 										// Choosing or authenticating a seller is only offered
 										// standalone or while synchronisation is online; otherwise
 										// the logged-in user is used.
-										if (ClsStateManager.GetInstancia().State == (int)EnumState.Standalone || ClsNortaNia.GetInstancia().OnLine)
+										if (ClsStateManager.GetInstancia().State == EnumState.StandAlone || ClsNortaNia.GetInstancia().OnLine)
 										{
 												// Conditional items already sold keep their original
 												// seller.
@@ -252,7 +244,7 @@ namespace JalneRo.Comercial.Caixa
 										caixa.GetNegociacao().SetUsuario(usuarioVendedor);
 								}
 
-								if (ClsStateManager.GetInstancia().State == (int)EnumState.Standalone || ClsNortaNia.GetInstancia().OnLine)
+								if (ClsStateManager.GetInstancia().State == EnumState.StandAlone || ClsNortaNia.GetInstancia().OnLine)
 								{
 										List<IParcelaCartao> lCartoes = caixa.Parcelas.FindAll(p => p.FormaPagamento == EnumFormaPagCaixaAPrazo.Cartao).ToList<IParcelaCartao>();
 										// Card parcels without a card account must be assigned one
@@ -267,7 +259,7 @@ namespace JalneRo.Comercial.Caixa
 										}
 								}
 
-								if ((ClsStateManager.GetInstancia().State == (int)EnumState.Standalone || ClsNortaNia.GetInstancia().OnLine)
+								if ((ClsStateManager.GetInstancia().State == EnumState.StandAlone || ClsNortaNia.GetInstancia().OnLine)
 										&& ClsConfigNegociacao.GetInstancia().SolicitarInformacoesCheque)
 								{
 										// Only flutuante cheque parcels with neither document nor
@@ -477,7 +469,7 @@ namespace JalneRo.Comercial.Caixa
 				{
 						Cursor = Cursors.WaitCursor;
 
-						if (ClsStateManager.GetInstancia().State == (int)EnumState.Standalone || ClsNortaNia.GetInstancia().OnLine)
+						if (ClsStateManager.GetInstancia().State == EnumState.StandAlone || ClsNortaNia.GetInstancia().OnLine)
 						{
 								SelecionarCartoesPorParcela(((ClsCaixaFull)bdsCaixa.Current).Parcelas.FindAll(it =>
 										it.FormaPagamento == EnumFormaPagCaixaAPrazo.Cartao).ToList<IParcelaCartao>());

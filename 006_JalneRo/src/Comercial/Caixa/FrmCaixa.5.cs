@@ -1,32 +1,18 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using JalneRo.Administrativo.Parametrizacoes.ConfigCaixa;
-using JalneRo.Administrativo.Parametrizacoes.ConfigEmpresa;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
-using JalneRo.ApiClient.Responses.Sincronizacao;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Cliente.InformarCliente;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.BuscaProduto;
-using JalneRo.Comercial.Caixa.OpcoesCaixa;
-using JalneRo.Comercial.Caixa.OpcoesTrocoSaida;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Negociacao.Participante;
 using JalneRo.Comercial.NFe;
 using JalneRo.Comercial.NFSe;
-using JalneRo.Comercial.NFSe.TipoNFSe;
-using JalneRo.ContabilConfig.Classificacoes.Acesso;
-using JalneRo.Estoque.InventarioLote;
-using JalneRo.Estoque.Produtos;
 using JalneRo.Estoque.Transferencia;
 using JalneRo.Exceptions;
-using JalneRo.ImpressaoCaixa;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes;
-using JalneRo.Padroes.Componentes.ArquivoImportacao;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Rel01.A;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes;
@@ -40,8 +26,10 @@ using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using VisualStudioTabControl;
-using JalneRo.Rel05.A;
 using System.Text.Json;
+using JalneRo.Comercial.Negociacao.Participante;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -382,11 +370,11 @@ namespace JalneRo.Comercial.Caixa
                             throw new OperationCanceledException();
                         }
 
-                        cc = new ClsConfigContingencia(0, EnumTipoEmissao.ContingenciaOffline, DateTime.Now, justificativa);
+                        cc = new ClsConfigContingencia(0, EnumTipoEmissao.NFCeOffLine, DateTime.Now, justificativa);
                     }
                     else
                     {
-                        cc = new ClsConfigContingencia(0, EnumTipoEmissao.Normal, DateTime.Now, null);
+                        cc = new ClsConfigContingencia(0, EnumTipoEmissao.EmissaoNormal, DateTime.Now, null);
                     }
 
                     // The contingency setting is saved on its own stand-alone connection. The

@@ -1,9 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigMoeda;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Colaborador;
-using JalneRo.Comercial.ControleReposicao;
-using JalneRo.Comercial.NegociacaoItemIMEI;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes;
 using FenvoVex;
@@ -12,6 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -229,7 +228,7 @@ namespace JalneRo.Comercial.Caixa
                     strMessageAux = ex.InnerException.Message;
 
                 // The inner exception message, when there is one, is shown as the secondary title.
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Warning, titleAux: strMessageAux);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Warning, pDetalhes: strMessageAux);
             }
         }
 
@@ -488,6 +487,8 @@ namespace JalneRo.Comercial.Caixa
                 int.Parse(hex.Substring(4, 2), System.Globalization.NumberStyles.HexNumber)
                 );
         }
+        public enum Corners { None = 0, NorthWest = 2, NorthEast = 4, SouthEast = 8, SouthWest = 16, All = 30, North = 6, South = 24, East = 12, West = 18 }
+
         public static System.Drawing.Drawing2D.GraphicsPath RoundRectangle(Rectangle r, int radius, Corners corners)
         {
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();

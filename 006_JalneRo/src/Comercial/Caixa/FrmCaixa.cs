@@ -196,7 +196,6 @@ namespace JalneRo.Comercial.Caixa
         private decimal _valorAntesEdicao = 0m;
         private DateTime _dataVencimentoAntesEdicao = DateTime.MinValue;
         private GarriLor.ConfigContingencia.ClsConfigContingencia _configContingencia;
-        private System.ComponentModel.IContainer components = null;
         #endregion
         #region Componentes
         private FenvoVex.Componentes.DataGridViewChange dtgParcelas;

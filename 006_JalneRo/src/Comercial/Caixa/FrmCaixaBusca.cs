@@ -2,18 +2,14 @@ using System;
 using System.Windows.Forms;
 using FenvoVex;
 using System.ComponentModel;
-using JalneRo.Padroes.Layouts;
 using JalneRo.Cadastros.Cliente;
 using System.Data.SqlClient;
 using JalneRo.Padroes;
-using JalneRo.Padroes.Busca;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
 using System.Xml.Serialization;
 using GarriLor.NFe;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Comercial.NFe;
-using JalneRo.Administrativo.Parametrizacoes.Comprovantes.ConfigMensagemPromocional;
-using JalneRo.Relatorios.CupomNaoFiscal;
 using System.Windows.Forms.Layout;
 using System.Drawing;
 using System.Collections.Generic;
@@ -32,9 +28,9 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.ImpressoraNaoFiscal;
 using DaldeVio.Financeiro.Lancamento;
 using JalneRo.Relatorios.Carne;
-using JalneRo.Padroes.ConsultaCadastro;
 using ClsConfig = JalneRo.Padroes.ClsConfig;
 using FrmModeloBusca = JalneRo.Padroes.FrmModeloBusca;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Caixa
 {

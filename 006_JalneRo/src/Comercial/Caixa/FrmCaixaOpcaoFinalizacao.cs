@@ -4,6 +4,7 @@ using JalneRo.Administrativo.Usuario;
 using FenvoVex;
 using JalneRo.Padroes;
 using FenvoVex.Componentes;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa
 {

@@ -108,7 +108,7 @@ namespace JalneRo.Comercial.Caixa
                         ClsBDPostgreSQL.GetInstancia().BeginWork();
                         ClsFinanceiro.GetInstancia().GetBanco().BeginWork();
 
-                        ClsLancamento l = new ClsLancamento(0, dtVenda, valor, "", "Sangria", DateTime.Now);
+                        ClsLancamento l = new ClsLancamento(0, dtVenda, valor, "", "Sangria");
                         ClsLancamentoFull lf = new ClsLancamentoFull(l, null, null, new System.Collections.Generic.List<ClsLancamentoAdicional>(), false);
 
                         lf.Fonte.Add(new ClsLancamentoFonte(0, null, "", 0, TiposLancamentoFonte.fatura, 0, null, lf));
@@ -119,18 +119,18 @@ namespace JalneRo.Comercial.Caixa
                         {
                             formaPagamento = ClsConfigFormaPagamento.GetInstancia().DescricaoDinheiro;
                             lf.Parcelas.Add(new ClsLancamentoParcela(0, 0, Converter.ToDecimal(txtValor.Text, "Valor"),
-                                dtVenda, "Sangria", ClsFinanceiroAdm.GetInstancia().GetDinheiro(), null, null, false, false, lf, null));
+                                dtVenda, "Sangria", ClsFinanceiroAdm.GetInstancia().GetDinheiro(), null, null, false, false, lf));
                         }
                         else if (cmbEspecies.Items.Count == 2 || cmbEspecies.SelectedIndex == 2)//seleciona cheque a receber
                         {
                             //id cheque
                             lf.Parcelas.Add(new ClsLancamentoParcela(0, _idCheque, Converter.ToDecimal(txtValor.Text, "Valor"),
-                                dtVenda, "Sangria", ClsFinanceiroAdm.GetInstancia().GetChequeReceber(), null, null, false, false, lf, valor));
+                                dtVenda, "Sangria", ClsFinanceiroAdm.GetInstancia().GetChequeReceber(), null, null, false, false, lf));
                         }
                         else
                         {
                             lf.Parcelas.Add(new ClsLancamentoParcela(0, 0, Converter.ToDecimal(txtValor.Text, "Valor"),
-                                dtVenda, "Sangria", ClsFinanceiroAdm.GetInstancia().GetCheque(), null, null, false, false, lf, null));
+                                dtVenda, "Sangria", ClsFinanceiroAdm.GetInstancia().GetCheque(), null, null, false, false, lf));
                         }
 
                         // For a balance-sheet account that is not floating, the movement runs from

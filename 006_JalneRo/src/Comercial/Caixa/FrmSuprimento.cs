@@ -1,5 +1,4 @@
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.Caixa.Dal;
 using JalneRo.Financeiro;
 using FenvoVex;
 using static FenvoVex.ClsStatica;

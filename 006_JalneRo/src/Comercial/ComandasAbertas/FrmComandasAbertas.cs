@@ -25,6 +25,7 @@ using System.Linq;
 using System.Windows.Forms;
 using static FenvoVex.ClsStatica;
 using ClsConfig = JalneRo.Padroes.ClsConfig;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.Comercial.ComandasAbertas
 {
@@ -180,7 +181,7 @@ namespace JalneRo.Comercial.ComandasAbertas
                 // The message box is shown only when this ran on a background thread. When called
                 // from the UI thread, the error is only logged.
                 if (InvokeRequired)
-                    Invoke((Action)delegate { FrmMensagem.ShowMsg(ex.Message, "Atenção", icone: EnumMensagemIcon.error); });
+                    Invoke((Action)delegate { FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.error); });
             }
         }
 
@@ -301,7 +302,7 @@ namespace JalneRo.Comercial.ComandasAbertas
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icone: EnumMensagemIcon.warning);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.warning);
                 ClearlblAbrirComanda();
             }
         }
@@ -392,7 +393,7 @@ namespace JalneRo.Comercial.ComandasAbertas
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icone: EnumMensagemIcon.warning);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.warning);
                 ClearlblAbrirComanda();
             }
         }
@@ -417,7 +418,7 @@ namespace JalneRo.Comercial.ComandasAbertas
                     }
                     catch (Exception ex)
                     {
-                        FrmMensagem.ShowMsg(ex.Message, "Atenção", icone: EnumMensagemIcon.warning);
+                        FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.warning);
                     }
                 }
                 finally
@@ -536,7 +537,7 @@ namespace JalneRo.Comercial.ComandasAbertas
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icone: EnumMensagemIcon.error);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.error);
             }
             finally
             {
@@ -555,7 +556,7 @@ namespace JalneRo.Comercial.ComandasAbertas
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icone: EnumMensagemIcon.error);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.error);
             }
             finally
             {

@@ -4,7 +4,6 @@ using JalneRo.AppEntregador.Enum;
 using JalneRo.Padroes;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataContract;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataContracts;
-using JalneRo.Padroes.Proxies.Api;
 using JalneRo.OrdemPagamento;
 using Newtonsoft.Json;
 using Npgsql;
@@ -621,7 +620,7 @@ WHERE";
                     dr.Get<string>("link_localizacao_entregador"),
                     dr.Get<string>("short_reference"),
                     dr.Get<string>("integrador"),
-                    (dr.IsDBNull(dr.GetOrdinal("tipo_entrega")) || (dr.GetInt32(dr.GetOrdinal("tipo_entrega")) as int?) == 1) ? EnumTipoEntrega.EntregarNoEndereco : EnumTipoEntrega.RetirarNoBalcao,
+                    (dr.IsDBNull(dr.GetOrdinal("tipo_entrega")) || (dr.GetInt32(dr.GetOrdinal("tipo_entrega")) as int?) == 1) ? EnumTipoEntrega.EntregarNoEndereco : EnumTipoEntrega.RetirarNoLocal,
                     dr.Get<long?>("id_pedido_tray"),
                     dr.Get<long?>("id_nfe_pedido_tray"),
                     dr.Get<int?>("numero_nfe"),

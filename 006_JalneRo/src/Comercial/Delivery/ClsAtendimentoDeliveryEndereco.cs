@@ -87,5 +87,15 @@ namespace JalneRo.Comercial.Delivery
         /// </summary>
         string IEnderecoCEP.Cep { get => CEP; set => CEP = value; }
 
+        /// <summary>
+        /// Names of the properties the address lookups bind to.
+        /// </summary>
+        public static class DB
+        {
+            public const string IdClienteEndereco = nameof(ClsAtendimentoDeliveryEndereco.IdClienteEndereco);
+            public const string Nome = nameof(ClsAtendimentoDeliveryEndereco.Nome);
+            public const string EnderecoCompleto = nameof(ClsAtendimentoDeliveryEndereco.EnderecoCompleto);
+        }
+
     }
 }

@@ -18,7 +18,6 @@ using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Display;
 using JalneRo.OrdemPagamento;
 using JalneRo.Padroes;
-using JalneRo.Padroes.Enums;
 using JalneRo.Padroes.IntegracaoDelivery;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples;
@@ -26,11 +25,9 @@ using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Repositories;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataSimples;
-using JalneRo.Padroes.IntegracaoDelivery.Ifood.Enum;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Pedidos;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync;
 using JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos;
-using JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos.DataSimples;
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Config;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers;
@@ -47,6 +44,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
+using JalneRo.Properties;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.Comercial.Delivery
 {
@@ -411,7 +410,7 @@ namespace JalneRo.Comercial.Delivery
                 // caso tenha comportamento de formulario independente, abre o formulario de atendimento para criar o novo pedido
                 if (_comportamentoIndependente)
                 {
-                    var frm = new FrmAtendimento(new ClsAtendimentoFull(isNovo: true), colocarDadosNoOrcamento: false, showCarregamentoDadosAtendimento: true, permitirReservarItensEstoqueAoSalvar: true)
+                    var frm = new FrmAtendimento(true)
                     {
                         AbrirFullScreen = false
                     };
@@ -468,7 +467,7 @@ namespace JalneRo.Comercial.Delivery
                     // verifica se precisa abrir o formulario ao clicar no item
                     if (_comportamentoIndependente)
                     {
-                        var frm = new FrmAtendimento(atendimentoFull, colocarDadosNoOrcamento: false, showCarregamentoDadosAtendimento: true, permitirReservarItensEstoqueAoSalvar: true)
+                        var frm = new FrmAtendimento(atendimentoFull, true, true, true)
                         {
                             AbrirFullScreen = false
                         };

@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Idiomas;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using System;
 using System.Linq;

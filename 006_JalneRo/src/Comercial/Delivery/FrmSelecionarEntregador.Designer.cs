@@ -1,4 +1,4 @@
-
+using JalneRo.Properties;
 namespace JalneRo.Comercial.Delivery
 {
     partial class FrmSelecionarEntregador

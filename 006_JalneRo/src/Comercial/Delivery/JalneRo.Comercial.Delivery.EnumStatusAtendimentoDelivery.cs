@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using JalneRo.Cadastros._exEnums;
 
 namespace JalneRo.Comercial.Delivery
 {

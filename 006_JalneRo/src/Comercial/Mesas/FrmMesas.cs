@@ -29,6 +29,8 @@ using JalneRo.Padroes.IntegracaoDelivery.Catalogo;
 using Npgsql.PostgresTypes;
 using System.ComponentModel;
 using Rectangle = System.Drawing.Rectangle;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Mesas
 {

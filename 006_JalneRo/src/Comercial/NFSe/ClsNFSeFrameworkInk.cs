@@ -157,8 +157,8 @@ namespace JalneRo.Comercial.NFSe
             ClsDBUtils.Transaction(b =>
             {
                 intermediario = Cadastros.Intermediador.ClsIntermediador.Get(
-                    id: id,
-                    banco: b.Conexao
+                    idIntermediador: id,
+                    connection: b.Conexao
                 ).FirstOrDefault();
             }, banco);
             return intermediario;

@@ -48,10 +48,13 @@ using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCfopNaoGeradorDebito;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCfopGeradorReceita;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
-using JalneRo.Cadastros.Parametrizacoes.CodEnquadramentoLegal;
 using JalneRo.Cadastros.Produto.LoteValidade;
 using JalneRo.Padroes;
 using JalneRo.Cadastros.Transportadora;
+using JalneRo.Properties;
+using FrmModeloBusca = FenvoVex.FrmModeloBusca;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.NFe
 {
@@ -276,7 +279,7 @@ namespace JalneRo.Comercial.NFe
                     {
                         // Only model 55 or 65 purchase invoices carry an access key that can be
                         // referenced.
-                        if (notaEntrada.Modelo != EnumModeloNF.Modelo55 && notaEntrada.Modelo != EnumModeloNF.Modelo65)
+                        if (notaEntrada.Modelo != EnumModeloNF.NFe && notaEntrada.Modelo != EnumModeloNF.NFCe)
                             throw new Exception("Modelo da nota de entrada inválido.");
                         nfeDocRef.ChaveAcesso = notaEntrada.ChaveAcesso;
                         // An imported purchase invoice is always recorded as an inbound operation
@@ -817,7 +820,7 @@ namespace JalneRo.Comercial.NFe
                                     (_caixasSelecionados.FindAll(it => it.Negociacao.Cliente == null).Count == _caixasSelecionados.Count) ||
                                     !_caixasSelecionados.Any())
                                     && (
-                                        (caixaFull.Nfe != null && caixaFull.Nfe.Modelo == EnumModeloNF.Modelo65)
+                                        (caixaFull.Nfe != null && caixaFull.Nfe.Modelo == EnumModeloNF.NFCe)
                                         || (caixaFull.CupomFiscal != null || caixaFull.TemCFeSat) || caixaFull.TemCFeMFe 
                                     ))
                                 {
@@ -840,7 +843,7 @@ namespace JalneRo.Comercial.NFe
                                         throw new Exception("Não é permitido emitir uma NF-e de movimentações de clientes diferentes.");
                                     }
 
-                                    if (caixaFull.Nfe != null && caixaFull.Nfe.Modelo == EnumModeloNF.Modelo55)
+                                    if (caixaFull.Nfe != null && caixaFull.Nfe.Modelo == EnumModeloNF.NFe)
                                     {
                                         erroAoSelecionarCaixas = true;
                                         throw new Exception(string.Format("A movimentação de caixa de código {0} não poderá ser referenciada. Os documentos permitidos para essa operação devem ser NFC-e ou Cupom Fiscal.", caixaFull.CodVenda));
@@ -884,7 +887,7 @@ namespace JalneRo.Comercial.NFe
                 {
                     if (pVendaOuDevolucao)
                     {
-                        return new ClsNFeInk(pCaixa, pUsarPrecoCusto, EnumModeloNF.Modelo55, ClsConfigNFe.GetInstancia().IndicadorPresenca, formOwner, false, null);
+                        return new ClsNFeInk(pCaixa, pUsarPrecoCusto, EnumModeloNF.NFe, ClsConfigNFe.GetInstancia().IndicadorPresenca, formOwner, false, null);
                     }
                     else
                     {
@@ -947,9 +950,9 @@ namespace JalneRo.Comercial.NFe
                     if (pVendaOuDevolucao)
                     {
                         if (pCaixas.Count == 1)
-                            return new ClsNFeInk(pCaixas.FirstOrDefault(), pUsarPrecoCusto, EnumModeloNF.Modelo55, ClsConfigNFe.GetInstancia().IndicadorPresenca, formOwner, false, null);
+                            return new ClsNFeInk(pCaixas.FirstOrDefault(), pUsarPrecoCusto, EnumModeloNF.NFe, ClsConfigNFe.GetInstancia().IndicadorPresenca, formOwner, false, null);
                         else
-                            return new ClsNFeInk(pCaixas, pUsarPrecoCusto, EnumModeloNF.Modelo55, ClsConfigNFe.GetInstancia().IndicadorPresenca, formOwner, false);
+                            return new ClsNFeInk(pCaixas, pUsarPrecoCusto, EnumModeloNF.NFe, ClsConfigNFe.GetInstancia().IndicadorPresenca, formOwner, false);
                     }
                     else
                         throw new NotSupportedException("Método para devolução de vários documentos fiscais não implementado.");

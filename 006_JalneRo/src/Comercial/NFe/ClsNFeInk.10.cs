@@ -5,12 +5,8 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Pautas;
 using JalneRo.Estoque.DevolucaoFornecedor;
 using JalneRo.Estoque.NotaEntrada;
-using JalneRo.Estoque.Produto;
-using JalneRo.Estoque.Produto.Tipo;
-using JalneRo.Estoque.Produto.Tributacao;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sintegra;
 using JalneRo.Relatorios.Fiscal.Sped;
@@ -40,8 +36,9 @@ using GarvoTro;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ClsEnvioEmailNFCeCanceladaSintegra = JalneRo.Relatorios.Email.NFCe.ClsEnvioEmailNFCeCanceladaSintegra;
-using ClsEnvioEmailNFCeSintegra = JalneRo.Relatorios.Email.NFCe.ClsEnvioEmailNFCeSintegra;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using EnumFormaPagamento = GarriLor.NFe.FormaPagamento.EnumFormaPagamento;
 
 namespace JalneRo.Comercial.NFe
 {
@@ -503,9 +500,9 @@ namespace JalneRo.Comercial.NFe
                 case Comercial.Caixa.Resumo.EnumTipoFormaPagamentoCaixaResumo.Boleto:
                     return EnumFormaPagamento.BoletoBancario;
                 case Comercial.Caixa.Resumo.EnumTipoFormaPagamentoCaixaResumo.Pix:
-                    return eletronico ? EnumFormaPagamento.PagamentoInstantaneoPix : EnumFormaPagamento.PagamentoInstantaneoPixEstatico;
+                    return eletronico ? EnumFormaPagamento.PixDinamico : EnumFormaPagamento.PixEstatico;
                 case Comercial.Caixa.Resumo.EnumTipoFormaPagamentoCaixaResumo.Pagamento:
-                    return EnumFormaPagamento.CreditoEmLoja;
+                    return EnumFormaPagamento.CreditoLoja;
             }
 
             // Any cash-register payment type without a case here, including future enum values,

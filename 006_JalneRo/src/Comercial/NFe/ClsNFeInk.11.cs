@@ -4,7 +4,6 @@ using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
-using JalneRo.Relatorios.Fiscal.Sped.Registros;
 using Npgsql;
 using ImpressoraFiscalFramework.Hash;
 using DaldeVio.Financeiro.PlanoDeContas;
@@ -20,6 +19,7 @@ using System.Text;
 using JalneRo.Relatorios.Fiscal.Sintegra;
 using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Relatorios.Fiscal.Sped.ObservacaoLancamentoFiscal;
+using JalneRo.Relatorios.Fiscal.Sped.Registros;
 using FenvoVex.Extensions;
 
 namespace JalneRo.Comercial.NFe
@@ -54,7 +54,7 @@ namespace JalneRo.Comercial.NFe
             vNfeNova.IsPendenciaArquivada = false;
             vNfeNova.MotivoCancelamento = null;
             vNfeNova.Protocolo = 0;
-            vNfeNova.SituacaoDocumento = EnumSituacaoDocumento.Regular;
+            vNfeNova.SituacaoDocumento = EnumSituacaoDocumento.DocumentoRegular;
             vNfeNova.SetId(0);
             vNfeNova.SetNRec(0);
             vNfeNova.SetDhRec(DateTime.MinValue);
@@ -82,7 +82,7 @@ namespace JalneRo.Comercial.NFe
             // Contingency applies only to model 55 invoices. Other models, and model 55 when
             // contingency is off, are re-issued as normal emission with the contingency time and
             // justification cleared, so a clone never inherits them from its source.
-            if (ClsConfigNFe.GetInstancia().IsContingenciaNFe && pNfe.Modelo == EnumModeloNF.Modelo55)
+            if (ClsConfigNFe.GetInstancia().IsContingenciaNFe && pNfe.Modelo == EnumModeloNF.NFe)
             {
                 vNfeNova.TipoEmissao = ClsNFeFramework.GetTipoEmissaoContingenciaNfe(ClsDadosEmpresa.GetSiglaEstadoEmpresa());
                 vNfeNova.DataHoraContingencia = ClsConfigNFe.GetInstancia().DataHoraContingenciaNFe;
@@ -90,7 +90,7 @@ namespace JalneRo.Comercial.NFe
             }
             else
             {
-                vNfeNova.TipoEmissao = EnumTipoEmissao.Normal;
+                vNfeNova.TipoEmissao = EnumTipoEmissao.EmissaoNormal;
                 vNfeNova.DataHoraContingencia = null;
                 vNfeNova.JustificativaContingencia = null;
             }
@@ -213,9 +213,9 @@ namespace JalneRo.Comercial.NFe
                 // return or normal falls through to null.
                 if (TipoOperacao == EnumTipoOperacaoNF.Entrada)
                 {
-                    if (FinalidadeEmissao == EnumFinalidadeEmissao.FinalidadeDevolucao)
+                    if (FinalidadeEmissao == EnumFinalidadeEmissao.DevolucaoMercadoria)
                         return ClsFinanceiroAdm.GetInstancia().GetDevolucao();
-                    else if (FinalidadeEmissao == EnumFinalidadeEmissao.FinalidadeNormal)
+                    else if (FinalidadeEmissao == EnumFinalidadeEmissao.Normal)
                         return ClsFinanceiroAdm.GetInstancia().GetCompraOrigem();
                 }
 
@@ -227,9 +227,9 @@ namespace JalneRo.Comercial.NFe
                 {
                     // An outgoing return is booked on the purchase account, mirroring an incoming
                     // purchase.
-                    if (FinalidadeEmissao == EnumFinalidadeEmissao.FinalidadeDevolucao)
+                    if (FinalidadeEmissao == EnumFinalidadeEmissao.DevolucaoMercadoria)
                         return ClsFinanceiroAdm.GetInstancia().GetCompraOrigem();
-                    else if (FinalidadeEmissao == EnumFinalidadeEmissao.FinalidadeNormal)
+                    else if (FinalidadeEmissao == EnumFinalidadeEmissao.Normal)
                         return ClsFinanceiroAdm.GetInstancia().GetVendaOrigem();
                 }
 

@@ -6,11 +6,8 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
-using JalneRo.Administrativo.Restricao;
 using JalneRo.Cadastros;
-using JalneRo.Cadastros.Atividades;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Colaborador;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
@@ -20,7 +17,6 @@ using JalneRo.Comercial.Delivery;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sintegra;
-using JalneRo.Relatorios.Fiscal.Sintegra.Registros;
 using ImpressoraFiscalFramework.ECF;
 using System;
 using System.Collections.Generic;
@@ -52,7 +48,8 @@ using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using System.Security.Authentication;
 using JalneRo.Comercial.Caixa.Resumo;
-using JalneRo.Administrativo.Parametrizacoes.ConfigBoleto;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 #endregion
 
 namespace JalneRo.Comercial.NFe
@@ -79,7 +76,7 @@ namespace JalneRo.Comercial.NFe
         /// throws OperationCanceledException when the user cancels the offline NFC-e prompt.
         /// </summary>
         public ClsNFeInk(ClsCaixaFull pCaixa, bool pUsarPrecoCustoItens, EnumModeloNF pModelo, EnumIndicadorPresenca pIndicadorPresenca, Form formOwner, bool pNFCeSemCliente = false, ClsNFeInk nfeBase = null)
-            : this(pCaixa, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, 0, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), pModelo, null, null, EnumIndicadorEmitente.Emitente, EnumSituacaoDocumento.NormalN01, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
+            : this(pCaixa, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, 0, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), pModelo, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
         {
             ClsDadosEmpresa dadosEmpresa = ClsDadosEmpresa.GetInstancia();
             ClsConfigFiscal configFiscal = ClsConfigFiscal.GetInstancia();
@@ -99,9 +96,9 @@ namespace JalneRo.Comercial.NFe
                 throw new Exception("Configurações Fiscais não cadastradas.\nFaça este procedimento para continuar.");
             // An NFC-e only accepts the two in-person presence indicators, and an NF-e rejects
             // PresencialOutros. Any other combination stops here, before any state is changed.
-            if (pModelo == EnumModeloNF.NFCE && pIndicadorPresenca != EnumIndicadorPresenca.Presencial && pIndicadorPresenca != EnumIndicadorPresenca.PresencialOutros)
+            if (pModelo == EnumModeloNF.NFCe && pIndicadorPresenca != EnumIndicadorPresenca.OperacaoPresencial && pIndicadorPresenca != EnumIndicadorPresenca.OperacaoPresencialForaEstabelecimento)
                 throw new Exception("Indicador de presença inválido pra NFC-e");
-            if (pModelo == EnumModeloNF.NFE && pIndicadorPresenca == EnumIndicadorPresenca.PresencialOutros)
+            if (pModelo == EnumModeloNF.NFe && pIndicadorPresenca == EnumIndicadorPresenca.OperacaoPresencialForaEstabelecimento)
                 throw new Exception("Indicador de presença inválido pra NF-e");
             if (pConfigNFe == null)
                 throw new Exception("Configurações da NF-e não cadastradas.\nFaça este procedimento para continuar.");
@@ -203,13 +200,13 @@ namespace JalneRo.Comercial.NFe
 
             // A note issued over an ECF receipt, or over a rejected NFC-e, is marked with the
             // special-regime document situation.
-            if (pCaixa.CupomFiscal != null || (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCE && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada))
+            if (pCaixa.CupomFiscal != null || (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada))
             {
-                SituacaoDocumento = EnumSituacaoDocumento.RegimeEspecialNormaEspecifica;
+                SituacaoDocumento = EnumSituacaoDocumento.DocumentoFiscalRegimeEspecial;
             }
 
-            if (Modelo == EnumModeloNF.NFCE)
-                IndicadorFinalizacao = EnumIndicadorFinalizacao.Consumidor;
+            if (Modelo == EnumModeloNF.NFCe)
+                IndicadorFinalizacao = EnumIndicadorFinalizacao.ConsumidorFinal;
             else
             {
                 if (!ClsConfigNFe.GetInstancia().IndicadorFinalizacaoNFe.HasValue)
@@ -232,29 +229,29 @@ namespace JalneRo.Comercial.NFe
             }
             else if (pCaixa.GetNegociacao().VendaEntregaFutura)
             {
-                ClsConfigFiscalCFOP cfop = configFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaComEntregaFutura, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.DoEstado : EnumTipoOperacaoCFOP.ParaOutroEstado);
+                ClsConfigFiscalCFOP cfop = configFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaComEntregaFutura, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
                 if (cfop != null)
                     NaturezaOperacao = cfop.GetNaturezaOperacao();
 
                 // This dereferences NaturezaOperacao even when the CFOP lookup above found
                 // nothing, so this line depends on the natureza set earlier.
-                DestinoOperacao = NaturezaOperacao.IsDoEstado ? EnumDestinoOperacao.DentroEstado : EnumDestinoOperacao.ForaEstado;
+                DestinoOperacao = NaturezaOperacao.IsDoEstado ? EnumDestinoOperacao.Interna : EnumDestinoOperacao.Interestadual;
                 NFeVendaEntregaFutura = true;
             }
             else if (
                          pCaixa.Nfe != null
-                         && pCaixa.Nfe.Modelo == EnumModeloNF.NFCE
+                         && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe
                          && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada
                          || pCaixa.TemCFeMFe
                     || pCaixa.TemCFeSat)
             {
-                ClsConfigFiscalCFOP cfop = configFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaNFeComBaseNaNFCe, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.DoEstado : EnumTipoOperacaoCFOP.ParaOutroEstado);
+                ClsConfigFiscalCFOP cfop = configFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaNFeComBaseNaNFCe, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
                 if (cfop != null)
                     NaturezaOperacao = cfop.GetNaturezaOperacao();
 
                 // In this branch the destination is always set to inside the state, whatever
                 // IsOperacaoNoEstado is.
-                DestinoOperacao = EnumDestinoOperacao.DentroEstado;
+                DestinoOperacao = EnumDestinoOperacao.Interna;
                 NFeDeNFCe = true;
             }
             else if (!pCaixa.GetNegociacao().TemItensVendidos && pCaixa.EmissaoNFCeProdutoFinanceiro)
@@ -263,7 +260,7 @@ namespace JalneRo.Comercial.NFe
             }
             else
             {
-                ClsConfigFiscalCFOP cfop = configFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.DoEstado : EnumTipoOperacaoCFOP.ParaOutroEstado);
+                ClsConfigFiscalCFOP cfop = configFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
                 if (cfop != null)
                     NaturezaOperacao = cfop.GetNaturezaOperacao();
             }
@@ -315,7 +312,7 @@ namespace JalneRo.Comercial.NFe
 
                 ClsDados.GetInstancia().IFoodConfig.LoadToken();
 
-                IndicadorIntermediador = EnumIndicadorIntermediador.IntermediadorTransacao;
+                IndicadorIntermediador = EnumIndicadorIntermediador.OperacaoComIntermediador;
                 // The ?. operators stop before Intermediador, so a delivery with no intermediary
                 // throws here.
                 CnpjIntermediadorNFe = pCaixa.Atendimentos?.FirstOrDefault()?.Delivery?.Intermediador.CpfCnpjSemFormatacao;
@@ -326,7 +323,7 @@ namespace JalneRo.Comercial.NFe
             {
                 ClsNFeDocumentoFiscalReferenciado docCupom = new ClsNFeDocumentoFiscalReferenciado(0,
                                                                                             this,
-                                                                                            EnumTipoDocumentoFiscalReferenciado.EcfEmitidoEcf,
+                                                                                            EnumTipoDocumentoFiscalReferenciado.CupomFiscal,
                                                                                             ClsNFeDocumentoFiscalReferenciadoModelo.Get("2D"),
                                                                                             "",
                                                                                             false,
@@ -349,12 +346,12 @@ namespace JalneRo.Comercial.NFe
 
             // The ternaries inside always take the NFC-e side, because the condition already
             // requires an NFC-e model.
-            if (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCE && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada)
+            if (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada)
             {
                 ClsNFeDocumentoFiscalReferenciado docNfe = new ClsNFeDocumentoFiscalReferenciado(0,
                                                                                             this,
-                                                                                            pCaixa.Nfe.Modelo == EnumModeloNF.NFCE ? EnumTipoDocumentoFiscalReferenciado.NFeEmitidaComBaseNaNFCe : EnumTipoDocumentoFiscalReferenciado.NFeEmitida,
-                                                                                            pCaixa.Nfe.Modelo == EnumModeloNF.NFCE ? ClsNFeDocumentoFiscalReferenciadoModelo.Get("65") : ClsNFeDocumentoFiscalReferenciadoModelo.Get("55"),
+                                                                                            pCaixa.Nfe.Modelo == EnumModeloNF.NFCe ? EnumTipoDocumentoFiscalReferenciado.NFCe : EnumTipoDocumentoFiscalReferenciado.NFe,
+                                                                                            pCaixa.Nfe.Modelo == EnumModeloNF.NFCe ? ClsNFeDocumentoFiscalReferenciadoModelo.Get("65") : ClsNFeDocumentoFiscalReferenciadoModelo.Get("55"),
                                                                                             pCaixa.Nfe.ChaveAcesso,
                                                                                             false,
                                                                                             "",
@@ -377,7 +374,7 @@ namespace JalneRo.Comercial.NFe
             if (pCaixa.TemCFeSat)
                 DocumentosFiscaisReferenciados.Add(new ClsNFeDocumentoFiscalReferenciado(0
                                                 , this
-                                                , EnumTipoDocumentoFiscalReferenciado.NFeEmitidaComBaseNosMoldesSATCFeSAT
+                                                , EnumTipoDocumentoFiscalReferenciado.CFeSAT
                                                 , ClsNFeDocumentoFiscalReferenciadoModelo.Get("59")
                                                 , pCaixa.GetCFeSat().ChaveAcessoCFe.Replace("CFe", "")
                                                 , false
@@ -390,7 +387,7 @@ namespace JalneRo.Comercial.NFe
             if (pCaixa.TemCFeMFe)
                 DocumentosFiscaisReferenciados.Add(new ClsNFeDocumentoFiscalReferenciado(0
                                                 , this
-                                                , EnumTipoDocumentoFiscalReferenciado.NFeEmitidaComBaseNosMoldesMFeCFeMFe
+                                                , EnumTipoDocumentoFiscalReferenciado.CFeMFe
                                                 , ClsNFeDocumentoFiscalReferenciadoModelo.Get("59")
                                                 , pCaixa.GetCFeMFe().ChaveAcessoCFe.Replace("CFe", "")
                                                 , false
@@ -487,7 +484,7 @@ namespace JalneRo.Comercial.NFe
                 // not a tip, null is passed and the item keeps its default.
                 var aux = itemVendido.Gorjeta
                     ? ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Gorjeta,
-                        EnumTipoOperacaoCFOP.DoEstado)?.GetNaturezaOperacao()
+                        EnumTipoOperacaoCFOP.SaidaParaOEstado)?.GetNaturezaOperacao()
                     : null;
 
                 ClsNFeItemInk item = new ClsNFeItemInk(this
@@ -573,7 +570,7 @@ namespace JalneRo.Comercial.NFe
 
                 // For an NFC-e with situation 90/900, all ICMS and ICMS-ST bases and values are
                 // forced to be sent as zero.
-                if ((produto.ICMS.SitTrib.Codigo == "900" || produto.ICMS.SitTrib.Codigo == "90") && Modelo == EnumModeloNF.NFCE)
+                if ((produto.ICMS.SitTrib.Codigo == "900" || produto.ICMS.SitTrib.Codigo == "90") && Modelo == EnumModeloNF.NFCe)
                 {
                     item.ICMS.InformarValorBC = true;
                     item.ICMS.ValorBC = 0;
@@ -650,14 +647,14 @@ namespace JalneRo.Comercial.NFe
             // configured and a customer is attached. In every other case the note is sent with no
             // freight.
             if (pConfigNFe.GetTransportadora() != null
-                && (pModelo == EnumModeloNF.NFE || pIndicadorPresenca == EnumIndicadorPresenca.PresencialOutros)
+                && (pModelo == EnumModeloNF.NFe || pIndicadorPresenca == EnumIndicadorPresenca.OperacaoPresencialForaEstabelecimento)
                 && !pNFCeSemCliente)
             {
-                SetTransporte(ModalidadeFrete.ModalidadeFrete0Remetente, pConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+                SetTransporte(ModalidadeFrete.ContratacaoFretePorContaRemetente, pConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
             }
             else
             {
-                SetTransporte(ModalidadeFrete.ModalidadeFrete9SemFrete, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+                SetTransporte(ModalidadeFrete.SemOcorrenciaTransporte, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
             }
 
             // When there is product weight, one volume is added carrying that weight.
@@ -667,7 +664,7 @@ namespace JalneRo.Comercial.NFe
             SetCobranca("", 0, 0, 0, new List<ClsNotaFiscalCobrancaDuplicata>());
             // Only an NF-e gets duplicates. Floating instalments become duplicates numbered 001,
             // 002 and so on, in due-date order, and the invoice value is their sum.
-            if (pModelo != EnumModeloNF.NFCE)
+            if (pModelo != EnumModeloNF.NFCe)
             {
 
                 foreach (var item in pCaixa.Parcelas.OrderBy(it => it.DataVencimento.Date))
@@ -702,7 +699,7 @@ namespace JalneRo.Comercial.NFe
                 {
                     FormasPagamentoNFCe.Add(new ClsNFeFormaPagamento(0
                                 , this
-                                , EnumFormaPagamento.ProgramaFidelidadeCashbackCreditoVirtual
+                                , EnumFormaPagamento.ProgramaFidelidade
                                 , pCaixa.ItensVendidos.Sum(ite => ite.PrecoBrutoTotal)
                                 , EnumTipoIntegracaoPagamento.NaoIntegrado
                                 , null
@@ -755,7 +752,7 @@ namespace JalneRo.Comercial.NFe
                             EnumFormaPagamento formaPagamento = ConverteFormaPagamentoResumoCaixaToNFe(mov, Emitente.Cidade.SiglaEstado);
                             // Store-credit and gift-voucher payments are listed with a value of
                             // zero.
-                            if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValeCompraValePresente)
+                            if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValePresente)
                                 valorMov = 0;
 
                             aux.Add(new ClsNFeFormaPagamento(0
@@ -763,7 +760,7 @@ namespace JalneRo.Comercial.NFe
                                                          , formaPagamento
                                                          , valorMov
                                                          , mov.TipoFormaPagamento == EnumTipoFormaPagamentoCaixaResumo.Cartao || mov.TipoFormaPagamento == EnumTipoFormaPagamentoCaixaResumo.Pix && mov.FormaPagamento.DadosPagamentoEletronico != null
-                                                                ? !mov.FormaPagamento.DadosPagamentoEletronico.IsTEF && !mov.FormaPagamento.DadosPagamentoEletronico.IsPOS && !mov.FormaPagamento.DadosPagamentoEletronico.IsContaDigital ? EnumTipoIntegracaoPagamento.NaoIntegrado : EnumTipoIntegracaoPagamento.IntegradoAoAutomacaoNaoIntegradoAoSitef
+                                                                ? !mov.FormaPagamento.DadosPagamentoEletronico.IsTEF && !mov.FormaPagamento.DadosPagamentoEletronico.IsPOS && !mov.FormaPagamento.DadosPagamentoEletronico.IsContaDigital ? EnumTipoIntegracaoPagamento.NaoIntegrado : EnumTipoIntegracaoPagamento.NaoIntegrado
                                                                 : null as EnumTipoIntegracaoPagamento?
                                                          , new ClsCNPJ(mov.FormaPagamento.DadosPagamentoEletronico?.InstituicaoFinanceira?.Cnpj)
                                                          , mov.FormaPagamento.DadosPagamentoEletronico?.BandeiraCartao ?? EnumBandeiraCartao.Outros
@@ -790,7 +787,7 @@ namespace JalneRo.Comercial.NFe
                                 decimal valorMov = formaPgto.Valor;
 
                                 EnumFormaPagamento formaPagamento = ConverteFormaPagamentoResumoCaixaToNFe(formaPgto, Emitente.Cidade.SiglaEstado);
-                                if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValeCompraValePresente)
+                                if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValePresente)
                                     valorMov = 0;
 
                                 aux.Add(new ClsNFeFormaPagamento(0, this,
@@ -803,7 +800,7 @@ namespace JalneRo.Comercial.NFe
                                           !formaPgto.FormaPagamento.DadosPagamentoEletronico.IsPOS &&
                                           !formaPgto.FormaPagamento.DadosPagamentoEletronico.IsContaDigital
                                             ? EnumTipoIntegracaoPagamento.NaoIntegrado
-                                            : EnumTipoIntegracaoPagamento.IntegradoAoAutomacaoNaoIntegradoAoSitef
+                                            : EnumTipoIntegracaoPagamento.NaoIntegrado
                                         : (EnumTipoIntegracaoPagamento?)null,
                                     new ClsCNPJ(formaPgto.FormaPagamento?.DadosPagamentoEletronico?.InstituicaoFinanceira
                                         ?.Cnpj),
@@ -829,7 +826,7 @@ namespace JalneRo.Comercial.NFe
                                 decimal valorMov = formaPgto.Valor;
 
                                 EnumFormaPagamento formaPagamento = ConverteFormaPagamentoResumoCaixaToNFe(formaPgto, Emitente.Cidade.SiglaEstado);
-                                if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValeCompraValePresente)
+                                if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValePresente)
                                     valorMov = 0;
 
                                 aux.Add(new ClsNFeFormaPagamento(0, this,
@@ -842,7 +839,7 @@ namespace JalneRo.Comercial.NFe
                                           !formaPgto.FormaPagamento.DadosPagamentoEletronico.IsPOS &&
                                           !formaPgto.FormaPagamento.DadosPagamentoEletronico.IsContaDigital
                                             ? EnumTipoIntegracaoPagamento.NaoIntegrado
-                                            : EnumTipoIntegracaoPagamento.IntegradoAoAutomacaoNaoIntegradoAoSitef
+                                            : EnumTipoIntegracaoPagamento.NaoIntegrado
                                         : (EnumTipoIntegracaoPagamento?)null,
                                     new ClsCNPJ(formaPgto.FormaPagamento?.DadosPagamentoEletronico?.InstituicaoFinanceira
                                         ?.Cnpj),
@@ -885,12 +882,12 @@ namespace JalneRo.Comercial.NFe
             {
                 foreach (var item in FormasPagamentoNFCe)
                 {
-                    if (item.FormaPagamento == EnumFormaPagamento.PagamentoInstantaneoEstatico)
+                    if (item.FormaPagamento == EnumFormaPagamento.PixEstatico)
                     {
                         item.FormaPagamento = EnumFormaPagamento.Outros;
                         item.DescricaoMeioPagamento = "PIX estático";
                     }
-                    else if (item.FormaPagamento == EnumFormaPagamento.Creditoloja)
+                    else if (item.FormaPagamento == EnumFormaPagamento.CreditoLoja)
                     {
                         item.FormaPagamento = EnumFormaPagamento.Outros;
                         item.DescricaoMeioPagamento = "Outros";
@@ -926,7 +923,7 @@ namespace JalneRo.Comercial.NFe
             // customer is a registered one.
             _usuarioPodeAlterarDestinatario = pCaixa == null || pCaixa.GetCliente() == null || !pCaixa.GetCliente().IsCadastrado;
 
-            if (pModelo == EnumModeloNF.NFCE)
+            if (pModelo == EnumModeloNF.NFCe)
             {
                 if (GetParametrizacoesNFe().CertificadoDigital == null)
                     throw new Exception("Certificado ainda não foi selecionado.");
@@ -936,7 +933,7 @@ namespace JalneRo.Comercial.NFe
                 Serie = ClsConfig.GetConfigInk().NFCeSerie;
 
                 if (pNFCeSemCliente)
-                    IndicadorPresenca = EnumIndicadorPresenca.Presencial;
+                    IndicadorPresenca = EnumIndicadorPresenca.OperacaoPresencial;
                 else
                     IndicadorPresenca = pIndicadorPresenca;
 
@@ -970,7 +967,7 @@ namespace JalneRo.Comercial.NFe
                         EnumMensagemDefaultButton defaultButton = EnumMensagemDefaultButton.Button1;
                         bool topmost = true;
 
-                        if (FrmMensagem.ShowMsg(text, caption, buttons, icon, defaultButton, topMost: topmost) ==
+                        if (FrmMensagem.ShowMsg(text, caption, buttons, icon, defaultButton, pTopMost: topmost) ==
                             EnumMensagemResult.Cancel)
                             throw new OperationCanceledException();
                     }
@@ -978,7 +975,7 @@ namespace JalneRo.Comercial.NFe
                     TipoEmissao = contigenciaNFCe.TipoEmissao;
                     DataHoraContingencia = contigenciaNFCe.DataHora;
                     JustificativaContingencia = contigenciaNFCe.Justificativa;
-                    SetSituacaoNFe(SituacaoNFe.ContingenciaOffLine);
+                    SetSituacaoNFe(SituacaoNFe.Offline);
                     SetAmbiente(ClsConfigNFe.GetInstancia().Ambiente);
                 }
             }

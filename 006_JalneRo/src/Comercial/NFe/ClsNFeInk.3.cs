@@ -49,7 +49,7 @@ namespace JalneRo.Comercial.NFe
 		/// and freight rules.
 		/// </summary>
 		public ClsNFeInk(ClsEntregaEfetiva entregaEfetiva, EnumModeloNF pModelo)
-			: this(null, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Venda, new List<ClsNotaFiscalItem>(), null, null, new List<GarriLor.NotaFiscal.ObsContribuinte.ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.Nenhum, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), EnumModeloNF.NFE, null, null, EnumIndicadorEmitente.Proprio, EnumSituacaoDocumento.Normal, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, false)
+			: this(null, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Venda, new List<ClsNotaFiscalItem>(), null, null, new List<GarriLor.NotaFiscal.ObsContribuinte.ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.Nenhum, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), EnumModeloNF.NFe, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, false)
 		{
 			EnumIndicadorPresenca indicadorPresenca = ClsConfigNFe.GetInstancia().IndicadorPresenca;
 			ClsDadosEmpresa EmpresaConfigurada = ClsDadosEmpresa.GetInstancia();
@@ -70,11 +70,11 @@ namespace JalneRo.Comercial.NFe
 			}
 			// NFC-e accepts only in-person or home-delivery presence; NF-e accepts anything except
 			// home delivery.
-			if (pModelo == EnumModeloNF.NFCE && indicadorPresenca != EnumIndicadorPresenca.Presencial && indicadorPresenca != EnumIndicadorPresenca.AtendimentoDomicilio)
+			if (pModelo == EnumModeloNF.NFCe && indicadorPresenca != EnumIndicadorPresenca.OperacaoPresencial && indicadorPresenca != EnumIndicadorPresenca.NFCeEntregaDomicilio)
 			{
 				throw new Exception("Indicador de presença inválido pra NFC-e");
 			}
-			if (pModelo == EnumModeloNF.NFE && indicadorPresenca == EnumIndicadorPresenca.AtendimentoDomicilio)
+			if (pModelo == EnumModeloNF.NFe && indicadorPresenca == EnumIndicadorPresenca.NFCeEntregaDomicilio)
 			{
 				throw new Exception("Indicador de presença inválido pra NF-e");
 			}
@@ -102,7 +102,7 @@ namespace JalneRo.Comercial.NFe
 			// Any item carrying an origin invoice item id greater than zero makes the whole note a
 			// future-delivery sale, which selects the VENDA_OUTROS CFOP lookup instead of VENDA.
 			NFeEntregaEfetivaVendaEntregaFutura = entregaEfetiva.ItensEntrega.Any((JalneRo.Comercial.Negociacao.EntregaEfetivaItem.ClsEntregaEfetivaItem it) => it.NfeItemOrigem.HasValue && it.NfeItemOrigem > 0);
-			ClsConfigFiscalCFOP configFiscalCFOP = configFiscal.FindConfigCFOP(NFeEntregaEfetivaVendaEntregaFutura ? EnumFindConfigCFOPTipoMovimentacao.VENDA_OUTROS : EnumFindConfigCFOPTipoMovimentacao.VENDA, base.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.NoEstado : EnumTipoOperacaoCFOP.ForaDoEstado, false, null);
+			ClsConfigFiscalCFOP configFiscalCFOP = configFiscal.FindConfigCFOP(NFeEntregaEfetivaVendaEntregaFutura ? EnumFindConfigCFOPTipoMovimentacao.VENDA_OUTROS : EnumFindConfigCFOPTipoMovimentacao.VENDA, base.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado, false, null);
 			if (configFiscalCFOP != null)
 			{
 				base.NaturezaOperacao = configFiscalCFOP.GetNaturezaOperacao();
@@ -155,13 +155,13 @@ namespace JalneRo.Comercial.NFe
 			decimal totalNota = base.ValorTotal;
 			// A configured carrier gives CIF freight for NF-e, or for NFC-e with home delivery;
 			// in-person NFC-e always goes without freight.
-			if (oConfigNFe.GetTransportadora() != null && (pModelo == EnumModeloNF.NFE || indicadorPresenca == EnumIndicadorPresenca.AtendimentoDomicilio))
+			if (oConfigNFe.GetTransportadora() != null && (pModelo == EnumModeloNF.NFe || indicadorPresenca == EnumIndicadorPresenca.NFCeEntregaDomicilio))
 			{
 				SetTransporte(ModalidadeFrete.CIF, oConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
 			}
 			else
 			{
-				SetTransporte(ModalidadeFrete.SemFrete, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+				SetTransporte(ModalidadeFrete.SemOcorrenciaTransporte, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
 			}
 			// One volume carrying the total product weight is added only when that weight is
 			// positive.

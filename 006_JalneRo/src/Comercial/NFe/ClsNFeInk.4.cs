@@ -33,8 +33,6 @@ using ImpressoraFiscalFramework.Hash;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using GarriLor.NaturezaOperacao;
 using GarriLor.NFe.FormaPagamento;
-using JalneRo.Cadastros.Cliente.Endereco;
-using JalneRo.Cadastros.Endereco;
 using GarriLor.NotaFiscal.ProcessoReferenciado;
 using GarriLor.NotaFiscal.ObsContribuinte;
 using GarriLor.NFe.DocumentoFiscalReferenciado.DocSpedFiscal.C113;
@@ -43,9 +41,10 @@ using GarriLor.Transportadora;
 using GarriLor.NFe.Transporte;
 using GarriLor.NotaFiscal.Transporte;
 using GarriLor.ConfigContingencia;
-using JalneRo.Relatorios.Fiscal.Sintegra.Registro74.Bem;
-using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.Cnae;
 using GarriLor.Administrativo.Parametrizacoes.ConfigEmail;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using EnumFormaPagamento = GarriLor.NFe.FormaPagamento.EnumFormaPagamento;
 
 namespace JalneRo.Comercial.NFe
 {
@@ -55,7 +54,7 @@ namespace JalneRo.Comercial.NFe
             EnumModeloNF pModelo, EnumIndicadorPresenca pIndicadorPresenca, Form formOwner, Boolean pNFCeSemCliente = false) : this(null, null,
             new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.Indefinido, null, null, null, DateTime.Now,
                 DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), pModelo, null,
-                null, EnumIndicadorEmitente.Proprio, EnumSituacaoDocumento.Normal, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
+                null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
         {
             var xEmitente = ClsDadosEmpresa.GetInstancia();
             var xFiscal = ClsConfigFiscal.GetInstancia();
@@ -70,9 +69,9 @@ namespace JalneRo.Comercial.NFe
                 throw new Exception("A cidade não foi informada nos dados da empresa\nFaça este procedimento para continuar.");
             if (xFiscal == null)
                 throw new Exception("Configurações Fiscais não cadastradas.\nFaça este procedimento para continuar.");
-            if (pModelo == EnumModeloNF.NFCe && pIndicadorPresenca != EnumIndicadorPresenca.Presencial && pIndicadorPresenca != EnumIndicadorPresenca.Entrega_Domicilio)
+            if (pModelo == EnumModeloNF.NFCe && pIndicadorPresenca != EnumIndicadorPresenca.OperacaoPresencial && pIndicadorPresenca != EnumIndicadorPresenca.NFCeEntregaDomicilio)
                 throw new Exception("Indicador de presença inválido pra NFC-e");
-            if (pModelo == EnumModeloNF.NFe && pIndicadorPresenca == EnumIndicadorPresenca.Entrega_Domicilio)
+            if (pModelo == EnumModeloNF.NFe && pIndicadorPresenca == EnumIndicadorPresenca.NFCeEntregaDomicilio)
                 throw new Exception("Indicador de presença inválido pra NF-e");
             if (xConfigNFe == null)
                 throw new Exception("Configurações da NF-e não cadastradas.\nFaça este procedimento para continuar.");
@@ -150,7 +149,7 @@ namespace JalneRo.Comercial.NFe
             {
                 var xNatureza = xFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, IsOperacaoNoEstado
                     ? EnumTipoOperacaoCFOP.Venda
-                    : EnumTipoOperacaoCFOP.VendaInterEstadual, false);
+                    : EnumTipoOperacaoCFOP.SaidaParaOutroEstado, false);
 
                 if (xNatureza != null)
                     NaturezaOperacao = xNatureza.GetNaturezaOperacao();
@@ -174,7 +173,7 @@ namespace JalneRo.Comercial.NFe
             {
                 foreach (var xCaixa in pCaixas.FindAll(it => it.CupomFiscal != null))
                 {
-                    var xDoc = new ClsNFeDocumentoFiscalReferenciado(0, this, EnumTipoDocumentoFiscalReferenciado.ECF,
+                    var xDoc = new ClsNFeDocumentoFiscalReferenciado(0, this, EnumTipoDocumentoFiscalReferenciado.CupomFiscal,
                         ClsNFeDocumentoFiscalReferenciadoModelo.Get("2D"), String.Empty, false,
                         String.Empty, DateTime.MinValue, string.Empty, String.Empty,
                         0, 0, String.Empty, xCaixa.CupomFiscal.ECF.NumeroSequencial, xCaixa.CupomFiscal.COO, null, null);
@@ -359,13 +358,13 @@ namespace JalneRo.Comercial.NFe
                 }
             }
 
-            if (xConfigNFe.GetTransportadora() != null && (pModelo == EnumModeloNF.NFe || pIndicadorPresenca == EnumIndicadorPresenca.Entrega_Domicilio))
+            if (xConfigNFe.GetTransportadora() != null && (pModelo == EnumModeloNF.NFe || pIndicadorPresenca == EnumIndicadorPresenca.NFCeEntregaDomicilio))
             {
-                SetTransporte(ModalidadeFrete.PorContaDoEmitente, xConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+                SetTransporte(ModalidadeFrete.ContratacaoFretePorContaRemetente, xConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
             }
             else
             {
-                SetTransporte(ModalidadeFrete.SemFrete, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+                SetTransporte(ModalidadeFrete.SemOcorrenciaTransporte, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
             }
 
             if (TotalPesoProdutos > 0)
@@ -419,7 +418,7 @@ namespace JalneRo.Comercial.NFe
                         // Forms that mean no payment or deferred payment are reported with a zero
                         // value. Their proportional share has already been subtracted from the
                         // remainder.
-                        if (xTipo == EnumFormaPagamento.Sem_Pagamento || xTipo == EnumFormaPagamento.Pagamento_Posterior)
+                        if (xTipo == EnumFormaPagamento.SemPagamento || xTipo == EnumFormaPagamento.PagamentoPosterior)
                             xValor = Decimal.Zero;
 
                         var xFormaPagamento = new ClsNFeFormaPagamento(0, this,

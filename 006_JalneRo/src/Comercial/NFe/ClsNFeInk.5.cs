@@ -15,7 +15,6 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Exceptions;
-using JalneRo.NFe;
 using JalneRo.Estoque.Transferencia.Saida;
 using JalneRo.Estoque.Transferencia;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
@@ -38,7 +37,7 @@ namespace JalneRo.Comercial.NFe
 					EnumAplicacaoMaterial.Nenhum, null, null, null,
 					DateTime.Now, DateTime.Now, true,
 					ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(),
-					EnumModeloNF.NotaFiscalEletronica, null, null, EnumIndicadorEmitente.EmissaoProprio, EnumSituacaoDocumento.Normal,
+					EnumModeloNF.NotaFiscalEletronica, null, null, EnumIndicadorEmitente.EmissaoProprio, EnumSituacaoDocumento.DocumentoRegular,
 					ClsDadosEmpresa.GetInstancia().IncidenciaTributaria),
 				null, true)
 		{
@@ -56,7 +55,7 @@ namespace JalneRo.Comercial.NFe
 
 			// This header-level lookup passes no product and no substitution flag. When nothing is
 			// found, the nature of operation set by the chained constructor stays.
-			ClsConfigFiscalCFOP vConfigCFOP = vConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Tranferencia, (this.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.NoEstado : EnumTipoOperacaoCFOP.ForaDoEstado), false, null);
+			ClsConfigFiscalCFOP vConfigCFOP = vConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Tranferencia, (this.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado), false, null);
 			if (vConfigCFOP != null)
 				this.NaturezaOperacao = vConfigCFOP.GetNaturezaOperacao();
 			this.FinalidadeEmissao = EnumFinalidadeEmissao.Normal;
@@ -99,7 +98,7 @@ namespace JalneRo.Comercial.NFe
 				// ICMS from the transfer configuration; substitution goods or interstate moves
 				// keep the product's own ICMS. Both are cloned, so changing an item's tax never
 				// alters the shared configuration or product.
-				if (vProduto.GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao != GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.ST &&
+				if (vProduto.GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao != GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.SubstituicaoTributaria &&
 					this.IsOperacaoNoEstado)
 				{
 					vItemNF.SetIcms(new ClsNotaFiscalItemIcms(vItemNF, vConfigFiscal.Transferencia.GetIcms().Clone(), null, null, null, null, null, vProduto.OrigemMercadoria, decimal.Zero, decimal.Zero, decimal.Zero, null, null, null, decimal.Zero, decimal.Zero));
@@ -132,8 +131,8 @@ namespace JalneRo.Comercial.NFe
 				// settings can apply.
 				ClsConfigFiscalCFOP vConfigCFOPItem = vConfigFiscal.FindConfigCFOP(
                     EnumFindConfigCFOPTipoMovimentacao.Tranferencia, 
-                    this.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.NoEstado : EnumTipoOperacaoCFOP.ForaDoEstado,
-					vItemNF.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.ST,
+                    this.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
+					vItemNF.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.SubstituicaoTributaria,
 					vProduto
 				);
 				if (vConfigCFOPItem != null)
@@ -149,7 +148,7 @@ namespace JalneRo.Comercial.NFe
                 new GarriLor.NFe.FormaPagamento.ClsNFeFormaPagamento(0, this, GarriLor.NFe.FormaPagamento.EnumFormaPagamento.Outros,
 				this.ValorTotal, null, null, null, null, "Transferência", null, null) }; ;
 
-			this.SetTransporte(GarriLor.NotaFiscal.Transporte.ModalidadeFrete.SemFrete, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+			this.SetTransporte(GarriLor.NotaFiscal.Transporte.ModalidadeFrete.SemOcorrenciaTransporte, null, null, null, null, new List<ClsNotaFiscalTransporteVolume>());
 
 			// With zero weight the volume list stays empty.
 			if (this.TotalPesoProdutos > 0)

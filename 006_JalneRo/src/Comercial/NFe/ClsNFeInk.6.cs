@@ -1,5 +1,4 @@
 using LinkConfig;
-using JalneRo.Administrativo.Movimentacao.Reimpressao;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
@@ -21,7 +20,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using CalculoImposto = JalneRo.Comercial.ImpostosFiscais.CalculoImposto;
 
 namespace JalneRo.Comercial.NFe
 {
@@ -33,7 +31,7 @@ namespace JalneRo.Comercial.NFe
         /// </summary>
         public ClsNFeInk(ClsNFeOrigemDevolucao pDevolucaoCliente, GarriLor.NFe.EnumIndicadorPresenca pIndicadorPresenca) : this(pDevolucaoCliente, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<GarriLor.NotaFiscal.ObsContribuinte.ClsNotaFiscalObsContribuinte>(), new List<GarriLor.NotaFiscal.ProcessoReferenciado.ClsNotaFiscalProcessoReferenciado>(), null,
             default(EnumAplicacaoMaterial), null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(),
-            EnumModeloNF.NFe, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.Regular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, false)
+            EnumModeloNF.NFe, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, false)
         {
             ClsDadosEmpresa lDadosEmpresa = ClsDadosEmpresa.GetInstancia();
             ClsConfigFiscal lConfigFiscal = ClsConfigFiscal.GetInstancia();
@@ -51,7 +49,7 @@ namespace JalneRo.Comercial.NFe
                   "Faça este procedimento para continuar.");
 
             // Home delivery is rejected as a presence indicator for this NF-e.
-            if (pIndicadorPresenca == EnumIndicadorPresenca.EntregaDomicilio)
+            if (pIndicadorPresenca == EnumIndicadorPresenca.NFCeEntregaDomicilio)
                 throw new Exception("Indicador de presença inválido pra NF-e");
 
             if (lConfigFiscal == null)
@@ -74,7 +72,7 @@ namespace JalneRo.Comercial.NFe
             SetTipoOperacao(EnumTipoOperacaoNF.Entrada);
 
             //Finalidade - Devolução
-            FinalidadeEmissao = EnumFinalidadeEmissao.Devolucao;
+            FinalidadeEmissao = EnumFinalidadeEmissao.DevolucaoMercadoria;
 
             //Destinatário da nota
             if (pDevolucaoCliente.GetMovimentacaoCaixaDevolucao().GetCliente() != null)
@@ -91,7 +89,7 @@ namespace JalneRo.Comercial.NFe
             //Natureza da operação
             JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscalCFOP naturezaConfig = lConfigFiscal.FindConfigCFOP(
                 JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.EnumFindConfigCFOPTipoMovimentacao.Devolucao,
-            IsOperacaoNoEstado ? GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Dentro : GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Fora);
+            IsOperacaoNoEstado ? GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado : GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
 
             // With no CFOP configuration for returns, the nature of operation keeps whatever value
             // it had before.
@@ -168,7 +166,7 @@ namespace JalneRo.Comercial.NFe
             #endregion
 
             //Adicionando produtos da devolução na NFe
-            foreach (ClsNegociacaoItemDevolvido item in pDevolucaoCliente.GetMovimentacaoCaixaDevolucao().GetNegociacao().ItensDevolvidos)
+            foreach (Negociacao.Devolucao.ClsNegociacaoItemDevolvido item in pDevolucaoCliente.GetMovimentacaoCaixaDevolucao().GetNegociacao().ItensDevolvidos)
             {
                 ClsProdutoFull lProduto = ClsProdutoFull.Get(item.GetProduto().GetId());
 
@@ -277,7 +275,7 @@ namespace JalneRo.Comercial.NFe
                 // item keeps the nature of operation it already had.
                 ClsConfigFiscalCFOP cfop = lConfigFiscal.FindConfigCFOP(
                        JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.EnumFindConfigCFOPTipoMovimentacao.Devolucao,
-                       IsOperacaoNoEstado ? GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Dentro : GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Fora,
+                       IsOperacaoNoEstado ? GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado : GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
                        itemNF.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.Tributado, lProduto);
 
                 if (cfop != null)
@@ -335,8 +333,8 @@ namespace JalneRo.Comercial.NFe
             // referenciados".
             if (((DocumentosFiscaisReferenciados?.Count ?? 0) > 0))
             {
-                int quantCupomFiscalReferenciado = DocumentosFiscaisReferenciados.Count(it => it.TipoDocumento != GarriLor.NFe.DocumentoFiscalReferenciado.EnumTipoDocumentoFiscalReferenciado.ECF);
-                int quantDaEcfReferenciado = DocumentosFiscaisReferenciados.Count(it => it.TipoDocumento == GarriLor.NFe.DocumentoFiscalReferenciado.EnumTipoDocumentoFiscalReferenciado.ECF);
+                int quantCupomFiscalReferenciado = DocumentosFiscaisReferenciados.Count(it => it.TipoDocumento != GarriLor.NFe.DocumentoFiscalReferenciado.EnumTipoDocumentoFiscalReferenciado.CupomFiscal);
+                int quantDaEcfReferenciado = DocumentosFiscaisReferenciados.Count(it => it.TipoDocumento == GarriLor.NFe.DocumentoFiscalReferenciado.EnumTipoDocumentoFiscalReferenciado.CupomFiscal);
                 if (quantCupomFiscalReferenciado > 0 || quantDaEcfReferenciado > 0)
                 {
                     string quantidadeCupons = "";

@@ -10,49 +10,23 @@ using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Icms;
 using GarriLor.Tributacao.SitTrib.Pis;
 using GarvoTro.NFSe;
-using JalneRo.Administrativo.Aplicacao;
-using JalneRo.Administrativo.Direitos;
-using JalneRo.Administrativo.Parametrizacoes.ConfigECommerce;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.DadosSistema;
-using JalneRo.Administrativo.Parametrizacoes.TiposTributacao;
-using JalneRo.Administrativo.Usuarios;
-using JalneRo.Cadastros.Aplicacao;
-using JalneRo.Cadastros.Aplicacao.Invoice.ExportImportLayouts;
-using JalneRo.Cadastros.Aplicacao.MDFe.Interfaces;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.ClienteTransportadora;
 using JalneRo.Cadastros.Entregador;
 using JalneRo.Cadastros.Fornecedor;
-using JalneRo.Cadastros.FormaPagamento;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Unidade;
-using JalneRo.Cadastros.Usuario;
 using JalneRo.Comercial.NFSe;
-using JalneRo.Estoque.AjusteSaldo;
-using JalneRo.Estoque.DevolucaoCliente;
 using JalneRo.Estoque.DevolucaoFornecedor;
-using JalneRo.Estoque.Documento;
-using JalneRo.Estoque.Documento.ClassesPrints;
-using JalneRo.Estoque.EntradaNaoIdentificada;
 using JalneRo.Estoque.NotaEntrada;
-using JalneRo.Financeiro.Financeiro;
-using JalneRo.Financeiro.Financeiro.EArquivo;
-using JalneRo.Relatorios.Fiscal.Ecf;
 using JalneRo.Relatorios.Fiscal.Sintegra;
-using JalneRo.Relatorios.Fiscal.Sintegra.Registros.Registro_50;
-using JalneRo.Relatorios.Gerenciais;
-using JalneRo.Relatorios.Gerenciais.EstoqueNovo;
-using JalneRo.Relatorios.Gerenciais.EstoqueNovo.InventarioEan;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ImpressoraFiscalFramework.Hash;
-using JalneRo.Relatorios.Fiscal.Sped2020;
 using GarvoTro;
 
 namespace JalneRo.Comercial.NFe
@@ -76,7 +50,7 @@ namespace JalneRo.Comercial.NFe
 
             // The invoice-level nature of operation comes from the return CFOP for in-state or
             // out-of-state. When no CFOP config is found, the current NaturezaOperacao is kept.
-            var configCFOP = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Devolucao, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.DentroDoEstado : EnumTipoOperacaoCFOP.ForaDoEstado);
+            var configCFOP = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Devolucao, IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
             if (configCFOP != null) NaturezaOperacao = configCFOP.GetNaturezaOperacao();
             // Collects non-fatal problems found while locating XML lines. These are written to the
             // log after all items are built, so a missing XML line does not stop the return.
@@ -349,7 +323,7 @@ namespace JalneRo.Comercial.NFe
                     // when the item has ICMS-ST. It must run after the ICMS is set, because it
                     // reads the item's final ICMS.
                     var configCFOPItem = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Devolucao,
-                        IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.DentroDoEstado : EnumTipoOperacaoCFOP.ForaDoEstado,
+                        IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
                         (sitTribIcms?.TipoTributacao == TipoTributacaoIcms.FCP || itemNotaFiscalDevolucao.SitTribICMS.TipoTributacao == TipoTributacaoIcms.FCP) || itemNotaFiscalDevolucao.ICMS.ValorICMSST > 0m
                         , modelProduto);
                     if (configCFOPItem != null) itemNotaFiscalDevolucao.NaturezaOperacao = configCFOPItem.GetNaturezaOperacao();

@@ -35,8 +35,8 @@ namespace JalneRo.Comercial.NFe
             // The CFOP lookup depends on whether the operation stays within the state. If no CFOP
             // config is found, any NaturezaOperacao already set is kept and is then validated.
             ClsConfigFiscalCFOP vConfigFiscalCFOP = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.RessarcimentoIcmsSt,
-                IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.OperacaoComEmpresasDoMesmoEstado :
-                EnumTipoOperacaoCFOP.OperacaoComEmpresasDeOutrosEstados);
+                IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado :
+                EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
             if (vConfigFiscalCFOP != null)
                 NaturezaOperacao = vConfigFiscalCFOP.GetNaturezaOperacao();
             if (NaturezaOperacao == null)
@@ -229,11 +229,11 @@ namespace JalneRo.Comercial.NFe
             // is always assigned before it is used below.
             switch (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
             {
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL:
                     pIcms = new ClsNFeItemIcms(pItemNFe, new GarriLor.Tributacao.ClsIcmsNormal(), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2),
                         GarriLor.Tributacao.ClsIcmsOrigem.GetDefault(), decimal.Zero, decimal.Zero, decimal.Zero, ((ClsProduto)pItemNFe.GetProduto()).AdRemICMSRet, null, null, null); break;
 
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Simples:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES:
                     pIcms = new ClsNFeItemIcms(pItemNFe, new GarriLor.Tributacao.ClsIcmsSimples(), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2), new ClsDecimal(decimal.Zero, 2),
                         GarriLor.Tributacao.ClsIcmsOrigem.GetDefault(), decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, null, null, null); break;
 
@@ -245,10 +245,10 @@ namespace JalneRo.Comercial.NFe
             // pPCST is looked up in.
             switch (pItemNotaEntrada.GetOwner().GetRegimeFornecedorByXml())
             {
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL:
                     pSitTribIcmsFornecedor = GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsNormal.Get(pPCST);
                     break;
-                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Simples:
+                case GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES:
                     pSitTribIcmsFornecedor = GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsSimples.Get(pPCST);
                     break;
                 default:
@@ -256,7 +256,7 @@ namespace JalneRo.Comercial.NFe
             }
 
             //Verifica se a empresa emitente não é do Regime Normal
-            if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario != GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal)
+            if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario != GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
             {
                 pIcms.SetSitTrib(GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsSimples.Get("900"));
             }
@@ -265,7 +265,7 @@ namespace JalneRo.Comercial.NFe
                 // When a Normal issuer receives from a Simples supplier, the supplier's CSOSN has
                 // no equivalent here, so CST 90 is used. Only a Normal-to-Normal pair copies
                 // pPCST.
-                if (pItemNotaEntrada.GetOwner().GetRegimeFornecedorByXml() == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Simples)
+                if (pItemNotaEntrada.GetOwner().GetRegimeFornecedorByXml() == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES)
                 {
                     pIcms.SetSitTrib(GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsNormal.Get("90"));
                 }

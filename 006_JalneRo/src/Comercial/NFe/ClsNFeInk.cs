@@ -319,7 +319,7 @@ namespace JalneRo.Comercial.NFe
             else
             {
                 SetTransporte(
-                    ModalidadeFrete.NaoCobrarFrete,
+                    ModalidadeFrete.SemOcorrenciaTransporte,
                     null,
                     null,
                     null,

@@ -140,7 +140,7 @@ namespace JalneRo.Comercial.NFe
                         ClsConfigFiscalCFOP lCfop =
                             lConfigFiscal.FindConfigCFOP(
                                 EnumFindConfigCFOPTipoMovimentacao.VendaNFeComBaseNaNFCe,
-                                pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.VendaCPFCNPJ_DENTRO_ESTADO : EnumTipoOperacaoCFOP.VendaCPFCNPJ_FORA_ESTADO);
+                                pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado);
                         if (lCfop != null) NaturezaOperacao = lCfop.GetNaturezaOperacao();
                     }
                     else
@@ -158,7 +158,7 @@ namespace JalneRo.Comercial.NFe
                                 ClsConfigFiscalCFOP lCfop =
                                lConfigFiscal.FindConfigCFOP(
                                    EnumFindConfigCFOPTipoMovimentacao.VendaComEntregaFutura,
-                                   pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.VendaCPFCNPJ_DENTRO_ESTADO : EnumTipoOperacaoCFOP.VendaCPFCNPJ_FORA_ESTADO,
+                                   pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
                                    pTrataUsoConsumo: false,
                                    pProduto: pProduto);
                                 if (lCfop != null) NaturezaOperacao = lCfop.GetNaturezaOperacao();
@@ -168,7 +168,7 @@ namespace JalneRo.Comercial.NFe
                                 ClsConfigFiscalCFOP lCfop =
                                lConfigFiscal.FindConfigCFOP(
                                    EnumFindConfigCFOPTipoMovimentacao.EntrefaEfetivaVendaEntregaFutura,
-                                   pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.VendaCPFCNPJ_DENTRO_ESTADO : EnumTipoOperacaoCFOP.VendaCPFCNPJ_FORA_ESTADO,
+                                   pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
                                    pTrataUsoConsumo: false,
                                    pProduto: pProduto);
                                 if (lCfop != null) NaturezaOperacao = lCfop.GetNaturezaOperacao();
@@ -191,10 +191,10 @@ namespace JalneRo.Comercial.NFe
                                 // situation is plain ICMS taxation.
                                 ClsConfigFiscalCFOP lCfop =
                                 lConfigFiscal.FindConfigCFOP(
-                                    pOwner.FinalidadeEmissao == EnumFinalidadeEmissao.Devolucao ? EnumFindConfigCFOPTipoMovimentacao.Devolucao :
+                                    pOwner.FinalidadeEmissao == EnumFinalidadeEmissao.DevolucaoMercadoria ? EnumFindConfigCFOPTipoMovimentacao.Devolucao :
                                     EnumFindConfigCFOPTipoMovimentacao.Venda,
                                     pOwner.TipoOperacao == GarriLor.NotaFiscal.EnumTipoOperacaoNF.Saida ?
-                                    pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.VendaCPFCNPJ_DENTRO_ESTADO : EnumTipoOperacaoCFOP.VendaCPFCNPJ_FORA_ESTADO
+                                    pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado
                                     : pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.Importacao_DENTRO_ESTADO : EnumTipoOperacaoCFOP.Importacao_FORA_ESTADO,
                                     SitTribICMS.TipoTributacao == SitTrib.Icms.TipoTributacaoIcms.Icms,
                                     pProduto);
@@ -247,7 +247,7 @@ namespace JalneRo.Comercial.NFe
             // For NFC-e the emitting company's state decides the poverty-fund percentage, since a
             // consumer receipt may have no destination address; for NF-e it is the recipient's
             // state, and with no recipient or no city the item gets no FCP at all.
-            string lCidadeUFVerificarFcp = lOwner.Modelo == EnumModeloNF.Nfce ? ClsDadosEmpresa.GetInstancia().CidadeUF : lDestinatario?.GetCidade()?.SiglaEstado;
+            string lCidadeUFVerificarFcp = lOwner.Modelo == EnumModeloNF.NFCe ? ClsDadosEmpresa.GetInstancia().CidadeUF : lDestinatario?.GetCidade()?.SiglaEstado;
             if (lCidadeUFVerificarFcp.NotIsNullOrWhiteSpace())
             {
                 decimal lPercentualFcpUf = lProduto.FcpsUFProduto.FirstOrDefault(it => it.SiglaEstado == lCidadeUFVerificarFcp)?.PercentualFcp ?? 0;
@@ -261,7 +261,7 @@ namespace JalneRo.Comercial.NFe
                     bool lEhVendaInterCujoDestEhSomenteConsumidorFinal = 
                         lOwner.Modelo == EnumModeloNF.NfeMod55 && lEhVendaOperacao && lEhFinaliznado && lEhSomenteConsumidorFinal;
                     //Se for NFC-e, nunca entrará nessa condição abaixo, pois ela sempre usa o percentual mesmo sendo venda interestadual.
-                    if (lOwner.Modelo == EnumModeloNF.Nfce || !lEhVendaInterCujoDestEhSomenteConsumidorFinal)
+                    if (lOwner.Modelo == EnumModeloNF.NFCe || !lEhVendaInterCujoDestEhSomenteConsumidorFinal)
                     {
                         // Only one FCP field gets the percentage, by priority: ST withheld
                         // earlier, then ST, then plain ICMS. A situation with none of these keeps

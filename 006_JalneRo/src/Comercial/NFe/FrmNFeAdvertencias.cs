@@ -11,7 +11,7 @@ namespace JalneRo.Comercial.NFe
     public class FrmNFeAdvertencias : FrmModeloSimple
 	{
 		public FrmNFeAdvertencias(string pAdvertencias) 
-        : base(Usuario.EnumModulo.comercial_nfe)
+        : base(Administrativo.Usuario.EnumModulo.comercial_nfe)
 		{
 			InitializeComponent();
             // Must follow InitializeComponent, which creates the box and sets its text to empty.

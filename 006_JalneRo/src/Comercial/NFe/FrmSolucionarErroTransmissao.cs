@@ -8,6 +8,8 @@ using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using GarriLor.NFe;
 using GarriLor.NFe.XML;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 #endregion
 

@@ -1,15 +1,9 @@
 using ImpressoraFiscalFramework.Hash;
-using JalneRo.Administrativo.Equipamentos;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
-using JalneRo.Administrativo.TEFUnificado.Relatorios;
-using JalneRo.Administrativo.TEFUnificado.Transacoes;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Financeiro;
-using JalneRo.Financeiro.Caixa;
-using JalneRo.Financeiro.TEF;
 using JalneRo.NortaNia;
 using JalneRo.Padroes;
-using JalneRo.Padroes.Pesquisas;
 using JalneRo.StandAlone;
 using JalneRo.StateManagement;
 using Npgsql;

@@ -5,6 +5,7 @@ using GarriLor;
 using GarriLor.NFe;
 using System;
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Negociacao
 {

@@ -5,7 +5,6 @@ using System.Text;
 using Npgsql;
 using JalneRo.Administrativo.Parametrizacoes;
 using JalneRo.Padroes;
-using JalneRo.ImpressoraNaoFiscal.Classe;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Produto;
 using ImpressoraFiscalFramework.ECF;
@@ -13,43 +12,25 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao.Parcela;
-using JalneRo.Comercial.Negociacao.Repositorio;
-using JalneRo.Cadastros.Preco.RegraPromocional;
 using FenvoVex;
 using JalneRo.NortaNia;
 using JalneRo.Administrativo;
-using JalneRo.Administrativo.Parametrizacoes.ConfiguracoesLocais;
 using JalneRo.Cadastros;
-using JalneRo.Cadastros.Cliente.Participante;
-using JalneRo.Cadastros.Item;
-using JalneRo.Cadastros.Repositorio;
 using JalneRo.Comercial.Negociacao.Acerto;
 using JalneRo.Comercial.Negociacao.Devolucao;
 using JalneRo.Comercial.Negociacao.Impresso;
-using JalneRo.Comercial.Negociacao.PedidoTransferencia3.Resources;
 using JalneRo.Comercial.Negociacao.ValePresente;
-using JalneRo.Comercial.Negociacao.OpcaoPagamento;
 using JalneRo.StateManagement;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
-using JalneRo.Cadastros.CondicaoPagamento;
 using JalneRo.Cadastros.DescontoCondicional;
-using JalneRo.Cadastros.Destinatario;
-using JalneRo.Cadastros.Preco.Preco;
 using JalneRo.Padroes.Preco;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.NegociarValor;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.CancelarNegociacao;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.CancelarItem;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.CancelarParcela;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.DadosCliente;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.RetirarItem;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VisualizarIncentivandoVenda;
-using JalneRo.Cadastros.Cliente.Comportamento.DadosCliente;
-using JalneRo.Comercial.Negociacao.PedidoTransferencia3;
 using static FenvoVex.ClsStatica;
-using JalneRo.Comercial.Negociacao.Repositorio.MVVM;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 namespace JalneRo.Comercial.Negociacao
 {
     public partial class ClsNegociacaoFull : ClsNegociacao,IImpressoNegociacao,IUsarCreditoClienteOwner,IUsarCreditoEmAtrasoClienteOwner,IPrecoItemOwner,INegociarValorItem,IDescontoCondicionalOwner    
@@ -297,7 +278,7 @@ namespace JalneRo.Comercial.Negociacao
                 return;
             // The server is queried only in the current state or when NortaNia is online. Offline,
             // no check is made and a conflicting save can go through.
-            if (ClsStateManager.GetInstancia().State == EnumStateManager.CORRENTE ||
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede ||
                 ClsNortaNia.GetInstancia().OnLine)
             {
                 string queryString = @"SELECT versao FROM negociacao WHERE id_negociacao=@id_negociacao;";

@@ -3,90 +3,42 @@ using System.Collections.Generic;
 using System.Drawing;
 using Cliente = JalneRo.Cadastros.Cliente.ClsCliente;
 using TabelaPreco = JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco;
-using NFe = LinkPaf.NotaFiscalEletronica.ClsNFeCompleta;
-using JalneRo.Cadastros.Servico.Recolhimento;
 using System.Linq;
 using JalneRo.Comercial.Negociacao.Acerto;
 using JalneRo.Comercial.Negociacao.Parcela;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
 using JalneRo.Comercial.Negociacao.Devolucao;
-using Funcionario = JalneRo.Cadastros.Funcionario.ClsFuncionario;
-using JalneRo.Administrativo.Parametrizacoes.Configuracoes;
-using JalneRo.Cadastros.Estado;
-using JalneRo.Administrativo.Parametrizacoes.Configuracoes.Comercial;
-using JalneRo.Cadastros.Empresa;
-using JalneRo.Comercial.Negociacao.Comparador;
-using JalneRo.Comercial.Negociacao.AjusteEstoque;
 using JalneRo.Comercial.Negociacao.ValePresente;
 using JalneRo.Padroes.Preco;
-using Opcao = LinkPaf.Entidades.Consultas.ClsOpcaoConsulta;
-using JalneRo.Comercial.Negociacao.NegociacaoEstoqueAnterior;
-using JalneRo.Administrativo.CMV;
-using 
-    JalneRo.Administrativo.Parametrizacoes.Configuracoes.Comercial_Parcela;
-using JalneRo.Comercial.Devolucao.Solicitacao;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Usuario.Horario;
 using JalneRo.Administrativo.Usuario.Perfil;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.AbrirReformaExterna;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.NegociarValor;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
 using JalneRo.Cadastros.DescontoCondicional;
 
-using JalneRo.Comercial.Negociacao.Cancelamento;
-using JalneRo.Comercial.Negociacao.ComandaFinal;
 using JalneRo.Comercial.Negociacao.Impresso;
 
 using JalneRo.Estoque.Transferencia.Pedido;
 using JalneRo.Exceptions;
 using JalneRo.Financeiro.ContasPagarReceber;
-using JalneRo.Financeiro.ContasPagarReceber.ContasPagarReceberPagamento.RecebimentoPagamentoPresente;
 using JalneRo.ImpressoraFiscal;
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 
 using JalneRo.Padroes;
 
 using FenvoVex.Componentes.Controles.Endereco;
-using ConvenioAvulso = JalneRo.Comercial.Negociacao.Convenio.Avulso.ClsConvenioAvulso;
 
-using NotaDevolucao = LinkPaf.NotaFiscalEletronica.ClsNFeDevolucao;
 
 using System.Linq.Expressions;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.DescontoCondicional;
-using JalneRo.Comercial.Negociacao.Comparador.Status;
-using JalneRo.Comercial.Negociacao.Comparador.Status.Inventario;
-using JalneRo.Comercial.Negociacao.ContaCliente;
-using JalneRo.Comercial.Negociacao.Convenio.Avulso;
-using JalneRo.Comercial.Negociacao.NotaConsumidor.CartaCorrecao;
-using JalneRo.Comercial.Negociacao.NotaConsumidor.ItemExcecaoValorCalculo;
-using JalneRo.Comercial.Negociacao.Troca;
-using JalneRo.Estoque.Inventario.Novo;
 using JalneRo.Financeiro;
-using JalneRo.Financeiro.ContasPagarReceber.ContasPagarReceberPagamento;
 using JalneRo.GeradorRelatorios;
-using JalneRo.ImpressoraFiscal.ECF;
-using Autenticacao = JalneRo.ImpressoraFiscal.Autenticacao;
-using FormaPagamento = LinkPaf.Entidades.FormaPagamento.ClsFormaPagamento;
-using Garantia = JalneRo.Cadastros.Desenvolvimento.Produtos.ClsGarantia;
-using Produto = JalneRo.Cadastros.Desenvolvimento.Produtos.ClsProdutoKit;
-using Pagamento = JalneRo.Financeiro.ContasPagarReceber.ClsContasPagarReceberPagamento;
-using JalneRo.Cadastros.Servico.Almoxarifado;
-using TipoPagamento = JalneRo.Financeiro.ContasPagarReceber.ClsTipoPagamento;
-using FormaPag = JalneRo.Financeiro.ContasPagarReceber.ClsFormaPagamentoContasPagarReceber;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
-using JalneRo.Cadastros.DescontoCondicional.Regra;
-using JalneRo.Cadastros.IbptParametro;
-using JalneRo.Comercial.Devolucao;
-using JalneRo.Comercial.Negociacao.AjusteEstoque.Motivo;
 using JalneRo.Comercial.Negociacao.NotaConsumidor;
-using JalneRo.Comercial.Negociacao.Pedido;
-using JalneRo.Comercial.Negociacao.Proposta;
-using JalneRo.Financeiro.ContasPagarReceber.Pagamento.Cheque.Devolucao;
 using FenvoVex.Componentes.Controles;
-using StringHelper = System.MyExtensions;
 
 
 namespace JalneRo.Comercial.Negociacao

@@ -1453,9 +1453,9 @@ namespace JalneRo.Comercial.Negociacao
 
                 var lConfigCfop = ClsConfigFiscal.GetInstancia().FindConfigCFOP(
                                 EnumFindConfigCFOPTipoMovimentacao.VendaCompra,
-                                EnumTipoOperacaoCFOP.VendaConsumidor,
+                                EnumTipoOperacaoCFOP.SaidaParaOEstado,
                                 lProduto.GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao ==
-                                TipoTributacaoIcms.Tributado_Integralmente,
+                                TipoTributacaoIcms.Tributado,
                                 lProduto)
                             ?? throw new Exception("CFOP não encontrado.");
 
@@ -1522,9 +1522,9 @@ namespace JalneRo.Comercial.Negociacao
 
                 var lConfigCfop = ClsConfigFiscal.GetInstancia().FindConfigCFOP(
                                 EnumFindConfigCFOPTipoMovimentacao.VendaCompra,
-                                EnumTipoOperacaoCFOP.VendaConsumidor,
+                                EnumTipoOperacaoCFOP.SaidaParaOEstado,
                                 lProduto.GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao ==
-                                TipoTributacaoIcms.Tributado_Integralmente,
+                                TipoTributacaoIcms.Tributado,
                                 lProduto)
                             ?? throw new Exception("CFOP não encontrado.");
 

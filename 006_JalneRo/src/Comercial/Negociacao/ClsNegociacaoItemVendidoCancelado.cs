@@ -13,6 +13,8 @@ using FenvoVex;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Negociacao
 {

@@ -6,6 +6,9 @@ using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using System;
 using System.ComponentModel;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Negociacao {
     public class FrmEnvioFiscoExportarEstoque : FrmModeloSimple {

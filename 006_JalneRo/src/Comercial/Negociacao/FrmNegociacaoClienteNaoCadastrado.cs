@@ -99,7 +99,7 @@ namespace JalneRo.Comercial.Negociacao {
                         if (!_readyOnly) {
                             // The lookup is attempted only in production state or while sync is
                             // online. Otherwise the typed data stays as an unregistered client.
-                            if (ClsStateManager.GetInstancia().State == EState.Producao ||
+                            if (ClsStateManager.GetInstancia().State == EnumState.EmRede ||
                                 ClsNortaNia.GetInstancia().OnLine) {
 
                                 wClienteByCpfCnpj = ClsClienteFull.GetByCpfCnpj(wCpfCnpj);

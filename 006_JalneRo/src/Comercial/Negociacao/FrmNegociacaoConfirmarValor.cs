@@ -7,6 +7,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Negociacao
 {

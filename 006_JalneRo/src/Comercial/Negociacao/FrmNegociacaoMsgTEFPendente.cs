@@ -1,5 +1,4 @@
 using FenvoVex;
-using JalneRo.Negocio;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -21,7 +21,7 @@ namespace JalneRo.Comercial.Negociacao
         /// pReadOnly only locks the text box; the dialog can still be confirmed either way.
         /// </summary>
         public FrmNegociacaoObs(string pObs, bool pReadOnly)
-            : base(Usuario.EnumModulo.comercial_caixa)
+            : base(Administrativo.Usuario.EnumModulo.comercial_caixa)
         {
             InitializeComponent();
 

@@ -7,6 +7,7 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using JalneRo.Cadastros.PlanoFidelidade;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Comercial.Negociacao
 {
@@ -41,7 +42,7 @@ namespace JalneRo.Comercial.Negociacao
 
             // The save runs on the shared connection that BeginWork opened, so the financial entry
             // commits or rolls back together with the redemption saved just before it.
-            lLancamento.Save(null, null, ClsBDPostgreSQL.GetInstancia().Conexao, false);
+            lLancamento.Save(null, null, ClsBDPostgreSQL.GetInstancia().Conexao);
             return lLancamento;
         }
 
@@ -55,8 +56,7 @@ namespace JalneRo.Comercial.Negociacao
                                                                pClienteResgatePontos.DataHora.Value,
                                                                pClienteResgatePontos.ValorResgatado,
                                                                "Resgate de pontos",
-                                                               "Resgate de pontos",
-                                                               DateTime.Now),
+                                                               "Resgate de pontos"),
                                              null, null,
                                              new System.Collections.Generic.List<ClsLancamentoAdicional>(),
                                              false);
@@ -75,7 +75,7 @@ namespace JalneRo.Comercial.Negociacao
                                           lPlanoDeContasItem,
                                           pClienteResgatePontos.GetCliente().Descricao,
                                           pClienteResgatePontos.ValorResgatado, 
-                                          TiposLancamentoFonte.ClienteDebito,
+                                          TiposLancamentoFonte.cliente,
                                           pClienteResgatePontos.GetCliente().GetId(),
                                           null, 
                                           pLancamento);

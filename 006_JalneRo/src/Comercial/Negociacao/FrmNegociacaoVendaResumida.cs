@@ -29,7 +29,7 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.GroupBoxDefault groupBoxDefault6;
         private System.ComponentModel.IContainer components = null;
 
-        public FrmNegociacaoVendaResumida(ClsCaixaFull pCaixa) : base(FenvoVex.FrmModeloSimple.Eoperacao.Imprimir, Usuario.EnumModulo.indefinido)
+        public FrmNegociacaoVendaResumida(ClsCaixaFull pCaixa) : base(FenvoVex.FrmModeloSimple.Eoperacao.Imprimir, Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
 
@@ -64,7 +64,7 @@ namespace JalneRo.Comercial.Negociacao
                     }
                 }
 
-                ClsImpressoraNaoFiscalComprovantes.ImprimirAndamentoThread(ConfigNegociacao.EnumConfigNegociacaoComprovante.VendaResumida.GetAttribute<ConfigNegociacao.DisplayMessage>().Display, false, (segundaVia) =>
+                ClsImpressoraNaoFiscalComprovantes.ImprimirAndamentoThread(Administrativo.Parametrizacoes.ConfigNegociacao.EnumConfigNegociacaoComprovante.VendaResumida.GetAttribute<Administrativo.Parametrizacoes.ConfigNegociacao.DisplayMessage>().Display, false, (segundaVia) =>
                     {
                         for (int a = 0; a < qtdVias; a++)
                         {

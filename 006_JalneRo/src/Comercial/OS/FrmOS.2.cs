@@ -10,13 +10,7 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Servico;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.Posto;
-using JalneRo.Comercial.Posto.Computador;
-using JalneRo.Comercial.Posto.OSTipoInterface;
-using JalneRo.Comercial.Posto.PostoUsuarioConfiguracao;
 using JalneRo.Comercial.OS.Impresso.Entrada;
-using JalneRo.Comercial.OS.ServicoRealizado;
-using JalneRo.Comercial.OS.Tecnico;
 using JalneRo.Comercial.OS.TipoAtendimento;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
@@ -24,7 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using JalneRo.Comercial.Voip.OS;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.OS
 {

@@ -12,6 +12,10 @@ using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Mensagem;
 using GarvoTro.Servico.Entities;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.OS
 {

@@ -13,6 +13,8 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.OS
 {

@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.OutrasOperacoes
 {

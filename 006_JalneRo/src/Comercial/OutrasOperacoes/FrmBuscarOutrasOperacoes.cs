@@ -6,7 +6,6 @@ using JalneRo.Comercial.Caixa.CaixaTotal;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
-using JalneRo.Relatorios.Comercial.Caixa.MovimentacaoFormaPagamento;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
 using FenvoVex;
 using static FenvoVex.ClsStatica;
@@ -19,6 +18,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.OutrasOperacoes
 {

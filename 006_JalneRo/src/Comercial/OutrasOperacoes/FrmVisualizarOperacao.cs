@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace JalneRo.Comercial.OutrasOperacoes {
     public partial class FrmVisualizarOperacao : FrmModeloSimple {
-        public FrmVisualizarOperacao(ClsOutrasOperacoes operacao) : base(Usuario.EnumModulo.indefinido) {
+        public FrmVisualizarOperacao(ClsOutrasOperacoes operacao) : base(Administrativo.Usuario.EnumModulo.indefinido) {
             InitializeComponent();
             //Desativando botão de alteração
             this.GetBtnInAlt().Visible = false;

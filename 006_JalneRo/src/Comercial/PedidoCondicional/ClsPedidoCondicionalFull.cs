@@ -7,6 +7,7 @@ using FenvoVex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.PedidoCondicional
 {

@@ -13,6 +13,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.PedidoCondicional
 {
@@ -148,7 +150,7 @@ namespace JalneRo.Comercial.PedidoCondicional
             if (bdsPedidoCondicional.Current != null && ((ClsPedidoCondicionalFull)bdsPedidoCondicional.Current).TemAcerto)
             {
                 FrmMensagem.ShowMsg("Não é permitido alterar este pedido condicional pois o mesmo possui algum acerto.", "Atenção",
-                    mensagemIcon: EnumMensagemIcon.Warning);
+                    pIcone: EnumMensagemIcon.Warning);
             }
             else
                 base.btnAlterar_Click(sender, e);
@@ -186,7 +188,7 @@ namespace JalneRo.Comercial.PedidoCondicional
                     }
                     catch (Exception ex)
                     {
-                        FrmMensagem.ShowMsg(ex.Message, "Atenção", mensagemIcon: EnumMensagemIcon.Warning);
+                        FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Warning);
                     }
                 }
             }
@@ -217,7 +219,7 @@ namespace JalneRo.Comercial.PedidoCondicional
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            FrmMensagem.ShowMsg("Opção não disponível para o vendedor.", "Atenção", mensagemIcon: EnumMensagemIcon.Warning);
+            FrmMensagem.ShowMsg("Opção não disponível para o vendedor.", "Atenção", pIcone: EnumMensagemIcon.Warning);
 
             Cursor.Current = Cursors.Default;
         }
@@ -252,7 +254,7 @@ namespace JalneRo.Comercial.PedidoCondicional
                 }
                 catch (Exception ex)
                 {
-                    FrmMensagem.ShowMsg(ex.Message, "Atenção", mensagemIcon: EnumMensagemIcon.Warning);
+                    FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Warning);
                 }
             }
 
@@ -330,7 +332,7 @@ namespace JalneRo.Comercial.PedidoCondicional
                     dtgItens.CurrentCell = dtgItens[qtdCondicionalDataGridViewTextBoxColumn.Index, dtgItens.CurrentRow.Index];
                 }
                 else
-                    FrmMensagem.ShowMsg("Selecione um produto.", "Atenção", mensagemIcon: EnumMensagemIcon.Warning);
+                    FrmMensagem.ShowMsg("Selecione um produto.", "Atenção", pIcone: EnumMensagemIcon.Warning);
             }
 
             Cursor.Current = Cursors.Default;

@@ -7,6 +7,7 @@ using FenvoVex;
 using Npgsql;
 using JalneRo.Padroes;
 using NpgsqlTypes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Estoque.AbastecimentoMaquina
 {

@@ -147,7 +147,6 @@ namespace JalneRo.Estoque.AbastecimentoMaquina
             this.dtpData.Size = new System.Drawing.Size(130, 20);
             this.dtpData.TabIndex = 0;
             this.dtpData.Value = new System.DateTime(2010, 10, 8, 16, 33, 48, 468);
-            this.dtpData.Value_User = new System.DateTime(2010, 10, 8, 16, 33, 48, 468);
             // 
             // bdsAbastecimento
             // 

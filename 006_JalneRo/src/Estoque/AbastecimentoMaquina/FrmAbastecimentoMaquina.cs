@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Cadastros.Cores;
 using JalneRo.Cadastros.Corante;
 
 namespace JalneRo.Estoque.AbastecimentoMaquina
@@ -19,7 +18,7 @@ namespace JalneRo.Estoque.AbastecimentoMaquina
         #region Construtores
 
         public FrmAbastecimentoMaquina()
-            :base(ClsModulo.Modulo.indefinido)
+            :base(EnumModulo.indefinido)
         {
             this.InitializeComponent();
         }

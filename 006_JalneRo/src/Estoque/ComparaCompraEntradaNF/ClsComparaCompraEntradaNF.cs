@@ -98,10 +98,10 @@ namespace JalneRo.Estoque.ComparaCompraEntradaNF {
             if (pCompra == null) {
                 List<ClsCompra> compras;
                 if (pEntrada != null) {
-                    compras = ClsCompra.Get(pEntrada_Id: pEntrada.GetId());
+                    compras = ClsCompra.Get(0, pEntrada.GetId());
                 }
                 else if (pNotaEntrada != null) {
-                    compras = ClsCompra.Get(pNotaEntrada_Id: pNotaEntrada.GetId());
+                    compras = ClsCompra.Get(pNotaEntrada.GetId(), 0);
                 }
                 else
                     throw new Exception("É preciso passar valor para algum parâmetro para comparação.");
@@ -117,16 +117,16 @@ namespace JalneRo.Estoque.ComparaCompraEntradaNF {
             if (pEntrada == null) {
                 List<ClsEntrada> entradas;
                 if (pCompra != null) {
-                    entradas = ClsEntrada.Get(pCompra_Id: pCompra.GetId());
+                    entradas = ClsEntrada.Get(pCompra.GetId(), 0, null);
                 }
                 else if (pNotaEntrada != null) {
-                    entradas = ClsEntrada.Get(pNotaEntrada_Id: pNotaEntrada.GetId());
+                    entradas = ClsEntrada.Get(0, pNotaEntrada.GetId(), null);
                 }
                 else
                     throw new Exception("É preciso passar valor para algum parâmetro para comparação.");
 
                 foreach (ClsEntrada entrada in entradas)
-                    _entradas.Add(ClsEntradaFull.Get(entrada));
+                    _entradas.Add(ClsEntradaFull.Get(entrada, null));
             }
             else
                 _entradas.Add(pEntrada);
@@ -135,10 +135,10 @@ namespace JalneRo.Estoque.ComparaCompraEntradaNF {
             if (pNotaEntrada == null) {
                 List<ClsNotaEntrada> notaEntradas;
                 if (pCompra != null) {
-                    notaEntradas = ClsNotaEntrada.Get(pCompra_Id: pCompra.GetId());
+                    notaEntradas = ClsNotaEntrada.Get(pCompra.GetId(), 0);
                 }
                 else if (pEntrada != null) {
-                    notaEntradas = ClsNotaEntrada.Get(pEntrada_Id: pEntrada.GetId());
+                    notaEntradas = ClsNotaEntrada.Get(0, pEntrada.GetId());
                 }
                 else
                     throw new Exception("É preciso passar valor para algum parâmetro para comparação.");
@@ -165,7 +165,7 @@ namespace JalneRo.Estoque.ComparaCompraEntradaNF {
                             thisIt.valorNF = itNF.GetValorCustoUnitario();
                         }
                         else
-                            _itens.Add(new ClsComparaCompraEntradaNFItem(itNF.GetProduto(), 0M, 0M, itNF.QtdEstoque, 0M, 0M, itNF.GetValorCustoUnitario()));
+                            _itens.Add(new ClsComparaCompraEntradaNFItem((ClsProduto)itNF.GetProduto(), 0M, 0M, itNF.QtdEstoque, 0M, 0M, itNF.GetValorCustoUnitario()));
                     }
                 }
             }

@@ -2,7 +2,6 @@ using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Estoque.Compra.Impresso;
-using JalneRo.Estoque.Compra.Impresso.Rel;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using Npgsql;
@@ -177,7 +176,7 @@ namespace JalneRo.Estoque.Compra
                             0,
                             value,
                             ClsFinanceiroAdm.GetInstancia().GetDescontoRecebido(),
-                            _lancamento.Lancamento, null, null));
+                            _lancamento.Lancamento));
                     }
                 }
             }
@@ -232,18 +231,14 @@ namespace JalneRo.Estoque.Compra
                                     0,
                                     value,
                                     ClsFinanceiroAdm.GetInstancia().GetAcrescimoConcedido(),
-                                    _lancamento.Lancamento,
-                                    _lancamento.Lancamento.Fonte.First(),
-                                    null));
+                                    _lancamento.Lancamento));
                         }
                         else
                             _lancamento.Lancamento.Adicionais.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional(
                                     0,
                                     value,
                                     ClsFinanceiroAdm.GetInstancia().GetAcrescimoConcedido(),
-                                    _lancamento.Lancamento,
-                                _lancamento.Lancamento.Fonte.First(),
-                                    null)); 
+                                    _lancamento.Lancamento)); 
                     }
                 }
                 catch { }
@@ -926,7 +921,7 @@ namespace JalneRo.Estoque.Compra
             // one entry. With zero or more than one, none is linked.
             if (GetIdEntradaAutomatica() == 0)
             {
-                var listEntrada = Entrada.ClsEntrada.Get(GetId());
+                var listEntrada = Entrada.ClsEntrada.Get(GetId(), 0, null);
 
                 if (listEntrada.Count == 1)
                     retorno.SetIdEntradaAutomatica(listEntrada[0].GetId());
@@ -1119,7 +1114,7 @@ namespace JalneRo.Estoque.Compra
                             ClsFinanceiroAdm.GetInstancia().GetCompraOrigem(),
                             "",
                             ValorTotalCompra,
-                             DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Compra,
+                             DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.entrada,
                             id,
                             null,
                             _lancamento.Lancamento));
@@ -1266,7 +1261,7 @@ namespace JalneRo.Estoque.Compra
                             // Assumes the edited entry already has a source, which Save puts in
                             // place. Fonte[0] throws when there is none, and that error comes back
                             // as an invalid financial entry.
-                            pCompra._lancamento.Lancamento.Fonte[0].SetFonte("", DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Compra, GetId());                            
+                            pCompra._lancamento.Lancamento.Fonte[0].SetFonte("", DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.entrada, GetId());                            
                             pCompra._lancamento.Lancamento.Fonte[0].ValorRequerido = pCompra.ValorTotalCompra;
 
                             if (pCompra._lancamento.Lancamento.GetId() == 0)
@@ -1815,6 +1810,13 @@ namespace JalneRo.Estoque.Compra
         public DateTime Data
         {
             get { return DataCompra; }
+        }
+        /// <summary>
+        /// Descrição da compra como fonte de lançamento financeiro, ex.: "Compra 15 - ABC".
+        /// </summary>
+        public string Descricao
+        {
+            get { return "Compra " + Codigo.ToString() + " - " + RazaoSocialFornecedor; }
         }
         public string FornecedorDisplay
         {

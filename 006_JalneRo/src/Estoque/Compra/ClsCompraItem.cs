@@ -11,8 +11,8 @@ using GarriLor.DadosEmpresa;
 using JalneRo.Estoque.Compra.Impresso;
 using JalneRo.Financeiro.GerenciaCustos;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
-using JalneRo.Estoque.ProdutoEmLote;
 using System.Linq;
+using JalneRo.Padroes.Preco.Extensions;
 
 namespace JalneRo.Estoque.Compra
 {
@@ -68,11 +68,11 @@ namespace JalneRo.Estoque.Compra
             {
                 switch (SitTribIcms.Regime)
                 {
-                    case EnumTipoRegimeTributario.RegimeNormal:
+                    case EnumTipoRegimeTributario.NORMAL:
                         if ((value != null) && (value.Trim().Length > 0))
                             SitTribIcms = ClsSitTribIcmsNormal.Get(value.Trim());
                         break;
-                    case EnumTipoRegimeTributario.SimplesNacional:
+                    case EnumTipoRegimeTributario.SIMPLES:
                         if ((value != null) && (value.Trim().Length > 0))
                             SitTribIcms = ClsSitTribIcmsSimples.Get(value.Trim());
                         break;
@@ -372,7 +372,7 @@ namespace JalneRo.Estoque.Compra
         {
             // The product is reloaded by id, so cost management works with the stored product
             // rather than this in-memory instance.
-            return new ClsGerenciaCustosItem(pGerenciaCustos, GetOwner(), ClsProduto.GetById(GetProduto().GetId()), this.Qtd, GetValorCustoUnitario());
+            return new ClsGerenciaCustosItem(pGerenciaCustos, GetOwner(), ClsProduto.GetById(GetProduto().GetId()), this.Qtd, GetValorCustoUnitario(), null);
         }
         public decimal GetValorCustoUnitario()
         {
@@ -482,10 +482,10 @@ namespace JalneRo.Estoque.Compra
             cmd.Parameters.Add("@sit_trib_icms", NpgsqlTypes.NpgsqlDbType.Text);
             switch (SitTribIcms.Regime)
             {
-                case EnumTipoRegimeTributario.RegimeNormal:
+                case EnumTipoRegimeTributario.NORMAL:
                     cmd.Parameters["@sit_trib_icms"].Value = SitTribIcms.Codigo;
                     break;
-                case EnumTipoRegimeTributario.SimplesNacional:
+                case EnumTipoRegimeTributario.SIMPLES:
                     cmd.Parameters["sit_trib_icms_simples"].Value = SitTribIcms.Codigo;
                     break;
                 default:
@@ -550,10 +550,10 @@ namespace JalneRo.Estoque.Compra
             cmd.Parameters.Add("@sit_trib_icms_simples", NpgsqlTypes.NpgsqlDbType.Text);
             switch (pItem.SitTribIcms.Regime)
             {
-                case EnumTipoRegimeTributario.RegimeNormal:
+                case EnumTipoRegimeTributario.NORMAL:
                     cmd.Parameters["@sit_trib_icms"].Value = pItem.SitTribIcms.Codigo;
                     break;
-                case EnumTipoRegimeTributario.SimplesNacional:
+                case EnumTipoRegimeTributario.SIMPLES:
                     cmd.Parameters["@sit_trib_icms_simples"].Value = pItem.SitTribIcms.Codigo;
                     break;
                 default:

@@ -20,7 +20,7 @@ namespace JalneRo.Estoque.Compra
                     if (_idLancamento == 0)
                         CriarNovoLancamentoFinanceiro();
                     else
-                        _lancamento = ClsLancamentoFull.Get(_idLancamento, true);
+                        _lancamento = ClsLancamentoFull.Get(_idLancamento);
                 }
 
                 return _lancamento;
@@ -86,14 +86,14 @@ namespace JalneRo.Estoque.Compra
             if (_owner == null)
                 throw new Exception("Compra não informada");
 
-            var lancamentoRaiz = new ClsLancamento(0, DateTime.Now, 0, "", (string)null, DateTime.Now);
+            var lancamentoRaiz = new ClsLancamento(0, DateTime.Now, 0, "", (string)null);
             _lancamento = new ClsLancamentoFull(lancamentoRaiz, (ClsLancamentoFonteCollection)null, (ClsLancamentoParcelaCollection)null, (List<ClsLancamentoAdicional>)null, false);
 
             // A purchase with id 0 has not been saved yet, so no source row points to it; the new
             // entry then has no payable source for a purchase.
             if (_owner.GetId() != 0)
             {
-                _lancamento.Fonte.Add(new ClsLancamentoFonte(0, JalneRo.Financeiro.Adm.ClsFinanceiroAdm.GetInstancia().GetCompraOrigem(), "", 0, TiposLancamentoFonte.CONTAS_PAGAR_COMPRA, _owner.GetId(), (string)null, _lancamento, null));
+                _lancamento.Fonte.Add(new ClsLancamentoFonte(0, JalneRo.Financeiro.Adm.ClsFinanceiroAdm.GetInstancia().GetCompraOrigem(), "", 0, TiposLancamentoFonte.entrada, _owner.GetId(), (string)null, _lancamento));
             }
         }
     }

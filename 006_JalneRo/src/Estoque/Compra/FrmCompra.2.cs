@@ -15,6 +15,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Estoque.Compra
 {
@@ -363,32 +365,6 @@ namespace JalneRo.Estoque.Compra
         }
 
         #region Designner
-        private FenvoVex.Componentes.DataGridViewChange dtgItens;
-        private FenvoVex.Componentes.UserControlBusca uscBuscaProduto;
-
-        public FenvoVex.Componentes.BindingSourceDefault bdsCompra;
-        private FenvoVex.Componentes.BindingSourceDefault bdsItens;
-        private FenvoVex.Componentes.BindingSourceDefault bdsItemAInserir;
-        private FenvoVex.Componentes.DomainUpDownNumerico dupQtdAInserir;
-
-        private FenvoVex.Componentes.DateTimePickerDefault dtpVencimento;
-        private FenvoVex.Componentes.ComboBoxDefault cmbFormaPg;
-
-        private JalneRo.Padroes.Componentes.GerarOuAbrirButton.GerarOuAbrirButtonNF uscButtonNF;
-        private FenvoVex.Componentes.BindingSourceDefault bdsPc;
-        private FenvoVex.Componentes.UserControlBusca uscPc;
-        private FenvoVex.Componentes.CheckBoxDefault chkInformarContaPc;
-        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExibirUnFornecedor;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault qtdDataGridViewTextBoxColumn;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault descUnidadeDataGridViewTextBoxColumn;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault PrecoBrutoUnitario;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault QtdFornecedor;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault UNFornecedor;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault PrecoBrutoTotalFornecedor;
-        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault FatorConversaoUnFornecedor;
-
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         ///  Clean up any resources being used.
         /// </summary>

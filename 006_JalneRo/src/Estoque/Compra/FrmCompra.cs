@@ -1,14 +1,11 @@
 using JalneRo.Administrativo;
-using JalneRo.Administrativo.ConnectionBanco;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Contabilidade;
 using JalneRo.Estoque.Entrada;
 using JalneRo.Estoque.NotaEntrada;
 using JalneRo.Financeiro;
-using JalneRo.Financeiro.Caixa;
 using JalneRo.Financeiro.GerenciaCustos;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton;

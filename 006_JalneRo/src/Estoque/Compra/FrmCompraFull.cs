@@ -36,7 +36,7 @@ namespace JalneRo.Estoque.Compra
                     }
                     catch (Exception ex)
                     {
-                        FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", MessageBoxIcon: FenvoVex.Mensagem.EnumMensagemIcon.Warning);
+                        FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Warning);
                         // The cell goes back to the quantity captured before editing, and e.Cancel
                         // keeps focus in the cell until a valid value is entered.
                         dtgItens.CurrentCell.Value = _qtdAntesEdicao;
@@ -247,7 +247,7 @@ namespace JalneRo.Estoque.Compra
 
             // Receipts already tied to this purchase decide the action. None lets the user link or
             // generate one, one is opened directly, and several go to a chooser.
-            List<Entrada.ClsEntrada> entradasPorCompra = Entrada.ClsEntrada.Get((bdsCompra.Current as ClsCompraFull).GetId(), 0);
+            List<Entrada.ClsEntrada> entradasPorCompra = Entrada.ClsEntrada.Get((bdsCompra.Current as ClsCompraFull).GetId(), 0, null);
 
             if (entradasPorCompra.Count == 0)
             {
@@ -255,7 +255,7 @@ namespace JalneRo.Estoque.Compra
                 {
                     // Default dates together with false are passed to list the supplier's receipts
                     // that have no purchase, which are the candidates offered for linking.
-                    List<Entrada.ClsEntrada> lstEntradas = Entrada.ClsEntrada.Get(false, new DateTime(), new DateTime(), (bdsCompra.Current as ClsCompraFull).GetFornecedor());
+                    List<Entrada.ClsEntrada> lstEntradas = Entrada.ClsEntrada.Get(false, new DateTime(), new DateTime(), (bdsCompra.Current as ClsCompraFull).GetFornecedor(), 0, 0, true, false, null);
                     if (lstEntradas.Count > 0)
                     {
                         // "No" falls through to generating a new receipt, while "Cancel" aborts.

@@ -8,7 +8,6 @@ using JalneRo.Comercial;
 using JalneRo.Estoque.NotaEntrada;
 using NpgsqlTypes;
 using System.Linq;
-using JalneRo.Estoque.Armazem;
 
 namespace JalneRo.Estoque.DevolucaoFornecedor
 {
@@ -140,7 +139,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
         public List<Comercial.NFe.ClsNFeInk> GetNFes()
         {
             List<Comercial.NFe.ClsNFeInk> l = new List<Comercial.NFe.ClsNFeInk>();
-            foreach (var nf in GarriLor.NFe.ClsNFeFull.GetByOrigem(null, this,FenvoVex.ClsStatica.ClsEnums.GetValuesWithExceptions(GarriLor.NFe.SituacaoNFe.EmElaboração) ))
+            foreach (var nf in GarriLor.NFe.ClsNFeFull.GetByOrigem(null, this,FenvoVex.ClsStatica.ClsEnums.GetValuesWithExceptions(GarriLor.NFe.SituacaoNFe.EmDigitacao) ))
             {
                 l.Add((Comercial.NFe.ClsNFeInk)nf);
             }
@@ -154,7 +153,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
         /// </summary>
         public Boolean ExisteNFeVinculada()
         {
-            return GarriLor.NFe.ClsNFe.Exists(this, FenvoVex.ClsStatica.ClsEnums.GetValuesWithExceptions(GarriLor.NFe.SituacaoNFe.EmElaboração));
+            return (GarriLor.NFe.ClsNFeFull.GetByOrigem(null, this, FenvoVex.ClsStatica.ClsEnums.GetValuesWithExceptions(GarriLor.NFe.SituacaoNFe.EmDigitacao)).Count > 0);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using JalneRo.Administrativo;
 using JalneRo.Padroes;
-using JalneRo.Padroes.Componentes.GerarOuAbrirButton.GerarOuAbrirButtonNFe;
+using JalneRo.Padroes.Componentes.GerarOuAbrirButton;
 using FenvoVex;
 using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
@@ -297,7 +297,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             // than DENEGADA counts as issued. The button then only opens notes and the screen is
             // forced into browse state, so the return cannot be edited. A denied invoice alone
             // lets notes be generated again.
-            if (bdsDevolucaoFornecedor.Current != null && ((ClsDevolucaoFornecedorFull)bdsDevolucaoFornecedor.Current).GetId() > 0 && ClsNFe.Exists((INFeOrigem)((ClsDevolucaoFornecedorFull)bdsDevolucaoFornecedor.Current), ClsEnums.GetValuesWithExceptions<SituacaoNFe>(SituacaoNFe.DENEGADA)))
+            if (bdsDevolucaoFornecedor.Current != null && ((ClsDevolucaoFornecedorFull)bdsDevolucaoFornecedor.Current).GetId() > 0 && (GarriLor.NFe.ClsNFeFull.GetByOrigem(null, (INFeOrigem)((ClsDevolucaoFornecedorFull)bdsDevolucaoFornecedor.Current), ClsEnums.GetValuesWithExceptions<SituacaoNFe>(SituacaoNFe.Denegada)).Count > 0))
             {
                 btnGerarOuAbrirNFe.GerarOuAbrir = false;
                 EstadoBuscar();
@@ -783,7 +783,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
                             case EnumTipoRegimeTributario.NORMAL:
                                 configFiscalDestino = configFiscal.DevolucaoRegimeNormal;
                                 break;
-                            case EnumTipoRegimeTributario.SIMPLES_NACIONAL:
+                            case EnumTipoRegimeTributario.SIMPLES:
                                 configFiscalDestino = configFiscal.DevolucaoRegimeSimples;
                                 break;
                             default:
@@ -1025,7 +1025,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.uscFornecedor.ReadOnly_User = true;
             this.uscFornecedor.Size = new System.Drawing.Size(350, 22);
             this.uscFornecedor.TabIndex = 1;
-            this.uscFornecedor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ttEmpresa;
+            this.uscFornecedor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscFornecedor.Visualizar_User += new System.EventHandler(this.uscFornecedor_Visualizar_User);
             this.uscFornecedor.Limpar_User += new System.EventHandler(this.uscFornecedor_Limpar_User);
             // 
@@ -1308,7 +1308,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.txtUn.Size = new System.Drawing.Size(35, 20);
             this.txtUn.TabIndex = 1;
             this.txtUn.TabStop = false;
-            this.txtUn.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ttEmpresa;
+            this.txtUn.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtUn.ValorPadrao_User = "0";
             // 
             // bdsProdutoInserir
@@ -1341,7 +1341,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.dupQtdAInserir.Size = new System.Drawing.Size(61, 20);
             this.dupQtdAInserir.TabIndex = 2;
             this.dupQtdAInserir.Text = "1";
-            this.dupQtdAInserir.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.ttQuantidade;
+            this.dupQtdAInserir.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupQtdAInserir.ValorPadrao_User = "0";
             this.dupQtdAInserir.ValorUpDown_User = new decimal(new int[] {
             1,
@@ -1405,7 +1405,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.uscBuscaProduto.ReadOnly_User = true;
             this.uscBuscaProduto.Size = new System.Drawing.Size(230, 22);
             this.uscBuscaProduto.TabIndex = 0;
-            this.uscBuscaProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ttEmpresa;
+            this.uscBuscaProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaProduto.Visualizar_User += new System.EventHandler(this.uscBuscaProduto_Visualizar_User);
             this.uscBuscaProduto.Limpar_User += new System.EventHandler(this.uscBuscaProduto_Limpar_User);
             // 
@@ -1479,7 +1479,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.txtObs.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtObs.Size = new System.Drawing.Size(694, 34);
             this.txtObs.TabIndex = 0;
-            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ttEmpresa;
+            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtObs.ValorPadrao_User = "0";
             // 
             // btnVincularNF

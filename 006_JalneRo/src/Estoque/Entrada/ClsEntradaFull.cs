@@ -1,5 +1,4 @@
 using Npgsql;
-using JalneRo.Cadastros._Caixa.SessaoCaixa;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.SetorEstoque;
@@ -18,16 +17,11 @@ using System.Windows.Forms;
 using static DaldeVio.Financeiro.Lancamento.ClsLancamento;
 using static JalneRo.Estoque.Compra.ClsCompra;
 using FenvoVex;
-using static JalneRo.Cadastros._Colaborador.Login.ClsLogin;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 using static JalneRo.Cadastros.Fornecedor.ClsFornecedor;
-using static DaldeVio.Financeiro.Parcelamento.ClsLancamentoFormaPag;
 using static GarriLor.NotaFiscal.ClsNotaFiscal;
-using static GarriLor.NotaFiscal.ClsNotaFiscalDestinatario;
-using static GarriLor.NotaFiscal.ClsNotaFiscalEmitente;
-using static GarriLor.NotaFiscal.ClsNotaFiscalTransporte;
 using static JalneRo.Cadastros.Produto.ClsProdutoSetorEstoque;
 using static JalneRo.Cadastros.SetorEstoque.ClsSetorEstoque;
-using static JalneRo.Emissor.NotaFiscal.ClsEmissorNotaFiscalEmissao;
 
 namespace JalneRo.Estoque.Entrada {
     public class ClsEntradaFull : ClsEntrada {
@@ -256,7 +250,7 @@ namespace JalneRo.Estoque.Entrada {
             notaEntrada.DataEmissao = Data;
             notaEntrada.DataSaida = Data;
             notaEntrada.Emitente = ClsFornecedorFull.Get(GetFornecedor());
-            notaEntrada.Modelo = EnumModeloNF.Modelo55Novo;
+            notaEntrada.Modelo = EnumModeloNF.NFe;
             notaEntrada.InformacoesAdicionais = Obs;
             notaEntrada.GetNotaFiscal().ValorTotal = ValorTotal;
             foreach (ClsEntradaItem itemEntrada in ItensEntrada) {
@@ -754,8 +748,8 @@ namespace JalneRo.Estoque.Entrada {
                         ClsCompraItem itemCompraTemp = compraTemp.Itens.Find(ci => ci.GetId() == (long)dr["id_compra_item"]);
                         // The received quantity, the source id and the completion flag from
                         // entrada_fonte are written onto the shared item object.
-                        itemCompraTemp.SetQtdRecebida((decimal)dr["qtd_recebida"]);
-                        itemCompraTemp.SetIdItemFonte((long)dr["id_entrada_fonte"]);
+                        ((IEntradaItemFonte)itemCompraTemp).SetQtdRecebida((decimal)dr["qtd_recebida"]);
+                        ((IEntradaItemFonte)itemCompraTemp).SetIdItemFonte((long)dr["id_entrada_fonte"]);
                         itemCompraTemp.EntradaConcluida = (bool)dr["entrada_concluida"];
                         entradaFull.ItensFonte.Add(itemCompraTemp);
                     }

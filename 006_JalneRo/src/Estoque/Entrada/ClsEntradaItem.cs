@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Estoque.Entrada
 {

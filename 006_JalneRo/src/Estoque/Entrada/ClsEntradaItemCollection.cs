@@ -1,4 +1,5 @@
 using JalneRo.Cadastros.Produto;
+using FenvoVex;
 using System;
 using System.Collections.Generic;
 

@@ -21,10 +21,6 @@ namespace JalneRo.Estoque.Entrada
 {
     public partial class FrmEntrada : JalneRo.Padroes.FrmModeloFull
     {
-        private ClsEntradaFull _entrada;
-        private FrmCompraBusca _frmCompraBusca;
-        private FrmNotaEntradaBusca _frmNotaEntradaBusca;
-
         public override void btnNovo_Click(object sender, EventArgs e)
         {
             try
@@ -93,7 +89,7 @@ namespace JalneRo.Estoque.Entrada
                             if (_controleNovaEntrada || bdsEntrada.Current == null)
                             {
                                 CarregarEntrada(new ClsEntradaFull(0, DateTime.Now, fornecedor != null ? fornecedor.RazaoSocial : null, 0M, null, null, fontes, fornecedor, 0, 0, false, setorEstoqueInicial));
-                                cjf(s1, e1);
+                                base.btnNovo_Click(s1, e1);
                             }
                             else
                             {
@@ -167,7 +163,7 @@ namespace JalneRo.Estoque.Entrada
                             if (_controleNovaEntrada || bdsEntrada.Current == null)
                             {
                                 CarregarEntrada(new ClsEntradaFull(0, DateTime.Now, fornecedor == null ? null : fornecedor.RazaoSocial, 0M, null, null, fontes, fornecedor, 0, 0, false, setorEstoqueInicial));
-                                cjf(s1, e1);
+                                base.btnNovo_Click(s1, e1);
                             }
                             else
                             {
@@ -201,7 +197,7 @@ namespace JalneRo.Estoque.Entrada
                     // Stock counts have no source items, so the source panel is hidden.
                     splitContainerDefault1.Panel1Collapsed = true;
                     CarregarEntrada(new ClsEntradaFull(0, DateTime.Now, null, 0M, null, null, new List<IEntradaItemFonte>(), null, 0, 0, true, setorEstoqueInicial));
-                    cjf(sender, e);
+                    base.btnNovo_Click(sender, e);
 
                     // If counts are waiting to be imported, the import is started at once for the
                     // new count.
@@ -223,7 +219,7 @@ namespace JalneRo.Estoque.Entrada
                         bdsEntrada.Clear();
 
                     CarregarEntrada(new ClsEntradaFull(0, DateTime.Now, null, 0M, null, null, new List<IEntradaItemFonte>(), null, 0, 0, false, setorEstoqueInicial));
-                    cjf(sender, e);
+                    base.btnNovo_Click(sender, e);
 
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                 }));
@@ -385,7 +381,7 @@ namespace JalneRo.Estoque.Entrada
         private void frmEntradaBusca_btnInAltClick_user(object sender, EventArgs e)
         {
             // Reloads the full entry from the selected summary before switching to browse mode.
-            CarregarEntrada(ClsEntradaFull.Get((ClsEntrada)sender));
+            CarregarEntrada(ClsEntradaFull.Get((ClsEntrada)sender, null));
             EstadoBuscar();
         }
 

@@ -17,6 +17,8 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Estoque.Entrada
 {

@@ -9,6 +9,7 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.SetorEstoque;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Estoque.Entrada
 {

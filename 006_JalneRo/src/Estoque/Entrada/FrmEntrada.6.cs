@@ -2,11 +2,11 @@ using System.Drawing.Drawing2D;
 using System.Media;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Estoque.Produto.SugestaoPedidoCompra;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using GarriLor;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Estoque.Entrada
 {

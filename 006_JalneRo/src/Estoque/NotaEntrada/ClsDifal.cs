@@ -29,7 +29,7 @@ namespace JalneRo.Estoque.NotaEntrada
         {
             get
             {
-                decimal valor = GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcms.GetValorBcIcms(ValorBruto - ValorDesconto, ValorFrete, ValorSeguro, ValorOutrasDespesas, ValorIPI, 0, EnumAplicacaoMaterial.Producao, 0);
+                decimal valor = GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcms.GetValorBcIcms(ValorBruto - ValorDesconto, ValorFrete, ValorSeguro, ValorOutrasDespesas, ValorIPI, 0, EnumAplicacaoMaterial.Componente, 0);
                 // A configuration setting decides whether the base is rounded or truncated to 2
                 // decimals, for example 10.005 becomes 10.01 or 10.00.
                 if (Administrativo.Parametrizacoes.ConfigProduto.ClsConfigProduto.GetInstancia().ArredondamentoOuTruncamento)

@@ -11,26 +11,13 @@ using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto;
 using FenvoVex.Componentes.Fone;
 using JalneRo.Padroes;
-using JalneRo.Estoque.GerenciaPreco;
 using FenvoVex;
 using FenvoVex.Componentes.Fone;
 using GarriLor.Padroes;
 using GarriLor.NotaFiscal;
-using JalneRo.Cadastros.Configuracoes.Fiscal.Cfop;
 using GarriLor.NFe;
-using JalneRo.Cadastros.Configuracoes.Fiscal.ProdutoAliquotaUf;
-using JalneRo.Cadastros.Configuracoes.Fiscal.ProdutoTributacao;
-using JalneRo.Financeiro.PlanoPagamento;
-using JalneRo.Cadastros.Empresa;
-using JalneRo.Cadastros.Fornecedor.IFornecedorPadrao;
-using JalneRo.Financeiro.Parcelamento;
-using JalneRo.Cadastros.Configuracoes.Fiscal.FornecedorNFEntrada;
 using System.Security.Policy;
-using JalneRo.Estoque.NotaEntrada.Xml;
-using JalneRo.Cadastros.Produto.Kit;
-using JalneRo.Estoque.NotaEntrada.Xml.XmlCBenef;
 using GarriLor.DadosEmpresa;
-using JalneRo.Cadastros.Produto.Fornecedor;
 using System.Windows.Forms;
 using JalneRo.Financeiro.GerenciaCustos;
 
@@ -58,7 +45,7 @@ namespace JalneRo.Estoque.NotaEntrada
                     _emitente = value;
                     // The situation is reset first, so a supplier that matches clears an earlier
                     // mismatch flag.
-                    SituacaoDocumento = EnumSituacaoDocumento.Autorizado;
+                    SituacaoDocumento = EnumSituacaoDocumento.DocumentoRegular;
                     if (Emitente != null &&
                         !string.IsNullOrWhiteSpace(ChaveAcesso) && 
                         ChaveAcesso.Length == 44)
@@ -72,7 +59,7 @@ namespace JalneRo.Estoque.NotaEntrada
                         // for digit with the bare digits taken from the key.
                         string cpfCnpjSelecionado = FenvoVex.ClsStatica.RemoverMascaraCpfCnpj(_emitente.CpfCnpj);
                         if (parteCpfCnpjChaveAcesso != cpfCnpjSelecionado)
-                            SituacaoDocumento = EnumSituacaoDocumento.DenegadaPorIrregularidadeDoEmitente;
+                            SituacaoDocumento = EnumSituacaoDocumento.NFeOuCTeDenegado;
                     }
                     // Any change of supplier discards the previously kept original supplier. Set
                     // EmitenteOriginal after Emitente, or the value will be lost.
@@ -102,7 +89,8 @@ namespace JalneRo.Estoque.NotaEntrada
                                                                                         Emitente.Cidade,
                                                                                         Emitente.Cep,
                                                                                         Emitente.Email,
-                                                                                        Emitente.Site);
+                                                                                        Emitente.Site,
+                                                                                        null);
                 }
                 else return "";
             } 
@@ -696,7 +684,7 @@ namespace JalneRo.Estoque.NotaEntrada
                                                                        null :
                                                                        leitura.GetString(leitura.GetOrdinal("chave_acesso_nfe")),
                                                                        EnumIndicadorEmitente.Terceiros,
-                                                                       EnumSituacaoDocumento.Autorizado,
+                                                                       EnumSituacaoDocumento.DocumentoRegular,
                                                                        (EnumIncidenciaTributaria)leitura.GetInt32(leitura.GetOrdinal("incidencia_tributaria"))),
                                                      leitura.GetDecimal(leitura.GetOrdinal("valor_total")),
                                                      leitura.GetBoolean(leitura.GetOrdinal("finalizada"))));

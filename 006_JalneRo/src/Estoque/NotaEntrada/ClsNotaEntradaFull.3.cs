@@ -3,15 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using JalneRo.Administrativo.ConfigFiscal;
-using JalneRo.Administrativo.Empresa;
 using JalneRo.Administrativo.Parametrizacoes;
-using JalneRo.Administrativo.Parametrizacoes.ComunicarVendas;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.NFe;
 using JalneRo.Cadastros.Fornecedor;
-using JalneRo.Cadastros.HistoricoIcmsProduto;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.ProdutoFornecedor;
 using JalneRo.Estoque.Compra;
@@ -21,7 +16,6 @@ using JalneRo.Estoque.NotaEntrada.Cobranca;
 using JalneRo.Estoque.NotaEntrada.ObsContribuinte;
 using JalneRo.Estoque.NotaEntrada.ProcessoReferenciado;
 using JalneRo.Estoque.NotaEntrada.Transporte;
-using JalneRo.Estoque.NotaFiscal;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Financeiro.GerenciaCustos;
 using JalneRo.Padroes;
@@ -102,7 +96,7 @@ namespace JalneRo.Estoque.NotaEntrada
             // cache. With no XML it returns null.
             if (_tNFeProc == null && !String.IsNullOrWhiteSpace(GetXmlNFe()))
             {
-                _tNFeProc = ClsNFe.LerXml(GetXmlNFe());
+                _tNFeProc = GarriLor.NFe.XML.ClsDeserealizar.DeserializarStrXml<GarriLor.NFe.XML.procNFe.TNfeProc>(GetXmlNFe());
                 return _tNFeProc;
             }
             return _tNFeProc;
@@ -117,13 +111,13 @@ namespace JalneRo.Estoque.NotaEntrada
             switch (GetTNFeProc().NFe.infNFe.emit.CRT)
             {
                 case procNFe.TNFeInfNFeEmitCRT.Item1:
-                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SimplesNacional;
+                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES;
                 case procNFe.TNFeInfNFeEmitCRT.Item2:
-                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal;
+                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL;
                 case procNFe.TNFeInfNFeEmitCRT.Item3:
-                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal;
+                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL;
                 case procNFe.TNFeInfNFeEmitCRT.Item4:
-                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SimplesNacional;
+                    return GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES;
             }
             throw new Exception("Código de Regime Tributário não identificado.");
         }
@@ -261,8 +255,8 @@ namespace JalneRo.Estoque.NotaEntrada
                 string descricao = pItem.Descricao;
                 // Records whether PIS/COFINS were in "other operations" before the product is set,
                 // because SetProduto may overwrite them.
-                bool pisAlterado = pItem.PIS.GetPis().SitTrib.Tipo == EnumTipoPis.OutrasOperacoes;
-                bool cofinsAlterado = pItem.COFINS.GetCofins().SitTrib.Tipo == EnumTipoCofins.OutrasOperacoes;
+                bool pisAlterado = pItem.PIS.GetPis().SitTrib.Grupo.Tipo == EnumGrupoPis.PisOutr;
+                bool cofinsAlterado = pItem.COFINS.GetCofins().SitTrib.Grupo.Tipo == EnumGrupoCofins.CofinsOutr;
                 // Changing the product is allowed only during this call. The finally block
                 // restores the flag even when an exception is thrown.
                 try
@@ -474,17 +468,16 @@ namespace JalneRo.Estoque.NotaEntrada
                 {
                     ClsLancamentoParcela p = new ClsLancamentoParcela(
                         pId: 0,
-                        pSeq: 0,
+                        pIdParcelaOwner: 0,
                         pValor: duplicata.valor,
-                        pVencimento: duplicata.DtVenc,
+                        pDataVencimento: duplicata.DtVenc,
                         null,
-                        pPlanoContas: pc,
+                        pDestinoPc: pc,
                         null,
                         null,
-                        pEmitirBoleto: pFormaPgDuplicata == EnumNotaEntradaDuplicataOpcoes.boleto || pFormaPgDuplicata == EnumNotaEntradaDuplicataOpcoes.nota_promissoria || pFormaPgDuplicata == EnumNotaEntradaDuplicataOpcoes.cheque,
+                        pHasVencimento: pFormaPgDuplicata == EnumNotaEntradaDuplicataOpcoes.boleto || pFormaPgDuplicata == EnumNotaEntradaDuplicataOpcoes.nota_promissoria || pFormaPgDuplicata == EnumNotaEntradaDuplicataOpcoes.cheque,
                         false,
-                        retorno.GetLancamento(),
-                        null
+                        retorno.GetLancamento()
                     );
                     retorno.GetLancamento().Parcelas.Add(p);
                 }
@@ -498,11 +491,11 @@ namespace JalneRo.Estoque.NotaEntrada
                     decimal dif = retorno.GetLancamento().ValorParcelas - retorno.ValorTotalCompra;
                     if (dif > 0)
                     {
-                        retorno.GetLancamento().Adicionais.Add(new ClsLancamentoAdicional(0, dif, ClsFinanceiroAdm.GetInstancia().GetAcrescimoConcedido(), retorno.GetLancamento(), retorno.GetLancamento().Fonte != null && retorno.GetLancamento().Fonte.Count > 0 ? retorno.GetLancamento().Fonte.First() : null, null));
+                        retorno.GetLancamento().Adicionais.Add(new ClsLancamentoAdicional(0, dif, ClsFinanceiroAdm.GetInstancia().GetAcrescimoConcedido(), retorno.GetLancamento()));
                     }
                     else
                     {
-                        retorno.GetLancamento().Adicionais.Add(new ClsLancamentoAdicional(0, dif * -1, ClsFinanceiroAdm.GetInstancia().GetDescontoRecebido(), retorno.GetLancamento(), retorno.GetLancamento().Fonte != null && retorno.GetLancamento().Fonte.Count > 0 ? retorno.GetLancamento().Fonte.First() : null, null));
+                        retorno.GetLancamento().Adicionais.Add(new ClsLancamentoAdicional(0, dif * -1, ClsFinanceiroAdm.GetInstancia().GetDescontoRecebido(), retorno.GetLancamento()));
                     }
                 }
             }

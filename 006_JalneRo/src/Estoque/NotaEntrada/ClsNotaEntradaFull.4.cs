@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Fornecedor;
-using JalneRo.Cadastros.Pessoa;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.LoteValidade;
 using JalneRo.Padroes;

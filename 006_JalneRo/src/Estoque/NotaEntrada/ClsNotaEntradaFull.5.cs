@@ -1,13 +1,7 @@
-using JalneRo.Administrativo.Cobrancas.CentroServicosCobranca;
-using JalneRo.Administrativo.Parametrizacoes.ConfigSistema;
-using JalneRo.Administrativo.Parametrizacoes.ConsumoAguaLuz;
-using JalneRo.Administrativo.Parametrizacoes.Diversos;
-using JalneRo.Administrativo.Parametrizacoes.IndicesTecnicos;
 using FenvoVex;
 using FenvoVex.Extensions;
 using JalneRo.Cadastros;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Estoque.Atualizacao;
 using JalneRo.Estoque.Entrada;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sintegra;
@@ -375,7 +369,7 @@ namespace JalneRo.Estoque.NotaEntrada
             if (ChaveAcesso.NotIsNullOrWhiteSpace()) cmd.Parameters.Add("@chave_acesso_nfe", NpgsqlTypes.NpgsqlDbType.Text).Value = ChaveAcesso; else cmd.Parameters.Add("@chave_acesso_nfe", NpgsqlTypes.NpgsqlDbType.Text);
             // The model is stored as a two-digit code from the enum's integer value, e.g. 1
             // becomes "01" and 55 stays "55"; NaoDefinido is stored as NULL.
-            if (Modelo != EnumModeloNF.NaoDefinido) cmd.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text).Value = ((int)Modelo).ToString("00"); else cmd.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text);
+            if (Modelo != EnumModeloNF.NaoInformado) cmd.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text).Value = ((int)Modelo).ToString("00"); else cmd.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text);
             if (NaturezaOperacao.NotIsNullOrWhiteSpace()) cmd.Parameters.Add("@natureza_operacao", NpgsqlTypes.NpgsqlDbType.Text).Value = NaturezaOperacao.Trim(); else cmd.Parameters.Add("@natureza_operacao", NpgsqlTypes.NpgsqlDbType.Text);
 
             cmd.Parameters.Add("@valor_frete", NpgsqlTypes.NpgsqlDbType.Numeric).Value = ValorFrete;

@@ -1,9 +1,4 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada;
-using JalneRo.Estoque.Dao;
-using JalneRo.Estoque.EntradaTipo;
-using JalneRo.Financeiro.LancamentoBaixado;
-using JalneRo.Financeiro.LancamentoBaixado.ClassesAuxiliares;
-using JalneRo.Financeiro.LancamentoProgramado;
 using JalneRo.Relatorios.Fiscal.Sintegra;
 using Npgsql;
 using FenvoVex;
@@ -18,13 +13,10 @@ using GarriLor.Transportadora;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JalneRo.Cadastros.Fabricante;
 using JalneRo.Estoque.Entrada;
-using JalneRo.Estoque.NotaEntradaDevFornecedor;
-using JalneRo.Estoque.NotaEntradaItem;
-using JalneRo.Financeiro.ContasAPagar.ContaBancariaContasAPagar;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sped;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Estoque.NotaEntrada
 {
@@ -59,7 +51,7 @@ namespace JalneRo.Estoque.NotaEntrada
                     // The first argument is 0 and the second is this invoice's id, so only the
                     // entries tied to this invoice are loaded. Each entry is then expanded to its
                     // full form, which is what gets deleted later.
-                    lListBkp = ClsEntrada.Get(0, GetId()).Select(it => ClsEntradaFull.Get(it)).ToList();
+                    lListBkp = ClsEntrada.Get(0, GetId(), null).Select(it => ClsEntradaFull.Get(it, null)).ToList();
                 }
                 catch { }
             }
@@ -217,7 +209,7 @@ namespace JalneRo.Estoque.NotaEntrada
 
             // MODELO99 is stored as NULL. Every other model is stored as its numeric code padded
             // to two digits, so a code of 1 becomes "01" and 55 stays "55".
-            if (pNotaEntrada.Modelo != EnumModeloNF.MODELO99)
+            if (pNotaEntrada.Modelo != EnumModeloNF.NaoInformado)
                 lNpgsqlCommand.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text).Value = ((int)pNotaEntrada.Modelo).ToString("00");
             else
                 lNpgsqlCommand.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text);

@@ -356,7 +356,7 @@ namespace JalneRo.Estoque.NotaEntrada
                                                                            new List<ClsNotaFiscalObsContribuinte>(),  // ObsContribuinte 
                                                                            new List<ClsNotaFiscalProcessoReferenciado>(),  // ProcessoReferenciado 
                                                                            __ndr.IsDBNull(__ndr.GetOrdinal("forma_pagamento")) ? null : ClsNotaFiscalFormaPagamento.Get( __ndr.GetInt32( __ndr.GetOrdinal("forma_pagamento"))),  // FormaPagamento 
-                                                                           __ndr.IsDBNull(__ndr.GetOrdinal("aplicacao_material")) ? EnumAplicacaoMaterial.NaoSeAplica : ClsNotaFiscalFull.GetAplicacaoMaterial(__ndr.GetString( __ndr.GetOrdinal("aplicacao_material"))), // AplicacaoMaterial
+                                                                           __ndr.IsDBNull(__ndr.GetOrdinal("aplicacao_material")) ? EnumAplicacaoMaterial.REVENDA : ClsNotaFiscalFull.GetAplicacaoMaterial(__ndr.GetString( __ndr.GetOrdinal("aplicacao_material"))), // AplicacaoMaterial
                                                                            __ndr.IsDBNull(__ndr.GetOrdinal("info_adic_contribuinte")) ? "" : __ndr.GetString(__ndr.GetOrdinal("info_adic_contribuinte")), // ObsContribuinte
                                                                            __ndr.IsDBNull(__ndr.GetOrdinal("info_adic_fisco")) ? "" : __ndr.GetString(__ndr.GetOrdinal("info_adic_fisco")), // ObsFisco
                                                                            null, // ObsCorpoNota
@@ -369,10 +369,10 @@ namespace JalneRo.Estoque.NotaEntrada
                                                                                          /* Serie */ __ndr.GetInt32(__ndr.GetOrdinal("serie")),
                                                                                     /* Emitente */ ClsDadosEmpresa.GetInstancia(),
                                                                                 /* ValorTotalNF */ __ndr.GetDecimal(__ndr.GetOrdinal("valor_total")),
-                                                                                        /* Modelo */ __ndr.IsDBNull(__ndr.GetOrdinal("modelo")) ? EnumModeloNF.NaoEmissaoNFe : (EnumModeloNF)(int.Parse(__ndr.GetString(__ndr.GetOrdinal("modelo")))),
+                                                                                        /* Modelo */ __ndr.IsDBNull(__ndr.GetOrdinal("modelo")) ? EnumModeloNF.NaoInformado : (EnumModeloNF)(int.Parse(__ndr.GetString(__ndr.GetOrdinal("modelo")))),
                                                                                /* ChaveAcessoNFe */ __ndr.IsDBNull(__ndr.GetOrdinal("chave_acesso_nfe")) ? null : __ndr.GetString(__ndr.GetOrdinal("chave_acesso_nfe")),
-                                                                               /* IndicadorEmitente */ EnumIndicadorEmitente.Terceiro,
-                                                                      /* SituacaoDocumento */ EnumSituacaoDocumento.RegularEmitida, 
+                                                                               /* IndicadorEmitente */ EnumIndicadorEmitente.Terceiros,
+                                                                      /* SituacaoDocumento */ EnumSituacaoDocumento.DocumentoRegular, 
                                                                    /* IncidenciaTributaria */(EnumIncidenciaTributaria) __ndr.GetInt32(__ndr.GetOrdinal("incidencia_tributaria"))),
                                                                            null), // SituacaoNFe 
                                                      __fornF,
@@ -393,7 +393,7 @@ namespace JalneRo.Estoque.NotaEntrada
               /*ValorDoSeguro*/__ndr.IsDBNull(__ndr.GetOrdinal("valor_seguro")) ? 0 : __ndr.GetDecimal(__ndr.GetOrdinal("valor_seguro")),
               /*ValorOutrasDespesas*/__ndr.IsDBNull(__ndr.GetOrdinal("valor_outras_despesas")) ? 0 : __ndr.GetDecimal(__ndr.GetOrdinal("valor_outras_despesas")),    
               /*naturezaOperacao*/__ndr.IsDBNull(__ndr.GetOrdinal("natureza_operacao")) ? "" : __ndr.GetString(__ndr.GetOrdinal("natureza_operacao")),  
-              /*gerado_da_compra_ou_entrada*/__ndr.IsDBNull(__ndr.GetOrdinal("gerado_da_compra_ou_entrada")) ? EnumNotaEntradaFonte.NaoInformada : __ndr.GetBoolean(__ndr.GetOrdinal("gerado_da_compra_ou_entrada")) ? EnumNotaEntradaFonte.Compra : EnumNotaEntradaFonte.Entrada,                
+              /*gerado_da_compra_ou_entrada*/__ndr.IsDBNull(__ndr.GetOrdinal("gerado_da_compra_ou_entrada")) ? EnumNotaEntradaFonte.Avulso : __ndr.GetBoolean(__ndr.GetOrdinal("gerado_da_compra_ou_entrada")) ? EnumNotaEntradaFonte.Compra : EnumNotaEntradaFonte.Entrada,                
               /*id_entrada*/__ndr.IsDBNull(__ndr.GetOrdinal("id_entrada")) ? 0 : __ndr.GetInt64(__ndr.GetOrdinal("id_entrada")),
               /*id_compra*/__ndr.IsDBNull(__ndr.GetOrdinal("id_compra")) ? (long)0 : __ndr.GetInt64(__ndr.GetOrdinal("id_compra")),
               /*DataHoraRegistro*/__ndr.GetDateTime(__ndr.GetOrdinal("data_hora")),      
@@ -442,7 +442,7 @@ namespace JalneRo.Estoque.NotaEntrada
                                                                                                                                           __ndr.GetInt32(__ndr.GetOrdinal("populacao_cidade_transportadora")),
                                                                                                                                           __ndr.GetBoolean(__ndr.GetOrdinal("inativo_cidade_transportadora"))),// Cidade Transportadora
                                                                                                                       __ndr.IsDBNull(__ndr.GetOrdinal("rntrc_transportadora")) ? "" :__ndr.GetString(__ndr.GetOrdinal("rntrc_transportadora")),
-                                                                                                                      __ndr.IsDBNull(__ndr.GetOrdinal("tipo_proprietario_transportadora")) ? EnumTipoProprietario.NaoInformado : (EnumTipoProprietario)__ndr.GetInt32(__ndr.GetOrdinal("tipo_proprietario_transportadora")));
+                                                                                                                      __ndr.IsDBNull(__ndr.GetOrdinal("tipo_proprietario_transportadora")) ? EnumTipoProprietario.Outros : (EnumTipoProprietario)__ndr.GetInt32(__ndr.GetOrdinal("tipo_proprietario_transportadora")));
                 // This is built after the note was added to __retorno, so __retorno.Last() is the
                 // note from this same row. If the order were swapped, the transport would point at
                 // the previous note, or Last() would throw on the first row.

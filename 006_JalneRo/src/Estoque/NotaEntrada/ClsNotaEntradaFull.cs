@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Fornecedor;
-using JalneRo.Estoque.NotaEntrada.XML;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Relatorios.Fiscal.Sped.ObservacaoLancamentoFiscal;
@@ -25,10 +24,6 @@ using System.Linq;
 using DataTable = System.Data.DataTable;
 using FenvoVex.Utils;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Relatorios.Fiscal.Sped.BlocoG.RecuperadaoCiap;
-using JalneRo.Relatorios.Util;
-using JalneRo.Relatorios.Data;
-using JalneRo.Estoque.Estoque;
 using Npgsql;
 using System.Data;
 using GarriLor;
@@ -521,7 +516,7 @@ namespace JalneRo.Estoque.NotaEntrada
         }
         public ModalidadeFrete ModalidadeFreteTransporte
         {
-            get => Transporte != null ? Transporte.ModalidadeFrete : ModalidadeFrete.SemFrete;
+            get => Transporte != null ? Transporte.ModalidadeFrete : ModalidadeFrete.SemOcorrenciaTransporte;
             set
             {
                 // When there is no transport data, the value is discarded without error; the
@@ -701,7 +696,7 @@ namespace JalneRo.Estoque.NotaEntrada
                     new List<ClsNotaFiscalObsContribuinte>(),
                     new List<ClsNotaFiscalProcessoReferenciado>(),
                     ClsNotaFiscalFormaPagamento.GetDefault(),
-                    EnumAplicacaoMaterial.Nenhum,
+                    EnumAplicacaoMaterial.REVENDA,
                     null,
                     null,
                     null,
@@ -710,11 +705,11 @@ namespace JalneRo.Estoque.NotaEntrada
                     true,
                     1,
                     ClsDadosEmpresa.GetInstancia(),
-                    EnumModeloNF.NFE,
+                    EnumModeloNF.NFe,
                     null,
                     null,
                     EnumIndicadorEmitente.EmissaoPropria,
-                    EnumSituacaoDocumento.Normal,
+                    EnumSituacaoDocumento.DocumentoRegular,
                     ClsDadosEmpresa.GetInstancia().IncidenciaTributaria
                 ), 
                 null,
@@ -746,7 +741,7 @@ namespace JalneRo.Estoque.NotaEntrada
         {
             // The parameterless constructor passes null transport and billing. These calls create
             // them so that the wrapper setters below do not silently ignore values.
-            SetTransporte(ModalidadeFrete.SemFrete,
+            SetTransporte(ModalidadeFrete.SemOcorrenciaTransporte,
                 null, 
                 null, 
                 null,

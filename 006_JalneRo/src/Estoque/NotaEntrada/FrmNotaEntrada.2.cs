@@ -1,40 +1,16 @@
-using JalneRo.Cadastros.EmpresaConferenciaEntrada;
-using JalneRo.Cadastros.FormaPagamento;
-using JalneRo.Cadastros.FormaPagamento.GrupoFormaPagamento;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.Combo;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using JalneRo.Cadastros.Produto.Marca;
-using JalneRo.Cadastros.Produto.PromocaoFiscal;
-using JalneRo.Cadastros.Produto.TributacaoPadrao;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.ProdutoFornecedor;
-using JalneRo.Cadastros.SitTribCofins;
-using JalneRo.Cadastros.SitTribPis;
-using JalneRo.Comum;
-using JalneRo.Complementos.Ajustes;
-using JalneRo.Documentos;
-using JalneRo.Documentos.Receber;
-using JalneRo.Educacao.Turma;
 using JalneRo.Estoque;
 using JalneRo.Estoque.NotaEntrada;
-using JalneRo.Estoque.NotaEntrada.GeracaoTitulo;
-using JalneRo.NotaFiscalFiscal;
-using JalneRo.PDV;
-using JalneRo.NotaFiscal;
 using JalneRo.Padroes;
-using JalneRo.Projetos.Projeto;
-using JalneRo.Projetos.Projeto.EtapaProdutoItem;
-using JalneRo.Projetos.Projeto.Medicao;
-using JalneRo.Projetos.Projeto.ProdutoItem;
 using JalneRo.Administrativo.Parametrizacoes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Properties;
-using JalneRo.Remessas;
-using JalneRo.TelaEspera;
-using JalneRo.Vendas;
 using Npgsql;
 using FenvoVex;
 using static FenvoVex.ClsStatica;
@@ -53,6 +29,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using FenvoVex.Extensions;
 
 namespace JalneRo.Estoque.NotaEntrada
 {

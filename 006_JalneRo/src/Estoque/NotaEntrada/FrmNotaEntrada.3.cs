@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using JalneRo.Administrativo.Empresa;
-using JalneRo.Administrativo.Parametrizacoes.ConfigNFCe;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada;
 using JalneRo.Administrativo.Parametrizacoes.ConfigTributone;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
@@ -14,21 +12,12 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Transportadora;
 using JalneRo.Estoque.Compra;
 using JalneRo.Estoque.Entrada;
-using JalneRo.Estoque.Faturamento.Pedido;
-using JalneRo.Funcoes;
-using JalneRo.Funcoes.Financeiro;
-using JalneRo.Funcoes.Frases;
-using JalneRo.Funcoes.Messages;
-using JalneRo.Funcoes.SpedPisCofins;
-using JalneRo.Funcoes.SqlBuilder;
-using JalneRo.Nivel;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton;
 using JalneRo.Tributone.Services;
 using Npgsql;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
-using Utilidades = FenvoVex.Utilidades.Utilidades;
 
 namespace JalneRo.Estoque.NotaEntrada
 {
@@ -217,13 +206,13 @@ namespace JalneRo.Estoque.NotaEntrada
                         FrmMensagem.ShowMsg("Existe dado já cadastrado.",
                             "Atenção",
                             EnumMensagemButtons.Ok,
-                            EnumMensagemIcon.Asterisk, detail: !string.IsNullOrWhiteSpace(npex.Detail) ? npex.Detail : "");
+                            EnumMensagemIcon.Asterisk, pDetalhes: !string.IsNullOrWhiteSpace(npex.Detail) ? npex.Detail : "");
                         break;
                     case "23503":
                         FrmMensagem.ShowMsg("Existe dado sendo utilizado.",
                             "Atenção",
                             EnumMensagemButtons.Ok,
-                            EnumMensagemIcon.Asterisk, detail: !string.IsNullOrWhiteSpace(npex.Detail) ? npex.Detail : "");
+                            EnumMensagemIcon.Asterisk, pDetalhes: !string.IsNullOrWhiteSpace(npex.Detail) ? npex.Detail : "");
                         break;
                     // A check violation usually carries no useful Detail, so BaseMessage is shown
                     // in its place.
@@ -231,10 +220,10 @@ namespace JalneRo.Estoque.NotaEntrada
                         FrmMensagem.ShowMsg("Há uma restrição no banco de dados para o valor informado.",
                             "Atenção",
                             EnumMensagemButtons.Ok,
-                            EnumMensagemIcon.Asterisk, detail: !string.IsNullOrWhiteSpace(npex.BaseMessage) ? npex.BaseMessage : "");
+                            EnumMensagemIcon.Asterisk, pDetalhes: !string.IsNullOrWhiteSpace(npex.BaseMessage) ? npex.BaseMessage : "");
                         break;
                     default:
-                        FrmMensagem.ShowMsg(npex.Message, "Atenção", EnumMensagemButtons.Ok, EnumMensagemIcon.Asterisk, detail: !string.IsNullOrWhiteSpace(npex.Detail) ? npex.Detail : "");
+                        FrmMensagem.ShowMsg(npex.Message, "Atenção", EnumMensagemButtons.Ok, EnumMensagemIcon.Asterisk, pDetalhes: !string.IsNullOrWhiteSpace(npex.Detail) ? npex.Detail : "");
                         break;
                 }
             }

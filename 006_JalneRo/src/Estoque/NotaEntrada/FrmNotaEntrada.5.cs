@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FenvoVex.Componentes;
 
 using JalneRo.Cadastros.Transportadora;
-using JalneRo.Servicos;
 using JalneRo.Padroes;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using JalneRo.Tributone;

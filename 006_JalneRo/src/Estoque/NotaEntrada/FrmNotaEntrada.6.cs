@@ -11,19 +11,14 @@ using System.Windows.Forms;
 using JalneRo.Padroes;
 using FenvoVex.Mensagem;
 using JalneRo.Estoque.Entrada;
-using JalneRo.Cadastros.ComplementoFiscalPessoa;
 using JalneRo.Cadastros.Fornecedor;
 using Npgsql;
 using JalneRo.Financeiro.GerenciaCustos;
 using JalneRo.Estoque.Compra;
 using JalneRo.Cadastros.Produto;
 using static JalneRo.Estoque.Compra.ClsCompra;
-using JalneRo.Estoque.InformacoesComercializacaoPorCfop;
 using JalneRo.Estoque.ComparaCompraEntradaNF;
-using JalneRo.Estoque.ProdutosCadastrados;
-using JalneRo.Estoque.RecursosQuantidades;
 using JalneRo.Estoque.NotaEntrada.DiferencaCadastro;
-using JalneRo.Estoque.CalculosEntradaNF;
 using JalneRo.Estoque.NotaEntrada.Especificacao;
 
 namespace JalneRo.Estoque.NotaEntrada
@@ -49,7 +44,7 @@ namespace JalneRo.Estoque.NotaEntrada
                     // Looks for purchases from the same supplier that have no invoice yet, so the
                     // note can be linked to an existing purchase instead of creating a duplicate.
                     List<ClsCompra> existeCompraDoMesmoFornecedor = ClsCompra.Get(0, (ClsFornecedor)((ClsNotaEntradaFull)bdsNotaEntrada.Current).Emitente,
-                        false, new DateTime(), new DateTime(), false, 0L, 0L, false, true);
+                        false, new DateTime(), new DateTime(), false, 0L, 0L, false, true, null);
                     if (existeCompraDoMesmoFornecedor.Count > 0)
                     {
                         DialogResult resposta = MessageBox.Show(
@@ -118,7 +113,7 @@ namespace JalneRo.Estoque.NotaEntrada
                             {
                                 Cursor.Current = Cursors.Default;
                             }
-                        }, null));
+                        }));
                         frmMenuOpcoes.AddOpcao(new UserControlOpcao("Cartão", Properties.Resources.cartao_de_credito_32, delegate
                         {
                             try
@@ -137,7 +132,7 @@ namespace JalneRo.Estoque.NotaEntrada
                             {
                                 Cursor.Current = Cursors.Default;
                             }
-                        }, null));
+                        }));
                         frmMenuOpcoes.AddOpcao(new UserControlOpcao("Cheque", Properties.Resources.cheque_1_32, delegate
                         {
                             try
@@ -156,7 +151,7 @@ namespace JalneRo.Estoque.NotaEntrada
                             {
                                 Cursor.Current = Cursors.Default;
                             }
-                        }, null));
+                        }));
                         frmMenuOpcoes.AddOpcao(new UserControlOpcao("Dinheiro", Properties.Resources.dinheiro_32, delegate
                         {
                             try
@@ -175,7 +170,7 @@ namespace JalneRo.Estoque.NotaEntrada
                             {
                                 Cursor.Current = Cursors.Default;
                             }
-                        }, null));
+                        }));
                         frmMenuOpcoes.AddOpcao(new UserControlOpcao("Nota Promissória", Properties.Resources.nota_promissoria_32, delegate
                         {
                             try
@@ -194,7 +189,7 @@ namespace JalneRo.Estoque.NotaEntrada
                             {
                                 Cursor.Current = Cursors.Default;
                             }
-                        }, null));
+                        }));
                         frmMenuOpcoes.ShowDialog(this);
                     }
                     else

@@ -2,32 +2,21 @@ using System;
 using System.Windows.Forms;
 using AutoMapper;
 using FenvoVex.Mensagem;
-using JalneRo.Financeiro.ContasAPagar;
-using JalneRo.Financeiro.ContasAReceber;
-using JalneRo.Financeiro.Documentos;
 using QuaroTo;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.EmpresaGrupo;
 using JalneRo.Padroes;
-using JalneRo.Cadastros.PlanoContas;
 using GarriLor.NotaFiscal;
-using JalneRo.Administrativo.Fornecedor;
-using JalneRo.Cadastros.Produto.CategoriaProduto;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.SubCategoriaProduto;
-using JalneRo.Padroes.ResponseMensagem;
 using FenvoVex;
-using JalneRo.Padroes.TipoCadastro.LocalizarCadastro;
-using JalneRo.Cadastros.TipoTributo.ProdutoTipoTributo;
 using FenvoVex.Componentes.Controles.MenuOpcoes;
 using DevExpress.XtraEditors;
-using JalneRo.Cadastros.Produto.Tributacao;
 using System.Web.UI;
 using FenvoVex.Componentes;
 using GarriLor.NFe.DistribuicaoDFe;
-using JalneRo.Cadastros.Produto.DepositoProduto;
 using JalneRo.Administrativo.Usuario;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 using static JalneRo.Estoque.NotaEntrada.FrmNotaEntrada;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Estoque.NotaEntrada
 {
@@ -67,7 +56,7 @@ namespace JalneRo.Estoque.NotaEntrada
                 ClsConfig.Usuario.GetPerfil().AcessarModulo(EnumModulo.estoque_distribuicao_dfe);
                 frmMenuOpcoes.Close();
 
-                FrmDistribuicaoDFe frmDistribuicaoDFe = new FrmDistribuicaoDFe(EnumFiltroStatusDFe.NaoImportados);
+                FrmDistribuicaoDFe frmDistribuicaoDFe = new FrmDistribuicaoDFe(EnumFiltroStatusDFe.XmlNaoImportado);
                 frmDistribuicaoDFe.Owner = this;
                 frmDistribuicaoDFe.TipoOperacaoNF = EnumTipoOperacaoNF.Saida;
                 // Only NFe documents are imported on double-click; other DFe types leave the

@@ -2,37 +2,17 @@
 
 using System.Drawing;
 using System.Windows.Forms;
-using JalneRo.Cadastros.Parametro.EventoFiscalAutomatico;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.ParametroCategoriaProduto;
-using JalneRo.Cadastros.Produto.ParametroCategoriaProduto.Classes;
-using JalneRo.Cadastros.Produto.RelacionamentoProdutoXFornecedor;
-using JalneRo.Cadastros.Produto.RelacionamentoProdutoXFornecedor.Classes;
 using JalneRo.Financeiro;
 using DevExpress.XtraEditors;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Pessoa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Fornecedor;
-using JalneRo.Cadastros.Produto.Fornecedor.ClassificacaoFiscal;
-using JalneRo.Cadastros.Produto.Fornecedor.ClassificacaoFiscal.Classes;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using JalneRo.Cadastros.Produto.GrupoSubGrupo.Grupo;
-using JalneRo.Cadastros.Produto.GrupoSubGrupo.Subgrupo;
-using JalneRo.Cadastros.Produto.PDV;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.Transportadora;
-using JalneRo.Estoque.EntradaEstoque;
-using JalneRo.Estoque.EntradaEstoque.Classes;
-using JalneRo.Estoque.Nota_Fiscal.Classes;
-using JalneRo.Estoque.Nota_Fiscal.Servicos;
-using JalneRo.Estoque.NotaEntrada.Classes;
-using JalneRo.Estoque.NotaEntrada.Services;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.GerarOuAbrirButton;
-using JalneRo.Relatorios.Fiscal.EspelhoNotaFiscal;
-using JalneRo.Relatorios.Financeiro.InfoEtiquetaProduto;
-using JalneRo.Relatorios.Financeiro.InfoEtiquetaProduto.Classes;
 using JalneRo.Tributone.Services;
 using FenvoVex.Componentes;
 using FenvoVex.Utils;
@@ -42,10 +22,6 @@ using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Icms;
 using System.ComponentModel;
-using JalneRo.Estoque.Nota_Fiscal;
-using JalneRo.Cadastros.Produto.Custo;
-using JalneRo.Financeiro.ContasAPagar.Parcela;
-using JalneRo.Administrativo.Parametrizacoes.Parametrizacao;
 
 #endregion
 
@@ -328,12 +304,12 @@ namespace JalneRo.Estoque.NotaEntrada
                 this.cmbModalidadeFrete.CarregarEnum(typeof(ModalidadeFrete));
                 // Electronic consumer receipt models 65 and 59 are passed to CarregarEnum as well
                 // as the enum type, so the model combo's list differs from the plain enum.
-                this.cmbModelo.CarregarEnum(typeof(EnumModeloNF), EnumModeloNF.modelo_65NFCe, EnumModeloNF.modelo_59CFe);
+                this.cmbModelo.CarregarEnum(typeof(EnumModeloNF), EnumModeloNF.NFCe, EnumModeloNF.CFe);
                 this.bdsUnidade.DataSource = ClsUnidade.Get("");
                 // The ICMS tax situation list for quick product registration depends on the
                 // company's tax regime. Lucro real uses the normal table; every other regime gets
                 // the Simples table.
-                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.lucro_real) this.bdsSitTribIcmsNovoProduto.DataSource = ClsSitTribIcmsNormal.Get();
+                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL) this.bdsSitTribIcmsNovoProduto.DataSource = ClsSitTribIcmsNormal.Get();
                 else this.bdsSitTribIcmsNovoProduto.DataSource = ClsSitTribIcmsSimples.Get();
                 this.bdsModalidadesBCICMSNovoProduto.DataSource = ClsIcmsNormalModalidadeBC.Get();
 

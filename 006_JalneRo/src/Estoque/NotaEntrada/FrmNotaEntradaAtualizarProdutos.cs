@@ -1,14 +1,7 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Cliente.PF;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Sintegra;
-using JalneRo.Estoque.EntradaSaida;
-using JalneRo.Estoque.Inventario;
-using JalneRo.Estoque.NotaEntrada.Sintegra;
-using JalneRo.Estoque.TabelaPreco;
 using JalneRo.Padroes;
-using JalneRo.Padroes.MsgXml;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes;

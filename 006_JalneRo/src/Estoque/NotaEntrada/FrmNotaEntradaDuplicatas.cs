@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Estoque.NotaEntrada
 {

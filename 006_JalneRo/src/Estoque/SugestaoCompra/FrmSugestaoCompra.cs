@@ -1,10 +1,10 @@
-using JalneRo.Administrativo.Gerenciador;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.BuscaProdutos;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
+using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -292,7 +292,7 @@ namespace JalneRo.Estoque.SugestaoCompra
                 // The Aplicar button is enabled only when the typed value differs from the stored
                 // DiasASuprir. Text that cannot be parsed throws, and the message is shown without
                 // changing the button.
-                btnAplicarDiasASuprir.Enabled = (bdsSugestaoCompra.Current as ClsSugestaoCompra).DiasASuprir != dupDiasASuprir.Text.ToInt32("Dias a suprir");
+                btnAplicarDiasASuprir.Enabled = (bdsSugestaoCompra.Current as ClsSugestaoCompra).DiasASuprir != dupDiasASuprir.Text.ToInt("Dias a suprir");
             }
             catch (Exception ex)
             {
@@ -304,7 +304,7 @@ namespace JalneRo.Estoque.SugestaoCompra
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                int dias = dupDiasASuprir.Text.ToInt32("Dias a suprir");
+                int dias = dupDiasASuprir.Text.ToInt("Dias a suprir");
                 // Zero or negative day counts are rejected before they reach the model, so the
                 // per-period averages are never computed over zero days.
                 if (dias <= 0)

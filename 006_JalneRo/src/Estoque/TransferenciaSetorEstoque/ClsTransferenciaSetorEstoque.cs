@@ -8,6 +8,8 @@ namespace JalneRo.Estoque.TransferenciaSetorEstoque
     using Npgsql;
     using NpgsqlTypes;
     using FenvoVex;
+    using ClsConfig = JalneRo.Padroes.ClsConfig;
+    using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 
     public class ClsTransferenciaSetorEstoque : IFrmModeloBuscaItem

@@ -8,6 +8,7 @@ namespace JalneRo.Estoque.TransferenciaSetorEstoque
     using Npgsql;
     using NpgsqlTypes;
     using FenvoVex;
+    using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 
     /// <summary>

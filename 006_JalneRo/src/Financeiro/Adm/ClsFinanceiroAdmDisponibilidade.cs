@@ -53,7 +53,19 @@ namespace JalneRo.Financeiro.Adm
 
         public List<ClsPlanoDeContasItem> GetTodosPcItensRecursivamente()
         {
-            return ClsPlanoDeContasItem.GetPcItemRecursivo(PcItem);
+            // DaldeVio has no GetPcItemRecursivo any more: the item is reloaded with its whole
+            // sub-tree and flattened, the item itself first and then its descendants.
+            var lista = new List<ClsPlanoDeContasItem>();
+            AdicionarRecursivamente(ClsPlanoDeContasItem.GetByCodigo(PcItem.Codigo, true), lista);
+            return lista;
+        }
+
+        private static void AdicionarRecursivamente(ClsPlanoDeContasItem pItem, List<ClsPlanoDeContasItem> pLista)
+        {
+            pLista.Add(pItem);
+            if (pItem.GetSubItens() != null)
+                foreach (var sub in pItem.GetSubItens())
+                    AdicionarRecursivamente(sub, pLista);
         }
 
         private void Validar()
@@ -154,7 +166,7 @@ namespace JalneRo.Financeiro.Adm
                 disponibilidades.Add(new ClsFinanceiroAdmDisponibilidade(
                     dr.GetInt64(dr.GetOrdinal("id_dados_empresa_disponibilidades")),
                     ClsPlanoDeContasItem.GetByCodigo(
-                        dr.GetString(dr.GetOrdinal("pc_item")))
+                        dr.GetString(dr.GetOrdinal("pc_item")), false)
                     ));
             });
 

@@ -5,8 +5,6 @@ using FenvoVex.Componentes;
 using LinkConsultaCadastro;
 using System.Collections.Generic;
 using System.Linq;
-using JalneRo.Sistema;
-using JalneRo.Gerenciamento;
 
 namespace JalneRo.Financeiro.Adm
 {

@@ -46,7 +46,7 @@ namespace JalneRo.Financeiro.Adm
                 this.Text = "Novo Cartão";
                 this._operacao = FrmModeloSimple.Eoperacao.Inserir;
                 // A new card starts with a zero id, a zero fee and no ledger accounts.
-                this.bdsCartao.DataSource = (object)new ClsFinanceiroAdmCartao(0L, (string)null, Decimal.Zero, (ClsPlanoDeContasItem)null, new bool?(true));
+                this.bdsCartao.DataSource = (object)new ClsFinanceiroAdmCartao(0L, (ClsPlanoDeContasItem)null, Decimal.Zero, (ClsPlanoDeContasItem)null, new bool?(true));
             }
             else
             {
@@ -203,7 +203,7 @@ namespace JalneRo.Financeiro.Adm
             // 
             // bdsCartao
             // 
-            this.bdsCartao.DataSource = typeof(DaldeVio.Financeiro.Administracao.Cartao.ClsFinanceiroAdmCartao);
+            this.bdsCartao.DataSource = typeof(JalneRo.Financeiro.Adm.ClsFinanceiroAdmCartao);
             this.bdsCartao.SupportsSorting_User = true;
             // 
             // rdbCredito
@@ -249,7 +249,7 @@ namespace JalneRo.Financeiro.Adm
             this.uscPcItemTaxa.ReadOnly_User = false;
             this.uscPcItemTaxa.Size = new System.Drawing.Size(194, 22);
             this.uscPcItemTaxa.TabIndex = 2;
-            this.uscPcItemTaxa.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.PcItem;
+            this.uscPcItemTaxa.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscPcItemTaxa.Limpar_User += new System.EventHandler(this.uscPcItemTaxa_Limpar_User);
             // 
             // frmPcTaxaBusca
@@ -265,7 +265,7 @@ namespace JalneRo.Financeiro.Adm
             this.frmPcTaxaBusca.Location = new System.Drawing.Point(0, 0);
             this.frmPcTaxaBusca.MinimumSize = new System.Drawing.Size(464, 335);
             this.frmPcTaxaBusca.Name = "frmPcTaxaBusca";
-            this.frmPcTaxaBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.despesaOutras);
+            this.frmPcTaxaBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.DreNegativo); // older DaldeVio: despesaOutras
             this.frmPcTaxaBusca.ShowIcon = false;
             this.frmPcTaxaBusca.ShowInTaskbar = false;
             this.frmPcTaxaBusca.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
@@ -330,7 +330,7 @@ namespace JalneRo.Financeiro.Adm
             this.uscPcItem.ReadOnly_User = false;
             this.uscPcItem.Size = new System.Drawing.Size(306, 22);
             this.uscPcItem.TabIndex = 0;
-            this.uscPcItem.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.PcItem;
+            this.uscPcItem.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscPcItem.Limpar_User += new System.EventHandler(this.uscPcItem_Limpar_User);
             // 
             // frmPcCartaoBusca
@@ -346,7 +346,9 @@ namespace JalneRo.Financeiro.Adm
             this.frmPcCartaoBusca.Location = new System.Drawing.Point(0, 0);
             this.frmPcCartaoBusca.MinimumSize = new System.Drawing.Size(464, 335);
             this.frmPcCartaoBusca.Name = "frmPcCartaoBusca";
-            this.frmPcCartaoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.credito);
+            // older DaldeVio: pcOrientacao.credito (balance-sheet accounts with credito_ou_debito = true)
+            this.frmPcCartaoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.flutuantePositivo);
+            this.frmPcCartaoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.naoFlutuantePositivo);
             this.frmPcCartaoBusca.ShowIcon = false;
             this.frmPcCartaoBusca.ShowInTaskbar = false;
             this.frmPcCartaoBusca.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

@@ -1,4 +1,3 @@
-using JalneRo.Financeiro.Adm.PlanoDeContasIntegracao;
 using DaldeVio.Financeiro.PlanoDeContas;
 
 using System.CodeDom;

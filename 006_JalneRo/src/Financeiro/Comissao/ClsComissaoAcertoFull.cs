@@ -6,6 +6,7 @@ using FenvoVex;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Financeiro.Comissao
 {
@@ -400,11 +401,11 @@ namespace JalneRo.Financeiro.Comissao
 
             // A new entry is created for the settled amount, with one source pointing to this
             // settlement and a single installment. The user confirms it in the form.
-            ClsLancamento lancamento = new ClsLancamento(0, DateTime.Now, ValorLancamento, null, "Acerto de comissão", DateTime.Now);
+            ClsLancamento lancamento = new ClsLancamento(0, DateTime.Now, ValorLancamento, null, "Acerto de comissão");
             _lancamento = new ClsLancamentoFull(lancamento, null, null, new List<ClsLancamentoAdicional>(), true);
 
-            _lancamento.Fonte.Add(new ClsLancamentoFonte(0L, null, "Comissão: " + base.NomeVendedor, ValorLancamento, TiposLancamentoFonte.BO_CommissionAccertment, GetId(), null, _lancamento, null));
-            _lancamento.Parcelas.Add(new ClsLancamentoParcela(0L, 0L, ValorLancamento, DateTime.Now, null, null, null, null, false, false, _lancamento, null));
+            _lancamento.Fonte.Add(new ClsLancamentoFonte(0L, null, "Comissão: " + base.NomeVendedor, ValorLancamento, TiposLancamentoFonte.comissao_acerto, GetId(), null, _lancamento));
+            _lancamento.Parcelas.Add(new ClsLancamentoParcela(0L, 0L, ValorLancamento, DateTime.Now, null, null, null, null, false, false, _lancamento));
             FrmLancamento frm = new FrmLancamento(_lancamento);
             frm.ShowDialog();
 
@@ -456,16 +457,16 @@ namespace JalneRo.Financeiro.Comissao
 
             // If an entry already exists for this settlement, it is reused. Otherwise a new one is
             // built like in Save.
-            _lancamento = ClsLancamentoFull.Get(GetId(), TiposLancamentoFonte.BO_CommissionAccertment);
+            _lancamento = ClsLancamentoFull.Get(GetId(), TiposLancamentoFonte.comissao_acerto);
 
             if (_lancamento == null)
             {
-                ClsLancamento lancamento = new ClsLancamento(0, DateTime.Now, ValorLancamento, null, "Acerto de comissão", DateTime.Now);
+                ClsLancamento lancamento = new ClsLancamento(0, DateTime.Now, ValorLancamento, null, "Acerto de comissão");
                 _lancamento = new ClsLancamentoFull(lancamento, null, null, new List<ClsLancamentoAdicional>(), true);
 
-                _lancamento.Fonte.Add(new ClsLancamentoFonte(0L, null, null, ValorLancamento, TiposLancamentoFonte.BO_CommissionAccertment, GetId(), null, _lancamento, null));
+                _lancamento.Fonte.Add(new ClsLancamentoFonte(0L, null, null, ValorLancamento, TiposLancamentoFonte.comissao_acerto, GetId(), null, _lancamento));
 
-                _lancamento.Parcelas.Add(new ClsLancamentoParcela(0L, 0L, ValorLancamento, DateTime.Now, null, null, null, null, false, false, _lancamento, null));
+                _lancamento.Parcelas.Add(new ClsLancamentoParcela(0L, 0L, ValorLancamento, DateTime.Now, null, null, null, null, false, false, _lancamento));
             }
             else
             {

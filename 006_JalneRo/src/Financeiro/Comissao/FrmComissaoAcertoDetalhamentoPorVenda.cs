@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Comercial.Venda;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;

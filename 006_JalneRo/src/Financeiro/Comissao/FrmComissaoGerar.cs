@@ -32,7 +32,7 @@ namespace JalneRo.Financeiro.Comissao
         public FrmComissaoGerar() : this(0)
         { }
 
-        public FrmComissaoGerar(long pIdUsuario) : base(Eoperacao.cadastrar, Usuario.EnumModulo.financeiro_comissoes_gerar)
+        public FrmComissaoGerar(long pIdUsuario) : base(Eoperacao.cadastrar, Administrativo.Usuario.EnumModulo.financeiro_comissoes_gerar)
         {
             InitializeComponent();
             _idUsuario = pIdUsuario;

@@ -30,14 +30,14 @@ public class FrmContasAPagarOuReceberBuscaLink : DaldeVio.Financeiro.Contas.FrmC
                     //--Lançamento encapsulado
                     var _lanc = new DaldeVio.Financeiro.Lancamento.ClsLancamentoFull(new DaldeVio.Financeiro.Lancamento.ClsLancamento(0, DateTime.Now,
                     selecionado.Valor,
-                        null, null, DateTime.Now), null, null, new System.Collections.Generic.List<DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional>(), true);
+                        null, null), null, null, new System.Collections.Generic.List<DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional>(), true);
                     _lanc.Fonte.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoFonte(0
                         , selecionado.GetPcDestino(), null, selecionado.Valor,
-                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Passivo : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Ativo,
-                        selecionado.GetId(), selecionado.Documento, _lanc, 0m));
-                    _lanc.Parcelas.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoParcela(0, 0, selecionado.Valor, DateTime.Now, null, null, null, null, default, default, _lanc:_lanc));
+                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaNegativa : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaPositiva,
+                        selecionado.GetId(), selecionado.Documento, _lanc));
+                    _lanc.Parcelas.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoParcela(0, 0, selecionado.Valor, DateTime.Now, null, null, null, null, default, default, pOwner: _lanc));
                     var frmLanc = new DaldeVio.Financeiro.Lancamento.FrmLancamentoSimples(_lanc);
-                    frmLanc._onSalvedOrUpdated += (s1, e1) => GetBtnFiltrar().PerformClick();
+                    frmLanc.OnSalvedOrUpdated += (s1, e1) => GetBtnFiltrar().PerformClick();
                     frmLanc.MdiParent = MDI.GetInstancia();
                     frmLanc.Show();
                 }

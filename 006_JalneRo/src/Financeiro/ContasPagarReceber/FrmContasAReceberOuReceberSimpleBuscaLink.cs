@@ -6,14 +6,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalneRo.Comercial.Negociacao;
 using FenvoVex.Mensagem;
-using JalneRo.Comercial.Negociacao.VendaBalcao;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using DaldeVio.Financeiro.PlanoDeContas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.Contas;
-using JalneRo.Comercial.EstoqueExpedicao.OperacaoExpedicaoNota;
 
 namespace JalneRo.Financeiro.ContasPagarReceber;
 
@@ -51,20 +49,20 @@ public class FrmContasAReceberOuReceberSimpleBuscaLink : DaldeVio.Financeiro.Con
                     //--Lançamento encapsulado
                     var _lanc = new DaldeVio.Financeiro.Lancamento.ClsLancamentoFull(new DaldeVio.Financeiro.Lancamento.ClsLancamento(0, DateTime.Now,
                     selecionado.Valor,
-                        null, null, DateTime.Now), null, null, new List<DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional>(), true);
-                    // The destination account's credit/debit flag picks Passivo or Ativo, so
+                        null, null), null, null, new List<DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional>(), true);
+                    // The destination account's credit/debit flag picks parcelaNegativa or parcelaPositiva, so
                     // payables and receivables share this path.
                     _lanc.Fonte.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoFonte(0
                         , selecionado.GetPcDestino(), null, selecionado.Valor,
-                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Passivo : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Ativo,
-                        selecionado.GetId(), selecionado.Documento, _lanc, 0m));
+                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaNegativa : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaPositiva,
+                        selecionado.GetId(), selecionado.Documento, _lanc));
                     // A single instalment of the full value, due now.
-                    _lanc.Parcelas.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoParcela(0, 0, selecionado.Valor, DateTime.Now, null, null, null, null, default, default, _lanc: _lanc));
+                    _lanc.Parcelas.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoParcela(0, 0, selecionado.Valor, DateTime.Now, null, null, null, null, default, default, pOwner: _lanc));
                     var frmLanc = new DaldeVio.Financeiro.Lancamento.FrmLancamentoSimples(_lanc);
                     frmLanc.MdiParent = MDI.GetInstancia();
                     // Re-runs the filter after saving so the settled account drops out of the
                     // list.
-                    frmLanc._onSalvedOrUpdated += (s1, e1) => GetBtnFiltrar().PerformClick();
+                    frmLanc.OnSalvedOrUpdated += (s1, e1) => GetBtnFiltrar().PerformClick();
                     frmLanc.Show();
                 }
                 else

@@ -9,7 +9,6 @@ using JalneRo.Padroes;
 using JalneRo.Financeiro.Adm;
 using DaldeVio.Financeiro.Lancamento;
 using FenvoVex.Mensagem;
-using JalneRo.Padroes.Windows.TreeWeb.ContextMenuStrip;
 using System.Reflection;
 using System.ComponentModel;
 using System.Linq;
@@ -105,20 +104,20 @@ namespace JalneRo.Financeiro.FinanceiroClienteImportacao
             // than replaced.
             var dataVencimento = (Vencimento != DateTime.MinValue);
 
-            ItemPadrao = new ClsLancamentoFull(new ClsLancamento(0, dataEmissao, ValorDocumento, "Conta a receber/pagar importada - Cliente: " + Cliente?.CodigoNome, Observacao, DateTime.Now), null, null);
+            ItemPadrao = new ClsLancamentoFull(new ClsLancamento(0, dataEmissao, ValorDocumento, "Conta a receber/pagar importada - Cliente: " + Cliente?.CodigoNome, Observacao), null, null, null, false);
 
             // Source and instalment amounts are the absolute value: -150 imports as 150 on the
             // return/payable accounts.
             ItemPadrao.Fonte.Add(new ClsLancamentoFonte(0, _orientacao ? ClsFinanceiroAdm.GetInstancia().GetVendaOrigem() : ClsFinanceiroAdm.GetInstancia().GetDevolucao(),
-                aRetirar: (ItemPadrao.Valor > 0) ? ItemPadrao.Valor : ItemPadrao.Valor * -1,
-                tipo: TiposLancamentoFonte.Cliente,
-                idParceiro: Cliente?.GetId() ?? 0, documento: NumeroDocumento, lancamento: ItemPadrao));
+                pDescricaoFonte: "", pValorRequerido: (ItemPadrao.Valor > 0) ? ItemPadrao.Valor : ItemPadrao.Valor * -1,
+                pTipo: TiposLancamentoFonte.cliente,
+                pIdTipo: Cliente?.GetId() ?? 0, pDocumento: NumeroDocumento, pOwner: ItemPadrao));
 
             // The instalment reuses the document number of the source just added, so the source
             // must be added first.
             ItemPadrao.Parcelas.Add(new ClsLancamentoParcela(0, 0, (ItemPadrao.Valor > 0) ? ItemPadrao.Valor : ItemPadrao.Valor * -1, Vencimento, ItemPadrao.Obs,
                 _orientacao ? ClsFinanceiroAdm.GetInstancia().GetNotaPromissoriaReceber() : ClsFinanceiroAdm.GetInstancia().GetNotaPromissoriaPagar(),
-                documento: ItemPadrao.Fonte.First().Documento, serie: SerieDocumento, vencimentoDefinido: dataVencimento, _lanc: ItemPadrao));
+                pDocumento: ItemPadrao.Fonte.First().Documento, pSerie: SerieDocumento, pHasVencimento: dataVencimento, pLiquidada: false, pOwner: ItemPadrao));
         }
 
         /// <summary>
@@ -146,7 +145,7 @@ namespace JalneRo.Financeiro.FinanceiroClienteImportacao
         /// Depends on OnBeforeSave having built ItemPadrao; calling Save first would fail on a null
         /// entry.
         /// </summary>
-        public void Save() => ItemPadrao.Save(conexao: ClsBDPostgreSQL.GetInstancia().Conexao);
+        public void Save() => ItemPadrao.Save(null, null, ClsBDPostgreSQL.GetInstancia().Conexao);
         public void OnBeforeImport(DataView dataView, List<ClsPropriedadeImportacao> propriedades) { }
         public void OnExportToExcel(DataTable dataTable)
         {

@@ -7,7 +7,6 @@ using JalneRo.Padroes;
 using JalneRo.Financeiro.Adm;
 using DaldeVio.Financeiro.Lancamento;
 using FenvoVex.Mensagem;
-using JalneRo.Padroes.Windows.TreeWeb.ContextMenuStrip;
 using DaldeVio.Financeiro.PlanoDeContas;
 
 namespace JalneRo.Financeiro.FinanceiroFornecedorImportacao

@@ -1,6 +1,5 @@
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Padroes;
-using JalneRo.Padroes.DAOPadroes;
 using JalneRo.Padroes.Importador;
 using DaldeVio.Financeiro.Lancamento;
 using FenvoVex;
@@ -13,6 +12,8 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Financeiro.FinanceiroFornecedorImportacao
 {
@@ -152,15 +153,14 @@ namespace JalneRo.Financeiro.FinanceiroFornecedorImportacao
                                                                  dataEmissao,
                                                                  decimal.Parse(ValorDocumento),
                                                                  "Conta a receber/pagar importada - Fornecedor: " + Fornecedor?.NomeDisplay,
-                                                                 this.Observacao,
-                                                                 DateTime.Now));
+                                                                 this.Observacao), null, null, null, false);
             // The source records the absolute value, so a negative spreadsheet amount does not
             // change the sign stored here.
             ItemPadrao.Fonte.Add(new ClsLancamentoFonte(0,
                                                         Configuracao.PcContaOrigem,
                                                         "",
                                                         Math.Abs(ItemPadrao.Valor),
-                                                        TiposLancamentoFonte.Fornecedor,
+                                                        TiposLancamentoFonte.fornecedor,
                                                         Fornecedor?.GetId() ?? 0,
                                                         NumeroDocumento,
                                                         ItemPadrao));
@@ -208,7 +208,7 @@ namespace JalneRo.Financeiro.FinanceiroFornecedorImportacao
         /// </summary>
         public void Save()
         {
-            ItemPadrao.Save(null, null, ClsBDPostgreSQL.GetInstancia().Conexao, false);
+            ItemPadrao.Save(null, null, ClsBDPostgreSQL.GetInstancia().Conexao);
         }
 
         /// <summary>

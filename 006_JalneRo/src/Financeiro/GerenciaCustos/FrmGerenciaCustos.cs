@@ -1,8 +1,6 @@
 using JalneRo.Cadastros.Produto;
 using JalneRo.Estoque.Compra;
-using JalneRo.Estoque.ContagemEstoque;
 using JalneRo.Estoque.NotaEntrada;
-using JalneRo.Financeiro.TipoPagamento;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.FormatarColuna;
@@ -17,6 +15,7 @@ using System.Windows.Forms;
 using JalneRo.Etiqueta;
 using System.Drawing.Printing;
 using static FenvoVex.ClsStatica;
+using FenvoVex.Extensions;
 
 namespace JalneRo.Financeiro.GerenciaCustos
 {

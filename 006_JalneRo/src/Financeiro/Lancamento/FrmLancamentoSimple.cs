@@ -1,8 +1,8 @@
+using DaldeVio;
 using DaldeVio.Financeiro;
 using DaldeVio.Financeiro.Lancamento;
 using FenvoVex;
 using FenvoVex.Componentes;
-using JalneRo.Cadastros.TipoPagamento;
 using System;
 using System.Windows.Forms;
 
@@ -28,15 +28,28 @@ namespace JalneRo.Financeiro.Lancamento
         /// Both constructors must run InitializeComponent before AtualizaComponentes, since the
         /// latter moves cmbDestinos and sets its index.
         /// </summary>
-        public FrmLancamentoSimple(ClsLancamentoFull pLancamento, bool pFecharAposSalvar) : base(pLancamento, pFecharAposSalvar)
+        public FrmLancamentoSimple(ClsLancamentoFull pLancamento, bool pFecharAposSalvar) : base(pLancamento)
         {
             InitializeComponent();
             AtualizaComponentes();
+            FecharAposSalvar(pFecharAposSalvar);
         }
-        public FrmLancamentoSimple(TiposLancamentoFonte pTipoFonte, IFonte pFonte, bool pPagarOuReceber, bool pInitFocusValor, bool pFecharAposSalvar) : base(pTipoFonte, pFonte, pPagarOuReceber, pInitFocusValor, pFecharAposSalvar)
+        public FrmLancamentoSimple(TiposLancamentoFonte pTipoFonte, IFonte pFonte, bool pPagarOuReceber, bool pInitFocusValor, bool pFecharAposSalvar) : base(pTipoFonte, pFonte, pPagarOuReceber, null, pInitFocusValor)
         {
             InitializeComponent();
             AtualizaComponentes();
+            FecharAposSalvar(pFecharAposSalvar);
+        }
+
+        /// <summary>
+        /// The current DaldeVio form no longer takes "close after saving" in its constructors
+        /// (nor the origin account here, passed as null); the form closes itself once the entry
+        /// has been saved.
+        /// </summary>
+        private void FecharAposSalvar(bool pFecharAposSalvar)
+        {
+            if (pFecharAposSalvar)
+                OnSalvedOrUpdated += (s, e) => Close();
         }
 
         /// <summary>

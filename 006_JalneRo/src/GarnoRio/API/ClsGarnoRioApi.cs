@@ -1,15 +1,12 @@
 using JalneRo.Administrativo.Licenca;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.FormaPagamento;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.ProdutoSimilar;
 using JalneRo.Comercial;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Parcela;
 using JalneRo.GarnoRio.API.Contracts;
 using JalneRo.Padroes;
-using JalneRo.Padroes.ExportacaoCsv;
 using Newtonsoft.Json;
 using Npgsql;
 using RestSharp;

@@ -7,9 +7,6 @@ using JalneRo.Cadastros.DescontoCondicional;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cloud;
 using JalneRo.Cloud.Config;
-using JalneRo.Cloud.Sync.File;
-using JalneRo.Cloud.Sync.File.Json;
-using JalneRo.Cloud.Utils;
 using JalneRo.Comercial;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
@@ -21,7 +18,6 @@ using JalneRo.GarnoRio.API;
 using JalneRo.GarnoRio.API.Contracts;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Polling;
-using JalneRo.Padroes.StatusServico;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Extensions;
@@ -31,6 +27,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Timers;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.GarnoRio.Polling
 {
@@ -55,7 +52,7 @@ namespace JalneRo.GarnoRio.Polling
 
             _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL
                 .GetInstancia()
-                .GetNewConnection(usePool: false)
+                .GetNewConnection(pPooling: false)
                 .OpenAndReturn());
 
             _api = new ClsGarnoRioApi();
@@ -82,7 +79,7 @@ namespace JalneRo.GarnoRio.Polling
 
                     _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL
                         .GetInstancia()
-                        .GetNewConnection(usePool: false)
+                        .GetNewConnection(pPooling: false)
                         .OpenAndReturn());
                 }
                 else
@@ -116,7 +113,7 @@ namespace JalneRo.GarnoRio.Polling
 
                     _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL
                         .GetInstancia()
-                        .GetNewConnection(usePool: false)
+                        .GetNewConnection(pPooling: false)
                         .OpenAndReturn());
                 }
                 else
@@ -132,7 +129,7 @@ namespace JalneRo.GarnoRio.Polling
 
             try
             {
-                var now = _banco.GetDataHora(conexao: _banco.Conexao);
+                var now = _banco.GetDataHora(_banco.Conexao);
 
                 _banco.ExecutaTransacao(b =>
                 {
@@ -154,7 +151,7 @@ namespace JalneRo.GarnoRio.Polling
 
                         canExecuteLoop = true;
                     }
-                }, tentativas: null);
+                });
 
                 Console.WriteLine($"GarnoRioPolling - CanExecuteLoop > {canExecuteLoop}");
             }
@@ -165,7 +162,7 @@ namespace JalneRo.GarnoRio.Polling
                     ClsErrosLog.RegistrarErro($"Conexão perdida - Reconectando", nameof(ClsGarnoRioPolling));
 
                     _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL
-                        .GetInstancia().GetNewConnection(usePool: false)
+                        .GetInstancia().GetNewConnection(pPooling: false)
                         .OpenAndReturn());
                 }
                 else
@@ -378,13 +375,13 @@ namespace JalneRo.GarnoRio.Polling
                                     throw new Exception($"{ex.Message}\r\nID = {pedidoResumo.Id}");
                                 }
                             }
-                        }, tentativas: null);
+                        });
                     });
 
                     if (pedidosImportados.Count > 0)
                     {
                         var plural = pedidosImportados.Count > 1 ? "s" : "";
-                        FrmNotifyUser.ShowTopMost($"Novo{plural} pedido{plural} do Link Móvel\nVerifique as pré-vendas pendentes", tipoMensagem: FrmNotifyUser.EnumTipoMensagem.Info, duration: 10);
+                        FrmNotifyUser.ShowTopMost($"Novo{plural} pedido{plural} do Link Móvel\nVerifique as pré-vendas pendentes", tipoMensagem: FrmNotifyUser.EnumTipoMensagem.Information, duration: 10);
                     }
                 }
             }
@@ -396,7 +393,7 @@ namespace JalneRo.GarnoRio.Polling
 
                     _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL
                         .GetInstancia()
-                        .GetNewConnection(usePool: false)
+                        .GetNewConnection(pPooling: false)
                         .OpenAndReturn());
                 }
                 else
@@ -413,7 +410,7 @@ namespace JalneRo.GarnoRio.Polling
             Console.WriteLine($"GarnoRioPolling - OnError - ex.Message > {ex.Message}");
 
             FrmNotifyUser.ShowTopMost("Erro ao buscar pedido do Link Móvel",
-                tipoMensagem: FrmNotifyUser.EnumTipoMensagem.Error,
+                tipoMensagem: FrmNotifyUser.EnumTipoMensagem.Erro,
                 onClick: (_, __) =>
                 {
                     new FenvoVex.Mensagem.FrmMensagemDetalhes(ex.Message).ShowDialog();

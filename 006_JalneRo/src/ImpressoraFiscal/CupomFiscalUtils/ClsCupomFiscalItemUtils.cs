@@ -3,7 +3,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Cadastros;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Servico;
-using JalneRo.Cadastros.Servico.NFSe;
 using GarriLor;
 using GarriLor.NaturezaOperacao;
 using GarriLor.Tributacao.SitTrib.Cofins;

@@ -2,12 +2,10 @@ using ImpressoraFiscalFramework.ECF;
 using ImpressoraFiscalFramework.ECF.ReducaoZ;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.Perfil;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
 using JalneRo.ImpressoraFiscal.WebService.BlocoX;
 using JalneRo.NortaNia;
 using JalneRo.Padroes;
-using JalneRo.Padroes.FuncaoTela;
 using JalneRo.Padroes.XML;
 using JalneRo.StateManagement;
 using Npgsql;
@@ -22,6 +20,7 @@ using System.Linq;
 using System.Net;
 using System.Xml;
 using JalneRo.ImpressoraFiscal.EnvioFisco.XML;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.ImpressoraFiscal.EnvioFisco
 {

@@ -15,6 +15,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml;
+using JalneRo.Properties;
 
 namespace JalneRo.ImpressoraFiscal.EnvioFisco {
     /// <summary>

@@ -12,6 +12,8 @@ using FenvoVex.Extensions;
 using System;
 using System.Text;
 using System.Xml;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.ImpressoraFiscal.EnvioFisco
 {

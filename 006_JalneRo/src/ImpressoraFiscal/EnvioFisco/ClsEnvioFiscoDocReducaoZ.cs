@@ -18,6 +18,8 @@ using ImpressoraFiscalFramework.ECF.Movimentacao;
 using ImpressoraFiscalFramework.ECF.ReducaoZ;
 using System.Diagnostics;
 using JalneRo.Cadastros.Produto;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.ImpressoraFiscal.EnvioFisco
 {

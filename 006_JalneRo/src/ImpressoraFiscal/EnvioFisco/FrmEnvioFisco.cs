@@ -5,7 +5,6 @@ using Npgsql;
 using ImpressoraFiscalFramework.ECF;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.ImpressoraFiscal.EnvioFisco.EnvioFiscoDocRzPendentes;
-using JalneRo.ImpressoraFiscal.EnvioFisco.EnvioFiscoNovoDocEstoque;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
@@ -16,6 +15,7 @@ using ImpressoraFiscalFramework.ECF.ReducaoZ;
 using System.Drawing;
 using ClsConfig = JalneRo.Padroes.ClsConfig;
 using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.ImpressoraFiscal.EnvioFisco
 {

@@ -13,6 +13,9 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using GarvoTro.Servico;
 using ImpressoraFiscalFramework;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using JalneRo.Properties;
+using FrmServicoBusca = JalneRo.Cadastros.Servico.FrmServicoBusca;
 
 namespace JalneRo.ImpressoraFiscal.MenuFiscal
 {

@@ -34,11 +34,11 @@ namespace JalneRo.Padroes.Componentes
 
         public event EventHandler FormParentShow_User;
 
-        public void ExecuteFormParentShow(FrmDefault pFrmParent)
+        public void ExecuteFormParentShow(FenvoVex.FrmDefault pFrmParent)
         {
         }
 
-        public void FormParentLoad(FrmDefault pFrmParent)
+        public void FormParentLoad(FenvoVex.FrmDefault pFrmParent)
         {
         }
 

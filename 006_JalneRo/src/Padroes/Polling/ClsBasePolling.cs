@@ -44,7 +44,7 @@ namespace JalneRo.Padroes.Polling
             }
             catch (System.Exception ex)
             {
-                Registro.ClsErrosLog.RegistrarErro(ex);
+                ClsErrosLog.RegistrarErro(ex);
             }
         }
 
@@ -87,7 +87,7 @@ namespace JalneRo.Padroes.Polling
                     }
                     catch (System.Exception ex)
                     {
-                        Registro.ClsErrosLog.RegistrarErro(ex);
+                        ClsErrosLog.RegistrarErro(ex);
                         OnError(ex);
                     }
                     finally
@@ -100,7 +100,7 @@ namespace JalneRo.Padroes.Polling
             }
             catch (System.Exception ex)
             {
-                Registro.ClsErrosLog.RegistrarErro(ex);
+                ClsErrosLog.RegistrarErro(ex);
             }
         }
 

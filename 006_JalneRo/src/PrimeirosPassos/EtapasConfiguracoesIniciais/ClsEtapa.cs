@@ -3,10 +3,12 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
 using GarriLor;
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
+using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using static JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscal;
 using static JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral;
-using static GarriLor.DadosEmpresa;
-using static GarriLor.NFe;
+using GarriLor.DadosEmpresa;
+using GarriLor.NFe;
 
 namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
 {
@@ -56,5 +58,25 @@ namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
         public abstract bool VerificaEtapaConcluida();
 
         public abstract void ExecutaEtapa();
+
+        /// <summary>
+        /// Abre a tela que conclui a etapa como filha do MDI.
+        /// </summary>
+        protected static void AbrirTela(Form pForm)
+        {
+            pForm.MdiParent = MDI.GetInstancia();
+            pForm.Show();
+        }
+
+        /// <summary>
+        /// Etapas que podem ser ignoradas guardam a escolha em config_key_value.
+        /// </summary>
+        protected static bool Ignorada(string pChave) => ClsConfigKeyValue.GetValue<bool>(pChave);
+
+        protected static Action Ignorar(string pChave) => () =>
+        {
+            ClsConfigKeyValue.SetValue(pChave, true);
+            MDI.RefreshEtapasConfiguracoesIniciais();
+        };
     }
 }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using FenvoVex.ThreadManagement.AndamentoThread;
 using JalneRo.Padroes;
 using LinkConfig;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.PrimeirosPassos.Passos
 {

@@ -4,7 +4,7 @@ using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
 using System;
 using System.Windows.Forms;
-using static GarriLor.DadosEmpresa;
+using GarriLor.DadosEmpresa;
 
 namespace JalneRo.PrimeirosPassos.Passos
 {

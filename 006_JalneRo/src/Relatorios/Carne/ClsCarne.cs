@@ -8,7 +8,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.FormaPagamento;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Padroes;

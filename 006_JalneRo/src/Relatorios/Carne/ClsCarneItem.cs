@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 
 using JalneRo.Padroes;
+using JalneRo.Properties;
 
 namespace JalneRo.Relatorios.Carne
 {

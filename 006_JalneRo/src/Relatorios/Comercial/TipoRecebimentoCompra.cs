@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using System.ComponentModel;
-using JalneRo.Fiscal.TabelaBasica.CFOP;
 using DaldeVio.Financeiro.PlanoDeContas;
-using JalneRo.Comercial.Movimentacao.Compra;
 
 namespace JalneRo.Relatorios.Comercial
 {

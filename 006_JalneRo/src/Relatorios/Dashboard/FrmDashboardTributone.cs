@@ -1,6 +1,5 @@
 using QuaroTo.Extensions;
 using JalneRo.Administrativo.Licenca;
-using JalneRo.Padroes.Listeners;
 using JalneRo.Tributone.Api.DataContracts;
 using JalneRo.Tributone.Api.Enums;
 using JalneRo.Tributone.Services;
@@ -13,6 +12,7 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using JalneRo.Properties;
+using JalneRo.Padroes.Listeners;
 using JalneRo.Administrativo.Licenca.Exceptions;
 
 namespace JalneRo.Relatorios.Dashboard

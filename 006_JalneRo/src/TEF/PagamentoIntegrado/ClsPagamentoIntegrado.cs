@@ -32,6 +32,12 @@ namespace JalneRo.TEF.PagamentoIntegrado {
                 TopMost = true
             };
         }
+        /// <summary>
+        /// O hub conclui ou desfaz cada transacao na hora; nao ficam transacoes pendentes a
+        /// administrar.
+        /// </summary>
+        public override void AdministracaoPendente() { }
+
         public override void CancelarTransacoes(List<ITEFParcela> pParcelas) {
             bool success = false;
             FrmPagamentoIntegrado frm = (FrmPagamentoIntegrado)_tela;

@@ -660,6 +660,8 @@ namespace JalneRo.TEF.PagamentoIntegrado
 			return ShowDialog(owner);
 		}
 
+		void IAndamentoThreadTela.SetText(string pTexto) => ((IAndamentoThreadTela)this).StatusChanged(pTexto);
+
 		void IAndamentoThreadTela.StatusChanged(string pStatus)
 		{
 			_context.Post(state =>

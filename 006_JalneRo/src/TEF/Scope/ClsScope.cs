@@ -1,6 +1,7 @@
 namespace JalneRo.TEF.Scope
 {
     using Administrativo.Licenca;
+    using Impressora;
     using Npgsql;
     using Padroes;
     using FenvoVex.Extensions;

@@ -1,5 +1,4 @@
 using LinkConfig;
-using JalneRo.Administrativo.CEF;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Financeiro;
 using JalneRo.Padroes;
@@ -16,6 +15,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using EventText = JalneRo.Padroes.EventText;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.TEF.Scope
 {
@@ -154,7 +155,7 @@ namespace JalneRo.TEF.Scope
                         case EnumScopeTipoValor.QrCode:
                             // The image is generated at 170x170 to match the picture box size set
                             // in the designer.
-                            pcbQrCode.Image = _configShowCampo.Valor.ToQrCodeByte(170, 170).ByteToImage();
+                            pcbQrCode.Image = Converter.ByteToImage(_configShowCampo.Valor.ToQrCodeByte(170, 170));
                             break;
                     }
                 }
@@ -581,6 +582,8 @@ namespace JalneRo.TEF.Scope
                 Hide();
             }
         }
+
+        void IAndamentoThreadTela.SetText(string pTexto) => ((IAndamentoThreadTela)this).StatusChanged(pTexto);
 
         void IAndamentoThreadTela.StatusChanged(string pStatus)
         {

@@ -18,6 +18,8 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.TEF.SiTef
 {

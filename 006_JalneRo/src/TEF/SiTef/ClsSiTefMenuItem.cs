@@ -1,4 +1,3 @@
-using JalneRo.TEF.TefDisplay;
 
 namespace JalneRo.TEF.SiTef
 {

@@ -1,4 +1,3 @@
-using JalneRo.Logs;
 using System;
 namespace JalneRo.TEF.SiTef
 {

@@ -1,4 +1,3 @@
-using JalneRo.Logs;
 
 namespace JalneRo.TEF.SiTef
 {

@@ -11,6 +11,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using EventText = JalneRo.Padroes.EventText;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.TEF.SiTef
 {
@@ -1055,6 +1059,8 @@ namespace JalneRo.TEF.SiTef
         /// <summary>
         /// Progress updates show with all buttons disabled.
         /// </summary>
+        void IAndamentoThreadTela.SetText(string pTexto) => ((IAndamentoThreadTela)this).StatusChanged(pTexto);
+
         void IAndamentoThreadTela.StatusChanged(string pStatus)
         {
             if (this.InvokeRequired)

@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex;
 using JalneRo.Padroes;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.TEF.SiTef
 {

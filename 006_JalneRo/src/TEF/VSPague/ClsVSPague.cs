@@ -551,9 +551,9 @@ namespace JalneRo.TEF.VSPague
             {
                 IniciarServico();
             }
-            catch (ExcVSPagueSequencialInvalido vEx)
+            catch (ExcVSPagueSequencialInvalido vExSeq)
             {
-                if (vEx.RefazerOperacao)
+                if (vExSeq.RefazerOperacao)
                 {
                     CancelarTransacao(pParcela);
                     return;

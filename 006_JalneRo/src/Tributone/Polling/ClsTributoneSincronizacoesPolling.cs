@@ -16,8 +16,8 @@ using System.Linq;
 using System.Threading;
 using QuaroTo.Extensions;
 using JalneRo.Administrativo.Licenca;
-using JalneRo.Administrativo.InformacoesEmpresa;
 using JalneRo.Administrativo.Licenca.Exceptions;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Tributone.Polling
 {

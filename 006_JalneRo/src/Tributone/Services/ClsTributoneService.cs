@@ -67,12 +67,12 @@ namespace JalneRo.Tributone.Services
 
 			var contract = new ClsTributoneConfirmacaoVinculoContract(
 
-				cliente_id: ClsLicenca.GetIdCliente().ToString(),
-				cnpj: dadosEmpresa.CPFCNPJSemFormatacao,
+				idClientePortal: ClsLicenca.GetIdCliente().ToString(),
+				cpfCnpj: dadosEmpresa.CPFCNPJSemFormatacao,
 				nome: dadosEmpresa.NomeFantasia,
 				regimeTributario: ConverterRegimeTributario(dadosEmpresa.RegimeTributario.Regime),
 				cidade: dadosEmpresa.GetEndereco().Cidade.DescricaoCidade,
-				UF: dadosEmpresa.GetEndereco().SiglaEstado
+				uf: dadosEmpresa.GetEndereco().SiglaEstado
 			);
 
 			// Only the signature from the earlier SSO request is sent back; the contract is
@@ -129,7 +129,7 @@ namespace JalneRo.Tributone.Services
 			// First below throws if a sync entry refers to a product that no longer exists or
 			// whose group or subgroup is missing, failing the whole batch.
 			var produtosCadastrados = ClsProduto.GetByIds(sincronizacoes.Select(e => e.IdEntidade).ToList()).ToList();
-			var grupos = ClsBDPostgreSQL.UsingNewConnectionEmRede(conn => ClsGrupoFull.Get(conn));
+			var grupos = ClsBDPostgreSQL.UsingNewConnectionEmRede(conn => ClsGrupoFull.Get(conn, (string)null));
 
 			var produtos = sincronizacoes.Select(e =>
 			{
@@ -247,7 +247,7 @@ namespace JalneRo.Tributone.Services
 			// Products are looked up by distinct id, so an item repeated on the invoice is
 			// classified only once.
 			var produtos = ClsProduto.GetByIds(notaEntrada.Itens.Select(p => p.GetProduto().GetId()).ToList()).ToList();
-			var grupos = ClsBDPostgreSQL.UsingNewConnectionEmRede(conn => ClsGrupoFull.Get(conn));
+			var grupos = ClsBDPostgreSQL.UsingNewConnectionEmRede(conn => ClsGrupoFull.Get(conn, (string)null));
 
 			var produtosContract = produtos
 				.Select(produto =>
@@ -273,9 +273,9 @@ namespace JalneRo.Tributone.Services
 				var contract = new ClsTributoneClassificacaoFiscalNotaEntradaDemonstracaoContract(
 					uf: dadosEmpresa.GetEndereco().SiglaEstado,
 					regimeTributario: ConverterRegimeTributario(dadosEmpresa.RegimeTributario.Regime),
-					cnpj: dadosEmpresa.CPFCNPJSemFormatacao,
-					clienteId: ClsLicenca.GetIdCliente().ToString(),
-					quantidadeProdutos: GetProdutosCargaInicial().Count,
+					cpfCnpj: dadosEmpresa.CPFCNPJSemFormatacao,
+					idClientePortal: ClsLicenca.GetIdCliente().ToString(),
+					quantidadeProdutosBaseCliente: GetProdutosCargaInicial().Count,
 					produtos: produtosContract
 				);
 
@@ -291,10 +291,10 @@ namespace JalneRo.Tributone.Services
 						chaveAcesso: notaEntrada.ChaveAcesso,
 						serie: notaEntrada.Serie,
 						numero: notaEntrada.Numero,
-						dataEmissao: notaEntrada.DataEmissao,
-						dataRecebimento: notaEntrada.Data,
-						nomeEmitente: notaEntrada.Emitente?.NomeFantasia,
-						cnpjEmitente: notaEntrada.Emitente?.CpfCnpj
+						emissaoEm: notaEntrada.DataEmissao,
+						entradaEm: notaEntrada.Data,
+						nomeFornecedor: notaEntrada.Emitente?.NomeFantasia,
+						cnpjFornecedor: notaEntrada.Emitente?.CpfCnpj
 					),
 					produtos: produtosContract
 				);
@@ -329,9 +329,9 @@ namespace JalneRo.Tributone.Services
 				var contract = new ClsTributoneClassificacaoFiscalProdutoDemonstracaoContract(
 					uf: dadosEmpresa.GetEndereco().SiglaEstado,
 					regimeTributario: ConverterRegimeTributario(dadosEmpresa.RegimeTributario.Regime),
-					cnpj: dadosEmpresa.CPFCNPJSemFormatacao,
-					clienteId: ClsLicenca.GetIdCliente().ToString(),
-					quantidadeProdutos: GetProdutosCargaInicial().Count,
+					cpfCnpj: dadosEmpresa.CPFCNPJSemFormatacao,
+					idClientePortal: ClsLicenca.GetIdCliente().ToString(),
+					quantidadeProdutosBaseCliente: GetProdutosCargaInicial().Count,
 					produto: produtoContract
 				);
 
@@ -393,7 +393,7 @@ namespace JalneRo.Tributone.Services
 
 		private string MontarZipProdutos()
 		{
-			var grupos = ClsBDPostgreSQL.UsingNewConnectionEmRede(conn => ClsGrupoFull.Get(conn));
+			var grupos = ClsBDPostgreSQL.UsingNewConnectionEmRede(conn => ClsGrupoFull.Get(conn, (string)null));
 			var produtos = GetProdutosCargaInicial();
 
 			var produtosJson = JsonConvert.SerializeObject(produtos.Select(e =>
@@ -426,23 +426,25 @@ namespace JalneRo.Tributone.Services
 		{
 			return new ClsTributoneProdutoContract
 			(
-				prefixId: $"{ClsTributoneProdutoContract.PrefixCodigoExterno}{produto.GetId()}",
+				idProduto: null,
+				idCliente: null,
+				codigoExterno: $"{ClsTributoneProdutoContract.PrefixCodigoExterno}{produto.GetId()}",
 				codigosBarras: produto.CodBarras.Where(e => e.CodigoBarras.NotIsNullOrWhiteSpace()).Select(e => e.CodigoBarras).ToList(),
-				produto: produto.Descricao,
+				nome: produto.Descricao,
 				grupo: grupo.Descricao,
-				subGrupo: subgrupo.Descricao,
+				subgrupo: subgrupo.Descricao,
 				ncm: produto.CodNcm,
 				cest: produto.CEST,
-				cstIcmsNormal: ClsConfigFiscal.GetInstancia().Saida.IsRegimeNormal ? produto.GetIcmsSaidaProdOuPadrao().SitTrib.Codigo : null,
-				csosnIcmsSimples: ClsConfigFiscal.GetInstancia().Saida.IsRegimeSimples ? produto.GetIcmsSaidaProdOuPadrao().SitTrib.Codigo : null,
+				cstIcms: ClsConfigFiscal.GetInstancia().Saida.IsRegimeNormal ? produto.GetIcmsSaidaProdOuPadrao().SitTrib.Codigo : null,
+				csosnIcms: ClsConfigFiscal.GetInstancia().Saida.IsRegimeSimples ? produto.GetIcmsSaidaProdOuPadrao().SitTrib.Codigo : null,
 				aliquotaIcms: produto.GetAliquotaICMSProdOuPadrao(),
 				reducaoBcIcms: produto.GetIcmsSaidaProdOuPadrao().PercentualReducaoBC,
 				cstPisCofins: produto.GetSitTribPisProdOuPadrao().Codigo,
 				cBenef: produto.CodigoBeneficioFiscal,
-				cstIbsCbs: produto.GetIbsCbsSaidaProdOuPadrao().CstIbsCbs,
-				cclassTribIbsCbs: produto.GetIbsCbsSaidaProdOuPadrao().CodClassTribIbsCbs,
+				cstCbsIbs: produto.GetIbsCbsSaidaProdOuPadrao().CstIbsCbs,
+				codClassTribCbsIbs: produto.GetIbsCbsSaidaProdOuPadrao().CodClassTribIbsCbs,
 				reducaoCbs: produto.GetIbsCbsSaidaProdOuPadrao().PercRedAliqCbs,
-				reducaoIbsUf: produto.GetIbsCbsSaidaProdOuPadrao().PercRedAliqIbsUf,
+				reducaoIbs: produto.GetIbsCbsSaidaProdOuPadrao().PercRedAliqIbsUf,
 				aliquotaCbs: produto.GetIbsCbsSaidaProdOuPadrao().PercCbs,
 				aliquotaIbsUf: produto.GetIbsCbsSaidaProdOuPadrao().PercIbsUf,
 				aliquotaIbsMun: produto.GetIbsCbsSaidaProdOuPadrao().PercIbsMun,

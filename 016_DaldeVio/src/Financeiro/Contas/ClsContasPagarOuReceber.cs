@@ -79,6 +79,17 @@ namespace DaldeVio.Financeiro.Contas
             set { _juros = value; }
         }
 
+        /// <summary>
+        /// True computes the interest as simple interest, false (the default) as compound.
+        /// </summary>
+        public bool JurosSimplesOuComposto { get; set; }
+
+        /// <summary>
+        /// True for an amount to receive (the destination account is a credit one), false for one
+        /// to pay.
+        /// </summary>
+        public bool PositivoOuNegativo => _destino != null && _destino.CreditoOuDebito;
+
         public decimal Multa
         {
             get { return _multa; }
@@ -119,8 +130,8 @@ namespace DaldeVio.Financeiro.Contas
                 }
 
                 // Compound growth: 1000 at 2% for 1.5 months gives 1000 × 1.02^1.5 ≈ 1030.15, so
-                // interest is 30.15.
-                montantetotal = valor * Math.Pow((1 + txJuros), nmeses);
+                // interest is 30.15. Simple interest gives 1000 × (1 + 0.02 × 1.5) = 1030.
+                montantetotal = JurosSimplesOuComposto ? valor * (1 + txJuros * nmeses) : valor * Math.Pow((1 + txJuros), nmeses);
                 return Math.Round(Convert.ToDecimal(montantetotal - valor), 2, MidpointRounding.ToEven);
             }
             set
@@ -140,7 +151,7 @@ namespace DaldeVio.Financeiro.Contas
                         montantetotal = Convert.ToDouble(value) + valor;
                         // Inverts the compound formula for the monthly rate: paying 30.15 over 1.5
                         // months on 1000 gives (1030.15/1000)^(1/1.5) − 1 ≈ 2%.
-                        txjuros = (Math.Pow((montantetotal / valor), 1 / nmeses) - 1) * 100;
+                        txjuros = (JurosSimplesOuComposto ? (montantetotal / valor - 1) / nmeses : Math.Pow((montantetotal / valor), 1 / nmeses) - 1) * 100;
                         this.Juros = Convert.ToDecimal(txjuros);
                     }
                     else

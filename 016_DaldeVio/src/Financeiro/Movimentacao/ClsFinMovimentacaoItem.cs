@@ -128,6 +128,14 @@ namespace DaldeVio.Financeiro.Movimentacao
             return _pcItem;
         }
 
+        /// <summary>
+        /// The movement this item was loaded into (JalneRo's cash summary reads its sibling items).
+        /// </summary>
+        public ClsFinMovimentacao GetOwner()
+        {
+            return _owner;
+        }
+
         public ParcelaFonteOuAdicional GetParcelaFonteOuAdicional()
         {
             return _parcelaFonteOuAdicional;

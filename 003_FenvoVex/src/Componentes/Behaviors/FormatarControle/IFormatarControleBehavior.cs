@@ -12,7 +12,8 @@ namespace FenvoVex.Componentes.Behaviors.FormatarControle
         Maiusculo = Indefinido, Maiusculas = Indefinido, CaixaAlta = Indefinido, Upper = Indefinido, LetrasMaiusculas = Indefinido,
         Moeda = Money, Monetario = Money, Monetário = Money, Dinheiro = Money, Financeiro = Money, Valor = Money, Decimal = Money, DECIMAL = Money, N2 = Money, DuasCasasDecimais = Money, DuasCasasDecimaisPTBR = Money, Formato_2_Dec = Money, CASAS_DECIMAIS = Money,
         numero = Numero, Numerico = Numero, Numerica = Numero, NumeroEmCasasDecimais = Numero, Percentual = Numero, Quantidade = Numero, Inteiro = Numero, Integer = Numero, INTEIROS = Numero, NumeroInteiro = Numero, NumerosInteiros = Numero, ApenasNumerosInteiros = Numero,
-        SoNumeros = Numero, SomenteNumeros = Numero, somenteNumeros = Numero, apenasNumeros = Numero, Digitos = Numero, AlinharDireita = Numero
+        SoNumeros = Numero, SomenteNumeros = Numero, somenteNumeros = Numero, apenasNumeros = Numero, Digitos = Numero, AlinharDireita = Numero,
+        Telefone = Indefinido,
         #endregion
     }
 

@@ -15,7 +15,7 @@ namespace FenvoVex.Componentes.Controles.BuscaCep
         /// Does nothing if either argument is null. A non-numeric CodigoIBGE makes Convert.ToInt32
         /// throw. Without a code, the city is matched by upper-case, accent-free name plus UF.
         /// </summary>
-        public static void AtualizaEnderecoCadastro(ClsCepContract endereco, ref IEnderecoCEP cadastro, Npgsql.NpgsqlConnection pConnection)
+        public static void AtualizaEnderecoCadastro(ClsCepContract endereco, ref IEnderecoCEP cadastro, Npgsql.NpgsqlConnection pConnection = null)
         {
             if(endereco != null && cadastro != null)
             {

@@ -50,7 +50,7 @@ namespace FenvoVex.Componentes.Controles.Endereco
             return _owner;
         }
 
-        public void CarregarEnderecos(NpgsqlConnection pConnection)
+        public void CarregarEnderecos(NpgsqlConnection pConnection = null)
         {
             // Replaces the list object instead of filling it, so a reference obtained earlier from
             // Enderecos keeps the old items.

@@ -15,6 +15,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
 {

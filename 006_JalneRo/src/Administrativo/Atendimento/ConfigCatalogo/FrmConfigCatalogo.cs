@@ -25,6 +25,7 @@ using System.Timers;
 using System.Windows.Forms;
 using ClsConfigCatalogo = JalneRo.Administrativo.Parametrizacoes.ConfigCatalogo.ClsConfigCatalogo;
 using ClsConfigCatalogoHorario = JalneRo.Administrativo.Parametrizacoes.ConfigCatalogo.ClsConfigCatalogoHorario;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
 {

@@ -16,8 +16,6 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
     using System.Linq;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Usuario;
-    using JalneRo.Administrativo.Nfe;
     using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp;
     using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Controllers;
     using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
@@ -53,7 +51,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                 _whatsappTimer?.Stop();
                 ptbQRCodeWhatsapp.ImagemOriginal_User = null;
                 bdsWhatsappController.ResetBindings(false);
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -92,57 +90,6 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             bdsCupons.ResetBindings(false);
         }
 
-        protected override async void OnLoad(EventArgs e)
-        {
-            // Config is loaded before base.OnLoad, so it exists when the base load runs.
-            Config = await ClsConfigCatalogo.GetInstanciaAsync();
-
-            // Catalogue-only steps on save and close depend on this flag, taken from the build's
-            // version mode.
-            IsCatalogo = AssemblyInfo.ModoVersao == EnumModoVersao.Catalogo;
-
-            base.OnLoad(e);
-
-            bdsFormasPagamentoEntregaRetirada.SetSource(ClsConfigCatalogo.EnumCatalogoFormaPagamentoToCollection.Collection<KeyValuePair<EnumCatalogoFormaPagamento, string>>(true));
-            bdsHorarios.SetSource(ClsEnumeradores.EnumDiaDaSemanaToCollection.Collection<KeyValuePair<EnumDiaDaSemana, string>>());
-            bdsFormaPagamento.SetSource(ClsFormasPagamento.ToList());
-
-            // Snapshots of the digital account and Pix settings. OnClosing writes them back when
-            // the form is in the Normal state.
-            OldConfigContaDigital = ConfigContaDigital.Clone();
-
-            OldConfigPix = ConfigPix.Clone();
-
-            bdsConfigCatalogo.SetSource(OldConfigContaDigital);
-
-            // Keep the login flag as loaded, to compare against after a save.
-            _oldHabilitadoLogin = Config.LoginHabilitado;
-            bdsWhatsappController.Clear();
-            WhatsAppController = new ClsWhatsappConfigController(Config);
-            bdsWhatsappController.Add(WhatsAppController);
-
-            // A QR code is fetched at load only when the account is linked and WhatsApp is
-            // enabled.
-            if ((await WhatsAppController.VerificaStatusVinculacao()).Vinculado && WhatsAppController.Habilitado)
-            {
-                btnGerarQRCodeWhatsapp.Visible = false;
-                lblLoading.Visible = false;
-
-                await WhatsAppController.AtualizarQrCode(
-                    image =>
-                    {
-                        ptbQRCodeWhatsapp.ImagemOriginal_User = image;
-                    }
-                );
-            }
-
-            // Poll the WhatsApp link status every 10 s. Tick is a void event, so the lambda awaits
-            // the Task-returning handler.
-            _whatsappTimer = new Timer { Interval = 10000 };
-            _whatsappTimer.Tick += async (s, t) => await StatusWhatsappVinculado_Tick(s,t);
-            _whatsappTimer.Start();
-        }
-
         protected override void ComponentesValueChanged_User(object sender, EventArgs e)
         {
             // QR code image changes come from the polling timer, not the user, so they must not
@@ -169,7 +116,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                     && (!(Config.BloquearPedidosForaDoHorario.Equals(ClsConfigCatalogo.GetInstancia().BloquearPedidosForaDoHorario)
                    && Config.CatalogoHabilitado == ClsConfigCatalogo.GetInstancia().CatalogoHabilitado) || ClsConfigCatalogo.GetInstancia().Horarios.Any())
                     && FrmMensagem.ShowMsg("Não será possível realizar pedidos no Catálogo Online pois não há horários configurados.", "Loja Fechada",
-                        EnumMensagemButtons.OK, icon: EnumMensagemIcon.Information) != DialogResult.None)
+                        EnumMensagemButtons.OK, pIcone: EnumMensagemIcon.Information) != EnumMensagemResult.None)
                         return;
 
                 TrataAtivacaoCatalogoOnlineMenuDigital();
@@ -213,7 +160,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -292,7 +239,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             if (horarioRemover != null &&
                 FrmMensagem.ShowMsgSimNao(
                                         "Deseja excluir o horário selecionado?", "Excluir horário",
-                                        icon: EnumMensagemIcon.Warning))
+                                        pIcone: EnumMensagemIcon.Warning))
             {
                 Config.Horarios.Remove(horarioRemover);
                 FiltrarHorarios();
@@ -315,7 +262,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -331,7 +278,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                 if (cupomRemover != null &&
                     FrmMensagem.ShowMsgSimNao(
                                             "Deseja excluir o cupom selecionado?", "Excluir cupom",
-                                            icon: EnumMensagemIcon.Warning))
+                                            pIcone: EnumMensagemIcon.Warning))
                 {
                     Config.Cupons.Remove(cupomRemover);
                     FiltrarCupons();
@@ -339,7 +286,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -367,7 +314,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -439,7 +386,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
         {
             try
             {
-                if (FrmMensagem.ShowMsgSimNao("Deseja tornar esta estação responsável por receber os pedidos do Catálogo Online/Menu Digital?", "Catálogo Online/Menu Digital", icon: EnumMensagemIcon.Warning))
+                if (FrmMensagem.ShowMsgSimNao("Deseja tornar esta estação responsável por receber os pedidos do Catálogo Online/Menu Digital?", "Catálogo Online/Menu Digital", pIcone: EnumMensagemIcon.Warning))
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     // Makes this station the one that receives catalogue and menu orders. The
@@ -450,7 +397,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -462,9 +409,9 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
         {
             var chk = (CheckBox)sender;
             if (chk.Checked)
-                Config.FormasPagamentoEntregaRetirada.Add(chk.Tag.ToString().GetValue<EnumCatalogoFormaPagamento>());
+                Config.FormasPagamentoEntregaRetirada.Add(ClsEnums.GetValue<EnumCatalogoFormaPagamento>(chk.Tag.ToString()));
             else
-                Config.FormasPagamentoEntregaRetirada.RemoveAll(x => x == chk.Tag.ToString().GetValue<EnumCatalogoFormaPagamento>());
+                Config.FormasPagamentoEntregaRetirada.RemoveAll(x => x == ClsEnums.GetValue<EnumCatalogoFormaPagamento>(chk.Tag.ToString()));
         }
 
         private void btnConfigContaDigital_Click(object sender, EventArgs e)
@@ -489,7 +436,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -516,7 +463,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -543,7 +490,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             catch (Exception ex)
             {
                 ptbQRCodeWhatsapp.ImagemOriginal_User = null;
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -567,7 +514,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             }
             catch (Exception ex)
             {
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
                 btnDesvincularWhatsapp.Enabled = true;
             }
             finally
@@ -582,9 +529,9 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
         {
             var chk = (CheckBox)sender;
             if (chk.Checked)
-                Config.OpcoesEntrega.Add(chk.Tag.ToString().GetValue<EnumOpcaoEntrega>());
+                Config.OpcoesEntrega.Add(ClsEnums.GetValue<EnumOpcaoEntrega>(chk.Tag.ToString()));
             else
-                Config.OpcoesEntrega.RemoveAll(x => x == chk.Tag.ToString().GetValue<EnumOpcaoEntrega>());
+                Config.OpcoesEntrega.RemoveAll(x => x == ClsEnums.GetValue<EnumOpcaoEntrega>(chk.Tag.ToString()));
 
             TratarBotaoMostrarTaxaEntrega();
         }
@@ -618,7 +565,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                 // Unticking re-raises this event while the box still has focus. Validation only
                 // runs for a ticked box, so the second pass does not throw again.
                 chkHabilitarWhastsappConfigCatalogo.Checked = false;
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -638,7 +585,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                 // focused, so this handler runs again, but it now sees an unticked box and does
                 // nothing.
                 checkbox.Checked = !checkbox.Checked;
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 
@@ -666,7 +613,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                 }
                 catch (Exception ex)
                 {
-                    ex.ShowMsg();
+                    FrmMensagem.ShowMsg(ex);
                 }
             }
         }
@@ -706,7 +653,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
                 checkbox.Checked = !checkbox.Checked;
                 checkbox.CheckedChanged += chkHabilitarLogin_CheckedChanged;
 
-                ex.ShowMsg();
+                FrmMensagem.ShowMsg(ex);
             }
         }
 

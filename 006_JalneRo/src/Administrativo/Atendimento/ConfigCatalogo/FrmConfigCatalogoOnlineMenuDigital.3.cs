@@ -16,9 +16,6 @@ using RestSharp;
 using AutoMapper.Configuration;
 using System.Net.Http.Headers;
 using LinkConfig;
-using JalneRo.Administrativo.Atendimento.Extensions;
-using JalneRo.Administrativo.Atendimento.ConfiguracaoCatalogoOnlineMenuDigital.Services;
-using JalneRo.Administrativo.Atendimento.ConfiguracaoCatalogoOnlineMenuDigital.Extensions;
 
 namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
 {

@@ -35,7 +35,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
             // 
             // txtSubdominio
             // 
-            txtSubdominio.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.N_tm;
+            txtSubdominio.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             txtSubdominio.ValorPadrao_User = "0";
             // TextChanged fires on every change of the text, whether typed, pasted or set from
             // code or a binding. TrataExibicacaoCopiarEndereco therefore also runs while a saved

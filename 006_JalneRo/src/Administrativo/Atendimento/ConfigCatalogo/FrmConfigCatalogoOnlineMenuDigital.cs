@@ -6,7 +6,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
 using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Controllers;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Vendas.Comanda;
 using JalneRo.Cloud.Config;
 using JalneRo.Padroes;
 using JalneRo.Padroes.IntegracaoDelivery;
@@ -182,7 +181,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
         private DataGridViewTextBoxColumnDefault dgvColumnStatus;
         #endregion Componentes
 
-        public FrmConfigCatalogoOnlineMenuDigital(EnumTipoIntegrador integrador, EnumModulo modulo) : base(operacao: Eoperacao.Permissao, modulo: modulo)
+        public FrmConfigCatalogoOnlineMenuDigital(EnumTipoIntegrador integrador, EnumModulo modulo) : base(pOperacao: Eoperacao.Alterar, pModulo: modulo)
         {
             InitializeComponent();
 

@@ -1,9 +1,9 @@
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors;
+using FormatarControle = FenvoVex.Componentes.Behaviors.FormatarControle;
 using FenvoVex.Log;
 using FenvoVex.Mensagem;
-using JalneRo.Administrativo.Atendimento.Catalogo;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Enum;
 using JalneRo.Administrativo.Usuario;
@@ -13,6 +13,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo
 {

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Atendimento.ConfigComanda
 {
@@ -31,8 +32,8 @@ namespace JalneRo.Administrativo.Atendimento.ConfigComanda
 
             InitializeComponent();
 
-            this.Text = "Configuração de " + ClsConfigGeral.GetComandaOuMesaDisplay(plural: true);
-            numeroColumn.HeaderText = ClsConfigGeral.GetComandaOuMesaDisplay(plural: true, aceitaAcento: false);
+            this.Text = "Configuração de " + ClsConfigGeral.GetComandaOuMesaDisplay(ClsConfigGeral.GetInstancia().ComandaOuMesa, pPlural: true);
+            numeroColumn.HeaderText = ClsConfigGeral.GetComandaOuMesaDisplay(ClsConfigGeral.GetInstancia().ComandaOuMesa, pPlural: true);
             bdsComandas.DataSource = _cadastroComandas.Comandas;
 
             // Opens read-only; each confirmed add or remove switches to EstadoNormal so the
@@ -50,7 +51,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigComanda
                 int ultimoNumeroCadastrado = _cadastroComandas.Comandas.Select(it => it.Numero).DefaultIfEmpty(0).Max();
 
                 FrmConfigTipoAtendimentoFaixaNumeracao form = new FrmConfigTipoAtendimentoFaixaNumeracao(
-                    "Adicionar " + ClsConfigGeral.GetComandaOuMesaDisplay(plural: true),
+                    "Adicionar " + ClsConfigGeral.GetComandaOuMesaDisplay(ClsConfigGeral.GetInstancia().ComandaOuMesa, pPlural: true),
                     ultimoNumeroCadastrado + 1,
                     ultimoNumeroCadastrado + 1,
                     false);
@@ -86,7 +87,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigComanda
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                FrmConfigTipoAtendimentoFaixaNumeracao form = new FrmConfigTipoAtendimentoFaixaNumeracao("Remover " + ClsConfigGeral.GetComandaOuMesaDisplay(plural: true));
+                FrmConfigTipoAtendimentoFaixaNumeracao form = new FrmConfigTipoAtendimentoFaixaNumeracao("Remover " + ClsConfigGeral.GetComandaOuMesaDisplay(ClsConfigGeral.GetInstancia().ComandaOuMesa, pPlural: true));
 
                 form.btnConfirmarClick_User += delegate (object s, EventArgs e1)
                 {
@@ -116,7 +117,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigComanda
             try
             {
                 // Checked before the menu-digital setting, so an empty list reports that first.
-                if (!_cadastroComandas.Comandas.Any()) throw new Exception($"Cadastre pelo menos uma {ClsConfigGeral.GetComandaOuMesaDisplay(plural: true, aceitaAcento: false).ToLower()} para gerar o QR Code.");
+                if (!_cadastroComandas.Comandas.Any()) throw new Exception($"Cadastre pelo menos uma {ClsConfigGeral.GetComandaOuMesaDisplay(ClsConfigGeral.GetInstancia().ComandaOuMesa, pPlural: true).ToLower()} para gerar o QR Code.");
 
                 ConfigCatalogo.ClsConfigCatalogo configCatalogo = ConfigCatalogo.ClsConfigCatalogo.GetInstancia();
                 if (!configCatalogo.MenuDigitalHabilitado) throw new Exception("Habilite o Menu Digital para gerar os QR Codes.");

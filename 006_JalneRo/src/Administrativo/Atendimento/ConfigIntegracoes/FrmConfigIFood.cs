@@ -201,7 +201,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
             {
                 // Both remote actions require the screen to be in its saved state, so unsaved
                 // edits are not mixed with them.
-                if (EstadoAtual != EstadosTela.Simples)
+                if (EstadoAtual != Estados.Inativo)
                     throw new Exception("Salve antes de limpar os cadastros");
 
                 if (!IFoodConfig.IsValid())
@@ -227,7 +227,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
                             // The deletion task is started without awaiting it, so the success
                             // message below appears while the catalog is still being cleared, and
                             // errors from that task do not reach this catch.
-                            _ = produtos.LimparCadastrosIfoodAsync();
+                            produtos.LimparCadastrosIfoodAsync();
 
                             FrmMensagem.ShowMsg("Cadastros no iFood excluídos com sucesso!", "Sucesso");
                         }
@@ -248,7 +248,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
         {
             try
             {
-                if (EstadoAtual != EstadosTela.Simples)
+                if (EstadoAtual != Estados.Inativo)
                     throw new Exception("Salve antes de testar");
 
                 if (!IFoodConfig.IsValid())

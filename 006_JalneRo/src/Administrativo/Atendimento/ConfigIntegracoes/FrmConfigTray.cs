@@ -126,7 +126,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
             {
                 // The error is shown and then rethrown, so a load failure also reaches the code
                 // that opened the form.
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", iconeMensagem: EnumMensagemIcon.Question);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Question);
                 throw;
             }
         }
@@ -137,7 +137,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
             {
                 // The test uses the stored TrayConfig rather than the text boxes, so unsaved edits
                 // would not be exercised.
-                if (EstadoAtual != Eoperacao.None)
+                if (EstadoAtual != Estados.Inativo)
                     throw new Exception("Salve antes de testar");
 
                 if (!ClsDados.GetInstancia().TrayConfig.IsValid())
@@ -161,7 +161,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
         {
             try
             {
-                if (EstadoAtual != Eoperacao.None)
+                if (EstadoAtual != Estados.Inativo)
                     throw new Exception("Salve antes de testar");
 
                 // Only the upload fields are validated here. API address and code are not required
@@ -206,7 +206,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
         {
             try
             {
-                if (EstadoAtual != Eoperacao.None)
+                if (EstadoAtual != Estados.Inativo)
                     throw new Exception("Salve antes de limpar os cadastros");
 
                 if (!ClsDados.GetInstancia().TrayConfig.IsValid())
@@ -221,7 +221,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigIntegracoes
                 {
                     mensagem = "Esta operação não poderá ser desfeita.\n\nDeseja continuar?";
 
-                    if (FrmMensagem.ShowMsgSimNao(mensagem, "Limpar cadastros Tray", iconeMensagem: EnumMensagemIcon.Question))
+                    if (FrmMensagem.ShowMsgSimNao(mensagem, "Limpar cadastros Tray", pIcone: EnumMensagemIcon.Question))
                     {
                         if (JalneRo.Padroes.ClsConfig.Usuario.GetPerfil().ExcluirCadastrosTray.AutenticarExcluirCadastrosTray())
                         {

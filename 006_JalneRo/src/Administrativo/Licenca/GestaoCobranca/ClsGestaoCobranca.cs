@@ -124,7 +124,7 @@ namespace JalneRo.Administrativo.Licenca.GestaoCobranca
                 Stop();
                 _quantidadePoolings = 0;
 
-                var tentarNovamente = FenvoVex.Mensagem.FrmMensagem.ShowMsgSimNao("Ocorreu um erro ao verificar a licença. Deseja tentar novamente?", "Atenção", exception?.Message, false, icon: FenvoVex.Mensagem.EnumMensagemIcon.Question);
+                var tentarNovamente = FenvoVex.Mensagem.FrmMensagem.ShowMsgSimNao("Ocorreu um erro ao verificar a licença. Deseja tentar novamente?", "Atenção", exception?.Message, false, pIcone: FenvoVex.Mensagem.EnumMensagemIcon.Question);
                 if (tentarNovamente) Start();
             }
         }

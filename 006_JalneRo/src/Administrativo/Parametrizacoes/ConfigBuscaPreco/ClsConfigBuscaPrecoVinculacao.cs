@@ -68,7 +68,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
                 Id = (long)grd.GetInstancia().ExecutaQueryScalar(cmd);
 
                 // The app name sent depends on ClsConfig.ModoHom.
-                var contract = new ClsVinculacaoAppsHttpClient().Vincular(code, DTO.AplicativoVinculacao.AppBuscaPreco, new DTO.ClsVinculacaoExtensionData<string, string, long>(nomeDispositivo, ClsConfig.ModoHom ? "Link Pro" : "Link Paf", Id));
+                var contract = new ClsVinculacaoAppsHttpClient().Vincular(code, DTO.AplicativoVinculacao.AppBuscaPreco, new { nomeAplicativo = nomeDispositivo, codigoAplicativo = ClsConfig.ModoHom ? "Link Pro" : "Link Paf", idReferenciaLocalDb = Id });
 
                 cmd = new NpgsqlCommand($@"
                     UPDATE config_busca_preco_vinculacao SET

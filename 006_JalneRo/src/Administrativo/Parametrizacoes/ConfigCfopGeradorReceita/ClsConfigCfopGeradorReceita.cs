@@ -8,6 +8,7 @@ using Npgsql;
 using FenvoVex;
 using JalneRo.Relatorios.Fiscal.Sped;
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigCfopGeradorReceita
 {

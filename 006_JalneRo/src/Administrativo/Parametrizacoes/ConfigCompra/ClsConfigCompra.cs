@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Config;
 using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;

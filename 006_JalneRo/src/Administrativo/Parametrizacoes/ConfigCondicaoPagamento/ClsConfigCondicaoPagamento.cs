@@ -6,6 +6,7 @@ using JalneRo.Cadastros.DescontoCondicional;
 using Npgsql;
 using FenvoVex;
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento
 {

@@ -45,7 +45,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital {
                     Close();
                 }
             } catch (Exception ex) {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: EnumMensagemIcon.Erro);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Erro);
             }
         }
 

@@ -5,6 +5,7 @@ using FenvoVex;
 using System;
 using System.Data;
 using System.Collections.Generic;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigDescontoCondicional
 {

@@ -5,6 +5,7 @@ using FenvoVex;
 using System.ComponentModel;
 using FenvoVex.Componentes;
 using JalneRo.Administrativo.Usuario;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigECF
 {
@@ -19,7 +20,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigECF
         private BindingSourceDefault bdsConfigEcf;
 
         public FrmConfigEcf()
-            : base(Eoperacao.Salvar, ClsModulo.Modulo.adm_ecf)
+            : base(Eoperacao.Salvar, EnumModulo.adm_ecf)
         {
             InitializeComponent();
 

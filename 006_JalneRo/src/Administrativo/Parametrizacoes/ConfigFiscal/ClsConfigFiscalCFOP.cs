@@ -5,6 +5,7 @@ using FenvoVex;
 using GarriLor.NaturezaOperacao;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
 {
@@ -40,7 +41,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
 
                 // With no nature of operation set, callers see Tipo_Invalido rather than a null
                 // reference.
-                return EnumTipoOperacaoCFOP.Tipo_Invalido;
+                return EnumTipoOperacaoCFOP.TipoOperacaoInvalido;
             }
         }
         public string TipoOperacaoDisplay

@@ -85,22 +85,22 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                 // null, which is the case when the item has no ICMS.
                 switch (SitTribICMS.TipoTributacao)
                 {
-                    case TipoTributacaoIcms.Icms60: return EnumTributacao.SubstituicaoTributaria;
-                    case TipoTributacaoIcms.IcmsIsencao: return EnumTributacao.Isencao;
-                    case TipoTributacaoIcms.IcmsNaoTributavel: return EnumTributacao.NaoTributada;
-                    case TipoTributacaoIcms.IcmsOutras: return EnumTributacao.T1702;
+                    case TipoTributacaoIcms.SubstituicaoTributaria: return EnumTributacao.SubstituicaoTributaria;
+                    case TipoTributacaoIcms.Isencao: return EnumTributacao.Isencao;
+                    case TipoTributacaoIcms.NaoIncidencia: return EnumTributacao.NaoIncidencia;
+                    case TipoTributacaoIcms.Tributado: return EnumTributacao.Tributado;
                     default: throw new Exception("Tipo de tributação não identificada.");
                 }
             }
         }
         public bool IsRegimeSimples
         {
-            get => ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.SimplesNacional;
+            get => ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.SIMPLES;
         }
 
         public bool IsRegimeNormal
         {
-            get => ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.RegimeNormal;
+            get => ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.NORMAL;
         }
 
         public ClsSitTribIcms SitTribICMS
@@ -202,7 +202,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                 // The value is always kept locally. It is pushed into the ICMS object only under
                 // the normal regime. GetIcms() must not be null here.
                 _aliquotaIcmsNormal = value;
-                if (GetIcms().Regime == EnumTipoRegimeTributario.RegimeNormal)
+                if (GetIcms().Regime == EnumTipoRegimeTributario.NORMAL)
                 {
                     GetIcms().ValorAliquota = value;
                 }
@@ -311,10 +311,10 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                 {
                     switch (_icms.Regime)
                     {
-                        // Under the Simples regime, CSTs mapped to T1702 also count as having a
+                        // Under the Simples regime, CSTs taxed on the fiscal coupon also count as having a
                         // rate, even when their situation reports none.
-                        case EnumTipoRegimeTributario.SimplesNacional: return _icms.SitTrib.TemAliquota || TributacaoCupomFiscal == EnumTributacao.T1702;
-                        case EnumTipoRegimeTributario.RegimeNormal: return _icms.SitTrib.TemAliquota;
+                        case EnumTipoRegimeTributario.SIMPLES: return _icms.SitTrib.TemAliquota || TributacaoCupomFiscal == EnumTributacao.Tributado;
+                        case EnumTipoRegimeTributario.NORMAL: return _icms.SitTrib.TemAliquota;
                         default: throw new Exception("Regime tributário não identificado.");
                     }
                 }
@@ -411,7 +411,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
         {
             get
             {
-                return _icms != null && (_icms.Regime == EnumTipoRegimeTributario.SimplesNacional ? ((ClsIcmsSimples)_icms).GetSitTrib().TemValorIcmsSimples : false);
+                return _icms != null && (_icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).GetSitTrib().TemValorIcmsSimples : false);
             }
         }
 
@@ -562,7 +562,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
         {
             get
             {
-                return _icms == null ? 0 : _icms.Regime == EnumTipoRegimeTributario.SimplesNacional ? ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples : 0;
+                return _icms == null ? 0 : _icms.Regime == EnumTipoRegimeTributario.SIMPLES ? ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples : 0;
             }
             set
             {
@@ -570,7 +570,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                 {
                     // The regime is checked on the company, not on the ICMS object. The cast then
                     // assumes both agree.
-                    if (ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == EnumTipoRegimeTributario.SimplesNacional) ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples = value;
+                    if (ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == EnumTipoRegimeTributario.SIMPLES) ((ClsIcmsSimples)_icms).ValorAliquotaICMSSimples = value;
                     else throw new Exception("O Regime Tributário não é o Simples Nacional.");
                 }
             }
@@ -852,10 +852,10 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                 // stays false.
                 switch (ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime)
                 {
-                    case EnumTipoRegimeTributario.RegimeNormal:
+                    case EnumTipoRegimeTributario.NORMAL:
                         _icms = new ClsIcmsNormal();
                         break;
-                    case EnumTipoRegimeTributario.SimplesNacional:
+                    case EnumTipoRegimeTributario.SIMPLES:
                         _icms = new ClsIcmsSimples();
                         break;
                 }
@@ -914,12 +914,12 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
             {
                 switch (pRegimeNew)
                 {
-                    case EnumTipoRegimeTributario.RegimeNormal:
+                    case EnumTipoRegimeTributario.NORMAL:
 
                         _icms = new ClsIcmsNormal();
                         break;
 
-                    case EnumTipoRegimeTributario.SimplesNacional:
+                    case EnumTipoRegimeTributario.SIMPLES:
 
                         _icms = new ClsIcmsSimples();
                         break;
@@ -983,11 +983,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
 
                 // The CST direction must match the kind of movement: an incoming config cannot use
                 // an outgoing CST, and the reverse is rejected too.
-                if (entrada && SitTribPis.Tipo == EnumTipoPis.TipoSaida) throw new Exception("CST PIS selecionado para a entrada é um CST de saída.\nCST PIS: " + SitTribPis.Codigo);
-                if (!entrada && SitTribPis.Tipo == EnumTipoPis.TipoEntrada) throw new Exception("CST PIS selecionado para a saída é um CST de entrada.\nCST PIS: " + SitTribPis.Codigo);
+                if (entrada && SitTribPis.Tipo == EnumTipoPis.Saida) throw new Exception("CST PIS selecionado para a entrada é um CST de saída.\nCST PIS: " + SitTribPis.Codigo);
+                if (!entrada && SitTribPis.Tipo == EnumTipoPis.Entrada) throw new Exception("CST PIS selecionado para a saída é um CST de entrada.\nCST PIS: " + SitTribPis.Codigo);
 
-                if (entrada && SitTribCofins.Tipo == EnumTipoCofins.TipoSaida) throw new Exception("CST COFINS selecionado para a entrada é um CST de saída.\nCST COFINS: " + SitTribCofins.Codigo);
-                if (!entrada && SitTribCofins.Tipo == EnumTipoCofins.TipoEntrada) throw new Exception("CST COFINS selecionado para a saída é um CST de entrada.\nCST COFINS: " + SitTribCofins.Codigo);
+                if (entrada && SitTribCofins.Tipo == EnumTipoCofins.Saida) throw new Exception("CST COFINS selecionado para a entrada é um CST de saída.\nCST COFINS: " + SitTribCofins.Codigo);
+                if (!entrada && SitTribCofins.Tipo == EnumTipoCofins.Entrada) throw new Exception("CST COFINS selecionado para a saída é um CST de entrada.\nCST COFINS: " + SitTribCofins.Codigo);
 
                 // PIS and COFINS must share the same CST code.
                 if (!SitTribPis.Codigo.Equals(SitTribCofins.Codigo)) throw new Exception("PIS e/ou COFINS inválido.\nO CST referente ao PIS/PASEP deve ser igual ao CST referente à COFINS.");
@@ -1087,7 +1087,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
             {
                 // Only one of the two tax-situation columns gets a value, chosen by the regime of
                 // the ICMS object. The other column is written empty.
-                if (pConfigFiscal._icms.Regime == EnumTipoRegimeTributario.RegimeNormal) command.Parameters["@sit_trib_icms"].Value = pConfigFiscal._icms.SitTrib.Codigo;
+                if (pConfigFiscal._icms.Regime == EnumTipoRegimeTributario.NORMAL) command.Parameters["@sit_trib_icms"].Value = pConfigFiscal._icms.SitTrib.Codigo;
                 else command.Parameters["@sit_trib_icms_simples"].Value = pConfigFiscal._icms.SitTrib.Codigo;
 
                 command.Parameters["@aliquota_icms_simples"].Value = pConfigFiscal.ValorAliquotaICMSSimples;

@@ -6,6 +6,8 @@ using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using GarriLor.NaturezaOperacao;
+using FrmDefault = FenvoVex.FrmDefault;
+using FrmModeloBusca = FenvoVex.FrmModeloBusca;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
 {
@@ -138,7 +140,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
       this.txtDescricao.Size = new System.Drawing.Size(308, 49);
       this.txtDescricao.TabIndex = 3;
       this.txtDescricao.TabStop = false;
-      this.txtDescricao.TipoValor_User = TextBoxDefault.TiposValor.NaoPermitido;
+      this.txtDescricao.TipoValor_User = TextBoxDefault.TiposValor.Texto;
       this.txtDescricao.ValorPadrao_User = "0";
       this.bdsConfigCFOP.DataSource = (object) typeof (ClsConfigFiscalCFOP);
       this.bdsConfigCFOP.SupportsSorting_User = true;
@@ -184,7 +186,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
       this.txtOperacao.Size = new System.Drawing.Size(124, 20);
       this.txtOperacao.TabIndex = 2;
       this.txtOperacao.TabStop = false;
-      this.txtOperacao.TipoValor_User = TextBoxDefault.TiposValor.NaoPermitido;
+      this.txtOperacao.TipoValor_User = TextBoxDefault.TiposValor.Texto;
       this.txtOperacao.ValorPadrao_User = "0";
       this.uscBuscaCFOP.AutoState_User = true;
       this.uscBuscaCFOP.BackColor = System.Drawing.Color.Transparent;
@@ -199,7 +201,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
       this.uscBuscaCFOP.ReadOnly_User = false;
       this.uscBuscaCFOP.Size = new System.Drawing.Size(116, 22);
       this.uscBuscaCFOP.TabIndex = 0;
-      this.uscBuscaCFOP.TipoValor_User = TextBoxDefault.TiposValor.NaoPermitido;
+      this.uscBuscaCFOP.TipoValor_User = TextBoxDefault.TiposValor.Texto;
       this.uscBuscaCFOP.Visualizar_User += new EventHandler(this.uscBuscaCFOP_Visualizar_User);
       this.uscBuscaCFOP.Limpar_User += new EventHandler(this.uscBuscaCFOP_Limpar_User);
       this.frmNaturezaOperacaoBusca.AbreFiltrado_User = true;

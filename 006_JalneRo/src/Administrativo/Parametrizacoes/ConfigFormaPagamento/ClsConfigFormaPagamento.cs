@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes;
-using JalneRo.Padroes.DAOClasses;
 using Npgsql;
 using NpgsqlTypes;
 

@@ -118,7 +118,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento {
             this.txtDescricaoDinheiro.Name = "txtDescricaoDinheiro";
             this.txtDescricaoDinheiro.Size = new System.Drawing.Size(142, 20);
             this.txtDescricaoDinheiro.TabIndex = 0;
-            this.txtDescricaoDinheiro.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.isentoPositivo;
+            this.txtDescricaoDinheiro.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricaoDinheiro.ValorPadrao_User = "0";
             // 
             // groupBoxDefault1
@@ -175,7 +175,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento {
             this.txtDescricaoCartao.Name = "txtDescricaoCartao";
             this.txtDescricaoCartao.Size = new System.Drawing.Size(141, 20);
             this.txtDescricaoCartao.TabIndex = 0;
-            this.txtDescricaoCartao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.isentoPositivo;
+            this.txtDescricaoCartao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricaoCartao.ValorPadrao_User = "0";
             // 
             // groupBoxDefault3
@@ -232,7 +232,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento {
             this.txtDescricaoCrediario.Name = "txtDescricaoCrediario";
             this.txtDescricaoCrediario.Size = new System.Drawing.Size(141, 20);
             this.txtDescricaoCrediario.TabIndex = 0;
-            this.txtDescricaoCrediario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.isentoPositivo;
+            this.txtDescricaoCrediario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricaoCrediario.ValorPadrao_User = "0";
             // 
             // groupBoxDefault4
@@ -287,7 +287,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento {
             this.txtDescricaoCheque.Name = "txtDescricaoCheque";
             this.txtDescricaoCheque.Size = new System.Drawing.Size(142, 20);
             this.txtDescricaoCheque.TabIndex = 0;
-            this.txtDescricaoCheque.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.isentoPositivo;
+            this.txtDescricaoCheque.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricaoCheque.ValorPadrao_User = "0";
             // 
             // groupBoxDefault6
@@ -342,7 +342,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento {
             this.txtDescricaoBoleto.Name = "txtDescricaoBoleto";
             this.txtDescricaoBoleto.Size = new System.Drawing.Size(142, 20);
             this.txtDescricaoBoleto.TabIndex = 0;
-            this.txtDescricaoBoleto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.isentoPositivo;
+            this.txtDescricaoBoleto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricaoBoleto.ValorPadrao_User = "0";
             // 
             // FrmConfigFormaPagamento

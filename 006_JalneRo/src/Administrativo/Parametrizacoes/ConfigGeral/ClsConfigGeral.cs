@@ -11,6 +11,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigGeral
 {
@@ -564,7 +566,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigGeral
         {
             // The warning is shown only when the POS is in offline state or the sync service is
             // online.
-            if (ClsStateManager.GetInstancia().State == EnumStates.POSOffLine || NortaNia.ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == StateManagement.EnumState.StandAlone || NortaNia.ClsNortaNia.GetInstancia().OnLine)
             {
                 if (GetInstancia().HabilitarDiasLimiteSemBackup && ClsConfig.Usuario.GetPerfilUsuario() == EnumPerfilUsuario.Administrador)
                 {

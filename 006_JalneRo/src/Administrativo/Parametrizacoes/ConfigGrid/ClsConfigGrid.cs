@@ -5,6 +5,7 @@ using NpgsqlTypes;
 using FenvoVex;
 using JalneRo.Padroes;
 using FenvoVex.GridManagement;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigGrid
 {

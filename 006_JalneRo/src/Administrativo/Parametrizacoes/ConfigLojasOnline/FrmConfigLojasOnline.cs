@@ -140,7 +140,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline
                 {
                     // Saving is cancelled if the user declines. Channels left without products are
                     // never kept.
-                    if (!FrmMensagem.ShowMsgSimNao("Existem canais de venda sem produtos. Ao salvar, eles serão removidos. Deseja continuar?", title: "Remover canais sem produtos"))
+                    if (!FrmMensagem.ShowMsgSimNao("Existem canais de venda sem produtos. Ao salvar, eles serão removidos. Deseja continuar?", pTitulo: "Remover canais sem produtos"))
                         return;
 
                     foreach (var semProduto in semProdutos)
@@ -245,7 +245,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline
 
                 // New links get id 0, meaning they are not yet stored. They are persisted only
                 // when the form is saved.
-                CanalVendaSelecionado.Produtos.AddRange(produtos.Select(p => new ClsLojasOnlineProdutoVinculo(0, p.GetId(), p.Descricao)));
+                CanalVendaSelecionado.Produtos.AddRange(produtos.Select(p => new ClsLojasOnlineProdutoVinculo(0, p.GetId(), p.Descricao, null, null, null, null)));
             }
 
             bdsCanaisVenda.ResetBindings(false);
@@ -307,7 +307,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                if (!FrmMensagem.ShowMsgSimNao($"Deseja remover todos os produtos do canal de venda \"{CanalVendaSelecionado?.Nome}\"?", title: "Remover produtos")) return;
+                if (!FrmMensagem.ShowMsgSimNao($"Deseja remover todos os produtos do canal de venda \"{CanalVendaSelecionado?.Nome}\"?", pTitulo: "Remover produtos")) return;
                 CanalVendaSelecionado.Produtos.Clear();
                 bdsProdutos.ResetBindings(false);
                 bdsCanaisVenda.ResetBindings(false);
@@ -327,7 +327,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                if (!FrmMensagem.ShowMsgSimNao($"Deseja remover todos os canais de venda?", title: "Remover canais de venda")) return;
+                if (!FrmMensagem.ShowMsgSimNao($"Deseja remover todos os canais de venda?", pTitulo: "Remover canais de venda")) return;
 
                 // This clears only the screen. The stored channels are emptied when the form is
                 // saved.
@@ -360,7 +360,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline
         {
             try
             {
-                if(FrmMensagem.ShowMsgSimNao("Deseja tornar esta estação responsável por receber os pedidos do Lojas Online?", title: "Lojas Online"))
+                if(FrmMensagem.ShowMsgSimNao("Deseja tornar esta estação responsável por receber os pedidos do Lojas Online?", pTitulo: "Lojas Online"))
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     // This only changes the in-memory config. The takeover is stored only when the

@@ -3,6 +3,7 @@ using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using System;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigMoeda
 {

@@ -14,6 +14,8 @@ using FenvoVex;
 using GarriLor.Tributacao;
 using GarriLor.NotaFiscal;
 using GarriLor.Transportadora;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
 {
@@ -30,11 +32,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         private ClsTransportadora _transportadora;
         private readonly ClsConfigCertificadoDigital _configCertificadoDigital = new ClsConfigCertificadoDigital();
         private bool _usarPrecoCusto;
-        private EnumIndicadorPresenca _indicadorPresencaNFe = EnumIndicadorPresenca.Operacao_nao_Presencial;
+        private EnumIndicadorPresenca _indicadorPresencaNFe = EnumIndicadorPresenca.OperacaoNaoPresencialOutros;
         private bool _usarQrCode3;
         private long _idCSC;
         private string _CSC;
-        private EnumIndicadorPresenca _indicadorPresencaNFCe = EnumIndicadorPresenca.Operacao_presencial;
+        private EnumIndicadorPresenca _indicadorPresencaNFCe = EnumIndicadorPresenca.OperacaoPresencial;
         private string _motivoCancelamentoNFCe;
         private string _motivoCancelamentoNFe;
         private string _justificativaContingenciaNFCe;
@@ -144,7 +146,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             get
             {
-                var listaNumeracoes = _numeracoes.FindAll(n => n.Modelo == EnumModeloNF.modelo_65_NFCe);
+                var listaNumeracoes = _numeracoes.FindAll(n => n.Modelo == EnumModeloNF.NFCe);
                 return listaNumeracoes;
             }
         }
@@ -153,7 +155,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             get
             {
-                var listaNumeracoes = _numeracoes.FindAll(n => n.Modelo == EnumModeloNF.modelo_55_NFe);
+                var listaNumeracoes = _numeracoes.FindAll(n => n.Modelo == EnumModeloNF.NFe);
                 return listaNumeracoes;
             }
         }
@@ -290,11 +292,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
                     _configCertificadoDigital.Sujeito = row.IsNull("certificado_digital") ? null : (string)row["certificado_digital"];
                     _transportadora = row.IsNull("id_transportadora") ? null : ClsTransportadora.Get((long)row["id_transportadora"]);
                     _usarPrecoCusto = (bool)row["usar_preco_custo"];
-                    _indicadorPresencaNFe = row.IsNull("indicador_presenca") ? EnumIndicadorPresenca.Operacao_nao_Presencial : (EnumIndicadorPresenca)(int)row["indicador_presenca"];
+                    _indicadorPresencaNFe = row.IsNull("indicador_presenca") ? EnumIndicadorPresenca.OperacaoNaoPresencialOutros : (EnumIndicadorPresenca)(int)row["indicador_presenca"];
                     _usarQrCode3 = (bool)row["usar_versao300_qrcode"];
                     _idCSC = row.IsNull("id_csc") ? 0 : (long)row["id_csc"];
                     _CSC = row.IsNull("csc") ? null : (string)row["csc"];
-                    _indicadorPresencaNFCe = row.IsNull("indicador_presenca_nfce") ? EnumIndicadorPresenca.Operacao_presencial : (EnumIndicadorPresenca)(int)row["indicador_presenca_nfce"];
+                    _indicadorPresencaNFCe = row.IsNull("indicador_presenca_nfce") ? EnumIndicadorPresenca.OperacaoPresencial : (EnumIndicadorPresenca)(int)row["indicador_presenca_nfce"];
                     _motivoCancelamentoNFCe = row.IsNull("motivo_cancelamento_nfce") ? null : (string)row["motivo_cancelamento_nfce"];
                     _motivoCancelamentoNFe = row.IsNull("motivo_cancelamento_nfe") ? null : (string)row["motivo_cancelamento_nfe"];
                     _justificativaContingenciaNFCe = row.IsNull("justificativa_contingencia_nfce") ? null : (string)row["justificativa_contingencia_nfce"];

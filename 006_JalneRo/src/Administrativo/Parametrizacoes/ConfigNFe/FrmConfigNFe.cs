@@ -16,6 +16,7 @@ using GarriLor.ConfigContingencia;
 using GarriLor.NaturezaOperacao;
 using GarriLor.NFe;
 using GarriLor.NotaFiscal;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
 {
@@ -170,10 +171,10 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             InitializeComponent();
 
-            cmbIndicadorPresencaNFe.CarregarEnum(typeof(EnumIndicadorPresenca), EnumIndicadorPresenca.ndAtualPresencialEstabelecimento);
+            cmbIndicadorPresencaNFe.CarregarEnum(typeof(EnumIndicadorPresenca), EnumIndicadorPresenca.NFCeEntregaDomicilio);
             cmbIndicadorFinalizacaoNFe.CarregarEnum(typeof(EnumIndicadorFinalizacao));
             cmbIndicadorFinalizacaoNFe.SelectedIndex = -1;
-            cmbIndicadorPresencaNFCe.CarregarEnum(typeof(EnumIndicadorPresenca), EnumIndicadorPresenca.ndPresencial, EnumIndicadorPresenca.ndNaoPresencialInternet, EnumIndicadorPresenca.ndNaoPresencialTeleatendimento, EnumIndicadorPresenca.ndPresencialForaDoEstabelecimento, EnumIndicadorPresenca.ndNaoPresencialOutros);
+            cmbIndicadorPresencaNFCe.CarregarEnum(typeof(EnumIndicadorPresenca), EnumIndicadorPresenca.NaoSeAplica, EnumIndicadorPresenca.OperacaoNaoPresencialInternet, EnumIndicadorPresenca.OperacaoNaoPresencialTeleAtendimento, EnumIndicadorPresenca.OperacaoPresencialForaEstabelecimento, EnumIndicadorPresenca.OperacaoNaoPresencialOutros);
 
             ClsConfigNFe.GetInstancia().AtualizarNumeracoes();
             bdsConfigNFe.DataSource = ClsConfigNFe.GetInstancia().Clone();
@@ -324,7 +325,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             try
             {
-                ClsConfigNFeNumeracao lNFeNumeracao = FrmConfigNFeNumeracao.Show((ClsConfigNFeNumeracao)bdsNumeracoesNFe.Current, EnumModeloNF.nfe);
+                ClsConfigNFeNumeracao lNFeNumeracao = FrmConfigNFeNumeracao.Show((ClsConfigNFeNumeracao)bdsNumeracoesNFe.Current, EnumModeloNF.NFe);
                 if (lNFeNumeracao != null)
                 {
                     bdsConfigNFe.ResetBindings(false);
@@ -339,7 +340,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             try
             {
-                ClsConfigNFeNumeracao lNFeNumeracao = FrmConfigNFeNumeracao.Show(null, EnumModeloNF.nfe);
+                ClsConfigNFeNumeracao lNFeNumeracao = FrmConfigNFeNumeracao.Show(null, EnumModeloNF.NFe);
                 if (lNFeNumeracao != null)
                 {
                     ((ClsConfigNFe)bdsConfigNFe.Current).AddNumeracao(lNFeNumeracao);
@@ -377,7 +378,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             try
             {
-                ClsConfigNFeNumeracao lNFCeNumeracao = FrmConfigNFeNumeracao.Show(null, EnumModeloNF.nfce);
+                ClsConfigNFeNumeracao lNFCeNumeracao = FrmConfigNFeNumeracao.Show(null, EnumModeloNF.NFCe);
                 if (lNFCeNumeracao != null)
                 {
                     ((ClsConfigNFe)bdsConfigNFe.Current).AddNumeracao(lNFCeNumeracao);
@@ -413,7 +414,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
         {
             try
             {
-                ClsConfigNFeNumeracao lNFCeNumeracao = FrmConfigNFeNumeracao.Show((ClsConfigNFeNumeracao)bdsNumeracoesNFCe.Current, EnumModeloNF.nfce);
+                ClsConfigNFeNumeracao lNFCeNumeracao = FrmConfigNFeNumeracao.Show((ClsConfigNFeNumeracao)bdsNumeracoesNFCe.Current, EnumModeloNF.NFCe);
                 if (lNFCeNumeracao != null)
                 {
                     bdsConfigNFe.ResetBindings(false);
@@ -637,7 +638,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
             // 
             // bdsConfigNFe
             // 
-            this.bdsConfigNFe.DataSource = typeof(GarriLor.NFe.ClsConfigNFe);
+            this.bdsConfigNFe.DataSource = typeof(JalneRo.Administrativo.Parametrizacoes.ConfigNFe.ClsConfigNFe);
             this.bdsConfigNFe.SupportsSorting_User = true;
             // 
             // frmTransportadoraBusca

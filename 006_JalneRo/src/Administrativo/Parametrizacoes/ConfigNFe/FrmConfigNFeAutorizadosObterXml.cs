@@ -6,6 +6,7 @@ using FenvoVex.Mensagem;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using FenvoVex.Mensagem;
 using FenvoVex.Componentes;
 using FenvoVex;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNFe
 {

@@ -7,6 +7,8 @@ using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNcm
 {

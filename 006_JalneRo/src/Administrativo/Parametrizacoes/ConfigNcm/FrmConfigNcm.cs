@@ -8,12 +8,14 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using FenvoVex.Mensagem;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNcm
 {
     public partial class FrmConfigNcm : FrmModeloSimple
     {
-        public FrmConfigNcm(): base(Eoperacao.AltDel, _EnumModulo: EnumModulo.adm_produto_config_ncm)
+        public FrmConfigNcm(): base(Eoperacao.AltDel, pModulo: EnumModulo.adm_produto_config_ncm)
         {
             InitializeComponent();
 
@@ -71,11 +73,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNcm
 
         private void dtgConfigProdutoNCM_AddNewItem_User(object sender, EventArgs e)
         {
-            if (string.IsNullOrWhiteSpace(txtNovoBuscaNCM.Text) || !txtNovoBuscaNCM.Text.IsNumerico())
+            if (string.IsNullOrWhiteSpace(txtNovoBuscaNCM.Text) || !FenvoVex.ClsStatica.IsNumerico(txtNovoBuscaNCM.Text))
             {
                 MessageBox.Show("NCM inválido.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (!string.IsNullOrWhiteSpace(txtNovoBuscaExcecaoNCM.Text) && !txtNovoBuscaExcecaoNCM.Text.IsNumerico())
+            else if (!string.IsNullOrWhiteSpace(txtNovoBuscaExcecaoNCM.Text) && !FenvoVex.ClsStatica.IsNumerico(txtNovoBuscaExcecaoNCM.Text))
             {
                 MessageBox.Show("Exeção inválida.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -148,7 +150,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNcm
                     }
                     else
                     {
-                        FrmMensagem.ShowMsg("Nenhum arquivo de atualização encontrado para a mesma UF da empresa.", "Atualizar tabela de NCM", EnumMensagemButtons.OK, EnumMensagemIcon.Information, descricao: $"Os arquivos de atualização devem estar no diretório '{ClsConfig.LocalArquivosIBPT}' e devem estar no padrão de nomenclatura e layout de acordo com o IBPT (Instituto Brasileiro de Planejamento e Tributação).\r\n\r\nObs.: Somente os arquivos da mesma UF da empresa serão importados.");
+                        FrmMensagem.ShowMsg("Nenhum arquivo de atualização encontrado para a mesma UF da empresa.", "Atualizar tabela de NCM", EnumMensagemButtons.OK, EnumMensagemIcon.Information, pDetalhes: $"Os arquivos de atualização devem estar no diretório '{ClsConfig.LocalArquivosIBPT}' e devem estar no padrão de nomenclatura e layout de acordo com o IBPT (Instituto Brasileiro de Planejamento e Tributação).\r\n\r\nObs.: Somente os arquivos da mesma UF da empresa serão importados.");
                     }
                 }
             }

@@ -636,9 +636,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
         {
             // The register list is fetched only with a server or an online sync link. Otherwise
             // _caixas keeps the list it already held, which starts out empty.
-            if (ClsStateManager.GetInstancia().State == EnumState.ComServidor ||
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede ||
                 ClsNortaNia.GetInstancia().OnLine)
-                _caixas = ClsConfigNegociacaoCaixa.Get(null);
+                _caixas = ClsConfigNegociacaoCaixa.Get((NpgsqlConnection)null);
             _configComprovantes = ClsConfigNegociacaoComprovante.Get();
             // The LEFT JOIN ON 1=1 still returns the config_negociacao row when there is no
             // default row for the company's state. COALESCE then lets the state default fill a
@@ -1199,7 +1199,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 
 
             //Só executa se estiver em modo loja ou PAF-ECF
-            if (ClsStateManager.GetInstancia().State == EnumState.ComServidor ||
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede ||
                     ClsNortaNia.GetInstancia().OnLine)
             {
                 if (pConnection == null)
@@ -1402,7 +1402,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 
 
             //Só executa se estiver em modo loja ou PAF-ECF
-            if (ClsStateManager.GetInstancia().State == EnumState.ComServidor ||
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede ||
                     ClsNortaNia.GetInstancia().OnLine)
             {
                 if (pConnection == null)
@@ -1734,7 +1734,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
             set { }
         }
 
-        EnumTamanhoFonte IConfigImpressoraNaoFiscal.TamanhoFonte => EnumTamanhoFonte.Fonte1;
+        EnumTamanhoFonte IConfigImpressoraNaoFiscal.TamanhoFonte => EnumTamanhoFonte.Pequeno;
 
         #endregion
     }

@@ -184,9 +184,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
         public bool LayoutDanfeNFCeCompleto
         {
             get => LayoutDanfeNFCe == EnumLayoutDanfeNFCe.Completo;
-            // Setting false gives Simplificado, not Nenhum, so the toggle never hides the layout
+            // Setting false gives Resumido, not Nenhum, so the toggle never hides the layout
             // choice.
-            set => LayoutDanfeNFCe = value ? EnumLayoutDanfeNFCe.Completo : EnumLayoutDanfeNFCe.Simplificado;
+            set => LayoutDanfeNFCe = value ? EnumLayoutDanfeNFCe.Completo : EnumLayoutDanfeNFCe.Resumido;
         }
 
         public string? Obs { get; set; }
@@ -388,7 +388,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 
             // Server mode or an online NortaNia uses the network database; otherwise the local
             // stand-alone one.
-            if (ClsStateManager.GetInstancia().State == EnumStateManager.Servidor || NortaNia.ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == StateManagement.EnumState.EmRede || NortaNia.ClsNortaNia.GetInstancia().OnLine)
                 vCommand.Connection = ClsBDPostgreSQL.GetNewConnectionEmRede(false, false);
             else
                 vCommand.Connection = ClsBDPostgreSQL.GetNewConnectionStandAlone(false, false);
@@ -405,7 +405,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
             {
                 // Print points are read on the same connection before the main reader opens, since
                 // that reader keeps the connection busy until closed.
-                if (ClsStateManager.GetInstancia().State == EnumStateManager.Servidor || NortaNia.ClsNortaNia.GetInstancia().OnLine)
+                if (ClsStateManager.GetInstancia().State == StateManagement.EnumState.EmRede || NortaNia.ClsNortaNia.GetInstancia().OnLine)
                 {
                     pontosImpressao = ClsPontoImpressao.Get(vCommand.Connection);
                     dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(vCommand);

@@ -2,10 +2,6 @@
 
 using AutoMapper;
 using DevExpress.XtraReports.UI;
-using JalneRo.Administrativo.Empresas.Filiais;
-using JalneRo.Administrativo.Eventos.Eventos;
-using JalneRo.Financeiro.MovimentacoesFinanceiras.FinReceberQuitacoes;
-using JalneRo.Financeiro.Relatorios.Vendas.FatNegociacaoTempoFilaReports;
 using JalneRo.Padroes;
 using System.Drawing;
 using System.Windows.Forms;

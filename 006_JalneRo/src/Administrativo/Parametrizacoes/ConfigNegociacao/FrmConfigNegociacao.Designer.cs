@@ -1,5 +1,4 @@
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
-using JalneRo.Financeiro.Modulos.Relatorios.Emitir;
 using FenvoVex.Componentes;
 using System;
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao

@@ -315,7 +315,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
                 // catch below, and neither Save nor Update runs.
                 if (((ClsConfigNegociacao)this.bdsConfigNegociacao.Current).ObrigarUtilizacaoCondicaoPagamento)
                 {
-                    bool possuiConfigPagt = ConfigCondicaoPagamento.ClsConfigCondicaoPagamento.Get().Any();
+                    bool possuiConfigPagt = ConfigCondicaoPagamento.ClsConfigCondicaoPagamento.Get(null).Any();
                     if (!possuiConfigPagt)
                     {
                         throw new Exception("Para habilitar a opção 'Obrigar condição de pagamento na negociação', é necessário ter condições de pagamento cadastradas. Acesse o módulo 'Condição de Pagamento - 2030' e cadastre as condições de pagamentos desejadas.");

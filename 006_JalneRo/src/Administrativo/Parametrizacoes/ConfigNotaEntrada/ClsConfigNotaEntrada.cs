@@ -14,6 +14,7 @@ using GarriLor.Tributacao.SitTrib.Pis;
 using System.Windows.Forms;
 using JalneRo.Cadastros.Fornecedor;
 using GarriLor.Tributacao;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
 {
@@ -514,23 +515,23 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                 while (dr.Read())
                 {
                     _excecoesDifCadastros.Add(new ClsConfigNotaEntradaExcecoesDifCadastro(
-                        id: dr.GetInt64(dr.GetOrdinal("id_config_nota_entrada_excecoes_dif_cadastro")),
-                        fornecedor:
+                        pId: dr.GetInt64(dr.GetOrdinal("id_config_nota_entrada_excecoes_dif_cadastro")),
+                        pFornecedor:
                             dr.IsDBNull(dr.GetOrdinal("id_fornecedor")) ? null
                             : new ClsFornecedor(dr.GetInt64(dr.GetOrdinal("id_fornecedor"))),
-                        produto:
+                        pProduto:
                             dr.IsDBNull(dr.GetOrdinal("id_produto")) ? null
                             : ClsProduto.GetById(dr.GetInt64(dr.GetOrdinal("id_produto"))),
-                        comCestNf:
+                        pComCestNf:
                             dr.IsDBNull(dr.GetOrdinal("com_cest_nf")) ? default(Boolean?)
                             : dr.GetBoolean(dr.GetOrdinal("com_cest_nf")),
-                        comCestCadastro:
+                        pComCestCadastro:
                             dr.IsDBNull(dr.GetOrdinal("com_cest_cadastro")) ? default(Boolean?)
                             : dr.GetBoolean(dr.GetOrdinal("com_cest_cadastro")),
-                        cstCsosnNf:
+                        pCstCsosnNf:
                             dr.IsDBNull(dr.GetOrdinal("cst_csosn_nf")) ? null
                             : ClsSitTribIcms.GetByCstCsosn(dr.GetString(dr.GetOrdinal("cst_csosn_nf"))),
-                        cstCsosnCadastro:
+                        pCstCsosnCadastro:
                             dr.IsDBNull(dr.GetOrdinal("cst_csosn_cadastro")) ? null
                             : ClsSitTribIcms.GetByCstCsosn(dr.GetString(dr.GetOrdinal("cst_csosn_cadastro")))));
                 }
@@ -541,11 +542,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                     // Suppliers are fetched in one call instead of one per exception. The ids of
                     // the suppliers referenced by exceptions are passed as the exclusion-list
                     // argument, and active and selected suppliers are included.
-                    var fornecedoresDasExcecoesDifCadastro = ClsFornecedor.Get(idFornecedorOsDeveSerIgualA: 0,
-                        razaoSocialOrFantasiaOsDeveConter: null,
-                        cnpjOsDeveConter: null, emailOsDeveConter: null, 
-                        exibirAtivosESelecionados: true,
-                        fornecedoresQueNaoSeraoCarregadosIdOs: _excecoesDifCadastros.FindAll(it => it.Fornecedor != null).Select(it => it.Fornecedor.GetId()).ToList());
+                    var fornecedoresDasExcecoesDifCadastro = ClsFornecedor.Get(pIds: _excecoesDifCadastros.FindAll(it => it.Fornecedor != null).Select(it => it.Fornecedor.GetId()).ToList());
 
                     // Each placeholder supplier is swapped for the loaded object with the same id.
                     // If the loaded list lacks that id, Find returns null and the exception's

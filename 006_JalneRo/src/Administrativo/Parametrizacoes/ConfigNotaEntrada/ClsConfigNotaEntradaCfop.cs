@@ -1,5 +1,3 @@
-using JalneRo.Administrativo.Funcionario;
-using JalneRo.Administrativo.Parametrizacoes.ConfigNotaFiscalEletronica.ParametroNotaFiscalEletronicaCst;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Padroes;
 using Npgsql;
@@ -9,6 +7,7 @@ using GarriLor.Tributacao.SitTrib.Icms;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
 {

@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Parametrizacoes.ConfigNotaFiscalEletronica.ParametroNotaFiscalEletronicaCst;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
@@ -7,6 +6,7 @@ using GarriLor.Tributacao.SitTrib.Icms;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
 {

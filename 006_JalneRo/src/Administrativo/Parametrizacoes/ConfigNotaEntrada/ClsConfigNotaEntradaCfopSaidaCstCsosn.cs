@@ -93,11 +93,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
 
             switch(this.SitTribIcms.Regime)
             {
-                case EnumTipoRegimeTributario.regimeNormal:
+                case EnumTipoRegimeTributario.NORMAL:
                     sql.Parameters["@sit_trib_icms_normal"].Value = this.SitTribIcms.Codigo;
                     break;
 
-                case EnumTipoRegimeTributario.simplesNacional:
+                case EnumTipoRegimeTributario.SIMPLES:
                     sql.Parameters["@sit_trib_icms_simples"].Value = this.SitTribIcms.Codigo;
                     break;
 
@@ -136,11 +136,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
             // regime throws before the UPDATE runs.
             switch (pConfigCstCsosnCfopSaida.SitTribIcms.Regime)
             {
-                case EnumTipoRegimeTributario.regimeNormal:
+                case EnumTipoRegimeTributario.NORMAL:
                     sql.Parameters["@sit_trib_icms_normal"].Value = pConfigCstCsosnCfopSaida.SitTribIcms.Codigo;
                     break;
 
-                case EnumTipoRegimeTributario.simplesNacional:
+                case EnumTipoRegimeTributario.SIMPLES:
                     sql.Parameters["@sit_trib_icms_simples"].Value = pConfigCstCsosnCfopSaida.SitTribIcms.Codigo;
                     break;
 

@@ -3,6 +3,7 @@ using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
 using System.Collections.Generic;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
 {

@@ -85,7 +85,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
         {
             if (pOwner == null)
                 throw new Exception("Configuração da nota de entrada não informada.");
-            if (pSitTribCofins != null && pSitTribCofins.Tipo == EnumTipoCofins.DEFAULT)
+            if (pSitTribCofins != null && pSitTribCofins.Tipo == EnumTipoCofins.Saida)
                 throw new Exception("Escolha um CST COFINS de entrada.");
 
             _id = pId;
@@ -122,7 +122,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
         }
         public void SetSitTribCofins(ClsSitTribCofins pSitTribCofins)
         {
-            if (pSitTribCofins != null && pSitTribCofins.Tipo == EnumTipoCofins.DEFAULT)
+            if (pSitTribCofins != null && pSitTribCofins.Tipo == EnumTipoCofins.Saida)
                 throw new Exception("Escolha um CST COFINS de entrada.");
 
             // Two rules of the same owner may not share an entry code, and two null codes also
@@ -173,7 +173,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
         {
             if (ConfiguracoesCofinsSaida == null || ConfiguracoesCofinsSaida.Count == 0)
                 throw new Exception("Escolha pelo menos um CST COFINS da nota importada para o CST COFINS \"" + this.CodigoSitTribCofins + "\"");
-            if (GetSitTribCofins() != null && GetSitTribCofins().Tipo == EnumTipoCofins.DEFAULT)
+            if (GetSitTribCofins() != null && GetSitTribCofins().Tipo == EnumTipoCofins.Saida)
                 throw new Exception("Escolha um CST COFINS de entrada");
         }
         /// <summary>

@@ -49,7 +49,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                 throw new Exception("CST Cofins de entrada não informado.");
             if (pSitTribCofins == null)
                 throw new Exception("CST Cofins de saída não informado.");
-            if (pSitTribCofins.Tipo == EnumTipoCofins.ENTRADA)
+            if (pSitTribCofins.Tipo == EnumTipoCofins.Entrada)
                 throw new Exception("Escolha um CST Cofins de saída.");
 
             _id = pId;
@@ -89,7 +89,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                 throw new Exception("CST Cofins de entrada não informado.");
             if (GetSitTribCofins() == null)
                 throw new Exception("CST Cofins não informado.");
-            if (GetSitTribCofins().Tipo == EnumTipoCofins.ENTRADA)
+            if (GetSitTribCofins().Tipo == EnumTipoCofins.Entrada)
                 throw new Exception("Escolha um CST Cofins de saída.");
         }
         /// <summary>

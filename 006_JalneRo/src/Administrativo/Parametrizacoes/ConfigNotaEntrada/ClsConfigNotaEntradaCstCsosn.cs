@@ -7,6 +7,7 @@ using NpgsqlTypes;
 using GarriLor.Tributacao.SitTrib.Icms;
 using GarriLor.DadosEmpresa;
 using GarriLor.NaturezaOperacao;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
 {
@@ -216,7 +217,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
             // parameter is added without a value.
             switch (this.GetSitTribIcms().Regime)
             {
-                case EnumTipoRegimeTributario.REGIME_NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = this.GetSitTribIcms().Codigo; break;
+                case EnumTipoRegimeTributario.NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = this.GetSitTribIcms().Codigo; break;
                 case EnumTipoRegimeTributario.SIMPLES: cmd.Parameters["sit_trib_icms_simples"].Value = this.GetSitTribIcms().Codigo; break;
                 default: throw new Exception("Regime não identificado.");
             }
@@ -245,7 +246,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
             cmd.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Text);
             switch (pConfigCstCsosnSaida.GetSitTribIcms().Regime)
             {
-                case EnumTipoRegimeTributario.REGIME_NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = pConfigCstCsosnSaida.GetSitTribIcms().Codigo; break;
+                case EnumTipoRegimeTributario.NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = pConfigCstCsosnSaida.GetSitTribIcms().Codigo; break;
                 case EnumTipoRegimeTributario.SIMPLES: cmd.Parameters["sit_trib_icms_simples"].Value = pConfigCstCsosnSaida.GetSitTribIcms().Codigo; break;
                 default: throw new Exception("Regime não identificado.");
             }

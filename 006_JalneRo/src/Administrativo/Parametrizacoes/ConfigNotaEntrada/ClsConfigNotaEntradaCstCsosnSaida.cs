@@ -86,7 +86,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
             // other null. Any other regime aborts the insert.
             switch (this.GetSitTribIcms().Regime)
             {
-                case EnumTipoRegimeTributario.REGIME_NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = this.GetSitTribIcms().Codigo; break;
+                case EnumTipoRegimeTributario.NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = this.GetSitTribIcms().Codigo; break;
                 case EnumTipoRegimeTributario.SIMPLES: cmd.Parameters["sit_trib_icms_simples"].Value = this.GetSitTribIcms().Codigo; break;
                 default: throw new Exception("Regime não identificado.");
             }
@@ -109,7 +109,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
             // column is cleared to null.
             switch (pConfigCstCsosnSaida.GetSitTribIcms().Regime)
             {
-                case EnumTipoRegimeTributario.REGIME_NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = pConfigCstCsosnSaida.GetSitTribIcms().Codigo; break;
+                case EnumTipoRegimeTributario.NORMAL: cmd.Parameters["sit_trib_icms_normal"].Value = pConfigCstCsosnSaida.GetSitTribIcms().Codigo; break;
                 case EnumTipoRegimeTributario.SIMPLES: cmd.Parameters["sit_trib_icms_simples"].Value = pConfigCstCsosnSaida.GetSitTribIcms().Codigo; break;
                 default: throw new Exception("Regime não identificado.");
             }

@@ -1,6 +1,5 @@
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Tributacao;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;

@@ -85,7 +85,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
         {
             if (pOwner == null)
                 throw new Exception("Configuração da nota de entrada não informada.");
-            if (pSitTribPis != null && pSitTribPis.Tipo == EnumTipoPis.DEFAULT)
+            if (pSitTribPis != null && pSitTribPis.Tipo == EnumTipoPis.Saida)
                 throw new Exception("Escolha um CST PIS de entrada.");
 
             _id = pId;
@@ -121,7 +121,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
         }
         public void SetSitTribPis(ClsSitTribPis pSitTribPis)
         {
-            if (pSitTribPis != null && pSitTribPis.Tipo == EnumTipoPis.DEFAULT)
+            if (pSitTribPis != null && pSitTribPis.Tipo == EnumTipoPis.Saida)
                 throw new Exception("Escolha um CST PIS de entrada.");
 
             // Two rules of the same owner may not share an entry code, and two null codes also
@@ -172,7 +172,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
         {
             if (ConfiguracoesPisSaida == null || ConfiguracoesPisSaida.Count == 0)
                 throw new Exception("Escolha pelo menos um CST PIS da nota importada para o CST PIS \"" + this.CodigoSitTribPis + "\"");
-            if (GetSitTribPis() != null && GetSitTribPis().Tipo == EnumTipoPis.DEFAULT)
+            if (GetSitTribPis() != null && GetSitTribPis().Tipo == EnumTipoPis.Saida)
                 throw new Exception("Escolha um CST PIS de entrada");
         }
         /// <summary>

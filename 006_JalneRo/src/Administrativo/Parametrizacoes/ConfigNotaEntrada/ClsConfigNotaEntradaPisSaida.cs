@@ -49,7 +49,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                 throw new Exception("CST Pis de entrada não informado.");
             if (pSitTribPis == null)
                 throw new Exception("CST Pis de saída não informado.");
-            if (pSitTribPis.Tipo == EnumTipoPis.ENTRADA)
+            if (pSitTribPis.Tipo == EnumTipoPis.Entrada)
                 throw new Exception("Escolha um CST Pis de saída.");
 
             _id = pId;
@@ -88,7 +88,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                 throw new Exception("CST Pis de entrada não informado.");
             if (GetSitTribPis() == null)
                 throw new Exception("CST Pis não informado.");
-            if (GetSitTribPis().Tipo == EnumTipoPis.ENTRADA)
+            if (GetSitTribPis().Tipo == EnumTipoPis.Entrada)
                 throw new Exception("Escolha um CST Pis de saída.");
         }
         /// <summary>

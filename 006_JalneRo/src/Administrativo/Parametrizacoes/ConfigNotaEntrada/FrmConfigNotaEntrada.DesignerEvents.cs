@@ -8,8 +8,6 @@ using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Icms;
 using GarriLor.Tributacao.SitTrib.Ipi;
 using GarriLor.Tributacao.SitTrib.Pis;
-using JalneRo.Administrativo.Cadastros.Emitente;
-using JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntradaStatus;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes;
 

@@ -156,9 +156,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada {
             gbxPisCumulativo.Visible = ((ClsConfigNotaEntrada)bdsConfigNotaEntrada.Current).IsExclusivamenteRegimeCumulativo;
             gbxCofinsCumulativo.Visible = ((ClsConfigNotaEntrada)bdsConfigNotaEntrada.Current).IsExclusivamenteRegimeCumulativo;
 
-            // Only TributadaIntegralmente shows CST headers. Every other tax regime falls into the
+            // Only the normal regime shows CST headers. The Simples regime falls into the
             // else branch and shows CSOSN.
-            if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.TributadaIntegralmente) {
+            if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == EnumTipoRegimeTributario.NORMAL) {
                 cstCsosnNfDisplayColumn.HeaderText = "CST NF";
                 cstCsosnCadastroDisplayColumn.HeaderText = "CST Cad.";
             } else {

@@ -99,7 +99,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigOrdemPagamento
 
                 // Removal only drops the row from the list; unlinking from the service and
                 // deleting happen at save time.
-                e.Cancel = !FrmMensagem.ShowMsgSimNao("Deseja realmente excluir o POS?", "Excluir POS", icon: EnumMensagemIcon.Padrao);
+                e.Cancel = !FrmMensagem.ShowMsgSimNao("Deseja realmente excluir o POS?", "Excluir POS", pIcone: EnumMensagemIcon.Padrao);
             }
             catch (Exception ex)
             {

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using LinkConfig;
-using JalneRo.Administrativo.Pdv.Comandas;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Comum.Componentes;
 using FenvoVex;
 using FenvoVex.Componentes;
 using FenvoVex.Mensagem;
@@ -92,7 +90,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigPagamentoIntegrado
                 // Returning earlier, while the grid is already empty, leaves e.Cancel false, so
                 // the removal goes on without asking. Otherwise a "no" answer sets Cancel and
                 // keeps the terminal.
-                e.Cancel = !FrmMensagem.ShowMsgSimNao("Deseja realmente excluir o POS?", "Excluir POS", EnumMensagemIcon.Pergunta);
+                e.Cancel = !FrmMensagem.ShowMsgSimNao("Deseja realmente excluir o POS?", "Excluir POS", pIcone: EnumMensagemIcon.Pergunta);
             }
             catch (Exception ex)
             {

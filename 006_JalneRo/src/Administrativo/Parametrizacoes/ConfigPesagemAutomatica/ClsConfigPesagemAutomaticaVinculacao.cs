@@ -91,7 +91,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigPesagemAutomatica
 
             // Faz a requisição de vinculação para o dispositivo
             ClsVinculacaoContract vinculacao = new ClsVinculacaoAppsHttpClient().Vincular(
-                code, ClsVinculacaoAppsHelper.TipoAplicativo.PesagemAutomatica, new ClsVinculacaoCode()
+                code, JalneRo.VinculacaoApps.DataContract.AplicativoVinculacao.PesagemAutomatica
             );            
 
             NpgsqlCommand cmd = new NpgsqlCommand(@"

@@ -11,7 +11,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigPesagemAutomatica
         private FrmProdutoBusca _frmProdutoBuscaKg;
         private FrmProdutoBusca _frmProdutoBuscaLivre;
 
-        public FrmConfigPesagemAutomatica() : base(enumModulo: JalneRo.Administrativo.Usuario.EnumModulo.adm_config_pesagem_automatica)
+        public FrmConfigPesagemAutomatica() : base(pModulo: JalneRo.Administrativo.Usuario.EnumModulo.adm_config_pesagem_automatica)
         {
             InitializeComponent();
 

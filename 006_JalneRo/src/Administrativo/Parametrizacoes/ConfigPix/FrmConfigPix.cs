@@ -11,6 +11,7 @@ using EnumMensagemDefaultButton = FenvoVex.Mensagem.EnumMensagemDefaultButton;
 using EnumMensagemIcon = FenvoVex.Mensagem.EnumMensagemIcon;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo;
 using JalneRo.ContaDigital.Enums;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigPix
 {

@@ -32,7 +32,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
         private FenvoVex.Componentes.TextBoxDefault txtPosicaoAliqNac;
         private FenvoVex.Componentes.TextBoxDefault txtPosicaoNCM;
 
-        public FrmProdutoConfigNCM():base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar,Usuario.ClsModulo.Modulo.adm_produto_config_ncm)
+        public FrmProdutoConfigNCM():base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar,Usuario.EnumModulo.adm_produto_config_ncm)
         {
             InitializeComponent();
             // The grid edits a clone, so the shared instance changes only through Save or Update.

@@ -166,7 +166,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa
             // Percentage fees get a sale price of zero because their amount depends on the bill;
             // for example a fixed fee with Valor 5.00 gives a product priced 5.00.
             var vPrecoVenda = PercentualOuValor ? decimal.Zero : Valor;
-            var vIsRegimeNormal = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal;
+            var vIsRegimeNormal = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL;
             var vIsEmpresaSimplesNacional = !vIsRegimeNormal;
             var vUFEmpresa = ClsDadosEmpresa.GetInstancia().CidadeUF;
 

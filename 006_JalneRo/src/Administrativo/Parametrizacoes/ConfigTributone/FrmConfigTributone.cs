@@ -30,7 +30,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTributone
                 // The callback runs only if the dialog reports a value. It builds a new config
                 // with id 0 and this workstation as the polling device, so the workstation that
                 // links the account starts out as the one that synchronizes.
-                var frm = new FrmConfigTributoneVinculacao((value) => config = new ClsConfigTributone(0, value, _idEstacaoAtual));
+                var frm = new FrmConfigTributoneVinculacao((value) => config = new ClsConfigTributone(0, value, _idEstacaoAtual, null));
                 frm.ShowDialog(this);
             }
             catch (Exception ex)

@@ -9,6 +9,7 @@ using FenvoVex.Componentes.Controles.BuscaCep;
 using FenvoVex.Mensagem;
 using System;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
 {
@@ -320,7 +321,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
                 }
                 else
                 {
-                    if (FrmMensagem.ShowMsgSimNao("Desativar a sincronização com a nuvem?", "Cloud", icon: EnumMensagemIcon.Warning))
+                    if (FrmMensagem.ShowMsgSimNao("Desativar a sincronização com a nuvem?", "Cloud", pIcone: EnumMensagemIcon.Warning))
                     {
                         Cursor.Current = Cursors.WaitCursor;
 
@@ -336,7 +337,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             {
                 // An initial upload is still running. If the user confirms, sync is switched off
                 // and then activated again, so the pending activation is sent again.
-                if (FrmMensagem.ShowMsgSimNao("Existe um envio de dados para a nuvem em processamento.\nDeseja reenviar ativação de sincronização com a nuvem?", "Cloud", icon: EnumMensagemIcon.Warning))
+                if (FrmMensagem.ShowMsgSimNao("Existe um envio de dados para a nuvem em processamento.\nDeseja reenviar ativação de sincronização com a nuvem?", "Cloud", pIcone: EnumMensagemIcon.Warning))
                 {
                     try
                     {

@@ -8,9 +8,6 @@ using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using LinkConfig;
-using JalneRo.Administrativo.ServidorLocal;
-using JalneRo.Administrativo.TrayApi;
-using JalneRo.Administrativo.Usuarios;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Padroes;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
-using JalneRo.Principal;
 
 namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
 {

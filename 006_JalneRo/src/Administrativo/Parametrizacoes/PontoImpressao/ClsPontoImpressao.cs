@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.PontoImpressao
 {
@@ -56,7 +58,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.PontoImpressao
         public String NomeImpressora { get => this.NomeImpressoraSomenteTexto; set { } }
         public String NomeImpressoraSomenteTexto { get => _nomeImpressoraSomenteTexto; set => _nomeImpressoraSomenteTexto = value; }
 
-        public EnumTamanhoFonte TamanhoFonte { get; set; } = EnumTamanhoFonte.Pequena;
+        public EnumTamanhoFonte TamanhoFonte { get; set; } = EnumTamanhoFonte.Pequeno;
 
         public String Porta { get => _porta; set => _porta = value; }
 
@@ -459,7 +461,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.PontoImpressao
                     dr.IsDBNull(dr.GetOrdinal("largura_condensada")) ? 0 : dr.GetInt32(dr.GetOrdinal("largura_condensada")),
                     dr.IsDBNull(dr.GetOrdinal("altura_linha")) ? 0 : dr.GetInt32(dr.GetOrdinal("altura_linha")),
                     dr.IsDBNull(dr.GetOrdinal("endereco_servidor_impressao")) ? null : (IPAddress)dr.GetValue(dr.GetOrdinal("endereco_servidor_impressao")),
-                    dr.Get<String>("tamanho_fonte", null).ToEnum(EnumTamanhoFonte.Pequena),
+                    dr.Get<String>("tamanho_fonte", null).ToEnum(EnumTamanhoFonte.Pequeno),
                     dr.Get("impressao_habilitada", false),
                     dr.Get("monitor_kds_habilitado", false),
                     dr.Get<Guid?>("monitor_kds_id_vinculacao", null)

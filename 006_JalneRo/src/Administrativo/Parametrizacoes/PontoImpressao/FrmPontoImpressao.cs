@@ -294,9 +294,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.PontoImpressao
                     }
                 }
 
-                // In the Normal (view) state the default widths may still be shown, but the chosen
+                // In the browsing (Buscar) state the default widths may still be shown, but the chosen
                 // type is never written back to the record, so browsing does not change it.
-                if (EstadoAtual == Estados.Normal)
+                if (EstadoAtual == Estados.Buscar)
                     return;
 
                 ((ClsPontoImpressao)bdsPontoImpressao.Current).Tipo = TipoImpressora;

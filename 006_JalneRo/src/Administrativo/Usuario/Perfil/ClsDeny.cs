@@ -48,7 +48,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil {
                     /// Modo de operação condicionado à registrar apenas quando for autorizado. Se não for autorizado nem procupe em colocar isso. 
                     /// Quando for autorizar, atualiza o antigo para false;
                     /// 
-                    if (ClsStateManager.GetInstancia().State == EnState.ON_LINE || ClsNortaNia.GetInstancia().OnLine) {
+                    if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine) {
                         // The previously logged attempts are marked unsuccessful so that only the
                         // newest entry in the shared list stands as the one that was authorized.
                         _logAutenticacoes.ForEach(it=> it.Sucesso = false);
@@ -83,7 +83,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil {
                 throw e;
             } finally {
                 ///Modo de operação: Salvar sempre, não importa se houve, ou não.
-                if(ClsStateManager.GetInstancia().State == EnState.ON_LINE || ClsNortaNia.GetInstancia().OnLine) {
+                if(ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine) {
                     // Logs are saved only while the system is online; offline, the entries stay in
                     // the static list and are saved with the next online call.
                     if(_logAutenticacoes.Count > 0) {

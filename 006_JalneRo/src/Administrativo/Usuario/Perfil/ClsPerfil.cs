@@ -15,7 +15,6 @@ using JalneRo.Administrativo.Usuario.Perfil.Comportamento.PermitirSangriaNegativ
 using System;
 using System.Linq;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
-using JalneRo.Administrativo.Usuario.Permissao;
 
 namespace JalneRo.Administrativo.Usuario.Perfil
 {
@@ -61,7 +60,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil
 
         #region NegociarValor
 
-        public abstract void NegociarValor();
+        public virtual void NegociarValor() { }
 
         #endregion NegociarValor
 
@@ -242,11 +241,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil
 
         private void ValidarAcesso(EnumModulo pModulo)
         {
-            // When the licence has expired, a module stays open only if it is Nenhum, the XML
+            // When the licence has expired, a module stays open only if it is indefinido, the XML
             // export, any report module, or listed in _modulosPermitidosLicencaVencida; every
             // other module throws. With a valid licence nothing is checked here.
             if (Padroes.ClsDados.GetInstancia().LicencaExpirada)
-                if (pModulo != EnumModulo.Nenhum &&
+                if (pModulo != EnumModulo.indefinido &&
                     pModulo != EnumModulo.comercial_exportar_xml &&
                     !EnumModuloExtensions.IsRelatorio(pModulo))
 

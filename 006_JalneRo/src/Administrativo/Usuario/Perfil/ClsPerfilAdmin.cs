@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Parceiros;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarCaixa;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarCaixaTotais;
@@ -30,7 +29,6 @@ using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirAtendimento;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirCadastrosIfood;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirCadastrosITray;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirEntregaEfetiva;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirFinanceirosPainel;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirItem;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirNegociacaoDisplay;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirPagamentoAtendimento;
@@ -248,6 +246,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil
         {
             // The acting user is passed with the display negotiation being removed.
             _excluirNegociacaoDisplay.ExcluirNegociacao(pNegociacaoDisplay, pUsuario);
+        }
+
+        public override void AlterarNegociacaoDisplay(ClsNegociacaoDisplay pNegociacaoDisplay)
+        {
+            _alterarNegociacaoDisplay.AlterarNegociacaoDisplay(pNegociacaoDisplay);
         }
 
         public override bool PermiteAlterarFinanceiroCliente(EnumModulo pModulo)

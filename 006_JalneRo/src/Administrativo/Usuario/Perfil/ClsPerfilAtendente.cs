@@ -253,6 +253,11 @@ public class ClsPerfilAtendente : ClsPerfil
         _excluirNegociacaoDisplay.ExcluirNegociacao(pNegociacaoDisplay, pUsuario);
     }
 
+    public override void AlterarNegociacaoDisplay(Comercial.Negociacao.Display.ClsNegociacaoDisplay pNegociacaoDisplay)
+    {
+        _alterarNegociacaoDisplay.AlterarNegociacaoDisplay(pNegociacaoDisplay);
+    }
+
     public override bool PermiteAlterarFinanceiroCliente(EnumModulo pModulo)
     {
         return _permiteAlterarFinanceiroCliente.PermiteAlterarFinanceiroCliente(pModulo);

@@ -1,14 +1,8 @@
-using JalneRo.Administrativo.Modulo;
 using JalneRo.NortaNia;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.Comanda;
-using JalneRo.Comercial.Fatura.Historico;
-using JalneRo.Comercial.FichaCliente;
-using JalneRo.Comercial.Fiscal;
-using JalneRo.Comercial.Fiscal.Impressora_Fiscal;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Display;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
@@ -58,8 +52,6 @@ using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCli
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UtilizarMenuFiscal;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.ValidarOpcaoPagamento;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderAPrazo;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderCadastradoIfood;
-using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderCadastradoTray;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderComDataUltimaVerificacaoClienteAtrazada;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderComEstoqueNegativo;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.VenderComEstoqueNegativoEntregaFutura;
@@ -306,6 +298,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil
         public override void ExcluirNegociacaoDisplay(ClsNegociacaoDisplay pNegociacaoDisplay, ClsUsuarioFull pUsuario)
         {
             _excluirNegociacaoDisplay.ExcluirNegociacao(pNegociacaoDisplay, pUsuario);            
+        }
+
+        public override void AlterarNegociacaoDisplay(ClsNegociacaoDisplay pNegociacaoDisplay)
+        {
+            _alterarNegociacaoDisplay.AlterarNegociacaoDisplay(pNegociacaoDisplay);
         }
 
         public override bool PermiteAlterarFinanceiroCliente(EnumModulo pModulo)

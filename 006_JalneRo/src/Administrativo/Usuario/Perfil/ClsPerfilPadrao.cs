@@ -656,6 +656,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             _excluirNegociacaoDisplay.ExcluirNegociacao(pNegociacaoDisplay, pUsuario);
         }
 
+        public override void AlterarNegociacaoDisplay(JalneRo.Comercial.Negociacao.Display.ClsNegociacaoDisplay pNegociacaoDisplay)
+        {
+            _alterarNegociacaoDisplay.AlterarNegociacaoDisplay(pNegociacaoDisplay);
+        }
+
         /// <summary>
         /// Retorna se usuario tem permissão para alterar o financeiro do cliente no cadastro
         /// </summary>

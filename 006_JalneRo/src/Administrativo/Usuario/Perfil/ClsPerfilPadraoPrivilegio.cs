@@ -4,6 +4,7 @@ using NpgsqlTypes;
 using FenvoVex;
 using System;
 using System.Collections.Generic;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Usuario.Perfil
 {

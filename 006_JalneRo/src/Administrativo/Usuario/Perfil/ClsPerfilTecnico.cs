@@ -196,6 +196,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             _excluirNegociacaoDisplay.ExcluirNegociacao(pNegociacaoDisplay, pUsuario);
         }
 
+        public override void AlterarNegociacaoDisplay(Comercial.Negociacao.Display.ClsNegociacaoDisplay pNegociacaoDisplay)
+        {
+            _alterarNegociacaoDisplay.AlterarNegociacaoDisplay(pNegociacaoDisplay);
+        }
+
         public override bool PermiteAlterarFinanceiroCliente(EnumModulo pModulo)
         {
             return _permiteAlterarFinanceiroCliente.PermiteAlterarFinanceiroCliente(pModulo);

@@ -302,6 +302,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             _excluirNegociacaoDisplay.ExcluirNegociacao(pNegociacaoDisplay, pUsuario);
         }
 
+        public override void AlterarNegociacaoDisplay(ClsNegociacaoDisplay pNegociacaoDisplay)
+        {
+            _alterarNegociacaoDisplay.AlterarNegociacaoDisplay(pNegociacaoDisplay);
+        }
+
         public override bool PermiteAlterarFinanceiroCliente(EnumModulo pModulo)
         {
             // The answer can depend on the module the request comes from.

@@ -105,12 +105,12 @@ namespace JalneRo.Administrativo.Usuario.Perfil
                 // station is taken from the binding source's current item instead of the combo
                 // box.
                 bdsLogAutenticacoes.DataSource = ClsLogAutenticacao.Get(
-                    periodo: (uscPeriodo.Checked_User ? uscPeriodo.Periodo_User : null),
-                    estacao: (cmbEstacao.SelectedItem == null ? null : (ClsConfigNegociacaoCaixa)bdsEstacao.Current),
-                    tipoautenticacao: (cmbTipoAutenticacao.SelectedItem == null ? (EnumComportamentoPerfilUsuario?)null : (EnumComportamentoPerfilUsuario?)cmbTipoAutenticacao.SelectedValue),
-                    usuariologado: (bdsOperador.Current == null ? null : ((ClsUsuario)bdsOperador.Current)),
-                    usuarioautorizador: (bdsAutorizador.Current == null ? null : ((ClsUsuario)bdsAutorizador.Current)),
-                    somenteautenticacoessucedidas: !chkmostrarAutenticacoesNegadas.Checked ? true : (bool?)null
+                    pPeriodo: (uscPeriodo.Checked_User ? uscPeriodo.Periodo_User : null),
+                    pEstacaoCaixa: (cmbEstacao.SelectedItem == null ? null : (ClsConfigNegociacaoCaixa)bdsEstacao.Current),
+                    pComportamento: (cmbTipoAutenticacao.SelectedItem == null ? (EnumComportamentoPerfilUsuario?)null : (EnumComportamentoPerfilUsuario?)cmbTipoAutenticacao.SelectedValue),
+                    pUsuarioLogado: (bdsOperador.Current == null ? null : ((ClsUsuario)bdsOperador.Current)),
+                    pUsuarioAutorizador: (bdsAutorizador.Current == null ? null : ((ClsUsuario)bdsAutorizador.Current)),
+                    pSucesso: !chkmostrarAutenticacoesNegadas.Checked ? true : (bool?)null
                 );
             }
             catch (Exception ex)
@@ -181,10 +181,10 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             this.gbxFiltros = new FenvoVex.Componentes.GroupBoxDefault();
             this.uscAutorizadorBusca = new FenvoVex.Componentes.UserControlBusca();
             this.bdsAutorizador = new FenvoVex.Componentes.BindingSourceDefault(this.components);
-            this.frmUsuarioAutorizadorBusca = new JalneRo.Administrativo.Usuario.Perfil.FrmUsuarioBusca();
+            this.frmUsuarioAutorizadorBusca = new JalneRo.Administrativo.Usuario.FrmUsuarioBusca();
             this.uscOperadorBusca = new FenvoVex.Componentes.UserControlBusca();
             this.bdsOperador = new FenvoVex.Componentes.BindingSourceDefault(this.components);
-            this.frmUsuarioOperadorBusca = new JalneRo.Administrativo.Usuario.Perfil.FrmUsuarioBusca();
+            this.frmUsuarioOperadorBusca = new JalneRo.Administrativo.Usuario.FrmUsuarioBusca();
             this.cmbEstacao = new FenvoVex.Componentes.ComboBoxDefault();
             this.bdsEstacao = new FenvoVex.Componentes.BindingSourceDefault(this.components);
             this.chkmostrarAutenticacoesNegadas = new FenvoVex.Componentes.CheckBoxDefault();
@@ -263,7 +263,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             // 
             // bdsAutorizador
             // 
-            this.bdsAutorizador.DataSource = typeof(JalneRo.Administrativo.Usuario.Perfil.ClsUsuario);
+            this.bdsAutorizador.DataSource = typeof(JalneRo.Administrativo.Usuario.ClsUsuario);
             this.bdsAutorizador.SupportsSorting_User = true;
             // 
             // frmUsuarioAutorizadorBusca
@@ -308,7 +308,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             // 
             // bdsOperador
             // 
-            this.bdsOperador.DataSource = typeof(JalneRo.Administrativo.Usuario.Perfil.ClsUsuario);
+            this.bdsOperador.DataSource = typeof(JalneRo.Administrativo.Usuario.ClsUsuario);
             this.bdsOperador.SupportsSorting_User = true;
             // 
             // frmUsuarioOperadorBusca
@@ -603,7 +603,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil
             // 
             // bdsLogAutenticacoes
             // 
-            this.bdsLogAutenticacoes.DataSource = typeof(JalneRo.Administrativo.Usuario.ClsLogAutenticacao);
+            this.bdsLogAutenticacoes.DataSource = typeof(JalneRo.Administrativo.Usuario.Perfil.ClsLogAutenticacao);
             this.bdsLogAutenticacoes.SupportsSorting_User = true;
             // 
             // FrmLogAutenticacao

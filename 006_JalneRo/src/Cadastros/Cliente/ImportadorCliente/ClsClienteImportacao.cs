@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.RamoAtividade;
-using JalneRo.Cadastros.Cliente.Endereco;
 using JalneRo.Cadastros.Profissao;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Importador;
@@ -15,8 +14,9 @@ using System.Linq.Expressions;
 using GarriLor.NFe;
 using FenvoVex.Mensagem;
 using FenvoVex;
-using static GarriLor.NFe.EnumNaoInformarSchemaNFe4;
 using JalneRo.Cadastros.Cidade;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Cliente.ImportadorCliente
 {
@@ -100,7 +100,7 @@ namespace JalneRo.Cadastros.Cliente.ImportadorCliente
                 if (!string.IsNullOrWhiteSpace(value))
                 {
                     ItemPadrao.InscEstadual = value;
-                    ItemPadrao.TipoContribuinte = EnumIndicadorInscEstadual.ICMS_ContribuinteSerie1;
+                    ItemPadrao.TipoContribuinte = EnumIndicadorInscEstadual.Contribuinte;
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace JalneRo.Cadastros.Cliente.ImportadorCliente
             // This overrides the contributor status set by the InscEstadual setter. A row is a
             // contributor only when it has both a state registration and a CNPJ, so a person with
             // only a CPF and a registration ends up as a non-contributor.
-            ItemPadrao.TipoContribuinte = string.IsNullOrWhiteSpace(ItemPadrao.InscEstadual) ? EnumIndicadorInscEstadual.ICMS_NaoContribuinte : !string.IsNullOrWhiteSpace(ItemPadrao.Cnpj) ? EnumIndicadorInscEstadual.ICMS_ContribuinteSerie1 : EnumIndicadorInscEstadual.ICMS_NaoContribuinte;
+            ItemPadrao.TipoContribuinte = string.IsNullOrWhiteSpace(ItemPadrao.InscEstadual) ? EnumIndicadorInscEstadual.NaoContribuinte : !string.IsNullOrWhiteSpace(ItemPadrao.Cnpj) ? EnumIndicadorInscEstadual.Contribuinte : EnumIndicadorInscEstadual.NaoContribuinte;
 
             ClsCidade cidade = null;
 
@@ -239,7 +239,7 @@ namespace JalneRo.Cadastros.Cliente.ImportadorCliente
             // trimmed too.
             if(this.Cidade.NotIsNullOrWhiteSpace())
             {
-                cidade = ClsCidade.GetByDescricaoSiglaEstado(FenvoVex.ClsStatica.ClsString.TiraAcentos(this.Cidade, true).ToUpper().Trim(), SiglaEstado?.ToUpper()?.Trim());
+                cidade = ClsCidade.GetByDescricaoSiglaEstado(FenvoVex.ClsStatica.ClsString.TiraAcentos(this.Cidade).ToUpper().Trim(), SiglaEstado?.ToUpper()?.Trim());
                 // An unknown city aborts the row with an error instead of falling back to a
                 // default. Defaults apply only when the column is blank.
                 if(cidade==null)

@@ -162,7 +162,7 @@ namespace JalneRo.Cadastros.Cliente.InformarCliente
 
                     // Lookup is skipped in view-only mode, and also when not in production and
                     // offline.
-                    if (!_readOnly && (ClsStateManager.GetInstancia().State == ClsStateManager.EState.Producao || ClsNortaNia.GetInstancia().OnLine))
+                    if (!_readOnly && (ClsStateManager.GetInstancia().State == JalneRo.StateManagement.EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine))
                     {
                         cliente = ClsClienteFull.GetByCpfCnpj(cpfCnpj);
                     }

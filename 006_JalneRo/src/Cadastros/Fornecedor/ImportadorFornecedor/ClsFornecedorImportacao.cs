@@ -11,6 +11,8 @@ using JalneRo.Padroes.Importador;
 using FenvoVex.Mensagem;
 using System.Data;
 using FenvoVex.Extensions;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Fornecedor.ImportadorFornecedor
 {
@@ -175,14 +177,14 @@ namespace JalneRo.Cadastros.Fornecedor.ImportadorFornecedor
         {
             ItemPadrao.TipoContribuinte =
                 string.IsNullOrWhiteSpace(ItemPadrao.InscEstadual) ? EnumIndicadorInscEstadual.NaoContribuinte :
-                ClsStatica.ValidaCpf(ItemPadrao.CpfCnpj) ? EnumIndicadorInscEstadual.ContribuinteICMS : EnumIndicadorInscEstadual.NaoContribuinte;
+                ClsStatica.ValidaCpf(ItemPadrao.CpfCnpj) ? EnumIndicadorInscEstadual.Contribuinte : EnumIndicadorInscEstadual.NaoContribuinte;
 
             Cadastros.Cidade.ClsCidade cidadePadrao = null;
             if (Cidade.NotIsNullOrWhiteSpace())
             {
                 // The name is matched without accents, in upper case and trimmed; the state may be
                 // null when the column is missing or empty.
-                cidadePadrao = Cadastros.Cidade.ClsCidade.GetByDescricaoSiglaEstado(ClsStatica.ClsString.TiraAcentos(Cidade, true, null).ToUpper().Trim(), SiglaEstado?.ToUpper().Trim());
+                cidadePadrao = Cadastros.Cidade.ClsCidade.GetByDescricaoSiglaEstado(ClsStatica.ClsString.TiraAcentos(Cidade).ToUpper().Trim(), SiglaEstado?.ToUpper().Trim());
                 // A city that is given but not found aborts the save of this row, with the state
                 // named in the message when one was given.
                 if (cidadePadrao == null)

@@ -44,7 +44,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
         private DataGridViewTextBoxColumnDefault qtdEstoqueDataGridViewTextBoxColumn;
         private IContainer components = null;
 
-        public FrmAjusteEstoque() : base(Eoperacao.Update, EnumModulo.estoque_ajuste_estoque)
+        public FrmAjusteEstoque() : base(Eoperacao.Alterar, EnumModulo.estoque_ajuste_estoque)
         {
             InitializeComponent();
 
@@ -207,7 +207,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
 
         private void cmbMotivo_AddNewItem_User(object sender, EventArgs e)
         {
-            FrmAjusteEstoqueMotivo frmMotivo = new FrmAjusteEstoqueMotivo(Eoperacao.Update, null);
+            Motivo.FrmAjusteEstoqueMotivo frmMotivo = new Motivo.FrmAjusteEstoqueMotivo(Eoperacao.Inserir, null);
             frmMotivo.btnConfirmarClick_User += (s1, e1) =>
             {
                 if (s1 != null)
@@ -224,7 +224,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
 
         private void cmbMotivo_UpdateItem_User(object sender, EventArgs e)
         {
-            FrmAjusteEstoqueMotivo frmMotivo = new FrmAjusteEstoqueMotivo(Eoperacao.Create, (ClsAjusteEstoqueMotivo)bdsMotivos.Current);
+            Motivo.FrmAjusteEstoqueMotivo frmMotivo = new Motivo.FrmAjusteEstoqueMotivo(Eoperacao.Alterar, (ClsAjusteEstoqueMotivo)bdsMotivos.Current);
             frmMotivo.btnConfirmarClick_User += (s1, e1) =>
             {
                 bdsMotivos.ResetBindings(false);

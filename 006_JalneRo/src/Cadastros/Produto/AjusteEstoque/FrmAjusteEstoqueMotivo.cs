@@ -1,3 +1,4 @@
+using Npgsql;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
     public partial class FrmAjusteEstoqueMotivo : JalneRo.Padroes.FrmModeloSimple
     {
         public FrmAjusteEstoqueMotivo()
-            : base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar, JalneRo.Administrativo.Usuario.ClsModulo.Modulo.estoque_ajuste_estoque)
+            : base(FenvoVex.FrmModeloSimple.Eoperacao.Salvar, JalneRo.Administrativo.Usuario.EnumModulo.estoque_ajuste_estoque)
         {
             InitializeComponent();
             // Motives are loaded once, when the form opens.
@@ -143,7 +144,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
         #region Motivo
         private void dtgMotivos_AddNewItem_User(object sender, EventArgs e)
         {
-            FrmMotivo novoMot = new FrmMotivo(FenvoVex.FrmModeloSimple.Eoperacao.Salvar, null);
+            Motivo.FrmAjusteEstoqueMotivo novoMot = new Motivo.FrmAjusteEstoqueMotivo(FenvoVex.FrmModeloSimple.Eoperacao.Inserir, null);
             novoMot.btnConfirmarClick_User += new EventHandler(novoMot_btnConfirmarClick_User);
             novoMot.ShowDialog();
         }
@@ -162,7 +163,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
 
         private void dtgMotivos_UpdateItem_User(object sender, EventArgs e)
         {
-            FrmMotivo alterarMotivo = new FrmMotivo(FenvoVex.FrmModeloSimple.Eoperacao.Alterar, (ClsAjusteEstoqueMotivo)this.bdsMotivos.Current);
+            Motivo.FrmAjusteEstoqueMotivo alterarMotivo = new Motivo.FrmAjusteEstoqueMotivo(FenvoVex.FrmModeloSimple.Eoperacao.Alterar, (ClsAjusteEstoqueMotivo)this.bdsMotivos.Current);
             alterarMotivo.btnConfirmarClick_User += new EventHandler(alterMotivo);
             alterarMotivo.ShowDialog();
         }

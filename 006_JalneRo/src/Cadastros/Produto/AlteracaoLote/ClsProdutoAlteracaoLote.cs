@@ -2,21 +2,11 @@ using System.Collections.Generic;
 using JalneRo.Padroes;
 using System.Windows.Forms;
 using JalneRo.Cadastros.Marca;
-using JalneRo.Cadastros.Endereco.Pessoas;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Endereco.Cidade;
-using JalneRo.Cadastros.Endereco.Pais;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Financeiro.Plano.Conta;
-using JalneRo.Financeiro.Tabela.Preco.Custo;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.CodigoSituacaoTributariaDevolucao;
-using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.PercentualBase;
-using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.PercentualAliquota;
-using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.InformacoesFiscaisDevolucao;
-using JalneRo.Administrativo.Parametrizacoes.Imposto.ICMS.InformacoesFiscais;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote

@@ -4,12 +4,6 @@ using FenvoVex;
 using FenvoVex.Componentes;
 using JalneRo.Padroes;
 using System.ComponentModel;
-using JalneRo.Cadastros.Generico;
-using JalneRo.Cadastros.SituacaoTributaria.Pis;
-using JalneRo.Cadastros.SituacaoTributaria.Cofins;
-using JalneRo.Cadastros.SituacaoTributaria.Ibs;
-using JalneRo.Cadastros.SituacaoTributaria.Cbs;
-using JalneRo.Cadastros.ProdutoImagem;
 using System.Drawing;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote

@@ -1,11 +1,4 @@
 using BarcodeLib;
-using JalneRo.Cadastros.Cest;
-using JalneRo.Cadastros.Grupo;
-using JalneRo.Cadastros.MarcaProduto;
-using JalneRo.Cadastros.ProdutoCategoria;
-using JalneRo.Cadastros.Produto.ProdutoBusca;
-using JalneRo.Cadastros.ProdutoCest;
-using JalneRo.Cadastros.ProdutoSubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Padroes;
 using FenvoVex;
@@ -24,13 +17,12 @@ using System.Web;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using JalneRo.Cadastros.Produto.CategoriaCardapio;
-using JalneRo.Cadastros.Produto.CategoriaCardapio.DataTransferObject;
 using System.Text.Json;
 using LinkConfig;
 using FenvoVex.Extensions;
 using System.Linq.Expressions;
 using System.Security.Cryptography;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {

@@ -6,8 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Linq;
 using FenvoVex.Extensions;
-using JalneRo.Financeiro.PagarReceber;
-using JalneRo.Cadastros.Produto.Localizacao;
 using JalneRo.Cadastros.Marca;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;

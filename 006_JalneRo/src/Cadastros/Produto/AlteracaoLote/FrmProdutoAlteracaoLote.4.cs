@@ -1,27 +1,11 @@
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
-using JalneRo.Administrativo.Parametrizacoes.ContasFinanceiras;
-using JalneRo.Administrativo.Parametrizacoes.ContasFinanceiras.Choose;
-using JalneRo.Administrativo.Parametrizacoes.Empresa;
 using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
-using JalneRo.Administrativo.Usuarios;
 using JalneRo.Balanca;
 using JalneRo.Cadastros.Fornecedor;
-using JalneRo.Cadastros.FornecedorCategoria;
 using JalneRo.Cadastros.Marca;
-using JalneRo.Cadastros.PlanoContas;
-using JalneRo.Cadastros.Produto.ConfigFiscalCapaProdutoPIS;
-using JalneRo.Cadastros.Produto.Grade.GradeConfigGradeDataGridView;
-using JalneRo.Cadastros.Produto.Grade.GradeConfigImpressao;
-using JalneRo.Venda.PDVTEF;
-using JalneRo.Componentes.ConfigGrid;
-using JalneRo.Componentes.EditorTributacaoProduto;
-using JalneRo.ECommerce.Tray.Produto;
-using JalneRo.ECommerce.Winthor.Produto;
-using JalneRo.Metodos;
 using JalneRo.Padroes;
 using JalneRo.Relatorios;
 using JalneRo.Relatorios.Fiscal.Sped;
-using JalneRo.Sped.Fiscal.Cenario.ConfigFiscalTipoOperacao;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
@@ -29,17 +13,11 @@ using System;
 using System.ComponentModel;
 using System.Data.Common;
 using System.Windows.Forms;
-using JalneRo.Venda;
-using JalneRo.iFood.DTO.Menu;
 using BrightIdeasSoftware;
-using JalneRo.Comunicacoes.CargasNFeeCTe;
-using JalneRo.Cadastros.Produto.Vinculo;
-using JalneRo.Relatorios.Fiscal.Sped.SqlService.SecoesSped;
 using GarriLor.Tributacao.SitTrib.Icms;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Pis;
-using JalneRo.Cadastros.Produto.Select;
-using JalneRo.Componentes.SelecaoEmMassa;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {
@@ -730,7 +708,6 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
         /// click on a button that is already checked raises no CheckedChanged, so the flag stays
         /// false and the handler clears the check.
         /// </summary>
-        private bool rdbProdutoFisicoCheckChanging = false;
         private void rdbProdutoFisico_Click(object sender, EventArgs e)
         {
             // The flag is true only when this same click checked the button. In that case the
@@ -747,7 +724,6 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
         /// Same re-click-to-uncheck pattern as rdbProdutoFisicoCheckChanging, applied to the
         /// virtual option.
         /// </summary>
-        private bool rdbProdutoVirtualCheckChanging = false;
         private void rdbProdutoVirtual_Click(object sender, EventArgs e)
         {
             if (!rdbProdutoVirtualCheckChanging && rdbProdutoVirtual.Checked)

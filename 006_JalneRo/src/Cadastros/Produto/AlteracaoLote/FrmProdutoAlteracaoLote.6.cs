@@ -8,7 +8,6 @@ using FenvoVex.Componentes;
 using FenvoVex;
 using System.Data.SqlClient;
 using Registro;
-using JalneRo.Cadastros.Cfop;
 using System.Linq.Expressions;
 using DevExpress.XtraEditors;
 

@@ -9,7 +9,7 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             this.bdsProdutos = new FenvoVex.Componentes.BindingSourceDefault(this.components);
-            this.frmProdutoBusca = new JalneRo.Cadastros.Produto.AlteracaoLote.FrmProdutoBusca();
+            this.frmProdutoBusca = new JalneRo.Cadastros.Produto.FrmProdutoBusca();
             this.txtNCM = new FenvoVex.Componentes.TextBoxDefault();
             this.txtPrecoVendaOuMargem = new FenvoVex.Componentes.TextBoxDefault();
             this.groupBoxDefault1 = new FenvoVex.Componentes.GroupBoxDefault();

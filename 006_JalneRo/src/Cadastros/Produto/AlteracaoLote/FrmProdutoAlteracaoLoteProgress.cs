@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using FenvoVex;
 using FenvoVex.Componentes;
 using JalneRo.Cadastros.Produto;
+using Usuario = JalneRo.Administrativo.Usuario;
 
 namespace JalneRo.Cadastros.Produto.AlteracaoLote
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using JalneRo.Padroes.Configuracao;
 
 namespace JalneRo.Cadastros.Produto.ConsultaEstoqueLojas
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using FenvoVex;
 
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto.DescricaoVariacao
 {

@@ -8,6 +8,8 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Cadastros.Produto.DescricaoVariacao
 {

@@ -9,6 +9,7 @@ using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
 using FenvoVex.Extensions;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto.GrupoSubGrupo
 {    

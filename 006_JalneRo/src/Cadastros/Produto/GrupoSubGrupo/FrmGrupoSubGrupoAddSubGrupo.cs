@@ -7,6 +7,7 @@ using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Padroes;
 using FenvoVex;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 #endregion
 

@@ -8,7 +8,7 @@ using JalneRo.Padroes;
 using FenvoVex.Extensions;
 using System.Data;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using JalneRo.Cadastros.Produto.ProdutoGenerico;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto.OpcaoProduto
 {

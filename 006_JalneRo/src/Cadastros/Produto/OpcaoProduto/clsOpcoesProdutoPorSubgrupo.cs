@@ -6,9 +6,9 @@ using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Cadastros.Pedidos.Mesa;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Cadastros.Produto.OpcaoProduto
 {

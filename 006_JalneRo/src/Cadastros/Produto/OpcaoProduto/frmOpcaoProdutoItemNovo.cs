@@ -6,12 +6,10 @@ using FenvoVex.Componentes.Behaviors;
 using FenvoVex.Extensions;
 using FenvoVex.Mensagem;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Cadastros.Cardapio.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.Grupo;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
-using JalneRo.Estoque.Tabelas;
 using JalneRo.Padroes;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Cadastros.Produto.OpcaoProduto
 {

@@ -8,7 +8,6 @@ using System.Data.OleDb;
 using Npgsql;
 using NpgsqlTypes;
 using System.Data.Odbc;
-using JalneRo.Administrativo.Configuracao;
 
 
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using FenvoVex;
-using JalneRo.Padroes.Configuracao;
 
 namespace JalneRo.Cadastros.Produto.SincronizarLojas
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using JalneRo.Padroes;
 
 using FenvoVex;
-using JalneRo.Padroes.Comunicacao;
 using Npgsql;
 
 

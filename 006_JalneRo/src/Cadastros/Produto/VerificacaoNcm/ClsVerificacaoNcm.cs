@@ -1,10 +1,8 @@
-using JalneRo.Negocio.ModuleProduto.Use_Case.Produto.DTOs;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Npgsql;
 using JalneRo.Padroes;
-using JalneRo.Negocio.ModuleProduto.Use_Case.Produto;
 using FenvoVex.ThreadManagement.AndamentoThread;
 
 namespace JalneRo.Cadastros.Produto.VerificacaoNcm

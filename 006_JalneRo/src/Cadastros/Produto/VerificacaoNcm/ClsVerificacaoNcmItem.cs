@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JalneRo.Negocio.ModuleProduto.Use_Case.Produto;
 using JalneRo.Padroes;
-using JalneRo.Negocio.ModuleProduto.Use_Case.Produto.DTOs;
 using Npgsql;
 
 namespace JalneRo.Cadastros.Produto.VerificacaoNcm

@@ -10,6 +10,7 @@ using FenvoVex.Mensagem;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Cadastros.Produto.VerificacaoNcm
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BrightIdeasSoftware;
 
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
+using JalneRo.Properties;
 
 namespace JalneRo.Comercial.Atendimento.Componentes
 {

@@ -8,9 +8,9 @@ using System.Web;
 using Microsoft.Web.WebView2.Core;
 using FenvoVex.Componentes.Controles.Endereco;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Padroes.Geolocator;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;
 using JalneRo.Cadastros.Entregador;
+using JalneRo.Padroes.Geolocator;
 
 namespace JalneRo.Comercial.Atendimento.LocalizacaoEntregador
 {

@@ -40,7 +40,7 @@ namespace JalneRo.Comercial.Atendimento.Reimpressao
             // 
             // bdsItensReimpressao
             // 
-            this.bdsItensReimpressao.DataSource = typeof(JalneRo.Comercial.Atendimento.ClsAtendimentoItemReimpressao);
+            this.bdsItensReimpressao.DataSource = typeof(JalneRo.Comercial.Atendimento.Reimpressao.ClsAtendimentoItemReimpressao);
             this.bdsItensReimpressao.SupportsSorting_User = true;
             // 
             // dtgItens

@@ -1,14 +1,9 @@
-using JalneRo.Administrativo.Atendimento.AndamentoManager;
-using JalneRo.Administrativo.Atendimento.OperacoesAtendimentoManager;
-using JalneRo.Administrativo.Configuracoes.ClsConfiguracoesImpressao;
-using JalneRo.Administrativo.Fiscal.Impressao;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using JalneRo.Administrativo.Atendimento.AtendimentoManager;
 using JalneRo.ImpressoraNaoFiscal;
 using Npgsql;
 using FenvoVex;
@@ -17,6 +12,7 @@ using FenvoVex.Mensagem;
 using JalneRo.Padroes;
 using FenvoVex.ListenManagement;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Atendimento.ServidorImpressao
 {
@@ -129,7 +125,7 @@ namespace JalneRo.Comercial.Atendimento.ServidorImpressao
             {
                 // Reached only when the reconnect itself fails, since all other errors are caught
                 // by the inner block; the user then sees a top-most notice for ten seconds.
-                FrmNotifyUser.ShowTopMost("Erro ao imprimir atendimento.", FrmNotifyUser.EnumTipoMensagem.Erro, duracaoSegundos: 10, clickHandler: (s1, e1) => FrmMensagem.ShowMsg(ex));
+                FrmNotifyUser.ShowTopMost("Erro ao imprimir atendimento.", FrmNotifyUser.EnumTipoMensagem.Erro, segundos: 10, click: (s1, e1) => FrmMensagem.ShowMsg(ex));
             }
         }
 
@@ -240,7 +236,7 @@ namespace JalneRo.Comercial.Atendimento.ServidorImpressao
             catch (Exception ex)
             {
                 ClsErrosLog.RegistrarErro(ex);
-                FrmNotifyUser.ShowTopMost("Erro ao imprimir atendimento.", FrmNotifyUser.EnumTipoMensagem.Erro, duracaoSegundos: 10, clickHandler: (s1, e1) => FrmMensagem.ShowMsg(ex));
+                FrmNotifyUser.ShowTopMost("Erro ao imprimir atendimento.", FrmNotifyUser.EnumTipoMensagem.Erro, segundos: 10, click: (s1, e1) => FrmMensagem.ShowMsg(ex));
             }
         }
 

@@ -3,7 +3,6 @@ using JalneRo.Administrativo.Atendimento.ConfigMesa;
 using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Producao;
 using Npgsql;
 using FenvoVex;
 using FenvoVex.Extensions;

@@ -5,6 +5,8 @@ using JalneRo.Relatorios.Comercial.Caixa.Resumo;
 using FenvoVex;
 using System;
 using System.Linq;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa.CaixaTotal
 {
@@ -194,7 +196,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
         /// <summary>
         /// Construtor para caixa atual, recupera a configuração de caixa atual para pegar o ultimo caixa e mostrar os dados do caixa atual
         /// </summary>
-        public ClsCaixaTotal(ClsRelCaixaResumo pResumoDeCaixa)
+        public ClsCaixaTotal(ClsRelCaixaResumo pResumoDeCaixa = null)
         {
             #region Validações Campos Obrigatorios Para Finalização de Caixa
             // These automatic accounts are checked before any data is loaded, so a live summary is
@@ -250,7 +252,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
         /// <summary>
         /// Construtor para caixa nao atual. Apenas consulta, passando a data e o caixa 
         /// </summary>
-        public ClsCaixaTotal(DateTime pData, ClsConfigNegociacaoCaixa pCaixaEstacao, bool pLastOrNext)
+        public ClsCaixaTotal(DateTime pData, ClsConfigNegociacaoCaixa pCaixaEstacao, bool pLastOrNext = false)
         {
             //Apenas Consulta, passando o caixa e a data. Do caixa escolhido pelo usuario
             _caixaEstacao = pCaixaEstacao;

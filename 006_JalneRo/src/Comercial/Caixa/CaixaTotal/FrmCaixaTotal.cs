@@ -1,4 +1,3 @@
-using JalneRo.Comercial.Caixa.CaixaEstacao;
 using JalneRo.Financeiro.Adm;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
@@ -18,6 +17,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using JalneRo.Financeiro;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa.CaixaTotal
 {

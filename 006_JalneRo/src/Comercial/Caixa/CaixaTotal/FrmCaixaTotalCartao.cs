@@ -11,6 +11,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
     /// <summary>
     /// Lists card totals per account; picking a row opens that account's movements for the same

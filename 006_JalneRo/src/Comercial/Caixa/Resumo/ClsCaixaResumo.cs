@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Comercial.Caixa.OrdemPagamentoTransacao;
-using JalneRo.Comercial.Caixa.Retorno;
 using JalneRo.Comercial.Negociacao.Acerto;
 
 namespace JalneRo.Comercial.Caixa.Resumo

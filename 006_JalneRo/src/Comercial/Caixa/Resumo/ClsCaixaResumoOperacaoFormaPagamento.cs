@@ -134,8 +134,8 @@ namespace JalneRo.Comercial.Caixa.Resumo
                 // Outros is the fallback acquirer. Any failure in the lookup keeps it, including
                 // missing electronic data, a missing institution, or a CNPJ with no matching
                 // XmlEnum value.
-                var aux = EnumCFeCredenciadoraCartao.Outros;
-                try { aux = ClsEnums.FindByXmlEnumAttribute<EnumCFeCredenciadoraCartao>(FormaPagamento.DadosPagamentoEletronico.InstituicaoFinanceira.Cnpj); } catch { }
+                var aux = JalneRo.Padroes.Componentes.MFE.CFe.EnumCFeCredenciadoraCartao.Outros;
+                try { aux = ClsEnums.FindByXmlEnumAttribute<JalneRo.Padroes.Componentes.MFE.CFe.EnumCFeCredenciadoraCartao>(FormaPagamento.DadosPagamentoEletronico.InstituicaoFinanceira.Cnpj); } catch { }
                 // The acquirer code is the enum's underlying numeric value, so the enum values
                 // must equal the codes the receipt expects.
                 return (long)aux;
@@ -173,8 +173,8 @@ namespace JalneRo.Comercial.Caixa.Resumo
             {
                 // Uses the SAT acquirer enum, then casts it to long, so the MFE contract receives
                 // the same codes as SAT.
-                var aux = EnumCFeCredenciadoraCartao.Outros;
-                try { aux = ClsEnums.FindByXmlEnumAttribute<EnumCFeCredenciadoraCartao>(FormaPagamento.DadosPagamentoEletronico.InstituicaoFinanceira.Cnpj); } catch { }
+                var aux = JalneRo.Padroes.Componentes.MFE.CFe.EnumCFeCredenciadoraCartao.Outros;
+                try { aux = ClsEnums.FindByXmlEnumAttribute<JalneRo.Padroes.Componentes.MFE.CFe.EnumCFeCredenciadoraCartao>(FormaPagamento.DadosPagamentoEletronico.InstituicaoFinanceira.Cnpj); } catch { }
                 return (long)aux;
             }
         }

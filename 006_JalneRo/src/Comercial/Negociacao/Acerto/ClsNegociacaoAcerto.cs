@@ -305,13 +305,13 @@ namespace JalneRo.Comercial.Negociacao.Acerto
 
                 // The entry uses the account's issue date and gross Valor, and its description
                 // names the negotiation type.
-                ClsLancamento lanc = new ClsLancamento(0, _ctaReceberPagar.Emissao, _ctaReceberPagar.Valor, "", "Recebimento avulso - " + ClsEnums.ObterDescricao(GetOwner().Tipo) + ". Lançamento automático.", DateTime.Now);
+                ClsLancamento lanc = new ClsLancamento(0, _ctaReceberPagar.Emissao, _ctaReceberPagar.Valor, "", "Recebimento avulso - " + ClsEnums.ObterDescricao(GetOwner().Tipo) + ". Lançamento automático.");
                 ClsLancamentoFull lancFull = new ClsLancamentoFull(lanc, null, null, new List<ClsLancamentoAdicional>(), false);
-                lancFull.Fonte.Add(new ClsLancamentoFonte(0, ClsFinanceiroAdm.GetInstancia().GetVendaOrigem(), "", _ctaReceberPagar.Valor, TiposLancamentoFonte.VENDA, GetOwner().GetId(), null, lancFull));
+                lancFull.Fonte.Add(new ClsLancamentoFonte(0, ClsFinanceiroAdm.GetInstancia().GetVendaOrigem(), "", _ctaReceberPagar.Valor, TiposLancamentoFonte.outros, GetOwner().GetId(), null, lancFull));
                 // There is exactly one installment, for the full value and due now. Parcelas[0]
                 // below depends on this single installment.
                 lancFull.Parcelas.Add(new ClsLancamentoParcela(0, 0, _ctaReceberPagar.Valor, DateTime.Now, null, ClsFinanceiroAdm.GetInstancia().GetNotaPromissoriaReceber(), GetOwner().CodVenda + "-Avulso", null, false, false, lancFull));
-                lancFull.Save("id_negociacao", GetOwner().GetId().ToString(), pConnection, false);
+                lancFull.Save("id_negociacao", GetOwner().GetId().ToString(), pConnection);
 
                 // Rebuilds the account from the saved installment so that it carries the real
                 // database ids. The interest, fine, grace days and discount are not part of the

@@ -373,7 +373,7 @@ namespace JalneRo.Comercial.Negociacao.Acerto
             if (_threadCarregarRecebimentosPagamentos != null && _threadCarregarRecebimentosPagamentos.IsAlive)
             {
                 FrmMensagem.ShowMsg("Aguarde carregar os recebimentos/pagamentos.", "Atenção",
-                    icon: EnumMensagemIcon.Exclamation);
+                    pIcone: EnumMensagemIcon.Exclamation);
                 return;
             }
 
@@ -961,7 +961,7 @@ namespace JalneRo.Comercial.Negociacao.Acerto
                     DaldeVio.Relatorios.PagamentosRecebimentos.FrmRelPagamentosRecebimentos frmRel = new
                         DaldeVio.Relatorios.PagamentosRecebimentos.FrmRelPagamentosRecebimentos(
                             fonteClienteTemp,
-                            DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Cliente);
+                            DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente);
 
                     frmRel.Show();
                 }

@@ -9,6 +9,7 @@ using ImpressoraFiscalFramework.Hash;
 using System.Drawing;
 using JalneRo.Comercial.Negociacao.Impresso;
 using FenvoVex;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Negociacao.Devolucao
 {

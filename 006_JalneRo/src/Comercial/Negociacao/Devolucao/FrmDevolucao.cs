@@ -942,7 +942,7 @@ namespace JalneRo.Comercial.Negociacao.Devolucao
             // 
             // bdsItemInserir
             // 
-            this.bdsItemInserir.DataSource = typeof(JalneRo.Comercial.Negociacao.ClsNegociacaoItemDevolvido);
+            this.bdsItemInserir.DataSource = typeof(JalneRo.Comercial.Negociacao.Devolucao.ClsNegociacaoItemDevolvido);
             this.bdsItemInserir.SupportsSorting_User = true;
             // 
             // gbxInserirItem

@@ -5,16 +5,13 @@ using FenvoVex;
 using JalneRo.Cadastros;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Atendimento;
-using JalneRo.Comercial.Financeiro.PagamentosRecebimentos;
 using JalneRo.Comercial.InformarNcm;
-using JalneRo.Comercial.Operacao;
 using JalneRo.Padroes;
 using JalneRo.NortaNia;
 using JalneRo.StateManagement;
-using JalneRo.Comercial.TrocaProdutos;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 namespace JalneRo.Comercial.Negociacao.Display
 {
-    public delegate void NegociacaoFinalizada(object sender, ClsNegociacaoFull e);
     /// <summary>
     /// Base for the cashier and pre-sale screens. Subclasses decide which menus and fiscal options
     /// are shown and how an item enters the negotiation.

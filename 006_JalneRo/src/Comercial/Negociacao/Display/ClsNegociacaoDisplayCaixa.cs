@@ -39,6 +39,9 @@ using GarriLor.NFe;
 using GarriLor.NotaFiscal;
 using GarriLor.NFe.Danfe;
 using GarvoTro.Config.Services;
+using JalneRo.Properties;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Negociacao.Display
 {
@@ -158,7 +161,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                         }
                         catch (Exception ex)
                         {
-                            FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Warning, useAsyncShow: true);
+                            FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Warning);
                         }
                         Cursor.Current = Cursors.Default;
                     }
@@ -209,7 +212,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                                         EnumMensagemIcon.Warning,
                                         EnumMensagemDefaultButton.Button1,
                                         false,
-                                        detalhes: ex.Message);
+                                        pDetalhes: ex.Message);
                                 }
                             }
                             catch (Exception ex)
@@ -255,7 +258,7 @@ namespace JalneRo.Comercial.Negociacao.Display
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                 pMetodoConcluido();
             }
         }
@@ -494,7 +497,7 @@ namespace JalneRo.Comercial.Negociacao.Display
         {
             get
             {
-                return !this.GetFrmNegociacao().NegociacaoAlterada && this._caixa?.Nfe != null && this._caixa.Nfe.Modelo == GarriLor.NotaFiscal.EnumModeloNF._55;
+                return !this.GetFrmNegociacao().NegociacaoAlterada && this._caixa?.Nfe != null && this._caixa.Nfe.Modelo == GarriLor.NotaFiscal.EnumModeloNF.NFe;
             }
         }
 
@@ -787,7 +790,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                 }
 
                 this.frmCaixa.Close();
-                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Warning, useAsyncShow: true);
+                FrmMensagem.ShowMsg(ex.Message, "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Warning);
 
                 // Resets the option so the next attempt asks for the finalization type again.
                 caixa.SetOpcaoFinalizacao(OpcaoFinalizacaoCaixa.Indefinido);
@@ -1077,7 +1080,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                             frmNFeInk.ShowDialog();
 
                             if (ClsConfig.ModoHom && pCaixa.Nfe.GetId() == 0)
-                                pCaixa.UpdateOpcaoFinalizacao(OpcaoFinalizacaoCaixa.Indefinido, vNpgsqlConn: vNpgsqlConn);
+                                pCaixa.UpdateOpcaoFinalizacao(OpcaoFinalizacaoCaixa.Indefinido, pConnection: vNpgsqlConn);
                         }
 
                         this.frmCaixa.Close();
@@ -1302,7 +1305,7 @@ namespace JalneRo.Comercial.Negociacao.Display
             }
             catch (ExcTEFNaoFoiCancelado e)
             {
-                FrmMensagem.ShowMsg("Venda excluída com sucesso, porém não foi possível cancelar o pagamento.\n" + e.Message, "Venda", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                FrmMensagem.ShowMsg("Venda excluída com sucesso, porém não foi possível cancelar o pagamento.\n" + e.Message, "Venda", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
             }
 
             this._frmCaixaBusca.RemoveUltimoSelecionado();
@@ -1344,6 +1347,14 @@ namespace JalneRo.Comercial.Negociacao.Display
                 FinalizarPreVendaComNFe(pNegociacao);
             else
                 CarregarNegociacaoAtual(pNegociacao, opcaoFinalizacao);
+        }
+
+        /// <summary>
+        /// In the cash screen a negotiation is loaded to be checked out.
+        /// </summary>
+        public override void CarregarNegociacao(ClsNegociacaoFull pNegociacao)
+        {
+            FinalizarNegociacao(pNegociacao);
         }
 
         private void CarregarNegociacaoAtual(ClsNegociacaoFull pNegociacao, OpcaoFinalizacaoCaixa opcaoFinalizacao)
@@ -1612,7 +1623,7 @@ namespace JalneRo.Comercial.Negociacao.Display
         /// </summary>
         public override void TransmitirNFeNFCe()
         {
-            if (FrmMensagem.ShowMsg($"Transmitir {this.NFeOuNFCeDisplay}?", $"{this.NFeOuNFCeDisplay}", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, useAsyncShow: true) == EnumMensagemResult.Yes)
+            if (FrmMensagem.ShowMsg($"Transmitir {this.NFeOuNFCeDisplay}?", $"{this.NFeOuNFCeDisplay}", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
             {
                 try
                 {
@@ -1620,7 +1631,7 @@ namespace JalneRo.Comercial.Negociacao.Display
 
                     if (this._caixa.GetOpcaoFinalizacao() == OpcaoFinalizacaoCaixa.NFe)
                     {
-                        var nfe = new ClsNFeInk(this._caixa, false, EnumModeloNF._55, ClsConfigNFe.GetInstancia().IndicadorPresenca, this.frmCaixa, false, null);
+                        var nfe = new ClsNFeInk(this._caixa, false, EnumModeloNF.NFe, ClsConfigNFe.GetInstancia().IndicadorPresenca, this.frmCaixa, false, null);
                         FrmNFeInk frmNFeInk = new FrmNFeInk(nfe, true);
                         frmNFeInk.ShowDialog();
                         if (this._caixa.Nfe != null)
@@ -1630,7 +1641,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                     {
                         // NFC-e is validated and saved before being attached and sent on the
                         // progress thread.
-                        var nfce = new ClsNFeInk(this._caixa, false, EnumModeloNF._65, this._caixa.IndicadorPresencaNFCe, this.GetFrmNegociacao(), false, null);
+                        var nfce = new ClsNFeInk(this._caixa, false, EnumModeloNF.NFCe, this._caixa.IndicadorPresencaNFCe, this.GetFrmNegociacao(), false, null);
                         nfce.Validar(true);
                         nfce.Save();
                         this._caixa.Nfe = nfce;
@@ -1639,12 +1650,12 @@ namespace JalneRo.Comercial.Negociacao.Display
                         if (this.GetFrmNegociacao().NegociacaoAtual != null)
                             this.GetFrmNegociacao().EstadoVisualizar();
 
-                        FrmMensagem.ShowMsg($"{this.NFeOuNFCeDisplay} transmitida com sucesso.", $"{this.NFeOuNFCeDisplay}", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                        FrmMensagem.ShowMsg($"{this.NFeOuNFCeDisplay} transmitida com sucesso.", $"{this.NFeOuNFCeDisplay}", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                     }
                 }
                 catch (Exception ex)
                 {
-                    FrmMensagem.ShowMsg(ex.Message, $"{this.NFeOuNFCeDisplay}", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                    FrmMensagem.ShowMsg(ex.Message, $"{this.NFeOuNFCeDisplay}", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                 }
             }
         }
@@ -1654,7 +1665,7 @@ namespace JalneRo.Comercial.Negociacao.Display
 
         public override void TransmitirCFeSAT()
         {
-            if (FrmMensagem.ShowMsg($"Transmitir CF-e/SAT?", $"CF-e/SAT", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, useAsyncShow: true) == EnumMensagemResult.Yes)
+            if (FrmMensagem.ShowMsg($"Transmitir CF-e/SAT?", $"CF-e/SAT", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
             {
                 try
                 {
@@ -1673,19 +1684,19 @@ namespace JalneRo.Comercial.Negociacao.Display
                     if (this.GetFrmNegociacao().NegociacaoAtual != null)
                         this.GetFrmNegociacao().EstadoVisualizar();
 
-                    FrmMensagem.ShowMsg("CF-e/SAT transmitida com sucesso.", "CF-e/SAT", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                    FrmMensagem.ShowMsg("CF-e/SAT transmitida com sucesso.", "CF-e/SAT", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                 }
                 catch (Exception ex)
                 {
                     ClsBDPostgreSQL.GetInstancia().RollBack();
 
-                    FrmMensagem.ShowMsg(ex.Message, "CF-e/SAT", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                    FrmMensagem.ShowMsg(ex.Message, "CF-e/SAT", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                 }
             }
         }
         public override void TransmitirCFeMFE()
         {
-            if (FrmMensagem.ShowMsg($"Transmitir CF-e/MFE?", $"CF-e/MFE", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, useAsyncShow: true) == EnumMensagemResult.Yes)
+            if (FrmMensagem.ShowMsg($"Transmitir CF-e/MFE?", $"CF-e/MFE", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
             {
                 try
                 {
@@ -1704,13 +1715,13 @@ namespace JalneRo.Comercial.Negociacao.Display
                     if (this.GetFrmNegociacao().NegociacaoAtual != null)
                         this.GetFrmNegociacao().EstadoVisualizar();
 
-                    FrmMensagem.ShowMsg("CF-e/MFE transmitida com sucesso.", "CF-e/MFE", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                    FrmMensagem.ShowMsg("CF-e/MFE transmitida com sucesso.", "CF-e/MFE", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                 }
                 catch (Exception ex)
                 {
                     ClsBDPostgreSQL.GetInstancia().RollBack();
 
-                    FrmMensagem.ShowMsg(ex.Message, "CF-e/MFE", EnumMensagemButtons.OK, EnumMensagemIcon.Information, useAsyncShow: true);
+                    FrmMensagem.ShowMsg(ex.Message, "CF-e/MFE", EnumMensagemButtons.OK, EnumMensagemIcon.Information);
                 }
             }
         }
@@ -1722,12 +1733,12 @@ namespace JalneRo.Comercial.Negociacao.Display
             if (!_caixa.Nfe.PodeImprimirDanfe())
                 throw new Exception("Não é possível imprimir o DANFE para " + this._caixa.Nfe.ModeloNFeOuNFCeDisplay + " na situação '" + this._caixa.Nfe.SituacaoNFeString + "'");
 
-            if (_caixa.Nfe.Modelo == EnumModeloNF._55)
+            if (_caixa.Nfe.Modelo == EnumModeloNF.NFe)
             {
                 var frmDanfe = new GarriLor.NFe.Danfe.FrmDanfe(this._caixa.Nfe);
                 frmDanfe.ShowDialog(this.GetFrmNegociacao());
             }
-            else if (_caixa.Nfe.Modelo == EnumModeloNF._65)
+            else if (_caixa.Nfe.Modelo == EnumModeloNF.NFCe)
             {
                 var danfeResumido = false;
                 var tipoEmissaoDanfe = GarriLor.NFe.FrmNFeSelecionarDanfeNFCe.Show(ref danfeResumido);

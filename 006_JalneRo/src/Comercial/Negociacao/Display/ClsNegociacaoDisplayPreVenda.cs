@@ -1,7 +1,6 @@
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.Negociacao.Contas;
 using JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm;
 using JalneRo.Comercial.Negociacao.Finalizacao;
 using JalneRo.StandAlone;

@@ -5,7 +5,6 @@ using JalneRo.Cadastros;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm;
 using JalneRo.Comercial.Negociacao.EntregaEfetivaItem;
-using JalneRo.Fiscal.NotaFiscal.NfeProdutoItemIBPTax;
 using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;

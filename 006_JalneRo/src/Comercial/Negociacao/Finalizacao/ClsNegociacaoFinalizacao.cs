@@ -5,13 +5,14 @@ using System.Linq;
 using System.Windows.Forms;
 using static FenvoVex.ClsStatica;
 using JalneRo.Padroes;
+using FenvoVex.Extensions;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.ImpressaoDigital;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
-using JalneRo.Comercial.Negociacao.Participante;
 using JalneRo.Comercial.Negociacao.Parcela;
+using JalneRo.Comercial.Negociacao.Participante;
 
 namespace JalneRo.Comercial.Negociacao.Finalizacao
 {

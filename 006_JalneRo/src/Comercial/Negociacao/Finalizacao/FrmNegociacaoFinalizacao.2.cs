@@ -2,7 +2,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Comercial.Negociacao.Parcela;
-using JalneRo.Comercial.Negociacao.Participante;
 using JalneRo.Exceptions;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Comercial;
@@ -16,6 +15,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using JalneRo.Comercial.Negociacao.Participante;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Comercial.Negociacao.Finalizacao
 {

@@ -8,14 +8,10 @@ using System.Windows.Forms;
 using FenvoVex;
 using FenvoVex.Componentes;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Empresas.Caixa;
 using JalneRo.Padroes.Print;
-using JalneRo.Estoque.ProdutoSaldo;
 using JalneRo.Exceptions;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
-using JalneRo.Financeiro.Conta;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
-using JalneRo.Cadastros.Participante;
 using JalneRo.Cadastros.DescontoCondicional;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Estoque.Transferencia.Pedido;
@@ -23,6 +19,7 @@ using JalneRo.Financeiro;
 using JalneRo.Padroes;
 using JalneRo.Comercial.Negociacao.Parcela;
 using JalneRo.Cadastros.Cliente;
+using FrmDefault = JalneRo.Padroes.FrmDefault;
 
 namespace JalneRo.Comercial.Negociacao.Finalizacao
 {

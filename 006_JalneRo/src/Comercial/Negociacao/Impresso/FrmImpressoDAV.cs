@@ -6,6 +6,9 @@ using FenvoVex;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using FrmModeloRelatorio = JalneRo.Padroes.FrmModeloRelatorio;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Negociacao.Impresso {
     public partial class FrmImpressoDAV : FrmModeloRelatorio {

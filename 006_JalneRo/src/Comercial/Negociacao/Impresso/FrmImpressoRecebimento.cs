@@ -5,6 +5,7 @@ using JalneRo.ImpressoraFiscal;
 using JalneRo.Padroes;
 using Microsoft.Reporting.WinForms;
 using FenvoVex;
+using FrmModeloRelatorio = JalneRo.Padroes.FrmModeloRelatorio;
 
 namespace JalneRo.Comercial.Negociacao.Impresso {
     public partial class FrmImpressoRecebimento : FrmModeloRelatorio {

@@ -1,14 +1,7 @@
 using ImpressoraFiscalFramework.Hash;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.TipoNegociacao;
-using JalneRo.Comercial.Cadastros.Cliente;
-using JalneRo.Estoque.MovimentacaoEstoque;
-using JalneRo.Estoque.Produto;
-using JalneRo.Estoque.Produto.Variante;
-using JalneRo.Financeiro.TipoRecebimento;
 using JalneRo.NortaNia;
 using JalneRo.Padroes;
-using JalneRo.Recursos;
 using JalneRo.Relatorios.Fiscal.Sintegra;
 using JalneRo.StateManagement;
 using Npgsql;
@@ -19,6 +12,7 @@ using GarriLor.NaturezaOperacao;
 using GarriLor.NotaFiscal;
 using System;
 using System.Collections.Generic;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Comercial.Negociacao.NotaConsumidor
 {

@@ -30,7 +30,7 @@ namespace JalneRo.Comercial.Negociacao.NotaConsumidor
         private ButtonDefault btnBuscarCfop;
         private System.ComponentModel.IContainer components = null;
 
-        public FrmNotaConsumidor(ClsNotaConsumidor pNotaConsumidor, bool pReadOnly) : base(Eoperacao.Alterar, Usuario.EnumModulo.indefinido)
+        public FrmNotaConsumidor(ClsNotaConsumidor pNotaConsumidor, bool pReadOnly) : base(Eoperacao.Alterar, Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
 

@@ -14,6 +14,7 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao.Impresso;
 using JalneRo.Padroes;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Negociacao.Parcela
 {

@@ -5,10 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using FenvoVex;
-using JalneRo.Comercial.Venda.Objetos;
-using JalneRo.Comercial.Venda.ConsultasReutilizaveis.Busca;
-using JalneRo.Comercial.Venda.Telas.Cadastros;
-using JalneRo.Comercial.Venda.ConsultasReutilizaveis;
 
 namespace JalneRo.Comercial.Negociacao.ValePresente {
     public class ClsValePresenteItem : IDataTreatment {

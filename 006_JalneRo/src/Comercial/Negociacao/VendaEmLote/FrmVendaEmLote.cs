@@ -378,7 +378,7 @@ namespace JalneRo.Comercial.Negociacao.VendaEmLote
                     }
 
                     var msg = $"Envio de boletos finalizado!\nBoletos enviados: {qtdBoletosEnviados} de {qtdBoletosSelecionados}.{(exceptionList.Count > 0 ? $"\nVá em \"Detalhes\" para mais informações sobre os boletos não enviados." : "")}";
-                    FenvoVex.Mensagem.FrmMensagem.ShowMsg(msg, "Envio de Boletos", FenvoVex.Mensagem.EnumMensagemButtons.OK, exceptionList.Count > 0 ? FenvoVex.Mensagem.EnumMensagemIcon.Warning : FenvoVex.Mensagem.EnumMensagemIcon.Information, details: exceptionList.Count > 0 ? string.Join(System.Environment.NewLine, exceptionList.Select(it => it.Message)) : "");
+                    FenvoVex.Mensagem.FrmMensagem.ShowMsg(msg, "Envio de Boletos", FenvoVex.Mensagem.EnumMensagemButtons.OK, exceptionList.Count > 0 ? FenvoVex.Mensagem.EnumMensagemIcon.Warning : FenvoVex.Mensagem.EnumMensagemIcon.Information, pDetalhes: exceptionList.Count > 0 ? string.Join(System.Environment.NewLine, exceptionList.Select(it => it.Message)) : "");
                 };
                 // The dialog is modal, so the whole send runs before the finally below restores
                 // the cursor.

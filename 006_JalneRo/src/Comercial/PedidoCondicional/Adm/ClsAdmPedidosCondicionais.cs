@@ -5,6 +5,7 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.PedidoCondicional.Retorno;
 using JalneRo.Padroes;
 using FenvoVex;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.PedidoCondicional.Adm
 {

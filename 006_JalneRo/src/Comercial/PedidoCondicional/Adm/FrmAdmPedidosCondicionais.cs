@@ -10,7 +10,6 @@ using JalneRo.Comercial.PedidoCondicional.Retorno;
 using JalneRo.ImpressoraFiscal;
 using JalneRo.ImpressoraNaoFiscal;
 using JalneRo.Padroes;
-using JalneRo.Padroes.DAOs;
 using FenvoVex.Mensagem;
 
 namespace JalneRo.Comercial.PedidoCondicional.Adm

@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Comercial.PedidoCondicional.Produto.Pedido;
 using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;
@@ -8,7 +7,6 @@ using FenvoVex;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using static JalneRo.Padroes.FrmDeterminaRelatorio;
 
 namespace JalneRo.Comercial.PedidoCondicional.Retorno
 {

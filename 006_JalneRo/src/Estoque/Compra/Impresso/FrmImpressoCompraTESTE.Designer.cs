@@ -17,7 +17,7 @@ namespace JalneRo.Estoque.Compra.Impresso
         private System.Windows.Forms.BindingSource IImpressoCompraBindingSource;
 
         public FrmImpressoCompraTESTE(IImpressoCompra pCompra, bool pExibirValores)
-            : base(Administrativo.Usuario.ClsModulo.Modulo.indefinido)
+            : base(Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
 

@@ -21,6 +21,7 @@ using GarriLor.Tributacao.SitTrib.Pis;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Estoque.NotaEntrada.Especificacao
 {

@@ -200,7 +200,8 @@ namespace JalneRo.Estoque.Transferencia.Pedido
                         DateTime.MinValue,
                         ClsDadosEmpresa.GetCNPJ(connLoja).CNPJSemFormatacao,
                         0,
-                        this
+                        this,
+                        null
                     );
 
                     // Each item's own quantity object is passed to the transfer item, not a copy
@@ -222,7 +223,7 @@ namespace JalneRo.Estoque.Transferencia.Pedido
                     ClsTransferenciaRecebimento transferenciaRecebimento = new ClsTransferenciaRecebimento(
                         ClsTransferenciaSaidaFull.Get(ClsTransferenciaSaida.GetByPedidoTransferencia(GetId(), true)));
 
-                    transferenciaRecebimento.ConfirmarRecebimento(new EventStatusTransferenciaTransmissaoChanged(StatusTransmissaoChanged), ClsBDPostgreSQL.GetInstancia().Conexao, connLoja);
+                    transferenciaRecebimento.ConfirmarRecebimento(new EventStatusTransferenciaTransmissaoChanged(StatusTransmissaoChanged), ClsBDPostgreSQL.GetInstancia().Conexao, connLoja, false);
 
                     // Atualiza o status após transmitir e confirmar o recebimento
                     transferencia.Status = EnumTransferenciaSaidaStatus.PedidoDeOutraLoja;
@@ -347,7 +348,7 @@ namespace JalneRo.Estoque.Transferencia.Pedido
                     {
                         pedidoTransferencia = new ClsTransferenciaPedido(
                             dr.GetInt64(dr.GetOrdinal("id_transferencia_pedido")),
-                            pNegociacao == null ? new ClsNegociacao(dr.GetInt64(dr.GetOrdinal("id_negociacao")), DateTime.MinValue) : pNegociacao,
+                            pNegociacao == null ? new ClsNegociacao(dr.GetInt64(dr.GetOrdinal("id_negociacao")), DateTime.MinValue, null, false, 0, 0, 0, 0, 0, 0, 0, 0, 0, null, null, null, 0, 0, true, false) : pNegociacao,
                             dr.GetDateTime(dr.GetOrdinal("data_hora")),
                             new List<ClsTransferenciaPedidoItem>());
 

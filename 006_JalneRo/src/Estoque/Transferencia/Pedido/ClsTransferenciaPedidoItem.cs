@@ -6,6 +6,7 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Comercial.Negociacao;
 using System.Linq;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Estoque.Transferencia.Pedido
 {

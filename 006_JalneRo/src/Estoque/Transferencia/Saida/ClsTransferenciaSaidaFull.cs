@@ -5,11 +5,8 @@ using System;
 using System.Collections.Generic;
 using FenvoVex;
 using System.Data;
-using JalneRo.Comercial.CondicaoPagamento;
-using JalneRo.Administrativo.ContasPgtoRcbto.ContasPagarReceber;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Estoque.Transferencia.Status;
 using System.Linq;
 using JalneRo.Cadastros.Produto;
 using System.IO;
@@ -20,6 +17,7 @@ using JalneRo.Estoque.Transferencia.Impressao;
 using JalneRo.Comercial.NFe;
 using GarriLor.NFe;
 using JalneRo.Estoque.Transferencia.Pedido;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Estoque.Transferencia.Saida
 {
@@ -103,7 +101,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
             // The transmission time is stored only once the transfer has left this store. Statuses
             // NaoTransmitida and PedidoDeOutraLoja leave it null, along with transferido and the
             // confirmation time.
-            if (this._status != EnumTransferenciaSaidaStatus.NaoTransmitida && this._status != EnumTransferenciaSaidaStatus.PedidoDeOutraLoja)
+            if (this._status != EnumTransferenciaSaidaStatus.EmDigitacao && this._status != EnumTransferenciaSaidaStatus.PedidoDeOutraLoja)
             {
                 _command.Parameters["@data_hora_transmissao"].Value = this._dataHoraTransmissao;
 
@@ -248,7 +246,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
             _command.Parameters.Add("@cnpj", NpgsqlDbType.Varchar);
             _command.Parameters.Add("@envio_confirmado", NpgsqlDbType.Boolean);
 
-            if (pTransferencia.Status != EnumTransferenciaSaidaStatus.NaoTransmitida &&
+            if (pTransferencia.Status != EnumTransferenciaSaidaStatus.EmDigitacao &&
                 pTransferencia.Status != EnumTransferenciaSaidaStatus.PedidoDeOutraLoja)
             {
                 _command.Parameters["@data_hora_transmissao"].Value = pTransferencia.DataHoraTransmissao;
@@ -911,7 +909,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
                 this._onStatusChanged("Consultando Status", false, false);
 
                 var _sucesso = (bool)_command.ExecuteScalar();
-                this.Status = _sucesso ? EnumTransferenciaSaidaStatus.Transmitida : EnumTransferenciaSaidaStatus.NaoTransmitida;
+                this.Status = _sucesso ? EnumTransferenciaSaidaStatus.Transmitida : EnumTransferenciaSaidaStatus.EmDigitacao;
 
                 if (this.Status == EnumTransferenciaSaidaStatus.Transmitida)
                 {

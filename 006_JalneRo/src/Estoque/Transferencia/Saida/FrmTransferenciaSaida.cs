@@ -19,6 +19,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using FrmModeloFull = JalneRo.Padroes.FrmModeloFull;
 
 namespace JalneRo.Estoque.Transferencia.Saida
 {
@@ -196,7 +197,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
             // as none, so a new one can be generated.
             if (this.bdsTransferenciaSaida.Current != null &&
                 ((ClsTransferenciaSaidaFull)this.bdsTransferenciaSaida.Current).GetId() > 0 &&
-                ClsNFe.Exists((INFeOrigem)this.bdsTransferenciaSaida.Current, ClsEnums.GetValuesWithExceptions<SituacaoNFe>(SituacaoNFe.DENEGADA)))
+                (GarriLor.NFe.ClsNFeFull.GetByOrigem(null, (INFeOrigem)this.bdsTransferenciaSaida.Current, ClsEnums.GetValuesWithExceptions<SituacaoNFe>(SituacaoNFe.Denegada)).Count > 0))
             {
                 this.btnGerarOuAbrirNFe.GerarOuAbrir = false;
             } else
@@ -282,6 +283,9 @@ namespace JalneRo.Estoque.Transferencia.Saida
                 null,
                 new List<ClsTransferenciaSaidaItem>(),
                 DateTime.MinValue,
+                null,
+                0,
+                null,
                 null);
             this.bdsTransferenciaSaida.DataSource = novaTransferencia;
             // The callback is attached after the data source is set, because OnStatusChanged reads
@@ -321,9 +325,9 @@ namespace JalneRo.Estoque.Transferencia.Saida
                 // In change mode the clone taken on entry goes to Update together with the edited
                 // record. New records use Save instead.
                 if (base.EstadoAtual == Estados.Alterar)
-                    _transferencia.Update((ClsTransferenciaSaidaFull)this.bdsTransferenciaSaida.Current, validarStatus: true);
+                    _transferencia.Update((ClsTransferenciaSaidaFull)this.bdsTransferenciaSaida.Current, null); // the older API also took validarStatus: true; the current Update has no status check
                 else
-                    ((ClsTransferenciaSaidaFull)this.bdsTransferenciaSaida.Current).Save(out _, false, validarStatus: true);
+                    ((ClsTransferenciaSaidaFull)this.bdsTransferenciaSaida.Current).Save(out _, false, null); // the older API also took validarStatus: true; the current Save has no status check
             }
             catch (Exception ex)
             {
@@ -734,7 +738,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
             {
                 // Denied NF-e records are left out, matching the lookup that sets the button mode,
                 // so the button's mode and this action agree.
-                var nfe = ClsNFeFull.GetByOrigem(null, (INFeOrigem)this.bdsTransferenciaSaida.Current, ClsEnums.GetValuesWithExceptions<SituacaoNFe>(SituacaoNFe.DENEGADA)).FirstOrDefault();
+                var nfe = ClsNFeFull.GetByOrigem(null, (INFeOrigem)this.bdsTransferenciaSaida.Current, ClsEnums.GetValuesWithExceptions<SituacaoNFe>(SituacaoNFe.Denegada)).FirstOrDefault();
 
                 FrmNFeInk frm = null;
                 if (nfe != null)
@@ -1056,7 +1060,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
             this.dupQtdAInserir.Size = new System.Drawing.Size(107, 20);
             this.dupQtdAInserir.TabIndex = 1;
             this.dupQtdAInserir.Text = "1";
-            this.dupQtdAInserir.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Quantidade;
+            this.dupQtdAInserir.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupQtdAInserir.ValorPadrao_User = "0";
             this.dupQtdAInserir.ValorUpDown_User = new decimal(new int[] {
             1,

@@ -1,7 +1,7 @@
 namespace JalneRo.Padroes.Componentes.ButtonsEntrada
 {
     [System.ComponentModel.ToolboxItem(true)]
-    public class UserControlButtonNF : UserControlButton
+    public class UserControlButtonNF : GerarOuAbrirButton.GerarOuAbrirButton
     {
         /// <summary> 
         /// Required designer variable.

@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static JalneRo.FrmModeloFull;
 
 namespace JalneRo.Padroes.Componentes.ImageSlider
 {
@@ -595,7 +594,7 @@ namespace JalneRo.Padroes.Componentes.ImageSlider
         /// <para>DocInicial</para>
         /// </summary>
         /// <param name="pFrmParent"></param>
-        public void ExecuteFormParentShow(FrmDefault pFrmParent)
+        public void ExecuteFormParentShow(FenvoVex.FrmDefault pFrmParent)
         {
             // pFrmParent is not used. Only the handler attached through FormParentShow_User runs.
             _formParentShow_User?.Invoke(this, null);
@@ -615,7 +614,7 @@ namespace JalneRo.Padroes.Componentes.ImageSlider
         /// Recebe o sender, de quem veio o evento. Normalmente o form irá passar (this)
         /// </summary>
         /// <param name="pFrmParent"></param>
-        public void FormParentLoad(FrmDefault pFrmParent)
+        public void FormParentLoad(FenvoVex.FrmDefault pFrmParent)
         {
             FrmParent = pFrmParent;
         }

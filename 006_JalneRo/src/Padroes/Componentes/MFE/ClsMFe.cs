@@ -128,23 +128,23 @@ public abstract class ClsMFe
     }
 
     /// <summary>
-    /// Kretus and Elgin both map to ClsMFEElgin; an unlisted brand throws ExcMFe.
+    /// Both Elgin models (Smart MFE and Linker C1) map to ClsMFEElgin; an unlisted brand throws ExcMFe.
     /// </summary>
     private static ClsMFe CarregaByEquipamento(EnumEquipamentoMFE equipamento)
     {
         switch (equipamento)
         {
-            case EnumEquipamentoMFE.Gertec:
+            case EnumEquipamentoMFE.Gertec_GerMFE:
                 return new ClsMFEGertec();
             case EnumEquipamentoMFE.Tanca:
                 return new ClsMFETanca();
             case EnumEquipamentoMFE.Dimep:
                 return new ClsMFEDimep();
-            case EnumEquipamentoMFE.Care:
+            case EnumEquipamentoMFE.Cs_devices:
                 return new ClsMFECare();
-            case EnumEquipamentoMFE.Kretus:
+            case EnumEquipamentoMFE.Elgin_LinkerC1:
                 return new ClsMFEElgin();
-            case EnumEquipamentoMFE.Elgin:
+            case EnumEquipamentoMFE.Elgin_SmartMFE:
                 return new ClsMFEElgin();
             default:
                 throw new ExcMFe("Equipamento MFE não é válido");

@@ -10,7 +10,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.NegociarValor;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.ContaDigital;
-using JalneRo.ContaDigital.Dto.Response;
 using JalneRo.ContaDigital.Enums;
 using JalneRo.ContaDigital.Interface;
 using JalneRo.Padroes.Componentes.Pix;
@@ -427,7 +426,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
             // Regular TEF is used whenever it applies. Otherwise the integrated terminal is used,
             // unless the Pix dialog forced the integrated one.
-            EnumTipoTef tipoTefDefinido = PossuiPagamentoTEF ? EnumTipoTef.Normal : EnumTipoTef.PagamentoIntegrado;
+            EnumTipoTef tipoTefDefinido = PossuiPagamentoTEF ? EnumTipoTef.Tef : EnumTipoTef.PagamentoIntegrado;
 
             if (statusQrCodePixContaDigitalDialog == EnumStatusQrCodePixContaDigitalDialog.ContinuarComPagamentoIntegrado)
                 tipoTefDefinido = EnumTipoTef.PagamentoIntegrado;
@@ -444,7 +443,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                 // and a POS is configured. This second query does not filter out skipped
                 // installments.
                 parcelasATEF = Parcelas.FindAll(it => !it.IsTEFAprovado && !it.CobrancaPagaPelaContaDigital && formasPagamento.Contains(it.FormaPagamento)).OfType<ITEFParcela>().ToList();
-                if (tipoTefDefinido == EnumTipoTef.Normal && parcelasATEF.Any())
+                if (tipoTefDefinido == EnumTipoTef.Tef && parcelasATEF.Any())
                 {
                     var configPagamentoIntegrado = new ClsConfigPagamentoIntegrado();
                     if (configPagamentoIntegrado.POSs.Any())

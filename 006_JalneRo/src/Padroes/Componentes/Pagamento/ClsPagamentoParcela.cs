@@ -10,7 +10,6 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCa
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Cadastros.InstituicaoFinanceira;
 using JalneRo.TEF;
-using JalneRo.Financeiro.Receber;
 using GarriLor.NFe.FormaPagamento;
 using FenvoVex;
 using FenvoVex.Extensions;

@@ -7,17 +7,10 @@ using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
-using JalneRo.Financeiro.Cobrancas;
 using QualaRio;
-using static RognusNFCeFramework.Api.EnumFormasPagamentoNFC;
-using static GarvoTro.XSD_R202.TCTribMun;
-using static JalneRo.Comercial.ComissionadosVendedor.ClsPedidoVenda;
-using static DaldeVio.Cobrancas.ClsCobranca;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
-using JalneRo.Comercial.CaixaConsulta;
 using JalneRo.Financeiro.Adm;
-using JalneRo.TEF.Pinpad;
 
 namespace JalneRo.Padroes.Componentes.Pagamento
 {

@@ -3,7 +3,6 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 using global::FenvoVex;
 using global::FenvoVex.Componentes;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Insumos;
 
 partial class FrmPagamento {
     /// <summary>

@@ -54,7 +54,6 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
         #region Controles
 
-        private System.ComponentModel.IContainer components = null;
         private DataGridViewChange dtgParcelas;
         private ContextMenuStripDefault cmsParcelas;
         private ToolStripMenuItemDefault tsmCartaoCredito;

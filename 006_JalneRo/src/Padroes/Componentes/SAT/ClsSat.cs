@@ -1,5 +1,4 @@
 using LinkConfig;
-using JalneRo.Padroes.Componentes.Impressora;
 using JalneRo.Padroes.Componentes.SAT.Retorno;
 using FenvoVex.Extensions;
 using System;
@@ -163,45 +162,45 @@ namespace JalneRo.Padroes.Componentes.SAT
         }
 
         /// <summary>
-        /// Maps the configured equipment to its wrapper. Some enum names differ from the class
-        /// chosen, such as SATNCR, which builds ClsSatTanca. Unknown values throw ExcSAT.
+        /// Maps the configured equipment to its wrapper (Kryptus builds ClsSatKryptus, Tanca builds
+        /// ClsSatTanca, and so on). Unknown values throw ExcSAT.
         /// </summary>
         private static ClsSat CarregaByEquipamento(EnumEquipamentoSAT equipamento)
         {
            
             switch (equipamento)
             {
-                case EnumEquipamentoSAT.SATDARUMA:
+                case EnumEquipamentoSAT.Daruma:
                     return new ClsSatDaruma();
-                case EnumEquipamentoSAT.SATBEMATECH:
+                case EnumEquipamentoSAT.Bematech:
                     return new ClsSatBematech();
-                case EnumEquipamentoSAT.SATNCR:
+                case EnumEquipamentoSAT.Tanca:
                     return new ClsSatTanca();
-                case EnumEquipamentoSAT.EMULADOR:
+                case EnumEquipamentoSAT.Emulador:
                     return new ClsSatEmulador();
-                case EnumEquipamentoSAT.SATSCOPUS:
+                case EnumEquipamentoSAT.Kryptus:
                     return new ClsSatKryptus();
-                case EnumEquipamentoSAT.SATDIMEP:
+                case EnumEquipamentoSAT.Dimep:
                     return new ClsSatDimep();
-                case EnumEquipamentoSAT.SATELGIN_LINKER1:
+                case EnumEquipamentoSAT.Elgin_Linker1:
                     return new ClsSatElgin_Linker1();
-                case EnumEquipamentoSAT.SATELGIN_LINKER2:
+                case EnumEquipamentoSAT.Elgin_Linker2:
                     return new ClsSatElgin_Linker2();
-                case EnumEquipamentoSAT.SATELGIN_SMART:
+                case EnumEquipamentoSAT.Elgin_Smart:
                     return new ClsSatElgin_Smart();
-                case EnumEquipamentoSAT.SATEPSON:
+                case EnumEquipamentoSAT.Epson:
                     return new ClsSatEpson();
-                case EnumEquipamentoSAT.SATNITERE:
+                case EnumEquipamentoSAT.Nitere:
                     return new ClsSatNitere();
-                case EnumEquipamentoSAT.SATSWEDA:
+                case EnumEquipamentoSAT.Sweda:
                     return new ClsSatSweda();
-                case EnumEquipamentoSAT.SATBRILEDEX:
+                case EnumEquipamentoSAT.BrileDex:
                     return new ClsSatBrileDex();
-                case EnumEquipamentoSAT.SATGERTEC:
+                case EnumEquipamentoSAT.Gertec:
                     return new ClsSatGertec();
-                case EnumEquipamentoSAT.SATCARE:
+                case EnumEquipamentoSAT.Care:
                     return new ClsSatCare();
-                case EnumEquipamentoSAT.SATJETWAY:
+                case EnumEquipamentoSAT.Jetway:
                     return new ClsSatJetway();
                 default:
                     throw new ExcSAT("Equipamento SAT não é válido");

@@ -4,7 +4,7 @@ namespace JalneRo.Padroes.Componentes.SAT
 {
 
     /// <summary>
-    /// Selected for EnumEquipamentoSAT.SATSCOPUS; fixed test-environment identifiers.
+    /// Selected for EnumEquipamentoSAT.Kryptus; fixed test-environment identifiers.
     /// </summary>
     public class ClsSatKryptus : ClsSat
     {

@@ -4,7 +4,7 @@ namespace JalneRo.Padroes.Componentes.SAT
 {
 
     /// <summary>
-    /// Selected for EnumEquipamentoSAT.SATNCR; fixed test-environment identifiers.
+    /// Selected for EnumEquipamentoSAT.Tanca; fixed test-environment identifiers.
     /// </summary>
     public class ClsSatTanca : ClsSat
     {

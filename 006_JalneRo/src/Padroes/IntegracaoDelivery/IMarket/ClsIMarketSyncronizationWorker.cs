@@ -51,7 +51,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.IMarket
             // Saved only when every step has finished; an exception skips this, so the same
             // products are resent next run. Value throws if there was no movement at all.
             ClsConfigKeyValue.SetValue(
-                name: "id_produto_movimentacao_sincronizacao_imarket",
+                key: "id_produto_movimentacao_sincronizacao_imarket",
                 value: lastMovimentacaoId.Value
             );
 

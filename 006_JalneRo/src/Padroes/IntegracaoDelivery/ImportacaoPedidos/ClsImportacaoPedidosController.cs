@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Atendimento.AtendimentoDelivery.Ifood.Pedidos;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo;
 using JalneRo.Administrativo.Parametrizacoes.ConfigLojasOnline;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples;

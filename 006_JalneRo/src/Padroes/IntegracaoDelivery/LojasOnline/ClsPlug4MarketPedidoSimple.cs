@@ -8,7 +8,6 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Delivery;
 using JalneRo.Padroes.Componentes.Pagamento;
-using JalneRo.Padroes.ImpressaoDocumentos;
 using JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos;
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Contracts.Order.GetOrder;
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Resources;
@@ -202,7 +201,7 @@ public class ClsPlug4MarketPedidoSimple : IImportacaoPedidoCard
         {
             var produtoFrete = _produtoRepository.SincronizaProdutoVinculado();
             produtoFrete.PrecoVenda = order.ShippingCost.Value;
-            atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoFrete, 1, produtoFrete.CodNcm));
+            atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoFrete, 1, produtoFrete.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
         }
 
         // Linked products are fetched in one query and keyed by the id as a string, matching the
@@ -223,7 +222,7 @@ public class ClsPlug4MarketPedidoSimple : IImportacaoPedidoCard
             // The marketplace price overrides the registered selling price for this sale only. The
             // product is not saved here.
             produto.PrecoVenda = i.Price!.Value;
-            atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produto, (decimal)i.Quantity!.Value, produto.CodNcm));
+            atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produto, (decimal)i.Quantity!.Value, produto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
         });
 
         // The per-item discounts are summed into one sale-level discount. For example, items with

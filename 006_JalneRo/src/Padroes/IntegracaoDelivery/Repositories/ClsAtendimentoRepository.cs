@@ -3,11 +3,8 @@ using System.Data.Common;
 using FenvoVex.Extensions;
 using JalneRo.Padroes.IntegracaoDelivery.Repositories.Base;
 using FenvoVex.Mensagem;
-using JalneRo.Padroes.IntegracaoDelivery.DataAccess;
-using JalneRo.Padroes.IntegracaoDelivery.IMarket.LinkData;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataSimples;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Empresa;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
 {

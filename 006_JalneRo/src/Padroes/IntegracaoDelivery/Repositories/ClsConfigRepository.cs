@@ -12,7 +12,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
 {
     public class ClsConfigRepository : ClsRepositoryBase
     {
-        private Crypt cs = new Crypt();
+        private LinkConfig.Crypt cs = new LinkConfig.Crypt();
 
         /// <summary>
         /// A null token stores a null value, which clears the saved token.

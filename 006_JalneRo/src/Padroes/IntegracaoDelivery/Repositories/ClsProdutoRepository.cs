@@ -1,4 +1,3 @@
-using JalneRo.Administrativo.Configuracoes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Fornecedor;
@@ -10,7 +9,6 @@ using Npgsql;
 using FenvoVex.Extensions;
 using GarriLor.Tributacao.SitTrib.Icms;
 using System.Linq;
-using static FenvoVex.Extensions.ClsNpgsqlExtensions;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
 {

@@ -173,7 +173,7 @@ namespace JalneRo.Padroes.ThreadManagement.AndamentoThread
 
             pForm.Owner = pFormOwner;
 
-            Executar(pForm, pMetodo, pParams);
+            Executar((IAndamentoThreadTela)pForm, pMetodo, pParams);
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace JalneRo.Padroes.ThreadManagement.AndamentoThread
         /// <param name="pParams"></param>
         public void Executar(EventMetodoThread pMetodo, params object[] pParams)
         {
-            Executar(new FrmAndamentoThread(this, false), pMetodo, pParams);
+            Executar((IAndamentoThreadTela)new FrmAndamentoThread(this, false), pMetodo, pParams);
         }
 
         /// <summary>

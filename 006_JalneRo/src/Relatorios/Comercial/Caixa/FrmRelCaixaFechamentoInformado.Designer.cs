@@ -173,7 +173,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa
             this.uscVendedorBusca.ReadOnly_User = false;
             this.uscVendedorBusca.Size = new System.Drawing.Size(346, 22);
             this.uscVendedorBusca.TabIndex = 1;
-            this.uscVendedorBusca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.GAbreFormulario;
+            this.uscVendedorBusca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscVendedorBusca.Limpar_User += new System.EventHandler(this.uscVendedorBusca_Limpar_User);
             // 
             // bdsEstacao

@@ -6,6 +6,7 @@ using JalneRo.Padroes;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Relatorios.Comercial.Caixa.Resumo;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Caixa
 {

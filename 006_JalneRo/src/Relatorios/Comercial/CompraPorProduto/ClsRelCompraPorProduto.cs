@@ -11,7 +11,6 @@ using System.Linq;
 using System.Text;
 using NpgsqlTypes;
 using System.Data;
-using JalneRo.Relatorios.Venda.Servicos.ServicosPorServicos;
 
 namespace JalneRo.Relatorios.Comercial.CompraPorProduto
 {

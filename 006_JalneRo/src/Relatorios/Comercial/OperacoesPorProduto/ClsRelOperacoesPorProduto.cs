@@ -1,8 +1,6 @@
 using FenvoVex;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Comercial.MovimentacaoEstoque;
-using JalneRo.Comercial.MovimentacaoEstoque.Item;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Componentes;
 using Npgsql;

@@ -256,7 +256,7 @@ namespace JalneRo.Relatorios.Comercial.PedidoCondicional
         private FenvoVex.Componentes.UserControlPeriodo uscPeriodo;
         private FenvoVex.Componentes.LabelDefault labelDefault1;
         private FenvoVex.Componentes.UserControlBusca uscCliente;
-        private Cadastros.Cliente.FrmClienteBusca frmClienteBusca;
+        private JalneRo.Cadastros.Cliente.FrmClienteBusca frmClienteBusca;
         private FenvoVex.Componentes.LabelDefault labelDefault5;
         private FenvoVex.Componentes.ComboBoxDefault cmbAgrupamento;
         private FenvoVex.Componentes.LabelDefault labelDefault3;

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Comercial.PedidoCondicional;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Cadastros.Configuracoes;
 using JalneRo.Relatorios;
-using JalneRo.Administrativo.EmpresaFilial;
 
 namespace JalneRo.Relatorios.Comercial.PedidoCondicional
 {

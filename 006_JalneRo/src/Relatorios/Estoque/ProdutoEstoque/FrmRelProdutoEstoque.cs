@@ -10,7 +10,7 @@ using Microsoft.Reporting.WinForms;
 using static FenvoVex.ClsStatica;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Padroes;
-using JalneRo.Cadastros.GrupoEmpresaEmpresaFilial;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Estoque.ProdutoEstoque
 {
@@ -169,8 +169,8 @@ namespace JalneRo.Relatorios.Estoque.ProdutoEstoque
         private FrmMarcaBusca frmMarcaBusca;
         private FenvoVex.Componentes.BindingSourceDefault bdsMarca;
         private FenvoVex.Componentes.GroupBoxDefault groupBoxDefault1;
-        private Cadastros.Produto.GrupoSubGrupo.UscSubgrupo uscSubgrupo;
-        private Cadastros.Produto.GrupoSubGrupo.UscGrupo uscGrupo;
+        private JalneRo.Cadastros.Produto.GrupoSubGrupo.UscSubgrupo uscSubgrupo;
+        private JalneRo.Cadastros.Produto.GrupoSubGrupo.UscGrupo uscGrupo;
         private FenvoVex.Componentes.TextBoxDefault txtAplicacao;
         private FenvoVex.Componentes.LabelDefault labelDefault4;
         
@@ -342,7 +342,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoEstoque
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             this.bdsModeloCabecalho.SupportsSorting_User = true;
             // 
             // bdsProdutoEstoque

@@ -7,20 +7,14 @@ using JalneRo.Padroes;
 using static FenvoVex.ClsStatica;
 using Microsoft.Reporting.WinForms;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Padroes.Estrategias;
 using JalneRo.Comercial.Caixa;
 using FenvoVex;
 using Registro;
-using JalneRo.Padroes.Codigobarras;
-using JalneRo.Padroes.QrCode;
 using JalneRo.Administrativo.Usuario;
 using static JalneRo.Administrativo.Usuario.EnumModulo;
-using JalneRo.Cadastros.Pessoa;
-using JalneRo.Cadastros.Pessoa.Forms;
-using JalneRo.Padroes.Estrategias.Relatorios;
-using JalneRo.Cadastros.Configuracao;
 using JalneRo.Padroes.Componentes;
 using JalneRo.Padroes.Componentes.BuscaProdutos;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Estoque.ProdutoEstoqueRetroativo
 {
@@ -163,7 +157,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoEstoqueRetroativo
 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Padroes.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // bdsProdutoEstoqueRetroativoItem
             // 

@@ -9,6 +9,7 @@ using FenvoVex;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Estoque.ProdutoFinanceiro
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
-using JalneRo.Comandas.Tablet.Pedidos;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Fornecedor;
@@ -48,7 +47,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoFinanceiro
                     txtEstoqueLimiteMenor.Text,
                     rdbPrecoCusto.Checked ? EnumTipoExibicaoPreco.custo : 
                     (rdbPrecoVenda.Checked ? EnumTipoExibicaoPreco.venda : 
-                    EnumTipoExibicaoPreco.ambos_custo_venda));
+                    EnumTipoExibicaoPreco.ambos));
 
                 // An empty result keeps the previous binding sources, so the last report shown
                 // stays on screen under the message.
@@ -261,7 +260,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoFinanceiro
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Padroes.ClsModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Relatorios.ClsModeloCabecalho);
             this.bdsModeloCabecalho.SupportsSorting_User = true;
             // 
             // labelDefault1

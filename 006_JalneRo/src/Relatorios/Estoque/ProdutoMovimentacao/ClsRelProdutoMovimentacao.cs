@@ -3,7 +3,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoMovimentacao
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Cadastros.Produto;
+    using JalneRo.Cadastros.Produto;
     using Npgsql;
     using Padroes;
     using FenvoVex;

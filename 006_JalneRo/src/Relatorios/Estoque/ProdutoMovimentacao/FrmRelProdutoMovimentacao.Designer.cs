@@ -79,7 +79,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoMovimentacao
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // bdsRelProdutoMovimentacao
             // 

@@ -6,6 +6,7 @@ namespace JalneRo.Relatorios.Estoque.ProdutoMovimentacao
     using Microsoft.Reporting.WinForms;
     using Padroes;
     using FenvoVex;
+    using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
     public partial class FrmRelProdutoMovimentacao : FrmModeloRelatorioComFiltro
     {

@@ -3,7 +3,7 @@ namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Cadastros.Produto;
+    using JalneRo.Cadastros.Produto;
 
     #region DATA OBJECT: 
 

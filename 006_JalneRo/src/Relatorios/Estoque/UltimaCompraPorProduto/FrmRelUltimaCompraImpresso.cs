@@ -1,14 +1,13 @@
 using JalneRo.Administrativo;
 using JalneRo.Cadastros.Produto;
-using JalneRo.InterfaceComum;
 using JalneRo.Padroes;
-using JalneRo.Vendas;
 using Microsoft.Reporting.WinForms;
 using FenvoVex;
 using FenvoVex.Componentes;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
 {
@@ -29,7 +28,7 @@ namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
 
         #region Construtores
         public FrmRelUltimaCompraImpresso()
-            : base(Usuario.EnumModulo.rel_ultimas_compras_produto)
+            : base(Administrativo.Usuario.EnumModulo.rel_ultimas_compras_produto)
         {
             InitializeComponent();
 
@@ -37,7 +36,7 @@ namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
         }
 
         public FrmRelUltimaCompraImpresso(ClsProduto pProduto)
-            : base(Usuario.EnumModulo.rel_ultimas_compras_produto)
+            : base(Administrativo.Usuario.EnumModulo.rel_ultimas_compras_produto)
         {
             InitializeComponent();
 
@@ -222,7 +221,7 @@ namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.InterfaceComum.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // bdsUltimaCompraItem
             // 
@@ -336,7 +335,7 @@ namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
             this.uscProduto.ReadOnly_User = false;
             this.uscProduto.Size = new System.Drawing.Size(262, 22);
             this.uscProduto.TabIndex = 0;
-            this.uscProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Consulta;
+            this.uscProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscProduto.Limpar_User += new System.EventHandler(this.uscProduto_Limpar_User);
             // 
             // bdsProdutoBusca

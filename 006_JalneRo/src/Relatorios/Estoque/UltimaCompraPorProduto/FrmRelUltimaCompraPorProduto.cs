@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
 using LinkConfig;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
 {

@@ -5,6 +5,7 @@ using JalneRo.Padroes;
 using JalneRo.Administrativo.Usuario;
 using FenvoVex;
 using System.ComponentModel;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Financeiro.ClienteCobranca {
     /// <summary>
@@ -219,7 +220,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca {
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             this.bdsModeloCabecalho.SupportsSorting_User = true;
             // 
             // labelDefault1

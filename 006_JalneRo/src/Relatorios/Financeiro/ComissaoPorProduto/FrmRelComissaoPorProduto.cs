@@ -210,7 +210,7 @@ namespace JalneRo.Relatorios.Financeiro.ComissaoPorProduto
 			// 
 			// bdsModeloCabecalho
 			// 
-			this.bdsModeloCabecalho.DataSource = typeof(IModeloCabecalho);
+			this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
 			this.bdsModeloCabecalho.SupportsSorting_User = true;
 			// 
 			// bdsComissaoPorProduto

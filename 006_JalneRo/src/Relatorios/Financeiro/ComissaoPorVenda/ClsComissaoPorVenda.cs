@@ -170,7 +170,7 @@ namespace JalneRo.Relatorios.Financeiro.ComissaoPorVenda
                             vendedor = new ClsUsuario(rs.GetInt64(rs.GetOrdinal("id_usuario")),
                                 rs.GetString(rs.GetOrdinal("login_usuario")),
                                 rs.GetString(rs.GetOrdinal("senha")),
-                                (Perfil.EnumPerfilUsuario)FenvoVex.ClsStatica.ClsEnums.Find(typeof(Perfil.EnumPerfilUsuario), rs.GetString(rs.GetOrdinal("perfil")),false),
+                                (JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario)FenvoVex.ClsStatica.ClsEnums.Find(typeof(JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario), rs.GetString(rs.GetOrdinal("perfil")),false),
                                 rs.GetBoolean(rs.GetOrdinal("inativo")),
                                 rs.GetBoolean(rs.GetOrdinal("login_habilitado")),
                                 rs.GetString(rs.GetOrdinal("nome")),

@@ -9,6 +9,7 @@ using FenvoVex.Componentes;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 #endregion [ using ]
 
@@ -222,7 +223,7 @@ namespace JalneRo.Relatorios.Financeiro.ComissaoPorVenda
             // 
             // bdsModeleoCabecalho
             // 
-            this.bdsModeleoCabecalho.DataSource = typeof(IModeloCabecalho);
+            this.bdsModeleoCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             this.bdsModeleoCabecalho.SupportsSorting_User = true;
             // 
             // bdsComissaoPorVenda

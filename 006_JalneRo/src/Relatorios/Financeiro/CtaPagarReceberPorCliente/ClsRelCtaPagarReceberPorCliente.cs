@@ -65,7 +65,7 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
 
         public Decimal ValorConsiderandoPositivoNegativo {
             get {
-                return _ctaPagarReceber.ValorConsiderandoPositivoNegativo;
+                return _ctaPagarReceber.Valor * (_ctaPagarReceber.PositivoOuNegativo ? 1 : -1);
             }
         }
     }

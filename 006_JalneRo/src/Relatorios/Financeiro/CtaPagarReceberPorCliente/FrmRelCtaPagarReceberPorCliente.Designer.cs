@@ -95,7 +95,7 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(Padroes.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // bdsCtaPagarReceberCliente
             // 

@@ -54,13 +54,13 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
 
                 // The query is filtered by date only when the checkbox is on. If it is on but
                 // neither radio button is checked, the filter stays at Nenhum.
-                ClsContasPagarOuReceber.TipoPeriodo vtr = ClsContasPagarOuReceber.TipoPeriodo.Nenhum;
+                ClsContasPagarOuReceber.TipoPeriodo vtr = ClsContasPagarOuReceber.TipoPeriodo.nenhum;
                 if (this.chkPeriodo.Checked)
                 {
                     if (this.rdbEmissao.Checked)
-                        vtr = ClsContasPagarOuReceber.TipoPeriodo.Emissao;
+                        vtr = ClsContasPagarOuReceber.TipoPeriodo.emissao;
                     else if (this.rdbVencimento.Checked)
-                        vtr = ClsContasPagarOuReceber.TipoPeriodo.Vencimento;
+                        vtr = ClsContasPagarOuReceber.TipoPeriodo.vencimento;
                 }
 
                 // This list stays empty when no loyalty card is selected. Otherwise it holds that
@@ -77,7 +77,7 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
                 _ctaAtivas = ClsContasPagarOuReceber.Get
                 (
                       null
-                    , ClsContasPagarOuReceber.tipoConta.Receber
+                    , ClsContasPagarOuReceber.tipoConta.receber
                     , 0
                     , vtrPc
                     , vtr
@@ -121,7 +121,7 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
                 var vparams = new List<ReportParameter>()
                 {          
                     new ReportParameter("pCartaoFidelidade", this.bdsCartaoFidadelidade.Current == null ? "" : ((ClsCartaoFidelidade)this.bdsCartaoFidadelidade.Current).Descricao)
-                  , new ReportParameter("pPeriodoFiltrado", vtr == ClsContasPagarOuReceber.TipoPeriodo.Nenhum ? "" : vtr == ClsContasPagarOuReceber.TipoPeriodo.Emissao ? "(Emissão): " + this.uscPeriodo.DataInicial_User.ToShortDateString() + " a " + this.uscPeriodo.DataFinal_User.ToShortDateString() : "(Vencimento): " + this.uscPeriodo.DataInicial_User.ToShortDateString() + " a " + this.uscPeriodo.DataFinal_User.ToShortDateString())
+                  , new ReportParameter("pPeriodoFiltrado", vtr == ClsContasPagarOuReceber.TipoPeriodo.nenhum ? "" : vtr == ClsContasPagarOuReceber.TipoPeriodo.emissao ? "(Emissão): " + this.uscPeriodo.DataInicial_User.ToShortDateString() + " a " + this.uscPeriodo.DataFinal_User.ToShortDateString() : "(Vencimento): " + this.uscPeriodo.DataInicial_User.ToShortDateString() + " a " + this.uscPeriodo.DataFinal_User.ToShortDateString())
                 };
 
                 vtrLr.SetParameters(vparams);
@@ -168,7 +168,7 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
         {
             if (this.bdsCartaoFidadelidade.Current != null)
             {
-                var vfrm = new Cadastros.CartaoFidelidade.FrmCartaoFidelidade((ClsCartaoFidelidade)this.bdsCartaoFidadelidade.Current);
+                var vfrm = new JalneRo.Cadastros.CartaoFidelidade.FrmCartaoFidelidade((ClsCartaoFidelidade)this.bdsCartaoFidadelidade.Current);
 
                 vfrm.btnConfirmarClick_User += new EventHandler(this.frmVisualizarCF_btnConfirmarClick_User);
 

@@ -853,7 +853,7 @@ namespace JalneRo.Relatorios.Financeiro.ResumoCaixa
                 cmdWhereBase += ")) AND ";
             }
 
-            ClsFinMovimentacao movimentacao = new ClsFinMovimentacao(outrorasFinancCodEmprego, pDataInicialPeriodo, pDataFinalPeriodo, cmdWhereBase, ClsFinMovimentacao.FiltroContas.AmbasContas, false);
+            ClsFinMovimentacao movimentacao = new ClsFinMovimentacao(outrorasFinancCodEmprego, pDataInicialPeriodo, pDataFinalPeriodo, cmdWhereBase, ClsFinMovimentacao.FiltroContas.todos, false);
 
             decimal totalVendasDesativadas = 0.0M;
             long qtdVendasDesativadas = 0;

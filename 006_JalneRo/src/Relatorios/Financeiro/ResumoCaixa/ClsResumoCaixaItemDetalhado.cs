@@ -51,7 +51,7 @@ namespace JalneRo.Relatorios.Financeiro.ResumoCaixa
                 // including this item itself if it is one. Example: two installments of 50.00 and
                 // 30.00 give "Desc A: R$ 50,00; Desc B: R$ 30,00", with currency formatting from
                 // the current culture.
-                List<ClsFinMovimentacaoItem> itensDoLancamento = _item.GetOwner().Itens.FindAll(it => it.GetIdLancamento() == _item.GetIdLancamento() && it.GetParcelaFonteOuAdicional() == ClsFinMovimentacaoItem.ParcelaFonteOuAdicional.PARCELA_FONTE);
+                List<ClsFinMovimentacaoItem> itensDoLancamento = _item.GetOwner().Itens.FindAll(it => it.GetIdLancamento() == _item.GetIdLancamento() && it.GetParcelaFonteOuAdicional() == ClsFinMovimentacaoItem.ParcelaFonteOuAdicional.fonte);
                 string retorno = string.Join("; ", itensDoLancamento.Select(fonte => $"{fonte.DescricaoPcItem}: {fonte.Valor:C}"));
                 return retorno;
             }

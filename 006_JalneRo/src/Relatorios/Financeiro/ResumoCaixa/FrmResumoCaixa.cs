@@ -6,9 +6,6 @@ namespace JalneRo.Relatorios.Financeiro.ResumoCaixa
 	using JalneRo.Administrativo.Usuario;
 	using JalneRo.Comercial.Caixa;
 	using JalneRo.Comercial.Negociacao;
-	using JalneRo.Comercial.Referencias;
-	using JalneRo.Financeiro.FundoCaixa;
-	using JalneRo.Financeiro.Movimento;
 	using JalneRo.Relatorios.Comercial.Caixa;
 	using Microsoft.Reporting.WinForms;
 	using FenvoVex;

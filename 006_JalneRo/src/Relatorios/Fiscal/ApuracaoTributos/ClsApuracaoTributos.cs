@@ -14,6 +14,7 @@ using Npgsql;
 using NpgsqlTypes;
 using GarriLor.NotaFiscal;
 using System.Data.Common;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos
 {

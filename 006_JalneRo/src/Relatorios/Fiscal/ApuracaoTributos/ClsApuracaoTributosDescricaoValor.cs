@@ -53,6 +53,14 @@ namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos
 
         #region Construtores
         /// <summary>
+        /// A read-only amount: no icon and no change handler.
+        /// </summary>
+        public ClsApuracaoTributosDescricaoValor(String pDescricao, Decimal pValor)
+            : this(pDescricao, pValor, null, null)
+        {
+        }
+
+        /// <summary>
         /// Holds one labelled amount with an icon for the tax-assessment report. The handler passed
         /// here becomes the first listener, and it may be null.
         /// </summary>

@@ -81,7 +81,7 @@ namespace JalneRo.Relatorios.Fiscal.DiferencialAliquota
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Padroes.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // bdsDiferencialAliquotaItem
             // 

@@ -116,13 +116,13 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                 // and are always reported as regular.
                 if (pSituacao.HasValue) ListaSituacao = new List<SituacaoNFe>() { ConverterSituacao(pSituacao.Value) };
                 if (pStatusChanged != null) pStatusChanged("Buscando NF-es");
-                ListaNFe = ClsNFeFull.Get(pPeriodo: pPeriodo, pPeriodoEmissaoOuSaida: pPeriodoEmissaoOuSaida, pSituacao: ListaSituacao, pModelo: Modelo);
+                ListaNFe = ClsNFeFull.Get(null, pPeriodo, pPeriodoEmissaoOuSaida, ListaSituacao, Modelo);
                 foreach (ClsNFeFull Nfe in ListaNFe)
                 {
                     // Modelo is formatted as two digits from the enum's underlying number.
                     ClsDocumentoFiscal DocumentoFiscal = new ClsDocumentoFiscal(Nfe.GetId(), Nfe.TipoOperacao, ConverterModeloToTipo(Nfe.Modelo), Nfe.IndicadorEmitente,
                         Nfe.DataEmissao, Nfe.DataSaida, Nfe.Numero.ToString(), ((Int32)Nfe.Modelo).ToString("00"), Nfe.Serie.ToString(), ConverterSituacao(Nfe.Situacao),
-                        Nfe.CpfCnpjDestinatario, Nfe.InscEstadualDestinatario, Nfe.UfDestinatario, Nfe.MunicipioDestinatario, Nfe.NomeDisplayDestinatario,
+                        Nfe.CpfCnpjDestinatario, Nfe.InscricaoEstadualDestinatario, Nfe.UfDestinatario, Nfe.MunicipioDestinatario, Nfe.NomeDisplayDestinatario,
                         Nfe.ValorBCICMS, Nfe.ValorICMS, Nfe.ValorBCICMSST, Nfe.ValorICMSST, Nfe.ValorIPI, Nfe.ValorPIS, Nfe.ValorCOFINS, Nfe.ValorFrete, Nfe.ValorSeguro, Nfe.ValorDesconto,
                         Nfe.ValorOutrasDespesas, Nfe.ValorBruto, Nfe.ValorTotal);
 
@@ -200,7 +200,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                 }
                 if (pStatusChanged != null) pStatusChanged("Buscando Notas de Entrada");
                 // Incoming invoices reuse the same period and model filter as the NF-es.
-                List<ClsNotaEntradaFull> lst = ClsNotaEntradaFull.Get(pPeriodo: pPeriodo, pPeriodoEmissaoOuSaida: pPeriodoEmissaoOuSaida, pModelo: Modelo);
+                List<ClsNotaEntradaFull> lst = ClsNotaEntradaFull.Get(pPeriodo, pPeriodoEmissaoOuSaida, Modelo);
                 foreach (ClsNotaEntradaFull NotaEntrada in lst)
                 {
                     // A single unfinished incoming invoice aborts the whole listing, and nothing
@@ -242,7 +242,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                     // Issue and exit dates are both the emission start, the number is the COO, the
                     // model is the literal "2D" and the series is empty. IE, UF and municipality
                     // are left blank.
-                    ClsDocumentoFiscal DocumentoFiscal = new ClsDocumentoFiscal(MovimentacaoCupom.GetId(), EnumTipoOperacaoNF.TipoSaida, EnumTipoDocumento.CupomFiscal, EnumIndicadorEmitente.ProprioEmitente,
+                    ClsDocumentoFiscal DocumentoFiscal = new ClsDocumentoFiscal(MovimentacaoCupom.GetId(), EnumTipoOperacaoNF.Saida, EnumTipoDocumento.CupomFiscal, EnumIndicadorEmitente.EmissaoPropria,
                     MovimentacaoCupom.DataHoraInicioEmissao, MovimentacaoCupom.DataHoraInicioEmissao, MovimentacaoCupom.COO.ToString(), "2D", "", (MovimentacaoCupom.IsCupomCancelado ? EnumSituacaoDocumentoFiscal.DocumentoCancelado : EnumSituacaoDocumentoFiscal.DocumentoRegular),
                     MovimentacaoCupom.CpfCnpjCliente, "", "", "", MovimentacaoCupom.NomeCliente,
                     CupomFiscalUtils.CupomFiscal.BcIcms, CupomFiscalUtils.CupomFiscal.ValorIcms, 0, 0, 0, CupomFiscalUtils.ValorPis, CupomFiscalUtils.ValorCofins, 0, 0, MovimentacaoCupom.ValorTotalDesconto, MovimentacaoCupom.ValorTotalAcrescimo,
@@ -253,7 +253,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                         // totals. Item sums therefore need not match ValorBruto or ValorTotal.
                         if (!ItemCupom.Item.Cancelado)
                         {
-                            ImpressoraFiscalFramework.ECF.Cupom.ClsECFCupomFiscalItem ItemDocFiscal = ItemCupom.Item;
+                            var ItemDocFiscal = ItemCupom.Item;
                             Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscalCFOP ConfigCFOP = ItemCupom.ConfigCFOP;
                             DocumentoFiscal.Itens.Add(new ClsDocumentoFiscalItem(DocumentoFiscal, ItemDocFiscal.Codigo, ItemDocFiscal.Descricao, ItemDocFiscal.Unidade, ConfigCFOP.GetNaturezaOperacao().Cfop.ToString(),
                             ConfigCFOP.GetNaturezaOperacao().Descricao, ItemDocFiscal.Qtd, ItemDocFiscal.DescontoReais,
@@ -329,7 +329,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                     return EnumTipoDocumento.NF;
                 case EnumModeloNF.NFCe:
                     return EnumTipoDocumento.NFCe;
-                case EnumModeloNF.NFP:
+                case EnumModeloNF.NFProdutor:
                     return EnumTipoDocumento.NFProdutor;
                 case EnumModeloNF.NFServicoComunicacao:
                     return EnumTipoDocumento.NFServicoComunicacao;
@@ -358,7 +358,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                 case EnumTipoDocumento.NFCe:
                     return EnumModeloNF.NFCe;
                 case EnumTipoDocumento.NFProdutor:
-                    return EnumModeloNF.NFP;
+                    return EnumModeloNF.NFProdutor;
                 case EnumTipoDocumento.NFServicoComunicacao:
                     return EnumModeloNF.NFServicoComunicacao;
                 case EnumTipoDocumento.NFServicoTelecomunicacoes:
@@ -405,8 +405,8 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
         /// </summary>
         public Decimal ValorContabilIcms => ValorTotalOperacao;
         /// <summary>
-        /// Isenta and NIncidencia items put the whole operation value here. Every other tax type,
-        /// ComReducaoBc included, contributes only the base-reduction amount, so a fully taxed item
+        /// Isencao and NaoIncidencia items put the whole operation value here. Every other tax type
+        /// contributes only the base-reduction amount, so a fully taxed item
         /// with no reduction reports 0.
         /// </summary>
         public Decimal ValorOperacaoIcmsIsentasOuNaoTributadas
@@ -415,12 +415,10 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
             {
                 switch (TipoTributacaoIcms)
                 {
-                    case GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.Isenta:
+                    case GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.Isencao:
                         return ValorTotalOperacao;
-                    case GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.NIncidencia:
+                    case GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.NaoIncidencia:
                         return ValorTotalOperacao;
-                    case GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.ComReducaoBc:
-                        return ValorReducaoBcIcms;
                     default:
                         return ValorReducaoBcIcms;
                 }

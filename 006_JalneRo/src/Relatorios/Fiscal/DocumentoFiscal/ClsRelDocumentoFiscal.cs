@@ -25,12 +25,12 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
         /// This is recomputed with FindAll on every read, so each access returns a new list. It
         /// throws if DocumentosFiscais is null.
         /// </summary>
-        public List<ClsDocumentoFiscal> DocumentosFiscaisEntrada { get => _documentosFiscais.FindAll(it => it.TipoOperacao == EnumTipoOperacaoNF._0_ENTRADA); }
+        public List<ClsDocumentoFiscal> DocumentosFiscaisEntrada { get => _documentosFiscais.FindAll(it => it.TipoOperacao == EnumTipoOperacaoNF.Entrada); }
 
         /// <summary>
         /// This is a fresh filtered list on every read, just like DocumentosFiscaisEntrada.
         /// </summary>
-        public List<ClsDocumentoFiscal> DocumentosFiscaisSaida { get => _documentosFiscais.FindAll(it => it.TipoOperacao == EnumTipoOperacaoNF._1_SAIDA); }
+        public List<ClsDocumentoFiscal> DocumentosFiscaisSaida { get => _documentosFiscais.FindAll(it => it.TipoOperacao == EnumTipoOperacaoNF.Saida); }
 
         /// <summary>
         /// Incoming documents of every status are included. Each status gives one row whose tax and
@@ -50,9 +50,9 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                     // indicator are fixed values because the row spans every type and issuer. Only
                     // the status and the summed values carry meaning.
                     _result.Add(new ClsDocumentoFiscal(0,
-                                                       EnumTipoOperacaoNF._0_ENTRADA,
+                                                       EnumTipoOperacaoNF.Entrada,
                                                        EnumTipoDocumento.NFe,
-                                                       EnumIndicadorEmitente._0_EmissaoPropria,
+                                                       EnumIndicadorEmitente.EmissaoPropria,
                                                        default(DateTime),
                                                        default(DateTime),
                                                        null,
@@ -98,9 +98,9 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                     // This synthetic row is built the same way as the incoming one. Only the
                     // status and the sums carry meaning.
                     _result.Add(new ClsDocumentoFiscal(0,
-                                                       EnumTipoOperacaoNF._1_SAIDA,
+                                                       EnumTipoOperacaoNF.Saida,
                                                        EnumTipoDocumento.NFe,
-                                                       EnumIndicadorEmitente._0_EmissaoPropria,
+                                                       EnumIndicadorEmitente.EmissaoPropria,
                                                        default(DateTime),
                                                        default(DateTime),
                                                        null,
@@ -156,7 +156,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                     // The operation, status, type and issuer come from the filter and the group
                     // key. Identity and date fields stay empty.
                     _result.Add(new ClsDocumentoFiscal(0,
-                                                       EnumTipoOperacaoNF._0_ENTRADA,
+                                                       EnumTipoOperacaoNF.Entrada,
                                                        _item.Key.TipoDocumento,
                                                        _item.Key.IndicadorEmitente,
                                                        default(DateTime),
@@ -211,9 +211,9 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
                     // of a type. The operation type written here is the one on this line, not the
                     // operation of the source documents.
                     _result.Add(new ClsDocumentoFiscal(0,
-                                                       EnumTipoOperacaoNF._0_ENTRADA,
+                                                       EnumTipoOperacaoNF.Entrada,
                                                        _item.Key.TipoDocumento,
-                                                       EnumIndicadorEmitente._0_EmissaoPropria,
+                                                       EnumIndicadorEmitente.EmissaoPropria,
                                                        default(DateTime),
                                                        default(DateTime),
                                                        null,

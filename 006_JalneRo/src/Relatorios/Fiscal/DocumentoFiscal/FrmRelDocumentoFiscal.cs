@@ -17,6 +17,7 @@ using JalneRo.Comercial.NFe;
 using JalneRo.Estoque.NotaEntrada;
 using Npgsql;
 using FenvoVex;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
 {
@@ -29,8 +30,6 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
         //CONTROLES ---------------------------------------
         
         #region CONTROLES
-
-        private System.ComponentModel.IContainer components = null;
 
         private GroupBoxDefault gbxFiltros;
         private TabControlDefault tbcDocumentosFiscais;
@@ -317,7 +316,7 @@ namespace JalneRo.Relatorios.Fiscal.DocumentoFiscal
             {
                 // Any issuer indicator other than own emission falls to the supplier invoice
                 // branch.
-                if (pDocumentoFiscal.IndicadorEmitente == EnumIndicadorEmitente.EMISSAO_PROPRIA)
+                if (pDocumentoFiscal.IndicadorEmitente == EnumIndicadorEmitente.EmissaoPropria)
                 {
                     // The cast assumes own-emission documents load as ClsNFeInk. Any other type
                     // throws InvalidCastException, which the row handler shows as a message.

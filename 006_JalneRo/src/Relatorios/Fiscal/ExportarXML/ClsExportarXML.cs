@@ -13,6 +13,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Fiscal.ExportarXML
 {
@@ -87,7 +89,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
                     List<ClsExportarNFe> listNFe = ClsExportarNFe.Get(periodo, modeloNF);
                     foreach (ClsExportarNFe nfe in listNFe)
                     {
-                        if (nfe.Situacao == SituacaoNFe.Autorizado_uso)
+                        if (nfe.Situacao == SituacaoNFe.Autorizada)
                         {
                             string xmlAutorizado = nfe.XmlAutorizado;
                             // Entry paths are built as a status folder plus a model subfolder, for
@@ -98,7 +100,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
 
                             zipFile.AddEntry(caminhoZipAutorizado, xmlAutorizado, Encoding.UTF8);
                         }
-                        else if (nfe.Situacao == SituacaoNFe.Cancelado)
+                        else if (nfe.Situacao == SituacaoNFe.Cancelada)
                         {
                             string xmlAutorizado = nfe.XmlAutorizado;
                             string xmlCancelado = nfe.XmlCancelado;
@@ -129,7 +131,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
                     List<ClsExportarNFe> listEconf = ClsExportarNFe.GetEconfs(periodo, modeloNF);
                     listEconf.ForEach(econf =>
                     {
-                        if (econf.Situacao == SituacaoNFe.Autorizado_uso)
+                        if (econf.Situacao == SituacaoNFe.Autorizada)
                         {
                             // Three arguments to Path.Combine give ECONF\DocumentosAutorizados\...
                             // The sequence number in the file name keeps several records under one
@@ -138,7 +140,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
 
                             zipFile.AddEntry(caminhoZipAutorizado, econf.XmlAutorizado, Encoding.UTF8);
                         }
-                        else if (econf.Situacao == SituacaoNFe.Cancelado)
+                        else if (econf.Situacao == SituacaoNFe.Cancelada)
                         {
                             string caminhoZipAutorizado = Path.Combine(docEconf, docCancelados, $@"{docEconf}_{econf.ChaveAcesso}_{econf.NumeroSequencial}.xml");
                             string caminhoZipCancelado = Path.Combine(docEconf, docCancelados, $@"{docEconf}_{econf.ChaveAcesso}_{econf.NumeroSequencial}-can.xml");
@@ -156,7 +158,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
                         List<ClsExportarNFe> listEventosNFe = ClsExportarNFe.GetEventosNFe(periodo);
                         listEventosNFe.ForEach(evento =>
                         {
-                            if (evento.Situacao == SituacaoNFe.Autorizado_uso)
+                            if (evento.Situacao == SituacaoNFe.Autorizada)
                             {
                                 // The event type and sequence number both go into the name, so
                                 // different events on the same key get separate entries.
@@ -164,7 +166,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
 
                                 zipFile.AddEntry(caminhoZipAutorizado, evento.XmlAutorizado, Encoding.UTF8);
                             }
-                            else if (evento.Situacao == SituacaoNFe.Cancelado)
+                            else if (evento.Situacao == SituacaoNFe.Cancelada)
                             {
                                 string caminhoZipAutorizado = Path.Combine(docEvento, docCancelados, $@"{docEvento}_{evento.ChaveAcesso}_{evento.TipoEvento}_{evento.NumeroSequencial}.xml");
                                 string caminhoZipCancelado = Path.Combine(docEvento, docCancelados, $@"{docEvento}_{evento.ChaveAcesso}_{evento.TipoEvento}_{evento.NumeroSequencial}-can.xml");

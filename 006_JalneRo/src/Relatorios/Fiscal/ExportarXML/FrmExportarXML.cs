@@ -8,7 +8,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
 {
     public partial class FrmExportarXML : FrmModeloSimple
     {
-        public FrmExportarXML() : base(Usuario.EnumModulo.comercial_exportar_xml)
+        public FrmExportarXML() : base(JalneRo.Administrativo.Usuario.EnumModulo.comercial_exportar_xml)
         {
             InitializeComponent();
 
@@ -50,7 +50,7 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
                     // GetModeloSelecionado is read again here and not cached from the validation
                     // call. The radio buttons cannot change while the modal dialog is open.
                     ClsExportarXML.ExportarXML(uscPeriodo.Periodo_User, GetModeloSelecionado(), dialog.SelectedPath);
-                    FrmMensagem.ShowMsg("Documentos exportados com sucesso.", "Concluído", owner: this);
+                    FrmMensagem.ShowMsg("Documentos exportados com sucesso.", "Concluído", pOwner: this);
                 }
             }
             catch (Exception ex)
@@ -77,19 +77,19 @@ namespace JalneRo.Relatorios.Fiscal.ExportarXML
                 if (FrmMensagem.ShowMsg(
                     "Enviar e-mail para o contabilista?\n\n" +
                     "O e-mail será enviado para o endereço configurado nos dados do contabilista e conterá os documentos fiscais eletrônicos (XML) do período selecionado.",
-                    "Enviar E-mail", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, owner: this) == EnumMensagemResult.Yes)
+                    "Enviar E-mail", EnumMensagemButtons.YesNo, EnumMensagemIcon.Question, pOwner: this) == EnumMensagemResult.Yes)
                 {
                     // The wait cursor is set again because showing the confirmation message can
                     // reset the cursor while it waits for input.
                     Cursor.Current = Cursors.WaitCursor;
 
                     ClsExportarXML.EnviarEmail(uscPeriodo.Periodo_User, GetModeloSelecionado());
-                    FrmMensagem.ShowMsg("E-mail enviado com sucesso.", "Concluído", owner: this);
+                    FrmMensagem.ShowMsg("E-mail enviado com sucesso.", "Concluído", pOwner: this);
                 }
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex, owner: null);
+                FrmMensagem.ShowMsg(ex, pOwner: null);
             }
             finally
             {

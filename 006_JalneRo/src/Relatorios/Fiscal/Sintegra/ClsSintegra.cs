@@ -20,7 +20,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         public string INSC_ESTADUAL_ISENTO = "ISENTO";
         private int _qtdLinhas = 0;
         private List<ClsSintegraRegistro> _registros = null;
-        private List<Cadastros.IProdutoOuServico> produtosComCodInvalido = new List<Cadastros.IProdutoOuServico>();
+        private List<JalneRo.Cadastros.IProdutoOuServico> produtosComCodInvalido = new List<JalneRo.Cadastros.IProdutoOuServico>();
 
         public ClsSintegra()
         { }
@@ -29,7 +29,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         /// The period runs from the first day of the month to its last second. For example,
         /// starting from the 1st at 00:00:00, the end is the last day of the month at 23:59:59.
         /// </summary>
-        public string GeraArquivoSintegra(Int32 pMes, Int32 pAno, bool pGerarInventario, DateTime? pDataInventario, List<Cadastros.Produto.ClsProduto> pListaProdutosInventario)
+        public string GeraArquivoSintegra(Int32 pMes, Int32 pAno, bool pGerarInventario, DateTime? pDataInventario, List<JalneRo.Cadastros.Produto.ClsProduto> pListaProdutosInventario)
         {
             var dataInicial = new DateTime(pAno, pMes, 1);
             var dataFinal = dataInicial.AddMonths(1).AddSeconds(-1);
@@ -37,7 +37,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             return GeraArquivoSintegra(dataInicial, dataFinal, pGerarInventario, pDataInventario, pListaProdutosInventario);
         }
 
-        public string GeraArquivoSintegra(DateTime pDataInicial, DateTime pDataFinal, bool pGerarInventario, DateTime? pDataInventario, List<Cadastros.Produto.ClsProduto> pListaProdutosInventario)
+        public string GeraArquivoSintegra(DateTime pDataInicial, DateTime pDataFinal, bool pGerarInventario, DateTime? pDataInventario, List<JalneRo.Cadastros.Produto.ClsProduto> pListaProdutosInventario)
         {
             // All state is reset on each call, so the line and record-type counters start from
             // zero.
@@ -46,7 +46,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             _registros = new List<ClsSintegraRegistro>();
 
             var periodo = new ClsPeriodo(pDataInicial, pDataFinal);
-            List<Cadastros.IProdutoOuServico> produtosServicos = new List<Cadastros.IProdutoOuServico>();
+            List<JalneRo.Cadastros.IProdutoOuServico> produtosServicos = new List<JalneRo.Cadastros.IProdutoOuServico>();
             var dadosEmpresa = Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia();
 
             #region Validações pré geração do TXT
@@ -109,22 +109,22 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 });            
 
             //Notas de consumidor, apuradas no registro 61
-            var notasNFC = Comercial.Negociacao.NotaConsumidor.ClsNotaConsumidor.Get(periodo);
+            var notasNFC = JalneRo.Comercial.Negociacao.NotaConsumidor.ClsNotaConsumidor.Get(periodo);
 
             //União das notas de entrada com as notas de saída exceto de modelo 65 (NFC-e)
-            var notasEntradaSaida = notasEntrada.Cast<ISintegraNotaFiscal>().Union(notasSaida.FindAll((it) => it.Modelo != EnumModeloNF.NFCE).Cast<ISintegraNotaFiscal>()).ToList();
+            var notasEntradaSaida = notasEntrada.Cast<ISintegraNotaFiscal>().Union(notasSaida.FindAll((it) => it.Modelo != EnumModeloNF.NFCe).Cast<ISintegraNotaFiscal>()).ToList();
 
             //União das notas de consumidor com as notas de modelo 65 (NFC-e)
-            var notasConsumidor = notasNFC.Cast<ISintegraNotaFiscal>().Union(notasSaida.FindAll((it) => it.Modelo == EnumModeloNF.NFCE).Cast<ISintegraNotaFiscal>()).ToList();
+            var notasConsumidor = notasNFC.Cast<ISintegraNotaFiscal>().Union(notasSaida.FindAll((it) => it.Modelo == EnumModeloNF.NFCe).Cast<ISintegraNotaFiscal>()).ToList();
 
             // Each note is split into one clone per combination of ICMS rate and CFOP, so every
             // type 50 line has a single CFOP and rate. Cancelled and denied notes use rate 0 and
             // CFOP "0000", so all their items collapse into one clone and one line.
             List<ISintegraNotaFiscal> notasFiscaisProcessadas = notasEntradaSaida
                 .SelectMany(nf => nf.Itens.Select(it => new { NotaFiscal = nf, Item = it })) //Separa por item
-                .GroupBy(it => new { it.NotaFiscal, ValorAliquotaICMS = VerificaApuracaoNota(it.NotaFiscal) ? it.Item.ValorAliquotaICMS : 0, CFOP = it.NotaFiscal.SituacaoDocumento == EnumSituacaoDocumento.Cancelado
-                                                                                                            || it.NotaFiscal.SituacaoDocumento == EnumSituacaoDocumento.CanceladoExtemporaneo
-                                                                                                            || it.NotaFiscal.SituacaoDocumento == EnumSituacaoDocumento.Denegado ? "0000" : it.Item.CFOP}) //Agrupa itens com mesma alíquota e cfop
+                .GroupBy(it => new { it.NotaFiscal, ValorAliquotaICMS = VerificaApuracaoNota(it.NotaFiscal) ? it.Item.ValorAliquotaICMS : 0, CFOP = it.NotaFiscal.SituacaoDocumento == EnumSituacaoDocumento.DocumentoCancelado
+                                                                                                            || it.NotaFiscal.SituacaoDocumento == EnumSituacaoDocumento.EscrituracaoExtemporaneaDocumentoCancelado
+                                                                                                            || it.NotaFiscal.SituacaoDocumento == EnumSituacaoDocumento.NFeOuCTeDenegado ? "0000" : it.Item.CFOP}) //Agrupa itens com mesma alíquota e cfop
                 .Select(itensAgrupadosSintegra => { //Para cada agrupação retorna uma nota com somente aqueles itens
                     // Items are cleared on the clone, while the grouping keys still refer to the
                     // source note.
@@ -155,10 +155,10 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                     throw new ArgumentNullException("pDataInventario");
 
                 // An empty list means all products of the Normal and Composto kinds.
-                var listaProdutos = pListaProdutosInventario.Any() ? pListaProdutosInventario : Cadastros.Produto.ClsProduto.Get(true, Cadastros.Produto.EnumTipoProdutoComposicao.Normal, Cadastros.Produto.EnumTipoProdutoComposicao.Composto);
+                var listaProdutos = pListaProdutosInventario.Any() ? pListaProdutosInventario : JalneRo.Cadastros.Produto.ClsProduto.Get(true, JalneRo.Cadastros.Produto.EnumTipoProdutoComposicao.Normal, JalneRo.Cadastros.Produto.EnumTipoProdutoComposicao.Composto);
                 // Stock is taken at 23:59:59 of the inventory day, and only products with positive
                 // quantity are kept.
-                listaPosicaoEstoque = Relatorios.Estoque.ProdutoEstoqueRetroativo.ClsRelProdutoEstoqueRetroativoItem.Get(new DateTime(pDataInventario.Value.Year, pDataInventario.Value.Month, pDataInventario.Value.Day, 23, 59, 59), listaProdutos, isAgrupado: false, apenasProdutosEstoqueDiferenteZero: true).FindAll((it) => it.QtdEstoqueRetroativo > decimal.Zero);
+                listaPosicaoEstoque = Relatorios.Estoque.ProdutoEstoqueRetroativo.ClsRelProdutoEstoqueRetroativoItem.Get(new DateTime(pDataInventario.Value.Year, pDataInventario.Value.Month, pDataInventario.Value.Day, 23, 59, 59), listaProdutos, true, true).FindAll((it) => it.QtdEstoqueRetroativo > decimal.Zero);
                 
                 produtosServicos.AddRange(
                     listaPosicaoEstoque.Where(it => !produtosServicos.Exists(prod => prod.GetId() == it.GetProduto().GetId() && prod.IsProdutoOuServico))
@@ -211,7 +211,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                     // A participant that is not an ICMS contributor and has a blank or "ISENTO"
                     // registration is written as ISENTO. A null participant also gives ISENTO, so
                     // GetParticipante() is never dereferenced in that case.
-                    AdicionarValor((nota.GetParticipante()?.IndicadorInscEstadual != GarriLor.NFe.EnumIndicadorInscEstadual.ContribuinteICMS && (String.IsNullOrWhiteSpace(nota.GetParticipante()?.InscEstadual) || nota.GetParticipante()?.InscEstadual == INSC_ESTADUAL_ISENTO)) ? INSC_ESTADUAL_ISENTO : DeixarSomenteNumeros(nota.GetParticipante().InscEstadual), 14, false);
+                    AdicionarValor((nota.GetParticipante()?.IndicadorInscEstadual != GarriLor.NFe.EnumIndicadorInscEstadual.Contribuinte && (String.IsNullOrWhiteSpace(nota.GetParticipante()?.InscEstadual) || nota.GetParticipante()?.InscEstadual == INSC_ESTADUAL_ISENTO)) ? INSC_ESTADUAL_ISENTO : DeixarSomenteNumeros(nota.GetParticipante().InscEstadual), 14, false);
                     AdicionarValor(nota.Data);
                     // When there is no participant, the company's own state is used.
                     AdicionarValor(nota.GetParticipante()?.SiglaEstado ?? dadosEmpresa.CidadeUF, 2, false);
@@ -228,7 +228,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                     AdicionarValor(CalcularCampo14Tipo50(nota), 13, 2);
                     // This sums items with ST (ICMS10) or CSOSN 101/102, including their freight,
                     // insurance, other expenses and IPI, plus the note's ST and FCP-ST expenses.
-                    AdicionarValor(nota.Itens.FindAll(it => it.SitTribICMS.TipoTributacao == TipoTributacaoIcms.ICMS10 || it.ICMS.GetIcms().CodigoSitTrib == "101" || it.ICMS.GetIcms().CodigoSitTrib == "102").Sum(it => it.ValorLiquidoTotal + it.ValorFrete + it.ValorSeguro + it.ValorOutrasDespesas + it.ValorIPI) + nota.ValorTotalDespesasICMSST + nota.ValorTotalDespesasFCPST, 13, 2);
+                    AdicionarValor(nota.Itens.FindAll(it => it.SitTribICMS.Codigo == ClsSitTribIcmsNormal.CST_10 || it.ICMS.GetIcms().CodigoSitTrib == "101" || it.ICMS.GetIcms().CodigoSitTrib == "102").Sum(it => it.ValorLiquidoTotal + it.ValorFrete + it.ValorSeguro + it.ValorOutrasDespesas + it.ValorIPI) + nota.ValorTotalDespesasICMSST + nota.ValorTotalDespesasFCPST, 13, 2);
                     AdicionarValor(nota.Itens[0].ValorAliquotaICMS, 4, 2);
                 }
                 else
@@ -236,7 +236,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                     // Notes not counted toward totals carry zero CNPJ and zero values. Only their
                     // identification and situation are kept.
                     AdicionarValor(0, 14);
-                    AdicionarValor((nota.GetParticipante()?.IndicadorInscEstadual != GarriLor.NFe.EnumIndicadorInscEstadual.ContribuinteICMS && (String.IsNullOrWhiteSpace(nota.GetParticipante()?.InscEstadual) || nota.GetParticipante()?.InscEstadual == INSC_ESTADUAL_ISENTO)) ? INSC_ESTADUAL_ISENTO : DeixarSomenteNumeros(nota.GetParticipante().InscEstadual), 14, false);
+                    AdicionarValor((nota.GetParticipante()?.IndicadorInscEstadual != GarriLor.NFe.EnumIndicadorInscEstadual.Contribuinte && (String.IsNullOrWhiteSpace(nota.GetParticipante()?.InscEstadual) || nota.GetParticipante()?.InscEstadual == INSC_ESTADUAL_ISENTO)) ? INSC_ESTADUAL_ISENTO : DeixarSomenteNumeros(nota.GetParticipante().InscEstadual), 14, false);
                     AdicionarValor(nota.Data);
                     AdicionarValor(nota.GetParticipante()?.SiglaEstado ?? dadosEmpresa.CidadeUF, 2, false);
                     AdicionarValor((Int64)nota.Modelo, 2);
@@ -265,7 +265,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 #region Registro 53
                 AdicionarRegistro("53");
                 AdicionarValor(ClsStatica.RemoverMascaraCpfCnpj(nota.GetParticipante()?.CpfCnpj), 14, true); //a - CNPJ fornecedor            
-                AdicionarValor((nota.GetParticipante().IndicadorInscEstadual != GarriLor.NFe.EnumIndicadorInscEstadual.ContribuinteICMS && (String.IsNullOrWhiteSpace(nota.GetParticipante().InscEstadual) || nota.GetParticipante().InscEstadual == INSC_ESTADUAL_ISENTO)) ? INSC_ESTADUAL_ISENTO : DeixarSomenteNumeros(nota.GetParticipante().InscEstadual), 14, false); //b
+                AdicionarValor((nota.GetParticipante().IndicadorInscEstadual != GarriLor.NFe.EnumIndicadorInscEstadual.Contribuinte && (String.IsNullOrWhiteSpace(nota.GetParticipante().InscEstadual) || nota.GetParticipante().InscEstadual == INSC_ESTADUAL_ISENTO)) ? INSC_ESTADUAL_ISENTO : DeixarSomenteNumeros(nota.GetParticipante().InscEstadual), 14, false); //b
                 AdicionarValor(nota.Data); //c - Data emissão documento fiscal
                 AdicionarValor(nota.GetParticipante().SiglaEstado, 2, false); //d - UF NF entrada
                 AdicionarValor((Int64)nota.Modelo, 2); //e - Código modelo da nota fiscal
@@ -300,7 +300,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                         // Every product used in a type 54 line must later get a type 75 line, so
                         // it is collected here once per code.
                         if (!produtosServicos.Exists(it => it.Codigo == item.GetProduto().GetCodigo()))
-                            produtosServicos.Add(Cadastros.Produto.ClsProdutoFull.Get(item.GetProduto().GetId()));
+                            produtosServicos.Add(JalneRo.Cadastros.Produto.ClsProdutoFull.Get(item.GetProduto().GetId()));
 
                         AdicionarRegistro("54");
                         AdicionarValor(ClsStatica.RemoverMascaraCpfCnpj(notasMesmoNumero.First().GetParticipante()?.CpfCnpj), 14, true);
@@ -310,7 +310,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                         AdicionarValor((Int64)item.NaturezaOperacao.Cfop, 4);
                         // Under the Simples regime the origin digit is prefixed to the situation
                         // code to fill the 3-character field.
-                        AdicionarValor(item.SitTribICMS.Regime == EnumTipoRegimeTributario.Simples ? item.OrigemICMS.Codigo.ToString() + item.SitTribICMS.Codigo : item.SitTribICMS.Codigo, 3, false);
+                        AdicionarValor(item.SitTribICMS.Regime == EnumTipoRegimeTributario.SIMPLES ? item.OrigemICMS.Codigo.ToString() + item.SitTribICMS.Codigo : item.SitTribICMS.Codigo, 3, false);
                         AdicionarValor((Int64)item.OrdemSeq, 3);
                         AdicionarValor(item.GetProduto().GetCodigo(), 14, false);
 
@@ -373,21 +373,21 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
 
             foreach (var produtoServico in produtosServicos)
             {
-                Cadastros.Produto.ClsProdutoFull prod = null;
+                JalneRo.Cadastros.Produto.ClsProdutoFull prod = null;
 
                 // prod is set only for products. For services it stays null, and every use of it
                 // below is guarded by IsProdutoOuServico.
                 if (produtoServico.IsProdutoOuServico)
                 {
-                    if (produtoServico.GetType() == typeof(Cadastros.Produto.ClsProduto))
+                    if (produtoServico.GetType() == typeof(JalneRo.Cadastros.Produto.ClsProduto))
                     {
-                        prod = Cadastros.Produto.ClsProdutoFull.Get(produtoServico.GetId());
+                        prod = JalneRo.Cadastros.Produto.ClsProdutoFull.Get(produtoServico.GetId());
                     }
                     else
                     {
-                        if (produtoServico.GetType() == typeof(Cadastros.Produto.ClsProdutoFull))
+                        if (produtoServico.GetType() == typeof(JalneRo.Cadastros.Produto.ClsProdutoFull))
                         {
-                            prod = (Cadastros.Produto.ClsProdutoFull)produtoServico;
+                            prod = (JalneRo.Cadastros.Produto.ClsProdutoFull)produtoServico;
                         }
                     }
                 }
@@ -510,7 +510,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         {
             decimal valor = 0;
 
-            var itensComICMS = nota.Itens.FindAll(it => it.SitTribICMS.TipoTributacao != TipoTributacaoIcms.ICMS00 && it.SitTribICMS.TipoTributacao != TipoTributacaoIcms.ICMS10 || it.ICMS.GetIcms().CodigoSitTrib == "20");
+            var itensComICMS = nota.Itens.FindAll(it => it.SitTribICMS.Codigo != ClsSitTribIcmsNormal.CST_00 && it.SitTribICMS.Codigo != ClsSitTribIcmsNormal.CST_10 || it.ICMS.GetIcms().CodigoSitTrib == "20");
 
             if (itensComICMS.Any())
                 valor = itensComICMS.Sum(it => (it.ICMS.GetIcms().CodigoSitTrib == "20" ? it.ValorLiquidoTotal - it.ValorBCICMS : it.ValorLiquidoTotal) + it.ValorFrete + it.ValorSeguro + it.ValorOutrasDespesas + it.ValorIPI);
@@ -520,7 +520,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             return valor;
         }
 
-        private void GeraRegistrosTipo61(List<ISintegraNotaFiscal> notasfiscais, ref List<Cadastros.IProdutoOuServico> produtosServicos)
+        private void GeraRegistrosTipo61(List<ISintegraNotaFiscal> notasfiscais, ref List<JalneRo.Cadastros.IProdutoOuServico> produtosServicos)
         {
             // The notes are already split per rate, so the first item's rate represents the whole
             // note. Cancelled notes still widen the number range, but only notes counted toward
@@ -543,7 +543,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor(mesAno.Where(nota => VerificaApuracaoNota(nota)).Sum(it => it.Itens.Sum(item => item.ValorBCICMS)), 13, 2);
                 AdicionarValor(mesAno.Where(nota => VerificaApuracaoNota(nota)).Sum(it => it.ValorICMS), 12, 2);
                 // Only ICMS40 and ICMS41 items go into this total.
-                AdicionarValor(mesAno.Where(nota => VerificaApuracaoNota(nota)).Sum(it => it.Itens.Where(item => item.ICMS.GetIcms().SitTrib.TipoTributacao == TipoTributacaoIcms.ICMS40 || item.ICMS.GetIcms().SitTrib.TipoTributacao == TipoTributacaoIcms.ICMS41).Sum(i => i.ValorOperacao)), 13, 2);
+                AdicionarValor(mesAno.Where(nota => VerificaApuracaoNota(nota)).Sum(it => it.Itens.Where(item => item.ICMS.GetIcms().SitTrib.Codigo == ClsSitTribIcmsNormal.CST_40 || item.ICMS.GetIcms().SitTrib.Codigo == ClsSitTribIcmsNormal.CST_41).Sum(i => i.ValorOperacao)), 13, 2);
                 AdicionarValor(0, 13, 2);
                 AdicionarValor(mesAno.Key.ValorAliquotaICMS, 4, 2);
                 AdicionarValor(" ", 1, false);
@@ -558,7 +558,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             {
                 // Products first seen on consumer notes are added so they also get a type 75 line.
                 if (!produtosServicos.Exists(it => it.Codigo == itensPorMes.Key.Codigo))
-                    produtosServicos.Add((Cadastros.IProdutoOuServico)itensPorMes.First().Item.GetProduto());
+                    produtosServicos.Add((JalneRo.Cadastros.IProdutoOuServico)itensPorMes.First().Item.GetProduto());
 
                 AdicionarRegistro("61");
                 AdicionarValor("R", 1, false);
@@ -573,7 +573,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             }
         }
 
-        private List<Cadastros.IProdutoOuServico> GeraRegistrosTipo60(ClsPeriodo pPeriodo)
+        private List<JalneRo.Cadastros.IProdutoOuServico> GeraRegistrosTipo60(ClsPeriodo pPeriodo)
         {
             List<ImpressoraFiscalFramework.ECF.ReducaoZ.ClsECFReducaoZ> listaReducoesZ = new List<ImpressoraFiscalFramework.ECF.ReducaoZ.ClsECFReducaoZ>();
 
@@ -604,15 +604,15 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                                                                         .ThenBy(it => ((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)it.GetOwner()).COO)
                                                                         .ThenBy(it => it.NumeroItem).ToList();
 
-                List<Cadastros.IProdutoOuServico> produtosServicos = new List<Cadastros.IProdutoOuServico>();
+                List<JalneRo.Cadastros.IProdutoOuServico> produtosServicos = new List<JalneRo.Cadastros.IProdutoOuServico>();
                 foreach (ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItem itemCupomFiscal in itensCuponsFiscaisReducaoZ)
                 {
-                    Cadastros.IProdutoOuServico produtoServico = null;
+                    JalneRo.Cadastros.IProdutoOuServico produtoServico = null;
                     
                     if (itemCupomFiscal.IsProdutoOuServico)
-                        produtoServico = Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                        produtoServico = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
                     else
-                        produtoServico = Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                        produtoServico = JalneRo.Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
 
                     if (!produtosServicos.Exists(it => it.Codigo == produtoServico.Codigo))
                         produtosServicos.Add(produtoServico);
@@ -659,7 +659,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             }
             else
             {
-                return new List<Cadastros.IProdutoOuServico>();
+                return new List<JalneRo.Cadastros.IProdutoOuServico>();
             }
         }
 
@@ -733,12 +733,12 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)produtoServico.First().GetOwner()).DataMovimento);
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)produtoServico.First().GetOwner()).ECF.NumSerieFabricacao.ToString(), 20, false);
 
-                Cadastros.IProdutoOuServico prodOuServ = null;
+                JalneRo.Cadastros.IProdutoOuServico prodOuServ = null;
                 var itemConsiderar = produtoServico.First();
                 if (itemConsiderar.IsProdutoOuServico)
-                    prodOuServ = Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
                 else
-                    prodOuServ = Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = JalneRo.Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
                 
                 AdicionarValor(prodOuServ.Codigo, 14, false);
                 AdicionarValor(produtoServico.Sum(it => it.Qtd), 13, 3);
@@ -753,13 +753,13 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                         case ImpressoraFiscalFramework.EnumTributacao.Tributado: //T
                             tipoTributacao = FormatarNumerico(produtoServico.First().Aliquota, 2, 4);
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Substituicao: //F
+                        case ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria: //F
                             tipoTributacao = "F";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Isento: //I
+                        case ImpressoraFiscalFramework.EnumTributacao.Isencao: //I
                             tipoTributacao = "I";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.NaoTributado: //N
+                        case ImpressoraFiscalFramework.EnumTributacao.NaoIncidencia: //N
                             tipoTributacao = "N";
                             break;
                         default:
@@ -788,12 +788,12 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor("2D", 2, false);
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)itemCupomFiscal.GetOwner()).COO, 6);
                 AdicionarValor((Int64)itemCupomFiscal.NumeroItem, 3);
-                Cadastros.IProdutoOuServico prodOuServ = null;
+                JalneRo.Cadastros.IProdutoOuServico prodOuServ = null;
 
                 if (itemCupomFiscal.IsProdutoOuServico)
-                    prodOuServ = Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                    prodOuServ = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
                 else
-                    prodOuServ = Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                    prodOuServ = JalneRo.Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
 
                 AdicionarValor(prodOuServ.Codigo, 14, false);
                 AdicionarValor(itemCupomFiscal.Qtd, 13, 3);
@@ -814,13 +814,13 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                         case ImpressoraFiscalFramework.EnumTributacao.Tributado: //T
                             tipoTributacao = FormatarNumerico(itemCupomFiscal.Aliquota, 2, 4);
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Substituicao: //F
+                        case ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria: //F
                             tipoTributacao = "F";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Isento: //I
+                        case ImpressoraFiscalFramework.EnumTributacao.Isencao: //I
                             tipoTributacao = "I";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.NaoTributado: //N
+                        case ImpressoraFiscalFramework.EnumTributacao.NaoIncidencia: //N
                             tipoTributacao = "N";
                             break;
                         default:
@@ -851,12 +851,12 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor("R", 1, false);
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)anoMesProdutoServico.First().GetOwner()).DataMovimento.ToString("MMyyyy"), 6, false);
 
-                Cadastros.IProdutoOuServico prodOuServ = null;
+                JalneRo.Cadastros.IProdutoOuServico prodOuServ = null;
                 var itemConsiderar = anoMesProdutoServico.First();
                 if (itemConsiderar.IsProdutoOuServico)
-                    prodOuServ = Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
                 else
-                    prodOuServ = Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = JalneRo.Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
 
                 AdicionarValor(prodOuServ.Codigo, 14, false);
                 AdicionarValor(anoMesProdutoServico.Sum(it => it.Qtd), 13, 3);
@@ -871,13 +871,13 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                         case ImpressoraFiscalFramework.EnumTributacao.Tributado: //T
                             tipoTributacao = FormatarNumerico(anoMesProdutoServico.First().Aliquota, 2, 4);
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Substituicao: //F
+                        case ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria: //F
                             tipoTributacao = "F";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Isento: //I
+                        case ImpressoraFiscalFramework.EnumTributacao.Isencao: //I
                             tipoTributacao = "I";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.NaoTributado: //N
+                        case ImpressoraFiscalFramework.EnumTributacao.NaoIncidencia: //N
                             tipoTributacao = "N";
                             break;
                         default:
@@ -1071,7 +1071,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             return saida.ToString();
         }
 
-        private void ValidaFormatoCodProdutos(Cadastros.IProdutoOuServico produto)
+        private void ValidaFormatoCodProdutos(JalneRo.Cadastros.IProdutoOuServico produto)
         {
             if(produto.Codigo.Length > 14)
             {
@@ -1121,20 +1121,20 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         {
             switch (situacao)
             {
-                case EnumSituacaoDocumento.Regular:
-                case EnumSituacaoDocumento.Complementar:
-                case EnumSituacaoDocumento.RegimeEspecial:
+                case EnumSituacaoDocumento.DocumentoRegular:
+                case EnumSituacaoDocumento.DocumentoFiscalComplementar:
+                case EnumSituacaoDocumento.DocumentoFiscalRegimeEspecial:
                     return "N";
-                case EnumSituacaoDocumento.Extemporaneo:
-                case EnumSituacaoDocumento.ComplementarExtemporaneo:
+                case EnumSituacaoDocumento.EscrituracaoExtemporaneaDocumentoRegular:
+                case EnumSituacaoDocumento.EscrituracaoExtemporaneaDocumentoComplementar:
                     return "E";
-                case EnumSituacaoDocumento.Cancelado:
+                case EnumSituacaoDocumento.DocumentoCancelado:
                     return "S";
-                case EnumSituacaoDocumento.CanceladoExtemporaneo:
+                case EnumSituacaoDocumento.EscrituracaoExtemporaneaDocumentoCancelado:
                     return "X";
-                case EnumSituacaoDocumento.Denegado:
+                case EnumSituacaoDocumento.NFeOuCTeDenegado:
                     return "2";
-                case EnumSituacaoDocumento.Inutilizado:
+                case EnumSituacaoDocumento.NFeOuCTeNumeracaoInutilizada:
                     return "4";
                 default:
                     throw new Exception("Situação da nota fiscal é inválida para geração do Sintegra");
@@ -1145,7 +1145,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         {
             switch (nota.IndicadorEmitente)
             {
-                case EnumIndicadorEmitente.Proprio:
+                case EnumIndicadorEmitente.EmissaoPropria:
                     return "P";
                 case EnumIndicadorEmitente.Terceiros:
                     return "T";
@@ -1166,9 +1166,9 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         /// denied, and its first item's CFOP is not 5929 or 6929. Itens[0] requires every note to
         /// have at least one item.
         /// </summary>
-        private static bool VerificaApuracaoNota(ISintegraNotaFiscal nota) => nota.SituacaoDocumento != EnumSituacaoDocumento.Cancelado
-                                                                    && nota.SituacaoDocumento != EnumSituacaoDocumento.CanceladoExtemporaneo
-                                                                    && nota.SituacaoDocumento != EnumSituacaoDocumento.Denegado
+        private static bool VerificaApuracaoNota(ISintegraNotaFiscal nota) => nota.SituacaoDocumento != EnumSituacaoDocumento.DocumentoCancelado
+                                                                    && nota.SituacaoDocumento != EnumSituacaoDocumento.EscrituracaoExtemporaneaDocumentoCancelado
+                                                                    && nota.SituacaoDocumento != EnumSituacaoDocumento.NFeOuCTeDenegado
                                                                     && nota.Itens[0].NaturezaOperacao.Cfop.ToString() != "5929"
                                                                     && nota.Itens[0].NaturezaOperacao.Cfop.ToString() != "6929";
 

@@ -71,7 +71,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped {
         /// </summary>
         public EnumSpedTipoParticipante TipoParticipante {
             get {
-                return IsCliente ? EnumSpedTipoParticipante.CLIENTE : EnumSpedTipoParticipante.FORNECEDOR;
+                return IsCliente ? EnumSpedTipoParticipante.Cliente : EnumSpedTipoParticipante.Fornecedor;
             }
         }
 

@@ -4,12 +4,9 @@ using DevExpress.XtraEditors;
 using ImpressoraFiscalFramework.ECF;
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 using ImpressoraFiscalFramework.ECF.ReducaoZ;
-using JalneRo.Administrativo.NotificacaoGeracaoArquivoUI;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.Registro;
 using JalneRo.Cadastros;
-using JalneRo.Cadastros.Colaborador;
 using JalneRo.Cadastros.InstituicaoFinanceira;
 using JalneRo.Cadastros.Intermediador;
 using JalneRo.Cadastros.Produto;
@@ -17,7 +14,6 @@ using JalneRo.Cadastros.Produto.Log;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.NotaConsumidor;
-using JalneRo.Comercial.NFe.CartaCorrecao;
 using JalneRo.Estoque;
 using JalneRo.Estoque.NotaEntrada;
 using JalneRo.Financeiro.Adm;
@@ -31,6 +27,7 @@ using Newtonsoft.Json;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
+using FenvoVex.Extensions;
 using GarriLor.NFe;
 using System;
 using System.Collections.Generic;
@@ -40,6 +37,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 #endregion
 
@@ -59,8 +57,8 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 				(pParametros.ProdutosComAlteracaoICMS == null || pParametros.ProdutosComAlteracaoICMS.Count == 0))
 				throw new Exception("Informe os produtos que sofreram alteração da tributação do ICMS.");
 
-			ClsConfigFiscalCFOP ConfigCfopCSTTributado = ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Venda, false);
-			ClsConfigFiscalCFOP ConfigCfopCSTST = ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Venda, true);
+			ClsConfigFiscalCFOP ConfigCfopCSTTributado = ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado, false);
+			ClsConfigFiscalCFOP ConfigCfopCSTST = ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado, true);
 
 			// Both the taxed and the tax-substitution outgoing CFOPs must be configured. The
 			// combined message is reported when both are missing.
@@ -182,7 +180,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 					foreach (ClsNotaEntradaItem item in nf.Itens)
 					{
 						if (ListaProdutosOuServicos.Exists(p => p.GetId() == item.GetProduto().GetId() && p.IsProdutoOuServico) == false)
-							ListaProdutosOuServicos.Add(item.GetProduto());
+							ListaProdutosOuServicos.Add((IProdutoOuServico)item.GetProduto());
 
 						ClsUnidade unidade = new ClsUnidade(0, item.Unidade, 4, item.Unidade + "*");
                         // A conversion is needed only when the purchase unit differs from the
@@ -213,7 +211,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                                     item.Unidade = unidade.Descricao;
                                 }
 
-                                ListaRegistro0220.Add(new ClsRegistro0220(item.GetProduto(), unidade, item.QtdProduto, item.CEAN != item.CEANTrib ? item.CEAN : null));
+                                ListaRegistro0220.Add(new ClsRegistro0220((ClsProduto)item.GetProduto(), unidade, item.QtdProduto, item.CEAN != item.CEANTrib ? item.CEAN : null));
                             }
                         }
 
@@ -227,9 +225,9 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 			// products.
 			foreach (ClsNFeFull nf in ListaNFeFullVendas.Where(it => IsSituacaoGeradoraCreditoDebito(it.SituacaoDocumento)))
 			{
-				if (nf.Modelo == GarriLor.NotaFiscal.EnumModeloNF.Modelo55)
+				if (nf.Modelo == GarriLor.NotaFiscal.EnumModeloNF.NFe)
 				{
-					ISpedParticipante participanteNfe = nf.GetDestinatario();
+					ISpedParticipante participanteNfe = (ISpedParticipante)nf.GetDestinatario();
 					if (participanteNfe != null && ListaParticipantes.Exists(participante => participante.Codigo == participanteNfe.Codigo) == false)
 						ListaParticipantes.Add(participanteNfe);
 
@@ -237,7 +235,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 					{
 						if (item.DocSpedFiscalC113 != null)
 						{
-							ISpedParticipante participanteDocRef = item.DocSpedFiscalC113.Emitente;
+							ISpedParticipante participanteDocRef = (ISpedParticipante)item.DocSpedFiscalC113.Emitente;
 							if (ListaParticipantes.Exists(participante => participante.Codigo == participanteDocRef.Codigo) == false)
 								ListaParticipantes.Add(participanteDocRef);
 						}
@@ -248,10 +246,10 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 				// substitution must be declared even without inventory.
 				if (dadosEmpresa.CidadeUF == "RS" && !dadosEmpresa.OptanteROTST)
 				{
-					foreach (GarriLor.NotaFiscal.ClsNotaFiscalItem item in nf.Itens.FindAll(it => it.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.ComCalculoDoICMSPorSubstituição))
+					foreach (GarriLor.NotaFiscal.ClsNotaFiscalItem item in nf.Itens.FindAll(it => it.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.SubstituicaoTributaria))
 					{
 						if (ListaProdutosOuServicos.Exists(p => p.GetId() == item.GetProduto().GetId() && p.IsProdutoOuServico) == false)
-							ListaProdutosOuServicos.Add(item.GetProduto());
+							ListaProdutosOuServicos.Add((IProdutoOuServico)item.GetProduto());
 
 						ClsUnidade unidade = new ClsUnidade(0, item.Unidade, 4, item.Unidade + "*");
 						if (ListaUnidades.Exists(un => un.Descricao.ToUpper().Equals(unidade.Descricao.ToUpper())) == false)
@@ -980,9 +978,9 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 							foreach (ClsECFReducaoZTotPar totPar in rz.TotaisParciais)
 							{
 								ClsECFRegistro aliqICMS = null;
-								if (totPar.Tipo == EnumTipoTotPar.Icms || totPar.Tipo == EnumTipoTotPar.Iss)
+								if (totPar.Tipo == EnumTipoTotPar.Tnnnn || totPar.Tipo == EnumTipoTotPar.Snnnn)
 								{
-									if (totPar.Tipo == EnumTipoTotPar.Icms)
+									if (totPar.Tipo == EnumTipoTotPar.Tnnnn)
 										aliqICMS = ecf.AliquotasICMS.Find(it => it.Nome == totPar.Codigo);
 									else
 										aliqICMS = ecf.AliquotasISS.Find(it => it.Nome == totPar.Codigo);
@@ -996,20 +994,20 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 								// ICMS/ISS totalizer codes are prefixed with the rate position
 								// plus one, in two digits. For example, position 2 gives "03"
 								// followed by the totalizer code.
-								if (totPar.Tipo == EnumTipoTotPar.Icms || totPar.Tipo == EnumTipoTotPar.Iss)
+								if (totPar.Tipo == EnumTipoTotPar.Tnnnn || totPar.Tipo == EnumTipoTotPar.Snnnn)
 									AdicionarValor((aliqICMS.Posicao + 1).ToString("00") + totPar.Codigo);
 								else
 									AdicionarValor(totPar.Codigo);
 
 								AdicionarValor(totPar.ValorAcumulado, 2);
-								if (totPar.Tipo == EnumTipoTotPar.Nao || totPar.Tipo == EnumTipoTotPar.Isento)
+								if (totPar.Tipo == EnumTipoTotPar.Nn || totPar.Tipo == EnumTipoTotPar.In)
 								{
 									// For non-taxed and exempt totalizers, the number is taken
 									// from the first two characters of the code, which must be
 									// digits.
 									AdicionarValor(int.Parse(totPar.Codigo.Substring(0, 2)), null);
 								}
-								else if (totPar.Tipo == EnumTipoTotPar.Icms || totPar.Tipo == EnumTipoTotPar.Iss)
+								else if (totPar.Tipo == EnumTipoTotPar.Tnnnn || totPar.Tipo == EnumTipoTotPar.Snnnn)
 								{
 									AdicionarValor((aliqICMS.Posicao + 1).ToString());
 								}
@@ -1263,7 +1261,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 						inseriuH020 = false;
 					else if (pParametros.MotivoInventario == EnumSpedMotivoInventario.NaMudancaDeFormaDeTributaçãoDaMercadoria_02 && !pParametros.ProdutosComAlteracaoICMS.Exists(it => it.GetId() == itemEstoqueRetroativo.GetProduto().GetId()))
 						inseriuH020 = false;
-					else if (pParametros.GerarInfoIN482018BlocoH020 && itemEstoqueRetroativo.GetProduto().GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao != GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.ComCalculoDoICMSPorSubstituição)
+					else if (pParametros.GerarInfoIN482018BlocoH020 && itemEstoqueRetroativo.GetProduto().GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao != GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.SubstituicaoTributaria)
 						inseriuH020 = false;
 
 					if (inseriuH020)

@@ -1,15 +1,11 @@
 using DevExpress.XtraGrid.Menu;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.Indices.Empresa;
-using JalneRo.Administrativo.Parametrizacoes.ProdutoOuServicoUtils.Servico.Aliquota;
-using JalneRo.Administrativo.Parametrizacoes.ProdutoOuServicoUtils.Servico.Aliquota.ListaServico;
-using JalneRo.Administrativo.PlanoCusto;
-using JalneRo.Financeiro.ContasReceber;
 using JalneRo.ImpressoraFiscal.CupomFiscalUtils;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
+using FenvoVex.Extensions;
 using static FenvoVex.ClsStatica;
 using System;
 using System.Collections.Generic;
@@ -37,11 +33,11 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
             ClsConfigFiscalCFOP lConfigCfopSaidaEstadualTributada =
                 ClsConfigFiscal.GetInstancia()
-                .FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaEstadual, true);
+                .FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado, true);
 
             ClsConfigFiscalCFOP lConfigCfopSaidaEstadualIsentaOuSubstituicaoTributaria =
                 ClsConfigFiscal.GetInstancia()
-                .FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaEstadual, false);
+                .FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado, false);
 
             // Both CFOPs are required; the combined check comes first so the user sees one message
             // when both are missing.
@@ -112,7 +108,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             var notasEntradaEscrituradas = new List<JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull>();
             // Entry invoices are kept only when at least one item's PIS CST gives credit; the
             // NaoCumulativaTributada incidence skips them all.
-            if (pParametros.IndicadorIncidenciaTributaria != GarriLor.DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativaTributada)
+            if (pParametros.IndicadorIncidenciaTributaria != GarriLor.DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo)
             {
                 List<JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull> notasEntrada =
                     CarregarNotasFiscaisEntrada(pPeriodo, dadosEmpresa);
@@ -141,7 +137,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             List<GarriLor.NFe.ClsNFeFull> notasFiscaisNFe = CarregarNFes(pPeriodo, dadosEmpresa);
 
             List<GarriLor.NFe.ClsNFeFull> notasFiscaisNFeValida;
-            if (pParametros.IndicadorIncidenciaTributaria != GarriLor.DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativaTributada)
+            if (pParametros.IndicadorIncidenciaTributaria != GarriLor.DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo)
             {
                 // Here an invoice is kept when any item gives credit or has a revenue-generating
                 // CFOP.
@@ -234,7 +230,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
             foreach (JalneRo.Comercial.NFe.ClsNFeInk nf in notasFiscaisNFeValida)
             {
-                if (nf.Modelo == GarriLor.NotaFiscal.EnumModeloNF.NFeModelo2)
+                if (nf.Modelo == GarriLor.NotaFiscal.EnumModeloNF.NFe)
                 {
                     ISpedParticipante participanteNfeDestinatario = (ISpedParticipante)nf.GetDestinatario();
                     // NF-e recipients are deduplicated by Codigo instead of type and id.
@@ -376,9 +372,9 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             AdicionarValor(dadosEmpresa.Suframa);
             AdicionarFinalLinha();
 
-            Registro0150ESubRegistros(participantes);
+            Registro0150ESubRegistros(participantes, null);
             Registro0190(unidades);
-            Registro0200ESubRegistros(pPeriodo, produtos, logAlteracaoProduto);
+            Registro0200ESubRegistros(pPeriodo, produtos, logAlteracaoProduto, null, false);
 
             // The accounts come from company default sale, return and purchase accounts, purchase
             // entries in the period and all account entries in the period; DISTINCT keeps one row

@@ -1,19 +1,10 @@
 using ImpressoraFiscalFramework.ECF.ReducaoZNaoRegistrada;
 using JalneRo.Cadastros;
-using JalneRo.Cadastros.IServico;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.Log;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.Servico;
-using JalneRo.Estoque.EntradaProduto;
 using JalneRo.Estoque.NotaEntrada;
-using JalneRo.Financeiro.Caixa;
-using JalneRo.Financeiro.ContasPagar;
-using JalneRo.Financeiro.ContasPagar.Retorno;
-using JalneRo.Financeiro.ContasReceber;
-using JalneRo.Financeiro.ContasReceber.Retorno;
-using JalneRo.Financeiro.MapaResumo;
-using JalneRo.Financeiro.MovimentoManual;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sped.Registros;
 using Microsoft.Reporting.WinForms;
@@ -370,7 +361,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                 // Items taxed by ST report the ICMS-ST rate; all others report the ICMS or ISS
                 // rate. Either is written empty when the item has no rate, and both use 2
                 // decimals.
-                if (vProdOuServico.TributacaoCupomFiscal == ImpressoraFiscalFramework.EnumTributacao.ST)
+                if (vProdOuServico.TributacaoCupomFiscal == ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria)
                 {
                     if (vProdOuServico.TemAliquotaICMSST)
                         AdicionarValor(vProdOuServico.ValorAliquotaSTICMS, 2);

@@ -295,7 +295,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                     AdicionarValor("0");
                     break;
 
-                case EnumIndicadorEmitente.DeTerceiros:
+                case EnumIndicadorEmitente.Terceiros:
                     AdicionarValor("1");
                     break;
 
@@ -304,8 +304,8 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             }
 
             //Participante
-            if (!(pNF.Modelo == EnumModeloNF.NotaFiscal || pNF.Modelo == EnumModeloNF.NFCe) ||
-                (pNF.Modelo == EnumModeloNF.NotaFiscal && IsSituacaoGeradoraCreditoDebito(pNF.SituacaoDocumento)))
+            if (!(pNF.Modelo == EnumModeloNF.NFe || pNF.Modelo == EnumModeloNF.NFCe) ||
+                (pNF.Modelo == EnumModeloNF.NFe && IsSituacaoGeradoraCreditoDebito(pNF.SituacaoDocumento)))
             {
                 AdicionarValor(pNF.GetParticipante().Codigo);
             }
@@ -315,7 +315,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             AdicionarValor(((int)pNF.Modelo).ToString("00"));
 
             //Situação            
-            if (pNF.Modelo == EnumModeloNF.NFCe && pNF.SituacaoDocumento == EnumSituacaoDocumento.Inutilizado) AdicionarValor(0.ToString("00"));
+            if (pNF.Modelo == EnumModeloNF.NFCe && pNF.SituacaoDocumento == EnumSituacaoDocumento.NFeOuCTeNumeracaoInutilizada) AdicionarValor(0.ToString("00"));
             else AdicionarValor(((int)pNF.SituacaoDocumento).ToString("00"));
 
             //Série
@@ -326,7 +326,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             else AdicionarValor((string)null);
 
             //Chave
-            if ((pNF.SituacaoDocumento != EnumSituacaoDocumento.DenegadaInutilizado) && (!string.IsNullOrWhiteSpace(pNF.ChaveAcesso)))
+            if ((pNF.SituacaoDocumento != EnumSituacaoDocumento.NFeOuCTeNumeracaoInutilizada) && (!string.IsNullOrWhiteSpace(pNF.ChaveAcesso)))
                 AdicionarValor(pNF.ChaveAcesso);
             else
                 AdicionarValor((string)null);
@@ -469,7 +469,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             string cstICMS = "";
             // Normal-regime items prefix the origin digit to the CST, as in C190; other regimes
             // use the code as it stands.
-            if (pItem.SitTribICMS.Regime == EnumTipoRegimeTributario.RegimeNormal) cstICMS = pItem.OrigemICMS.Codigo.ToString() + pItem.SitTribICMS.Codigo;
+            if (pItem.SitTribICMS.Regime == EnumTipoRegimeTributario.NORMAL) cstICMS = pItem.OrigemICMS.Codigo.ToString() + pItem.SitTribICMS.Codigo;
             else cstICMS = pItem.SitTribICMS.Codigo;
             AdicionarValor(cstICMS);
 
@@ -493,7 +493,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             AdicionarValor(pItem.SitTribPIS.Codigo);
 
             // "Other operations" PIS without credit right blanks the base, rate and value fields.
-            if (pItem.SitTribPIS.Tipo == EnumTipoPis.OutrasOperacoes && !pItem.SitTribPIS.TemDireitoCredito)
+            if (pItem.SitTribPIS.Grupo.Tipo == EnumGrupoPis.PisOutr && !pItem.SitTribPIS.TemDireitoCredito)
             {
                 AdicionarValor((string)null);
                 AdicionarValor((string)null);
@@ -517,7 +517,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
             // The COFINS branch tests the PIS type together with the COFINS credit flag, so both
             // taxes decide on the same operation type.
-            if (pItem.SitTribPIS.Tipo == EnumTipoPis.OutrasOperacoes && !pItem.SitTribCOFINS.TemDireitoCredito)
+            if (pItem.SitTribPIS.Grupo.Tipo == EnumGrupoPis.PisOutr && !pItem.SitTribCOFINS.TemDireitoCredito)
             {
                 AdicionarValor((string)null);
                 AdicionarValor((string)null);

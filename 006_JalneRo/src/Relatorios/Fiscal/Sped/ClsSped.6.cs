@@ -1,30 +1,12 @@
 using ImpressoraFiscalFramework.ECF.Movimentacao;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
-using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.Tricon;
-using JalneRo.Administrativo.Parametrizacoes.Sistema;
-using JalneRo.Administrativo.SincronizarERP;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Cadastros.Produto.Grupo;
-using JalneRo.Cadastros.Produto.Medicamento;
-using JalneRo.Cadastros.Produto.Preco;
-using JalneRo.Cadastros.Produto.SubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
-using JalneRo.Cadastros.Produto.Vinculos.Fornecedor;
-using JalneRo.Cadastros.TabelaAuxiliar;
 using JalneRo.Estoque;
 using JalneRo.Financeiro;
-using JalneRo.Financeiro.Documento.Documento;
-using JalneRo.Financeiro.EncargoFinanceiro.EncargoFinanceiroMovimento;
-using JalneRo.Financeiro.FormaPagamento;
 using JalneRo.ImpressoraFiscal.CupomFiscalUtils;
-using JalneRo.ImpressoraNaoFiscal.CupomNaoFiscalInterfaces;
-using JalneRo.ImpressoraNaoFiscal.CupomNaoFiscalUtils;
-using JalneRo.Relatorios.Bancario.Boleto;
-using JalneRo.Relatorios.Fiscal.Sped.ArquivoTxt;
 using JalneRo.Relatorios.Fiscal.Sped.Registros;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.Bloco0200;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.Bloco9900;
 using FenvoVex;
 using GarriLor.NotaFiscal;
 using System;
@@ -102,7 +84,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                             if (item.IsProdutoOuServico) AdicionarCodUnidade(((ClsProduto)lCupomFiscalItemUtils.ProdutoOuServico).Unidade); // 05 UNID            
                             else AdicionarValor(null);
 
-                            AdicionarValor(item.GetValorTotalLiquido(pArredondar: true)); // 06 VL_ITEM         
+                            AdicionarValor(item.GetValorTotalLiquido(true)); // 06 VL_ITEM         
                             AdicionarValor(lCupomFiscalItemUtils.CSTComOrigem_CSOSN); // 07 CST_ICMS        
                             AdicionarValor(lCupomFiscalItemUtils.NaturezaOperacao.Cfop.ToString()); // 08 CFOP            
                             AdicionarValor(item.Aliquota); // 09 ALIQ_ICMS        
@@ -371,7 +353,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
                 // Deferred-tax items with a zero IN 48/2018 adjustment only raise a warning. The
                 // file is still generated, and their 1923 lines carry 0.
-                if (pNotas.SelectMany(it => it.Itens).ToList().Exists(it => it.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.Tributada_BaseRedDiferida_CalcImpDiferido && it.ValorAjusteApuracaoIN482018SpedFiscal == 0))
+                if (pNotas.SelectMany(it => it.Itens).ToList().Exists(it => it.SitTribICMS.Codigo == GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsNormal.CST_51 && it.ValorAjusteApuracaoIN482018SpedFiscal == 0))
                 {
                     _notificacaoGeracaoArquivo("Existem produtos com Substituição Tributária de ICMS sem as informações necessárias para gerar os registros referentes a IN 48/2018. Verifique o cadastro de produto.", EnumSpedTipoNotificacao.Advertencia);
                 }
@@ -391,13 +373,13 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
                     foreach (var nota in grouping)
                     {
-                        foreach (var item in nota.Itens.Where(it => it.SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.Tributada_BaseRedDiferida_CalcImpDiferido))
+                        foreach (var item in nota.Itens.Where(it => it.SitTribICMS.Codigo == GarriLor.Tributacao.SitTrib.Icms.ClsSitTribIcmsNormal.CST_51))
                         {
                             // ===== REGISTRO 1923 - COMPLEMENTO DOS AJUSTES DA APURAÇÃO DO ICMS SUBSTITUIÇÃO TRIBUTÁRIA ========= //
                             AdicionarRegistro("1923");
                             // NFC-e documents leave COD_PART empty. Other models use the
                             // participant code, or empty when there is none.
-                            AdicionarValor(nota.Modelo == EnumModeloNF.NFC_e ? "" : nota.GetParticipante()?.Codigo ?? ""); // 02 COD_PART - 
+                            AdicionarValor(nota.Modelo == EnumModeloNF.NFCe ? "" : nota.GetParticipante()?.Codigo ?? ""); // 02 COD_PART - 
                             // The model enum value is written as two digits. For example, 65 stays
                             // "65" and 1 becomes "01".
                             AdicionarValor(((int)nota.Modelo).ToString("00")); // 03 COD_MOD - 
@@ -522,7 +504,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             if (lUnidadeAbrev != null && lUnidadeAbrev.Length > 6) lUnidadeAbrev = lUnidadeAbrev.Substring(0, 6);
             AdicionarValor(lUnidadeAbrev);
         }
-        private void AdicionarValor(string pValor, int? pTamanhoMaximo = null)
+        private void AdicionarValor(string pValor = null, int? pTamanhoMaximo = null)
         {
             if (_registros == null) throw new Exception("Registros não iniciados");
             if (_registros.Count == 0) throw new Exception("Nenhum registro iniciado");

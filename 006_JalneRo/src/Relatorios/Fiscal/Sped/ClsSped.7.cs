@@ -5,16 +5,6 @@ using System.Text;
 using DevExpress.XtraEditors;
 using ImpressoraFiscalFramework.ECF;
 using JalneRo.Relatorios.Fiscal.Sped.Registros;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoB;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoC;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoD;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoE;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoF;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoH;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoK;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoM;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoP;
-using JalneRo.Relatorios.Fiscal.Sped.Registros.BlocoZ;
 using GarriLor.NotaFiscal;
 using GarriLor.NotaFiscal.Transporte;
 
@@ -200,17 +190,17 @@ namespace JalneRo.Relatorios.Fiscal.Sped
         /// </summary>
         private static bool IsSituacaoGeradoraCreditoDebito(EnumSituacaoDocumento situacaoDocumento)
         {
-            return situacaoDocumento != EnumSituacaoDocumento.Cancelado
-                && situacaoDocumento != EnumSituacaoDocumento.Cancelado_Extemporaneo
-                && situacaoDocumento != EnumSituacaoDocumento.Uso_Denegado
-                && situacaoDocumento != EnumSituacaoDocumento.Numeracao_Inutilizada;
+            return situacaoDocumento != EnumSituacaoDocumento.DocumentoCancelado
+                && situacaoDocumento != EnumSituacaoDocumento.EscrituracaoExtemporaneaDocumentoCancelado
+                && situacaoDocumento != EnumSituacaoDocumento.NFeOuCTeDenegado
+                && situacaoDocumento != EnumSituacaoDocumento.NFeOuCTeNumeracaoInutilizada;
         }
         /// <summary>
         /// C110 also requires a non-NFC-e model, on top of the child-record rule.
         /// </summary>
         private static bool VerificarGeracaoRegistroC110SpedFiscal(ISpedNotaFiscal pNotaFiscal)
         {
-            return VerificarGeracaoRegistrosFilhosC100SpedFiscal(pNotaFiscal) && pNotaFiscal.Modelo != EnumModeloNF.Nota_Fiscal_ao_Consumidor_Eletronica_NFC_e;
+            return VerificarGeracaoRegistrosFilhosC100SpedFiscal(pNotaFiscal) && pNotaFiscal.Modelo != EnumModeloNF.NFCe;
         }
     }
 }

@@ -1,4 +1,5 @@
 using GarriLor;
+using DadosEmpresa = GarriLor.DadosEmpresa;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -112,25 +113,25 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                 List<ClsRegrasConversao> ret = new List<ClsRegrasConversao>();
                 // new decimal(double) rounds to 15 significant digits, so this is exactly 1.65.
                 // Decimal equality ignores scale, so an input of 1.650 also matches.
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
                 // Under CST "02" both rates are ignored, so any rate matches once the regime and
                 // flag agree. A cumulative regime has no Nenhum row here, and Nenhum is treated as
                 // non-cumulative.
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
                 // CST "03" has two rows per regime so that either a per-unit rate above zero or a
                 // percentage above zero qualifies. An entry with both rates at zero matches
                 // neither.
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
                 // Substitution rules hold a null regime, so they match only when the caller passes
                 // no regime. The exact 0.65% row must stay ahead of the per-unit row so that it
                 // takes precedence.
@@ -144,10 +145,10 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                 // The real-estate rows repeat the basic-rate rows with the F200 flag set. They can
                 // only be reached with pBaseadoNoF200 set to true, so their position does not
                 // shadow the rows above.
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, true));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, true));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, true));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(1.65), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(0.65), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, true));
                 return ret;
             }
 
@@ -159,31 +160,31 @@ namespace JalneRo.Relatorios.Fiscal.Sped
             public static List<ClsRegrasConversao> GetRegrasConversaoCofins()
             {
                 List<ClsRegrasConversao> ret = new List<ClsRegrasConversao>();
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
                 // Under CST "01" with regime Nenhum, 7.6% gives non-cumulative and 3% gives
                 // cumulative, following the same split as PIS.
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotabasica, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotasDiferenciadas, "02", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaUnidadeMedida, "03", EnumTipoComparacao.MaiorQue, 0, EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, false));
                 // Under CST "05", exactly 3% gives plain substitution. This row must precede the
                 // two Manaus rows below so that an entry at 3% with a per-unit rate above zero
                 // still resolves to plain substitution.
                 ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.SubstituicaoTributaria, "05", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, null, false));
                 ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.SubstituicaoTributariaZonaFrancaManaus, "05", EnumTipoComparacao.DiferenteDe, new decimal(3), EnumTipoComparacao.Nenhuma, 0, null, false));
                 ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.SubstituicaoTributariaZonaFrancaManaus, "05", EnumTipoComparacao.Nenhuma, 0, EnumTipoComparacao.MaiorQue, 0, null, false));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativa, true));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, true));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativa, true));
-                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Nenhum, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.NaoCumulativo, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.NaoCumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(7.6), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, DadosEmpresa.EnumIncidenciaTributaria.Cumulativo, true));
+                ret.Add(new ClsRegrasConversao(EnumSpedTipoContribuiçãoSocialApurada.CumulativaAliquotaBasicaAtividadeImobiliaria, "01", EnumTipoComparacao.IgualA, new decimal(3), EnumTipoComparacao.Nenhuma, 0, (DadosEmpresa.EnumIncidenciaTributaria?)null, true));
                 return ret;
             }
         }

@@ -57,7 +57,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
         {
             // Fixed as a voided number, so IsSituacaoGeradoraCreditoDebito is always false for
             // this type and the C100 children are skipped.
-            get { return EnumSituacaoDocumento.Numeracao_Inutilizada; }
+            get { return EnumSituacaoDocumento.NFeOuCTeNumeracaoInutilizada; }
         }
         /// <summary>
         /// Reported as an own-issue outgoing document.
@@ -68,7 +68,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
         }
         EnumIndicadorEmitente ISpedNotaFiscal.IndicadorEmitente
         {
-            get { return EnumIndicadorEmitente.PorContaPropria; }
+            get { return EnumIndicadorEmitente.EmissaoPropria; }
         }
         string ISpedNotaFiscal.ChaveAcesso
         {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using JalneRo.Padroes;
 using FenvoVex.Componentes;
 using FenvoVex;
+using FrmModeloBusca = JalneRo.Padroes.FrmModeloBusca;
 
 namespace JalneRo.Relatorios.Fiscal.Sped {
     public class FrmNaturezaReceitaBusca : FrmModeloBusca {

@@ -17,6 +17,8 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Relatorios.Fiscal.Sped
 {
@@ -55,7 +57,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 		private PictureBoxDefault pbxProgress;
 		private LabelDefault lblStatus;
 
-		public FrmSpedGerar(ClsPeriodo pPeriodo, ClsSpedContribuicoesParametros pParametrosSpedContribuicoes) : base(Usuario.EnumModulo.rel_sped_contribuicoes)
+		public FrmSpedGerar(ClsPeriodo pPeriodo, ClsSpedContribuicoesParametros pParametrosSpedContribuicoes) : base(Administrativo.Usuario.EnumModulo.rel_sped_contribuicoes)
 		{
 			this.InitializeComponent();
 			this.periodo = pPeriodo;
@@ -68,7 +70,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 			this.EstadoInativo();
 		}
 
-		public FrmSpedGerar(FenvoVex.ClsPeriodo pPeriodo, ClsSpedFiscalParametros pParametrosSpedFiscal, List<ClsProduto> pListaProdutosInventarioBlocoH) : base(Usuario.EnumModulo.rel_sped_fiscal)
+		public FrmSpedGerar(FenvoVex.ClsPeriodo pPeriodo, ClsSpedFiscalParametros pParametrosSpedFiscal, List<ClsProduto> pListaProdutosInventarioBlocoH) : base(Administrativo.Usuario.EnumModulo.rel_sped_fiscal)
 		{
 			this.InitializeComponent();
 			this.periodo = pPeriodo;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using static JalneRo.TEF.Scope.ClsScopeMenu;
+
 
 namespace JalneRo.TEF.Scope.Delegates
 {

@@ -485,7 +485,7 @@ namespace JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto
                     dr.Get<int>("quantidade_uso_cupom"),
                     dr.Get<string>("descricao_cupom"),
                     !dr.IsNull("formas_pagamento_cupom")
-                        ? JsonConvert.DeserializeObject<string[]>(dr.Get<string>("formas_pagamento_cupom")).ArrayToList()
+                        ? JsonConvert.DeserializeObject<List<EnumCatalogoFormaPagamento>>(dr.Get<string>("formas_pagamento_cupom"))
                         : new List<EnumCatalogoFormaPagamento>()
                         {
                             EnumCatalogoFormaPagamento.Pix,

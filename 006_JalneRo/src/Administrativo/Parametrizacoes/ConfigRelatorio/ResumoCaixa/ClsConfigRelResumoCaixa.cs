@@ -5,6 +5,7 @@ using System.Linq;
 
 using JalneRo.Padroes;
 using FenvoVex;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.ResumoCaixa
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using Npgsql;
 using NpgsqlTypes;
 using JalneRo.Padroes;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.ResumoCaixa
 {

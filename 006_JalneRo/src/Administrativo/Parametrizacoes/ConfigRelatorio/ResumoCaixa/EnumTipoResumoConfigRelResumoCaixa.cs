@@ -1,5 +1,3 @@
-using JalneRo.Administrativo.Parametrizacoes.ConfigImpressora;
-using JalneRo.Administrativo.Parametrizacoes.ConfigImpressora.ConfigImpressoraNaoFiscal;
 using System.ComponentModel;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.ResumoCaixa

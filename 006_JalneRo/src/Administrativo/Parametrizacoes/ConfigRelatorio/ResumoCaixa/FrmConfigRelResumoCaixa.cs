@@ -3,6 +3,7 @@ using FenvoVex;
 using System;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
+using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.ResumoCaixa
 {

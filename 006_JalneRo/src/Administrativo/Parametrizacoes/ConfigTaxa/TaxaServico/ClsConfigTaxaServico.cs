@@ -4,6 +4,7 @@ using System.Linq;
 using FenvoVex;
 using JalneRo.Padroes;
 using Npgsql;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico
 {

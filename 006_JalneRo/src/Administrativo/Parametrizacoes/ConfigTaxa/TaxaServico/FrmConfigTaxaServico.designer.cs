@@ -34,7 +34,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico
 
             #region Carrega os valores iniciais
 
-            bdsConfigTaxaServico.DataSource = new ClsConfigTaxaServico(ClsTaxaServico.Get(true, includeSemanais: true));
+            bdsConfigTaxaServico.DataSource = new ClsConfigTaxaServico(ClsTaxaServico.Get(true, ignorarConfiguracaoSemanal: true));
 
             #endregion
         }
@@ -117,7 +117,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico
                 if (ClsTaxa<ClsTaxaServico>.VerificaTaxaUtilizada(taxaServico.GetId()))
                     throw new Exception($"A taxa \"{taxaServico.Nome}\" já foi utilizada e não pode ser excluída.");
 
-                e.Cancel = !string.IsNullOrWhiteSpace(taxaServico.Nome) && FrmMensagem.ShowMsg($"Remover \"{taxaServico.Nome}\"?", "Remover Taxa de Serviço", EnumMensagemButtons.YesNo, EnumMensagemIcon.Error, owner: this) != EnumMensagemResult.Yes;
+                e.Cancel = !string.IsNullOrWhiteSpace(taxaServico.Nome) && FrmMensagem.ShowMsg($"Remover \"{taxaServico.Nome}\"?", "Remover Taxa de Serviço", EnumMensagemButtons.YesNo, EnumMensagemIcon.Error, pOwner: this) != EnumMensagemResult.Yes;
             }
             catch (Exception ex)
             {

@@ -93,7 +93,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico
 			// 
 			// bdsTaxaServico
 			// 
-			this.bdsTaxaServico.DataSource = typeof(JalneRo.Balcao.Parametrizacoes.Taxas.TaxaServico.ClsTaxaServico);
+			this.bdsTaxaServico.DataSource = typeof(JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServico);
 			this.bdsTaxaServico.SupportsSorting_User = true;
 			// 
 			// rdbTipoCobrancaPercentual

@@ -1,4 +1,3 @@
-using JalneRo.Cadastros.UsuarioNS;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento
 {

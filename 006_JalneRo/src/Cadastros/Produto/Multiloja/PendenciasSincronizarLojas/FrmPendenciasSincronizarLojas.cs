@@ -2,7 +2,6 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Padroes;
-using JalneRo.RetaguardaEmpresa;
 using FenvoVex;
 using FenvoVex.Mensagem;
 using System;

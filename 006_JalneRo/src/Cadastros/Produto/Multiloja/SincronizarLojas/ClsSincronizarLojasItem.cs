@@ -19,11 +19,6 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
     public class ClsSincronizarLojasItem
     {
         /// <summary>
-        /// Delegate responsável por notificar a alteração da situação do produto no processo de sincronização.
-        /// </summary>
-        /// <param name="pProdutoSincronizacao"></param>
-        public delegate void EventStatusSincronizacaoChanged(ClsSincronizarLojasItem pProdutoSincronizacao);
-        /// <summary>
         /// Evento responsável por ser executado caso a situção do produto seja alterada.
         /// </summary>
         public event EventStatusSincronizacaoChanged SituacaoSincronizacaoChanged;
@@ -36,18 +31,9 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
         //Situação da sincronização do produto
         private StatusSincronizacao _situacaoSincronizacao = StatusSincronizacao.NaoIniciada;
         /// <summary>
-        /// Delegate responsável por verificar o cancelamento da sincronização.
-        /// </summary>
-        /// <returns></returns>
-        public delegate bool EventVerificarCancelamentoSincronizacao();
-        /// <summary>
         /// Evento responsável por ser executado para que se verifique o cancelamento da sincronização.
         /// </summary>
         public event EventVerificarCancelamentoSincronizacao VerificarCancelamentoSincronizacao;
-        /// <summary>
-        /// Delegate responsável por cancelar a sincronização.
-        /// </summary>
-        public delegate void EventCancelarSincronizacao();
         /// <summary>
         /// Evento responsável por cancelar a sincronização.
         /// </summary>
@@ -545,7 +531,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                     // re-linked by sync code. Leftover prefixed rows are folded back or deleted.
                     SetSituacaoSincronizacao(StatusSincronizacao.Sincronizando, "grupos 0%");
                     //Carrega todos os grupos com os subgrupos
-                    List<ClsGrupoFull> allGrupos = ClsGrupoFull.Get(conexaoLocal);
+                    List<ClsGrupoFull> allGrupos = ClsGrupoFull.Get(conexaoLocal, (string)null);
 
                     //Abaixo estão os comandos que serão executados na loja, dentro das comandas tem alguns métodos para pegar
                     //a string de valores que será concatendada para executar os comandos SQL
@@ -1000,7 +986,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                             "", "", "", "", "",
                             new List<FenvoVex.Componentes.Fone.ClsFone>(),
                             null, "",
-                            GarriLor.NFe.EnumIndicadorInscEstadual.ContribuinteICMS,
+                            GarriLor.NFe.EnumIndicadorInscEstadual.Contribuinte,
                             "", "", "", "", "",
                             new ClsFornecedor(
                                 dbrFornecedoresLoja.GetInt64(dbrFornecedoresLoja.GetOrdinal("id_fornecedor")),

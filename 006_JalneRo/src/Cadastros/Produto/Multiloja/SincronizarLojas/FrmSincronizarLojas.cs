@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using FrmProduto = JalneRo.Cadastros.Produto.Cadastro.FrmProdutoBusca;
 using JalneRo.Padroes;
 using System.Linq;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
@@ -18,7 +17,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
 {
     public partial class FrmSincronizarLojas : FrmModeloSimple
     {
-        FrmProduto _frmProdutoBusca;
+        FrmProdutoBusca _frmProdutoBusca;
         FrmDadosEmpresaSelecionarLoja _frmSelecionarLoja;
 
         /// <summary>
@@ -44,7 +43,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
 
             #region Configurações dos frms auxiliares.
             //BUSCA DE PRODUTOS
-            _frmProdutoBusca = new FrmProduto();
+            _frmProdutoBusca = new FrmProdutoBusca();
             // Search dialogs are built once and reused across openings, so their handlers are
             // wired only once here.
             _frmProdutoBusca.Owner = this;

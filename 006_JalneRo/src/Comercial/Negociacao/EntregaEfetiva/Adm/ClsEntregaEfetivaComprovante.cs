@@ -1,7 +1,6 @@
 using LinkConsultaCadastro;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cliente;
-using JalneRo.Produtos;
 using FenvoVex;
 
 namespace JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm

@@ -1,7 +1,6 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
-using JalneRo.Comercial.Negociacao.EntregaEfetiva.Historico;
 using JalneRo.Comercial.Negociacao.EntregaEfetivaItem;
 using JalneRo.Padroes;
 using System;

@@ -69,7 +69,7 @@ namespace JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm
                 {
                     nfe = null;
 
-                    nfe = new ClsNFeInk(entregaEfetiva, EnumModeloNF._55);
+                    nfe = new ClsNFeInk(entregaEfetiva, EnumModeloNF.NFe);
                 }
                 else
                     nfe = (ClsNFeInk)ClsNFeFull.Get(null, entregaEfetiva.IdNFe.Value);

@@ -1,6 +1,4 @@
 using JalneRo.Comercial.Delivery;
-using JalneRo.Comercial.RomaneioCarga;
-using JalneRo.Projeto;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using JalneRo.Administrativo.Parametrizacoes.ConfigConectaEntregador;

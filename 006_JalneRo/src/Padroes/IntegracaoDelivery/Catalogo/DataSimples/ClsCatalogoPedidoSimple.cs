@@ -25,7 +25,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.MenuDigital;
 using JalneRo.Administrativo.Atendimento.ConfigMesa;
 using JalneRo.Administrativo.Atendimento.ConfigComanda;
 using JalneRo.Administrativo.Atendimento.ConfigCatalogo.ConfigCupomDesconto.Enum;
@@ -510,7 +509,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples
                 if (item.Produto.TipoProdutoComposicao == null || item.Produto.TipoProdutoComposicao == EnumTipoProdutoComposicao.Normal)
                 {
                     produto.PrecoVenda = (decimal)item.Produto.Preco;
-                    atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produto, (decimal)item.Quantidade, produto.CodNcm, null, GetOpcoes(item.SubItens), null)
+                    atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produto, (decimal)item.Quantidade, produto.CodNcm, null, GetOpcoes(item.SubItens), null, null)
                     {
                         Obs = item.Observacao,
 
@@ -544,7 +543,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples
                         foreach (var composicao in item.Composicoes)
                         {
                             var prod = produtos.Find(it => it.GetId() == composicao.IdProduto.ToInt64());
-                            atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, prod, composicao.Quantidade, prod.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), itemMisto)
+                            atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, prod, composicao.Quantidade, prod.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), itemMisto, null)
                             {
                                 IdPedidoMenuDigital = pedidoContract.MesaComanda != null ? pedidoContract.Id : (long?)null,
                                 CodigoPedidoMenuDigital = pedidoContract.MesaComanda != null ? pedidoContract.Codigo : null,

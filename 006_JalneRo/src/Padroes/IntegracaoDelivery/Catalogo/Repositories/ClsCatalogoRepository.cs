@@ -134,7 +134,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.Repositories
                     Pedido = dr.Get<string>("pedido")
                 });
 
-            }, connectionClosed: true);
+            }, pAbrirFecharConexao: true);
             return pedido;
         }
     }

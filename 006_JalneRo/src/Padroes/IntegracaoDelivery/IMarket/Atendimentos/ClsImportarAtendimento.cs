@@ -62,7 +62,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.IMarket.Atendimentos
                         // instance.
                         produto.PrecoVenda = (decimal)res.ValorTotalFrete.GetValueOrDefault();
                         atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produto,
-                                        1, produto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                                        1, produto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
                     }
 
                     var atendimentoOld = new ClsAtendimento();
@@ -80,7 +80,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.IMarket.Atendimentos
                             // The checked weight, when present, replaces the ordered quantity, so
                             // weighed items bill the actual weight.
                             atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produto,
-                                (decimal)(i.PesoConferido.HasValue ? i.PesoConferido : i.Quantidade).Value, produto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                                (decimal)(i.PesoConferido.HasValue ? i.PesoConferido : i.Quantidade).Value, produto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
                         }
                         else
                         {

@@ -46,7 +46,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.DataLink
                   quantidadeMinimaEstoque: quantidadeMinimaEstoque,
                   ordem: ordem,
                   idProdSubGrupo: idProdSubGrupo,
-                  idProdUnidade: null
+                  limiteProdutosMultisabores: null
                   )
         {
             this.idIMarket = idIMarket;

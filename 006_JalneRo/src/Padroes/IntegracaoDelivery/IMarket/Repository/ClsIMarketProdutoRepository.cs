@@ -59,7 +59,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.Repository
                 // Holds the last movement id saved by the worker after a full run; when it is
                 // null, for instance on the first run, every marketplace product is returned.
                 var id_produto_movimentacao_sincronizacao = ClsConfigKeyValue.GetValue<long?>(
-                    name: "id_produto_movimentacao_sincronizacao_imarket");
+                    key: "id_produto_movimentacao_sincronizacao_imarket");
                 if (id_produto_movimentacao_sincronizacao.HasValue)
                 {
                     // Only products with a stock movement after that id are resent; for example,

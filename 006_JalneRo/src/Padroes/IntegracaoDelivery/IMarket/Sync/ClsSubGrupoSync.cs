@@ -66,10 +66,10 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.Sync
                         var result = FromContract(
                             contract: ClsWebClient<ClsSubGrupoContract>.RequestWithContractAndBearerToken(
                                 authorization: config.Authorization,
-                                urlBase: config.url_base,
-                                sufixUrl: config.sufix_url_subdepartamento,
+                                baseUrl: config.url_base,
+                                urlSufix: config.sufix_url_subdepartamento,
                                 contract: contract,
-                                method: (contract.IdIMarket != 0 ? HttpMethod.Put : HttpMethod.Post)
+                                httpMethod: (contract.IdIMarket != 0 ? HttpMethod.Put : HttpMethod.Post)
                             )
                         );
                         // Only records that had no marketplace id get it written back, so a PUT

@@ -213,18 +213,18 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Config
             ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, (dr) =>
             {
                 configIfood = new ClsConfigIfood(
-                    new ClsInstituicaoFinanceira() { Id = ClsNpgsqlExtensions.Get<long>(dr, "id_instituicao_financeira") },
-                    new ClsIntermediador() { Id = ClsNpgsqlExtensions.Get<long>(dr, "id_intermediador") },
-                    ClsNpgsqlExtensions.Get<bool>(dr, "aviso_sonoro"),
-                    ClsNpgsqlExtensions.Get<bool>(dr, "aviso_sonoro_continuo"),
-                    ClsNpgsqlExtensions.Get<string>(dr, "id_dispositivo_polling"));
+                    new ClsInstituicaoFinanceira() { Id = dr.Get<long>("id_instituicao_financeira") },
+                    new ClsIntermediador() { Id = dr.Get<long>("id_intermediador") },
+                    dr.Get<bool>("aviso_sonoro"),
+                    dr.Get<bool>("aviso_sonoro_continuo"),
+                    dr.Get<string>("id_dispositivo_polling"));
             }, false);
 
             // The reader fills in only the ids. These lookups replace them with full records, and
             // the result is null when no record matches the id.
             configIfood.InstituicaoFinanceira = ClsInstituicaoFinanceira.Get(
-                idInstituicaoFinanceira: configIfood.InstituicaoFinanceira.Id,
-                connection: connection).FirstOrDefault();
+                pId: configIfood.InstituicaoFinanceira.Id,
+                pConnection: connection).FirstOrDefault();
             configIfood.Intermediador = ClsIntermediador.Get(
                 idIntermediador: configIfood.Intermediador.Id,
                 connection: connection)

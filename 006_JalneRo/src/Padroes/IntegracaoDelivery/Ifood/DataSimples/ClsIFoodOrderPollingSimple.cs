@@ -1,6 +1,5 @@
 using JalneRo.Comercial.Delivery;
 using JalneRo.Padroes.IntegracaoDelivery.DataLink.SimpleBase;
-using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataContracts.ContractExtended;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Pedidos;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Repositories;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository;

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
 {
-    public class ClsIFoodAtendimentoRepository : Repositories.ClsAtendimentoRepository
+    public class ClsIFoodAtendimentoRepository : IntegracaoDelivery.Repositories.ClsAtendimentoRepository
     {
         public long? CancelarDelivery(string idIfood)
         {

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
 {
-    public class ClsIFoodGrupoRepository : Repositories.ClsGrupoRepository
+    public class ClsIFoodGrupoRepository : IntegracaoDelivery.Repositories.ClsGrupoRepository
     {
         public void UpdateIdIFood(ClsIFoodGrupoSimple simple)
         {

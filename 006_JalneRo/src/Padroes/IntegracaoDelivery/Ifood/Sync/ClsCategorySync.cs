@@ -49,6 +49,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
             return new ClsIFoodGrupoSimple(contract.ExternalCode, contract.Id, contract.Name, contract.IsAvailable, contract.Index);
         }
 
+        public void Sync() => Sync(null);
+
         public void Sync(Action<Exception> onItemError = null)
         {
             try

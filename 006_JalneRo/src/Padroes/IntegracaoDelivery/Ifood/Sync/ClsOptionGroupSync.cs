@@ -1,3 +1,4 @@
+using JalneRo.Padroes.IntegracaoDelivery.ContractBase;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Controllers;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataContracts;

@@ -19,7 +19,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
     /// Attaches each option item to its option group and product on the marketplace. It only
     /// creates or updates; it never deletes.
     /// </summary>
-    public class ClsOptionWithinOptionGroupSync : ISync<ClsIfoodOptionWithinOptionGroupSimple, ClsOptionGroupsProductOptionContract>
+    public class ClsOptionWithinOptionGroupSync : ISync<ClsIfoodOptionWithinOptionGroupSimple, ClsOptionGroupsProductOptionContract>, IDisposable
     {
         #region Constructor and Variable
         ClsIFoodConfig config;

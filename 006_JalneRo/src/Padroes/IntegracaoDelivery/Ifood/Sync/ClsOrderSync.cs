@@ -304,7 +304,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                     }
                     // The quantity's decimal point is swapped for a comma before parsing, so it
                     // reads as a comma-decimal number.
-                    atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoItem, orderItem.Quantity.Replace(".", ",").ToDecimal(), produtoItem.CodNcm, null, opcoes, null).Apply(it =>
+                    atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoItem, orderItem.Quantity.Replace(".", ",").ToDecimal(), produtoItem.CodNcm, null, opcoes, null, null).Apply(it =>
                     {
                         it.PrecoBrutoUnitario = orderItem.UnitPrice;
                         it.Obs = orderItem.Observations;
@@ -387,7 +387,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                     produtoAtendimento = produtoRepository.SincronizaProdutoVinculado();
                     produtoAtendimento.PrecoVenda = order.Total.DeliveryFee;
 
-                    atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoAtendimento, 1, produtoAtendimento.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                    atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoAtendimento, 1, produtoAtendimento.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
                 }
                 else
                 {
@@ -413,7 +413,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                         produtoAtendimento = produtoRepository.ObterProdutoTaxaDespesas();
                         produtoAtendimento.PrecoVenda = fee.Value;
 
-                        atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoAtendimento, 1, produtoAtendimento.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                        atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, produtoAtendimento, 1, produtoAtendimento.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
                     }
                 }
             }

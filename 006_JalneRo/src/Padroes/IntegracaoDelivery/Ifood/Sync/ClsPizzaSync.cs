@@ -1,3 +1,4 @@
+using JalneRo.Padroes.IntegracaoDelivery.ContractBase;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Controllers;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataContracts;
@@ -141,7 +142,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                             id: pizzaContract.Id.ValueOrNull() ?? Guid.NewGuid().ToString(),
                             name: subGrupo.Descricao,  // nome do produto
                             externalCode: subGrupo.IdLink, // idLink do sub-grupo
-                            optionGroups: new List<ClsOptionGroupsProductItemContract>());
+                            optionGroupIds: new List<ClsOptionGroupsProductItemContract>());
 
             // item da Pizza no iFood
             var item = new ClsItemContract(
@@ -194,11 +195,12 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                     option = new ClsOptionContract(
                         id: pSize.Id,
                         status: EnumIFoodStatus.AVAILABLE,
-                        minimum: 0,
+                        index: 0,
                         productId: pSize.Id,
                         price: null,
-                        acceptedFractions: s.AcceptedFractions,
-                        externalCode: s.ExternalCode);
+                        fractions: s.AcceptedFractions,
+                        externalCode: s.ExternalCode,
+                        contextModifiers: new List<ClsOptionContextModifierContract>());
                     options.Add(option);
                     optionGroupSizes.OptionIds.Add(option.Id);
                 }
@@ -219,8 +221,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                     status: t.Status,
                     price: t.Price,
                     externalCode: t.ExternalCode,
-                    context: "DEFAULT",        // outro valor = "CHANNEL_PLACE"
-                    productId: pDono.Id);
+                    catalogContext: "DEFAULT",        // outro valor = "CHANNEL_PLACE"
+                    parentOptionId: pDono.Id);
 
                 // lista de context modifier
                 var contextModifiers = new List<ClsOptionContextModifierContract> { modifier };
@@ -237,17 +239,19 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                                                     status: EnumIFoodStatus.UNAVAILABLE,        // indisponibilizar a opção de escolher esse sabor que está sendo adicionado aqui em outros sabores.
                                                     price: t.Price,
                                                     externalCode: t.ExternalCode,
-                                                    context: "DEFAULT",
-                                                    productId: p.Id));
+                                                    catalogContext: "DEFAULT",
+                                                    parentOptionId: p.Id));
                 });
 
                 var option = new ClsOptionContract(
                     id: pItem.Id,
                     status: t.Status,
-                    minimum: 0,
+                    index: 0,
                     productId: pItem.Id,
+                    price: null,
+                    fractions: new List<int>(),
                     externalCode: t.ExternalCode,
-                    optionContextModifiers: contextModifiers);
+                    contextModifiers: contextModifiers);
                 options.Add(option);
                 optionGroupToppings.OptionIds.Add(option.Id);
             });
@@ -260,10 +264,12 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                 var option = new ClsOptionContract(
                     id: pItem.Id,
                     status: (EnumIFoodStatus)Enum.Parse(typeof(EnumIFoodStatus), c.Status),
-                    minimum: 0,
+                    index: 0,
                     productId: pItem.Id,
                     price: c.Price,
-                    externalCode: c.ExternalCode);
+                    fractions: new List<int>(),
+                    externalCode: c.ExternalCode,
+                    contextModifiers: new List<ClsOptionContextModifierContract>());
                 options.Add(option);
                 optionGroupCrusts.OptionIds.Add(option.Id);
             });
@@ -276,10 +282,12 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                 var option = new ClsOptionContract(
                     id: pItem.Id,
                     status: (EnumIFoodStatus)Enum.Parse(typeof(EnumIFoodStatus), e.Status),
-                    minimum: 0,
+                    index: 0,
                     productId: pItem.Id,
                     price: e.Price,
-                    externalCode: e.ExternalCode);
+                    fractions: new List<int>(),
+                    externalCode: e.ExternalCode,
+                    contextModifiers: new List<ClsOptionContextModifierContract>());
                 options.Add(option);
                 optionGroupEdges.OptionIds.Add(option.Id);
             });
@@ -297,19 +305,19 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
             multissabores.ForEach(m => m.Composicao.ForEach(c => {
                 ClsIFoodProdutoSimple produto = _produtoRepository.GetSimpleByIdToSync(c.IdProdutoItem);
                 saboresPizzaIfood.Add(new ClsPizzaToppingContract(
-                    id: "S" + m.IdLink,
-                    name: "",
-                    description: null,
+                    externalCodeOwner: "S" + m.IdLink,
+                    idSizeOwner: null,
+                    idsSizes: null,
                     externalCode: string.Format("P{0}C{1}", c.IdProdutoItem, c.IdLink),
-                    idItem: c.IdToppingPizzaIFood,
-                    productName: produto.Descricao,
-                    productDescription: produto.DescricaoDetalhada,
-                    logoUrl: null,
+                    id: c.IdToppingPizzaIFood,
+                    name: produto.Descricao,
+                    description: produto.DescricaoDetalhada,
+                    image: null,
                     serving: EnumServing.NOT_APPLICABLE.ToString(),
                     dietaryRestrictions: new List<EnumDietaryRestrictions>(),
-                    customizationPlaceholderIndex: null,
+                    ean: null,
                     status: EnumIFoodStatus.AVAILABLE,
-                    prices: new ClsPriceContract(value: produto.PrecoVenda)));
+                    price: new ClsPriceContract(value: produto.PrecoVenda, originalValue: null, scalePrices: null)));
             }));
             return saboresPizzaIfood;
         }
@@ -334,7 +342,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                                                         description: c.Descricao,
                                                         ordem: c.Ordem,
                                                         status: EnumIFoodStatus.AVAILABLE.ToString(),
-                                                        prices: new ClsPriceContract(value: c.Preco)))
+                                                        prices: new ClsPriceContract(value: c.Preco, originalValue: null, scalePrices: null)))
                                                 .ToList() ?? new List<ClsPizzaEdgeContract>();
         }
 
@@ -346,7 +354,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync {
                                                         description: c.Descricao,
                                                         ordem: c.Ordem,
                                                         status: EnumIFoodStatus.AVAILABLE.ToString(),
-                                                        prices: new ClsPriceContract(value: c.Preco)))
+                                                        prices: new ClsPriceContract(value: c.Preco, originalValue: null, scalePrices: null)))
                                 .ToList();
         }
 

@@ -1,9 +1,9 @@
+using JalneRo.Padroes.IntegracaoDelivery.ContractBase;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Padroes.IntegracaoDelivery.DataLink;
 using JalneRo.Padroes.IntegracaoDelivery.Exceptions;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Controllers;
-using JalneRo.Padroes.IntegracaoDelivery.Ifood.Converters;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.LinkData;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository;
@@ -79,7 +79,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                 simple.Descricao,
                 simple.DescricaoDetalhada,
                 simple.Foto.Foto.Length == 0 ? null : "data:image/jpeg;base64," + Convert.ToBase64String(simple.Foto.Foto, 0, simple.Foto.Foto.Length),
-                useType.NOT_APPLICABLE.ToString(),
+                EnumServing.NOT_APPLICABLE.ToString(),
                 new List<string>(),
                 simple.CodigoBarras,
                 simple.Inativo ? EnumIFoodStatus.UNAVAILABLE.ToString() : EnumIFoodStatus.AVAILABLE.ToString(),

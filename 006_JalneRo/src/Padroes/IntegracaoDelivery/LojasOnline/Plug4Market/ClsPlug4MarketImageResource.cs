@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using JalneRo.Administrativo.Licenca;
 using JalneRo.Padroes.S3;
-using JalneRo.Produto.Foto;
 using Newtonsoft.Json;
 using FenvoVex;
 using FenvoVex.ThreadManagement.AndamentoThread;

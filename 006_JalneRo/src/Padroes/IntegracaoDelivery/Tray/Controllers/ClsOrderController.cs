@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 
-using JalneRo.Administrativo.Parametrizacoes.ConfigPrecosPorFaixa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.Cliente;
@@ -126,21 +125,21 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers
                 // does not clone it, unlike sold items below.
                 ClsProduto prodFrete = _productRepository.SincronizaProdutoVinculado();
                 prodFrete.PrecoVenda = order.ShipmentValue.GetValueOrDefault();
-                _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, prodFrete, 1, prodFrete.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, prodFrete, 1, prodFrete.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
             }
 
             if (order.PaymentMethodRate > 0)
             {
                 ClsProduto prodTaxa = _productRepository.ObterProdutoTaxaFormaPagamento();
                 prodTaxa.PrecoVenda = order.PaymentMethodRate.GetValueOrDefault();
-                _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, prodTaxa, 1, prodTaxa.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, prodTaxa, 1, prodTaxa.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
             }
 
             if (order.Taxes > 0)
             {
                 ClsProduto produtoTaxa = _productRepository.ObterProdutoTaxaDespesas();
                 produtoTaxa.PrecoVenda = order.Taxes.GetValueOrDefault();
-                _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, produtoTaxa, 1, produtoTaxa.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, produtoTaxa, 1, produtoTaxa.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
             }
 
             // Any sold product with no linked local product throws and stops the whole import;
@@ -159,7 +158,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers
                     var objClsProduto = JalneRo.Cadastros.Produto.ClsProduto.GetById((long)productResponse.LinkId)?.Clone();
                     objClsProduto.PrecoVenda = i.ProductSold.Price.Value;
                     objClsProduto.PercDesconto = 1;
-                    _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, objClsProduto, (decimal)i.ProductSold.Quantity.Value, objClsProduto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null));
+                    _oAtendimento.AdicionarItem(new ClsAtendimentoItem(_oAtendimento, objClsProduto, (decimal)i.ProductSold.Quantity.Value, objClsProduto.CodNcm, null, new List<ClsAtendimentoItemOpcao>(), null, null));
                 }
                 else
                 {

@@ -7,8 +7,6 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.DataContracts;
 using JalneRo.Padroes.IntegracaoDelivery.Tray.Repositories;
-using JalneRo.Cadastros.CodigosCest;
-using JalneRo.Padroes.IntegracaoDelivery.Tray.Util;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers
 {

@@ -10,6 +10,7 @@ using Npgsql;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Componentes.Fone;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral
 {
@@ -222,7 +223,8 @@ namespace JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral
                                                 leitor.IsDBNull(leitor.GetOrdinal("bairro")) ? "" : leitor.GetString(leitor.GetOrdinal("bairro")),
                                                 new ClsCidade(leitor.GetOrdinal("id_cidade"), leitor.GetOrdinal("cod_cidade"), leitor.GetString(leitor.GetOrdinal("cidade_desc")), leitor.GetOrdinal("cod_estado"), leitor.GetString(leitor.GetOrdinal("sigla_estado")),0,false),
                                                 leitor.IsDBNull(leitor.GetOrdinal("cep")) ? "" : leitor.GetString(leitor.GetOrdinal("cep")),
-                                                leitor.IsDBNull(leitor.GetOrdinal("email")) ? "" : leitor.GetString(leitor.GetOrdinal("email")));
+                                                leitor.IsDBNull(leitor.GetOrdinal("email")) ? "" : leitor.GetString(leitor.GetOrdinal("email")),
+                                                "", "");
                    // cliente_codigo, nome and pessoa_fisica are read without a null check.
                    // GetString and GetBoolean throw on DBNull, so these columns are expected to be
                    // filled.

@@ -403,7 +403,7 @@ namespace JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             this.bdsModeloCabecalho.SupportsSorting_User = true;
             // 
             // bdsClientes

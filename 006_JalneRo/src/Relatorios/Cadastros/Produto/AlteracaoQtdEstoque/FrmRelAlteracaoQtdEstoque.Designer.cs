@@ -70,7 +70,7 @@ namespace JalneRo.Relatorios.Cadastros.Produto.AlteracaoQtdEstoque
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Relatorios.Cadastros.Produto.AlteracaoQtdEstoque.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             this.bdsModeloCabecalho.SupportsSorting_User = true;
             // 
             // bdsAlteracaoQtdEstoque

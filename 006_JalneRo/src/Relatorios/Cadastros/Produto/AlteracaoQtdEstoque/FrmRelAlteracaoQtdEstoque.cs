@@ -5,6 +5,7 @@ using JalneRo.Padroes;
 using FenvoVex; 
 using FenvoVex.Componentes;
 using JalneRo.Administrativo.Usuario;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
  
 namespace JalneRo.Relatorios.Cadastros.Produto.AlteracaoQtdEstoque 
 { 

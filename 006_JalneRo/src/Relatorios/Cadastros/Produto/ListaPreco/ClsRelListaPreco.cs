@@ -1,4 +1,3 @@
-using JalneRo.Interfaces.Relatorios.Cadastros.Produtos;
 
 namespace JalneRo.Relatorios.Cadastros.Produto.ListaPreco
 {

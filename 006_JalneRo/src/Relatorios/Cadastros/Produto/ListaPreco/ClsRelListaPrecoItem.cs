@@ -1,4 +1,3 @@
-using JalneRo.Interfaces.Relatorios.Cadastros.Produtos;
 using JalneRo.Padroes;
 
 using System.Collections.Generic;

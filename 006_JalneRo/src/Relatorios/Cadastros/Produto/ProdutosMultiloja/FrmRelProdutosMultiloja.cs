@@ -9,6 +9,7 @@ using FenvoVex.Componentes;
 using FenvoVex.Componentes.Behaviors.FormatarControle;
 using FenvoVex.Mensagem;
 using System;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Cadastros.Produto.ProdutosMultiloja
 {

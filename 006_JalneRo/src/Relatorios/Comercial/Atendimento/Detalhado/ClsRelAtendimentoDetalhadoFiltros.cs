@@ -327,7 +327,7 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Detalhado
             command.Parameters.AddWithValue(@"@statusAtendimentoFinalizado", (int)EnumStatusAtendimento.Finalizado);
             command.Parameters.AddWithValue(@"@statusAtendimentoAberto", (int)EnumStatusAtendimento.Aberto);
             command.Parameters.AddWithValue(@"@tipoAtendimentoMesa", (int)EnumTipoAtendimento.Mesa);
-            command.Parameters.AddWithValue(@"@tipoAtendimentoContaCliente", (int)EnumTipoAtendimento.ContaCliente);
+            command.Parameters.AddWithValue(@"@tipoAtendimentoContaCliente", (int)EnumTipoAtendimento.ContaDeCliente);
             command.Parameters.AddWithValue(@"@tipoAtendimentoAvulso", (int)EnumTipoAtendimento.Avulso);
             command.Parameters.AddWithValue(@"@tipoAtendimentoDelivery", (int)EnumTipoAtendimento.Delivery);
             command.Parameters.AddWithValue(@"@tipoIntegradorIFood", (int)EnumTipoIntegrador.IFood);

@@ -2,7 +2,6 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Detalhado
 {
     using JalneRo.Administrativo.Parametrizacoes.ConfigGeral;
     using JalneRo.Administrativo.Usuario;
-    using JalneRo.Atendimento.VendaSalao;
     using JalneRo.Padroes;
     using Microsoft.Reporting.WinForms;
     using FenvoVex.Componentes;
@@ -151,11 +150,11 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Detalhado
             labelDefault5 = new LabelDefault();
             cmbTipoIntegrador = new ComboBoxDefault();
             gbxFiltros.SuspendLayout();
-            errorProviderDefault.BeginInit();
-            bdsModeloCabecalho.BeginInit();
-            bdsAtendimentoDetalhado.BeginInit();
-            bdsAtendimentoDetalhadoRelatorio.BeginInit();
-            bdsAtendente.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)errorProviderDefault).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)bdsModeloCabecalho).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)bdsAtendimentoDetalhado).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)bdsAtendimentoDetalhadoRelatorio).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)bdsAtendente).BeginInit();
             SuspendLayout();
             gbxFiltros.Controls.Add(cmbOrdenacaoTipo);
             gbxFiltros.Controls.Add(uscAtendenteBusca);
@@ -379,11 +378,11 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Detalhado
             base.Controls.SetChildIndex(gbxFiltros, 0);
             gbxFiltros.ResumeLayout(false);
             gbxFiltros.PerformLayout();
-            errorProviderDefault.EndInit();
-            bdsModeloCabecalho.EndInit();
-            bdsAtendimentoDetalhado.EndInit();
-            bdsAtendimentoDetalhadoRelatorio.EndInit();
-            bdsAtendente.EndInit();
+            ((System.ComponentModel.ISupportInitialize)errorProviderDefault).EndInit();
+            ((System.ComponentModel.ISupportInitialize)bdsModeloCabecalho).EndInit();
+            ((System.ComponentModel.ISupportInitialize)bdsAtendimentoDetalhado).EndInit();
+            ((System.ComponentModel.ISupportInitialize)bdsAtendimentoDetalhadoRelatorio).EndInit();
+            ((System.ComponentModel.ISupportInitialize)bdsAtendente).EndInit();
             ResumeLayout(false);
         }
     }

@@ -1,7 +1,4 @@
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Gerenciamento.Atendimento.Atendimento;
-using JalneRo.Gerenciamento.Atendimento.AtendimentoItem;
-using JalneRo.Gerenciamento.Faturamento.Pagamento;
 using JalneRo.Padroes;
 using Npgsql;
 using FenvoVex;
@@ -79,12 +76,12 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.PorAtendente
 	                     SELECT 
 	                      id_pagamento_produto
 	                     FROM 
-	                      {ClsPagamentoProduto.strNomeTabelaBanco}
-	                      INNER JOIN {ClsPagamentoProdutoTaxa.strNomeTabelaBanco} USING(id_pagamento_produto)
+	                      pagamento_produto
+	                      INNER JOIN pagamento_produto_taxa USING(id_pagamento_produto)
 	                     WHERE 
-	                      {ClsPagamentoProduto.strNomeTabelaBanco}.{ClsPagamentoProduto.strNomeColunaBancoIdPagamento} = id_pagamento
-	                      AND coalesce({ClsPagamentoProduto.strNomeTabelaBanco}.{ClsPagamentoProduto.strNomeColunaBancoIdAtendimentoItemMisto}, {ClsPagamentoProduto.strNomeTabelaBanco}.{ClsPagamentoProduto.strNomeColunaBancoIdAtendimentoItem}) = 
-	                          coalesce(vw_atendimento_item.{ClsAtendimentoItem.ClsCampoDisplayAtendimentoItem.strNomeCampoIdAtendimentoItemMisto}, vw_atendimento_item.{ClsAtendimentoItem.strNomeColunaBancoIdAtendimentoItem})
+	                      pagamento_produto.id_pagamento = id_pagamento
+	                      AND coalesce(pagamento_produto.id_atendimento_item_misto, pagamento_produto.id_atendimento_item) = 
+	                          coalesce(vw_atendimento_item.id_atendimento_item_misto, vw_atendimento_item.id_atendimento_item)
 	                    )" : "") + @"
                     GROUP BY
                     id_atendimento,

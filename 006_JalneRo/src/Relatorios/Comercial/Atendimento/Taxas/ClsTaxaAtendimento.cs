@@ -48,7 +48,7 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Taxas
                     dr.Get<DateTime>("data_hora_finalizacao"),
                     dr.Get<string>("nome").ToUpper(),
                     dr.Get<decimal>("valor_total")));
-            }, fecharConexao: false);
+            }, pAbrirFecharConexao: false);
 
             return taxasAtendimento;
         }

@@ -215,7 +215,10 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
                     // reported as Outros.
                     if (operacao.Trocos != null) {
                         foreach (var item in operacao.Trocos) {
-                            var tipo = tiposFormasPagamento.Contains(item.TipoFormaPagamento) ? item.TipoFormaPagamento : EnumTipoFormaPagamentoRelCaixaResumo.Outros;
+                            // Change lines carry the cash module's enum; both enums have the
+                            // same member names, so the value is converted by name.
+                            var tipoItem = (EnumTipoFormaPagamentoRelCaixaResumo)Enum.Parse(typeof(EnumTipoFormaPagamentoRelCaixaResumo), item.TipoFormaPagamento.ToString());
+                            var tipo = tiposFormasPagamento.Contains(tipoItem) ? tipoItem : EnumTipoFormaPagamentoRelCaixaResumo.Outros;
 
                             retorno.Add(new ClsRelCaixaResumoOperacaoFormaPagamentoTotal(operacao, tipo, item.Valor, item.ValorLiquidacao));
                         }
@@ -387,12 +390,12 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
 
                 // The card items are the main card account plus each card chart item, read over
                 // the report period.
-                _movimentacaoCartoes = new ClsFinMovimentacao(pcItens, pFiltros.Periodo.DataInicial, pFiltros.Periodo.DataFinal, innerSql, ClsFinMovimentacao.FiltroContas.NuncaApresentar, false);
+                _movimentacaoCartoes = new ClsFinMovimentacao(pcItens, pFiltros.Periodo.DataInicial, pFiltros.Periodo.DataFinal, innerSql, ClsFinMovimentacao.FiltroContas.todos, false); // older DaldeVio: FiltroContas.NuncaApresentar; the net balance below needs both positive and negative entries
 
                 foreach (var grupo in _movimentacaoCartoes.Itens.GroupBy(it => it.GetPcItem().Codigo)) {
                     // Entries are grouped by chart item code. A negative entry is subtracted, so
                     // each card total is its net balance.
-                    cartoesTotais.Add(new ClsRelCaixaResumoTotal("CARTÕES", grupo.First().GetPcItem().Descricao, grupo.Sum(it => it.Valor * (it.PositivoOuNegativo ? 1 : -1)), grupo.First().GetPcItem()));
+                    cartoesTotais.Add(new ClsRelCaixaResumoTotal("CARTÕES", grupo.First().GetPcItem().Descricao, grupo.Sum(it => it.Valor * (it.GetEntradaOuSaida() == ClsFinMovimentacaoItem.EntradaOuSaidaOuNenhum.entrada ? 1 : -1)), grupo.First().GetPcItem()));
                 }
             }
 
@@ -474,7 +477,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
 
             // The whole text goes to the fiscal printer in one call as the cash summary management
             // report.
-            ClsImpressoraFiscal.GetInstancia().ImprimirRelatorioGerencial(ImpressoraFiscalFramework.EnumRelatorioGerencial.RESUMO_CAIXA, texto.ToString());
+            JalneRo.ImpressoraFiscal.ClsImpressoraFiscal.GetInstancia().ImprimirRelatorioGerencial(ImpressoraFiscalFramework.EnumRelatorioGerencial.RESUMO_CAIXA, texto.ToString());
         }
 
         /// <summary>

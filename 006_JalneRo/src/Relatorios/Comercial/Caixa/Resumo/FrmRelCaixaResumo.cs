@@ -11,6 +11,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
   using System;
   using System.Collections.Generic;
   using System.Windows.Forms;
+  using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
   public class FrmRelCaixaResumo : FrmModeloRelatorioComFiltro {
     private ClsRelCaixaResumoFiltros _filtros;
@@ -312,7 +313,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
       // 
       // bdsCabecalho
       // 
-      this.bdsCabecalho.DataSource = typeof(IModeloCabecalho);
+      this.bdsCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
       this.bdsCabecalho.SupportsSorting_User = true;
       // 
       // bdsFiltros

@@ -49,7 +49,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo
             // 
             // bdsCaixaResumoOperacao
             // 
-            this.bdsCaixaResumoOperacao.DataSource = typeof(JalneRo.Comercial.Caixa.Resumo.IRelCaixaResumoOperacaoFormaPagamento);
+            this.bdsCaixaResumoOperacao.DataSource = typeof(JalneRo.Relatorios.Comercial.Caixa.Resumo.IRelCaixaResumoOperacaoFormaPagamento);
             // 
             // reportViewerDefault1
             // 

@@ -118,7 +118,7 @@ namespace JalneRo.Relatorios.Comercial.NFe.CFOP
             sql.Append("LEFT JOIN cidade ON cidade.id_cidade = cliente.id_cidade ");
             // Only validated invoices are included. The enum value is concatenated into the SQL
             // text.
-            sql.Append("WHERE nfe.situacao = '" + SituacaoNFe.validada + "' ");
+            sql.Append("WHERE nfe.situacao = '" + SituacaoNFe.Autorizada + "' ");
 
             if (pByPeriodo)
             {

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using JalneRo.Comercial.NFe;
 using Npgsql;
 using GarriLor.NFe;
-using JalneRo.Padroes.Mensagens;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes.Componentes.BuscaProdutos;
 using JalneRo.Cadastros.Cliente;

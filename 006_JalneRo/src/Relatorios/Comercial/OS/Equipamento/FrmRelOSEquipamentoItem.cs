@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using JalneRo.Padroes;
 using Microsoft.Reporting.WinForms;
-using JalneRo.Cadastros.ProdutoPreco;
 using JalneRo.Comercial.OS;
 using JalneRo.Cadastros.Equipamento;
 using FenvoVex.Componentes;

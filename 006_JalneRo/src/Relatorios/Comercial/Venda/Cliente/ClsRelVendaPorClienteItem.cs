@@ -1,7 +1,6 @@
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Negociacao;
-using JalneRo.Comercial.NegociacaoItemVendido;
 using JalneRo.Padroes;
 using Npgsql;
 using System;

@@ -5,6 +5,7 @@ using JalneRo.Comercial.Caixa;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.Cliente
 {

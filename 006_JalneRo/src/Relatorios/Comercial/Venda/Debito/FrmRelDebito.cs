@@ -5,6 +5,7 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.Debito
 {

@@ -118,15 +118,15 @@ namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
             // 
             // bdsVendaEvolucaoItem
             // 
-            this.bdsVendaEvolucaoItem.DataSource = typeof(JalneRo.Geral.Relatorios.Comercial.Venda.Evolucao.IRelVendaEvolucaoItem);
+            this.bdsVendaEvolucaoItem.DataSource = typeof(JalneRo.Relatorios.Comercial.Venda.Evolucao.IRelVendaEvolucaoItem);
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Geral.Relatorios.ClsModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Relatorios.ClsModeloCabecalho);
             // 
             // bdsVendaEvolucao
             // 
-            this.bdsVendaEvolucao.DataSource = typeof(JalneRo.Geral.Relatorios.Comercial.Venda.Evolucao.ClsRelVendaEvolucao);
+            this.bdsVendaEvolucao.DataSource = typeof(JalneRo.Relatorios.Comercial.Venda.Evolucao.ClsRelVendaEvolucao);
             // 
             // uscPeriodo
             // 

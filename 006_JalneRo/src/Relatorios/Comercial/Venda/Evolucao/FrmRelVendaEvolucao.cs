@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Geral.Relatorios;
-using JalneRo.Geral.Relatorios.Comercial.Venda.Evolucao;
 using Microsoft.Reporting.WinForms;
 using JalneRo.Padroes;
 using FenvoVex;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using JalneRo.Comercial.Devolucao;
-using JalneRo.Comercial.Financeiro.Liquidacao;
 
 namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
 {

@@ -5,6 +5,7 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Padroes;
+using JalneRo.Padroes.Componentes;
 using JalneRo.Relatorios.Comercial.Venda.VendaPorProduto;
 using JalneRo.Relatorios.Financeiro;
 using Microsoft.Reporting.WinForms;
@@ -15,6 +16,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.MargemBruta
 {
@@ -152,7 +154,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.MargemBruta
                 var _considerarDevolucao = this.chkConsiderarDevolucao.Checked;
                 // This report always groups by product, and the product and cash register lists
                 // are always empty here.
-                var _tipoAgrupamento = TipoAgrupamento.Produto;
+                var _tipoAgrupamento = TipoAgrupamento.Nenhum;
                 var marcadorOrdenado = true;
                 var _produtos = new List<ClsProduto>();
                 // The three-state marker checkbox maps to two flags: Indeterminate means the

@@ -50,7 +50,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.TicketMedio
                         case TipoAgrupamento.Vendedor:
                             // Technician-profile users are left out, and only users whose name
                             // matches no row from the query get a zero item.
-                            var itensVendedor = ClsUsuario.Get().FindAll(v => v.GetPerfilUsuario() != Perfil.EnumPerfilUsuario.Tecnico && !Itens.Exists(it => it.Vendedor == v.Nome));
+                            var itensVendedor = ClsUsuario.Get(false).FindAll(v => v.GetPerfilUsuario() != JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Tecnico && !Itens.Exists(it => it.Vendedor == v.Nome));
                             return Itens.Union(itensVendedor.Select(v => new ClsRelTicketMedioItem(v.Nome, 0, 0))).ToList();
                         default: throw new Exception("Tipo de agrupamento não identificado.");
                     }

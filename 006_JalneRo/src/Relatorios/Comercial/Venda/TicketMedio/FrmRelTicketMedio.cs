@@ -227,7 +227,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.TicketMedio
             // 
             // bdsCabecalho
             // 
-            this.bdsCabecalho.DataSource = typeof(IModeloCabecalho);
+            this.bdsCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // userControlPeriodo
             // 

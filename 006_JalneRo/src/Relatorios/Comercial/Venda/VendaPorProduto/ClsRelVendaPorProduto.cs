@@ -12,6 +12,7 @@ using GarriLor.Tributacao.SitTrib.Icms;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
 {
@@ -211,27 +212,27 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
         }
 
         long _idCliente;
-        public Cadastros.Cliente.ClsCliente Cliente
+        public JalneRo.Cadastros.Cliente.ClsCliente Cliente
         {
             get
             {
                 // Looks the customer up in the shared in-memory client list on every access. An id
                 // of 0, or one not in the list, yields null.
-                Cadastros.Cliente.ClsCliente cliente = Padroes.ClsDados.GetInstancia().Clientes.Find(c => c.GetId() == this._idCliente);
+                JalneRo.Cadastros.Cliente.ClsCliente cliente = Padroes.ClsDados.GetInstancia().Clientes.Find(c => c.GetId() == this._idCliente);
                 return cliente != null ? cliente : null;
             }
         }
 
         long _idClienteParticipante;
-        public Cadastros.Cliente.ClsClienteParticipante ClienteParticipante
+        public JalneRo.Cadastros.Cliente.ClsClienteParticipante ClienteParticipante
         {
             get
             {
-                Cadastros.Cliente.ClsClienteParticipante participante = null;
+                JalneRo.Cadastros.Cliente.ClsClienteParticipante participante = null;
 
                 // An id of 0 means the sale had no participant, so no lookup is made.
                 if (this._idClienteParticipante > 0)
-                    participante = Cadastros.Cliente.ClsClienteParticipante.Get(this._idClienteParticipante);
+                    participante = JalneRo.Cadastros.Cliente.ClsClienteParticipante.Get(this._idClienteParticipante, null);
 
                 return participante;
             }
@@ -309,7 +310,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
 
                     return this.Cliente.Nome + (string.IsNullOrWhiteSpace(_cpfCnpj) ? string.Empty : " - CPF/CNPJ: " + ClsStatica.FormatarCPFCNPJ(_cpfCnpj)) +
                         fone +
-                        " - Endereço: " + Cadastros.Cliente.ClsClienteFull.GetByCliente(this.Cliente).EnderecoCompleto;
+                        " - Endereço: " + JalneRo.Cadastros.Cliente.ClsClienteFull.GetByCliente(this.Cliente).EnderecoCompleto;
                 }
                 else
                 {
@@ -474,9 +475,9 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
         // *****************************************************************************************
 
         public static List<ClsRelVendaPorProduto> GetByFiltros(ClsPeriodo pPeriodo,
-            List<Cadastros.Fornecedor.ClsFornecedor> pFornecedores,
-            Cadastros.Produto.GrupoSubGrupo.ClsGrupo pGrupo,
-            Cadastros.Produto.GrupoSubGrupo.ClsSubGrupo pSubGrupo,
+            List<JalneRo.Cadastros.Fornecedor.ClsFornecedor> pFornecedores,
+            JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsGrupo pGrupo,
+            JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsSubGrupo pSubGrupo,
             string pOrdenacaoCampo, string pOrdenacaoTipo,
             bool pByQtdRegitros, string pNumeroRegistros,
             bool pVerInativos,
@@ -486,10 +487,10 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
             Relatorios.Financeiro.TipoValorFiltro pValorFiltro,
             bool pConsiderarDevolucao, TipoAgrupamento pTipoAgrupamento,
             bool pLayout,
-            List<Cadastros.Produto.ClsProduto> pProdutos,
+            List<JalneRo.Cadastros.Produto.ClsProduto> pProdutos,
             bool pUsarMarcador,
-            bool pMarcador, List<Comercial.Caixa.ClsCaixa> pVendas,
-            List<Cadastros.Cliente.ClsCliente> pClientes)
+            bool pMarcador, List<JalneRo.Comercial.Caixa.ClsCaixa> pVendas,
+            List<JalneRo.Cadastros.Cliente.ClsCliente> pClientes)
         {
             // This flag is static, so the most recent GetByFiltros call decides QtdSaldo and
             // SaldoValor for every instance, including rows returned by earlier calls. It must be
@@ -748,7 +749,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 sqlSoma += viewUtilizar + ".id_produto IN (";
 
                 string sep = "";
-                foreach (Cadastros.Produto.ClsProduto item in pProdutos)
+                foreach (JalneRo.Cadastros.Produto.ClsProduto item in pProdutos)
                 {
                     sqlSoma += sep + item.GetId().ToString();
                     sep = ", ";
@@ -766,7 +767,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 sqlSoma += "caixa.id_caixa IN (";
 
                 string sep = "";
-                foreach (Comercial.Caixa.ClsCaixa item in pVendas)
+                foreach (JalneRo.Comercial.Caixa.ClsCaixa item in pVendas)
                 {
                     sqlSoma += sep + item.GetId().ToString();
                     sep = ", ";
@@ -786,7 +787,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 sqlSoma += " negociacao.id_cliente IN (";
 
                 string sep = "";
-                foreach (Cadastros.Cliente.ClsCliente item in pClientes)
+                foreach (JalneRo.Cadastros.Cliente.ClsCliente item in pClientes)
                 {
                     sqlSoma += sep + item.GetId().ToString();
                     sep = ", ";
@@ -892,7 +893,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
 
                 // The code list depends on the company regime: Simples Nacional uses the simples
                 // situation column, and any other regime uses the normal one.
-                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SimplesNacional)
+                if (ClsDadosEmpresa.GetInstancia().TipoRegimeTributario == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES)
                 {
                     bool flagSit = true;
 

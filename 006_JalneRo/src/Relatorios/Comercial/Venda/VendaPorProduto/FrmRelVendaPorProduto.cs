@@ -7,7 +7,6 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Padroes;
 using JalneRo.Administrativo.Usuario;
-using JalneRo.Administrativo.Modelo;
 using JalneRo.Padroes.Componentes.BuscaProdutos;
 using JalneRo.Padroes.Componentes.BuscaVendas;
 using JalneRo.Relatorios.Financeiro;

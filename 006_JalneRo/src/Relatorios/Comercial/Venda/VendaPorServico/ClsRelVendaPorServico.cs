@@ -3,11 +3,9 @@ using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
 using static JalneRo.Padroes.ClsBDPostgreSQL;
-using JalneRo.Cadastros.Produto.LoteEtiqueta;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Padroes.Componentes;
-using JalneRo.Administrativo.Loja;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Servico;
 

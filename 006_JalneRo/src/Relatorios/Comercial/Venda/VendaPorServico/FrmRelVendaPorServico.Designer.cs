@@ -176,7 +176,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorServico
             this.uscCliente.ReadOnly_User = false;
             this.uscCliente.Size = new System.Drawing.Size(227, 22);
             this.uscCliente.TabIndex = 1;
-            this.uscCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.maxLength;
+            this.uscCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscCliente.Visualizar_User += new System.EventHandler(this.uscCliente_Visualizar_User);
             this.uscCliente.Limpar_User += new System.EventHandler(this.uscCliente_Limpar_User);
             // 
@@ -222,7 +222,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorServico
             this.uscServicoBusca.ReadOnly_User = false;
             this.uscServicoBusca.Size = new System.Drawing.Size(227, 22);
             this.uscServicoBusca.TabIndex = 3;
-            this.uscServicoBusca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.maxLength;
+            this.uscServicoBusca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscServicoBusca.Visualizar_User += new System.EventHandler(this.uscServicoBusca_Visualizar_User);
             this.uscServicoBusca.Limpar_User += new System.EventHandler(this.uscServicoBusca_Limpar_User);
             // 
@@ -340,7 +340,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorServico
             this.uscBuscaTecnico.ReadOnly_User = false;
             this.uscBuscaTecnico.Size = new System.Drawing.Size(227, 22);
             this.uscBuscaTecnico.TabIndex = 2;
-            this.uscBuscaTecnico.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.maxLength;
+            this.uscBuscaTecnico.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaTecnico.Visualizar_User += new System.EventHandler(this.uscBuscaTecnico_Visualizar_User);
             this.uscBuscaTecnico.Limpar_User += new System.EventHandler(this.uscBuscaTecnico_Limpar_User);
             // 

@@ -2,7 +2,6 @@ using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.OS;
-using JalneRo.Comercial.Venda.VendaPorServico;
 using JalneRo.Padroes;
 using JalneRo.Relatorios.Comercial.Venda.VendaPorServico;
 using JalneRo.Cadastros.Servico;
@@ -125,7 +124,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorServico
             {
                 // The form expects a ClsNFSeServico, so the bound ClsServico goes through an
                 // explicit conversion first.
-                FrmServico frm = new FrmServico((ClsNFSeServico)(ClsServico)bdsServico.Current);
+                GarvoTro.Servico.FrmServico frm = new GarvoTro.Servico.FrmServico((ClsNFSeServico)(ClsServico)bdsServico.Current);
                 frm.btnConfirmarClick_User += new EventHandler(frmServico_btnConfirmarClick_User);
                 frm.ShowDialog();
             }

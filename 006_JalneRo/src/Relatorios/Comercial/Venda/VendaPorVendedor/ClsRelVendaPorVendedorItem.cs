@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Comercial.Caixa;
-using JalneRo.Padroes.ConfigProperties;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;

@@ -10,8 +10,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JalneRo.Padroes.ConfigProperties;
 using JalneRo.Padroes.Componentes;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaPorVendedor
 {

@@ -142,7 +142,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaTotalPorCliente
             // 
             // bdsModeloCabecalho
             // 
-            this.bdsModeloCabecalho.DataSource = typeof(JalneRo.Relatorios.Comercial.Venda.VendaTotalPorCliente.IModeloCabecalho);
+            this.bdsModeloCabecalho.DataSource = typeof(DaldeVio.Relatorios.IModeloCabecalho);
             // 
             // udnQtdRegistro
             // 

@@ -7,6 +7,8 @@ using JalneRo.Cadastros.RamoAtividade;
 using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Componentes;
+using FenvoVex.Extensions;
+using FrmModeloRelatorioComFiltro = JalneRo.Padroes.FrmModeloRelatorioComFiltro;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaTotalPorCliente
 {
@@ -88,7 +90,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaTotalPorCliente
                     : null,
                 cmbOrdenacaoTipo.SelectedIndex == 0,
                 cmbOrdenacaoCampo.SelectedIndex == 0,
-                (chkQtdRegistro.Checked && udnQtdRegistro.Text.IsNumerico() && udnQtdRegistro.Text.Length > 0) ? int.Parse(udnQtdRegistro.Text) : 0,
+                (chkQtdRegistro.Checked && udnQtdRegistro.Text.IsNumeric() && udnQtdRegistro.Text.Length > 0) ? int.Parse(udnQtdRegistro.Text) : 0,
                 cmbOpcaoFinalizacao.OpcaoFinalizacao_User,
                 userControlButtonClientesSelecionados.ClientesSelecionados);
 

@@ -103,9 +103,9 @@ namespace JalneRo.Relatorios.Estoque.GerenciaEstoque.CurvaABC
             }
         }
 
-        public decimal PercA => _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutosVendidos ? PercProdutosABC[0] : PercApuracaoABC[0];
-        public decimal PercB => _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutosVendidos ? PercProdutosABC[1] : PercApuracaoABC[1];
-        public decimal PercC => _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutosVendidos ? PercProdutosABC[2] : PercApuracaoABC[2];
+        public decimal PercA => _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutos ? PercProdutosABC[0] : PercApuracaoABC[0];
+        public decimal PercB => _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutos ? PercProdutosABC[1] : PercApuracaoABC[1];
+        public decimal PercC => _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutos ? PercProdutosABC[2] : PercApuracaoABC[2];
 
         public void Filtrar(ClsPeriodo pPeriodo, List<JalneRo.Cadastros.Produto.ClsProduto> pProdutos, OpcaoFinalizacaoCaixaFiltro pOpcaoFinalizacaoNegociacao, EnumTipoAgrupadorAbc pTipoAgrupadorAbc, EnumTipoOrdenacao pTipoApuracao, bool pProdutosSemVendas, bool pProdutosInativos)
         {
@@ -158,7 +158,7 @@ namespace JalneRo.Relatorios.Estoque.GerenciaEstoque.CurvaABC
 
                 it.SaldoPercentualApuracao = totalPercentualVendido;
 
-                decimal valorSelecaoFaixaClassificacao = _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutosVendidos ? it.SaldoPercentualProdutos : it.SaldoPercentualApuracao;
+                decimal valorSelecaoFaixaClassificacao = _tipoAgrupadorAbc == EnumTipoAgrupadorAbc.PercentualProdutos ? it.SaldoPercentualProdutos : it.SaldoPercentualApuracao;
 
                 // The boundaries are inclusive. With the default 80/15/5 split, an item whose
                 // running total is exactly 80 goes into A and one at 95 goes into B. Decimal

@@ -3,7 +3,7 @@ using JalneRo.Cadastros.Produto;
 using JalneRo.Comercial.Caixa;
 using Npgsql;
 using static FenvoVex.ClsStatica;
-using JalneRo.Padroes.Estrategias.Relatorios;
+using FenvoVex.Extensions;
 
 
 

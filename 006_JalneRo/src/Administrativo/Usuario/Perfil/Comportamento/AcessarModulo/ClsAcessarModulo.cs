@@ -10,7 +10,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarModulo
             // needs a supervisor.
             if (pUsuario.GetId() != Padroes.ClsConfig.Usuario.GetId())
             {
-                new ClsDeny("Usuário precisa de privilégio para acessar este módulo.", this, descricaoExtra: ClsEnums.ObterDescricao(pModulo), "Módulo")
+                new ClsDeny("Usuário precisa de privilégio para acessar este módulo.", this, ClsEnums.ObterDescricao(pModulo), "Módulo")
                 .AutorizarComportamento(u => { if (u.Perfil == EnumPerfilUsuario.Padrao) u.Grupo = ClsGrupoUsuario.Get(u.GetId()); u.GetPerfil().AcessarModulo(pModulo); });
             }
         }
@@ -36,11 +36,11 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AcessarModulo
         {
             var usuario = pUsuario;
             // Only default-profile users are limited, and the "nenhum" module is always open.
-            if (usuario.Perfil == EnumPerfilUsuario.Padrao && pModulo != EnumModulo.nenhum)
+            if (usuario.Perfil == EnumPerfilUsuario.Padrao && pModulo != EnumModulo.indefinido)
             {
                 if (usuario.Grupo == null || !usuario.Grupo.GetModulos().Exists(m => m.GetModulo() == pModulo))
                 {
-                    new ClsDeny("Usuário precisa de privilégio para acessar este módulo.", this, descricaoExtra: ClsEnums.ObterDescricao(pModulo), "Módulo")
+                    new ClsDeny("Usuário precisa de privilégio para acessar este módulo.", this, ClsEnums.ObterDescricao(pModulo), "Módulo")
                         .AutorizarComportamento(u => { if (u.Perfil == EnumPerfilUsuario.Padrao) u.Grupo = ClsGrupoUsuario.Get(u.GetId()); u.GetPerfil().AcessarModulo(pModulo); });
 
                 }

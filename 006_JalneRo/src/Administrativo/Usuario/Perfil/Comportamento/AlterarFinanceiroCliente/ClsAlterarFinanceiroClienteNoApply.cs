@@ -1,6 +1,6 @@
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarFinanceiroCliente
 {
-    using JalneRo.Padroes.ClsConfig;
+    using ClsConfig = JalneRo.Padroes.ClsConfig;
 
     class ClsAlterarFinanceiroClienteNoApply : ClsAlterarFinanceiroCliente
     {

@@ -1,4 +1,3 @@
-using static JalneRo.Administrativo.Usuario.Perfil.ClsPerfilUsuario;
 
 namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.AlterarJuroMultaDescRecebPag
 {

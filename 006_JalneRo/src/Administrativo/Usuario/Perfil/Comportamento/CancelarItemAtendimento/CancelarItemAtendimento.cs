@@ -24,7 +24,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.CancelarItemAtendi
             }
             else
             {
-                if (FrmMensagem.ShowMsg("Cancelar item?", "Confirmação", buttons: EnumMensagemButtons.YesNo, icon: EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
+                if (FrmMensagem.ShowMsg("Cancelar item?", "Confirmação", pBotoes: EnumMensagemButtons.YesNo, pIcone: EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
                     permiteCancelarItemAtendimento = pUsuario.GetPerfil().CancelarItemAtendimento.PermitirCancelarItemAtendimento(pUsuario);
             }
 

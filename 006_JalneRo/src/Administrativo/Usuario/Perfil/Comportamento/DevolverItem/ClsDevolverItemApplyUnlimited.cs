@@ -3,7 +3,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.DevolverItem
     using JalneRo.Cadastros.Produto;
     using JalneRo.Comercial.Negociacao;
     using JalneRo.Comercial.Negociacao.Devolucao;
-    using JalneRo.Padroes.ClsConfig;
+    using ClsConfig = JalneRo.Padroes.ClsConfig;
     using System;
 
     public class ClsDevolverItemApplyUnlimited : ClsDevolverItem

@@ -25,7 +25,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirAtendimento
             else
             {
                 // Answering No returns false without consulting the profile.
-                if (FrmMensagem.ShowMsg("Excluir atendimento?", "Confirmação", buttons: EnumMensagemButtons.YesNo, icon: EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
+                if (FrmMensagem.ShowMsg("Excluir atendimento?", "Confirmação", pBotoes: EnumMensagemButtons.YesNo, pIcone: EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
                     permiteExcluirAtendimento = pUsuario.GetPerfil().ExcluirAtendimento.PermitirExcluirAtendimento(pUsuario);
             }
 

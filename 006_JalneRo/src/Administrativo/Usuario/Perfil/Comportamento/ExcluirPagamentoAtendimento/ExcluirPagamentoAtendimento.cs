@@ -22,7 +22,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.ExcluirPagamentoAt
             else
             {
                 // Answering No leaves the result false without consulting the profile.
-                if (FrmMensagem.ShowMsg("Remover pagamento?", "Pagamento", buttons: EnumMensagemButtons.YesNo, icon: EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
+                if (FrmMensagem.ShowMsg("Remover pagamento?", "Pagamento", pBotoes: EnumMensagemButtons.YesNo, pIcone: EnumMensagemIcon.Question) == EnumMensagemResult.Yes)
                     permiteExcluirPagamento = pUsuario.GetPerfil().ExcluirPagamentoAtendimento.PermitirExcluirPagamentoAtendimento(pUsuario);
             }
 

@@ -26,7 +26,7 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.PermitirTransferen
             }
             else
             {
-                return new ClsPermitirTransferenciaItensAtendimentoApplyUnlimited().PermiteTransferirItensAtendimento();
+                return new ClsPermitirTransferenciaItensAtendimentoApplyUnlimited().PermiteTransferirItensAtendimento(pUsuarioFull);
 
             }
 

@@ -2,9 +2,6 @@ using JalneRo.Padroes.Componentes.MFE.CFe;
 using JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE;
 using FenvoVex.Componentes.Controles.Endereco;
 using System.Collections.Generic;
-using JalneRo.Conexao;
-using JalneRo.Program;
-using JalneRo.Padroes.Log;
 
 namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Padroes.Componentes.MFE.CFe;
 using JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE;
-using JalneRo.Padroes.Componentes.MFE.Exceptions;
 using JalneRo.Padroes.Componentes.MFE.XML.CfeRecepcao_0007;
 using FenvoVex.Extensions;
 using GarriLor.NFe.XML;

@@ -10,8 +10,8 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFeCancelamento
     {
         public abstract string MontarXml();
 
-        protected CFe.ICFeEmitente Emitente { get; set; }
-        protected CFe.ICFeDestinatario Destinatario { get; set; }
+        protected MFE.CFe.ICFeEmitente Emitente { get; set; }
+        protected MFE.CFe.ICFeDestinatario Destinatario { get; set; }
         protected FenvoVex.Componentes.Controles.Endereco.ClsEndereco EnderecoEntrega { get; set; }
         /// <summary>
         /// Read from configuration on each access; when true, the subclasses ignore
@@ -24,13 +24,13 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFeCancelamento
         protected string ChaveCancelamento { get; set; }
 
 
-        public ClsCFeCancelamentoBuilder SetEmitente(CFe.ICFeEmitente pEmitente)
+        public ClsCFeCancelamentoBuilder SetEmitente(MFE.CFe.ICFeEmitente pEmitente)
         {
             this.Emitente = pEmitente;
             return this;
         }
 
-        public ClsCFeCancelamentoBuilder SetDestinatario(CFe.ICFeDestinatario pDestinatario)
+        public ClsCFeCancelamentoBuilder SetDestinatario(MFE.CFe.ICFeDestinatario pDestinatario)
         {
             this.Destinatario = pDestinatario;
             return this;
@@ -90,8 +90,8 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFeCancelamento
             return valor.ToString(mascara).Replace(",", ".");
         }
         #region Propriedades protegidas
-        protected List<CFe.ICFeItem> Itens { get; } = new List<CFe.ICFeItem>();
-        protected List<CFe.ICFeMeioPagamento> MeiosPagamento { get; set; } = new List<CFe.ICFeMeioPagamento>();
+        protected List<MFE.CFe.ICFeItem> Itens { get; } = new List<MFE.CFe.ICFeItem>();
+        protected List<MFE.CFe.ICFeMeioPagamento> MeiosPagamento { get; set; } = new List<MFE.CFe.ICFeMeioPagamento>();
         #endregion
     }
 }

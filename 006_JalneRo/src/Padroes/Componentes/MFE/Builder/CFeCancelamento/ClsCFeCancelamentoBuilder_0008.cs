@@ -3,6 +3,7 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFeCancelamento
     using Cadastros.Cliente;
     using GarriLor.NFe.XML;
     using System;
+    using XML.CfeCancelamento_0008;
 
 
     internal class ClsCFeCancelamentoBuilder_0008 : ClsCFeCancelamentoBuilder

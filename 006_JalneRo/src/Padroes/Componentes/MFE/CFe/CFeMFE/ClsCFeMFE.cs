@@ -1,6 +1,5 @@
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros.Cidade;
-using JalneRo.Padroes.Componentes.NFCe.NFCe;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.Endereco;
 using FenvoVex.Extensions;

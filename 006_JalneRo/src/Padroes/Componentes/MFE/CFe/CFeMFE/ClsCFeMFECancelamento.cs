@@ -4,7 +4,6 @@ using JalneRo.Cadastros.Cidade;
 using System.Linq;
 using GarriLor.NFe.Danfe;
 using FenvoVex;
-using JalneRo.Config;
 using System.Windows.Forms;
 using GarriLor.NFe.XML;
 using FenvoVex.Extensions;

@@ -1,6 +1,5 @@
 using System;
 using JalneRo.Padroes.Componentes.MFE;
-using JalneRo.Padroes.Componentes.SAT.CFeCancelamento;
 using JalneRo.Padroes.Componentes.SAT.XML.CfeCancelamento_0007;
 using FenvoVex;
 using GarriLor.NFe.XML;

@@ -1,5 +1,4 @@
 using System;
-using JalneRo.Padroes.Componentes.SAT.CFeCancelamento;
 using JalneRo.Padroes.Componentes.SAT.XML.CfeCancelamento_0008;
 using FenvoVex;
 using GarriLor.NFe.XML;

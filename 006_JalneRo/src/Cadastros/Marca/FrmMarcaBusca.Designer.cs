@@ -1,0 +1,125 @@
+namespace JalneRo.Cadastros.Marca
+{
+    partial class FrmMarcaBusca
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.dtgMarca = new FenvoVex.Componentes.DataGridViewBusca();
+            this.colCodigo = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colDescricao = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.bdsMarca = new FenvoVex.Componentes.BindingSourceDefault(this.components);
+            this.lblFiltro = new FenvoVex.Componentes.LabelDefault();
+            this.txtFiltro = new FenvoVex.Componentes.TextBoxDefault();
+            this.gbxResultadosBusca.SuspendLayout();
+            this.gbxFiltros.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgMarca)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsMarca)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gbxResultadosBusca
+            // 
+            this.gbxResultadosBusca.Controls.Add(this.dtgMarca);
+            // 
+            // gbxFiltros
+            // 
+            this.gbxFiltros.Controls.Add(this.lblFiltro);
+            this.gbxFiltros.Controls.Add(this.txtFiltro);
+            // 
+            // dtgMarca
+            // 
+            this.dtgMarca.AllowUserToAddRows = false;
+            this.dtgMarca.AllowUserToDeleteRows = false;
+            this.dtgMarca.AutoGenerateColumns = false;
+            this.dtgMarca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colCodigo,
+            this.colDescricao});
+            this.dtgMarca.DataSource = this.bdsMarca;
+            this.dtgMarca.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dtgMarca.MultiSelect = false;
+            this.dtgMarca.Name = "dtgMarca";
+            this.dtgMarca.ReadOnly = true;
+            this.dtgMarca.RowHeadersVisible = false;
+            this.dtgMarca.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dtgMarca.TabIndex = 0;
+            // 
+            // colCodigo
+            // 
+            this.colCodigo.DataPropertyName = "Codigo";
+            this.colCodigo.HeaderText = "Código";
+            this.colCodigo.Name = "colCodigo";
+            this.colCodigo.ReadOnly = true;
+            this.colCodigo.Width = 60;
+            // 
+            // colDescricao
+            // 
+            this.colDescricao.DataPropertyName = "Descricao";
+            this.colDescricao.HeaderText = "Descrição";
+            this.colDescricao.Name = "colDescricao";
+            this.colDescricao.ReadOnly = true;
+            this.colDescricao.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            // 
+            // bdsMarca
+            // 
+            this.bdsMarca.DataSource = typeof(JalneRo.Cadastros.Marca.ClsMarca);
+            // 
+            // lblFiltro
+            // 
+            this.lblFiltro.AutoSize = true;
+            this.lblFiltro.Location = new System.Drawing.Point(8, 20);
+            this.lblFiltro.Name = "lblFiltro";
+            this.lblFiltro.Text = "Descrição:";
+            // 
+            // txtFiltro
+            // 
+            this.txtFiltro.Location = new System.Drawing.Point(75, 17);
+            this.txtFiltro.Name = "txtFiltro";
+            this.txtFiltro.Size = new System.Drawing.Size(260, 20);
+            this.txtFiltro.TabIndex = 0;
+            // 
+            // FrmMarcaBusca
+            // 
+            this.AbreFiltrado_User = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(448, 296);
+            this.Name = "FrmMarcaBusca";
+            this.Text = "Buscar Marca";
+            this.gbxResultadosBusca.ResumeLayout(false);
+            this.gbxFiltros.ResumeLayout(false);
+            this.gbxFiltros.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgMarca)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsMarca)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private FenvoVex.Componentes.DataGridViewBusca dtgMarca;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colCodigo;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colDescricao;
+        private FenvoVex.Componentes.BindingSourceDefault bdsMarca;
+        private FenvoVex.Componentes.LabelDefault lblFiltro;
+        private FenvoVex.Componentes.TextBoxDefault txtFiltro;
+    }
+}

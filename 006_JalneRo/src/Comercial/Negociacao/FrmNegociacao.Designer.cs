@@ -1,0 +1,129 @@
+namespace JalneRo.Comercial.Negociacao
+{
+    partial class FrmNegociacao
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.bdsNegociacao = new FenvoVex.Componentes.BindingSourceDefault(this.components);
+            this.bdsItens = new FenvoVex.Componentes.BindingSourceDefault(this.components);
+            this.pnlProduto = new FenvoVex.Componentes.PanelDefault();
+            this.uscBuscaProduto = new JalneRo.Padroes.Componentes.PDV.UserControlBuscaPDV();
+            this.dtgItens = new System.Windows.Forms.DataGridView();
+            this.pnlRodape = new FenvoVex.Componentes.PanelDefault();
+            this.lblCliente = new FenvoVex.Componentes.LabelDefault();
+            this.lblOffline = new FenvoVex.Componentes.LabelDefault();
+            this.lblTotal = new FenvoVex.Componentes.LabelDefault();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsNegociacao)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
+            this.pnlProduto.SuspendLayout();
+            this.pnlRodape.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // bdsNegociacao
+            // 
+            this.bdsNegociacao.DataSource = typeof(JalneRo.Comercial.Negociacao.ClsNegociacaoFull);
+            // 
+            // bdsItens
+            // 
+            this.bdsItens.DataSource = typeof(JalneRo.Comercial.Negociacao.ClsNegociacaoItemVendido);
+            // 
+            // pnlProduto
+            // 
+            this.pnlProduto.Controls.Add(this.uscBuscaProduto);
+            this.pnlProduto.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlProduto.Name = "pnlProduto";
+            this.pnlProduto.Size = new System.Drawing.Size(800, 40);
+            this.pnlProduto.TabIndex = 0;
+            // 
+            // uscBuscaProduto
+            // 
+            this.uscBuscaProduto.Location = new System.Drawing.Point(8, 9);
+            this.uscBuscaProduto.Name = "uscBuscaProduto";
+            this.uscBuscaProduto.Size = new System.Drawing.Size(500, 22);
+            this.uscBuscaProduto.TabIndex = 0;
+            // 
+            // dtgItens
+            // 
+            this.dtgItens.AllowUserToAddRows = false;
+            this.dtgItens.DataSource = this.bdsItens;
+            this.dtgItens.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dtgItens.Name = "dtgItens";
+            this.dtgItens.TabIndex = 1;
+            // 
+            // pnlRodape
+            // 
+            this.pnlRodape.Controls.Add(this.lblCliente);
+            this.pnlRodape.Controls.Add(this.lblOffline);
+            this.pnlRodape.Controls.Add(this.lblTotal);
+            this.pnlRodape.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlRodape.Name = "pnlRodape";
+            this.pnlRodape.Size = new System.Drawing.Size(800, 40);
+            this.pnlRodape.TabIndex = 2;
+            // 
+            // lblCliente
+            // 
+            this.lblCliente.AutoSize = true;
+            this.lblCliente.Location = new System.Drawing.Point(8, 13);
+            this.lblCliente.Name = "lblCliente";
+            // 
+            // lblOffline
+            // 
+            this.lblOffline.AutoSize = true;
+            this.lblOffline.Location = new System.Drawing.Point(400, 13);
+            this.lblOffline.Name = "lblOffline";
+            this.lblOffline.Text = "OFFLINE";
+            this.lblOffline.Visible = false;
+            // 
+            // lblTotal
+            // 
+            this.lblTotal.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lblTotal.AutoSize = true;
+            this.lblTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Bold);
+            this.lblTotal.Location = new System.Drawing.Point(680, 8);
+            this.lblTotal.Name = "lblTotal";
+            // 
+            // FrmNegociacao
+            // 
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Controls.Add(this.dtgItens);
+            this.Controls.Add(this.pnlRodape);
+            this.Controls.Add(this.pnlProduto);
+            this.KeyPreview = true;
+            this.Name = "FrmNegociacao";
+            ((System.ComponentModel.ISupportInitialize)(this.bdsNegociacao)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).EndInit();
+            this.pnlProduto.ResumeLayout(false);
+            this.pnlRodape.ResumeLayout(false);
+            this.pnlRodape.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private FenvoVex.Componentes.BindingSourceDefault bdsNegociacao;
+        private FenvoVex.Componentes.BindingSourceDefault bdsItens;
+        private FenvoVex.Componentes.PanelDefault pnlProduto;
+        public JalneRo.Padroes.Componentes.PDV.UserControlBuscaPDV uscBuscaProduto;
+        private System.Windows.Forms.DataGridView dtgItens;
+        private FenvoVex.Componentes.PanelDefault pnlRodape;
+        private FenvoVex.Componentes.LabelDefault lblCliente;
+        private FenvoVex.Componentes.LabelDefault lblOffline;
+        private FenvoVex.Componentes.LabelDefault lblTotal;
+    }
+}

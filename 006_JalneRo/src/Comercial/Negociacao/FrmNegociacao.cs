@@ -1,0 +1,273 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using JalneRo.Cadastros.Cliente;
+using JalneRo.Cadastros.DescontoCondicional;
+using JalneRo.Comercial.Caixa;
+using JalneRo.Comercial.Negociacao.Display;
+using JalneRo.ImpressoraFiscal;
+using FenvoVex.Mensagem;
+
+namespace JalneRo.Comercial.Negociacao
+{
+    /// <summary>
+    /// The sale screen (pre-sale or cash register). What it does depends on its display
+    /// (ClsNegociacaoDisplay), chosen by the TipoNegociacaoDisplay it is opened with; the form
+    /// keeps the negotiation being edited and the state of the screen.
+    /// </summary>
+    public partial class FrmNegociacao : JalneRo.Padroes.FrmDefault, INegociacaoHandler
+    {
+        #region Enums
+        public enum Corners { None = 0, NorthWest = 2, NorthEast = 4, SouthEast = 8, SouthWest = 16, All = 30, North = 6, South = 24, East = 12, West = 18 }
+        #endregion
+
+        #region Variáveis
+        private const int WM_LBUTTONDOWN = 0x0201;
+        private const int WM_LBUTTONUP = 0x0202;
+        private readonly ClsNegociacaoDisplay _display;
+        private ClsNegociacaoFull _negociacaoAtual;
+        private EstadoNegociacaoForm _estadoAtual = EstadoNegociacaoForm.Inativo;
+        private FrmCaixaNegociacoes _frmCaixaNegociacoes;
+        #endregion
+
+        #region Propriedades
+        public ClsNegociacaoDisplay Display => _display;
+
+        public ClsNegociacaoFull NegociacaoAtual
+        {
+            get => _negociacaoAtual;
+            set
+            {
+                _negociacaoAtual = value;
+                bdsNegociacao.DataSource = (object)value ?? typeof(ClsNegociacaoFull);
+                AtualizaTela();
+            }
+        }
+
+        public EstadoNegociacaoForm EstadoAtual => _estadoAtual;
+
+        /// <summary>
+        /// Set when the negotiation changed since it was loaded or saved.
+        /// </summary>
+        public bool NegociacaoAlterada { get; set; }
+        #endregion
+
+        #region Construtores
+        public FrmNegociacao(TipoNegociacaoDisplay pTipoNegociacaoDisplay)
+        {
+            InitializeComponent();
+            _display = ClsNegociacaoDisplay.Get(pTipoNegociacaoDisplay, this);
+            Text = _display.Titulo;
+        }
+
+        /// <summary>
+        /// Opens a negotiation in the pre-sale screen: a new one (pNova) is started with it, an
+        /// existing one is loaded.
+        /// </summary>
+        public FrmNegociacao(ClsNegociacaoFull pNegociacao, bool pNova) : this(TipoNegociacaoDisplay.PreVenda)
+        {
+            if (pNova)
+            {
+                NegociacaoAtual = pNegociacao;
+                EstadoNovo();
+                NegociacaoAlterada = true;
+            }
+            else
+                _display.CarregarNegociacao(pNegociacao);
+        }
+        #endregion
+
+        #region Estados
+        private void SetEstado(EstadoNegociacaoForm pEstado)
+        {
+            _estadoAtual = pEstado;
+            bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
+            uscBuscaProduto.Enabled = editavel && _display.PodeAlterarItens;
+            dtgItens.ReadOnly = !editavel || _display.ReadOnly;
+            if (pEstado == EstadoNegociacaoForm.Inativo)
+                NegociacaoAlterada = false;
+            AtualizaTela();
+        }
+
+        public void EstadoInativo() => SetEstado(EstadoNegociacaoForm.Inativo);
+        public void EstadoNovo() => SetEstado(EstadoNegociacaoForm.Novo);
+        public void EstadoAlterar() => SetEstado(EstadoNegociacaoForm.Alterar);
+        public void EstadoVisualizar() => SetEstado(EstadoNegociacaoForm.Visualizar);
+        public void EstadoPreVenda() => SetEstado(EstadoNegociacaoForm.PreVenda);
+        public void EstadoAtendimento() => SetEstado(EstadoNegociacaoForm.Atendimento);
+        public void EstadoAlterarPreVenda() => SetEstado(EstadoNegociacaoForm.AlterarPreVenda);
+        public void EstadoAlterarAtendimento() => SetEstado(EstadoNegociacaoForm.AlterarAtendimento);
+        #endregion
+
+        #region Métodos
+        public FrmCaixaNegociacoes GetCaixaNegociacoes() => _frmCaixaNegociacoes;
+
+        public void AbrirBusca() => _display.Buscar();
+
+        public void Salvar()
+        {
+            if (_negociacaoAtual == null)
+                return;
+            if (_negociacaoAtual.IsNew)
+                _display.Save();
+            else
+                _display.Update();
+            NegociacaoAlterada = false;
+        }
+
+        public bool CancelarNegociacao()
+        {
+            bool cancelada = _display.CancelarNegociacao();
+            if (cancelada)
+                EstadoInativo();
+            return cancelada;
+        }
+
+        public void ShowPreVendasPendentes()
+        {
+            if (_frmCaixaNegociacoes == null || _frmCaixaNegociacoes.IsDisposed)
+                _frmCaixaNegociacoes = new FrmCaixaNegociacoes();
+            _frmCaixaNegociacoes.Show(this);
+        }
+
+        public void TrataDescontoCondicionalItens()
+        {
+            if (_negociacaoAtual != null)
+                new ClsDescontoCondicionalHandler(_negociacaoAtual).TrataDescontoCondicionalItens(this);
+        }
+
+        public void ReverterDescontoCondicionalItens()
+        {
+            if (_negociacaoAtual != null)
+                new ClsDescontoCondicionalHandler(_negociacaoAtual).ReverterDescontoCondicionalItens();
+        }
+
+        public void AtualizaAposInsertItem() => AtualizaAposInsertItem(null, null);
+
+        /// <summary>
+        /// Called after an item went into the negotiation (also from the fiscal printer's thread,
+        /// hence the Invoke).
+        /// </summary>
+        public void AtualizaAposInsertItem(object sender, EventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => AtualizaAposInsertItem(sender, e)));
+                return;
+            }
+            NegociacaoAlterada = true;
+            bdsItens.ResetBindings(false);
+            AtualizaTela();
+            uscBuscaProduto.txtBusca.Text = string.Empty;
+            uscBuscaProduto.Focus();
+        }
+
+        public void AtualizaTela()
+        {
+            bdsItens.DataSource = (object)_negociacaoAtual?.ItensVendidos ?? typeof(ClsNegociacaoItemVendido);
+            lblTotal.Text = (_negociacaoAtual?.ValorTotalNegociacao ?? 0m).ToString("C2");
+            AtualizarClienteDisplay();
+        }
+
+        public void AtualizarClienteDisplay()
+        {
+            lblCliente.Text = _negociacaoAtual?.Cliente?.Display ?? "";
+        }
+
+        /// <summary>
+        /// The customer's last check is overdue: the operator confirms or updates it before going
+        /// on.
+        /// </summary>
+        public ClsClienteFull NotificarPendenciaUltimaVerificacao(ClsClienteFull pCliente)
+        {
+            if (FrmNegociacaoClienteVerificacao.Show(ref pCliente))
+                return pCliente;
+            throw new Exception("Operação cancelada pelo usuário.");
+        }
+
+        public void AtualizarDisplayOffline()
+        {
+            lblOffline.Visible = !JalneRo.NortaNia.ClsNortaNia.GetInstancia().OnLine;
+        }
+        #endregion
+
+        #region Métodos estáticos
+        public void DoMouseClick() => DoMouseClick(this);
+
+        /// <summary>
+        /// Sends a left click to the form, so it takes the focus back after a dialog closed.
+        /// </summary>
+        public static void DoMouseClick(Form pForm)
+        {
+            if (pForm == null || pForm.IsDisposed || !pForm.IsHandleCreated)
+                return;
+            JalneRo.Padroes.FrmDefault.SendMessage(pForm.Handle, WM_LBUTTONDOWN, 0, 0);
+            JalneRo.Padroes.FrmDefault.SendMessage(pForm.Handle, WM_LBUTTONUP, 0, 0);
+        }
+
+        public static GraphicsPath RoundRectangle(Rectangle r, int radius, Corners corners)
+        {
+            GraphicsPath gp = new GraphicsPath();
+            // An empty or negative rectangle gives back an empty path instead of letting AddArc
+            // and AddLine work with impossible sizes.
+            if (r.Width <= 0 || r.Height <= 0) return gp;
+
+            // The arcs are drawn in a box twice the radius on each side, so a radius of 10 needs
+            // 20 pixels per rounded corner. A corner that is not in the flags gets 0 and stays
+            // square.
+            int widthless2 = radius * 2;
+            int sw = (corners & Corners.SouthWest) == Corners.SouthWest ? widthless2 : 0;
+            int nw = (corners & Corners.NorthWest) == Corners.NorthWest ? widthless2 : 0;
+            int ne = (corners & Corners.NorthEast) == Corners.NorthEast ? widthless2 : 0;
+            int se = (corners & Corners.SouthEast) == Corners.SouthEast ? widthless2 : 0;
+
+            // The edges are added clockwise from the top-left. Each straight edge stops where the
+            // next corner arc starts, so the figure stays a single closed outline.
+            gp.AddLine(r.Left + nw, r.Top, r.Right - ne, r.Top);
+            if (ne > 0)
+            {
+                gp.AddArc(Rectangle.FromLTRB(r.Right - ne, r.Top, r.Right, r.Top + ne), 270, 90);
+            }
+
+            gp.AddLine(r.Right, r.Top + ne, r.Right, r.Bottom - se);
+
+            if (se > 0)
+            {
+                gp.AddArc(Rectangle.FromLTRB(r.Right - se, r.Bottom - se, r.Right, r.Bottom), 0, 90);
+            }
+
+            gp.AddLine(r.Right - se, r.Bottom, r.Left + sw, r.Bottom);
+
+            if (sw > 0)
+            {
+                gp.AddArc(Rectangle.FromLTRB(r.Left, r.Bottom - sw, r.Left + sw, r.Bottom), 90, 90);
+            }
+            gp.AddLine(r.Left, r.Bottom - sw, r.Left, r.Top + nw);
+
+            if (nw > 0)
+            {
+                gp.AddArc(Rectangle.FromLTRB(r.Left, r.Top, r.Left + nw, r.Top + nw), 180, 90);
+            }
+            gp.CloseFigure();
+
+            return gp;
+        }
+
+        /// <summary>
+        /// End of a fiscal printer job (ClsImpressoraFiscalThread): an error that escaped the job
+        /// stops the jobs waiting behind it.
+        /// </summary>
+        public static void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                ClsImpressoraFiscalThread.erro = e.Error;
+                FrmMensagem.ShowMsg(e.Error, false);
+            }
+        }
+        #endregion
+    }
+}

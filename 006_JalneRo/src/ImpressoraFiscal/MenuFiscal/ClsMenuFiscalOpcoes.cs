@@ -1,0 +1,50 @@
+using System;
+
+namespace JalneRo.ImpressoraFiscal.MenuFiscal
+{
+    /// <summary>
+    /// Opcoes escolhidas na tela do menu fiscal: intervalo (por data, CRZ ou COO), saida
+    /// (impressa ou em arquivo) e o tipo de arquivo.
+    /// </summary>
+    public class ClsMenuFiscalOpcoes
+    {
+        #region Intervalo
+        public EnumTipoIntervalo TipoIntervalo { get; set; } = EnumTipoIntervalo.Data;
+
+        public bool IsTipoIntervalorData => TipoIntervalo == EnumTipoIntervalo.Data;
+        public bool IsTipoIntervalorCRZ => TipoIntervalo == EnumTipoIntervalo.CRZ;
+        public bool IsTipoIntervalorCOO => TipoIntervalo == EnumTipoIntervalo.COO;
+
+        public DateTime DataInicial { get; set; } = DateTime.Today;
+        public DateTime DataFinal { get; set; } = DateTime.Today;
+
+        public int CrzInicial { get; set; }
+        public int CrzFinal { get; set; }
+        public int CooInicial { get; set; }
+        public int CooFinal { get; set; }
+        #endregion
+
+        #region Saída
+        public EnumTipoSaida TipoSaida { get; set; } = EnumTipoSaida.Impresso;
+
+        public bool IsTipoSaidaImpresso
+        {
+            get => TipoSaida == EnumTipoSaida.Impresso;
+            set { if (value) TipoSaida = EnumTipoSaida.Impresso; }
+        }
+
+        public bool IsTipoSaidaArquivo
+        {
+            get => TipoSaida == EnumTipoSaida.Arquivo;
+            set { if (value) TipoSaida = EnumTipoSaida.Arquivo; }
+        }
+
+        /// <summary>
+        /// O tipo de arquivo so vale com saida em arquivo.
+        /// </summary>
+        public bool IsTipoArquivoHabilitado => IsTipoSaidaArquivo;
+
+        public EnumTipoArquivoMenuFiscal TipoArquivo { get; set; }
+        #endregion
+    }
+}

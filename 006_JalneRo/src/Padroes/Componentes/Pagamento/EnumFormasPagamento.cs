@@ -1,0 +1,19 @@
+namespace JalneRo.Padroes.Componentes.Pagamento
+{
+    /// <summary>
+    /// Formas de pagamento de uma parcela (gravadas como inteiro em forma_pagamento). Os nomes,
+    /// com "_" lido como espaco, sao comparados com o texto das plataformas de venda.
+    /// </summary>
+    public enum EnumFormasPagamento
+    {
+        Indefinida = 0,
+        Dinheiro = 1,
+        Cheque = 2,
+        Cartao = 3,
+        Nota_Promissoria = 4,
+        Boleto = 5,
+        Pix = 6,
+        Outros = 7,
+        ContaCorrenteTray = 8
+    }
+}

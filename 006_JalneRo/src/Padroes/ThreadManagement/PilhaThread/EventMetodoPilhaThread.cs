@@ -1,0 +1,7 @@
+namespace JalneRo.Padroes.ThreadManagement.PilhaThread
+{
+    /// <summary>
+    /// The work a ClsPilhaThread runs.
+    /// </summary>
+    public delegate void EventMetodoPilhaThread();
+}

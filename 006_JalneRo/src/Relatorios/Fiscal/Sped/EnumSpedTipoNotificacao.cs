@@ -1,0 +1,11 @@
+namespace JalneRo.Relatorios.Fiscal.Sped
+{
+    public enum EnumSpedTipoNotificacao
+    {
+        Informacao,
+        Finalizado,
+        Aviso,
+        Advertencia,
+        Erro
+    }
+}

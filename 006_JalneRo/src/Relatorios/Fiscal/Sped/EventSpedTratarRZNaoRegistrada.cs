@@ -1,0 +1,6 @@
+using ImpressoraFiscalFramework.ECF.ReducaoZNaoRegistrada;
+
+namespace JalneRo.Relatorios.Fiscal.Sped
+{
+    public delegate void EventSpedTratarRZNaoRegistrada(ClsReducaoZNaoRegistrada pReducoesZNaoRegistradas);
+}
