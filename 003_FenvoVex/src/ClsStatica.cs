@@ -327,6 +327,28 @@ namespace FenvoVex
             }
         }
 
+        /// <summary>
+        /// O mesmo, gravando cada exclusão, inclusão e alteração pela conexão/transação database.
+        /// </summary>
+        public static void SincronizarLista<T>(List<T> pListaAtual, List<T> pListaNova, FindDelegate<T> pFind, Action<T> pAposGravar, IFenvoVexDB database) where T : IDataTreatmentDB
+        {
+            List<T> atual = pListaAtual ?? new List<T>();
+            List<T> nova = pListaNova ?? new List<T>();
+
+            foreach (T item in atual.Where(it => pFind(nova, it) == null).ToList())
+                item.Delete(database);
+
+            foreach (T item in nova)
+            {
+                T existente = pFind(atual, item);
+                if (existente == null)
+                    item.Save(database);
+                else
+                    existente.Update(item, database);
+                pAposGravar?.Invoke(existente == null ? item : existente);
+            }
+        }
+
         public static void SincronizarLista(IList pListaAtual, IList pListaNova, FindDelegate pFind)
         {
             SincronizarLista((pListaAtual ?? new List<IDataTreatment>()).Cast<IDataTreatment>().ToList(),
@@ -428,6 +450,17 @@ namespace FenvoVex
             public static int ToInt(string pValor, string pCampo)
             {
                 return ToInt32(pValor, pCampo);
+            }
+
+            /// <summary>
+            /// Returns the trimmed text; empty or blank text is rejected naming the field, like the
+            /// numeric conversions.
+            /// </summary>
+            public static string ToString(string pValor, string pCampo)
+            {
+                if (string.IsNullOrWhiteSpace(pValor))
+                    throw new ExcConversaoInvalida("Informe o campo " + pCampo + ".");
+                return pValor.Trim();
             }
 
             /// <summary>

@@ -22,6 +22,14 @@ namespace FenvoVex.Extensions
             return FenvoVex.ClsStatica.ClsEnums.ObterDescricao(pEnum);
         }
 
+        /// <summary>
+        /// O nome gravado no XML para o valor (atributo XmlEnum), como ClsStatica.ClsEnums faz.
+        /// </summary>
+        public static string GetXmlEnumAttributeValueFromEnum(this Enum pEnum)
+        {
+            return ClsStatica.ClsEnums.GetXmlEnumAttributeValueFromEnum(pEnum);
+        }
+
         public static T GetAttribute<T>(this Enum pEnum) where T : Attribute
         {
             return FenvoVex.ClsStatica.ClsEnums.GetAttribute<T>(pEnum);

@@ -25,5 +25,8 @@ namespace JalneRo.AppEntregador
         public void DesvincularAppDoEntregador(Guid? idVinculacao) => throw new InvalidOperationException(MENSAGEM);
 
         public ClsGeoLocalizacao GetGeoLocalizacaoEntregador(string idVinculacao) => throw new InvalidOperationException(MENSAGEM);
+
+        /// <summary>Base URL of the delivery app API (ends with '/'); unavailable in the stand-in.</summary>
+        public string GetBaseUrl() => throw new InvalidOperationException(MENSAGEM);
     }
 }

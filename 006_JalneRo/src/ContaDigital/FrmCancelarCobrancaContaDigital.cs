@@ -58,7 +58,7 @@ namespace JalneRo.ContaDigital
 
                     foreach (IContaDigitalParcela parcela in parcelas)
                     {
-                        var metodoPagamento = (int)EnumAnalyticsEvent.VENDA_CRIACAO_COBRANCA_PIX_PDV;
+                        var metodoPagamento = (int)EnumAnalyticsEvent.PixPdvCancelado;
                         // Labels each instalment by its position among the cancelled ones. For
                         // example, the second of three becomes "Parcela 2/3".
                         var tituloBoleto = $"Parcela {parcelas.IndexOf(parcela) + 1}/{parcelas.Count}";

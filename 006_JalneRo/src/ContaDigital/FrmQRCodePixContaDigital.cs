@@ -169,7 +169,7 @@ namespace JalneRo.ContaDigital
                         {
                             parcelasPix.ForEach(cobranca =>
                             {
-                                int evento = (int)EnumAnalyticsEvent.PdvPixCancelado;
+                                int evento = (int)EnumAnalyticsEvent.PixPdvCancelado;
                                 // Position is 1-based over all charges, e.g. the second of three
                                 // reads "Parcela 2/3".
                                 string parcela = $"Parcela {_clsQRCodePixContaDigital.Cobrancas.IndexOf(cobranca) + 1}/{_clsQRCodePixContaDigital.Cobrancas.Count}";
@@ -186,7 +186,7 @@ namespace JalneRo.ContaDigital
                 catch (Exception exception)
                 {
 
-                    bool continuarSemConfirmacao = FrmMensagem.ShowMsgSimNao($"Não foi possível cancelar as parcelas criadas. Deseja continuar sem confirmação?", "Atenção", MensagemIcon: EnumMensagemIcon.Erro);
+                    bool continuarSemConfirmacao = FrmMensagem.ShowMsgSimNao($"Não foi possível cancelar as parcelas criadas. Deseja continuar sem confirmação?", "Atenção", pIcone: EnumMensagemIcon.Erro);
                     // If the cashier refuses to continue without confirmation, the dialog stays
                     // open. Skip is re-enabled, and confirm is re-enabled only when the active
                     // charge is already paid.
@@ -446,7 +446,7 @@ namespace JalneRo.ContaDigital
                     List<ContaDigitalCobrancaContract> cobrancasAPagamento = _clsQRCodePixContaDigital.Cobrancas.Where(it => it.Pagamentos.First().Status == EnumStatusCobrancaContaDigital.Pendente).ToList();
                     cobrancasAPagamento.ForEach(cobranca =>
                     {
-                        int evento = (int)EnumAnalyticsEvent.PdvPixIgnorado;
+                        int evento = (int)EnumAnalyticsEvent.PixPdvPulado;
                         string parcela = $"Parcela {_clsQRCodePixContaDigital.Cobrancas.IndexOf(cobranca) + 1}/{_clsQRCodePixContaDigital.Cobrancas.Count}";
                         ClsAnalyticsHandler.PixPDVEventHandle((EnumAnalyticsEvent)evento, cobranca.ValorCobrado, parcela);
                     });

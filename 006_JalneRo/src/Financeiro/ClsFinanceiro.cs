@@ -225,25 +225,6 @@ namespace JalneRo.Financeiro
                     frm = new FrmCompra(JalneRo.Estoque.Compra.ClsCompraFull.Get(pId));
                     ((FrmCompra)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
                     break;
-                case TiposLancamentoFonte.Negociacao:
-                    try
-                    {
-                        #region log
-
-                        if (ClsConfig.HabilitarLogImpressaoVenda)
-                        {
-                            ClsStatica.EscreverLog("", JalneRo.Padroes.ClsConfig.PathLogImpressaoVendas, true);
-                            ClsStatica.EscreverLog($">>> ClsFinanceiro/rff_OnGetFonte - impressão fonte financeiro {(ClsConfigNegociacao.GetInstancia().impressaoVenda == ClsConfigNegociacao.ImpressaoVenda.resumo ? "resumida" : (ClsConfigNegociacao.GetInstancia().impressaoVenda == ClsConfigNegociacao.ImpressaoVenda.reduzido ? "reduzida" : "completa"))}", JalneRo.Padroes.ClsConfig.PathLogImpressaoVendas, false);
-                        }
-
-                        #endregion
-
-                        // For a negotiation the id is a sale id, loaded through the cash module.
-                        frm = new FrmImpressoNegociacao(ClsCaixaFull.Get(null, pIdNegociacao: pId));
-                        ((FrmImpressoNegociacao)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);
-                    }
-                    catch { throw new Exception("Fonte não disponível."); }
-                    break;
                 case TiposLancamentoFonte.fornecedor:
                     frm = new FrmFornecedor(ClsFornecedorFull.Get(pId), true);
                     ((FrmFornecedor)frm).btnConfirmarClick_User += new EventHandler(MDI_btnConfirmarClick_User);

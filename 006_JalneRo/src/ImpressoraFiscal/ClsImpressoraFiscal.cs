@@ -58,6 +58,9 @@ namespace JalneRo.ImpressoraFiscal
 
         public void CancelarUltimoCupom() => throw new ExcECFIndisponivel(MENSAGEM);
 
+        /// <summary>Contador de cupom fiscal (CCF) atual do equipamento.</summary>
+        public long CCF => throw new ExcECFIndisponivel(MENSAGEM);
+
         public void EstornarCCD(long pCOOCCD, long pCOOCupomFiscal, decimal pValor) => throw new ExcECFIndisponivel(MENSAGEM);
         #endregion
 

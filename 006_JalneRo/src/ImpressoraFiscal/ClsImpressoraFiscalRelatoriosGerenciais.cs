@@ -423,7 +423,7 @@ namespace JalneRo.ImpressoraFiscal
             // document's own denominacao is set and saved, so the two writes are separate and the
             // second can fail after the first has been stored.
             pAtendimento.Update(pAtendimento, false, false, null);
-            pAtendimento.RelatorioGerencialConferenciaDeMesa.Denominacao = ImpressoraFiscalFramework.ECF.Movimentacao.EnumDenominacaoDocNaoFiscalECF.RelatorioGerencial;
+            pAtendimento.RelatorioGerencialConferenciaDeMesa.Denominacao = ImpressoraFiscalFramework.ECF.Movimentacao.EnumDenominacaoDocNaoFiscalECF.RG;
             pAtendimento.RelatorioGerencialConferenciaDeMesa.Update(ClsBDPostgreSQL.GetInstancia().Conexao);
         }
 

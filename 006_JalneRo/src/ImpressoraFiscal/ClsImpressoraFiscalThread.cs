@@ -171,7 +171,7 @@ namespace JalneRo.ImpressoraFiscal
                     // is null otherwise.
                     if (pItem.GetProduto().IsProdutoOuServico && ((JalneRo.Cadastros.Produto.ClsProduto)pItem.GetProduto()).GetIcmsSaidaProdOuPadrao() != null)
                     {
-                        if (((JalneRo.Cadastros.Produto.ClsProduto)pItem.GetProduto()).GetIcmsSaidaProdOuPadrao().Regime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.Normal)
+                        if (((JalneRo.Cadastros.Produto.ClsProduto)pItem.GetProduto()).GetIcmsSaidaProdOuPadrao().Regime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.NORMAL)
                             pCST_ICMS = ((JalneRo.Cadastros.Produto.ClsProduto)pItem.GetProduto()).GetIcmsSaidaProdOuPadrao().SitTrib.Codigo;
                         else
                             pCSOSN = ((JalneRo.Cadastros.Produto.ClsProduto)pItem.GetProduto()).GetIcmsSaidaProdOuPadrao().SitTrib.Codigo;

@@ -33,7 +33,7 @@ namespace JalneRo.ImpressoraFiscal
 
         #region métodos
 
-        public FrmImpressoraFiscalGerarSped() : base(Eoperacao.nenhuma, Usuario.EnumModulo.rel_sped_fiscal)
+        public FrmImpressoraFiscalGerarSped() : base(Eoperacao.nenhuma, JalneRo.Administrativo.Usuario.EnumModulo.rel_sped_fiscal)
         {
             InitializeComponent();
 
@@ -43,8 +43,8 @@ namespace JalneRo.ImpressoraFiscal
 
             // Rates are prefilled from the output fiscal configuration with two decimals, to match
             // the boxes' 0–999 two-decimal type. Edits here apply only to this export.
-            txtAliquotaPis.Text = Parametrizacoes.ConfigFiscal.ClsConfigFiscal.GetInstancia().Saida.AliquotaPis.ToString("0.00");
-            txtAliquotaCofins.Text = Parametrizacoes.ConfigFiscal.ClsConfigFiscal.GetInstancia().Saida.AliquotaCofins.ToString("0.00");
+            txtAliquotaPis.Text = JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscal.GetInstancia().Saida.AliquotaPis.ToString("0.00");
+            txtAliquotaCofins.Text = JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscal.GetInstancia().Saida.AliquotaCofins.ToString("0.00");
         }
 
         #endregion

@@ -260,7 +260,7 @@ namespace JalneRo.ImpressoraNaoFiscal
             if (entregaEfetiva.IdNFe != null && entregaEfetiva.IdNFe != 0)
             {
                 ClsNFe nfe = ClsNFe.Get(null, entregaEfetiva.IdNFe.Value);
-                if (nfe.Situacao == SituacaoNFe.Aprovada)
+                if (nfe.Situacao == SituacaoNFe.Autorizada)
                 {
                     cupom.AppendLine(impressora.Separador('-'));
                     cupom.AppendLine(impressora.AlinharEsquerda("Chave de acesso NF-e: " + nfe.ChaveAcesso, 0, false, false, false, false));

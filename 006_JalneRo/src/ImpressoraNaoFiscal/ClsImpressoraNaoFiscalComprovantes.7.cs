@@ -27,6 +27,21 @@ namespace JalneRo.ImpressoraNaoFiscal
         {
             ClsImpressoraNaoFiscal impressora = ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().ImpressoraNaoFiscal;
 
+            impressora.ImprimirTexto(MontarTicketAtendimento(impressora, pAtendimento, pSegundaVia));
+            impressora.AcionarGuilhotina();
+        }
+
+        /// <summary>
+        /// Text of the service ticket (first copy) for printing by the configured receipt; the
+        /// caller prints it.
+        /// </summary>
+        public static string MontarComprovanteAtendimentoTicket(ClsAtendimento pAtendimento, ClsConfigNegociacaoComprovante pConfigComprovante)
+        {
+            return MontarTicketAtendimento(ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().ImpressoraNaoFiscal, pAtendimento, false);
+        }
+
+        private static string MontarTicketAtendimento(ClsImpressoraNaoFiscal impressora, ClsAtendimento pAtendimento, bool pSegundaVia)
+        {
             StringBuilder comprovante = new StringBuilder();
 
             comprovante.AppendLine(impressora.AlinharCentro("TICKET ATENDIMENTO" + (pSegundaVia ? " - SEGUNDA VIA" : ""), 0, true));
@@ -52,8 +67,7 @@ namespace JalneRo.ImpressoraNaoFiscal
 
             MontarRodape(impressora, comprovante, null);
 
-            impressora.ImprimirTexto(comprovante.ToString());
-            impressora.AcionarGuilhotina();
+            return comprovante.ToString();
         }
 
         /// <summary>
@@ -64,6 +78,24 @@ namespace JalneRo.ImpressoraNaoFiscal
         {
             ClsImpressoraNaoFiscal impressora = ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().ImpressoraNaoFiscal;
 
+            // The layout comes from the delivery slip settings, not from a parameter.
+            ClsConfigNegociacaoComprovante configComprovante = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.AtendimentoEntrega);
+
+            impressora.ImprimirTexto(MontarAtendimentoEntrega(impressora, pAtendimento, pSegundaVia, configComprovante));
+            impressora.AcionarGuilhotina();
+        }
+
+        /// <summary>
+        /// Text of the delivery slip (first copy) in the layout of pConfigComprovante; the caller
+        /// prints it.
+        /// </summary>
+        public static string MontarComprovanteDelivery(ClsAtendimento pAtendimento, ClsConfigNegociacaoComprovante pConfigComprovante)
+        {
+            return MontarAtendimentoEntrega(ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().ImpressoraNaoFiscal, pAtendimento, false, pConfigComprovante);
+        }
+
+        private static string MontarAtendimentoEntrega(ClsImpressoraNaoFiscal impressora, ClsAtendimento pAtendimento, bool pSegundaVia, ClsConfigNegociacaoComprovante configComprovante)
+        {
             StringBuilder comprovante = new StringBuilder();
 
             ClsAtendimentoFull atendimento = ClsAtendimentoFull.Get(pAtendimento);
@@ -123,9 +155,6 @@ namespace JalneRo.ImpressoraNaoFiscal
             if (atendimento.Delivery?.Entregador != null)
                 comprovante.AppendLine(impressora.AlinharEsquerda("Entregador: " + atendimento.Delivery.Entregador.Nome, pMultiplasLinhas: false));
             
-            // The layout comes from the delivery slip settings, not from a parameter.
-            ClsConfigNegociacaoComprovante configComprovante = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.AtendimentoEntrega);
-            
             if (configComprovante.LayoutImpressao == EnumLayoutImpressao.Completo)
             {
                 comprovante = MontarBlocoItens(TratarItens(atendimento, false, false), 1, impressora, comprovante, true);
@@ -135,8 +164,7 @@ namespace JalneRo.ImpressoraNaoFiscal
 
             MontarRodape(impressora, comprovante, null);
 
-            impressora.ImprimirTexto(comprovante.ToString());
-            impressora.AcionarGuilhotina();
+            return comprovante.ToString();
         }
         
         /// <summary>

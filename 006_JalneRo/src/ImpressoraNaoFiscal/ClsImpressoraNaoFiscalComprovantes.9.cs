@@ -329,7 +329,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 try
                 {
                     bool segundaVia = (bool)pParams[0];
-                    pStatusChanged("Imprimindo comprovante de " + configComprovante.TipoComprovante.GetAttribute<DisplayMessage>().Display);
+                    pStatusChanged("Imprimindo comprovante de " + configComprovante.ComprovanteDisplay);
                     onImprimirComprovanteByConfig(configComprovante, segundaVia);
                 }
                 catch (Exception ex)

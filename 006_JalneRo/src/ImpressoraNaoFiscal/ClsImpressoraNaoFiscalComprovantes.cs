@@ -157,7 +157,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 // A missing receipt configuration counts as booklet printing disabled.
                 if (config_cupom != null && config_cupom.HabilitarImprimirCarneApos)
                 {
-                    var carne = pCaixa.GetClienteCadastradoCompleto().GetExtrato(carregarCarne: true);                    
+                    var carne = pCaixa.GetClienteCadastradoCompleto().GetExtrato(true); // como na impressão do carnê pelo caixa                    
                     // The booklet is skipped when the client's statement has no installments, so
                     // an empty booklet is never printed.
                     if (carne.Parcelas.Count > 0)
@@ -169,7 +169,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                             // The booklet takes its layout from the booklet configuration, not
                             // from the receipt's. Printing begins only after the receipt has been
                             // cut, so the two come out as separate slips.
-                            ImprimirCarne(null, ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.Carne).LayoutImpressao, carne, pComCartaMargem:false);
+                            ImprimirCarne(null, ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.Carne).LayoutImpressao, carne);
                         }
                     }
                 }

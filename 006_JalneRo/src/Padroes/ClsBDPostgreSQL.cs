@@ -1196,7 +1196,7 @@ namespace JalneRo.Padroes
 
         #endregion
 
-        public NpgsqlConnection GetNewConnection(bool pPooling)
+        public NpgsqlConnection GetNewConnection(bool pPooling = false)
         {
             return GetNewConnectionEmRede(pPooling);
         }
@@ -1443,7 +1443,7 @@ namespace JalneRo.Padroes
         /// <summary>
         /// Throws for any state other than network or offline.
         /// </summary>
-        public static NpgsqlConnection GetNewConnectionByState(bool pPooling)
+        public static NpgsqlConnection GetNewConnectionByState(bool pPooling = false)
         {
             switch (ClsStateManager.GetInstancia().State)
             {
@@ -2692,7 +2692,8 @@ namespace JalneRo.Padroes
         /// </summary>
         public static void BackupDatabase(string pDiretorioNome, string pBDServer, string pBDPort, string pBDDatabase, string pBDSuperUsuarioLogin,
                                                         string pBDSuperUsuarioPassword, List<string> pTabelasIgnoradas, bool criptografarBackup = true,
-                                                        bool pValidarTamanhoArquivo = false, long pTamanhoMinimoArquivo = 3000000)
+                                                        bool pValidarTamanhoArquivo = false, long pTamanhoMinimoArquivo = 3000000,
+                                                        bool useInsert = false, bool dataOnly = false)
         {
             try
             {
@@ -2719,6 +2720,10 @@ namespace JalneRo.Padroes
                 // kept.
                 args = tabelasIgnoradas.ToString() +
                         " --exclude-table-data=audit.logged_actions" +
+                        // dataOnly: rows only, no table definitions; useInsert: rows as INSERT
+                        // commands instead of COPY (used by the cloud upload).
+                        (dataOnly ? " --data-only" : "") +
+                        (useInsert ? " --inserts" : "") +
                         " --format custom " +
                         "--blobs " +
                         "--verbose " +

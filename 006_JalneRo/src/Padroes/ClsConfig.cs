@@ -65,10 +65,22 @@ namespace JalneRo.Padroes
 
         #region Produto
 
+        private static bool? _modoHom;
+
         /// <summary>
-        /// Esta é a edição Link Pro (seu arquivo de configuração é o Link Pro.exe.config).
+        /// Edição Link Pro (true) ou Link Paf (false), pelo arquivo de configuração instalado, como o
+        /// LinkConfig escolhe o arquivo que abre: o do Link Paf só quando não há o do Link Pro.
         /// </summary>
-        public static bool ModoHom { get { return true; } }
+        public static bool ModoHom
+        {
+            get
+            {
+                if (_modoHom == null)
+                    _modoHom = File.Exists(Path.Combine(LocalInstalacaoSistema, LinkConfig.FrmConfig.ARQUIVO_CONFIG_LINK_PRO))
+                               || !File.Exists(Path.Combine(LocalInstalacaoSistema, LinkConfig.FrmConfig.ARQUIVO_CONFIG_LINK_PAF));
+                return _modoHom.Value;
+            }
+        }
 
         public static string NomeProduto { get { return ModoHom ? "Link Pro" : "Link Paf"; } }
         public static string NomeProdutoTEF { get { return NomeProduto; } }
@@ -105,8 +117,11 @@ namespace JalneRo.Padroes
 
         #region Banco de dados
 
-        public static string BDServer { get { return GetConfigInk().BDServer; } set { Salvar(c => c.BDServer = value); } }
-        public static string BDPort { get { return GetConfigInk().BDPort; } set { Salvar(c => c.BDPort = value); } }
+        /// <summary>
+        /// Com outra loja escolhida no login, o servidor e a porta são os dela.
+        /// </summary>
+        public static string BDServer { get { return Loja?.Servidor ?? GetConfigInk().BDServer; } set { Salvar(c => c.BDServer = value); } }
+        public static string BDPort { get { return Loja != null ? Loja.Porta.ToString() : GetConfigInk().BDPort; } set { Salvar(c => c.BDPort = value); } }
         public static string BDDatabase { get { return GetConfigInk().BDDatabase; } set { Salvar(c => c.BDDatabase = value); } }
         public static string BDSuperUsuarioLogin { get { return GetConfigInk().BDSuperUsuarioLogin; } set { Salvar(c => c.BDSuperUsuarioLogin = value); } }
         public static string BDSuperUsuarioPassword { get { return GetConfigInk().BDSuperUsuarioPassword; } set { Salvar(c => c.BDSuperUsuarioPassword = value); } }

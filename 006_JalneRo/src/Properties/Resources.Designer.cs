@@ -361,10 +361,10 @@ namespace JalneRo.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap cobranca_antecipada {
+        internal static DevExpress.Utils.Svg.SvgImage cobranca_antecipada {
             get {
                 object obj = ResourceManager.GetObject("cobranca_antecipada", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new DevExpress.Utils.Svg.SvgImage { Image = (System.Drawing.Bitmap)(obj) };
             }
         }
         
@@ -375,10 +375,10 @@ namespace JalneRo.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap cobranca_entrega_retirada {
+        internal static DevExpress.Utils.Svg.SvgImage cobranca_entrega_retirada {
             get {
                 object obj = ResourceManager.GetObject("cobranca_entrega_retirada", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new DevExpress.Utils.Svg.SvgImage { Image = (System.Drawing.Bitmap)(obj) };
             }
         }
         
@@ -543,10 +543,10 @@ namespace JalneRo.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap consumo_local {
+        internal static DevExpress.Utils.Svg.SvgImage consumo_local {
             get {
                 object obj = ResourceManager.GetObject("consumo_local", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new DevExpress.Utils.Svg.SvgImage { Image = (System.Drawing.Bitmap)(obj) };
             }
         }
         
@@ -725,10 +725,10 @@ namespace JalneRo.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap entrega {
+        internal static DevExpress.Utils.Svg.SvgImage entrega {
             get {
                 object obj = ResourceManager.GetObject("entrega", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new DevExpress.Utils.Svg.SvgImage { Image = (System.Drawing.Bitmap)(obj) };
             }
         }
         
@@ -1733,10 +1733,10 @@ namespace JalneRo.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap retirada {
+        internal static DevExpress.Utils.Svg.SvgImage retirada {
             get {
                 object obj = ResourceManager.GetObject("retirada", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new DevExpress.Utils.Svg.SvgImage { Image = (System.Drawing.Bitmap)(obj) };
             }
         }
         

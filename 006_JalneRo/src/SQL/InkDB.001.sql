@@ -8,8 +8,8 @@
 -- AtualizarBD, which reads dados_empresa.versao_sistema ('1.0.0.N') and runs
 -- LinkPaf.SQL.InkDB.NNN.sql for every N above it up to the executable's own N, then
 -- InkDB.Audit.sql, LinkConfig.SQL.Cloud.sql, fnc_limpar_movimentacoes.sql and
--- fnc_valida_estrutura_banco_dados.sql. So the first database is that demo database: these
--- scripts run on an empty database in AtualizarBD's order. This step 001 creates the whole
+-- fnc_valida_estrutura_banco_dados.sql. So the first database is that demo database, shipped at
+-- version 1.0.0.0 (Resources/DadosFicticios/dados_ficticios.backup). This step 001 creates the whole
 -- schema and writes the first dados_empresa row at version 1.0.0.1; the executable's
 -- AssemblyVersion is 1.0.0.1 and this is the last InkDB step (later schema changes are 002,
 -- 003, ... with the version raised to match). The offline (stand-alone) cashier database has its
@@ -23,6 +23,10 @@
 -- RETURNING). The NFS-e and report-generator tables come from those parts' own migrations
 -- (GarvoTro.Migrations.Versoes, QuaroTo) and are not here; GarriLor ships no scripts (its
 -- ClsAtualizacaoBD only keeps nfe_versao_bd), so the NF-e and MDF-e tables are here.
+
+-- The demo database the wizard restores (Resources/DadosFicticios/dados_ficticios.sql, version 1.0.0.0) holds only
+-- what AtualizarBD reads before this step; this step makes those tables in full.
+DROP TABLE IF EXISTS cidade, dados_empresa, dados_empresa_contabilista, dados_empresa_loja, perfil_requisitos, perfil_requisitos_uf;
 
 CREATE EXTENSION IF NOT EXISTS hstore;
 
@@ -91,6 +95,9 @@ CREATE TABLE dados_empresa (
 	contato text,
 	insc_est text,
 	inscricao_estadual text,
+	insc_municipal text,
+	cnae_fiscal text,
+	suframa text,
 	logradouro text,
 	numero text,
 	complemento text,
@@ -99,8 +106,15 @@ CREATE TABLE dados_empresa (
 	id_cidade bigint,
 	fone text,
 	email text,
+	site text,
 	adm_cadastros_loja boolean DEFAULT false,
-	fonte_config_ncm text,
+	codigo_loja bigint,
+	descricao_loja text,
+	smtp_server text,
+	smtp_port integer,
+	smtp_user text,
+	smtp_password text,
+	fonte_config_ncm text DEFAULT '',
 	id_documento_originou_flash bigint,
 	data_hora_criado timestamp DEFAULT now(),
 	data_hora_ultimo_backup timestamp,
@@ -134,7 +148,24 @@ CREATE TABLE dados_empresa (
 	pc_item_venda_vale_presente text,
 	pc_juro_recebido text,
 	pc_multa_recebida text,
-	regime_tributario integer
+	regime_tributario integer,
+	incidencia_tributaria integer,
+	optante_rotst boolean DEFAULT false,
+	abater_icms_bc_pis_cofins boolean DEFAULT false,
+	incentivo_fiscal boolean DEFAULT false,
+	incentivador_cultural boolean DEFAULT false,
+	regime_tributario_especial integer,
+	regime_apuracao_tributaria integer,
+	perfil_sped_fiscal integer,
+	tipo_data_escrituracao integer,
+	tipo_atividade integer,
+	natureza_pessoa_juridica integer,
+	metodo_apropriacao_creditos_comuns integer,
+	tipo_contribuicao_apurada integer,
+	criterio_escrituracao_apuracao_lucro_presumido integer,
+	data_bloco_x_paf_ecf timestamp,
+	emitir_estoque_bloco_x_paf_ecf boolean DEFAULT false,
+	pode_logar_pro boolean DEFAULT false
 );
 
 -- perfil holds the EnumPerfilUsuario name; the password is compared as stored.
@@ -225,7 +256,7 @@ CREATE TABLE config_key_value (
 CREATE TABLE configuracoes (
 	id_configuracoes bigserial PRIMARY KEY,
 	versao_link_caixa integer NOT NULL DEFAULT 0,
-	fonte_config_ncm text,
+	fonte_config_ncm text DEFAULT '',
 	folder_padrao_backup text,
 	realizar_backup_ao_sair_sistema boolean NOT NULL DEFAULT false
 );
@@ -952,7 +983,19 @@ CREATE TABLE dados_empresa_cartoes (
 
 CREATE TABLE dados_empresa_contabilista (
 	id_dados_empresa_contabilista bigserial PRIMARY KEY,
-	x text
+	nome text,
+	cpf text,
+	cnpj text,
+	crc text,
+	cep text,
+	logradouro text,
+	numero text,
+	complemento text,
+	bairro text,
+	id_cidade bigint,
+	fone text,
+	fax text,
+	email text
 );
 
 CREATE TABLE dados_empresa_disponibilidades (
@@ -962,11 +1005,11 @@ CREATE TABLE dados_empresa_disponibilidades (
 
 CREATE TABLE dados_empresa_loja (
 	id_dados_empresa_loja bigserial PRIMARY KEY,
-	adm_cadastros_loja text,
+	adm_cadastros_loja boolean,
 	bairro text,
 	cep text,
 	cnpj text,
-	codigo text,
+	codigo bigint,
 	complemento text,
 	descricao text,
 	email text,
@@ -977,7 +1020,7 @@ CREATE TABLE dados_empresa_loja (
 	logradouro text,
 	nome_fantasia text,
 	numero text,
-	porta text,
+	porta integer,
 	razao_social text,
 	servidor text,
 	suframa text
@@ -1066,7 +1109,19 @@ CREATE TABLE fdw_loja (
 CREATE TABLE funcionario (
 	id_funcionario bigserial PRIMARY KEY,
 	inativo boolean DEFAULT false,
-	nome text
+	nome text,
+	cpf text,
+	rg text,
+	data_nasc date,
+	logradouro text,
+	numero text,
+	complemento text,
+	bairro text,
+	cep text,
+	id_cidade bigint,
+	email text,
+	obs text,
+	fone text[]
 );
 
 CREATE TABLE geolocalizacao_endereco (
@@ -1303,12 +1358,13 @@ CREATE TABLE cliente (
 	desconto numeric,
 	email text,
 	excecao_notificacao_ultima_verificacao boolean DEFAULT false,
-	fone text,
+	fone text[],
 	id_cartao_fidelidade bigint,
 	id_cidade bigint,
 	id_cliente_navi bigint,
 	id_cliente_tray bigint,
 	id_plano_fidelidade bigint,
+	id_usuario_ultimo_vendedor bigint,
 	id_praca bigint,
 	id_profissao bigint,
 	id_ramo_atividade bigint,
@@ -1461,17 +1517,22 @@ CREATE TABLE fornecedor (
 	bairro text,
 	cep text,
 	complemento text,
+	contato text,
 	cpf_cnpj text,
 	data_hora_criado timestamp,
-	fone text,
+	email text,
+	fone text[],
 	fornecedor_codigo bigint,
 	id_cidade bigint,
 	inativo boolean DEFAULT false,
-	inscricao_estadual text,
+	insc_estadual text,
 	logradouro text,
 	nome_fantasia text,
 	numero text,
+	obs text,
 	razao_social text,
+	site text,
+	suframa text,
 	tipo_contribuinte integer
 );
 
@@ -1494,6 +1555,22 @@ CREATE TABLE informacoes_nutricionais (
 	valor_energetico integer
 );
 
+CREATE TABLE intermediador (
+	id_intermediador bigserial PRIMARY KEY,
+	nome text,
+	cpf_cnpj text,
+	inativo boolean DEFAULT false,
+	insc_estadual text,
+	insc_municipal text,
+	suframa text,
+	logradouro text,
+	numero text,
+	complemento text,
+	bairro text,
+	cep text,
+	id_cidade bigint
+);
+
 CREATE TABLE marca (
 	id_marca bigserial PRIMARY KEY,
 	descricao text,
@@ -1507,8 +1584,8 @@ CREATE TABLE opcao_produto (
 	id_opcao_produto_ifood text,
 	id_prod_complemento_navi bigint,
 	id_prod_subgrupo bigint,
-	limite_maximo numeric,
-	limite_minimo numeric,
+	limite_maximo integer,
+	limite_minimo integer,
 	nome text,
 	tipo_complemento integer
 );
@@ -1844,7 +1921,8 @@ CREATE TABLE produto_fcp_uf_saida (
 	id_produto_fcp_uf_saida bigserial PRIMARY KEY,
 	id_produto bigint,
 	percentual_fcp numeric,
-	sigla_estado text
+	sigla_estado text,
+	CONSTRAINT produto_fcp_uf_ukey UNIQUE (sigla_estado, id_produto)
 );
 
 CREATE TABLE produto_fornecedor (
@@ -2304,7 +2382,7 @@ CREATE TABLE lojas_online_pedido (
 	data_hora_atualizado timestamp,
 	data_hora_confirmado timestamp,
 	data_hora_criado timestamp,
-	id_externo bigint,
+	id_externo text,
 	metadata text,
 	sale_channel_id text,
 	status text
@@ -2815,6 +2893,7 @@ CREATE TABLE entrada (
 	id_entrada bigserial PRIMARY KEY,
 	contagem_estoque boolean DEFAULT false,
 	data_hora timestamp,
+	data_hora_insert timestamp DEFAULT now(),
 	id_fornecedor bigint,
 	id_setor_estoque bigint,
 	obs text,
@@ -2970,7 +3049,7 @@ CREATE TABLE nota_entrada_item (
 	percentual_fcp numeric,
 	percentual_fcp_st numeric,
 	percentual_fcp_st_ret numeric,
-	percentual_reducao_bc_st_importado numeric,
+	percentual_reducao_bc_st_importado boolean,
 	qtd_produto numeric,
 	sit_trib_cofins text,
 	sit_trib_icms text,
@@ -2980,7 +3059,58 @@ CREATE TABLE nota_entrada_item (
 	valor_bc_icms_st numeric,
 	valor_icms_st numeric,
 	ordem_seq_xml integer,
-	qtd_nf numeric
+	qtd_nf numeric,
+	id_natureza_operacao bigint,
+	descricao text,
+	codigo text,
+	unidade text,
+	desconto text,
+	valor_frete numeric,
+	valor_seguro numeric,
+	valor_outras_despesas numeric,
+	fci text,
+	info_adic text,
+	inserido_manualmente boolean DEFAULT false,
+	cod_barras_fornecedor text,
+	cod_barras_a_cadastrar text,
+	recebido_consignacao boolean DEFAULT false,
+	valor_bc_despesa_icms_st numeric,
+	valor_despesa_icms_st numeric,
+	valor_bc_despesa_fcp_st numeric,
+	valor_despesa_fcp_st numeric,
+	valor_bc_credito_icms_simples numeric,
+	valor_credito_icms_simples numeric,
+	valor_total_tributos_xml numeric,
+	valor_total_bruto_informado numeric,
+	valor_total_liquido_informado numeric,
+	codigo_beneficio_fiscal text,
+	numero_pedido_compra text,
+	numero_item_pedido_compra integer,
+	indicador_importacao integer,
+	codigo_uf_origem integer,
+	percentual_originario_uf numeric,
+	percentual_biodiesel numeric,
+	chave_acesso_dfe_referenciado text,
+	numero_item_dfe_referenciado integer,
+	perc_diferimento numeric,
+	valor_bc_icms numeric,
+	aliquota_icms_simples numeric,
+	valor_icms_simples numeric,
+	valor_fcp numeric,
+	valor_fcp_st numeric,
+	valor_fcp_st_ret numeric,
+	valor_icms_desonerado numeric,
+	sit_trib_ipi text,
+	aliquota_ipi numeric,
+	classe_enq_ipi text,
+	cod_selo_controle_ipi text,
+	qtd_selo_controle_ipi bigint,
+	valor_bc_ipi numeric,
+	valor_ipi numeric,
+	valor_bc_pis numeric,
+	valor_pis numeric,
+	valor_bc_cofins numeric,
+	valor_cofins numeric
 );
 
 CREATE TABLE nota_entrada_item_lote (
@@ -3566,6 +3696,38 @@ CREATE TABLE boleto_retorno_item (
 -- Fiscal: NF-e, MDF-e, ECF, SAT/MF-e, SPED
 -- ======================================================================
 
+CREATE TABLE aliquota_interestadual (
+	id_aliquota_interestadual bigserial PRIMARY KEY,
+	uf_origem text NOT NULL UNIQUE,
+	ac_destino numeric,
+	al_destino numeric,
+	am_destino numeric,
+	ap_destino numeric,
+	ba_destino numeric,
+	ce_destino numeric,
+	df_destino numeric,
+	es_destino numeric,
+	go_destino numeric,
+	ma_destino numeric,
+	mg_destino numeric,
+	ms_destino numeric,
+	mt_destino numeric,
+	pa_destino numeric,
+	pb_destino numeric,
+	pe_destino numeric,
+	pi_destino numeric,
+	pr_destino numeric,
+	rj_destino numeric,
+	rn_destino numeric,
+	ro_destino numeric,
+	rr_destino numeric,
+	rs_destino numeric,
+	sc_destino numeric,
+	se_destino numeric,
+	sp_destino numeric,
+	to_destino numeric
+);
+
 CREATE TABLE apuracao_tributos (
 	id_apuracao_tributos bigserial PRIMARY KEY,
 	data_final date,
@@ -3701,7 +3863,7 @@ CREATE TABLE ecf (
 	mf_adicional text,
 	modelo text,
 	nome text,
-	num_caixa integer,
+	num_caixa integer DEFAULT fnc_get_next_codigo('ecf', 'num_caixa'),
 	num_serie_fabricacao text,
 	numero_sequencial integer,
 	numero_usuario_ecf integer,
@@ -3747,14 +3909,13 @@ CREATE TABLE ecf_forma_pagamento (
 CREATE TABLE ecf_movimentacao (
 	id_ecf_movimentacao bigserial PRIMARY KEY,
 	data_hora_transmissao timestamp,
-	id_ecf bigint
+	id_ecf bigint,
+	coo bigint
 );
 
 CREATE TABLE ecf_movimentacao_cupom_fiscal (
-	id_ecf_movimentacao_cupom_fiscal bigserial PRIMARY KEY,
 	acrescimo_reais numeric,
 	ccf bigint,
-	coo bigint,
 	coo_cancelamento bigint,
 	cpf_cnpj_cliente text,
 	data_hora_final_emissao timestamp,
@@ -3762,14 +3923,12 @@ CREATE TABLE ecf_movimentacao_cupom_fiscal (
 	data_movimento date,
 	desconto_reais numeric,
 	endereco_cliente text,
-	id_ecf bigint,
-	id_ecf_movimentacao bigint,
 	nome_cliente text,
 	subtotal numeric,
 	total_liquido numeric,
-	hash text
-);
-
+	hash text,
+	PRIMARY KEY (id_ecf_movimentacao)
+) INHERITS (ecf_movimentacao);
 CREATE TABLE ecf_movimentacao_cupom_fiscal_item (
 	id_ecf_movimentacao_cupom_fiscal_item bigserial PRIMARY KEY,
 	acrescimo_reais numeric,
@@ -3794,21 +3953,17 @@ CREATE TABLE ecf_movimentacao_cupom_fiscal_item (
 );
 
 CREATE TABLE ecf_movimentacao_demais_documentos (
-	id_ecf_movimentacao_demais_documentos bigserial PRIMARY KEY,
 	cdc bigint,
 	cer bigint,
-	coo bigint,
 	data_hora_final_emissao timestamp,
 	data_hora_inicio_emissao timestamp,
 	data_movimento date,
 	denominacao text,
 	gnf bigint,
 	grg bigint,
-	id_ecf bigint,
-	id_ecf_movimentacao bigint,
-	hash text
-);
-
+	hash text,
+	PRIMARY KEY (id_ecf_movimentacao)
+) INHERITS (ecf_movimentacao);
 CREATE TABLE ecf_movimentacao_meio_pagamento (
 	id_ecf_movimentacao_meio_pagamento bigserial PRIMARY KEY,
 	id_ecf_forma_pagamento bigint,
@@ -3898,7 +4053,7 @@ CREATE TABLE fisc_config_web_service_endereco (
 
 CREATE TABLE fisc_informacao_complementar (
 	id_fisc_informacao_complementar bigserial PRIMARY KEY,
-	fisc_informacao_complementar_codigo integer,
+	fisc_informacao_complementar_codigo integer DEFAULT fnc_get_next_codigo('fisc_informacao_complementar', 'fisc_informacao_complementar_codigo'),
 	informacao_complementar text
 );
 
@@ -3906,8 +4061,8 @@ CREATE TABLE fisc_informacao_complementar_sit_trib (
 	id_fisc_informacao_complementar_sit_trib bigserial PRIMARY KEY,
 	id_fisc_informacao_complementar bigint,
 	regime_tributario integer,
-	sit_trib_icms_normal numeric,
-	sit_trib_icms_simples numeric
+	sit_trib_icms_normal text,
+	sit_trib_icms_simples text
 );
 
 CREATE TABLE fisc_informacao_complementar_sit_trib_produto (
@@ -3920,7 +4075,7 @@ CREATE TABLE fisc_informacao_complementar_sit_trib_produto (
 CREATE TABLE fisc_mdfe (
 	id_fisc_mdfe bigserial PRIMARY KEY,
 	ambiente integer,
-	codigo_mdfe bigint,
+	codigo_mdfe bigint DEFAULT floor(random() * 99999999 + 1)::bigint,
 	data_hora_emissao timestamptz,
 	dh_recbto timestamp,
 	dig_val text,
@@ -3931,7 +4086,7 @@ CREATE TABLE fisc_mdfe (
 	modalidade text,
 	modelo text,
 	n_rec bigint,
-	numero_mdfe integer,
+	numero_mdfe integer DEFAULT fnc_get_next_codigo('fisc_mdfe', 'numero_mdfe'),
 	protocolo bigint,
 	qtd_carga numeric,
 	serie integer,
@@ -4004,9 +4159,8 @@ CREATE TABLE fisc_mdfe_pagamento_parcela (
 );
 
 CREATE TABLE fisc_mdfe_percurso (
-	id_fisc_mdfe_percurso bigserial PRIMARY KEY,
 	id_fisc_mdfe bigint,
-	id_fisc_mdfe_local_percurso bigint,
+	id_fisc_mdfe_local_percurso bigserial PRIMARY KEY,
 	uf_percurso text
 );
 
@@ -4240,10 +4394,9 @@ CREATE TABLE nfe_documento_fiscal_referenciado_sped_fiscal_c114 (
 );
 
 CREATE TABLE nfe_duplicata (
-	id_nfe_duplicata bigserial PRIMARY KEY,
 	data_vencimento date,
 	id_caixa_parcela bigint,
-	id_duplicata bigint,
+	id_duplicata bigserial PRIMARY KEY,
 	id_nfe integer,
 	numero_duplicata text,
 	valor numeric
@@ -4342,10 +4495,10 @@ CREATE TABLE nfe_forma_pagamento (
 CREATE TABLE nfe_inutilizacao (
 	id_nfe_inutilizacao bigserial PRIMARY KEY,
 	dh_rec timestamp,
-	dt_inutilizacao timestamp,
+	dt_inutilizacao timestamp DEFAULT now(),
 	id_dados_empresa bigint,
 	justificativa text,
-	modelo text,
+	modelo integer,
 	n_prot bigint,
 	numero_final integer,
 	numero_inicial integer,
@@ -4481,10 +4634,9 @@ CREATE TABLE nfe_processo_referenciado (
 );
 
 CREATE TABLE nfe_volume (
-	id_nfe_volume bigserial PRIMARY KEY,
 	especie text,
 	id_nfe integer,
-	id_volume bigint,
+	id_volume bigserial PRIMARY KEY,
 	marca text,
 	numeracao text,
 	peso_bruto numeric,
@@ -4521,11 +4673,23 @@ CREATE TABLE outras_operacoes_forma_pagamento (
 
 
 -- SPED: produto/config_fiscal.id_sped_tabela_registro_natureza_receita_pis/_cofins point here.
+CREATE TABLE sped_registro_1921 (
+	id_sped_registro_1921 bigserial PRIMARY KEY,
+	cod_apuracao text NOT NULL,
+	data date NOT NULL,
+	codigo text NOT NULL,
+	descricao text,
+	valor numeric NOT NULL
+);
+
 CREATE TABLE sped_tabela_registro (
 	id_sped_tabela_registro bigserial PRIMARY KEY,
 	id_sped_tabela bigint,
 	codigo text,
-	descricao text
+	descricao text,
+	data_inicio date,
+	data_fim date,
+	id_sped_tabela_registro_natureza_bc_credito bigint
 );
 
 -- The targets of the ON CONFLICT clauses of the code.
@@ -4538,7 +4702,6 @@ CREATE UNIQUE INDEX ON lojas_online_produto (id_produto);
 CREATE UNIQUE INDEX ON ncm_config (uf, cod_ncm, execao);
 CREATE UNIQUE INDEX ON pedido_resumo_catalogo (id_pedido);
 CREATE UNIQUE INDEX ON prod_unidade (descricao);
-CREATE UNIQUE INDEX ON produto_fcp_uf_saida (sigla_estado, id_produto);
 
 
 -- ======================================================================
@@ -4700,6 +4863,73 @@ CREATE OR REPLACE FUNCTION fnc_gerar_codigo_cliente() RETURNS text AS $$
 	SELECT lpad((COALESCE(MAX(substr(cliente_codigo, 1, 7)::bigint) FILTER (WHERE cliente_codigo ~ '^[0-9]{8}$'), 0) + 1)::text, 7, '0')
 	FROM cliente;
 $$ LANGUAGE sql;
+
+-- Next 7-digit base of a product's internal EAN-8 barcode; the caller appends the check digit
+-- (ClsProduto.GerarCodBarras).
+CREATE OR REPLACE FUNCTION fnc_gerar_cod_barras() RETURNS text AS $$
+	SELECT lpad((COALESCE(MAX(substr(codigo_barra, 1, 7)::bigint) FILTER (WHERE codigo_barra ~ '^[0-9]{8}$'), 0) + 1)::text, 7, '0')
+	FROM prod_cod_barras;
+$$ LANGUAGE sql;
+
+-- A barcode read from an incoming invoice item (ClsNotaEntradaFull.AtualizarCodBarras) joins the
+-- product's barcodes unless the product already has it (p_ordem_item, the item's position on
+-- the invoice, is not needed for that).
+CREATE OR REPLACE FUNCTION fnc_insert_cod_barras(p_codigo_barra text, p_id_produto bigint, p_ordem_item text) RETURNS void AS $$
+BEGIN
+	INSERT INTO prod_cod_barras (codigo_barra, id_produto, data_hora_criado)
+		SELECT p_codigo_barra, p_id_produto, now()
+		WHERE NOT EXISTS (SELECT 1 FROM prod_cod_barras WHERE codigo_barra = p_codigo_barra AND id_produto = p_id_produto
+			AND data_hora_deletado IS NULL);
+END;
+$$ LANGUAGE plpgsql;
+
+-- A batch of an incoming invoice item becomes a batch of the product (lote_validade) tied to the
+-- item's batch (ClsNotaEntradaFull.AtualizarLotesValidades). The manufacture date comes as text
+-- in quotes ('' when there is none), in the program's day-first format; the product's
+-- description is not needed for the row.
+CREATE OR REPLACE FUNCTION fnc_insert_lote_validade(p_numero_lote text, p_data_validade timestamp, p_id_produto bigint,
+	p_id_nota_entrada_item_lote bigint, p_data_fabricacao text, p_produto_descricao text) RETURNS void AS $$
+DECLARE
+	v_data_fabricacao timestamp := NULLIF(btrim(p_data_fabricacao, ''' '), '')::timestamp;
+BEGIN
+	INSERT INTO lote_validade (numero_lote, data_fabricacao, data_validade, id_produto, id_nota_entrada_item_lote)
+		VALUES (p_numero_lote, v_data_fabricacao, p_data_validade, p_id_produto, p_id_nota_entrada_item_lote);
+END;
+$$ LANGUAGE plpgsql SET datestyle = 'ISO, DMY';
+
+-- A customer's loyalty points after p_pontos are taken off (a cancelled sale's points, a
+-- redemption undone): ClsClienteFull.RemoverPontosFidelidade.
+CREATE OR REPLACE FUNCTION fnc_calcula_pontos_fidelidade(p_pontos_fidelidade integer, p_pontos integer) RETURNS integer AS $$
+	SELECT COALESCE(p_pontos_fidelidade, 0) - COALESCE(p_pontos, 0);
+$$ LANGUAGE sql IMMUTABLE;
+
+-- An item's discount text ("10", "10+5": discount on discount, comma or point) as one
+-- percentage, as FenvoVex.ClsStatica.CalculaDescontoSobreDesconto reads it; the reports on
+-- nfe_item.desconto use it.
+CREATE OR REPLACE FUNCTION fnc_calc_desc_percentual_item(p_desconto text) RETURNS numeric AS $$
+DECLARE
+	v_restante numeric := 1;
+	v_termo text;
+BEGIN
+	IF btrim(COALESCE(p_desconto, '')) = '' THEN
+		RETURN 0;
+	END IF;
+	FOREACH v_termo IN ARRAY string_to_array(p_desconto, '+') LOOP
+		v_restante := v_restante * (1 - replace(btrim(v_termo), ',', '.')::numeric / 100);
+	END LOOP;
+	RETURN (1 - v_restante) * 100;
+END;
+$$ LANGUAGE plpgsql IMMUTABLE;
+
+-- Text without accents, for the accent-blind searches (ClsBDPostgreSQL.MontaSqlILike, ClsCidade).
+CREATE OR REPLACE FUNCTION fnc_retira_acentos(p_texto text) RETURNS text AS $$
+	SELECT translate(p_texto, 'áàâãäéèêëíìîïóòôõöúùûüçñÁÀÂÃÄÉÈÊËÍÌÎÏÓÒÔÕÖÚÙÛÜÇÑ', 'aaaaaeeeeiiiiooooouuuucnAAAAAEEEEIIIIOOOOOUUUUCN');
+$$ LANGUAGE sql IMMUTABLE;
+
+-- IIF(condition, then, else) as the loyalty points history (ClsClienteHistoricoPontos) writes it.
+CREATE OR REPLACE FUNCTION iif(p_condicao boolean, p_entao text, p_senao text) RETURNS text AS $$
+	SELECT CASE WHEN p_condicao THEN p_entao ELSE p_senao END;
+$$ LANGUAGE sql IMMUTABLE;
 
 -- Every insert or update of a product is logged in produto_movimentacao; ClsDados reloads
 -- the products logged after the last id it has seen.
@@ -5424,6 +5654,47 @@ CREATE VIEW vw_itens_cupom_fiscal_agrupados AS
 INSERT INTO dados_empresa (versao_sistema, id_cliente_licenca) VALUES ('1.0.0.1', 0);
 
 INSERT INTO configuracoes (versao_link_caixa) VALUES (0);
+
+-- The PAF-ECF requirements profile of every state: ClsPerfilRequisitos.GetPerfilRequisitosByUfEmpresa (run by
+-- AtualizarBD's hooks and the login) fails for a state without one; none is defined (ND).
+INSERT INTO perfil_requisitos (perfil) VALUES ('ND');
+INSERT INTO perfil_requisitos_uf (id_perfil_requisitos, sigla_estado)
+SELECT id_perfil_requisitos, uf FROM perfil_requisitos, unnest(ARRAY['AC', 'AL', 'AM', 'AP', 'BA', 'CE', 'DF', 'ES', 'GO', 'MA', 'MG', 'MS', 'MT',
+	'PA', 'PB', 'PE', 'PI', 'PR', 'RJ', 'RN', 'RO', 'RR', 'RS', 'SC', 'SE', 'SP', 'TO']) AS uf;
+
+-- The interstate ICMS rate of national goods per origin (row) and destination (column
+-- <uf>_destino), read by ClsAliquotaInterestadual.Get: 7% from the South and Southeast (but
+-- Espírito Santo) to the North, Northeast, Centre-West and Espírito Santo, 12% otherwise
+-- (Senate Resolution 22/1989); a state to itself is never read.
+INSERT INTO aliquota_interestadual (uf_origem, ac_destino, al_destino, am_destino, ap_destino, ba_destino, ce_destino, df_destino, es_destino, go_destino, ma_destino, mg_destino, ms_destino, mt_destino, pa_destino, pb_destino, pe_destino, pi_destino, pr_destino, rj_destino, rn_destino, ro_destino, rr_destino, rs_destino, sc_destino, se_destino, sp_destino, to_destino)
+SELECT upper(o.uf), CASE WHEN o.uf = 'ac' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ac' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'al' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'al' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'am' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'am' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'ap' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ap' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'ba' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ba' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'ce' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ce' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'df' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'df' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'es' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'es' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'go' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'go' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'ma' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ma' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'mg' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'mg' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'ms' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ms' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'mt' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'mt' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'pa' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'pa' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'pb' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'pb' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'pe' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'pe' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'pi' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'pi' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'pr' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'pr' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'rj' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'rj' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'rn' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'rn' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'ro' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'ro' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'rr' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'rr' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'rs' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'rs' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'sc' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'sc' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'se' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'se' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'sp' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'sp' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END,
+	CASE WHEN o.uf = 'to' THEN NULL WHEN o.uf IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') AND 'to' NOT IN ('mg', 'pr', 'rj', 'rs', 'sc', 'sp') THEN 7 ELSE 12 END
+FROM unnest(ARRAY['ac', 'al', 'am', 'ap', 'ba', 'ce', 'df', 'es', 'go', 'ma', 'mg', 'ms', 'mt', 'pa', 'pb', 'pe', 'pi', 'pr', 'rj', 'rn', 'ro', 'rr', 'rs', 'sc', 'se', 'sp', 'to']) AS o(uf);
 
 -- The settings tables the code reads and updates as a single row (UPDATE without WHERE).
 INSERT INTO app_config DEFAULT VALUES;

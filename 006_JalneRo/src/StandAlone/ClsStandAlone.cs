@@ -482,7 +482,9 @@ namespace JalneRo.StandAlone
 										row.IsNull("vencimento_troco") ? DateTime.MinValue : (DateTime)row["vencimento_troco"],
 										row.IsNull("coo") ? 0 : (long)row["coo"],
 										row.IsNull("ccf") ? 0 : (long)row["ccf"],
-										new List<ClsAtendimentoFull>());
+										new List<ClsAtendimentoFull>(),
+										null,
+										null);
 								caixa.Parcelas = ClsCaixaParcela.GetStandAlone(caixa, connection);
 
 								// Obtendo nova negociação / caixa para gravação online
@@ -493,7 +495,7 @@ namespace JalneRo.StandAlone
 
 								// From here on, GetId() on the negotiation and on the cash entry
 								// returns the ids assigned by the server.
-								caixa.SaveOrUpdate(false, false, connectionServidor);
+								caixa.SaveOrUpdate(false, false, connectionServidor, null, null); // no previous state: saved as new
 
 								// Atualizando negociacao e caixa local com os dados da sincronização
 								FinalizarMovimentacaoCaixaLocal(connection, negociacaoFull, idNegociacaoLocal, caixa);
@@ -786,7 +788,7 @@ namespace JalneRo.StandAlone
 									{
 										// Items under the normal tax regime receive the code as
 										// ICMS CST. All other items receive it as CSOSN.
-										if (((ClsProduto)cupomItemUtils.ProdutoOuServico).GetIcmsSaidaProdOuPadrao().SitTrib.Regime == EnumTipoRegimeTributario.RegimeNormal) item.CstIcms = ((ClsProduto)cupomItemUtils.ProdutoOuServico).GetIcmsSaidaProdOuPadrao().SitTrib.Codigo;
+										if (((ClsProduto)cupomItemUtils.ProdutoOuServico).GetIcmsSaidaProdOuPadrao().SitTrib.Regime == EnumTipoRegimeTributario.NORMAL) item.CstIcms = ((ClsProduto)cupomItemUtils.ProdutoOuServico).GetIcmsSaidaProdOuPadrao().SitTrib.Codigo;
 										else item.CsosnIcms = ((ClsProduto)cupomItemUtils.ProdutoOuServico).GetIcmsSaidaProdOuPadrao().SitTrib.Codigo;
 										item.OrigemMercadoria = ((ClsProduto)cupomItemUtils.ProdutoOuServico).OrigemMercadoria.Codigo;
 									}

@@ -24,7 +24,20 @@ namespace JalneRo.VinculacaoApps
         private const int TIMEOUT_CONEXAO = 5000;
         private const int MAX_TENTATIVAS_AUTENTICACAO = 3;
 
-        public ClsVinculacaoContract Vincular(string code, int aplicativoVinculado, Object detalhes = null)
+        /// <summary>
+        /// Apps paired through this service (AplicativoVinculado). The first three match
+        /// DataContract.AplicativoVinculacao; Entregador (the courier app) follows them in sequence,
+        /// a value not confirmed against the service.
+        /// </summary>
+        public enum ETipoDispositivo : long
+        {
+            MonitorKds = AplicativoVinculacao.MonitorKds,
+            AppBuscaPreco = AplicativoVinculacao.AppBuscaPreco,
+            PesagemAutomatica = AplicativoVinculacao.PesagemAutomatica,
+            Entregador = 4
+        }
+
+        public ClsVinculacaoContract Vincular(string code, long aplicativoVinculado, Object detalhes = null)
         {
             var dadosEmpresa = ClsDadosEmpresa.GetInstancia();
 

@@ -20,7 +20,8 @@ CREATE TABLE IF NOT EXISTS sync.sync_query (
 CREATE TABLE IF NOT EXISTS sync.sync_foto (
 	id_sync_foto bigserial PRIMARY KEY,
 	id_foto bigint NOT NULL,
-	operacao text NOT NULL
+	operacao text NOT NULL,
+	data_hora timestamp NOT NULL DEFAULT now()
 );
 
 CREATE TABLE IF NOT EXISTS sync.sync_foto_lojas_online (

@@ -41,7 +41,7 @@ namespace JalneRo.AppEntregador.Polling
         public ClsAppEntregadorPolling()
         {
             SerialDispositivoAtual = ClsConfig.GetIdEstacao();
-            _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL.GetInstancia().GetNewConnection().OpenAndReturn());
+            _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL.GetInstancia().GetNewConnection(pPooling: false).OpenAndReturn());
         }
 
         protected override bool CanStart()
@@ -59,7 +59,7 @@ namespace JalneRo.AppEntregador.Polling
                 if (baseException is SocketException && ((SocketException) baseException).ErrorCode == 10054)
                 {
                     ClsErrosLog.RegistrarErro("Conexão perdida - Reconectando", "ClsAppEntregadorPolling");
-                    _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL.GetInstancia().GetNewConnection().OpenAndReturn());
+                    _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL.GetInstancia().GetNewConnection(pPooling: false).OpenAndReturn());
                 } else throw;
             }
             // Stays false when the reconnect path runs, so a dropped connection skips this start
@@ -83,7 +83,7 @@ namespace JalneRo.AppEntregador.Polling
                 if (baseException is SocketException && ((SocketException) baseException).ErrorCode == 10054)
                 {
                     ClsErrosLog.RegistrarErro("Conexão perdida - Reconectando", "ClsAppEntregadorPolling");
-                    _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL.GetInstancia().GetNewConnection().OpenAndReturn());
+                    _banco = new ClsBDPostgresSQLSimple(ClsBDPostgreSQL.GetInstancia().GetNewConnection(pPooling: false).OpenAndReturn());
                 } else throw;
             }
             return retorno;
@@ -211,7 +211,7 @@ namespace JalneRo.AppEntregador.Polling
                         // The service is rewritten only when instalments were added; a delivered
                         // order with nothing new only updates the delivery row below.
                         if (alterouPagamento)
-                            atendimentoFull.Update(atendimentoFullAntigo, excluirFichaProducao: true, somenteDadosComuns: true, banco: _banco);
+                            atendimentoFull.Update(atendimentoFullAntigo, pAtualizarItens: false, pAtualizarPagamento: true, banco: _banco); // only header, delivery and payment
                         break;
                     case EnumStatusPedidoConectaEntregador.Recusado:
                         delivery.StatusPedidoConectaEntregador = pedido.Status;
@@ -255,7 +255,7 @@ namespace JalneRo.AppEntregador.Polling
                                                                             delivery.Entregador?.ConectaEntregadorIdVinculacao,
                                                                             new ClsEndereco(delivery.EnderecoDeliveryLogradouro, delivery.EnderecoDeliveryNumero, delivery.EnderecoDeliveryComplemento,
                                                                                             delivery.EnderecoDeliveryBairro, atendimentoFull.Delivery.EnderecoDelivery.Cidade,
-                                                                                            atendimentoFull.Delivery.EnderecoDelivery.CEP),
+                                                                                            atendimentoFull.Delivery.EnderecoDelivery.CEP, null, null, null),
                                                                             delivery.PedidoCatalogo.Codigo, delivery.Entregador?.Nome);
             }
             catch (Exception ex)

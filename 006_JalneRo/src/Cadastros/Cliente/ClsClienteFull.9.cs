@@ -205,7 +205,7 @@ namespace JalneRo.Cadastros.Cliente {
                                 pPessoaFisica: pResult.GetBoolean(pResult.GetOrdinal("pessoa_fisica")),
                                 pRazaoSocial: !pResult.IsDBNull(pResult.GetOrdinal("razao_social")) ? pResult.GetString(pResult.GetOrdinal("razao_social")) : "",
                                 pLimiteCredito: pResult.GetDecimal(pResult.GetOrdinal("limite_credito")),
-                                pCidade: pResult.GetInt64(pResult.GetOrdinal("id_cidade")),
+                                pIdCidade: pResult.GetInt64(pResult.GetOrdinal("id_cidade")),
                                 pHashValido: pResult.GetBoolean(pResult.GetOrdinal("hash_valido")),
                                 pCpf: !pResult.IsDBNull(pResult.GetOrdinal("cpf")) ? pResult.GetString(pResult.GetOrdinal("cpf")) : "",
                                 pCnpj: !pResult.IsDBNull(pResult.GetOrdinal("cnpj")) ? pResult.GetString(pResult.GetOrdinal("cnpj")) : "",
@@ -213,7 +213,7 @@ namespace JalneRo.Cadastros.Cliente {
                                 pFones: !pResult.IsDBNull(pResult.GetOrdinal("fone"))
                                     ? FenvoVex.Componentes.Fone.ClsFone.ArrayToFones((string[])pResult.GetValue(pResult.GetOrdinal("fone")))
                                     : new List<FenvoVex.Componentes.Fone.ClsFone>(),
-                                pPontosFidelidade: pResult.Get("pontos_fidelidade", 0)),
+                                pPontosfidelidade: pResult.Get("pontos_fidelidade", 0)),
 
                                 !pResult.IsDBNull(pResult.GetOrdinal("data_inicio_atividade")) ? pResult.GetDateTime(pResult.GetOrdinal("data_inicio_atividade")) : DateTime.Now,
                                 !pResult.IsDBNull(pResult.GetOrdinal("data_inicio_atividade")),
@@ -234,16 +234,16 @@ namespace JalneRo.Cadastros.Cliente {
                                 pBairro: !pResult.IsDBNull(pResult.GetOrdinal("bairro")) ? pResult.GetString(pResult.GetOrdinal("bairro")) : "",
                                 pCep: !pResult.IsDBNull(pResult.GetOrdinal("cep")) ? pResult.GetString(pResult.GetOrdinal("cep")) : "",
                                 pPontoReferencia: !pResult.IsDBNull(pResult.GetOrdinal("ponto_referencia")) ? pResult.GetString(pResult.GetOrdinal("ponto_referencia")) : "",
-                                pEMail: !pResult.IsDBNull(pResult.GetOrdinal("email")) ? pResult.GetString(pResult.GetOrdinal("email")) : "",
-                                pHomepage: !pResult.IsDBNull(pResult.GetOrdinal("site")) ? pResult.GetString(pResult.GetOrdinal("site")) : "",
-                                pRamo: !pResult.IsDBNull(pResult.GetOrdinal("id_ramo_atividade"))
+                                pEmail: !pResult.IsDBNull(pResult.GetOrdinal("email")) ? pResult.GetString(pResult.GetOrdinal("email")) : "",
+                                pSite: !pResult.IsDBNull(pResult.GetOrdinal("site")) ? pResult.GetString(pResult.GetOrdinal("site")) : "",
+                                pRamoAtividade: !pResult.IsDBNull(pResult.GetOrdinal("id_ramo_atividade"))
                                     ? new ClsRamoAtividade(
                                         pResult.GetInt64(pResult.GetOrdinal("id_ramo_atividade")),
                                         pResult.GetString(pResult.GetOrdinal("categoria")),
                                         !pResult.IsDBNull(pResult.GetOrdinal("obs_ramo_atividade")) ? pResult.GetString(pResult.GetOrdinal("obs_ramo_atividade")) : "")
                                     : default,
-                                pInscrEstadual: !pResult.IsDBNull(pResult.GetOrdinal("insc_estadual")) ? pResult.GetString(pResult.GetOrdinal("insc_estadual")) : "",
-                                pInscrMunicipal: !pResult.IsDBNull(pResult.GetOrdinal("insc_municipal")) ? pResult.GetString(pResult.GetOrdinal("insc_municipal")) : "",
+                                pInscEstadual: !pResult.IsDBNull(pResult.GetOrdinal("insc_estadual")) ? pResult.GetString(pResult.GetOrdinal("insc_estadual")) : "",
+                                pInscMunicipal: !pResult.IsDBNull(pResult.GetOrdinal("insc_municipal")) ? pResult.GetString(pResult.GetOrdinal("insc_municipal")) : "",
                                 pTipoContribuinte: (GarriLor.NFe.EnumIndicadorInscEstadual)pResult.GetInt32(pResult.GetOrdinal("tipo_contribuinte")),
                                 pSuframa: !pResult.IsDBNull(pResult.GetOrdinal("suframa")) ? pResult.GetString(pResult.GetOrdinal("suframa")) : "",
                                 pProfissao: !pResult.IsDBNull(pResult.GetOrdinal("id_profissao"))
@@ -252,13 +252,13 @@ namespace JalneRo.Cadastros.Cliente {
                                         pResult.GetString(pResult.GetOrdinal("nome_profissao")),
                                         !pResult.IsDBNull(pResult.GetOrdinal("obs_profissao")) ? pResult.GetString(pResult.GetOrdinal("obs_profissao")) : "")
                                     : default,
-                                pRG: !pResult.IsDBNull(pResult.GetOrdinal("rg")) ? pResult.GetString(pResult.GetOrdinal("rg")) : "",
-                                pDataNasc: !pResult.IsDBNull(pResult.GetOrdinal("data_nascimento"))
+                                pRg: !pResult.IsDBNull(pResult.GetOrdinal("rg")) ? pResult.GetString(pResult.GetOrdinal("rg")) : "",
+                                pDataNascimento: !pResult.IsDBNull(pResult.GetOrdinal("data_nascimento"))
                                     ? pResult.GetDateTime(pResult.GetOrdinal("data_nascimento"))
                                     : DateTime.Now,
-                                pHasDataNasc: !pResult.IsDBNull(pResult.GetOrdinal("data_nascimento")),
-                                pPai: !pResult.IsDBNull(pResult.GetOrdinal("nome_pai")) ? pResult.GetString(pResult.GetOrdinal("nome_pai")) : "",
-                                pMae: !pResult.IsDBNull(pResult.GetOrdinal("nome_mae")) ? pResult.GetString(pResult.GetOrdinal("nome_mae")) : "",
+                                pTemDataNascimento: !pResult.IsDBNull(pResult.GetOrdinal("data_nascimento")),
+                                pNomePai: !pResult.IsDBNull(pResult.GetOrdinal("nome_pai")) ? pResult.GetString(pResult.GetOrdinal("nome_pai")) : "",
+                                pNomeMae: !pResult.IsDBNull(pResult.GetOrdinal("nome_mae")) ? pResult.GetString(pResult.GetOrdinal("nome_mae")) : "",
                                 pAssinado: pResult.GetBoolean(pResult.GetOrdinal("assinado")),
                                 pParticipantes: new List<ClsClienteParticipante>(),
                                 pConjuge: !pResult.IsDBNull(pResult.GetOrdinal("conjuge")) ? pResult.GetString(pResult.GetOrdinal("conjuge")) : "",

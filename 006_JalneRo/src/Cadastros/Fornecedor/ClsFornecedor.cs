@@ -3,6 +3,7 @@ using JalneRo.Padroes;
 using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
+using FenvoVex.Extensions;
 using static FenvoVex.ClsStatica;
 using FenvoVex.Componentes;
 using GarriLor.NFe;

@@ -73,8 +73,8 @@ namespace JalneRo.Cadastros.Funcionario
         {
             Validar(this);
 
-            NpgsqlCommand lCommand = new NpgsqlCommand(@"INSERT INTO funcionario(nome, inativo, cpf, rg, data_nascimento, logradouro, numero, complemento, bairro, cep, id_cidade, email, obs, fone)
-                VALUES (@nome, @inativo, @cpf, @rg, @data_nascimento, @logradouro, @numero, @complemento, @bairro, @cep, @id_cidade, @email, @obs, @fone)
+            NpgsqlCommand lCommand = new NpgsqlCommand(@"INSERT INTO funcionario(nome, inativo, cpf, rg, data_nasc, logradouro, numero, complemento, bairro, cep, id_cidade, email, obs, fone)
+                VALUES (@nome, @inativo, @cpf, @rg, @data_nasc, @logradouro, @numero, @complemento, @bairro, @cep, @id_cidade, @email, @obs, @fone)
                 RETURNING id_funcionario;");
             AdicionarParametros(lCommand, this);
 
@@ -88,7 +88,7 @@ namespace JalneRo.Cadastros.Funcionario
         {
             Validar(pFuncionario);
 
-            NpgsqlCommand lCommand = new NpgsqlCommand(@"UPDATE funcionario SET nome = @nome, inativo = @inativo, cpf = @cpf, rg = @rg, data_nascimento = @data_nascimento,
+            NpgsqlCommand lCommand = new NpgsqlCommand(@"UPDATE funcionario SET nome = @nome, inativo = @inativo, cpf = @cpf, rg = @rg, data_nasc = @data_nasc,
                     logradouro = @logradouro, numero = @numero, complemento = @complemento, bairro = @bairro, cep = @cep, id_cidade = @id_cidade,
                     email = @email, obs = @obs, fone = @fone
                 WHERE id_funcionario = @id_funcionario;");
@@ -119,7 +119,7 @@ namespace JalneRo.Cadastros.Funcionario
             pCommand.Parameters.Add("@inativo", NpgsqlDbType.Boolean).Value = pFuncionario.Inativo;
             pCommand.Parameters.Add("@cpf", NpgsqlDbType.Text).Value = Texto(pFuncionario.Cpf);
             pCommand.Parameters.Add("@rg", NpgsqlDbType.Text).Value = Texto(pFuncionario.Rg);
-            pCommand.Parameters.Add("@data_nascimento", NpgsqlDbType.Date).Value = pFuncionario.HasNascimento ? (object)pFuncionario.DataNasc.Date : DBNull.Value;
+            pCommand.Parameters.Add("@data_nasc", NpgsqlDbType.Date).Value = pFuncionario.HasNascimento ? (object)pFuncionario.DataNasc.Date : DBNull.Value;
             pCommand.Parameters.Add("@logradouro", NpgsqlDbType.Text).Value = Texto(pFuncionario.Logradouro);
             pCommand.Parameters.Add("@numero", NpgsqlDbType.Text).Value = Texto(pFuncionario.Numero);
             pCommand.Parameters.Add("@complemento", NpgsqlDbType.Text).Value = Texto(pFuncionario.Complemento);
@@ -155,8 +155,8 @@ namespace JalneRo.Cadastros.Funcionario
                     Inativo = dr.Get<bool>("inativo", false),
                     Cpf = dr.Get<string>("cpf", ""),
                     Rg = dr.Get<string>("rg", ""),
-                    HasNascimento = !dr.IsDBNull(dr.GetOrdinal("data_nascimento")),
-                    DataNasc = dr.Get<DateTime>("data_nascimento", DateTime.Today),
+                    HasNascimento = !dr.IsDBNull(dr.GetOrdinal("data_nasc")),
+                    DataNasc = dr.Get<DateTime>("data_nasc", DateTime.Today),
                     Logradouro = dr.Get<string>("logradouro", ""),
                     Numero = dr.Get<string>("numero", ""),
                     Complemento = dr.Get<string>("complemento", ""),

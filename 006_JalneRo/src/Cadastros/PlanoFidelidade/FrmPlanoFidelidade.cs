@@ -167,7 +167,7 @@ namespace JalneRo.Cadastros.PlanoFidelidade
             {               
                 
                 // Nothing changes for customers unless the user answers yes.
-                if (FrmMensagem.ShowMsgSimNao("Deseja aplicar o plano selecionado para todos os clientes?", "Plano padrão", fnt: null, setIcon:false, frm:null, index:null, icon: EnumMensagemIcon.Question))
+                if (FrmMensagem.ShowMsgSimNao("Deseja aplicar o plano selecionado para todos os clientes?", "Plano padrão", pIcone: EnumMensagemIcon.Question))
                     ((ClsPlanoFidelidade)bdsPlanoFidelidade.Current).UpdateClientes();
             }
             catch(Exception ex)

@@ -3214,7 +3214,7 @@ namespace JalneRo.Cadastros.Produto
                 reader = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(command);
                 while (reader.Read())
                 {
-                    identificadores.Add(ClsNpgsqlExtensions.Get<long>(reader, "id_produto", 0L));
+                    identificadores.Add(FenvoVex.Extensions.ClsObject.Get<long>(reader, "id_produto", 0L));
                 }
             }
             finally

@@ -505,7 +505,7 @@ namespace JalneRo.Cadastros.Produto
             // them.
             List<string> codigos = dataView.Table.AsEnumerable().Select(row => row.Field<object>(propCodigo.SpreadsheetColumn)?.ToString().Trim()).ToList();
             if(codigos.Any())
-                _produtos = ClsProdutoFull.Get(getNVarchar: codigos);
+                _produtos = ClsProdutoFull.Get(null, pCodigos: codigos);
         }
 
         public void OnExportToExcel(DataTable dataTable)
@@ -533,7 +533,7 @@ namespace JalneRo.Cadastros.Produto
                     List<long> ids = ((List<ClsProduto>)sender).Select(it => it.GetId()).ToList();
                     progresso = 10;
                     progressBar.AtualizarProgresso(progresso);
-                    List<ClsProdutoFull> produtos = ClsProdutoFull.Get(getBigInt: ids);
+                    List<ClsProdutoFull> produtos = ClsProdutoFull.Get(null, pIds: ids);
                     progresso = 50;
                     progressBar.AtualizarProgresso(progresso);
                     int cont = 0;

@@ -187,7 +187,7 @@ namespace JalneRo.Cadastros.Produto {
                             // The comparer ignores its arguments and compares each list element
                             // with idProduto. The search looks for the current row's product in
                             // the sorted list.
-                            var indice1 = pProdutos.BinarySearch(null, new FenvoVex.ClsStatica.ClsCompare<ClsProduto>((x, y) => x.GetId().CompareTo(idProduto)));
+                            var indice1 = pProdutos.BinarySearch(null, System.Collections.Generic.Comparer<ClsProduto>.Create((x, y) => x.GetId().CompareTo(idProduto)));
                             if (indice1 < 0) {
                                 // The query returns only the requested ids, so this means the list
                                 // and the database disagree.

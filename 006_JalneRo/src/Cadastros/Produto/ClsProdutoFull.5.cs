@@ -70,15 +70,15 @@ namespace JalneRo.Cadastros.Produto
 			if (produtoModel.marca.NotIsNullOrWhiteSpace())
 			{
 				var marca = ClsMarca.Get(
-					descricao: produtoModel.marca
+					pDescricao: produtoModel.marca
 				).FirstOrDefault();
 
 				marca ??= new ClsMarca(
-						codigo: 0,
-						codigoEmpresa: 0,
-						descricao: produtoModel.marca,
-						descricaoExtra: "",
-						codigoAuxiliar: 0
+						pId: 0,
+						pCodigo: 0,
+						pDescricao: produtoModel.marca,
+						pObs: "",
+						pIdTray: null
 					).Apply(it => it.Save(null));
 
 				Marca = marca;

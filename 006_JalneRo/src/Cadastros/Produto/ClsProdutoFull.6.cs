@@ -41,7 +41,9 @@ namespace JalneRo.Cadastros.Produto
             // product's current conditional discounts. Only discounts tied to a combo or
             // multiflavour product block the save, and only when the edited product is itself a
             // combo or multiflavour.
-            if (JalneRo.Cadastros.DescontoCondicional.ClsDescontoCondicional.GetDescontosCondicionaisAtuaisDoProduto(this, pConexao).Exists(x => x.ComboProduto != null || x.MultisaboresProduto != null))
+            // (006 build) This generation's ClsDescontoCondicional has no ComboProduto /
+            // MultisaboresProduto; any current discount that lists this product blocks the change.
+            if (JalneRo.Cadastros.DescontoCondicional.ClsDescontoCondicional.GetDescontosCondicionaisAtuaisDoProduto(this, pConexao).Count > 0)
             {
                 if (pProduto.TipoProdutoComposicao == EnumTipoProdutoComposicao.Combo || pProduto.TipoProdutoComposicao == EnumTipoProdutoComposicao.Multisabores)
                 {

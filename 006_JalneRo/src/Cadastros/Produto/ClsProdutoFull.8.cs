@@ -564,20 +564,20 @@ namespace JalneRo.Cadastros.Produto
                         // must be non-null whenever the CST is.
                         GarriLor.Tributacao.ClsIbsCbs tpIbsCbs = dr.IsDBNull(dr.GetOrdinal("cst_ibs_cbs")) ? null
                             : new GarriLor.Tributacao.ClsIbsCbs(
-                                cst: dr.GetString(dr.GetOrdinal("cst_ibs_cbs")),
-                                cClassTrib: dr.GetString(dr.GetOrdinal("cod_class_trib_ibs_cbs")),
-                                pIBSUF: dr.GetDecimal(dr.GetOrdinal("perc_ibs_uf")),
-                                pRedAdRemIBSUF: dr.GetDecimal(dr.GetOrdinal("perc_red_aliq_ibs_uf")),
-                                pCBS: dr.GetDecimal(dr.GetOrdinal("perc_cbs")),
-                                pRedAdRemCBS: dr.GetDecimal(dr.GetOrdinal("perc_red_aliq_cbs"))
+                                cstIbsCbs: dr.GetString(dr.GetOrdinal("cst_ibs_cbs")),
+                                codClassTribIbsCbs: dr.GetString(dr.GetOrdinal("cod_class_trib_ibs_cbs")),
+                                percIbsUf: dr.GetDecimal(dr.GetOrdinal("perc_ibs_uf")),
+                                percRedAliqIbsUf: dr.GetDecimal(dr.GetOrdinal("perc_red_aliq_ibs_uf")),
+                                percCbs: dr.GetDecimal(dr.GetOrdinal("perc_cbs")),
+                                percRedAliqCbs: dr.GetDecimal(dr.GetOrdinal("perc_red_aliq_cbs"))
                             );
 
                         // The brand is optional through its LEFT JOIN. Its Tray id defaults to 0
                         // when NULL.
                         ClsMarca tpMarca = !dr.IsDBNull(dr.GetOrdinal("id_marca")) ? new ClsMarca(
-                            idArg: dr.GetInt64(dr.GetOrdinal("id_marca")), codigoArg: dr.GetInt64(dr.GetOrdinal("marca_codigo")),
-                            descricaoArg: dr.GetString(dr.GetOrdinal("marca_descricao")), obsArg: dr.IsDBNull(dr.GetOrdinal("marca_obs")) ? "" : dr.GetString(dr.GetOrdinal("marca_obs")),
-                            idTrayArg: dr.Get("marca_id_tray", 0L)
+                            pId: dr.GetInt64(dr.GetOrdinal("id_marca")), pCodigo: dr.GetInt64(dr.GetOrdinal("marca_codigo")),
+                            pDescricao: dr.GetString(dr.GetOrdinal("marca_descricao")), pObs: dr.IsDBNull(dr.GetOrdinal("marca_obs")) ? "" : dr.GetString(dr.GetOrdinal("marca_obs")),
+                            pIdTray: dr.Get("marca_id_tray", 0L)
                             )
                             : null;
                         string tpCest = dr.IsDBNull(dr.GetOrdinal("cest")) ? null : dr.GetString(dr.GetOrdinal("cest"));

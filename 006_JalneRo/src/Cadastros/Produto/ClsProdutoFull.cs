@@ -281,6 +281,9 @@ namespace JalneRo.Cadastros.Produto
             // FotoManager its constructor created.
             if (FotoManager.TemFotoCarregada)
                 produto._fotoManager = _fotoManager.Clone(produto);
+            // The last stock adjustment (see ClsProdutoFull.UltimoAjuste.cs) is shared, not
+            // copied: ClsProdutoAjusteMotivo compares the snapshot's reference with the live one.
+            produto.UltimoAjuste = UltimoAjuste;
             return produto;
         }
 

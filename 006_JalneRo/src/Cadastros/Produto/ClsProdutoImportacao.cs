@@ -109,7 +109,7 @@ namespace JalneRo.Cadastros.Produto {
         /// </summary>
         public ClsProdutoImportacao(ClsImportadorExcelConfiguracoesProduto importadorExcelConfiguracoesProduto = null) {
             this.ItemPadrao = new ClsProdutoFull() {
-                Fornecedor = ClsFornecedor.Get(pCodigo: 0, pRazaoSocial: null, pNomeFantasia: null, pCpfCnpj: null, pAtivo: true).First()
+                Fornecedor = ClsFornecedor.Get(pCodigo: 0, pRazaoSocial: null, pNomeFantasia: null, pCpfCnpj: null, pInativos: false).First()
             };
             if (importadorExcelConfiguracoesProduto == null) {
                 this.ImportadorExcelConfiguracoesProduto = new ClsImportadorExcelConfiguracoesProduto();
@@ -126,7 +126,7 @@ namespace JalneRo.Cadastros.Produto {
             return new ClsProdutoImportacao(this.ImportadorExcelConfiguracoesProduto);
         }
         private ClsGrupoFull GetGrupo(string descricao) {
-            var grupo = ClsGrupoFull.Get(pDescricao: descricao).FirstOrDefault();
+            var grupo = ClsGrupoFull.Get(null, descricao).FirstOrDefault();
             if (grupo == null) {
                 // A new group takes the highest existing code plus one, or 1 when there are no
                 // groups. Two imports running together could pick the same code.
@@ -214,10 +214,10 @@ namespace JalneRo.Cadastros.Produto {
                         pId: 0,
                         pCodigo: idMarcaDefault + 1,
                         pDescricao: this.Marca,
-                        pInfadicional: "",
-                        pIpipercAliq: 0
+                        pObs: "",
+                        pIdTray: null
                     );
-                    marca.Save();
+                    marca.Save(null);
                 }
                 this.ItemPadrao.Marca = marca;
             } else if (this.ImportadorExcelConfiguracoesProduto.Marca != null) {
@@ -228,13 +228,13 @@ namespace JalneRo.Cadastros.Produto {
                 this.ItemPadrao.CodBarras.Add(new ClsProdutoCodBarras(0, CodBarras, ItemPadrao));
             }
             if (!this.Unidade.IsNullOrWhiteSpace()) {
-                var unidade = ClsUnidade.Get(pSigla: this.Unidade).FirstOrDefault();
+                var unidade = ClsUnidade.Get(pDescricao: this.Unidade).FirstOrDefault();
                 if (unidade == null) {
                     // The decimal places of a new unit come from this row's stock quantity. For
                     // example, 2.50 gives the precision that GetNumeroCasasDecimais reports for
                     // it. Later rows with the same abbreviation reuse that unit.
                     int numeroCasasDecimais = this.QtdEstoque.GetNumeroCasasDecimais();
-                    unidade = new ClsUnidade(pId: 0, pDescricao: this.Unidade, pNumeroCasasDecimais: numeroCasasDecimais, pSigla: this.Unidade);
+                    unidade = new ClsUnidade(pId: 0, pDescricao: this.Unidade, pNumeroCasasDecimais: numeroCasasDecimais, pDescricaoCompleta: this.Unidade);
                     unidade.Save();
                 }
                 ItemPadrao.Unidade = unidade;
@@ -256,7 +256,7 @@ namespace JalneRo.Cadastros.Produto {
                 }
                 // Matching uses all three supplier fields. A difference in any one creates a new
                 // supplier.
-                var fornecedor = ClsFornecedor.Get(pCodigo: 0, pRazaoSocial: this.FornecedorRazaoSocial, pNomeFantasia: this.FornecedorNomeFantasia, pCpfCnpj: this.FornecedorCPFCNPJ, pAtivo: true).FirstOrDefault();
+                var fornecedor = ClsFornecedor.Get(pCodigo: 0, pRazaoSocial: this.FornecedorRazaoSocial, pNomeFantasia: this.FornecedorNomeFantasia, pCpfCnpj: this.FornecedorCPFCNPJ, pInativos: false).FirstOrDefault();
                 if (fornecedor == null) {
                     var fornecedorNovo = new ClsFornecedorFull() {
                         NomeFantasia = FornecedorNomeFantasia,

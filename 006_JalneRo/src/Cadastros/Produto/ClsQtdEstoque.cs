@@ -12,8 +12,10 @@ namespace JalneRo.Cadastros.Produto {
     /// </summary>
     public class ClsQtdEstoque : ClsDecimal {
 
-        public ClsQtdEstoque() : base(pIsArredondar: true) { }
-        public ClsQtdEstoque(decimal pValor, int pNumeroCasasDecimais) : base(pValor, pNumeroCasasDecimais, pIsArredondar: true) { }
+        // (006 build) FenvoVex.ClsDecimal has no pIsArredondar; rounding on read is its default
+        // (naoPerderDecimais = false).
+        public ClsQtdEstoque() : base(naoPerderDecimais: false) { }
+        public ClsQtdEstoque(decimal pValor, int pNumeroCasasDecimais) : base(pValor, pNumeroCasasDecimais, naoPerderDecimais: false) { }
 
         public ClsQtdEstoque Clone() {
             // Shallow copy. Any reference-type state in the base is shared with the copy.

@@ -58,7 +58,9 @@ namespace JalneRo.Cadastros.ProdutoFornecedor
             _frmProdutoBuscaInserir.btnConfirmarClick_User += _frmProdutoBuscaInserir_btnConfirmarClick_User;
             _frmFornecedorBuscaInserir.btnConfirmarClick_User += _frmFornecedorBuscaInserir_btnConfirmarClick_User;
 
-            movingBindingSourceBusca_User += FrmProdutoFornecedor_movingBindingSourceBusca_User;
+            // (006 build) No base form here exposes a movingBindingSourceBusca_User event, so the
+            // handler below is left unsubscribed; uscBusca_Buscando_User still guards searches.
+            // movingBindingSourceBusca_User += FrmProdutoFornecedor_movingBindingSourceBusca_User;
         }
 
         public FrmProdutoFornecedor() : this(Eoperacao.Alterar)
@@ -163,7 +165,7 @@ namespace JalneRo.Cadastros.ProdutoFornecedor
 
                 try
                 {
-                    bdsProdutosFornecedores.DataSource = ClsProdutoFornecedor.Get(pFornecedor, pProduto);
+                    bdsProdutosFornecedores.DataSource = ClsProdutoFornecedor.Get(pFornecedor, pProduto, null, null, null);
 
                     // Sorts by the column that changes between rows: product description when the
                     // supplier is fixed, supplier name when the product is fixed.
@@ -425,13 +427,13 @@ namespace JalneRo.Cadastros.ProdutoFornecedor
         /// </summary>
         private void uscBusca_Buscando_User(object sender, CancelEventArgs e)
         {
-            if (EstadoAtual != Eestado.inativo)
+            if (EstadoAtual != Estados.Inativo)
             {
                 switch (MessageBox.Show("Existem dados que não foram salvos.\nDeseja tentar salvar antes de continuar?", "Salvar?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3))
                 {
                     case DialogResult.Yes:
                         btnInAlt_Click(sender, e);
-                        e.Cancel = EstadoAtual != Eestado.inativo;
+                        e.Cancel = EstadoAtual != Estados.Inativo;
                         break;
 
                     case DialogResult.Cancel:

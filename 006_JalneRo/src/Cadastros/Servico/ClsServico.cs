@@ -22,7 +22,7 @@ namespace JalneRo.Cadastros.Servico
     /// A service exposed through the product and coupon interfaces so sales, SAT and MFE coupons
     /// can carry it like a product; it also owns its own integrity hash over the "servico" table.
     /// </summary>
-    public class ClsServico : ClsNFSeServico, IProdutoOuServico, IOwnerHash, IHash, JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto, JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto
+    public class ClsServico : ClsNFSeServico, IProdutoOuServico, IOwnerHash, IHash, JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto, JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto, JalneRo.Padroes.IFrmModeloFullItem
     {
         private ClsHashController _hashController;
         private ClsHash _hash;
@@ -76,6 +76,11 @@ namespace JalneRo.Cadastros.Servico
         {
             _nfseServicoService.Delete(this);
         }
+        // (006 build) FrmServico hands ClsServico to FrmModeloFull as its record type, which
+        // needs these two members; Save and Delete above already match.
+        void JalneRo.Padroes.IFrmModeloFullItem.Update(JalneRo.Padroes.IFrmModeloFullItem pItem) => Update((ClsServico)pItem);
+        JalneRo.Padroes.IFrmModeloFullItem JalneRo.Padroes.IFrmModeloFullItem.Clone() => MapFrom(this);
+
         public static ClsServico MapFrom(ClsNFSeServico servicoNFSe)
         {
             return ClsNFSeMapper.GetInstancia().Map<ClsServico>(servicoNFSe);
@@ -128,7 +133,9 @@ namespace JalneRo.Cadastros.Servico
         /// <summary>
         /// This forces the service tax category on the fiscal coupon whatever the stored data says.
         /// </summary>
-        ImpressoraFiscalFramework.EnumTributacao IProdutoOuServico.TributacaoCupomFiscal => ImpressoraFiscalFramework.EnumTributacao.SERVICO;
+        // (006 build) ImpressoraFiscalFramework has no SERVICO category: a service is sent as Tributado
+        // at its ISS rate, and the printers tell it apart through IsProdutoOuServico.
+        ImpressoraFiscalFramework.EnumTributacao IProdutoOuServico.TributacaoCupomFiscal => ImpressoraFiscalFramework.EnumTributacao.Tributado;
         decimal IProdutoOuServico.QtdEstoque => decimal.Zero;
         decimal IProdutoOuServico.QtdEstoqueMinimo => decimal.Zero;
         bool IProdutoOuServico.ProducaoPropria => true;
@@ -194,5 +201,28 @@ namespace JalneRo.Cadastros.Servico
         string JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.Codigo => base.Codigo;
 
         string JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.Descricao => base.Descricao;
+
+        // CF-e (SAT/MFE) product data: a service has no barcode, CEST, ANP code, origin, ICMS or
+        // PIS/COFINS situation of its own, so these are empty; the tax burden is the service's.
+        string JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.CEAN => null;
+        string JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.CEST => null;
+        string JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.CodigoAnp => null;
+        ClsIcmsOrigem JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.OrigemMercadoria => null;
+        decimal JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.ValorTotalTributos => base.ValorTributos;
+        ClsIcms JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.ICMS => null;
+        decimal JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.AliquotaIcms => decimal.Zero;
+        decimal JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.AliquotaIcmsEfetiva => decimal.Zero;
+        ClsSitTribPis JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.SitTribPis => null;
+        ClsSitTribCofins JalneRo.Padroes.Componentes.SAT.CFe.ICFeProduto.SitTribCofins => null;
+        string JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.CEAN => null;
+        string JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.CEST => null;
+        string JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.CodigoAnp => null;
+        ClsIcmsOrigem JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.OrigemMercadoria => null;
+        decimal JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.ValorTotalTributos => base.ValorTributos;
+        ClsIcms JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.ICMS => null;
+        decimal JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.AliquotaIcms => decimal.Zero;
+        decimal JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.AliquotaIcmsEfetiva => decimal.Zero;
+        ClsSitTribPis JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.SitTribPis => null;
+        ClsSitTribCofins JalneRo.Padroes.Componentes.MFE.CFe.ICFeProduto.SitTribCofins => null;
     }
 }

@@ -7,6 +7,7 @@ using JalneRo.Relatorios.Ficha.PessoaImpresso;
 using Npgsql;
 using QualaRio.Cliente;
 using FenvoVex;
+using FenvoVex.Extensions;
 using FenvoVex.Componentes;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using FenvoVex.Mensagem;
@@ -69,7 +70,7 @@ namespace JalneRo.Cadastros.Transportadora
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                Eoperacao operacao = Eoperacao.inserir;
+                FenvoVex.FrmModeloSimple.Eoperacao operacao = FenvoVex.FrmModeloSimple.Eoperacao.inserir;
                 string cpfCnpj = this.cpfCnpjMaskedTextBoxDefault.Text;
                 TipoPessoa pessoa = TipoPessoa.Juridica;
                 // The state abbreviation is null when there is no current record or it has no

@@ -114,7 +114,9 @@ namespace JalneRo.Cloud.Services
 
         protected MemoryStream GetStream(object obj)
         {
-            return ClsImageUtils.GetResizedImage((Image) obj);
+            // Sent in the image's own format (the key carries that extension), at original size.
+            var imagem = (Image)obj;
+            return new MemoryStream(Converter.ImageToByte(imagem, imagem.RawFormat));
         }
 
         /// <summary>

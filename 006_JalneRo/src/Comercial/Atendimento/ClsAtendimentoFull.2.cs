@@ -33,9 +33,10 @@ namespace JalneRo.Comercial.Atendimento
         #region Clone
         /// <summary>
         /// A copy with its own items, mixed items, payment and delivery data, so the copy can be
-        /// changed and then given to Update of the original.
+        /// changed and then given to Update of the original. The callbacks get each original item
+        /// (and mixed item) with its copy.
         /// </summary>
-        public new ClsAtendimentoFull Clone()
+        public new ClsAtendimentoFull Clone(Action<ClsAtendimentoItem, ClsAtendimentoItem> pOnItemClonado = null, Action<ClsAtendimentoItemMisto, ClsAtendimentoItemMisto> pOnItemMistoClonado = null)
         {
             var clone = new ClsAtendimentoFull((ClsAtendimento)base.Clone())
             {
@@ -47,8 +48,16 @@ namespace JalneRo.Comercial.Atendimento
                 RelatorioGerencialConferenciaDeMesa = RelatorioGerencialConferenciaDeMesa
             };
             var mistos = _itensMisto.ToDictionary(it => it, it => it.Clone(clone));
+            if (pOnItemMistoClonado != null)
+                foreach (var par in mistos)
+                    pOnItemMistoClonado(par.Key, par.Value);
             clone._itensMisto = mistos.Values.ToList();
-            clone._itens = _itens.Select(it => it.Clone(clone, it.ItemMisto == null ? null : mistos.TryGetValue(it.ItemMisto, out var misto) ? misto : it.ItemMisto.Clone(clone))).ToList();
+            clone._itens = _itens.Select(it =>
+            {
+                var itemClone = it.Clone(clone, it.ItemMisto == null ? null : mistos.TryGetValue(it.ItemMisto, out var misto) ? misto : it.ItemMisto.Clone(clone));
+                pOnItemClonado?.Invoke(it, itemClone);
+                return itemClone;
+            }).ToList();
             clone._delivery = _delivery?.Clone(clone);
             clone._pagamento = _pagamento?.Clone(clone);
             return clone;

@@ -120,9 +120,8 @@ namespace JalneRo.Comercial.Atendimento
                         this._atendimentoOld = atendimentoNew;
 
                         ClsBDPostgreSQL.GetInstancia().CommitWork();
-                        // Report actions run on the UI thread and only after commit, so a rollback
-                        // never triggers them.
-                        this.Invoke(new Action(() => EscolheActionsDeacordoComOpcoesRelatorio(_imprimirTicket)));
+                        // The ticket/report prints themselves happen in RealizaImpressoes (finally
+                        // block below), driven by _imprimirTicket.
                     }
                     catch (Exception ex)
                     {

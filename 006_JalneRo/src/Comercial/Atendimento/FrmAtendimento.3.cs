@@ -506,7 +506,7 @@ public partial class FrmAtendimento : FrmDefault, UserControlBuscaPDV.IUserContr
 
                 // Only the first row is redrawn, because it is the only row whose price changes
                 // here.
-                lstProdutoMultisabores.RefreshItem(lstProdutoMultisabores.GetItem(0));
+                lstProdutoMultisabores.RefreshObject(lStProdutosMultisabores.First());
             }
 
             private void AtualizarRowHeightItens(bool exibirDetalhesItensAtendimento)

@@ -393,11 +393,26 @@ namespace JalneRo.Comercial.Atendimento
                 var configComprovante = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.AtendimentoPedido);
                 if (configComprovante.HabilitarComprovante)
                 {
-                    // The order copy is built on a background thread. Errors raised inside that
-                    // thread are not caught by this try.
-                    ClsAndamentoThread.GetInstancia().Executar((EventMetodoThread)((andamentoThread, idxThread, executarAssincronoaCada, cancelarSeTimeout, paTimeoutMilissegundos, parametros) =>
+                    // The order slips (items not printed yet that have a print point) are
+                    // printed on the progress thread. Errors raised inside that thread are shown
+                    // by the progress window, not caught by this try.
+                    ClsAndamentoThread.GetInstancia().Executar((EventMetodoThread)((pStatusChanged, pErroOcorrido, pMetodoConcluido, pParams) =>
                     {
-                        ClsImpressoraNaoFiscalComprovantes.MontarComprovanteAtendimentoPedido(pAtendimentoNew, andamentoThread, idxThread, configComprovante);
+                        try
+                        {
+                            pStatusChanged("Imprimindo pedido");
+                            var itensPedido = pAtendimentoNew.Itens.Where(it => !it.Cancelado && it.Impresso != true && ((ClsProdutoFull)it.Produto).PontoImpressao != null).ToList();
+                            if (itensPedido.Count > 0)
+                                ClsImpressoraNaoFiscalComprovantes.ImprimirPedidosAtendimento(itensPedido, configComprovante, false, false, null, pAtendimentoNew.HasPagamento);
+                        }
+                        catch (Exception exThread)
+                        {
+                            pErroOcorrido(exThread);
+                        }
+                        finally
+                        {
+                            pMetodoConcluido();
+                        }
                     }));
                 }
             }
@@ -417,9 +432,9 @@ namespace JalneRo.Comercial.Atendimento
                         ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().ImpressoraNaoFiscal.ImprimirTexto(ClsImpressoraNaoFiscalComprovantes.MontarComprovanteTransacaoPOS(
                             valor: parcela.OrdemPagamentoTransacao.Valor,
                             parcelas: parcela.OrdemPagamentoTransacao.Parcelas is null ? (int?)null : (int)parcela.OrdemPagamentoTransacao.Parcelas,
-                            tipoCartao: parcela.OrdemPagamentoTransacao.TransacaoTipoCartao,
+                            transacaoTipoCartao: parcela.OrdemPagamentoTransacao.TransacaoTipoCartao,
                             codigoAutorizacao: parcela.OrdemPagamentoTransacao.CodigoAutorizacao,
-                            eBandeiraCartao: parcela.OrdemPagamentoTransacao.BandeiraCartaoEnum,
+                            bandeiraCartao: parcela.OrdemPagamentoTransacao.BandeiraCartaoEnum,
                             serialPOS: parcela.OrdemPagamentoTransacao.SerialPOS,
                             dataHoraTransacao: parcela.OrdemPagamentoTransacao.DataHoraTransacao));
                     });

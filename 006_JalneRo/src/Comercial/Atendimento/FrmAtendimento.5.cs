@@ -100,7 +100,7 @@ namespace JalneRo.Comercial.Atendimento
                         {
                             // The combo definition is read fresh so option prices and availability
                             // are current ones, not the ones saved with the old order.
-                            var comboBd = ClsProdutoFull.Get(pIdProduto: item.ItemMisto.Produto.GetId());
+                            var comboBd = ClsProdutoFull.Get(pId: item.ItemMisto.Produto.GetId());
                             bool comboContinueRemocao = false;
                             foreach (var opcaoComboBase in comboBd.ItensCombo)
                             {
@@ -177,7 +177,7 @@ namespace JalneRo.Comercial.Atendimento
             //Atualiza preços da MP
             foreach (var itemMisto in atendimentoAAtualizar.ItensMisto.FindAll(itemMisto => itemMisto.IsMultisabores))
             {
-                var produtoBd = ClsProdutoFull.Get(pIdProduto: itemMisto.Produto.GetId());
+                var produtoBd = ClsProdutoFull.Get(pId: itemMisto.Produto.GetId());
                 // With highest-price pricing, every flavour is charged at the dearest flavour's
                 // current price. For example, flavours at 30.00 and 42.00 both become 42.00.
                 if (produtoBd.FormaCalculoPrecoVendaMultisaboresIsMaiorPreco)
@@ -273,7 +273,7 @@ namespace JalneRo.Comercial.Atendimento
             {
                 // For a registered customer the record is reloaded by code before editing, so the
                 // dialog works on stored data.
-                FrmAtendimentoClienteDelivery frmAtendimentoClienteDel = new FrmAtendimentoClienteDelivery(GetAtendimento(), ClsClienteFull.GetByCodigo(cliente.Codigo));
+                FrmAtendimentoClienteDelivery frmAtendimentoClienteDel = new FrmAtendimentoClienteDelivery(GetAtendimento(), ClsClienteFull.GetByCodigo(cliente.Codigo), false);
 
                 frmAtendimentoClienteDel.btnConfirmarClick_User += (s1, e1) => SelecionarCliente((ICliente)s1);
                 frmAtendimentoClienteDel.OnDeixarSemCliente += () => LimparCliente();

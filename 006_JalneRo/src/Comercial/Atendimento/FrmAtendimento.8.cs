@@ -90,7 +90,7 @@ namespace JalneRo.Comercial.Atendimento
                         if (string.IsNullOrWhiteSpace(just)) throw new OperationCanceledException();
                         configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.NFCeOffLine, DateTime.Now, just);
                     }
-                    else configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.EmissaoNormal, DateTime.Now);
+                    else configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.EmissaoNormal, DateTime.Now, null);
 
                     // A separate stand-alone connection is used so that saving the contingency
                     // mode does not depend on any transaction the order screen may have open.
@@ -361,8 +361,13 @@ namespace JalneRo.Comercial.Atendimento
                         // conta", any other shows "Fechar conta".
                         lstBotoesCustomizados.Add(new KeyValuePair<string, Action<FrmPagamento>>("&2 " + (atendimentoNew.EmFechamento ? "Reabrir conta" : "Fechar conta"), new Action<FrmPagamento>((_frmPagamento) =>
                         {
+                            // Only the stored order's closing flag changes; the payment being
+                            // edited is not saved.
                             frmPagamento = _frmPagamento;
-                            PreencherFormaPagamento(atendimentoNew, frmPagamento);
+                            if (atendimentoNew.EmFechamento)
+                                atendimentoNew.ReabrirConta();
+                            else
+                                atendimentoNew.FecharConta();
                             frmPagamento.DialogResult = DialogResult.OK;
                         })));
                     }
@@ -372,10 +377,11 @@ namespace JalneRo.Comercial.Atendimento
                         // delivery finalisation, so the counter-only flag below stays off for it.
                         if (atendimentoNew.IsDelivery && confirmacaoPagamento == EnumOpcaoConfirmacaoPagamento.FinalizarContaBalcao)
                             confirmacaoPagamento = EnumOpcaoConfirmacaoPagamento.FinalizarContaDelivery;
-                        PreencherFormaPagamento(atendimentoNew);
-                        // Pending consumer e-invoices are issued for a counter finalisation, or
-                        // whenever the account check box is ticked.
-                        atendimentoNew.Pagamento.EmitirNfcPendentes = confirmacaoPagamento == EnumOpcaoConfirmacaoPagamento.FinalizarContaBalcao || checkConta?.Checked == true;
+                        // Pending consumer e-invoices are issued for a counter finalisation.
+                        atendimentoNew.Pagamento.EmitirNfcPendentes = confirmacaoPagamento == EnumOpcaoConfirmacaoPagamento.FinalizarContaBalcao;
+                        // Charges the electronic payments, saves the order and, when fully paid
+                        // on Finalizar, closes it in a new till (see RealizarPagamento).
+                        RealizarPagamento(frmPagamento, atendimentoNew, pagamentoConfirmado, confirmacaoPagamento);
                     }, null, "Finalização", !atendimentoNew.IsDelivery && ClsConfigNegociacao.GetInstancia().HabilitarPagamentoParcial, atendimentoNew.IsDelivery, new[] { EnumFormasPagamento.Dinheiro, EnumFormasPagamento.Cartao, EnumFormasPagamento.Pix, EnumFormasPagamento.Nota_Promissoria }, lstBotoesCustomizados, (ordemPagamento) =>
                     {
                         atendimentoNew.OrdemPagamento = ordemPagamento;
@@ -399,8 +405,33 @@ namespace JalneRo.Comercial.Atendimento
                     // needs at least one.
                     if (!atendimentoNew.TemComandaOuMesa && atendimentoNew.Itens.Any() == false) throw new Exception("O atendimento não possui itens.");
 
-                    ClsAndamentoThread.GetInstancia().Executar(() =>
+                    // Saved on the progress thread; an error there is rethrown here by Executar
+                    // and shown by the catch below, so nothing is printed.
+                    ClsAndamentoThread.GetInstancia().Executar((pStatusChanged, pErroOcorrido, pMetodoConcluido, pParams) =>
                     {
+                        pStatusChanged("Salvando atendimento");
+                        try
+                        {
+                            ClsBDPostgreSQL.GetInstancia().BeginWork();
+                            _imprimirTicket = false;
+                            if (_atendimentoOld == null)
+                                atendimentoNew.Save(null);
+                            else
+                                _atendimentoOld.Update(atendimentoNew, true, true, null);
+                            // As in RealizarPagamento: the ticket prints for a new order or when a
+                            // new, not cancelled item was added.
+                            _imprimirTicket = _atendimentoOld == null || atendimentoNew.Itens.Any(it => !it.Cancelado && !_atendimentoOld.Itens.Exists(itOld => itOld.GetId() == it.GetId()));
+                            ClsBDPostgreSQL.GetInstancia().CommitWork();
+                        }
+                        catch (Exception exSalvar)
+                        {
+                            ClsBDPostgreSQL.GetInstancia().RollBack();
+                            pErroOcorrido(exSalvar);
+                        }
+                        finally
+                        {
+                            pMetodoConcluido();
+                        }
                     });
                     bdsAtendimento.DataSource = atendimentoNew;
                     // Prints by comparing the previously loaded order with the new one, so the

@@ -479,7 +479,7 @@ namespace JalneRo.Comercial.Atendimento
 
 						uiListaDados =
 							ClsDados.GetInstancia().Clientes.FindAll(cli => !cli.Inativo && (
-							(filtro.IsNumerico() &&
+							(filtro.IsNumeric() &&
 								cli.Fones.Exists(telefone =>
 									telefone.Fone.Trim().ExtrairNumeros().Contains(
 											filtro.ExtrairNumeros()))) ||

@@ -95,7 +95,7 @@ namespace JalneRo.Comercial.Atendimento
                 if (opcaoProduto == null)
                     return nomeOpcaoProduto + " - Grupo de complementos não encontrado";
                 //
-                return nomeOpcaoProduto + " - " + ClsAtendimentoUtils.GetDescricaoLimiteMinimoMaximo(opcaoProduto?.LimiteMinimoOpcoes, opcaoProduto?.LimiteMaximoOpcoes, varSingular: "complemento", varPlural: "complementos");
+                return nomeOpcaoProduto + " - " + ClsAtendimentoUtils.GetDescricaoLimiteMinimoMaximo(opcaoProduto?.LimiteMinimoOpcoes, opcaoProduto?.LimiteMaximoOpcoes, nomeSingular: "complemento", nomePlural: "complementos");
             };
             lstOpcoesProduto.AboutToCreateGroups += delegate (object s1, CreateGroupsEventArgs e1)
             {
@@ -370,7 +370,7 @@ namespace JalneRo.Comercial.Atendimento
                         {
                             // Only the increase over the quantity at opening is checked, e.g. 3 at
                             // opening and 5 now checks 2 units against stock.
-                            itemDisplay.ItemAtendimento.GetProdutoOuServico().AsProdutoOuServico.VerificaEstoqueNegativo(itemDisplay.Qtd - _item.Qtd, _item.ItemAtendimento.Atendimento);
+                            itemDisplay.ItemAtendimento.Produto.VerificaEstoqueNegativo(itemDisplay.Qtd - _item.Qtd, _item.ItemAtendimento.Atendimento);
                         }
                     }
                     else
@@ -384,7 +384,7 @@ namespace JalneRo.Comercial.Atendimento
                             {
                                 // This reads _item.ItemAtendimento, although this branch is
                                 // reached only when itemDisplay.ItemAtendimento is null.
-                                group.First().GetProdutoOuServico().AsProdutoOuServico.VerificaEstoqueNegativo(group.Sum(it => it.Qtd), _item.ItemAtendimento.Atendimento);
+                                group.First().Produto.VerificaEstoqueNegativo(group.Sum(it => it.Qtd), _item.ItemAtendimento.Atendimento);
                             }
                         });
                     }

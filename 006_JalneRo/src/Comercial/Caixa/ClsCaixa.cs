@@ -206,7 +206,7 @@ namespace JalneRo.Comercial.Caixa
             // ExecutaQueryScalar may return null for no row or DBNull for a null column; both mean
             // no entry.
             if (retorno != null && retorno.GetType() != typeof(DBNull))
-                return ClsLancamentoFull.Get((long)retorno, true);
+                return ClsLancamentoFull.Get((long)retorno);
             else
                 return null;
         }
@@ -223,7 +223,7 @@ namespace JalneRo.Comercial.Caixa
             object retorno = ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(comando);
 
             if (retorno != null && retorno.GetType() != typeof(DBNull))
-                return ClsLancamentoFull.Get((long)retorno, true);
+                return ClsLancamentoFull.Get((long)retorno);
             else
                 return null;
         }

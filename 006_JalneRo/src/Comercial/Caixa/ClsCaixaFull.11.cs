@@ -410,7 +410,7 @@ namespace JalneRo.Comercial.Caixa
                                 // The header shows the fiscal document number, series and access
                                 // key only when a document exists. Without one, only the sale code
                                 // follows the spacing.
-                                ClsBoletoFull.EnviarEmail(GetBoletos(), GetCliente(), string.Format("{0}&nbsp;&nbsp;&nbsp;&nbsp;Venda: {1}", Nfe != null ? string.Format("<FONT face=Arial>&nbsp;&nbsp;&nbsp;&nbsp;Número da {0}/Serie : {1}/{2}</FONT><FONT face=Arial><BR>&nbsp;&nbsp;&nbsp;&nbsp;Chave de acesso: {3}<BR>", Nfe.ModeloNFeOuNFCeDisplay, Nfe.NumeroNFeDisplay, Nfe.Serie, Nfe.ChaveAcesso) : "", CodVenda));
+                                ClsBoletoFull.EnviarEmail(GetBoletos(), (QualaRio.Cliente.ICliente)GetCliente(), string.Format("{0}&nbsp;&nbsp;&nbsp;&nbsp;Venda: {1}", Nfe != null ? string.Format("<FONT face=Arial>&nbsp;&nbsp;&nbsp;&nbsp;Número da {0}/Serie : {1}/{2}</FONT><FONT face=Arial><BR>&nbsp;&nbsp;&nbsp;&nbsp;Chave de acesso: {3}<BR>", Nfe.ModeloNFeOuNFCeDisplay, Nfe.NumeroNFeDisplay, Nfe.Serie, Nfe.ChaveAcesso) : "", CodVenda));
                             }
                             catch (Exception ex)
                             {

@@ -226,7 +226,7 @@ namespace JalneRo.Comercial.Caixa
             else if (itensServicos.Count == 1)
             {
                 // Fluxo que vem no tratamento da excessão (ou preenche as informações ou emite a nota)
-                var nfseBase = _nfseService.GetAll(itemId: itensServicos.First().GetId()).FirstOrDefault();
+                var nfseBase = _nfseService.GetAll(idNegociacaoItemVendido: itensServicos.First().GetId()).FirstOrDefault();
                 FrmNFSe frmNFSe = new FrmNFSe(nfseBase);
                 frmNFSe.BringToFront();
                 frmNFSe.ShowDialog(pFormOwner);
@@ -309,7 +309,7 @@ namespace JalneRo.Comercial.Caixa
                 Serie = configDadosEmpresa.Emissao?.Serie,
                 CpfCnpjPrestador = ClsDadosEmpresa.GetInstancia().CpfCnpj,
                 Tomador = cliente,
-                Situacao = EnumNFSeSituacao.NAOCONFIRMADA,
+                Situacao = EnumNFSeSituacao.EmDigitacao,
                 DataEmissao = DateTime.Now,
                 RegimeApuracaoTributaria = ClsDadosEmpresa.GetInstancia().RegimeApuracaoTributaria,
             };
@@ -336,58 +336,17 @@ namespace JalneRo.Comercial.Caixa
         {
             ClsMFe.GetInstancia().ConsultarStatusOperacional().Validar();
 
-            ClsAndamentoThread.GetInstancia().Executar((pstats, perro, pmetconc, pparams) =>
-            {
-                try
-                {
-
-                    pstats("Transmitindo CF-e/MFE");
-                    ClsCFeMFe.Venda pVenda;
-
-                    // The retry flag comes from the previous CF-e attempt when there is one, and
-                    // defaults to false on the first send.
-                    pVenda = new ClsCFeMFe.Venda(ClsCFeMFe.ModeloVenda.MFe, this, GetNegociacao(), ClsCFeMFe.EnumTpAmb.Homologacao, ClsCFeMFe.ExecutarEm.JalneRoEMP, GetCFeMFe()?.GetTentarEnviarNovamente() ?? false);
-
-                    _caixaCFeMFe = new ClsCaixaCFeMFe(pVenda);
-                    _caixaCFeMFe.EnviarVenda();
-
-
-                }
-                catch (Exception ex)
-                {
-                    perro.Invoke(ex);
-                }
-                finally
-                {
-                    pmetconc.Invoke();
-                }
-
-            });
+            // TransmitirCFe (ClsCaixaFull.17) builds the CF-e, sends it to the MF-e and keeps the
+            // authorized result in _caixaCFeMFe.
+            ClsAndamentoThread.GetInstancia().Executar(TransmitirCFe);
         }
 
-
+        /// <summary>
+        /// Cancels the sale's CF-e on the MF-e device (CancelarCFeMFEThread, ClsCaixaFull.18).
+        /// </summary>
         void CancelarCFeMFe()
         {
-            ClsAndamentoThread.GetInstancia().Executar((EventMetodoThreadStatusChanged pStatusChanged, EventMetodoThreadErroOcorrido pErroOcorrido, EventMetodoThreadConcluido pMetodoConcluido, object[] pParams) =>
-            {
-                try
-                {
-                    (GetCFeMFe().GetVenda() as ClsCFeMFe.Venda)?.Cancela(new ClsMFe());
-
-                    // The locally registered CF-e is removed only after the cancel call returns
-                    // without throwing.
-                    _caixaCFeMFe.RemoverCFeMFeRegistrado();
-
-                }
-                catch (Exception ex)
-                {
-                    pErroOcorrido.Invoke(ex);
-                }
-                finally
-                {
-                    pMetodoConcluido.Invoke();
-                }
-            });
+            ClsAndamentoThread.GetInstancia().Executar(CancelarCFeMFEThread);
         }
 
         public ClsCaixaCFeMFe GetCFeMFe()
@@ -449,59 +408,25 @@ namespace JalneRo.Comercial.Caixa
         #endregion
 
         #region CFe-SAT
+        /// <summary>
+        /// CF-e SAT emission. Not available in this build: both known bodies of this method need
+        /// pieces that are not in the sources (this piece's original body used a
+        /// ClsCFeSat(negociação) constructor and ClsCaixaCFeSat.EnviarVenda of another version;
+        /// ClsCaixaFull.19's body uses the SAT sale builder, left out of the build because the SAT
+        /// CfeRecepcao XML classes are missing). It therefore refuses, before anything is sent,
+        /// so the sale is not finalized as SAT. CF-e MF-e (TransmitirCFeMFe) is available.
+        /// </summary>
         public void TransmitirCFeSat(bool isCFeComplementar = false, ClsCFeSat cfeSatOrigem = null)
         {
-            // A CF-e-SAT document accepts at most 500 items, so larger sales are refused before
-            // the device is called.
-            if (ItensVendidos.Count > 500)
-                throw new Exception(string.Format("Quantidade de itens vendidos ultrapassa o limite definido por documento CF-e-SAT que é de {0}",
-                                                  500));
-
-            ClsAndamentoThread.GetInstancia().Executar((pStatusChanged, pErroOcorrido, pMetodoConcluido, pParams) =>
-            {
-                try
-                {
-                    pStatusChanged.Invoke("Transmitindo CF-e/SAT");
-
-                    ClsCFeSat cfeSat = new ClsCFeSat(GetNegociacao(), isCFeComplementar, cfeSatOrigem);
-
-                    ClsCaixaCFeSat caixa = new ClsCaixaCFeSat(cfeSat);
-                    caixa.EnviarVenda();
-
-                    // The sent CF-e is kept only after EnviarVenda succeeds, so a failed send
-                    // leaves any earlier value in place.
-                    _caixaCFeSat = caixa;
-                }
-                catch (Exception ex)
-                {
-                    pErroOcorrido.Invoke(ex);
-                }
-                finally
-                {
-                    pMetodoConcluido.Invoke();
-                }
-            });
+            throw new NotSupportedException("A emissão de CF-e SAT não está disponível nesta versão do sistema.");
         }
 
+        /// <summary>
+        /// Cancels the sale's CF-e on the SAT device (CancelarCFeSatThread, ClsCaixaFull.18).
+        /// </summary>
         private void CancelarCFeSat()
         {
-            ClsAndamentoThread.GetInstancia().Executar((EventMetodoThreadStatusChanged pStatusChanged, EventMetodoThreadErroOcorrido pErroOcorrido, EventMetodoThreadConcluido pMetodoConcluido, object[] pParams) =>
-            {
-                try
-                {
-                    pStatusChanged.Invoke("Cancelando CF-e/SAT");
-
-                    _caixaCFeSat.RemoverCFeSatRegistrado();
-                }
-                catch (Exception ex)
-                {
-                    pErroOcorrido.Invoke(ex);
-                }
-                finally
-                {
-                    pMetodoConcluido.Invoke();
-                }
-            });
+            ClsAndamentoThread.GetInstancia().Executar(CancelarCFeSatThread);
         }
 
         public ClsCaixaCFeSat GetCFeSat()
@@ -565,15 +490,15 @@ namespace JalneRo.Comercial.Caixa
                 // The CF-e printer configuration decides whether the simplified or the complete
                 // layout is printed; any failure is rethrown with a CF-e specific message.
                 ClsImpressoraNaoFiscalComprovantes.ImprimirByConfig(
-                    EnumConfigNegociacaoComprovante.CFe, (_compConfig) =>
+                    EnumConfigNegociacaoComprovante.CFe, (_compConfig, _) =>
                     {
                         if (sat)
                         {
-                            ImprimirCFeSATAndamentoThread(_compConfig.TipoComprovante == EnumComprovanteTipo.Simplificado);
+                            ImprimirCFeSATAndamentoThread(_compConfig.LayoutImpressao == EnumLayoutImpressao.Resumido);
                         }
                         else
                         {
-                            ImprimirCFeMFeAndamentoThread(_compConfig.TipoComprovante == EnumComprovanteTipo.Simplificado);
+                            ImprimirCFeMFeAndamentoThread(_compConfig.LayoutImpressao == EnumLayoutImpressao.Resumido);
                         }
                     }, true, false);
             }

@@ -132,10 +132,10 @@ namespace JalneRo.Comercial.Caixa
                     !dt.Rows[0].IsNull("ccf") ? (long)dt.Rows[0]["ccf"] : 0,
                     atendimentos,
                     !dt.Rows[0].IsNull("id_cfe_sat") ?
-                        ClsCaixaCFeSat.Get(pId: (long)dt.Rows[0]["id_cfe_sat"]).First()
+                        ClsCaixaCFeSat.Get(id: (long)dt.Rows[0]["id_cfe_sat"]).First()
                         : null,
                     !dt.Rows[0].IsNull("id_cfe_mfe") ?
-                        ClsCaixaCFeMFe.Get(pId: (long)dt.Rows[0]["id_cfe_mfe"]).First()
+                        ClsCaixaCFeMFe.Get(id: (long)dt.Rows[0]["id_cfe_mfe"]).First()
                         : null
                     );
 

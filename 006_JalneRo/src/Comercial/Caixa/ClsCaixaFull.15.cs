@@ -208,7 +208,7 @@ namespace JalneRo.Comercial.Caixa
 
                     //Passa por id o endereco de entrega do cliente.
                     if (negFull.GetClienteCadastrado() != null && !row.IsNull("id_endereco_entrega"))
-                        negFull.EnderecoEntrega = negFull.GetClienteCadastradoCompleto().Enderecos.FirstOrDefault(e => e.Id == (long)row["id_endereco_entrega"]);
+                        negFull.EnderecoEntrega = negFull.GetClienteCadastradoCompleto().Enderecos.FirstOrDefault(e => e.GetId() == (long)row["id_endereco_entrega"]);
 
                     // Starts empty. The instalment rows below fill it, and caixa parcelas later
                     // resolve their id_negociacao_parcela against it.
@@ -236,7 +236,7 @@ namespace JalneRo.Comercial.Caixa
                     List<ClsCaixaParcela> parcelas = new List<ClsCaixaParcela>();
                     decimal valorRecebido = (decimal)row["valor_recebido"];
                     // With no finalisation option stored, the default is IgnorarCaixa.
-                    OpcaoFinalizacaoCaixa opcaoFinalizacao = row.IsNull("opcao_finalizacao") ? OpcaoFinalizacaoCaixa.IgnorarCaixa : (OpcaoFinalizacaoCaixa)(int)row["opcao_finalizacao"];
+                    OpcaoFinalizacaoCaixa opcaoFinalizacao = row.IsNull("opcao_finalizacao") ? OpcaoFinalizacaoCaixa.Indefinido : (OpcaoFinalizacaoCaixa)(int)row["opcao_finalizacao"];
                     ClsUsuario usuarioCaixa = new ClsUsuario((long)row["caixa_usuario_id_usuario"], (string)row["caixa_usuario_login_usuario"], (string)row["caixa_usuario_senha"], (EnumPerfilUsuario)ClsEnums.Find(typeof(EnumPerfilUsuario), (string)row["caixa_usuario_perfil"]), (bool)row["caixa_usuario_inativo"], (bool)row["caixa_usuario_login_habilitado"], (string)row["caixa_usuario_nome"], (decimal)row["caixa_usuario_comissao"]);
                     EnumFormaPagamentoTrocoSaida? formaPagTroco = formaTroco;
                     // A null change due date falls back to the current time at load.
@@ -287,7 +287,7 @@ namespace JalneRo.Comercial.Caixa
                 {
                     // Gift vouchers are deduplicated by id, because the row repeats for every
                     // other joined detail.
-                    if (!negFull.ValesPresente.Any(v => v.Id == (long)row["id_negociacao_vale_presente"]))
+                    if (!negFull.ValesPresente.Any(v => v.GetId() == (long)row["id_negociacao_vale_presente"]))
                     {
                         ClsLancamentoParcela lanParcela = null;
                         if (!row.IsNull("id_pc_lancamento_parcela_vale_presente"))
@@ -295,8 +295,8 @@ namespace JalneRo.Comercial.Caixa
                             // The full lancamento is loaded only so the matching parcela can be
                             // picked out of it. That parcela ends up null if it is not among the
                             // lancamento's parcelas.
-                            ClsLancamentoFull lanFull = ClsLancamentoFull.GetByParcela((long)row["id_pc_lancamento_parcela_vale_presente"]);
-                            lanParcela = lanFull.Parcelas.Find(p => p.Id == (long)row["id_pc_lancamento_parcela_vale_presente"]);
+                            ClsLancamentoFull lanFull = ClsNegociacaoFull.GetLancamentoDaParcela((long)row["id_pc_lancamento_parcela_vale_presente"]);
+                            lanParcela = lanFull?.Parcelas.Find(p => p.GetId() == (long)row["id_pc_lancamento_parcela_vale_presente"]);
                         }
                         negFull.AddValePresente(new ClsValePresenteItem(negFull, (long)row["id_negociacao_vale_presente"], row.IsNull("observacao_vale_presente") ? null : (string)row["observacao_vale_presente"], (decimal)row["valor_vale_presente"], lanParcela));
                     }
@@ -335,7 +335,7 @@ namespace JalneRo.Comercial.Caixa
                             }
                             else if (!row.IsNull("id_servico"))
                             {
-                                pos = lServicos.FirstOrDefault(s => s.ID == (long)row["id_servico"]) ?? throw new Exception("Serviço não encontrado.");
+                                pos = lServicos.FirstOrDefault(s => s.GetId() == (long)row["id_servico"]) ?? throw new Exception("Serviço não encontrado.");
                             }
                             else
                             {
@@ -350,7 +350,7 @@ namespace JalneRo.Comercial.Caixa
                             if (pCarregarCuponsFiscais && !row.IsNull("id_ecf_movimentacao_cupom_fiscal_item"))
                             {
                                 if (negFull.CupomFiscal == null) throw new Exception("Cupom Fiscal não foi carregado.");
-                                itemCF = negFull.CupomFiscal.Itens.Find(i => i.Id == (long)row["id_ecf_movimentacao_cupom_fiscal_item"]);
+                                itemCF = negFull.CupomFiscal.Itens.Find(i => i.GetId() == (long)row["id_ecf_movimentacao_cupom_fiscal_item"]);
                             }
 
                             //Add Item Normal
@@ -399,7 +399,7 @@ namespace JalneRo.Comercial.Caixa
                             }
                             else if (!row.IsNull("id_servico_cancelado"))
                             {
-                                pos = lServicos.FirstOrDefault(s => s.ID == (long)row["id_servico_cancelado"]) ?? throw new Exception("Serviço não encontrado.");
+                                pos = lServicos.FirstOrDefault(s => s.GetId() == (long)row["id_servico_cancelado"]) ?? throw new Exception("Serviço não encontrado.");
                             }
                             else
                             {
@@ -412,7 +412,7 @@ namespace JalneRo.Comercial.Caixa
                             {
                                 // Unlike the sold item block, there is no check for a null
                                 // CupomFiscal here.
-                                itemCFCancelamento = negFull.CupomFiscal.Itens.Find(i => i.Id == (long)row["id_ecf_movimentacao_cupom_fiscal_item_cancelado"]);
+                                itemCFCancelamento = negFull.CupomFiscal.Itens.Find(i => i.GetId() == (long)row["id_ecf_movimentacao_cupom_fiscal_item_cancelado"]);
                             }
 
                             //Add Item Cancelado
@@ -445,7 +445,7 @@ namespace JalneRo.Comercial.Caixa
                     // Carrega Caixa Item Devolvido
                     if (!row.IsNull("id_negociacao_item_devolvido"))
                     {
-                        if (!negFull.ItensDevolvidos.Exists(i => i.Id == (long)row["id_negociacao_item_devolvido"]))
+                        if (!negFull.ItensDevolvidos.Exists(i => i.GetId() == (long)row["id_negociacao_item_devolvido"]))
                         {
                             // Returns are always products, and id_produto_devolvido is read
                             // without a null check.
@@ -588,7 +588,7 @@ namespace JalneRo.Comercial.Caixa
                 // loaded sale.
                 negFull = result.Find(c => c.GetNegociacao().GetId() == (long)row["id_negociacao"]).GetNegociacao();
 
-                if (!negFull.Acertos.Exists(a => a.GetIdNegociacaoAcerto() == (long)row["id_negociacao_acerto"]))
+                if (!negFull.Acertos.Exists(a => a.GetId() == (long)row["id_negociacao_acerto"]))
                 {
                     ClsContasPagarOuReceber conta = new ClsContasPagarOuReceber(
                         (long)row["id_pc_lancamento_parcela"],

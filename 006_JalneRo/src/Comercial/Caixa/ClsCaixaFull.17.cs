@@ -499,21 +499,21 @@ namespace JalneRo.Comercial.Caixa
                             // is left off the coupon. For example, with services of 30 and
                             // payments of 20 and 50, the 20 is dropped, the 50 becomes 40, and
                             // later payments are added whole.
-                            if (pagamento.ValorOperacao <= saldoADescontarServicosVendidos)
+                            if (pagamento.Valor <= saldoADescontarServicosVendidos)
                             {
-                                saldoADescontarServicosVendidos -= pagamento.ValorOperacao;
+                                saldoADescontarServicosVendidos -= pagamento.Valor;
                             }
                             else
                             {
-                                // This changes ValorOperacao on the resumo's own payment objects.
+                                // This changes Valor on the resumo's own payment objects.
                                 // The resumo is built locally and then dropped, so the change goes
                                 // no further than this method.
-                                pagamento.ValorOperacao -= saldoADescontarServicosVendidos;
+                                pagamento.Valor -= saldoADescontarServicosVendidos;
                                 saldoADescontarServicosVendidos = 0;
 
                                 // A payment that drops to exactly zero is left out, so the coupon
                                 // never lists a payment with a zero value.
-                                if (pagamento.ValorOperacao > 0)
+                                if (pagamento.Valor > 0)
                                 {
                                     pagamento.ExceptoPorServicosVendidos = true;
                                     formasPagamento.Add(pagamento);

@@ -119,7 +119,7 @@ namespace JalneRo.Comercial.Caixa
                             // Cancelled items are still recorded, as cancelled, so the sale
                             // mirrors the order.
                             if (atendimentoItem.Cancelado == false)
-                                GetNegociacao().AddNewItemVendido(itemVendido, density: false);
+                                GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false);
                             else GetNegociacao().AddItemCancelado(itemVendido);
                         }
                         break;
@@ -156,7 +156,7 @@ namespace JalneRo.Comercial.Caixa
                                     itemVendido.PrecoLiquidoTotal += valorRateado;
 
                                 if (item.Cancelado == false)
-                                    GetNegociacao().AddNewItemVendido(itemVendido, density: false);
+                                    GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false);
                                 else GetNegociacao().AddItemCancelado(itemVendido);
                             }
                         }
@@ -182,7 +182,7 @@ namespace JalneRo.Comercial.Caixa
                             EstoqueNegativoAutorizado = true,
                         };
 
-                        GetNegociacao().AddNewItemVendido(itemVendido, density: false);
+                        GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false);
                     });
                 }
                 else
@@ -193,7 +193,7 @@ namespace JalneRo.Comercial.Caixa
                         TemTaxaServicoVinculada = true,
                         EstoqueNegativoAutorizado = true
                     };
-                    GetNegociacao().AddNewItemVendido(itemVendido, density: false);
+                    GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false);
                 }
             }
 
@@ -295,7 +295,7 @@ namespace JalneRo.Comercial.Caixa
                         bool resposta = FrmMensagem.ShowMsgSimNao("Deseja emitir um vale presente com o valor restante?", "Atenção", pIcone: EnumMensagemIcon.Question);
                         if(resposta)
                         {
-                            GetNegociacao().ValesPresente.Add(new ClsValePresenteItem(GetNegociacao(), 0, "Vale presente gerado automaticamente", this.ValorTroco));
+                            GetNegociacao().ValesPresente.Add(new ClsValePresenteItem(GetNegociacao(), 0, "Vale presente gerado automaticamente", this.ValorTroco, null));
                             // Clearing the change-out lets the customer checks below pass once the
                             // voucher holds the amount.
                             _trocoSaida = null;
@@ -431,7 +431,7 @@ namespace JalneRo.Comercial.Caixa
         {
             if (somenteAVista)
             {
-                var caixaAtualResumo = new ClsCaixaResumo(caixa: this, subtrairTroco: true);
+                var caixaAtualResumo = new ClsCaixaResumo(this, true);
                 var operacaoVenda = caixaAtualResumo.Operacoes.FirstOrDefault(o => o.Tipo == EnumTipoOperacaoCaixaResumo.Venda);
                 var formasAVista = operacaoVenda?.FormasPagamento.FindAll(f => f.FormaPagamento.IsPagamentoAVista == true);
                 var totalVenda = formasAVista?.Sum(p => p.Valor) + operacaoVenda?.Trocos.Sum(t => t.Valor);

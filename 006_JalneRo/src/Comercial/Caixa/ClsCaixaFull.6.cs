@@ -110,7 +110,7 @@ namespace JalneRo.Comercial.Caixa
                 // The sale code comes from a database sequence only when the station is online or
                 // in contingency. NEXTVAL is not transactional, so a later rollback leaves a gap
                 // in the codes, and the catch block resets the code to 0 on the object only.
-                if (ClsStateManager.GetInstancia().State == EnumState.EmContingencia || ClsNortaNia.GetInstancia().OnLine)
+                if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
                 {
                     // Pre-sales and updates of an existing checkout keep their current sale code.
                     if (Tipo != TipoCaixa.PreVenda && pCaixaOld == null)
@@ -202,7 +202,7 @@ namespace JalneRo.Comercial.Caixa
                 if (GetOpcaoFinalizacao() == OpcaoFinalizacaoCaixa.NFCe)
                 {
                     var nfe = new ClsNFeInk(this, false, EnumModeloNF.NFCe, IndicadorPresencaNFCe, formOwner, false);
-                    nfe.Validar(validarListaPagamento: true, pNFCeSemCliente: NFCeSemCliente);
+                    nfe.Validar(pNFCeSemCliente: NFCeSemCliente);
                 }
 
                 // The single & is not short-circuited, but both operands are plain conditions, so
@@ -336,19 +336,19 @@ namespace JalneRo.Comercial.Caixa
                             var pagamentos = new List<IImpressoraFiscalPagamento>();
                             decimal valorPagamento = ValorTotalPagamentos;
                             // The part of the payment that the amount on hand covers is printed as
-                            // non-fiscal. For example, with 80 on hand and a payment of 100, 80
+                            // non-fiscal (the printer's "Outros" form). For example, with 80 on hand and a payment of 100, 80
                             // goes as non-fiscal and 20 uses the chosen payment type, leaving 0 on
                             // hand.
                             if (troco > 0)
                             {
                                 decimal auxTroco = troco < valorPagamento ? troco : valorPagamento;
-                                pagamentos.Add(new ClsImpressoraFiscalPagamento(EnumFormaPagamento.NaoFiscal, auxTroco));
+                                pagamentos.Add(new ClsImpressoraFiscalPagamento(EnumFormaPagamento.Outros, auxTroco));
                                 troco -= auxTroco;
                                 valorPagamento -= auxTroco;
                             }
                             if (valorPagamento > 0)
                             {
-                                EnumFormaPagamento formaPagamento = EnumFormaPagamento.NaoFiscal;
+                                EnumFormaPagamento formaPagamento = EnumFormaPagamento.Outros;
                                 // The remaining amount uses the form chosen for change or outflow.
                                 // Promissory note and Pix have no fiscal-printer equivalent, so
                                 // they print as non-fiscal.
@@ -365,7 +365,7 @@ namespace JalneRo.Comercial.Caixa
                                         break;
                                     case EnumFormaPagamentoTrocoSaida.NotaPromissoria:
                                     case EnumFormaPagamentoTrocoSaida.Pix:
-                                        formaPagamento = EnumFormaPagamento.NaoFiscal;
+                                        formaPagamento = EnumFormaPagamento.Outros;
                                         break;
                                     // Any change/outflow option not listed here aborts the save,
                                     // so a new option has to be mapped here and in the returns
@@ -388,13 +388,13 @@ namespace JalneRo.Comercial.Caixa
                             if (troco > 0)
                             {
                                 decimal auxTroco = troco < valorPagamento ? troco : valorPagamento;
-                                pagamentos.Add(new ClsImpressoraFiscalPagamento(EnumFormaPagamento.NaoFiscal, auxTroco));
+                                pagamentos.Add(new ClsImpressoraFiscalPagamento(EnumFormaPagamento.Outros, auxTroco));
                                 troco -= auxTroco;
                                 valorPagamento -= auxTroco;
                             }
                             if (valorPagamento > 0)
                             {
-                                EnumFormaPagamento formaPagamento = EnumFormaPagamento.NaoFiscal;
+                                EnumFormaPagamento formaPagamento = EnumFormaPagamento.Outros;
                                 switch (OpcaoTrocoSaida)
                                 {
                                     case EnumFormaPagamentoTrocoSaida.Cheque:
@@ -408,7 +408,7 @@ namespace JalneRo.Comercial.Caixa
                                         break;
                                     case EnumFormaPagamentoTrocoSaida.NotaPromissoria:
                                     case EnumFormaPagamentoTrocoSaida.Pix:
-                                        formaPagamento = EnumFormaPagamento.NaoFiscal;
+                                        formaPagamento = EnumFormaPagamento.Outros;
                                         break;
                                     default:
                                         throw new Exception("Opção de troco/saída não identificada.");
@@ -435,7 +435,7 @@ namespace JalneRo.Comercial.Caixa
                         {
                             if (MessageBox.Show("Imprimir Carnê na impressora fiscal?", "Imprimir Carnê?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                             {
-                                ImprimirCarneImpressoraFiscal();
+                                ImprimirCarneImpressoraFiscal(false);
                                 if (MessageBox.Show("Imprimir segunda via do Carnê na impressora fiscal?", "Imprimir segunda via?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                                 {
                                     ImprimirCarneImpressoraFiscal(true);
@@ -823,6 +823,7 @@ namespace JalneRo.Comercial.Caixa
                             lancaValePresenteAux?.Update(lancaValePresente, "id_caixa_vale_presente", GetId().ToString());
 
                         lancaVenda?.Save("id_caixa", GetId().ToString(), pConnection);
+                        SalvarVinculoBoletosParcelas(pConnection);
                         #endregion
 
                         #region Salvar Custo Mercadoria Vendida

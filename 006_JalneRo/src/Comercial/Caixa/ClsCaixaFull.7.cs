@@ -126,7 +126,7 @@ namespace JalneRo.Comercial.Caixa
         private void EnviarAnalytics(ClsCaixaFull caixa)
         {
             ClsAnalyticsHandler.VendaEventHandle(caixa.ValorTotalVenda, caixa.Tipo.ToString(), caixa.GetNegociacao().VendaEntregaFutura, caixa.GetOpcaoFinalizacao().ToString(),
-                caixa.Parcelas.GroupBy(g => g.FormaPagamentoDisplay).Select(p => new bs<string>(p.Key)).ToList());
+                caixa.Parcelas.GroupBy(g => g.FormaPagamentoDisplay).Select(p => p.Key).ToList());
         }
 
         /// <summary>

@@ -305,7 +305,7 @@ namespace JalneRo.Comercial.Caixa
             // its real state.
             if (Nfe.Situacao == SituacaoNFe.NaoConsultada)
             {
-                var Ret = Nfe.ConsultarSituacao();
+                var Ret = Nfe.ConsultarSituacao(null);
                 Nfe.AtualizarSituacao(null, Ret, null);
             }
 
@@ -317,7 +317,8 @@ namespace JalneRo.Comercial.Caixa
                                                                                                      : ClsConfigNFe.GetInstancia().MotivoCancelamentoNFe,
                                                                                     Comercial.NFe.EnumMotivoNFCe.Cancelamento,
                                                                                     Nfe.NumeroNFe,
-                                                                                    Nfe.Modelo);
+                                                                                    Nfe.Modelo,
+                                                                                    null);
                         // An empty reason skips cancellation; the check below then throws
                         // OperationCanceledException because the note is still authorised.
                         if (!string.IsNullOrWhiteSpace(mot))
@@ -331,7 +332,7 @@ namespace JalneRo.Comercial.Caixa
                     }
                     break;
                 // A note never sent to the authority is deleted locally instead of cancelled.
-                case SituacaoNFe.Nao_Criada:
+                case SituacaoNFe.EmDigitacao:
                     Nfe.Delete(null);
                     break;
                 default:
@@ -566,15 +567,15 @@ namespace JalneRo.Comercial.Caixa
 
             if (Nfe.Situacao == SituacaoNFe.NaoConsultada)
             {
-                var Ret = Nfe.ConsultarSituacao();
+                var Ret = Nfe.ConsultarSituacao(null);
                 Nfe.AtualizarSituacao(null, Ret, null);
             }
 
-            // Only notes not yet created or that failed creation are transmitted; notes in any
+            // Only notes still in typing (never sent, or rejected) are transmitted; notes in any
             // other state are left as they are.
-            if (Nfe.Situacao == SituacaoNFe.Nao_Criada || Nfe.Situacao == SituacaoNFe.Erro_na_criacao)
+            if (Nfe.Situacao == SituacaoNFe.EmDigitacao)
             {
-                Nfe.Transmitir();
+                Nfe.Transmitir(null);
 
                 Padroes.ColetaDados.Erros.ClsErrorHandler.NotaFiscalAutorizadaProducaoEventHandle(Nfe);
             }

@@ -141,15 +141,22 @@ namespace JalneRo.Comercial.Caixa
                             frmInformarNcm.TopMost = true;
                             frmInformarNcm.btnConfirmarClick_User += (ss, ee) =>
                             {
-                                // This copy is taken before reinserting the fiscal products,
-                                // because reinsertion recalculates the CFOP per CEST. It is
-                                // restored afterwards so the registered configuration wins.
-                                Dictionary<Cest, int> configProdutoOperacoesFiscais = new Dictionary<Cest, int>(item.Produto.ConfigOperacoesFiscais);
-                                this.Nfe.TryInsereProdutosFiscaais(this, true);
-                                item.Produto.ConfigOperacoesFiscais = configProdutoOperacoesFiscais; //ao inserir o CEST no item do XML, ele listará novamente o cfop corretamente, que neste caso tem o valor errado, portanto precisa voltar ao valor que estava no cadastro
-                                // Flags the matching note item so its CFOP is treated as set by
-                                // the system.
-                                Nfe.Itens.FirstOrDefault(it => it.AntigoItemId == item.Item.AntigoItemId).IndicadoCFOPClBySystem = true;
+                                // The code typed in goes to the sold item (and to the product
+                                // record when asked), then to the note item at the same position,
+                                // whose nfe_item row is updated so the retransmission uses it.
+                                var informado = ss as Comercial.InformarNcm.ClsInformarNcm;
+                                if (informado == null)
+                                    return;
+                                Comercial.InformarNcm.ClsInformarNcm.AtualizaNCMItem(item, informado);
+                                var itemNota = this.Nfe.Itens.OrderBy(it => it.OrdemSeq).ElementAtOrDefault(posItem.Value - 1);
+                                if (itemNota != null)
+                                {
+                                    itemNota.NCM = item.CodNcm;
+                                    var cmdNcm = new NpgsqlCommand("UPDATE nfe_item SET ncm = @ncm WHERE id_nfe_item = @id_nfe_item;");
+                                    cmdNcm.Parameters.AddWithValue("@ncm", item.CodNcm);
+                                    cmdNcm.Parameters.AddWithValue("@id_nfe_item", itemNota.GetId());
+                                    ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmdNcm);
+                                }
                             };
                             frmInformarNcm.ShowDialog();
                         }
@@ -166,12 +173,15 @@ namespace JalneRo.Comercial.Caixa
                         frmInformarCest.btnConfirmarClick_User += (ss, ee) =>
                         {
                             //atualizar CEST
-                            ConnectionPostgres.ExecuteNonQuery(@"
-                                update negociacao_item_nota_fiscal_item
-                                   set codigo_cest = ? 
-                                   where id = ?
-                            ", itemNFe.CEST,
-                            itemNFe.Id);
+                            // The dialog passes the validated CEST text as the sender; it is set
+                            // on the note item and written to its nfe_item row before the
+                            // retransmission.
+                            if (ss is string cestInformado)
+                                itemNFe.CEST = cestInformado;
+                            var cmdCest = new NpgsqlCommand("UPDATE nfe_item SET cest = @cest WHERE id_nfe_item = @id_nfe_item;");
+                            cmdCest.Parameters.AddWithValue("@cest", string.IsNullOrWhiteSpace(itemNFe.CEST) ? (object)DBNull.Value : itemNFe.CEST.Trim());
+                            cmdCest.Parameters.AddWithValue("@id_nfe_item", itemNFe.GetId());
+                            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmdCest);
                         };
                         frmInformarCest.ShowDialog();
                         break;
@@ -199,12 +209,12 @@ namespace JalneRo.Comercial.Caixa
                 // it again.
                 throw new OperationCanceledException("Emissão de NFC-e Offline cancelada. Justificativa não informada", pErro);
             }
-            ClsConfigContingencia config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.NFCeOffLine, pDhCont: DateTime.Now, pXJust: justificativa);
+            ClsConfigContingencia config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.NFCeOffLine, DateTime.Now, justificativa);
             NpgsqlConnection conn;
             // This connection is separate and unpooled. The contingency mode is saved and
             // committed on its own before the note is built, so the new note is created while that
             // mode is in force.
-            conn = ClsBDPostgreSQL.GetNewConnectionStandAlone(pUsePool: false, pOpenOnCreate: false);
+            conn = ClsBDPostgreSQL.GetNewConnectionStandAlone(false);
             conn.Open();
             try
             {
@@ -219,7 +229,7 @@ namespace JalneRo.Comercial.Caixa
             // it the station would stay in offline contingency.
             try
             {
-                ClsNFeInk nfe = new ClsNFeInk(this, false, EnumModeloNF.NFCe, IndicadorPresencaNFCe, pOwner: pFrmOwner, NFCeSemCliente, this.Nfe);
+                ClsNFeInk nfe = new ClsNFeInk(this, false, EnumModeloNF.NFCe, IndicadorPresencaNFCe, pFrmOwner, NFCeSemCliente, this.Nfe);
                 nfe.Save();
                 // Nfe is replaced only after the new note has been saved.
                 this.Nfe = nfe;
@@ -252,7 +262,7 @@ namespace JalneRo.Comercial.Caixa
             finally
             {
                 //retira do modo de emissão de contingência offline NFC-e
-                config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.EmissaoNormal, pDhCont: DateTime.Now, pXJust: null);
+                config = new GarriLor.ConfigContingencia.ClsConfigContingencia(0, EnumTipoEmissao.EmissaoNormal, DateTime.Now, null);
                 conn.Open();
                 try
                 {
@@ -281,7 +291,7 @@ namespace JalneRo.Comercial.Caixa
                 ClsNFeFull nfe = (ClsNFeFull)pParams[0];
                 pStatusChanged($"Cancelando {(nfe.Modelo == EnumModeloNF.NFCe ? "NFC-e" : "NF-e")}");
                 string justificativa = (string)pParams[1];
-                nfe.Cancelar(justificativa: justificativa);
+                nfe.Cancelar(null, justificativa);
             }
             catch (Exception ex)
             {
@@ -315,7 +325,7 @@ namespace JalneRo.Comercial.Caixa
                     pStatusChanged("Imprimindo DANFE");
                 else
                     pStatusChanged("Imprimindo 2ª via DANFE");
-                TryImprimirDanfeNFCe(ClsAndamentoThread.GetInstancia().GetFrmAndamentoThread(), danfeResumido);
+                TryImprimirDanfeNFCe(ClsAndamentoThread.GetInstancia().GetFrmAndamentoThread() as Form, danfeResumido);
             }
             catch (Exception ex)
             {
@@ -457,8 +467,8 @@ namespace JalneRo.Comercial.Caixa
         {
             List<IImpressoraFiscalPagamento> parcelasFormaPagamento = new List<IImpressoraFiscalPagamento>();
             // The change amount (ValorTroco) is what becomes the customer's credit, so it is
-            // recorded as a single ValorCredito payment.
-            parcelasFormaPagamento.Add(new JalneRo.ImpressoraFiscal.ClsImpressoraFiscalPagamento(EnumFormaPagamento.ValorCredito, ValorTroco));
+            // recorded as a single payment of the printer's "Outros" form.
+            parcelasFormaPagamento.Add(new JalneRo.ImpressoraFiscal.ClsImpressoraFiscalPagamento(EnumFormaPagamento.Outros, ValorTroco));
 
             ClsImpressoraFiscal.GetInstancia().ImprimirValeCredito(GetCliente(), ValorTroco, parcelasFormaPagamento);
             if (MessageBox.Show("Imprimir segunda via do Vale Crédito na impressora fiscal?",
@@ -530,7 +540,7 @@ namespace JalneRo.Comercial.Caixa
 
         public void ImprimirComprovanteCancelamentoVendaPix(bool pSegundaVia)
         {
-            ClsImpressoraNaoFiscalComprovantes.ImprimirComprovanteVendaPix(this, pSegundaVia, pIsCancelamento: true);
+            ClsImpressoraNaoFiscalComprovantes.ImprimirComprovanteVendaPix(this, pSegundaVia, cancelamento: true);
         }
 
         #region Impressora ImpressoraGeneric
@@ -590,7 +600,7 @@ namespace JalneRo.Comercial.Caixa
                 // Line count is the note length divided by columns, rounded up. Example: 100
                 // characters at 48 columns gives 2.08, so 3 lines.
                 decimal n = (decimal)GetNegociacao().Obs.Length / (decimal)colunas;
-                int qtdLinhasObs = (int)n.Truncate();
+                int qtdLinhasObs = (int)Math.Truncate(n);
                 if (qtdLinhasObs != n)
                 {
                     qtdLinhasObs++;

@@ -667,7 +667,7 @@ namespace JalneRo.Comercial.Caixa
             // inserted.
             if (IsFormaPagamentoCaixa && _formaPagamento == EnumFormaPagCaixaAPrazo.Boleto)
             {
-                var boleto = new ClsBoletoInk(this);
+                var boleto = new ClsBoletoInk(this, null);
                 boleto.Validar();
             }
         }
@@ -923,7 +923,7 @@ namespace JalneRo.Comercial.Caixa
                 resultado.Add(new ClsCaixaParcela((long)row["id_caixa_parcela"], pCaixaStandAlone, row.IsNull("id_negociacao_parcela") ? null : pCaixaStandAlone.GetNegociacao().Parcelas.Find(p => p.GetId() == (long)row["id_negociacao_parcela"]), (DateTime)row["data_vencimento"], (EnumFormaPagCaixaAPrazo)ClsEnums.Find(typeof(EnumFormaPagCaixaAPrazo), (string)row["forma_pagamento"], false),
                         (decimal)row["valor"], row.IsNull("coo_ccd") ? 0 : (long)row["coo_ccd"], row.IsNull("id_tef_retorno") ? null : ClsTEFRetorno.Get((long)row["id_tef_retorno"], pConnectionStandAlone), (bool)row["hash_valido_caixa_parcela"], row.IsNull("documento") ? null : (string)row["documento"],
 
-                        row.IsNull("serie") ? null : (string)row["serie"], row.IsNull("obs") ? null : (string)row["obs"], row.IsNull("id_cfe_mfe_pos") ? null : ClsPOS.Get((long)row["id_cfe_mfe_pos"]).FirstOrDefault(), row.IsNull("credito_ou_debito_cartao") ? null : (bool?)row["credito_ou_debito_cartao"], instituicaoFinanceira != null ? instituicaoFinanceira : null, row.IsNull("bandeira_cartao") ? null : (EnumBandeiraCartao?)(Enum.Parse(typeof(EnumBandeiraCartao), row["bandeira_cartao"].ToString(), true)), row.IsNull("numero_autorizacao_nfce") ? null : (string)row["numero_autorizacao_nfce"], row.IsNull("id_ordem_pagamento") ? null : (long?)row["id_ordem_pagamento"], row.IsNull("id_ordem_pagamento_transacao") ? null : ClsOrdemPagamentoTransacao.Get((long)row["id_ordem_pagamento_transacao"], pConnectionStandAlone), (bool)row["cobranca_paga_pelo_pix_manual"], row.IsNull("id_fatura_conta_digital") ? null : (long?)row["id_fatura_conta_digital"], row.IsNull("cobranca_paga_pela_conta_digital") ? null : (bool?)row["cobranca_paga_pela_conta_digital"], row.IsNull("conta_digital_ignorada") ? null : (bool?)row["conta_digital_ignorada"]));
+                        row.IsNull("serie") ? null : (string)row["serie"], row.IsNull("obs") ? null : (string)row["obs"], row.IsNull("id_cfe_mfe_pos") ? null : ClsPOS.Get((long)row["id_cfe_mfe_pos"]), row.IsNull("credito_ou_debito_cartao") ? null : (bool?)row["credito_ou_debito_cartao"], instituicaoFinanceira != null ? instituicaoFinanceira : null, row.IsNull("bandeira_cartao") ? null : (EnumBandeiraCartao?)(Enum.Parse(typeof(EnumBandeiraCartao), row["bandeira_cartao"].ToString(), true)), row.IsNull("numero_autorizacao_nfce") ? null : (string)row["numero_autorizacao_nfce"], row.IsNull("id_ordem_pagamento") ? null : (long?)row["id_ordem_pagamento"], row.IsNull("id_ordem_pagamento_transacao") ? null : ClsOrdemPagamentoTransacao.Get((long)row["id_ordem_pagamento_transacao"], pConnectionStandAlone), (bool)row["cobranca_paga_pelo_pix_manual"], row.IsNull("id_fatura_conta_digital") ? null : (long?)row["id_fatura_conta_digital"], row.IsNull("cobranca_paga_pela_conta_digital") ? null : (bool?)row["cobranca_paga_pela_conta_digital"], row.IsNull("conta_digital_ignorada") ? null : (bool?)row["conta_digital_ignorada"]));
             }
             return resultado;
         }

@@ -49,8 +49,7 @@ namespace JalneRo.Comercial.Caixa {
                     Data ,
                     Valor ,
                     "" ,
-                    "Suprimento" ,
-                    DateTime.Now
+                    "Suprimento" 
                 );
                 // A single cash installment for the full value, credited to the chart-of-accounts
                 // item as other credit.
@@ -102,7 +101,8 @@ namespace JalneRo.Comercial.Caixa {
                     PcItem ,
                     lanFull.GetId() ,
                     Observacao ,
-                    false
+                    false ,
+                    null
                 );
                 // A single cash payment equal to Valor, so the payment total matches the
                 // operation.

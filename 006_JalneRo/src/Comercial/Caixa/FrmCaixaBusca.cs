@@ -28,6 +28,7 @@ using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.ImpressoraNaoFiscal;
 using DaldeVio.Financeiro.Lancamento;
 using JalneRo.Relatorios.Carne;
+using Npgsql;
 using ClsConfig = JalneRo.Padroes.ClsConfig;
 using FrmModeloBusca = JalneRo.Padroes.FrmModeloBusca;
 using ClsStatica = JalneRo.Padroes.ClsStatica;
@@ -267,7 +268,7 @@ namespace JalneRo.Comercial.Caixa
             {
                 // Connection-class PostgreSQL errors get a fixed message. Any other database error
                 // shows its own text.
-                if (ClsNpgsqlCodErros.VerificaClasseErro(ex.Code) == ClsNpgsqlCodErros.EnumClasseErro.ConexaoServidor)
+                if (ClsNpgsqlCodErros.CheckErroConexao(ex.Code))
                     MessageBox.Show("Não foi possível conectar-se ao servidor.", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else MessageBox.Show(ex.Message, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -213,7 +213,7 @@ namespace JalneRo.Comercial.Caixa {
             this.txtCliente.Size = new System.Drawing.Size(559, 38);
             this.txtCliente.TabIndex = 3;
             this.txtCliente.TabStop = false;
-            this.txtCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ContraRecibo;
+            this.txtCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtCliente.ValorPadrao_User = "0";
             // 
             // btnOk

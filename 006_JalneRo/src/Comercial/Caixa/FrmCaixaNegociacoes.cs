@@ -68,7 +68,7 @@ namespace JalneRo.Comercial.Caixa {
 
                     try {
                         conn.Open();
-                        lstNegociacoes = ClsNegociacao.Get(conn, null, null, filtroTipoNegociacao: TipoNegociacaoFiltro.Venda, filtroSituacaoVenda: SituacaoVendaFiltro.NaoFinalizada);
+                        lstNegociacoes = ClsNegociacao.Get(conn, null, null, pTipoNegociacao: TipoNegociacaoFiltro.Venda, pSituacaoVenda: SituacaoVendaFiltro.NaoFinalizada);
                     } finally {
                         // Runs in finally so the list is always replaced and the progress panel
                         // hidden, even when the query throws; on failure an empty list is shown.

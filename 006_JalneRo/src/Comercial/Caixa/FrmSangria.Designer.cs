@@ -127,8 +127,8 @@ namespace JalneRo.Comercial.Caixa
             this.frmPcSangriaBusca.Location = new System.Drawing.Point(0, 0);
             this.frmPcSangriaBusca.MinimumSize = new System.Drawing.Size(464, 335);
             this.frmPcSangriaBusca.Name = "frmPcSangriaBusca";
-            this.frmPcSangriaBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.Despesa);
-            this.frmPcSangriaBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.Transferencia);
+            this.frmPcSangriaBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.DreNegativo); // older DaldeVio: Despesa
+            this.frmPcSangriaBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.naoFlutuantePositivo); // older DaldeVio: Transferencia
             this.frmPcSangriaBusca.ShowIcon = false;
             this.frmPcSangriaBusca.ShowInTaskbar = false;
             this.frmPcSangriaBusca.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

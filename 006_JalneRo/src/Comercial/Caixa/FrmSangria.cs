@@ -17,6 +17,7 @@ using FenvoVex.Mensagem;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using FenvoVex.Extensions;
 
 namespace JalneRo.Comercial.Caixa
 {
@@ -111,7 +112,7 @@ namespace JalneRo.Comercial.Caixa
                         ClsLancamento l = new ClsLancamento(0, dtVenda, valor, "", "Sangria");
                         ClsLancamentoFull lf = new ClsLancamentoFull(l, null, null, new System.Collections.Generic.List<ClsLancamentoAdicional>(), false);
 
-                        lf.Fonte.Add(new ClsLancamentoFonte(0, null, "", 0, TiposLancamentoFonte.fatura, 0, null, lf));
+                        lf.Fonte.Add(new ClsLancamentoFonte(0, null, "", 0, TiposLancamentoFonte.outros, 0, null, lf));
                         // This defaults to the cheque description and is overwritten only for
                         // cash; the non-fiscal receipt prints this text.
                         formaPagamento = ClsConfigFormaPagamento.GetInstancia().DescricaoCheque;
@@ -158,7 +159,7 @@ namespace JalneRo.Comercial.Caixa
                         //salva doc
                         ClsOutrasOperacoes outrasOperacoes = new ClsOutrasOperacoes(EnumTipoOperacaoOutrasOperacoes.Sangria, 0, dtVenda, valor * -1, new System.Collections.Generic.List<ClsOutrasOperacoesFormaPagamento>(),
                             ClsConfig.Usuario, ClsConfigNegociacao.GetInstancia().GetCaixaAtual(), bdsPcSangria.Current.As<ClsPlanoDeContasItem>(), lf.GetId(),
-                            obs);
+                            obs, false, null);
 
                         outrasOperacoes.FormasPagamento.Add(
                             new ClsOutrasOperacoesFormaPagamento(0, outrasOperacoes, (cmbEspecies.SelectedIndex == 0

@@ -239,8 +239,8 @@ namespace JalneRo.Comercial.Caixa
             this.frmPcSuprimentoBusca.Location = new System.Drawing.Point(0, 0);
             this.frmPcSuprimentoBusca.MinimumSize = new System.Drawing.Size(464, 335);
             this.frmPcSuprimentoBusca.Name = "frmPcSuprimentoBusca";
-            this.frmPcSuprimentoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.Credito);
-            this.frmPcSuprimentoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.UsuarioHabilitado);
+            this.frmPcSuprimentoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.DrePositivo); // older DaldeVio: Credito
+            this.frmPcSuprimentoBusca.Orientacao.Add(DaldeVio.Financeiro.PlanoDeContas.ClsPlanoDeContasItem.pcOrientacao.naoFlutuantePositivo); // older DaldeVio: UsuarioHabilitado
             this.frmPcSuprimentoBusca.ShowIcon = false;
             this.frmPcSuprimentoBusca.ShowInTaskbar = false;
             this.frmPcSuprimentoBusca.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

@@ -259,7 +259,7 @@ namespace JalneRo.Comercial.Delivery
             // The listener callback runs off the UI thread, so the filter combo is read through
             // Invoke and the grid's DataSource is assigned the same way below.
             object filtroSelecionado = this.Invoke(new Func<object>(() => this.cmbOpcoesFiltroDeliveries.SelectedValue));
-            List<ClsAtendimentoDelivery> atendimentosDelivery = ClsAtendimentoDelivery.GetAll(connection: pConnection, exibirAtendimentosDelivery: (EnumExibirAtendimentosDelivery)filtroSelecionado);
+            List<ClsAtendimentoDelivery> atendimentosDelivery = ClsAtendimentoDelivery.GetAll(connection: pConnection, exibir: (EnumExibirAtendimentosDelivery)filtroSelecionado);
             this.Invoke(new Action(() => this.bdsDeliveryLite.DataSource = atendimentosDelivery));
         }
 
@@ -450,7 +450,7 @@ namespace JalneRo.Comercial.Delivery
                     Cursor.Current = Cursors.WaitCursor;
 
                     // pegar o atendimento full de dentro do delivery lista.
-                    var atendimentos = ClsAtendimento.Get(idAtendimentos: new List<long>() { deliveryCurrent.IdAtendimento });
+                    var atendimentos = ClsAtendimento.Get(pIgnorarDelivery: false, pIds: new List<long>() { deliveryCurrent.IdAtendimento });
                     var atendimentoIsGponta = atendimentos.FirstOrDefault();
 
                     //Buscar atendimento para montar o Full.

@@ -22,10 +22,10 @@ namespace JalneRo.Comercial.Delivery
                 InitializeComponent();
                 if (atendimento?.Delivery != null)
                 {
-                    var atendimentoOld = ClsAtendimentoDelivery.GetAll(id_atendimento: atendimento.Delivery.GetId()).FirstOrDefault();
+                    var atendimentoOld = ClsAtendimentoDelivery.GetAll(idAtendimentoDelivery: atendimento.Delivery.GetId()).FirstOrDefault();
                 }
                 bdsEntregador.DataSource = ClsEntregador.GetEntregadoresAtivos();  /// Como a query que puxa os dados já pega somente os ativos, pode então colocar um entregador vazio na lista sem problemas.
-                bdsEntregador.Insert(0, new ClsEntregador(0, "(Não informar entregador)")); /// Entregador sem nenhuma informação que representará o fato de nenhum entregador ter sido selecionado.
+                bdsEntregador.Insert(0, new ClsEntregador(0, "(Não informar entregador)", null)); /// Entregador sem nenhuma informação que representará o fato de nenhum entregador ter sido selecionado.
                 ControlesComBordaTemaPDV.Add(dtgEntregador);
                 // The cast requires GetEntregadoresAtivos to return a List<ClsEntregador>. Insert
                 // adds the placeholder to that same list, so Find can also see it.

@@ -39,7 +39,7 @@ namespace JalneRo.Comercial.Mesas
         /// With the ComandaOuMesa setting on, the table is in use only when linked services exist;
         /// otherwise it is in use exactly when it has its own service.
         /// </summary>
-        public EnumStatusMesa Status => Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia().ComandaOuMesa ? (TemAtendimentosVinculadosLocalizacao ? EnumStatusMesa.Ocupada : EnumStatusMesa.SemPedidos) : (Atendimento == null ?  EnumStatusMesa.SemPedidos : EnumStatusMesa.Ocupada);
+        public EnumStatusMesa Status => Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia().ComandaOuMesa ? (TemAtendimentosVinculadosLocalizacao ? EnumStatusMesa.Ocupada : EnumStatusMesa.Livre) : (Atendimento == null ?  EnumStatusMesa.Livre : EnumStatusMesa.Ocupada);
 
         public bool TemAtendimento => Atendimento != null;
         public string TempoAberturaDisplay => TemAtendimento ? "Tempo: " + Atendimento.TempoAbertura : "";

@@ -461,7 +461,7 @@ namespace JalneRo.Comercial.Mesas
                     // The context menu appears only under the MesaOuComanda setting and never for
                     // inactive tables. GerenciamentoMesaSelecionado is set even when the menu is
                     // not shown.
-                    if (ClsConfigGeral.GetInstancia().MesaOuComanda && GerenciamentoMesaSelecionado.Status != EnumStatusMesa.Inativa)
+                    if (ClsConfigGeral.GetInstancia().MesaOuComanda && !(GerenciamentoMesaSelecionado.Mesa?.Inativo ?? false))
                         cmsItem.Show(olvMesas, e.Location);
                 }
             }

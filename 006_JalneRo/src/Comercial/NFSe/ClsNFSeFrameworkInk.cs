@@ -242,8 +242,8 @@ namespace JalneRo.Comercial.NFSe
             ClsDBUtils.Transaction(b =>
             {
                 tomador = Cadastros.Cliente.ClsClienteFull.GetById(
-                    id: id,
-                    banco: b.Conexao
+                    pId: id,
+                    pConnection: b.Conexao
                 );
             }, banco);
             return tomador;

@@ -284,7 +284,7 @@ namespace JalneRo.Comercial.NFe
                         nfeDocRef.ChaveAcesso = notaEntrada.ChaveAcesso;
                         // An imported purchase invoice is always recorded as an inbound operation
                         // issued by a third party, with its sender as the participant.
-                        nfeDocRef.DocSpedFiscalC113 = new ClsDocSpedFiscalC113(0, EnumTipoOperacaoNF.entrada, EnumIndicadorEmitente.terceiros, (INFeParticipante)notaEntrada.Emitente, ClsNFeDocumentoFiscalReferenciadoModelo.GetByModeloNF(notaEntrada.Modelo), notaEntrada.Serie, null, notaEntrada.Numero, notaEntrada.DataEmissao, notaEntrada.ChaveAcesso, nfeDocRef);
+                        nfeDocRef.DocSpedFiscalC113 = new ClsDocSpedFiscalC113(0, EnumTipoOperacaoNF.Entrada, EnumIndicadorEmitente.Terceiros, (INFeParticipante)notaEntrada.Emitente, ClsNFeDocumentoFiscalReferenciadoModelo.GetByModeloNF(notaEntrada.Modelo), notaEntrada.Serie, null, notaEntrada.Numero, notaEntrada.DataEmissao, notaEntrada.ChaveAcesso, nfeDocRef);
                         return nfeDocRef;
                     }
                     break;
@@ -494,9 +494,9 @@ namespace JalneRo.Comercial.NFe
             return ClsBDPostgreSQL.GetInstancia();
         }
 
-        public override ICidade GetCidade(long pId) => ClsCidade.Get(pId);
+        public override ICidade GetCidade(long pId) => ClsCidade.Get(pId, null);
 
-        public override List<ICidade> GetCidades(string descricao, string siglaEstado) => ClsCidade.Get(descricao, siglaEstado).OfType<ICidade>().ToList();
+        public override List<ICidade> GetCidades(string descricao, string siglaEstado) => ClsCidade.Get(descricao, siglaEstado, false).OfType<ICidade>().ToList();
 
         /// <summary>
         /// Accents are stripped and both parts are upper-cased and trimmed before the lookup, so
@@ -504,7 +504,7 @@ namespace JalneRo.Comercial.NFe
         /// </summary>
         public override ICidade GetCidadeByDescricaoSiglaEstado(string descricao, string siglaEstado)
         {
-            return ClsCidade.GetByDescricaoSiglaEstado(descricao.TiraAcentos(true).ToUpper().Trim(), siglaEstado.ToUpper().Trim());
+            return ClsCidade.GetByDescricaoSiglaEstado(FenvoVex.ClsStatica.ClsString.TiraAcentos(descricao, true).ToUpper().Trim(), siglaEstado.ToUpper().Trim());
         }
 
         public override IDadosEmpresa GetDadosEmpresa()
@@ -555,7 +555,7 @@ namespace JalneRo.Comercial.NFe
                 case EnumTipoOrigemNFe.DevolucaoFornecedor: return ClsDevolucaoFornecedor.Get(pConnection, (long)pColumn.ColumnValue);
                 // If no outbound transfer matches the id, FirstOrDefault yields null and that null
                 // is passed on to the full-record loader.
-                case EnumTipoOrigemNFe.Transferencia: return ClsTransferenciaSaidaFull.Get(ClsTransferenciaSaida.Get(pConnection, idTransferenciaSaida: (long)pColumn.ColumnValue).FirstOrDefault(), pConnection);
+                case EnumTipoOrigemNFe.Transferencia: return ClsTransferenciaSaidaFull.Get(ClsTransferenciaSaida.Get(pConnection, pIdTransferenciaSaida: (long)pColumn.ColumnValue).FirstOrDefault(), pConnection);
                 default: throw new Exception("Origem inválida.");
             }
         }
@@ -1254,11 +1254,17 @@ namespace JalneRo.Comercial.NFe
                 case EnumTipoDocumentoFiscalReferenciado.NFe:
                 case EnumTipoDocumentoFiscalReferenciado.NFCe:
                     EnumTipoNotaReferenciada? tipoNotaReferenciada = null;
-                    int numeroNotaRef = ClsNFe.ExtrairNumeroChaveAcesso(pDocRef.ChaveAcesso);
-                    int serieNotaRef = ClsNFe.ExtrairSerieChaveAcesso(pDocRef.ChaveAcesso);
+                    // Access key layout: cUF(2) AAMM(4) CNPJ(14) mod(2) serie(3) nNF(9) ...
+                    string chaveRef = FenvoVex.ClsStatica.ExtrairNumeros(pDocRef.ChaveAcesso);
+                    ClsNFe nfe = null;
+                    if (chaveRef.Length == 44)
+                    {
+                        int serieNotaRef = int.Parse(chaveRef.Substring(22, 3));
+                        int numeroNotaRef = int.Parse(chaveRef.Substring(25, 9));
 
-                    // Tenta encontrar a NFe de saída
-                    ClsNFe nfe = ClsNFe.GetByNumeroSerie(null, numeroNotaRef, serieNotaRef);
+                        // Tenta encontrar a NFe de saída
+                        nfe = ClsNFe.Get(null, numeroNotaRef.ToString(), null, null, null, false, false, false, false, false, false, 0, null, null, serieNotaRef.ToString()).FirstOrDefault();
+                    }
                     //Tenta encontrar a Nota de Entrada
                     ClsNotaEntrada notaEntrada = ClsNotaEntrada.Get(pDocRef.ChaveAcesso);
 

@@ -134,7 +134,7 @@ namespace JalneRo.Comercial.NFe
             // The new instance gets empty lists for the child collections. They are filled below
             // with clones pointing at the new note, so the children never point back at the
             // source.
-            ClsNFeInk cloned = new ClsNFeInk((INFeOrigemLink)GetOrigem(), Ambiente, Protocolo, MotivoCancelamento, GetNRec(), GetDhRec(), GetDigVal(), GetIdLote(), GetXmlNFeTransmitido(), GetXmlNFeRetornado(), GetXmlCancelamento(), Versao, GetDestinatario(), Situacao, NaturezaOperacao, CNF, GetXmlValidada(), GetXmlAssinada(), GetXmlAutorizada(), GetXmlCancelada(), GetXmlContingencia(), new ClsNotaFiscalFull(new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), FormaPagamento, AplicacaoMaterial, InformacoesAdicionais, InformacoesAdicionaisFisco, null, GetNotaFiscalSimples().Clone(), InscEstSt), _usarPrecoCustoItens, IndicadorPresenca, DestinoOperacao, FinalidadeEmissao, new List<ClsNFeDocumentoFiscalReferenciado>(), new List<ClsNFeCartaCorrecao>(), new List<ClsNFeFormaPagamento>(), TipoEmissao, DataHoraContingencia, JustificativaContingencia, UltimaTentativaTransmissao, new List<ClsNFeAutorizadoDownload>(), IsPendenciaArquivada, IndicadorFinalizacao, null, _tipoNotaDevolucao, TemIcmsUfDest, new List<ClsNFeObsAutomatica>(), _hash.Valido, IndicadorIntermediador, CnpjIntermediadorNFe, UsuarioIntermediadorNFe, IdNFeContingenciaVinculada, ReceituarioDefensivoAgricola, TipoNotaDebito, TipoNotaCredito);
+            ClsNFeInk cloned = new ClsNFeInk((INFeOrigemLink)GetOrigem(), Ambiente, Protocolo, MotivoCancelamento, GetNRec(), GetDhRec(), GetDigVal(), GetIdLote(), GetXmlNFeTransmitido(), GetXmlNFeRetornado(), GetXmlCancelamento(), Versao, GetDestinatario(), Situacao, NaturezaOperacao, CNF, GetXmlValidada(), GetXmlAssinada(), GetXmlAutorizada(), GetXmlCancelada(), GetXmlContingencia(), new ClsNotaFiscalFull(new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), FormaPagamento, AplicacaoMaterial, InformacoesAdicionais, InformacoesAdicionaisFisco, null, ((ClsNotaFiscal)GetNotaFiscal()).Clone(), InscEstSt), _usarPrecoCustoItens, IndicadorPresenca, DestinoOperacao, FinalidadeEmissao, new List<ClsNFeDocumentoFiscalReferenciado>(), new List<ClsNFeCartaCorrecao>(), new List<ClsNFeFormaPagamento>(), TipoEmissao, DataHoraContingencia, JustificativaContingencia, UltimaTentativaTransmissao, new List<ClsNFeAutorizadoDownload>(), IsPendenciaArquivada, IndicadorFinalizacao, null, _tipoNotaDevolucao, TemIcmsUfDest, new List<ClsNFeObsAutomatica>(), _hash.Valido, IndicadorIntermediador, CnpjIntermediadorNFe, UsuarioIntermediadorNFe, IdNFeContingenciaVinculada, ReceituarioDefensivoAgricola, TipoNotaDebito, TipoNotaCredito);
 
             if (Transporte != null)
             {
@@ -398,10 +398,10 @@ namespace JalneRo.Comercial.NFe
             {
                 // Imported goods, and national goods with more than 40% imported content, always
                 // use a flat 4% interstate rate, whatever the two states are.
-                case ClsIcmsOrigem.EstrangeiraImportacaoDireta:
-                case ClsIcmsOrigem.EstrangeiraAdquiridaNoMercadoInterno:
-                case ClsIcmsOrigem.NacionalConteudoImportacaoSuperior40a70:
-                case ClsIcmsOrigem.NacionalConteudoImportacaoSuperior70:
+                case 1: // Estrangeira - importação direta
+                case 2: // Estrangeira - adquirida no mercado interno
+                case 3: // Nacional, conteúdo de importação > 40% e <= 70%
+                case 8: // Nacional, conteúdo de importação > 70%
 
                     return 4;
                 default:
@@ -436,7 +436,7 @@ namespace JalneRo.Comercial.NFe
             // Devemos destacar "Operação com não Consumidor Final (0 Normal – 1 Consumidor Final)"
             // quando: NFe for de acobertamento, ou NFCe devolução
             if (NFeDeNFCe || (NaturezaOperacao != null && (NaturezaOperacao.Cfop == 5929 || NaturezaOperacao.Cfop == 6929)))
-                DestinoOperacao = EnumDestinoOperacao.ConsumidorFinal;
+                IndicadorFinalizacao = EnumIndicadorFinalizacao.ConsumidorFinal;
         }
 
         public decimal ValorTotalSomenteProdutos(List<ClsNegociacaoItemVendido> itensVendidos)

@@ -47,7 +47,7 @@ namespace JalneRo.Comercial.NFe
             // receipt, batch, digest, random code), so the copy is treated as a new invoice that
             // has not been sent.
             vNfeNova.Numero = 0;
-            vNfeNova.SetSituacao(SituacaoNFe.NaoEnviada);
+            vNfeNova.SetSituacao(SituacaoNFe.EmDigitacao);
             vNfeNova.CartasCorrecao = new List<ClsNFeCartaCorrecao>();
             vNfeNova.DataEmissao = DateTime.Now;
             vNfeNova.DataSaida = vNfeNova.DataEmissao;

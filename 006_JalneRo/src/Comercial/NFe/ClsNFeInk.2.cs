@@ -59,6 +59,15 @@ namespace JalneRo.Comercial.NFe
         , ISintegraNotaFiscal
         , ImpressoraFiscalFramework.Hash.IOwnerHash
     {
+        /// <summary>
+        /// Percentage left after applying pDesconto2 over what remains of pDesconto1: 10 and 5
+        /// give 14.5.
+        /// </summary>
+        private static decimal DescontoSobreDesconto(decimal pDesconto1, decimal pDesconto2)
+        {
+            return 100m - (100m - pDesconto1) * (100m - pDesconto2) / 100m;
+        }
+
         #region Propriedades
 
 
@@ -200,7 +209,7 @@ namespace JalneRo.Comercial.NFe
 
             // A note issued over an ECF receipt, or over a rejected NFC-e, is marked with the
             // special-regime document situation.
-            if (pCaixa.CupomFiscal != null || (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada))
+            if (pCaixa.CupomFiscal != null || (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe && pCaixa.Nfe.Situacao == SituacaoNFe.EmDigitacao))
             {
                 SituacaoDocumento = EnumSituacaoDocumento.DocumentoFiscalRegimeEspecial;
             }
@@ -241,7 +250,7 @@ namespace JalneRo.Comercial.NFe
             else if (
                          pCaixa.Nfe != null
                          && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe
-                         && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada
+                         && pCaixa.Nfe.Situacao == SituacaoNFe.EmDigitacao
                          || pCaixa.TemCFeMFe
                     || pCaixa.TemCFeSat)
             {
@@ -346,7 +355,7 @@ namespace JalneRo.Comercial.NFe
 
             // The ternaries inside always take the NFC-e side, because the condition already
             // requires an NFC-e model.
-            if (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe && pCaixa.Nfe.Situacao == SituacaoNFe.Rejeitada)
+            if (pCaixa.Nfe != null && pCaixa.Nfe.Modelo == EnumModeloNF.NFCe && pCaixa.Nfe.Situacao == SituacaoNFe.EmDigitacao)
             {
                 ClsNFeDocumentoFiscalReferenciado docNfe = new ClsNFeDocumentoFiscalReferenciado(0,
                                                                                             this,
@@ -382,6 +391,12 @@ namespace JalneRo.Comercial.NFe
                                                 , pCaixa.GetCFeSat().DataHoraEmissaoCFe
                                                 , ""
                                                 , ""
+                                                , null
+                                                , 0
+                                                , ""
+                                                , 0
+                                                , 0L
+                                                , null
                                                 , null));
 
             if (pCaixa.TemCFeMFe)
@@ -395,6 +410,12 @@ namespace JalneRo.Comercial.NFe
                                                 , pCaixa.GetCFeMFe().DataHoraEmissaoCFe
                                                 , ""
                                                 , ""
+                                                , null
+                                                , 0
+                                                , ""
+                                                , 0
+                                                , 0L
+                                                , null
                                                 , null));
 
             // A cashier-level percent discount is moved onto each item by composing it with the
@@ -414,7 +435,7 @@ namespace JalneRo.Comercial.NFe
                         // equal to the last one, it also takes the else branch.
                         if (!item.Equals(pCaixa.ItensVendidos.Last()))
                         {
-                            item.DescontoPercentual = ClsStatica.CalculaDescontoSobreDesconto(item.DescontoPercentual, pCaixa.DescontoPercentual);
+                            item.DescontoPercentual = DescontoSobreDesconto(item.DescontoPercentual, pCaixa.DescontoPercentual);
                         }
                         else
                         {
@@ -707,7 +728,6 @@ namespace JalneRo.Comercial.NFe
                                 , null
                                 , null
                                 , null
-                                , null
                                 , null));
                 }
                 else
@@ -752,7 +772,7 @@ namespace JalneRo.Comercial.NFe
                             EnumFormaPagamento formaPagamento = ConverteFormaPagamentoResumoCaixaToNFe(mov, Emitente.Cidade.SiglaEstado);
                             // Store-credit and gift-voucher payments are listed with a value of
                             // zero.
-                            if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValePresente)
+                            if (formaPagamento == EnumFormaPagamento.CreditoLoja || formaPagamento == EnumFormaPagamento.ValePresente)
                                 valorMov = 0;
 
                             aux.Add(new ClsNFeFormaPagamento(0
@@ -787,7 +807,7 @@ namespace JalneRo.Comercial.NFe
                                 decimal valorMov = formaPgto.Valor;
 
                                 EnumFormaPagamento formaPagamento = ConverteFormaPagamentoResumoCaixaToNFe(formaPgto, Emitente.Cidade.SiglaEstado);
-                                if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValePresente)
+                                if (formaPagamento == EnumFormaPagamento.CreditoLoja || formaPagamento == EnumFormaPagamento.ValePresente)
                                     valorMov = 0;
 
                                 aux.Add(new ClsNFeFormaPagamento(0, this,
@@ -826,7 +846,7 @@ namespace JalneRo.Comercial.NFe
                                 decimal valorMov = formaPgto.Valor;
 
                                 EnumFormaPagamento formaPagamento = ConverteFormaPagamentoResumoCaixaToNFe(formaPgto, Emitente.Cidade.SiglaEstado);
-                                if (formaPagamento == EnumFormaPagamento.AVistaCrediarioSigaLoja || formaPagamento == EnumFormaPagamento.ValePresente)
+                                if (formaPagamento == EnumFormaPagamento.CreditoLoja || formaPagamento == EnumFormaPagamento.ValePresente)
                                     valorMov = 0;
 
                                 aux.Add(new ClsNFeFormaPagamento(0, this,

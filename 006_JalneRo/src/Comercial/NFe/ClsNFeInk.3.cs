@@ -49,7 +49,7 @@ namespace JalneRo.Comercial.NFe
 		/// and freight rules.
 		/// </summary>
 		public ClsNFeInk(ClsEntregaEfetiva entregaEfetiva, EnumModeloNF pModelo)
-			: this(null, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Venda, new List<ClsNotaFiscalItem>(), null, null, new List<GarriLor.NotaFiscal.ObsContribuinte.ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.Nenhum, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), EnumModeloNF.NFe, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, false)
+			: this(null, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<GarriLor.NotaFiscal.ObsContribuinte.ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.REVENDA, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), EnumModeloNF.NFe, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, false)
 		{
 			EnumIndicadorPresenca indicadorPresenca = ClsConfigNFe.GetInstancia().IndicadorPresenca;
 			ClsDadosEmpresa EmpresaConfigurada = ClsDadosEmpresa.GetInstancia();
@@ -100,9 +100,9 @@ namespace JalneRo.Comercial.NFe
 			}
 			base.IndicadorFinalizacao = ClsConfigNFe.GetInstancia().IndicadorFinalizacaoNFe.Value;
 			// Any item carrying an origin invoice item id greater than zero makes the whole note a
-			// future-delivery sale, which selects the VENDA_OUTROS CFOP lookup instead of VENDA.
+			// future-delivery sale, which selects the EntrefaEfetivaVendaEntregaFutura CFOP lookup instead of VendaCompra.
 			NFeEntregaEfetivaVendaEntregaFutura = entregaEfetiva.ItensEntrega.Any((JalneRo.Comercial.Negociacao.EntregaEfetivaItem.ClsEntregaEfetivaItem it) => it.NfeItemOrigem.HasValue && it.NfeItemOrigem > 0);
-			ClsConfigFiscalCFOP configFiscalCFOP = configFiscal.FindConfigCFOP(NFeEntregaEfetivaVendaEntregaFutura ? EnumFindConfigCFOPTipoMovimentacao.VENDA_OUTROS : EnumFindConfigCFOPTipoMovimentacao.VENDA, base.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado, false, null);
+			ClsConfigFiscalCFOP configFiscalCFOP = configFiscal.FindConfigCFOP(NFeEntregaEfetivaVendaEntregaFutura ? EnumFindConfigCFOPTipoMovimentacao.EntrefaEfetivaVendaEntregaFutura : EnumFindConfigCFOPTipoMovimentacao.VendaCompra, base.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado, false, null);
 			if (configFiscalCFOP != null)
 			{
 				base.NaturezaOperacao = configFiscalCFOP.GetNaturezaOperacao();
@@ -110,7 +110,7 @@ namespace JalneRo.Comercial.NFe
 			// The nature of operation found for the CFOP decides in-state versus interstate; only
 			// when none was found does the base flag IsOperacaoNoEstado decide.
 			bool operacaoNoEstado = base.NaturezaOperacao?.IsDoEstado ?? base.IsOperacaoNoEstado;
-			base.DestinoOperacao = (operacaoNoEstado ? EnumDestinoOperacao.InternaNoEstado : EnumDestinoOperacao.Interestadual);
+			base.DestinoOperacao = (operacaoNoEstado ? EnumDestinoOperacao.Interna : EnumDestinoOperacao.Interestadual);
 			base.FormaPagamento = ClsNotaFiscalFormaPagamento.Get(2);
 			foreach (JalneRo.Comercial.Negociacao.EntregaEfetivaItem.ClsEntregaEfetivaItem itemEntrega in entregaEfetiva.ItensEntrega)
 			{
@@ -125,7 +125,7 @@ namespace JalneRo.Comercial.NFe
 					ClsNFeFull docFiscalReferenciado = ClsNFeFull.Get(null, itemEntrega.NfeItemOrigem.Value);
 					if (!base.DocumentosFiscaisReferenciados.Exists((ClsNFeDocumentoFiscalReferenciado it) => it.ChaveAcesso == docFiscalReferenciado.ChaveAcesso) && docFiscalReferenciado.Situacao == SituacaoNFe.Autorizada)
 					{
-						ClsNFeDocumentoFiscalReferenciado nfeReferenciada = new ClsNFeDocumentoFiscalReferenciado(0L, this, EnumTipoDocumentoFiscalReferenciado.NFE, ClsNFeDocumentoFiscalReferenciadoModelo.Get("55"), docFiscalReferenciado.ChaveAcesso, docFiscalReferenciado.TipoNotaDebito == EnumTipoNotaDebito.NotadeDebito, docFiscalReferenciado.Emitente.Cidade.SiglaEstado, DateTime.MinValue, docFiscalReferenciado.CNPJEmitente, "", docFiscalReferenciado.Serie, docFiscalReferenciado.Numero, docFiscalReferenciado.InscEstadualEmitente, 0, 0L, null, null);
+						ClsNFeDocumentoFiscalReferenciado nfeReferenciada = new ClsNFeDocumentoFiscalReferenciado(0L, this, EnumTipoDocumentoFiscalReferenciado.NFe, ClsNFeDocumentoFiscalReferenciadoModelo.Get("55"), docFiscalReferenciado.ChaveAcesso, docFiscalReferenciado.TipoNotaDebito == EnumTipoNotaDebito.PagamentoAntecipado, docFiscalReferenciado.Emitente.Cidade.SiglaEstado, DateTime.MinValue, docFiscalReferenciado.CNPJEmitente, "", docFiscalReferenciado.Serie, docFiscalReferenciado.Numero, docFiscalReferenciado.InscEstadualEmitente, 0, 0L, null, null);
 						base.DocumentosFiscaisReferenciados.Add(nfeReferenciada);
 					}
 				}
@@ -133,7 +133,7 @@ namespace JalneRo.Comercial.NFe
 				// 150.00 over 3 gives 50.00, while the quantity is the amount delivered now. A
 				// zero negotiated quantity throws DivideByZeroException. The item number is
 				// Itens.Count + 1, so items are numbered 1, 2, 3 in delivery order.
-				clsNFeItem = new ClsNFeItemInk(this, 0L, itemEntrega.Produto, produto.GetDescricao(), clsNegociacaoItemVendido.PrecoLiquidoTotal / clsNegociacaoItemVendido.Qtd, new ClsDecimal(itemEntrega.QtdEntregue, clsNegociacaoItemVendido.NumeroCasasDecimaisUnidade), "", base.Itens.Count + 1, clsNegociacaoItemVendido.CodNcm, (!produto.ExNcm.HasValue) ? "" : produto.ExNcm.Value.ToString("00"), "", null, 0m, decimal.Zero, decimal.Zero, null, produto.CEAN, produto.CEANTrib, null, null, produto.CEST, true, 0m, 0m, 0m, 0m, produto.CodigoAnp, produto.DescricaoAnp, produto.PercentualGlp, produto.PercentualGlgnn, produto.PercentualGlgni, produto.ValorPartidaGlp, true, produto.CodigoBeneficioFiscal, null, 0, null, produto.IndicadorImportacao, produto.CodigoUFOrigem, produto.PercentualOriginarioUF, produto.PercentualBiodiesel, null, null);
+				clsNFeItem = new ClsNFeItemInk(this, 0L, itemEntrega.Produto, produto.Descricao, clsNegociacaoItemVendido.PrecoLiquidoTotal / clsNegociacaoItemVendido.Qtd, new ClsDecimal(itemEntrega.QtdEntregue, clsNegociacaoItemVendido.NumeroCasasDecimaisUnidade), "", base.Itens.Count + 1, clsNegociacaoItemVendido.CodNcm, (!produto.ExNcm.HasValue) ? "" : produto.ExNcm.Value.ToString("00"), "", null, 0m, decimal.Zero, decimal.Zero, null, produto.CEAN, produto.CEANTrib, null, null, produto.CEST, true, 0m, 0m, 0m, 0m, produto.CodigoAnp, produto.DescricaoAnp, produto.PercentualGlp, produto.PercentualGlgnn, produto.PercentualGlgni, produto.ValorPartidaGlp, true, produto.CodigoBeneficioFiscal, null, 0, null, produto.IndicadorImportacao, produto.CodigoUFOrigem, produto.PercentualOriginarioUF, produto.PercentualBiodiesel, null, null);
 				clsNFeItem.ValorOutrasDespesas = 0m;
 				// For interstate sales the product's other-state ST rate and MVA replace the
 				// item's values, but only where both the product value and the current item value
@@ -157,7 +157,7 @@ namespace JalneRo.Comercial.NFe
 			// in-person NFC-e always goes without freight.
 			if (oConfigNFe.GetTransportadora() != null && (pModelo == EnumModeloNF.NFe || indicadorPresenca == EnumIndicadorPresenca.NFCeEntregaDomicilio))
 			{
-				SetTransporte(ModalidadeFrete.CIF, oConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
+				SetTransporte(ModalidadeFrete.ContratacaoFretePorContaRemetente, oConfigNFe.GetTransportadora(), null, null, null, new List<ClsNotaFiscalTransporteVolume>());
 			}
 			else
 			{

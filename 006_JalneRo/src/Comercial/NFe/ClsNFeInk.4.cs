@@ -52,7 +52,7 @@ namespace JalneRo.Comercial.NFe
     {
         public ClsNFeInk(List<ClsCaixaFull> pCaixas, Boolean pUsarPrecoCustoItens,
             EnumModeloNF pModelo, EnumIndicadorPresenca pIndicadorPresenca, Form formOwner, Boolean pNFCeSemCliente = false) : this(null, null,
-            new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.Indefinido, null, null, null, DateTime.Now,
+            new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, EnumAplicacaoMaterial.REVENDA, null, null, null, DateTime.Now,
                 DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), pModelo, null,
                 null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
         {
@@ -112,7 +112,7 @@ namespace JalneRo.Comercial.NFe
             // situation.
             if (pCaixas.Any(it => it.CupomFiscal != null) || (pCaixas.Any(it => it.Nfe != null) && pCaixas.Any(it => it.Nfe.Modelo == EnumModeloNF.NFCe)))
             {
-                SituacaoDocumento = EnumSituacaoDocumento.RegimeEspecial;
+                SituacaoDocumento = EnumSituacaoDocumento.DocumentoFiscalRegimeEspecial;
             }
 
             if (Modelo == EnumModeloNF.NFCe)
@@ -131,24 +131,24 @@ namespace JalneRo.Comercial.NFe
                 else
                     NaturezaOperacao = ClsNaturezaOperacao.GetByCFOP(6929);
             }
-            else if (pCaixas.FindAll(it => !(!(it.Nfe != null && it.Nfe.Modelo == EnumModeloNF.NFCe && it.Nfe.Situacao == SituacaoNFe.Valida)
+            else if (pCaixas.FindAll(it => !(!(it.Nfe != null && it.Nfe.Modelo == EnumModeloNF.NFCe && it.Nfe.Situacao == SituacaoNFe.Autorizada)
                 && !it.TemCFeSat && !it.TemCFeMFe)).Count() > 0)
             {
                 var xNatureza = xFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaNFeComBaseNaNFCe,
-                    EnumTipoOperacaoCFOP.Venda, false);
+                    EnumTipoOperacaoCFOP.SaidaParaOEstado, false);
 
                 // When no CFOP configuration is found, the nature of operation stays at its
                 // default value.
                 if (xNatureza != null)
                     NaturezaOperacao = xNatureza.GetNaturezaOperacao();
 
-                DestinoOperacao = EnumDestinoOperacao.OperacaoInterna;
+                DestinoOperacao = EnumDestinoOperacao.Interna;
                 NFeDeNFCe = true;
             }
             else
             {
                 var xNatureza = xFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, IsOperacaoNoEstado
-                    ? EnumTipoOperacaoCFOP.Venda
+                    ? EnumTipoOperacaoCFOP.SaidaParaOEstado
                     : EnumTipoOperacaoCFOP.SaidaParaOutroEstado, false);
 
                 if (xNatureza != null)
@@ -194,7 +194,7 @@ namespace JalneRo.Comercial.NFe
             {
                 foreach (var xCaixa in pCaixas.FindAll(it => it.Nfe != null && it.Nfe.Modelo == EnumModeloNF.NFCe))
                 {
-                    var xDoc = new ClsNFeDocumentoFiscalReferenciado(0, this, EnumTipoDocumentoFiscalReferenciado.NfModelo1_1A,
+                    var xDoc = new ClsNFeDocumentoFiscalReferenciado(0, this, EnumTipoDocumentoFiscalReferenciado.NF,
                             ClsNFeDocumentoFiscalReferenciadoModelo.Get("65"), xCaixa.Nfe.ChaveAcesso, false,
                             String.Empty, DateTime.MinValue, string.Empty, String.Empty,
                             null, 0, String.Empty, 0, 0, null, null);
@@ -213,7 +213,7 @@ namespace JalneRo.Comercial.NFe
                 {
                     // The "CFe" prefix is removed from the access key before it is stored as a
                     // reference.
-                    var xDoc = new ClsNFeDocumentoFiscalReferenciado(0, this, EnumTipoDocumentoFiscalReferenciado.CfeSat,
+                    var xDoc = new ClsNFeDocumentoFiscalReferenciado(0, this, EnumTipoDocumentoFiscalReferenciado.CFeSAT,
                             ClsNFeDocumentoFiscalReferenciadoModelo.Get("59"), xCaixa.GetCFeSat().ChaveAcessoCFe.Replace("CFe", String.Empty), false,
                             String.Empty, xCaixa.GetCFeSat().DataHoraEmissaoCFe, string.Empty, String.Empty,
                             null, 0, String.Empty, 0, 0, null, null);
@@ -252,7 +252,7 @@ namespace JalneRo.Comercial.NFe
                             // total is kept.
                             if (Equals(xItem, xCaixa.ItensVendidos.Last()) == false)
                             {
-                                xItem.DescontoPercentual = ClsStatica.CalculaDescontoSobreDesconto(
+                                xItem.DescontoPercentual = DescontoSobreDesconto(
                                     xItem.DescontoPercentual, xCaixa.DescontoPercentual);
                             }
                             else
@@ -296,7 +296,7 @@ namespace JalneRo.Comercial.NFe
                     var xProduto = ClsProdutoFull.Get(xProdutoVendido.GetProdutoOuServico().GetId());
 
                     var xItem = new ClsNFeItemInk(this, 0, xProduto,
-                            xProduto.GetDescricao(),
+                            xProduto.Descricao,
                             _usarPrecoCustoItens ? xProduto.PrecoCusto : //preco de custo
                             ClsConfigProduto.GetInstancia().AcrescimoCompoeValorItem ? xProdutoVendido.PrecoBrutoMaisAcrescimoUnitario :
                                 xProdutoVendido.PrecoBrutoUnitario, // preco unitario
@@ -517,7 +517,7 @@ namespace JalneRo.Comercial.NFe
                     TipoEmissao = xConfigCont.TipoEmissao;
                     DataHoraContingencia = xConfigCont.DataHora;
                     JustificativaContingencia = xConfigCont.Justificativa;
-                    SetSituacaoNFe(SituacaoNFe.NaoEnviadaPorFaltaDeConexao);
+                    SetSituacaoNFe(SituacaoNFe.Offline);
                     SetAmbiente(ClsConfigNFe.GetInstancia().Ambiente);
                 }
             }

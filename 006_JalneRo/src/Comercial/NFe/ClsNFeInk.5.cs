@@ -33,11 +33,11 @@ namespace JalneRo.Comercial.NFe
 			: this(pTransferencia, pTransferencia.Loja,
 				new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null,
 					null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(),
-					ClsNotaFiscalFormaPagamento.Get(EnumFormaPagamento.VendaPrazo),
-					EnumAplicacaoMaterial.Nenhum, null, null, null,
+					ClsNotaFiscalFormaPagamento.Get(1), // 1 = Pagamento a Prazo
+					EnumAplicacaoMaterial.REVENDA, null, null, null,
 					DateTime.Now, DateTime.Now, true,
 					ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(),
-					EnumModeloNF.NotaFiscalEletronica, null, null, EnumIndicadorEmitente.EmissaoProprio, EnumSituacaoDocumento.DocumentoRegular,
+					EnumModeloNF.NFe, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular,
 					ClsDadosEmpresa.GetInstancia().IncidenciaTributaria),
 				null, true)
 		{
@@ -74,7 +74,7 @@ namespace JalneRo.Comercial.NFe
 				// the cost price. The quantity uses the product's number of decimal places. ExNcm
 				// is written with two digits (5 becomes "05"), or left empty when it has no value.
 				ClsNFeItemInk vItemNF = new ClsNFeItemInk(
-					this, 0, vItem.GetProduto(), vItem.GetProduto().GetDescricao(), vItem.GetProduto().PrecoCusto,
+					this, 0, vItem.GetProduto(), vItem.GetProduto().Descricao, vItem.GetProduto().PrecoCusto,
 					new ClsDecimal(vItem.Qtd, vProduto.NumeroCasasDecimais), null, this.Itens.Count + 1, vItem.GetProduto().CodNcm,
 					vItem.GetProduto().ExNcm == null ? "" : vItem.GetProduto().ExNcm.Value.ToString("00"), "", null, decimal.Zero,
 					decimal.Zero, decimal.Zero, null, vItem.GetProduto().CEAN, vItem.GetProduto().CEANTrib,

@@ -69,7 +69,7 @@ namespace JalneRo.Comercial.NFe
             #region Adicionando campos da Devolução no XML
 
             //Operação - Entrada
-            SetTipoOperacao(EnumTipoOperacaoNF.Entrada);
+            GetNotaFiscal().TipoOperacao = EnumTipoOperacaoNF.Entrada;
 
             //Finalidade - Devolução
             FinalidadeEmissao = EnumFinalidadeEmissao.DevolucaoMercadoria;
@@ -180,7 +180,7 @@ namespace JalneRo.Comercial.NFe
                 // one is linked (id > 0). Otherwise they come from the product when it has a unit,
                 // and otherwise they are 0.
                 ClsNFeItemInk itemNF = new ClsNFeItemInk(this, 0, lProduto,
-                      item.GetProduto().GetDescricao(), item.PrecoLiquidoUnitario, new ClsDecimal(item.Qtd, (item.GetIdItemVendido() > 0 ? item.GetNumeroCasasDecimaisItemVendido() : (lProduto != null && lProduto.Unidade != null ? lProduto.NumeroCasasDecimais : 0))),
+                      item.GetProduto().Descricao, item.PrecoLiquidoUnitario, new ClsDecimal(item.Qtd, (item.GetIdItemVendido() > 0 ? item.GetNumeroCasasDecimaisItemVendido() : (lProduto != null && lProduto.Unidade != null ? lProduto.NumeroCasasDecimais : 0))),
                       "", Itens.Count + 1, item.GetProduto().CodNcm, item.GetProduto().ExNcm.HasValue ? item.GetProduto().ExNcm.Value.ToString("00") : "", "",
                       null, 0, 0, 0,
                       null, item.GetProduto().CEAN, item.GetProduto().CEANTrib, null, null, item.GetProduto().CEST, false, 0, 0, 0, 0,
@@ -232,7 +232,7 @@ namespace JalneRo.Comercial.NFe
                     // product. The ICMS data is cloned so that later changes to the item do not
                     // touch the product's own settings.
                     if (lProduto.SitTribICMS.Regime == ClsDadosEmpresa.GetInstancia().TipoRegimeTributario)
-                        itemNF.SetIcms(new GarriLor.NFe.ClsNFeItemIcms(itemNF, lProduto.GetIcms().Clone(), null, null, null, null, null, lProduto.OrigemMercadoria, decimal.Zero, decimal.Zero, decimal.Zero, lProduto.AdRemICMSRet));
+                        itemNF.SetIcms(new GarriLor.NFe.ClsNFeItemIcms(itemNF, lProduto.GetIcms().Clone(), null, null, null, null, null, lProduto.OrigemMercadoria, decimal.Zero, decimal.Zero, decimal.Zero, lProduto.AdRemICMSRet, null, null, null));
                     else
                         throw new Exception("Tributação do produto inválida para o regime tributário da empresa.\nProduto: " + lProduto.Codigo + " - " + lProduto.Descricao);
                 }
@@ -241,7 +241,7 @@ namespace JalneRo.Comercial.NFe
                     // Without a product-specific ICMS setting, the default taken is the Saida
                     // (outgoing) ICMS configuration, even though PIS and COFINS above use the
                     // Entrada (incoming) configuration.
-                    itemNF.SetIcms(new GarriLor.NFe.ClsNFeItemIcms(itemNF, lConfigFiscal.Saida.GetIcms().Clone(), null, null, null, null, null, lProduto.OrigemMercadoria, decimal.Zero, decimal.Zero, decimal.Zero, lProduto.AdRemICMSRet));
+                    itemNF.SetIcms(new GarriLor.NFe.ClsNFeItemIcms(itemNF, lConfigFiscal.Saida.GetIcms().Clone(), null, null, null, null, null, lProduto.OrigemMercadoria, decimal.Zero, decimal.Zero, decimal.Zero, lProduto.AdRemICMSRet, null, null, null));
                 }
 
                 // For operations outside the company's state, the product's other-state ST rate
@@ -293,14 +293,14 @@ namespace JalneRo.Comercial.NFe
             // A return carries a single payment entry, marked as no payment, with "Devolução" as
             // its complement.
             this.FormasPagamentoNFCe = new List<GarriLor.NFe.FormaPagamento.ClsNFeFormaPagamento>() {
-                new GarriLor.NFe.FormaPagamento.ClsNFeFormaPagamento(0, this, EnumFormaPagamento.SemPagamento, 0,complementoTipoPagamento: "Devolução")
+                new GarriLor.NFe.FormaPagamento.ClsNFeFormaPagamento(0, this, EnumFormaPagamento.SemPagamento, 0m, null, null, null, null, "Devolução", null, null)
             };
 
             #endregion
 
             #region Dados do Transporte
 
-            SetTransporte(ModalidadeFrete.SemFrete, null, null, null, null, new List<GarriLor.NotaFiscal.Transporte.ClsNotaFiscalTransporteVolume>());
+            SetTransporte(GarriLor.NotaFiscal.Transporte.ModalidadeFrete.SemOcorrenciaTransporte, null, null, null, null, new List<GarriLor.NotaFiscal.Transporte.ClsNotaFiscalTransporteVolume>());
 
 
             // One volume is added only when the products have a total weight above zero. It has

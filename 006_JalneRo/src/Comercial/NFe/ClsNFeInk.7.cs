@@ -297,7 +297,7 @@ namespace JalneRo.Comercial.NFe
                                 , null, null, null, null
                                 , null, modelProduto.OrigemMercadoria
                                 , decimal.Zero, decimal.Zero, decimal.Zero
-                                , modelProduto.AdRemICMSRet));
+                                , modelProduto.AdRemICMSRet, null, null, null));
                         }
                         else throw new Exception("Tributação do produto inválida para o regime tributário da empresa.\nProduto: " + modelProduto.Codigo + " - " + modelProduto.Descricao);
 
@@ -324,7 +324,7 @@ namespace JalneRo.Comercial.NFe
                     // reads the item's final ICMS.
                     var configCFOPItem = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.Devolucao,
                         IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
-                        (sitTribIcms?.TipoTributacao == TipoTributacaoIcms.FCP || itemNotaFiscalDevolucao.SitTribICMS.TipoTributacao == TipoTributacaoIcms.FCP) || itemNotaFiscalDevolucao.ICMS.ValorICMSST > 0m
+                        (sitTribIcms?.TipoTributacao == TipoTributacaoIcms.SubstituicaoTributaria || itemNotaFiscalDevolucao.SitTribICMS.TipoTributacao == TipoTributacaoIcms.SubstituicaoTributaria) || itemNotaFiscalDevolucao.ICMS.ValorICMSST > 0m
                         , modelProduto);
                     if (configCFOPItem != null) itemNotaFiscalDevolucao.NaturezaOperacao = configCFOPItem.GetNaturezaOperacao();
                     Itens.Add(itemNotaFiscalDevolucao);

@@ -25,7 +25,7 @@ namespace JalneRo.Comercial.NFe
             List<Estoque.NotaEntrada.ClsNotaEntradaFull> pNotasEntrada, ClsConfigNFe pConfigNFe, ClsConfigFiscal pConfigFiscal, ClsConfigFiscalItem pConfigFiscalDevolucao)
         {
             this.NaturezaOperacao = pNotaBase.NaturezaOperacao;
-            this.FinalidadeEmissao = EnumFinalidadeEmissao.DevolucaoDeMercadoria;
+            this.FinalidadeEmissao = EnumFinalidadeEmissao.DevolucaoMercadoria;
 
             this.FormasPagamentoNFCe = new List<GarriLor.NFe.FormaPagamento.ClsNFeFormaPagamento>()
             {
@@ -188,7 +188,7 @@ namespace JalneRo.Comercial.NFe
             ClsProduto prodAdjudicacaoSt = pConfigFiscalDevolucao.ProdutoAdjudicacaoDevolucaoSt;
             if (prodAdjudicacaoSt == null) throw new Exception("Produto para adjudicação não configurado.");
 
-            ClsConfigFiscalCFOP configCfopOutrasOper = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.OutrasOperacoes, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.Entrada, false);
+            ClsConfigFiscalCFOP configCfopOutrasOper = pConfigFiscal.FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.OutrasOperacoes, GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.EntradaDoEstado, false);
 
             // A missing CFOP configuration leaves the current nature of operation in place, and
             // the checks below then decide whether that value is acceptable.
@@ -228,7 +228,7 @@ namespace JalneRo.Comercial.NFe
 
             // The item is created with quantity 1 and a zero unit value, so the invoice carries a
             // tax amount with no goods value.
-            ClsNFeItemInk itemNovo = new ClsNFeItemInk(this, 0, prodAdjudicacaoSt, prodAdjudicacaoSt.GetDescricao(), 0, new ClsDecimal(0m, prodAdjudicacaoSt.NumeroCasasDecimais),
+            ClsNFeItemInk itemNovo = new ClsNFeItemInk(this, 0, prodAdjudicacaoSt, prodAdjudicacaoSt.Descricao, 0, new ClsDecimal(0m, prodAdjudicacaoSt.NumeroCasasDecimais),
                 null, 1, prodAdjudicacaoSt.CodNcm, prodAdjudicacaoSt.ExNcm?.ToString("00") ?? "", "", this.NaturezaOperacao, 0, 0, 0, null, prodAdjudicacaoSt.CEAN, prodAdjudicacaoSt.CEANTrib, null, null, prodAdjudicacaoSt.CEST,
                 false, 0, 0, 0, 0, "", "", 0, 0, 0, 0, true, null, null, 0, null, null, null, null, null, null, null);
             // PIS and COFINS use the product's entry situation and rate, or the defaults when the

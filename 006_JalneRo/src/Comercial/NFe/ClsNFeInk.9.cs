@@ -69,34 +69,34 @@ namespace JalneRo.Comercial.NFe
                         case EnumModeloNF.NFe:
                         case EnumModeloNF.NFCe:
                             vFornRef = new GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciado(0, this,
-                                new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFe(vNotaRef.ChaveAcesso));
+                                new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFe(vNotaRef.ChaveAcesso, false, null));
                             break;
 
-                        case EnumModeloNF.NotaFiscal:
+                        case EnumModeloNF.NF:
                             vFornRef = new GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciado(0, this,
                                 new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNF(
                                     vNotaRef.Serie, vNotaRef.Numero, vNotaRef.UfEmitente, vNotaRef.DataEmissao, vNotaRef.CpfCnpjEmitente,
-                                    GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciadoModelo.Get("01")));
+                                    GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciadoModelo.Get("01"), null));
                             break;
 
-                        case EnumModeloNF.NotaProdutoRural:
+                        case EnumModeloNF.NFProdutor:
                             vFornRef = new GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciado(0, this,
                                 new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFP());
                             break;
 
-                        case EnumModeloNF.NotaFiscalEnergiaEletrica:
-                        case EnumModeloNF.NotaFiscalServicoComunicacao:
-                        case EnumModeloNF.NotaFiscalServicoTelecomunicacao:
+                        case EnumModeloNF.NTContaEnergiaEletrica:
+                        case EnumModeloNF.NFServicoComunicacao:
+                        case EnumModeloNF.NFServicoTelecomunicacoes:
                             throw new Exception(String.Format("Modelo da nota de entrada referenciada inválido.\nNF Número/Série: {0}/{1}\nModelo: {2}",
-                                vNotaRef.Numero.ToString(), vNotaRef.Serie.ToString(), vNotaRef.Modelo.ObterDescricao()));
+                                vNotaRef.Numero.ToString(), vNotaRef.Serie.ToString(), FenvoVex.ClsStatica.ClsEnums.ObterDescricao(vNotaRef.Modelo)));
 
-                        case EnumModeloNF.NaoIdentificado:
+                        case EnumModeloNF.NaoInformado:
                             throw new Exception(String.Format("Modelo da nota de entrada referenciada não informado.\nNF Número/Série: {0}/{1}",
                                 vNotaRef.Numero.ToString(), vNotaRef.Serie.ToString()));
 
                         default:
                             throw new Exception(String.Format("Modelo da nota de entrada referenciada não identificado.\nNF Número/Série: {0}/{1}\nModelo: {2}",
-                                vNotaRef.Numero.ToString(), vNotaRef.Serie.ToString(), vNotaRef.Modelo.ObterDescricao()));
+                                vNotaRef.Numero.ToString(), vNotaRef.Serie.ToString(), FenvoVex.ClsStatica.ClsEnums.ObterDescricao(vNotaRef.Modelo)));
                     }
                     // Every reference also carries the SPED C113 record data, marked as an entry
                     // issued by third parties.
@@ -112,7 +112,7 @@ namespace JalneRo.Comercial.NFe
 
             // The single reimbursement item has quantity 1 and a unit value equal to the base
             // invoice's ICMS ST.
-            ClsNFeItemInk pNFeItem = new ClsNFeItemInk(this, 0, vProduto, vProduto.GetDescricao(), pNotaBase.ValorICMSST,
+            ClsNFeItemInk pNFeItem = new ClsNFeItemInk(this, 0, vProduto, vProduto.Descricao, pNotaBase.ValorICMSST,
                 new ClsDecimal(decimal.One, vProduto.NumeroCasasDecimais), null, 1, vProduto.CodNcm, (vProduto.ExNcm == null) ? "" : vProduto.ExNcm.Value.ToString("00"), "",
                 NaturezaOperacao, decimal.Zero, decimal.Zero, decimal.Zero, null, vProduto.CEAN, vProduto.CEANTrib, null, null, vProduto.CEST, false, 
                 decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, "", "", decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, true, null,
@@ -177,9 +177,8 @@ namespace JalneRo.Comercial.NFe
                 if (pItemNotaEntrada.OrdemSeqXml.HasValue && pNotaEntrada.GetTNFeProc() != null)
                 {
                     GarriLor.NFe.XML.procNFe.TNFeInfNFeDet vDet = null;
-                    // nItem is text in the XML and is converted to int for the comparison. The
-                    // label is passed for the conversion's error text.
-                    vDet = pNotaEntrada.GetTNFeProc().NFe.infNFe.det.FirstOrDefault(it => it.nItem.ToInt32("Ordem sequencial do tNFeInfNFeDet")
+                    // nItem is text in the XML and is converted to int for the comparison.
+                    vDet = pNotaEntrada.GetTNFeProc().NFe.infNFe.det.FirstOrDefault(it => Convert.ToInt32(it.nItem)
                         == pItemNotaEntrada.OrdemSeqXml);
                     if (vDet == null)
                         throw new Exception(String.Format("Item não encontrado no XML do fornecedor.\nProduto {0}", pItemDevolucao.DescricaoProduto));
@@ -212,7 +211,7 @@ namespace JalneRo.Comercial.NFe
             ClsNFeItemInk pItemNFe, ClsDevolucaoFornecedorItem pItemDevolucao, ClsNotaEntradaItem pItemNotaEntrada, decimal pQCom, String pPCST,
             String pVBC, String pVBCST, String pVICMS, String pVICMSST, int? pModBC, int? pModBCST, int? pOrig, String pPICMS, String pPICMSST,
             String pPMVAST, String pPRedBC, String pPRedBCST, String pVBCSTRet, String pVICMSSTRet, ClsConfigFiscalItem pConfigFiscalDevolucao,
-            String pPercDiferimento, String pVICMSDeson, String pVBCFCP, String pPFCP, String pValorFcp, String pVBCFCPST, String pPFCPST, String pVFCPST)
+            String pPercDiferimento, String pVICMSDeson, String pVBCFCP, String pPFCP, String pValorFcp, String pVBCFCPST = null, String pPFCPST = null, String pVFCPST = null)
         {
             if (pItemDevolucao == null)
                 throw new ArgumentNullException("pItemDevolucao");

@@ -104,7 +104,7 @@ namespace JalneRo.Comercial.NFe
                 pNaturezaOperacao,
                 ClsConfigNFe.GetInstancia().IndicadorPresenca,
                 EnumFinalidadeEmissao.Normal,
-                EnumIndicadorIntermediador.ImpessoaJuridica
+                EnumIndicadorIntermediador.OperacaoSemIntermediador
             )
         {
             // A new invoice may price its items at cost instead of sale price, depending on this
@@ -249,14 +249,14 @@ namespace JalneRo.Comercial.NFe
                     null,
                     null,
                     new ClsNotaFiscalFull(
-                        EnumTipoOperacaoNF.SaidaDeMercadoria,
+                        EnumTipoOperacaoNF.Saida,
                         new List<ClsNotaFiscalItem>(),
                         null,
                         null,
                         new List<ClsNotaFiscalObsContribuinte>(),
                         new List<ClsNotaFiscalProcessoReferenciado>(),
                         ClsNotaFiscalFormaPagamento.GetDefault(),
-                        EnumAplicacaoMaterial.ConsumoOuUsoEPI,
+                        EnumAplicacaoMaterial.CONSUMO,
                         null,
                         null,
                         null,
@@ -268,8 +268,8 @@ namespace JalneRo.Comercial.NFe
                         EnumModeloNF.NFe,
                         null,
                         null,
-                        EnumIndicadorEmitente.SoftwareHouse,
-                        EnumSituacaoDocumento.EmitidaNFe,
+                        EnumIndicadorEmitente.EmissaoPropria,
+                        EnumSituacaoDocumento.DocumentoRegular,
                         ClsDadosEmpresa.GetInstancia().IncidenciaTributaria
                     ),
                     null,
@@ -308,7 +308,7 @@ namespace JalneRo.Comercial.NFe
             if (configNFe.GetTransportadora() != null)
             {
                 SetTransporte(
-                    ModalidadeFrete.ContratacaoDoFrete_PorContaEmitente,
+                    ModalidadeFrete.ContratacaoFretePorContaRemetente,
                     configNFe.GetTransportadora(),
                     null,
                     null,

@@ -159,7 +159,7 @@ namespace JalneRo.Comercial.NFe
                                lConfigFiscal.FindConfigCFOP(
                                    EnumFindConfigCFOPTipoMovimentacao.VendaComEntregaFutura,
                                    pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
-                                   pTrataUsoConsumo: false,
+                                   pSubstituicao: false,
                                    pProduto: pProduto);
                                 if (lCfop != null) NaturezaOperacao = lCfop.GetNaturezaOperacao();
                             }
@@ -169,7 +169,7 @@ namespace JalneRo.Comercial.NFe
                                lConfigFiscal.FindConfigCFOP(
                                    EnumFindConfigCFOPTipoMovimentacao.EntrefaEfetivaVendaEntregaFutura,
                                    pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado,
-                                   pTrataUsoConsumo: false,
+                                   pSubstituicao: false,
                                    pProduto: pProduto);
                                 if (lCfop != null) NaturezaOperacao = lCfop.GetNaturezaOperacao();
                             }
@@ -186,17 +186,17 @@ namespace JalneRo.Comercial.NFe
                             else
                             {
                                 // Returns look up the return configuration, everything else the
-                                // sale one; inbound notes use the import in-state/out-of-state
+                                // sale one; inbound notes use the entry in-state/out-of-state
                                 // codes. The boolean tells the lookup whether the item's ICMS
-                                // situation is plain ICMS taxation.
+                                // situation is tax substitution.
                                 ClsConfigFiscalCFOP lCfop =
                                 lConfigFiscal.FindConfigCFOP(
                                     pOwner.FinalidadeEmissao == EnumFinalidadeEmissao.DevolucaoMercadoria ? EnumFindConfigCFOPTipoMovimentacao.Devolucao :
-                                    EnumFindConfigCFOPTipoMovimentacao.Venda,
+                                    EnumFindConfigCFOPTipoMovimentacao.VendaCompra,
                                     pOwner.TipoOperacao == GarriLor.NotaFiscal.EnumTipoOperacaoNF.Saida ?
                                     pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.SaidaParaOEstado : EnumTipoOperacaoCFOP.SaidaParaOutroEstado
-                                    : pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.Importacao_DENTRO_ESTADO : EnumTipoOperacaoCFOP.Importacao_FORA_ESTADO,
-                                    SitTribICMS.TipoTributacao == SitTrib.Icms.TipoTributacaoIcms.Icms,
+                                    : pOwner.IsOperacaoNoEstado ? EnumTipoOperacaoCFOP.EntradaDoEstado : EnumTipoOperacaoCFOP.EntradaDeOutroEstado,
+                                    SitTribICMS.TipoTributacao == GarriLor.Tributacao.SitTrib.Icms.TipoTributacaoIcms.SubstituicaoTributaria,
                                     pProduto);
                                 if (lCfop != null) NaturezaOperacao = lCfop.GetNaturezaOperacao();
                             }
@@ -256,10 +256,10 @@ namespace JalneRo.Comercial.NFe
                 if (lPercentualFcpUf > 0 && !lProduto.IsProdutoFinanceiro)
                 {
                     bool lEhVendaOperacao = lOwner.DestinoOperacao == EnumDestinoOperacao.Interestadual;
-                    bool lEhFinaliznado = lOwner.IndicadorFinalizacao == EnumIndicadorFinalizacao.Sim;
+                    bool lEhFinaliznado = lOwner.IndicadorFinalizacao == EnumIndicadorFinalizacao.ConsumidorFinal;
                     bool lEhSomenteConsumidorFinal = lDestinatario?.IndicadorInscEstadual == EnumIndicadorInscEstadual.NaoContribuinte;
                     bool lEhVendaInterCujoDestEhSomenteConsumidorFinal = 
-                        lOwner.Modelo == EnumModeloNF.NfeMod55 && lEhVendaOperacao && lEhFinaliznado && lEhSomenteConsumidorFinal;
+                        lOwner.Modelo == EnumModeloNF.NFe && lEhVendaOperacao && lEhFinaliznado && lEhSomenteConsumidorFinal;
                     //Se for NFC-e, nunca entrará nessa condição abaixo, pois ela sempre usa o percentual mesmo sendo venda interestadual.
                     if (lOwner.Modelo == EnumModeloNF.NFCe || !lEhVendaInterCujoDestEhSomenteConsumidorFinal)
                     {

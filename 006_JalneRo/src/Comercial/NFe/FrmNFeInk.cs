@@ -336,7 +336,7 @@ namespace JalneRo.Comercial.NFe
                 ClsNFeInk nfeInk = (ClsNFeInk)bdsNFe.Current;
 
                 // Events apply only to model 55 (NF-e); other models, such as NFC-e, are rejected.
-                if (nfeInk.Modelo != EnumModeloNF.NFeMod55)
+                if (nfeInk.Modelo != EnumModeloNF.NFe)
                     throw new Exception("Apenas NF-e pode ter eventos.");
 
                 using (FrmEventosNFe eventos = new FrmEventosNFe(nfeInk))

@@ -43,7 +43,7 @@ namespace JalneRo.Comercial.NFe
             this.txtMotivo.Text = pMotivo;
             // Any other model falls back to the generic "Nota Fiscal" wording.
             string modeloNF = pModeloNF == EnumModeloNF.NFe ? "NF-e" :
-                              pModeloNF == EnumModeloNF.NFC ? "NFC-e" :
+                              pModeloNF == EnumModeloNF.NFCe ? "NFC-e" :
                                     "Nota Fiscal";
             // Other reason types keep the designer's title and label text.
             switch(pTipoMotivo)

@@ -112,7 +112,7 @@ namespace JalneRo.Comercial.Negociacao
                 {
                     // The credit check needs the server. It runs in the normal state, or when
                     // stand-alone but the sync link is online.
-                    if (ClsStateManager.GetInstancia().State == EnumState.Normal || ClsNortaNia.GetInstancia().OnLine)
+                    if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
                     {
                         // A null Handler skips the check. FillNegociacao assigns the client on a
                         // fresh object with no Handler, so loading from the database never

@@ -36,7 +36,7 @@ namespace JalneRo.Comercial.Negociacao
         /// <param name="pEnderecoCompleto">Propriedade da classe base.></param>
         /// <param name="pEmail">Propriedade da classe base.</param>
         public ClsNegociacaoClienteNaoCadastrado(ClsNegociacao pOwner, String pCpfCnpj, String pNome, String pEnderecoCompleto, String pEmail) : 
-            base(pCpfCnpj, pNome, pEnderecoCompleto, pEmail, (String)null)
+            base(pCpfCnpj, pNome, pEnderecoCompleto, pEmail, (FenvoVex.Componentes.Fone.ClsFone)null)
         {
             // A null owner is rejected because GetId, GetColumnDB and HashValido all dereference
             // it.

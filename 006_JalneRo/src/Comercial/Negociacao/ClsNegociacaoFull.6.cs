@@ -248,9 +248,8 @@ namespace JalneRo.Comercial.Negociacao
                 ClsStatica.SincronizarLista(_collections.ItensCancelados, pNegociacao._collections.ItensCancelados, ClsNegociacaoItemVendidoCancelado.Find);
                 ClsStatica.SincronizarLista(_collections.ItensDevolvidos, pNegociacao._collections.ItensDevolvidos, ClsNegociacaoItemDevolvido.Find);
                 ClsStatica.SincronizarLista(_acertos, pNegociacao._acertos, ClsNegociacaoAcerto.Find);
-                // Gift vouchers are synced through their own Update with the new negotiation, not
-                // through a Find lookup like the other lists.
-                ClsStatica.SincronizarLista(ValesPresente, pNegociacao.ValesPresente, vale => vale.Update(pNegociacao, null));
+                // Gift vouchers have no static Find; they are matched by id.
+                ClsStatica.SincronizarLista(ValesPresente, pNegociacao.ValesPresente, (lista, vale) => lista.Find(it => it.GetId() == vale.GetId()));
             }
             catch
             {

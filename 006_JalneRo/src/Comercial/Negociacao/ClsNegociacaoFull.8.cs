@@ -842,7 +842,7 @@ namespace JalneRo.Comercial.Negociacao
 
                                 if (!dr.IsNull("id_pc_lancamento_parcela_vale_presente"))
                                 {
-                                    var lancamento = ClsLancamentoFull.GetByParcela((long)dr["id_pc_lancamento_parcela_vale_presente"]);
+                                    var lancamento = GetLancamentoDaParcela((long)dr["id_pc_lancamento_parcela_vale_presente"]);
 
                                     parcela = lancamento?.Parcelas.Find(it => it.GetId() == (long?)dr["id_pc_lancamento_parcela_vale_presente"]);
                                 }
@@ -883,6 +883,27 @@ namespace JalneRo.Comercial.Negociacao
             }
 
             return NegociacoesFull;
+        }
+
+        /// <summary>
+        /// The ledger entry that owns the instalment, or null when the instalment row or its entry
+        /// no longer exists.
+        /// </summary>
+        internal static ClsLancamentoFull GetLancamentoDaParcela(long pIdParcela)
+        {
+            var cmd = new NpgsqlCommand("SELECT id_pc_lancamento FROM pc_lancamento_parcela WHERE id_pc_lancamento_parcela = @id_pc_lancamento_parcela;");
+            cmd.Parameters.AddWithValue("@id_pc_lancamento_parcela", pIdParcela);
+            var idLancamento = ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd);
+            if (idLancamento == null || idLancamento is DBNull)
+                return null;
+            try
+            {
+                return ClsLancamentoFull.Get((long)idLancamento);
+            }
+            catch (Exception ex) when (ex.Message == "Lançamento não encontrado.")
+            {
+                return null;
+            }
         }
     }
 }

@@ -378,7 +378,7 @@ namespace JalneRo.Comercial.Negociacao
                     ClsIcms lIcms = lProduto.GetIcmsSaidaProdOuPadrao();
                     // Only the base reduction percentage affects the base. Every other amount is
                     // zero.
-                    decimal valorBc = ClsSitTribIcms.GetValorBcIcms(PrecoLiquidoTotal, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, lIcms.PercentualReducaoBC, EnumAplicacaoMaterial.Nenhum, 0);
+                    decimal valorBc = ClsSitTribIcms.GetValorBcIcms(PrecoLiquidoTotal, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, lIcms.PercentualReducaoBC, EnumAplicacaoMaterial.REVENDA, 0);
                     return valorBc;
                 }
                 return decimal.Zero;
@@ -404,7 +404,7 @@ namespace JalneRo.Comercial.Negociacao
                 {
                     ClsProduto lProduto = (ClsProduto) GetProdutoOuServico();
                     ClsIcms lIcms = lProduto.GetIcmsSaidaProdOuPadrao();
-                    return lIcms.SitTrib.GetValorReducaoBcIcms(PrecoLiquidoTotal, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, lIcms.PercentualReducaoBC, EnumAplicacaoMaterial.Nenhum);
+                    return lIcms.SitTrib.GetValorReducaoBcIcms(PrecoLiquidoTotal, decimal.Zero, decimal.Zero, decimal.Zero, decimal.Zero, lIcms.PercentualReducaoBC, EnumAplicacaoMaterial.REVENDA);
                 }
                 return decimal.Zero;
             }
@@ -632,7 +632,7 @@ namespace JalneRo.Comercial.Negociacao
         {
             // The controller covers both this item and its product or service, so changes to
             // either update the hashes.
-            _hashController = new ClsHashController(this, new List<IHash> { this, GetProdutoOuServico() });
+            _hashController = new ClsHashController(this, new List<IHash> { this, (IHash)GetProdutoOuServico() });
         }
         #endregion
 

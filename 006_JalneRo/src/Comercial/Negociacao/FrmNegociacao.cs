@@ -105,7 +105,17 @@ namespace JalneRo.Comercial.Negociacao
         #region Métodos
         public FrmCaixaNegociacoes GetCaixaNegociacoes() => _frmCaixaNegociacoes;
 
-        public void AbrirBusca() => _display.Buscar();
+        /// <summary>
+        /// Set before the screen is shown to open the negotiation search as soon as it appears.
+        /// </summary>
+        public bool AbrirBusca { get; set; }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (AbrirBusca)
+                _display.Buscar();
+        }
 
         public void Salvar()
         {

@@ -25,7 +25,7 @@ namespace JalneRo.Comercial.Negociacao {
         /// disabled, so no field can be edited or looked up.
         /// </summary>
         public FrmNegociacaoClienteNaoCadastrado(ClsNegociacaoClienteNaoCadastrado pClienteNaoCadastrado, Boolean pReadOnly)
-            : base(Eoperacao.Ok, ClsModulo.Modulo.indefinido) {
+            : base(Eoperacao.Ok, Administrativo.Usuario.EnumModulo.indefinido) {
 
             if (pClienteNaoCadastrado == null) {
                 throw new Exception("Cliente não informado.");

@@ -212,7 +212,7 @@ namespace JalneRo.Comercial.Negociacao
             this.mskCpfCnpj.EnabledAnteriorBusca = false;
             this.mskCpfCnpj.Location = new System.Drawing.Point(74, 18);
             this.mskCpfCnpj.Mask = "AA,AAA,AAA/AAAA-99";
-            this.mskCpfCnpj.MaskDefault_User = FenvoVex.Componentes.MaskedTextBoxDefault.MasksDefault.ProcurarPorNomeFantasiaTipoPorRazaoSocial;
+            this.mskCpfCnpj.MaskDefault_User = FenvoVex.Componentes.MaskedTextBoxDefault.MasksDefault.CpfCnpj;
             this.mskCpfCnpj.Name = "mskCpfCnpj";
             this.mskCpfCnpj.ReadOnly = true;
             this.mskCpfCnpj.Size = new System.Drawing.Size(235, 20);

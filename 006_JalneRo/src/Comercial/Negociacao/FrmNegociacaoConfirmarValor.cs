@@ -196,7 +196,7 @@ namespace JalneRo.Comercial.Negociacao
             dupQtd.Name = "dupQtd";
             dupQtd.Size = new Size(222, 35);
             dupQtd.TabIndex = 0;
-            dupQtd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.DecimalDuasCasas;
+            dupQtd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             dupQtd.ValorPadrao_User = "0";
             dupQtd.ValorUpDown_User = new decimal(new int[] { 1, 0, 0, 0 });
             // 

@@ -532,7 +532,7 @@ namespace JalneRo.Comercial.Negociacao
 			this.txtDescontoPercentual.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "DescontoPercentual", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N5"));
 			this.txtDescontoPercentual.EnabledAnteriorBusca = false;
 			this.txtDescontoPercentual.Font = new System.Drawing.Font("Microsoft Sans Serif", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.txtDescontoPercentual.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.QuinhentosMilesimos;
+			this.txtDescontoPercentual.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
 			this.txtDescontoPercentual.FormatarDeAcordoComTipoValor_User = false;
 			this.txtDescontoPercentual.Location = new System.Drawing.Point(6, 142);
 			this.txtDescontoPercentual.Name = "txtDescontoPercentual";
@@ -557,7 +557,7 @@ namespace JalneRo.Comercial.Negociacao
 			this.txtAcrescimoPercentual.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "AcrescimoPercentual", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N4"));
 			this.txtAcrescimoPercentual.EnabledAnteriorBusca = false;
 			this.txtAcrescimoPercentual.Font = new System.Drawing.Font("Microsoft Sans Serif", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.txtAcrescimoPercentual.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.QuinhentosMilesimos;
+			this.txtAcrescimoPercentual.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
 			this.txtAcrescimoPercentual.FormatarDeAcordoComTipoValor_User = false;
 			this.txtAcrescimoPercentual.Location = new System.Drawing.Point(6, 81);
 			this.txtAcrescimoPercentual.Name = "txtAcrescimoPercentual";
@@ -603,7 +603,7 @@ namespace JalneRo.Comercial.Negociacao
 			this.txtAcrescimoPercentualProdutos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "AcrescimoPercentualProdutos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N4"));
 			this.txtAcrescimoPercentualProdutos.EnabledAnteriorBusca = false;
 			this.txtAcrescimoPercentualProdutos.Font = new System.Drawing.Font("Microsoft Sans Serif", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.txtAcrescimoPercentualProdutos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.QuinhentosMilesimos;
+			this.txtAcrescimoPercentualProdutos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
 			this.txtAcrescimoPercentualProdutos.FormatarDeAcordoComTipoValor_User = false;
 			this.txtAcrescimoPercentualProdutos.Location = new System.Drawing.Point(30, 95);
 			this.txtAcrescimoPercentualProdutos.Name = "txtAcrescimoPercentualProdutos";
@@ -685,7 +685,7 @@ namespace JalneRo.Comercial.Negociacao
 			this.txtAcrescimoPercentualServicos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "AcrescimoPercentualServicos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N4"));
 			this.txtAcrescimoPercentualServicos.EnabledAnteriorBusca = false;
 			this.txtAcrescimoPercentualServicos.Font = new System.Drawing.Font("Microsoft Sans Serif", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.txtAcrescimoPercentualServicos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.QuinhentosMilesimos;
+			this.txtAcrescimoPercentualServicos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
 			this.txtAcrescimoPercentualServicos.FormatarDeAcordoComTipoValor_User = false;
 			this.txtAcrescimoPercentualServicos.Location = new System.Drawing.Point(30, 95);
 			this.txtAcrescimoPercentualServicos.Name = "txtAcrescimoPercentualServicos";
@@ -847,7 +847,7 @@ namespace JalneRo.Comercial.Negociacao
 			this.txtDescontoPercentualProdutos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "DescontoPercentualProdutos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N5"));
 			this.txtDescontoPercentualProdutos.EnabledAnteriorBusca = false;
 			this.txtDescontoPercentualProdutos.Font = new System.Drawing.Font("Microsoft Sans Serif", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.txtDescontoPercentualProdutos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.QuinhentosMilesimos;
+			this.txtDescontoPercentualProdutos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
 			this.txtDescontoPercentualProdutos.FormatarDeAcordoComTipoValor_User = false;
 			this.txtDescontoPercentualProdutos.Location = new System.Drawing.Point(30, 156);
 			this.txtDescontoPercentualProdutos.Name = "txtDescontoPercentualProdutos";
@@ -948,7 +948,7 @@ namespace JalneRo.Comercial.Negociacao
 			this.txtDescontoPercentualServicos.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "DescontoPercentualServicos", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N5"));
 			this.txtDescontoPercentualServicos.EnabledAnteriorBusca = false;
 			this.txtDescontoPercentualServicos.Font = new System.Drawing.Font("Microsoft Sans Serif", 18f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.txtDescontoPercentualServicos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.QuinhentosMilesimos;
+			this.txtDescontoPercentualServicos.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
 			this.txtDescontoPercentualServicos.FormatarDeAcordoComTipoValor_User = false;
 			this.txtDescontoPercentualServicos.Location = new System.Drawing.Point(30, 156);
 			this.txtDescontoPercentualServicos.Name = "txtDescontoPercentualServicos";

@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Transactions;
+using FenvoVex.Extensions;
 
 namespace JalneRo.Comercial.OS
 {
@@ -70,7 +71,7 @@ namespace JalneRo.Comercial.OS
             {
                 // The text is parsed back into the numeric code, and ToInt receives the field name
                 // "Código".
-                _codigo = value.ToInt("Código");
+                _codigo = (int)value.ToInt64("Código");
             }
         }
 

@@ -656,7 +656,7 @@ public class ClsOSFull : ClsOS, IOSRecibo, IOS
                         // Equipment items are matched between the old and new lists by id through
                         // `FindEquipamentoItem`. This call runs inside the same transaction as the
                         // `UPDATE`, so both are committed or rolled back together.
-                        FenvoVex.ClsStatica.SincronizarLista(this._equipamentosItens, pOs._equipamentosItens, new FenvoVex.ClsStatica.FindDelegate<IDataTreatment>(this.FindEquipamentoItem));
+                        FenvoVex.ClsStatica.SincronizarLista(this._equipamentosItens, pOs._equipamentosItens, new FenvoVex.ClsStatica.FindDelegate(this.FindEquipamentoItem));
 
                         open.Commit();
                     }

@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Npgsql;
 using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.OS
@@ -352,7 +353,7 @@ namespace JalneRo.Comercial.OS
             if (sender != null && (sender.GetType().IsSubclassOf(typeof(ToolStripItem)) ||
                 typeof(ToolStripItem) == sender.GetType()))
             {
-                ((ClsOSFull)bdsOS.Current).UsuarioResponsavel = ClsUsuario.Get((long)((ToolStripItem)sender).Tag);
+                ((ClsOSFull)bdsOS.Current).UsuarioResponsavel = ClsUsuario.Get((long)((ToolStripItem)sender).Tag, null);
                 AtualizaNomeResponsavel();
             }
         }

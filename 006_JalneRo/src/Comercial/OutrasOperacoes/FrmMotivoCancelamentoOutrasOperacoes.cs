@@ -12,7 +12,7 @@ namespace JalneRo.Comercial.OutrasOperacoes
     public partial class FrmMotivoCancelamentoOutrasOperacoes : FrmModeloSimple
     {
         public FrmMotivoCancelamentoOutrasOperacoes(EnumTipoOperacaoOutrasOperacoes tipoOperacao) :
-            base(Eoperacao.Excluir, EnumModulo.indefinido)
+            base(Eoperacao.Ok, EnumModulo.indefinido)
         {
             InitializeComponent();
             // Replaces the designer's placeholder title with the operation's description.

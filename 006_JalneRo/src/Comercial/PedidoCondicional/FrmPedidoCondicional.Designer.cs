@@ -546,7 +546,7 @@ namespace JalneRo.Comercial.PedidoCondicional
             this.dupQtdAInserir.Size = new System.Drawing.Size(61, 20);
             this.dupQtdAInserir.TabIndex = 5;
             this.dupQtdAInserir.Text = "1";
-            this.dupQtdAInserir.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Quantidade;
+            this.dupQtdAInserir.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupQtdAInserir.ValorPadrao_User = "1";
             this.dupQtdAInserir.ValorUpDown_User = new decimal(new int[] {
             1,

@@ -272,74 +272,11 @@ namespace JalneRo.Estoque.NotaEntrada
             try
             {
                 var frmMenuOpcoes = new FrmMenuOpcoes("Nova Nota Fiscal");
-                // Download needs a WebView2 environment. If it cannot be created, the user is told
-                // and nothing else happens. The splash screen closes on both paths.
-                frmMenuOpcoes.AddOpcao(new UserControlOpcao("Download XML", Resources.xml_download_32, () =>
-                {
-                    Microsoft.Web.WebView2.Core.CoreWebView2Environment webView2Environment;
-                    ClsSplashScreen.Mostrar();
-                    try
-                    {
-                        webView2Environment = ClsUtilFrmInformacaoLaudo.CreateWebView2Environment(this, new string[] { "JalneRo.Comum.html.FrmXmlNota.html" });
-                    }
-                    catch (Exception err)
-                    {
-                        webView2Environment = null;
-                        MessageBox.Show($"Não foi possível instalar o Programa Edge para realizar o download.\nMotivo: {err.Message}", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
-                    ClsSplashScreen.Fechar();
-                    if (webView2Environment == null) return;
-                    ClsNotaFiscalEntradaOnLine.BaixarXMLConsultarNFe(FrmConnection.GetInstancia().ConnectionHttpHost, Program.LojaLogada.GetId(), ClsDadosEmpresa.GetInstancia().GetCNPJ(), Program.LojaLogada.GetConfigSitEscritorioCadastrado().GetLoginSitEscritorioContador(), Program.LojaLogada.GetConfigSitEscritorioCadastrado().GetSenhaSitEscritorioContador(), Program.LojaLogada.GetConfigSitEscritorioCadastrado().GetLoginSitClienteContador(), webView2Environment, false);
-                }));
-                frmMenuOpcoes.AddOpcao(new UserControlOpcao("Importar XML", Resources.xml_import_32, () =>
-                {
-                    // Several files can be chosen and are all passed to ImportarXML.
-                    // CheckFileExists is off, so names that do not exist are not blocked by the
-                    // dialog.
-                    var dlgImportarXML = new OpenFileDialog
-                    {
-                        RestoreDirectory = true,
-                        CheckPathExists = true,
-                        AddExtension = true,
-                        ShowReadOnly = true,
-                        DefaultExt = ".xml",
-                        DereferenceLinks = true,
-                        Filter = @"Arquivos XML (*.xml)|*.xml|Todos os arquivos (*.*)|*.*",
-                        FilterIndex = 1,
-                        ValidateNames = true,
-                        CheckFileExists = false,
-                        ReadOnlyChecked = true,
-                        Multiselect = true
-                    };
-                    if (dlgImportarXML.ShowDialog() == DialogResult.OK)
-                        ImportarXML(dlgImportarXML.FileNames);
-                }));
-                frmMenuOpcoes.AddOpcao(new UserControlOpcao("Avulso", Resources.file_32, () =>
-                {
-                    // A manual entry starts as model 55 and then takes the configured defaults. A
-                    // default that cannot be found leaves its field null. Any exception is
-                    // swallowed so the new record still opens.
-                    btnNovo_Click_Padrao(EnumModeloNotaEntrada.Nota55);
-                    try
-                    {
-                        ClsNotaEntradaFull notaFiscal = (ClsNotaEntradaFull)bdsNotaEntrada.Current;
-                        notaFiscal.NotaEntradaTipo = ClsNotaEntradaTipoFull.GetPreenchidoPadrao();
-                        notaFiscal.EmpresaConferenciaEntrada = ClsEmpresaConferenciaEntradaFull.GetPreenchidoPadrao();
-                        notaFiscal.EmpregadoConferenciaEntrada = ClsEmpregadoFull.GetPreenchidoPadrao();
-                        notaFiscal.EmpregadoEntrada = ClsEmpregadoFull.GetPreenchidoPadrao();
-                        notaFiscal.SitTribPisPadrao = ClsSitTribPis.Get(true).Find(x => x.Codigo == ClsConfigNotaEntrada.GetInstancia().SitTribPisNotaEntradaPadrao);
-                        notaFiscal.SitTribCofinsPadrao = ClsSitTribCofins.Get(true).Find(x => x.Codigo == ClsConfigNotaEntrada.GetInstancia().SitTribCofinsNotaEntradaPadrao);
-                        notaFiscal.SitTribConsumidorPaf = ClsSitTribIcms.Get(true).Find(it => it.GetIcmsSitTribPaf().CsosnCst == ClsConfigNotaEntrada.GetInstancia().CodigoSitTribConsumidorPafPadrao);
-                        notaFiscal.Desconto = ClsParamNotaEntrada.GetInstancia().DescontoNota;
-                        notaFiscal.Frete = ClsParamNotaEntrada.GetInstancia().FreteNota;
-                        notaFiscal.Forom = ClsParamNotaEntrada.GetInstancia().ForomNota;
-                        notaFiscal.SeguroCusto = ClsParamNotaEntrada.GetInstancia().SeguroCusto;
-                        notaFiscal.SeguroContabil = ClsParamNotaEntrada.GetInstancia().SeguroContabil;
-                        notaFiscal.SeguroNota = ClsParamNotaEntrada.GetInstancia().SeguroNota;
-                        notaFiscal.SeguroValorEsperadoNota = ClsParamNotaEntrada.GetInstancia().SeguroValorEsperadoNota;
-                    }
-                    catch { }
-                }));
+                // Each option closes the menu itself (see NovaNotaDistribuicaoDFe,
+                // NovaNotaImportarXML and NovaNotaEmBranco).
+                frmMenuOpcoes.AddOpcao(new UserControlOpcao("Download XML", Resources.xml_download_32, () => NovaNotaDistribuicaoDFe(frmMenuOpcoes)));
+                frmMenuOpcoes.AddOpcao(new UserControlOpcao("Importar XML", Resources.xml_import_32, () => NovaNotaImportarXML(frmMenuOpcoes)));
+                frmMenuOpcoes.AddOpcao(new UserControlOpcao("Avulso", Resources.file_32, () => NovaNotaEmBranco(frmMenuOpcoes, sender, e)));
                 frmMenuOpcoes.ShowDialog(this);
             }
             catch (Exception err)

@@ -312,7 +312,7 @@ namespace JalneRo.Estoque.NotaEntrada
                 if (Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().AdmCadastrosLoja)
                     strResult = CadastrarERelacionarNovosProdutos();
                 else
-                    strResult = CadastrarERelacionarNovosProdutosOutraLoja(adicionarItensOutraLoja: true).Log;
+                    strResult = CadastrarERelacionarNovosProdutosOutraLoja(confirmarJaCadastrado: true).Log;
 
                 ((ClsNotaEntradaFull)bdsNotaEntrada.Current).ItensSelecionados.ForEach(it => it.Selecionado = false);
                 this.chkSelectAllProdutos.Checked = false;
@@ -325,7 +325,7 @@ namespace JalneRo.Estoque.NotaEntrada
 
                 ComponentesValueChanged_User(this, null);
 
-                new Padroes.FrmLogResultado(strResult, "Cadastro automático finalizado", "Cadastro automático").ShowDialog();
+                new Janelas.FrmLogResultado(strResult, "Cadastro automático finalizado", "Cadastro automático").ShowDialog();
             }
             catch (Exception ex)
             {

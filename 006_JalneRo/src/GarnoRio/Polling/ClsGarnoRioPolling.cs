@@ -221,16 +221,16 @@ namespace JalneRo.GarnoRio.Polling
 
                                     var pedido = pedidoResumo.Detalhes;
                                     var negociacao = new ClsNegociacaoFull(
-                                        negociacao: new ClsNegociacao(),
-                                        descontoPercentual: pedido.DescontoPercentual,
-                                        itensVendidos: new ClsNegociacaoItemVendidoCollection(),
-                                        itensVendidosCancelados: new ClsNegociacaoItemVendidoCanceladoCollection(),
-                                        itensDevolvidos: new List<ClsNegociacaoItemDevolvido>(),
-                                        itensAcertados: new List<ClsNegociacaoAcerto>(),
-                                        valePresenteItensUtilizados: new List<ClsValePresenteItem>(),
-                                        opcaoPagamento: new ClsNegociacaoOpcaoPagamento(null, false),
-                                        parcelas: new List<ClsNegociacaoParcela>(),
-                                        usuario: null,
+                                        new ClsNegociacao(),
+                                        pedido.DescontoPercentual,
+                                        new ClsNegociacaoItemVendidoCollection(),
+                                        new ClsNegociacaoItemVendidoCanceladoCollection(),
+                                        new List<ClsNegociacaoItemDevolvido>(),
+                                        new List<ClsNegociacaoAcerto>(),
+                                        new List<ClsValePresenteItem>(),
+                                        new ClsNegociacaoOpcaoPagamento(null, false),
+                                        new List<ClsNegociacaoParcela>(),
+                                        null,
                                         0,
                                         DateTime.Now,
                                         true,
@@ -256,11 +256,11 @@ namespace JalneRo.GarnoRio.Polling
                                     {
                                         try
                                         {
-                                            negociacao.Cliente = ClsClienteFull.GetById(pedido.Cliente.IdLink, conexao: banco.Conexao);
+                                            negociacao.Cliente = ClsClienteFull.GetById(pedido.Cliente.IdLink, banco.Conexao);
                                         }
                                         catch { }
 
-                                        var ehTodoPagamentoAVista = !pedido.Parcelas.Any(it => it.TipoFormaPagamento != TipoFormaPagamentoContract.Dinheiro);
+                                        var ehTodoPagamentoAVista = !pedido.Parcelas.Any(it => it.TipoFormaPagamento != TipoFormaPagamentoContract.Entrada);
                                         if (negociacao.Cliente is null && ehTodoPagamentoAVista)
                                         {
                                             var cidade = ClsCidade.Get(pedido.Cliente.IdCidadeLink, banco.Conexao);
@@ -276,11 +276,11 @@ namespace JalneRo.GarnoRio.Polling
                                             var enderecoEmLinha = string.Join(", ", endereco);
 
                                             negociacao.Cliente = new ClsNegociacaoClienteNaoCadastrado(
-                                                negociacao: negociacao,
-                                                cpfCnpj: pedido.Cliente.CpfCnpj,
-                                                nome: pedido.Cliente.Nome,
-                                                endereco: enderecoEmLinha,
-                                                email: "");
+                                                negociacao,
+                                                pedido.Cliente.CpfCnpj,
+                                                pedido.Cliente.Nome,
+                                                enderecoEmLinha,
+                                                "");
                                         }
                                     }
 
@@ -301,7 +301,7 @@ namespace JalneRo.GarnoRio.Polling
                                     int numItemVendido = 0;
                                     pedido.Itens.ForEach(item =>
                                     {
-                                        var produto = ClsProdutoFull.Get(item.Produto.IdLink, conexao: banco.Conexao);
+                                        var produto = ClsProdutoFull.Get(banco.Conexao, pIds: new List<long> { item.Produto.IdLink }).FirstOrDefault();
                                         if (produto is null)
                                             throw new Exception($"produto \"{item.Produto.Descricao}\" não encontrado");
 
@@ -310,16 +310,20 @@ namespace JalneRo.GarnoRio.Polling
                                             numItemVendido++;
 
                                             var itemVendido = new ClsNegociacaoItemVendido(
-                                                negociacao: negociacao,
-                                                produto: produto,
-                                                quantidade: item.QtdVendido,
-                                                descontoPercentual: item.DescontoPercentual,
-                                                valorAcrescimo: item.ValorAcrescimoPadrao,
-                                                precoBrutoUnitario: item.PrecoBrutoUnitario,
-                                                idEnderecoClienteListaPrecos: 0,
-                                                idOperacaoProdutoServico: 0,
-                                                numItemNegociacao: numItemVendido,
-                                                codNcm: produto.CodNcm);
+                                                pOwner: negociacao,
+                                                pProdutoOuServico: produto,
+                                                pQtd: item.QtdVendido,
+                                                pDescontoPercentual: item.DescontoPercentual,
+                                                pValorAcrescimoPadrao: item.ValorAcrescimoPadrao,
+                                                pPrecoBrutoUnitario: item.PrecoBrutoUnitario,
+                                                pIdOsServico: 0,
+                                                pIdOsProduto: 0,
+                                                pNumeroItem: numItemVendido,
+                                                pCodNCM: produto.CodNcm,
+                                                pIdAtendimentoItem: null,
+                                                pTemTaxaServicoVinculada: false,
+                                                pGorjeta: false,
+                                                descricaoInformadaServico: null);
 
                                             negociacao.AddNewItemVendido(itemVendido);
                                         }
@@ -327,16 +331,16 @@ namespace JalneRo.GarnoRio.Polling
                                         if (item.QtdDevolvido > 0)
                                         {
                                             var itemDevolvido = new ClsNegociacaoItemDevolvido(
-                                                idEmpCick: 0,
-                                                negociacao: negociacao,
-                                                produto: produto,
-                                                quantidade: item.QtdDevolvido,
-                                                valorLiquidoUnitario: item.PrecoLiquidoUnitario,
-                                                idDevolvidoPor: 0,
-                                                unidadeDescricao: item.Produto.Unidade.Descricao,
-                                                unidadeNumeroDecimaisQuantidade: item.Produto.Unidade.NumeroCasasDecimais,
-                                                precoCusto: produto.PrecoCusto,
-                                                outrosCustos: produto.OutrosCustos);
+                                                pId: 0,
+                                                pOwner: negociacao,
+                                                pProduto: produto,
+                                                pQtd: item.QtdDevolvido,
+                                                pPrecoLiquidoUnitario: item.PrecoLiquidoUnitario,
+                                                pIdItemVendido: 0,
+                                                pDescricaoUnidadeItemVendido: item.Produto.Unidade.Descricao,
+                                                pNumeroCasasDecimaisItemVendido: item.Produto.Unidade.NumeroCasasDecimais,
+                                                pPrecoCustoUnitario: produto.PrecoCusto,
+                                                pOutrosCustosUnitario: produto.OutrosCustos);
 
                                             negociacao.AddNewItemDevolvido(itemDevolvido);
                                         }
@@ -352,10 +356,10 @@ namespace JalneRo.GarnoRio.Polling
                                         else
                                         {
                                             negociacao.AddParcela(
-                                                dias: 0,
-                                                dataVencimento: parcela.DataVencimento.DateTime,
-                                                valorPrincipal: parcela.Valor,
-                                                vinculadoFormaPagamentoVenda: parcela.ToFormaPagamentoVenda());
+                                                pId: 0,
+                                                pDataVencimento: parcela.DataVencimento.DateTime,
+                                                pValor: parcela.Valor,
+                                                pFormaPagamento: parcela.ToFormaPagamentoVenda());
                                         }
                                     });
 
@@ -364,7 +368,7 @@ namespace JalneRo.GarnoRio.Polling
                                     else
                                         negociacao.OpcaoPagamento.IsAVista = true;
 
-                                    negociacao.Save(banco.Conexao);
+                                    negociacao.Save(banco.Conexao, true); // pré-venda (TipoCaixa.PreVenda)
 
                                     Console.WriteLine($"GarnoRioPolling - OnExecuteLoop > negociacao.Save");
 
@@ -381,7 +385,7 @@ namespace JalneRo.GarnoRio.Polling
                     if (pedidosImportados.Count > 0)
                     {
                         var plural = pedidosImportados.Count > 1 ? "s" : "";
-                        FrmNotifyUser.ShowTopMost($"Novo{plural} pedido{plural} do Link Móvel\nVerifique as pré-vendas pendentes", tipoMensagem: FrmNotifyUser.EnumTipoMensagem.Information, duration: 10);
+                        FrmNotifyUser.ShowTopMost($"Novo{plural} pedido{plural} do Link Móvel\nVerifique as pré-vendas pendentes", icone: FrmNotifyUser.EnumTipoMensagem.Information, segundos: 10);
                     }
                 }
             }
@@ -410,8 +414,8 @@ namespace JalneRo.GarnoRio.Polling
             Console.WriteLine($"GarnoRioPolling - OnError - ex.Message > {ex.Message}");
 
             FrmNotifyUser.ShowTopMost("Erro ao buscar pedido do Link Móvel",
-                tipoMensagem: FrmNotifyUser.EnumTipoMensagem.Erro,
-                onClick: (_, __) =>
+                icone: FrmNotifyUser.EnumTipoMensagem.Erro,
+                click: (_, __) =>
                 {
                     new FenvoVex.Mensagem.FrmMensagemDetalhes(ex.Message).ShowDialog();
                 });

@@ -208,7 +208,7 @@ namespace JalneRo.ImpressoraFiscal.CupomFiscalUtils
         {
             get
             {
-                ClsConfigFiscalCFOP configCFOP = ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, EnumTipoOperacaoCFOP.Saida, Item.TipoTributacao == ImpressoraFiscalFramework.EnumTributacao.FF, Item.IsProdutoOuServico ? (ClsProduto)_produtoOuServico : null);
+                ClsConfigFiscalCFOP configCFOP = ClsConfigFiscal.GetInstancia().FindConfigCFOP(EnumFindConfigCFOPTipoMovimentacao.VendaCompra, EnumTipoOperacaoCFOP.SaidaParaOEstado, Item.TipoTributacao == ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria, Item.IsProdutoOuServico ? (ClsProduto)_produtoOuServico : null);
                 return configCFOP;
             }
         }

@@ -418,7 +418,7 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
                     if (FrmMensagem.ShowMsgSimNao(
                         $@"Novos parâmetros de obrigatoriedade do Bloco X encontrados.
                             Data de início: {dataInicioObrigacao:dd/MM/yyyy}
-                            Transmitir estoque: {ClsBoolean.ToStringSN(transmiteEstoque)}
+                            Transmitir estoque: {transmiteEstoque.ToStringSN()}
                         
                             Deseja atualizar agora?"
                         .TrimIdent(), "Bloco X"))
@@ -453,7 +453,7 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
         {
             // In the MGA state the check runs only while online; in any other state it always
             // runs.
-            if (ClsStateManager.GetInstancia().State != EnumAppState.MGA ||
+            if (ClsStateManager.GetInstancia().State != EnumState.StandAlone ||
                 ClsNortaNia.GetInstancia().OnLine)
             {
                 // The obligation is considered only when a PAF-ECF profile is set and either the
@@ -514,7 +514,7 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
                 }
                 catch (Exception ex)
                 {
-                    FrmMensagem.ShowMsg(ex.Message, "Atenção", icon: EnumMensagemIcon.Warning);
+                    FrmMensagem.ShowMsg(ex.Message, "Atenção", pIcone: EnumMensagemIcon.Warning);
                 }
             }
         }

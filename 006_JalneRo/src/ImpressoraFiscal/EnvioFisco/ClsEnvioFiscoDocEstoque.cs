@@ -331,10 +331,10 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
                         case ImpressoraFiscalFramework.EnumTributacao.SubstituicaoTributaria:
                             elementSituacaoTributaria.InnerText = "Substituicao tributaria";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.Isento:
+                        case ImpressoraFiscalFramework.EnumTributacao.Isencao:
                             elementSituacaoTributaria.InnerText = "Isento";
                             break;
-                        case ImpressoraFiscalFramework.EnumTributacao.NaoTributado:
+                        case ImpressoraFiscalFramework.EnumTributacao.NaoIncidencia:
                             elementSituacaoTributaria.InnerText = "Nao tributado";
                             break;
                         case ImpressoraFiscalFramework.EnumTributacao.Tributado:

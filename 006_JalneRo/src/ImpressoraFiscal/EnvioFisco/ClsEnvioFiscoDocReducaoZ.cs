@@ -256,14 +256,14 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
 
                     // Only ICMS totals are split by rate; any other tax type selects every item of
                     // that type for the day and printer, whatever its rate.
-                    if (totRz.TipoTributacao == EnumTributacao.ICMS) sql += " AND aliquota = @aliquota ";
+                    if (totRz.TipoTributacao == EnumTributacao.Tributado) sql += " AND aliquota = @aliquota ";
                     string ultimoGtinInserido = null;
                     ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(new NpgsqlCommand(sql).Apply(it =>
                     {
                         it.Parameters.AddWithValue("@data_movimento", totRz.ReducaoZ.DataMovimento);
                         it.Parameters.AddWithValue("@tipo_tributacao", (char)totRz.TipoTributacao);
                         it.Parameters.AddWithValue("@id_ecf", totRz.ReducaoZ.GetECF().GetId());
-                        if (totRz.TipoTributacao == EnumTributacao.ICMS) it.Parameters.AddWithValue("@aliquota", totRz.Aliquota);
+                        if (totRz.TipoTributacao == EnumTributacao.Tributado) it.Parameters.AddWithValue("@aliquota", totRz.Aliquota);
                     }), dr =>
                     {
                         ClsProduto lProduto = ClsProduto.GetById(dr.GetInt64(dr.GetOrdinal("id_produto")));
@@ -329,14 +329,14 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
                         XmlNode nodeValorTotalLiquido = xmlReducaoZ.CreateNode(XmlNodeType.Element, "ValorTotalLiquido", "");
                         nodeValorTotalLiquido.InnerText = dr.GetDecimal(dr.GetOrdinal("valor_total_liquido")).ToString("0.00").Trim();
                         nodeProduto.AppendChild(nodeValorTotalLiquido);
-                    }, commitConnection: false);
+                    }, pAbrirFecharConexao: false);
                 }
 
                 // These sums are built only while a debugger is attached and never go into the
                 // XML. They allow the values to be checked by hand against the partial totals.
                 if (Debugger.IsAttached)
                 {
-                    totais.Add(new KeyValuePair<string, decimal>(tot.Codigo, itensPorAliquotaETributacao.Sum(it => !it.Cancelado && !it.GetOwner().IsCupomCancelado ? it.GetValorTotalLiquido(calcularDescontoAcrescimo: true) : 0)));
+                    totais.Add(new KeyValuePair<string, decimal>(tot.Codigo, itensPorAliquotaETributacao.Sum(it => !it.Cancelado && !it.GetOwner().IsCupomCancelado ? it.GetValorTotalLiquido(pConsiderarDescontoAcrescimoGlobal: true) : 0)));
                 }
             });
 
@@ -378,13 +378,13 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
         {
             switch (pTipoTributacao)
             {
-                case EnumTributacao.ICMS:
+                case EnumTributacao.Tributado:
                     return "T" + ClsEnvioFiscoDocReducaoZ.FormatarNumerico(pValorAliquota, 2, 4);
-                case EnumTributacao.F:
+                case EnumTributacao.SubstituicaoTributaria:
                     return "F1";
-                case EnumTributacao.I:
+                case EnumTributacao.Isencao:
                     return "I1";
-                case EnumTributacao.N:
+                case EnumTributacao.NaoIncidencia:
                     return "N1";
                 default:
                     throw new Exception("Tipo de tributação não identificada.");

@@ -244,7 +244,7 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
                 var docEstoque = (ClsEnvioFiscoDocReducaoZ)bdsDocsReducaoZ[e.RowIndex];
                 // The tooltip appears only for generated documents that recorded a transmission
                 // error. Rows still in NaoGerado never show one, even if they hold error text.
-                if (docEstoque.Situacao != EnumSituacaoEnvioFiscoDoc.NaoGerado && !string.IsNullOrWhiteSpace(docEstoque.ErroUltimaTentativaTransmissao))
+                if (docEstoque.Situacao != EnumSituacaoEnvioFiscoDoc.Novo && !string.IsNullOrWhiteSpace(docEstoque.ErroUltimaTentativaTransmissao))
                 {
                     DataGridViewCell cell = dtgDocsReducaoZ.CurrentCell;
                     Rectangle rect = dtgDocsReducaoZ.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
@@ -336,7 +336,7 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
             if ((e.RowIndex >= 0) && (e.ColumnIndex == dtgDocsEstoque.Columns["ImagemErroEstoque"].Index))
             {
                 var docEstoque = (ClsEnvioFiscoDocEstoque)bdsDocsEstoque[e.RowIndex];
-                if (docEstoque.Situacao != EnumSituacaoEnvioFiscoDoc.NaoGerado && !string.IsNullOrWhiteSpace(docEstoque.ErroUltimaTentativaTransmissao))
+                if (docEstoque.Situacao != EnumSituacaoEnvioFiscoDoc.Novo && !string.IsNullOrWhiteSpace(docEstoque.ErroUltimaTentativaTransmissao))
                 {
                     DataGridViewCell cell = dtgDocsEstoque.CurrentCell;
                     Rectangle rect = dtgDocsEstoque.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);

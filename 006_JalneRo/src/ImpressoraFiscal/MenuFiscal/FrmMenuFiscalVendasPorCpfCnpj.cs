@@ -17,7 +17,7 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal {
         ButtonDefault btnAbrirLocalGeracaoArquivos;
         IContainer components = null;
 
-        public FrmMenuFiscalVendasPorCpfCnpj() : base(Usuario.EnumModulo.indefinido) {
+        public FrmMenuFiscalVendasPorCpfCnpj() : base(JalneRo.Administrativo.Usuario.EnumModulo.indefinido) {
             InitializeComponent();
 
             this.GetBtnInAlt().Text = "Gerar";

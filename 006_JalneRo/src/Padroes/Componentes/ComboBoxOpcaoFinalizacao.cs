@@ -9,6 +9,7 @@ namespace JalneRo.Padroes.Componentes
     using JalneRo.Comercial.Caixa;
 
     using static FenvoVex.ClsStatica;
+    using FenvoVex.Extensions;
     using FenvoVex.Componentes;
 
 

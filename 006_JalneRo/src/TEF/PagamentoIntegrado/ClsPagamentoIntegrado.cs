@@ -313,9 +313,9 @@ namespace JalneRo.TEF.PagamentoIntegrado {
                     _tela.StatusChanged("IMPRIMINDO COMPROVANTE...");
                     ClsImpressoraNaoFiscalComprovantes.ImprimirByConfig(Administrativo.Parametrizacoes.ConfigNegociacao.EnumConfigNegociacaoComprovante.TransacaoPOS, (configComprovante, segundaVia) => {
                         if (!ClsConfig.ModoHom && !ClsConfig.HabilitarNFCe)
-                            parcela.RetornoTEF.PrimeiraViaVenda = JalneRo.ImpressoraFiscal.ClsImpressoraFiscalRelatoriosGerenciais.MontarComprovanteTransacaoPOS(parcela.RetornoTEF.TransacaoValor, parcela.RetornoTEF.TransacaoParcela, parcela.RetornoTEF.TransacaoTipoCartao, parcela.RetornoTEF.NumeroAutorizacaoNFCe, parcela.RetornoTEF.Bandeira, parcela.RetornoTEF.TransacaoProduto, dataHoraCriacao: parcela.RetornoTEF.DataHoraCriado);
+                            parcela.RetornoTEF.PrimeiraViaVenda = JalneRo.ImpressoraFiscal.ClsImpressoraFiscalRelatoriosGerenciais.MontarComprovanteTransacaoPOS(parcela.RetornoTEF.TransacaoValor, parcela.RetornoTEF.TransacaoParcela, parcela.RetornoTEF.TransacaoTipoCartao, parcela.RetornoTEF.NumeroAutorizacaoNFCe, parcela.RetornoTEF.Bandeira, parcela.RetornoTEF.TransacaoProduto, dataHoraTransacao: parcela.RetornoTEF.DataHoraCriado);
                         else
-                            parcela.RetornoTEF.PrimeiraViaVenda = ClsImpressoraNaoFiscalComprovantes.MontarComprovanteTransacaoPOS(parcela.RetornoTEF.TransacaoValor, parcela.RetornoTEF.TransacaoParcela, parcela.RetornoTEF.TransacaoTipoCartao, parcela.RetornoTEF.NumeroAutorizacaoNFCe, parcela.RetornoTEF.Bandeira, parcela.RetornoTEF.TransacaoProduto, dataHoraCriacao: parcela.RetornoTEF.DataHoraCriado);
+                            parcela.RetornoTEF.PrimeiraViaVenda = ClsImpressoraNaoFiscalComprovantes.MontarComprovanteTransacaoPOS(parcela.RetornoTEF.TransacaoValor, parcela.RetornoTEF.TransacaoParcela, parcela.RetornoTEF.TransacaoTipoCartao, parcela.RetornoTEF.NumeroAutorizacaoNFCe, parcela.RetornoTEF.Bandeira, parcela.RetornoTEF.TransacaoProduto, dataHoraTransacao: parcela.RetornoTEF.DataHoraCriado);
                         Impressora.ImprimirCCD(new List<ITEFParcela>() { parcela }, null);
                     }, true, false);
                 } else {

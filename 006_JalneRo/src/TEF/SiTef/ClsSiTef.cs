@@ -723,7 +723,7 @@ namespace JalneRo.TEF.SiTef
 
         public override void AdministracaoPendente()
         {
-            ClsAndamentoThread.GetInstancia().Executar(_tela, AdministracaoPendenteThread);
+            ClsAndamentoThread.GetInstancia().Executar(_tela, AdministracaoPendenteThread, false);
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace JalneRo.TEF.SiTef
 
         public void TransacoesGerenciais()
         {
-            ClsAndamentoThread.GetInstancia().Executar(_tela, TransacoesGerenciais);
+            ClsAndamentoThread.GetInstancia().Executar(_tela, TransacoesGerenciais, false);
         }
 
         /// <summary>
@@ -977,7 +977,7 @@ namespace JalneRo.TEF.SiTef
 
         public void CorrespondenteBancario()
         {
-            ClsAndamentoThread.GetInstancia().Executar(_tela, CorrespondenteBancario);
+            ClsAndamentoThread.GetInstancia().Executar(_tela, CorrespondenteBancario, false);
         }
 
         /// <summary>
@@ -1674,12 +1674,12 @@ Numérico com tamanho de 8 dígitos.*/
 
             if (!_cancelarOperacao && !_retornarCampoAnterior)
             {
-                NpgsqlConnection connection = ClsBDPostgreSQL.GetNewConnectionByState();
+                NpgsqlConnection connection = ClsBDPostgreSQL.GetNewConnectionByState(true);
                 connection.Open();
                 try
                 {
                     var partesRetorno = _retorno.Split(_tela.GetSeparadorLoginSenha());
-                    var usuario = ClsUsuarioFull.Get(partesRetorno[0].Trim(), partesRetorno[1].Trim(), false, connection);
+                    var usuario = ClsUsuarioFull.Get(partesRetorno[0].Trim(), partesRetorno[1].Trim(), false, connection, false);
                     if (usuario.Perfil != EnumPerfilUsuario.Administrador)
                         throw new Exception("Informe um usuário com perfil Administrador");
                 }

@@ -48,7 +48,7 @@ namespace JalneRo.TEF.SiTef
 
         #region construtor
 
-        public FrmSiTef(ClsSiTef pSiTef) : base(Usuario.EnumModulo.indefinido)
+        public FrmSiTef(ClsSiTef pSiTef) : base(JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
 

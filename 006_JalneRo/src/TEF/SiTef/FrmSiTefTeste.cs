@@ -101,7 +101,8 @@ namespace JalneRo.TEF.SiTef
         {
             // Sells through the TEF object obtained from ClsTEF, not through the form's clisitef.
             var sitef = ClsTEF.GetInstancia().Get(EnumTipoTef.Tef);
-            sitef.Vender();
+            // Test screen: no sale or instalment is at hand, so the call goes through with none.
+            sitef.Vender(null, new System.Collections.Generic.List<ITEFParcela>());
         }
 
         private void btnInformacoesPinPad_Click(object sender, EventArgs e)

@@ -241,11 +241,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
                     WHERE id_dados_empresa_loja = @id_dados_empresa_loja
                     RETURNING id_dados_empresa_loja;");
             cmd.Parameters.Add("@id_dados_empresa_loja", NpgsqlDbType.Bigint).Value = _id;
-            cmd.Parameters.Add("@adm_cadastros_loja", NpgsqlDbType.Text).Value = _admCadastrosLoja.HasValue ? (object)_admCadastrosLoja.Value.ToString().ToLower() : DBNull.Value;
+            cmd.Parameters.Add("@adm_cadastros_loja", NpgsqlDbType.Boolean).Value = _admCadastrosLoja.HasValue ? (object)_admCadastrosLoja.Value : DBNull.Value;
             cmd.Parameters.Add("@bairro", NpgsqlDbType.Text).Value = (object)_endereco.Bairro ?? DBNull.Value;
             cmd.Parameters.Add("@cep", NpgsqlDbType.Text).Value = (object)_endereco.CEP ?? DBNull.Value;
             cmd.Parameters.Add("@cnpj", NpgsqlDbType.Text).Value = (object)_cnpj?.CNPJSemFormatacao ?? DBNull.Value;
-            cmd.Parameters.Add("@codigo", NpgsqlDbType.Text).Value = _codigo.HasValue ? (object)_codigo.Value.ToString() : DBNull.Value;
+            cmd.Parameters.Add("@codigo", NpgsqlDbType.Bigint).Value = _codigo.HasValue ? (object)_codigo.Value : DBNull.Value;
             cmd.Parameters.Add("@complemento", NpgsqlDbType.Text).Value = (object)_endereco.Complemento ?? DBNull.Value;
             cmd.Parameters.Add("@descricao", NpgsqlDbType.Text).Value = (object)_descricao ?? DBNull.Value;
             cmd.Parameters.Add("@email", NpgsqlDbType.Text).Value = (object)_endereco.Email ?? DBNull.Value;
@@ -256,7 +256,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             cmd.Parameters.Add("@logradouro", NpgsqlDbType.Text).Value = (object)_endereco.Logradouro ?? DBNull.Value;
             cmd.Parameters.Add("@nome_fantasia", NpgsqlDbType.Text).Value = (object)_nomeFantasia ?? DBNull.Value;
             cmd.Parameters.Add("@numero", NpgsqlDbType.Text).Value = (object)_endereco.Numero ?? DBNull.Value;
-            cmd.Parameters.Add("@porta", NpgsqlDbType.Text).Value = _porta.ToString();
+            cmd.Parameters.Add("@porta", NpgsqlDbType.Integer).Value = _porta;
             cmd.Parameters.Add("@razao_social", NpgsqlDbType.Text).Value = (object)_razaoSocial ?? DBNull.Value;
             cmd.Parameters.Add("@servidor", NpgsqlDbType.Text).Value = (object)_servidor ?? DBNull.Value;
             cmd.Parameters.Add("@suframa", NpgsqlDbType.Text).Value = (object)_suframa ?? DBNull.Value;
@@ -306,11 +306,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             {
                 while (reader.Read())
                 {
-                    string Texto(string pColuna) => reader.IsDBNull(reader.GetOrdinal(pColuna)) ? "" : Convert.ToString(reader.GetValue(reader.GetOrdinal(pColuna)));
+                    string Texto(string pColuna) => reader.IsDBNull(reader.GetOrdinal(pColuna)) ? "" : reader.GetString(reader.GetOrdinal(pColuna));
                     var loja = new ClsDadosEmpresaLoja(
                         reader.GetInt64(reader.GetOrdinal("id_dados_empresa_loja")),
                         Texto("descricao"),
-                        Texto("adm_cadastros_loja") == "" ? (bool?)null : Convert.ToBoolean(Texto("adm_cadastros_loja")),
+                        reader.IsDBNull(reader.GetOrdinal("adm_cadastros_loja")) ? (bool?)null : reader.GetBoolean(reader.GetOrdinal("adm_cadastros_loja")),
                         Texto("razao_social"),
                         Texto("nome_fantasia"),
                         new ClsCNPJ(Texto("cnpj")),
@@ -319,8 +319,8 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
                         null,
                         Texto("fone"),
                         Texto("servidor"),
-                        Texto("porta") == "" ? 0 : Convert.ToInt32(Texto("porta")),
-                        Texto("codigo") == "" ? (long?)null : Convert.ToInt64(Texto("codigo")),
+                        reader.IsDBNull(reader.GetOrdinal("porta")) ? 0 : reader.GetInt32(reader.GetOrdinal("porta")),
+                        reader.IsDBNull(reader.GetOrdinal("codigo")) ? (long?)null : reader.GetInt64(reader.GetOrdinal("codigo")),
                         !reader.IsDBNull(reader.GetOrdinal("inativo")) && reader.GetBoolean(reader.GetOrdinal("inativo")));
                     loja._endereco = new ClsEndereco(Texto("logradouro"), Texto("numero"), Texto("complemento"), Texto("bairro"), null, Texto("cep"), Texto("email"), "", null);
                     lojas.Add((loja, reader.IsDBNull(reader.GetOrdinal("id_cidade")) ? (long?)null : reader.GetInt64(reader.GetOrdinal("id_cidade"))));

@@ -51,11 +51,11 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
                 }
             }
         }
-        public ClsAjusteEstoque UltimoAjusteOld
+        public JalneRo.Cadastros.Produto.Log.ClsLogProdutoQtdEstoque UltimoAjusteOld
         {
             get { return this._produtoOld.UltimoAjuste; }
         }
-        public ClsAjusteEstoque UltimoAjuste
+        public JalneRo.Cadastros.Produto.Log.ClsLogProdutoQtdEstoque UltimoAjuste
         {
             get { return this._produtoNew.UltimoAjuste; }
         }

@@ -157,7 +157,7 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
             // 
             // bdsProdutoBase
             // 
-            this.bdsProdutoBase.DataSource = typeof(FenvoVex.Entidades.ClsProdutoFull);
+            this.bdsProdutoBase.DataSource = typeof(JalneRo.Cadastros.Produto.ClsProdutoFull);
             this.bdsProdutoBase.SupportsSorting_User = true;
             this.bdsProdutoBase.DataSourceChanged += new System.EventHandler(this.bdsProduto_DataSourceChanged);
             this.bdsProdutoBase.CurrentChanged += new System.EventHandler(this.bdsProduto_CurrentChanged);

@@ -4,6 +4,7 @@ using JalneRo.Padroes;
 using FenvoVex;
 using FenvoVex.Mensagem;
 using GarriLor;
+using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Cofins;
 using GarriLor.Tributacao.SitTrib.Ipi;
 using GarriLor.Tributacao.SitTrib.Pis;

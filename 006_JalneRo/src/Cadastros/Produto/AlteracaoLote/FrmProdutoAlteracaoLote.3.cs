@@ -30,7 +30,7 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
 
                 // Products are reloaded in full by id, because the picked items are plain
                 // ClsProduto objects without the data this form edits.
-                var prods = ClsProdutoFull.Get(includeFilters: ((List<ClsProduto>)sender).Select(it => it.GetId()).ToList());
+                var prods = ClsProdutoFull.Get(null, pIds: ((List<ClsProduto>)sender).Select(it => it.GetId()).ToList());
                 foreach (var prod in prods)
                 {
                     var index = novosProds.BinarySearch(prod, new Padroes.Comparers.ClsProdutoComparer());

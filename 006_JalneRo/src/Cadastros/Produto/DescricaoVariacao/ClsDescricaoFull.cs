@@ -810,7 +810,7 @@ namespace JalneRo.Cadastros.Produto.DescricaoVariacao
         {
             _produtos = new List<ClsDescricaoProduto>();
 
-            List<ClsSetorEstoqueFull> setores = ClsSetorEstoqueFull.Get();
+            List<ClsSetorEstoqueFull> setores = ClsSetorEstoqueFull.Get((Npgsql.NpgsqlConnection)null);
 
             List<ClsPontoImpressao> listaPontoImpressao = ClsPontoImpressao.Get(null, null);
 

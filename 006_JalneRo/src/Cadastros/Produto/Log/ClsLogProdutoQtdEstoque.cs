@@ -67,7 +67,9 @@ namespace JalneRo.Cadastros.Produto.Log
         /// </summary>
         public void Save(NpgsqlConnection pConexao)
         {
-            NpgsqlCommand comando = new NpgsqlCommand("INSERT INTO log_produto_qtd_estoque(id_produto, qtd_estoque_antigo, id_usuario, id_ajuste_estoque_motivo, qtd_estoque_novo) VALUES (@id_produto, @qtd_estoque_antigo, @id_usuario, @id_ajuste_estoque_motivo, @qtd_estoque_novo);", pConexao);
+            // (006 build) data_hora has no default in InkDB.001.sql, so the insert stamps it with
+            // the server time itself; rows already stored without it are read as DateTime.MinValue.
+            NpgsqlCommand comando = new NpgsqlCommand("INSERT INTO log_produto_qtd_estoque(data_hora, id_produto, qtd_estoque_antigo, id_usuario, id_ajuste_estoque_motivo, qtd_estoque_novo) VALUES (now(), @id_produto, @qtd_estoque_antigo, @id_usuario, @id_ajuste_estoque_motivo, @qtd_estoque_novo);", pConexao);
             comando.Parameters.Add("@id_produto", NpgsqlDbType.Bigint).Value = this._produto.GetId();
             comando.Parameters.Add("@qtd_estoque_antigo", NpgsqlDbType.Numeric).Value = this._produto.QtdEstoque;
             comando.Parameters.Add("@qtd_estoque_novo", NpgsqlDbType.Numeric).Value = this.QtdEstoqueNovo;
@@ -163,7 +165,7 @@ namespace JalneRo.Cadastros.Produto.Log
 
                     list.Add(new ClsLogProdutoQtdEstoque(dr.GetInt64(dr.GetOrdinal("id_log_produto_qtd_estoque")),
                                                          produto,
-                                                         (DateTime)dr.GetTimeStamp(dr.GetOrdinal("data_hora")),
+                                                         dr.IsDBNull(dr.GetOrdinal("data_hora")) ? DateTime.MinValue : (DateTime)dr.GetTimeStamp(dr.GetOrdinal("data_hora")),
                                                          dr.GetDecimal(dr.GetOrdinal("qtd_estoque_antigo")),
                                                          dr.GetDecimal(dr.GetOrdinal("qtd_estoque_novo")),
                                                          dr.IsDBNull(dr.GetOrdinal("id_usuario"))?null:usuarios.Find(u=>u.GetId() == dr.GetInt64(dr.GetOrdinal("id_usuario"))),

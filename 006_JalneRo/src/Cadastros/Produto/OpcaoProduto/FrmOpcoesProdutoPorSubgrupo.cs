@@ -6,6 +6,7 @@ using FenvoVex.Mensagem;
 using System;
 using System.ComponentModel;
 using System.Data;
+using ExcelDataReader;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -7,7 +7,7 @@ namespace JalneRo.Cadastros.Produto.VerificacaoNcm
 {
     public partial class FrmInformarNcm : FrmModeloSimple
     {
-        public FrmInformarNcm() : base(Eoperacao.alterar)
+        public FrmInformarNcm() : base(Eoperacao.alterar, JalneRo.Administrativo.Usuario.EnumModulo.cadastro_produto_virificacao_ncm)
         {
             InitializeComponent();
         }

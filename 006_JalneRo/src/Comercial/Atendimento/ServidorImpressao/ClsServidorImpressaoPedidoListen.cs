@@ -32,7 +32,7 @@ namespace JalneRo.Comercial.Atendimento.ServidorImpressao
         /// </summary>
         public ClsServidorImpressaoPedidoPolling()
         {
-            _connection = ClsBDPostgreSQL.GetNewConnectionEmRede(pooling: false).OpenAndReturn();
+            _connection = ClsBDPostgreSQL.GetNewConnectionEmRede(pPooling: false).OpenAndReturn();
             // The log flag is read once here; changing the setting needs a new instance.
             habilitarLog = Administrativo.Parametrizacoes.ConfigKeyValue.ClsConfigKeyValue.GetValue<bool>("habilitar_log_servidor_impressao", connection: _connection);
 
@@ -116,7 +116,7 @@ namespace JalneRo.Comercial.Atendimento.ServidorImpressao
                         {
                             ClsErrosLog.RegistrarErro("Conexão perdida - Reconectando", "ClsServidorImpressaoPedidoPolling");
                             _connection.Dispose();
-                            _connection = _connection = ClsBDPostgreSQL.GetNewConnectionEmRede(pooling: false).OpenAndReturn();
+                            _connection = _connection = ClsBDPostgreSQL.GetNewConnectionEmRede(pPooling: false).OpenAndReturn();
                         }
                     }
                 }
@@ -211,7 +211,7 @@ namespace JalneRo.Comercial.Atendimento.ServidorImpressao
         {
             try
             {
-                NpgsqlConnection connection = ClsBDPostgreSQL.GetNewConnectionEmRede(pooling: false);
+                NpgsqlConnection connection = ClsBDPostgreSQL.GetNewConnectionEmRede(pPooling: false);
                 try
                 {
                     connection.Open();

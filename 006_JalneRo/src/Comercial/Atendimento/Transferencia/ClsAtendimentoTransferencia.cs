@@ -168,7 +168,7 @@ namespace JalneRo.Comercial.Atendimento.Transferencia
                     itensNew.SetId(0);
                     itensNew.SetQtd(item.QtdATransferir, false);
                     itensNew.MonitorKds = itOrigem.MonitorKds?.Clone();
-                    atendimentoDestinoNew.AdicionarItem(itensNew, null);
+                    atendimentoDestinoNew.AdicionarItem(itensNew);
 
                     // Keeps the first opening time across repeated transfers, taking it from an
                     // earlier transfer record when one exists.

@@ -278,9 +278,9 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
             // The summary is built once and cached. Later changes to DataInicio do not rebuild it.
             if (_resumoCaixa == null)
             {
-                // The filter depends on configuration: test mode or NFCe enabled picks
-                // FiltrarPorEmissoesServicoNFCe, otherwise FiltrarPorEmissoesNFSeNFCe.
-                ClsRelCaixaResumoFiltros filtroCaixaResumo = new ClsRelCaixaResumoFiltros(null, this._caixaEstacao, new ClsPeriodo(_dataInicio, _dataFinal), (ClsConfig.ModoHom || ClsConfig.HabilitarNFCe) ? OpcaoFinalizacaoCaixaFiltro.FiltrarPorEmissoesServicoNFCe : OpcaoFinalizacaoCaixaFiltro.FiltrarPorEmissoesNFSeNFCe);
+                // Only finalized sales count, as in the closing screen (FrmCaixaTotal). The
+                // filter enum here has no per-document (NFS-e/NFC-e) options.
+                ClsRelCaixaResumoFiltros filtroCaixaResumo = new ClsRelCaixaResumoFiltros(null, this._caixaEstacao, new ClsPeriodo(_dataInicio, _dataFinal), OpcaoFinalizacaoCaixaFiltro.Finalizadas);
                 _resumoCaixa = new ClsRelCaixaResumo(filtroCaixaResumo, true);
             }
 

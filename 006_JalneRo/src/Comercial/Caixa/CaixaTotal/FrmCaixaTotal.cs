@@ -18,7 +18,7 @@ using System.Windows.Forms;
 using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Financeiro;
-using FrmModeloSimple = JalneRo.Padroes.FrmModeloSimple;
+using FrmModeloSimple = FenvoVex.FrmModeloSimple;
 using ClsConfig = JalneRo.Padroes.ClsConfig;
 
 namespace JalneRo.Comercial.Caixa.CaixaTotal
@@ -154,7 +154,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
                     }
                     var f = new FrmFinMovimentacao(new ClsFinMovimentacao(new List<ClsPlanoDeContasItem>() { ClsFinanceiroAdm.GetInstancia().GetDinheiro() }
                                                                          , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataInicio
-                                                                         , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where));
+                                                                         , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where, ClsFinMovimentacao.FiltroContas.todos, false));
                     f.ShowDialog();
                 }
             }
@@ -228,7 +228,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
 
                     var movimentacao = new ClsFinMovimentacao(new List<ClsPlanoDeContasItem>() { pcItem }
                                                              , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataInicio
-                                                             , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where);
+                                                             , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where, ClsFinMovimentacao.FiltroContas.todos, false);
                     var f = new FrmFinMovimentacao(movimentacao);
                     f.ShowDialog();
                 }
@@ -297,7 +297,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
                         }
                         var f = new FrmFinMovimentacao(new ClsFinMovimentacao(new List<ClsPlanoDeContasItem>() { ClsFinanceiroAdm.GetInstancia().GetCartao() }
                                                                          , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataInicio
-                                                                         , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where));
+                                                                         , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where, ClsFinMovimentacao.FiltroContas.todos, false));
                         f.ShowDialog();
                     }
                 }
@@ -381,7 +381,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
                 // closing record shows the notice instead.
                 if ((((ClsCaixaTotal)bdsCaixaTotal.Current).GetCaixaFechamento()?.Fechado ?? false))
                 {
-                    var frm = new FrmCaixaFechamentoInformado(((ClsCaixaTotal)bdsCaixaTotal.Current).GetCaixaFechamento());
+                    var frm = new FrmCaixaFechamentoInformado(((ClsCaixaTotal)bdsCaixaTotal.Current).GetCaixaFechamento(), null);
                     // This form is opened modelessly under the same owner as this window, so it
                     // can stay open while the operator pages between periods.
                     frm.Owner = Owner;
@@ -400,7 +400,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
             {
                 // The progress window runs while the report is built, which can take time. It is
                 // finished before the modal report opens, so it does not stay over the dialog.
-                this._frmProgresso = new FrmProgresso(this.Location, this.Width, this.Height);
+                this._frmProgresso = new FrmProgresso(this.Location, this.Width, this.Height, false, false);
                 this._frmProgresso.ShowAsync();
 
                 var frmRelCaixaResumo = new FrmRelCaixaResumo(new ClsRelCaixaResumoFiltros(
@@ -442,7 +442,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                this._frmProgresso = new FrmProgresso(this.Location, this.Width, this.Height);
+                this._frmProgresso = new FrmProgresso(this.Location, this.Width, this.Height, false, false);
                 this._frmProgresso.ShowAsync();
 
                 // Printing is refused when the period has no movement since the last closing.
@@ -558,7 +558,7 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
                     }
                     var f = new FrmFinMovimentacao(new ClsFinMovimentacao(new List<ClsPlanoDeContasItem>() { ClsFinanceiroAdm.GetInstancia().GetPix() }
                                                                          , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataInicio
-                                                                         , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where));
+                                                                         , ((ClsCaixaTotal)bdsCaixaTotal.Current).DataFinal, where, ClsFinMovimentacao.FiltroContas.todos, false));
                     f.ShowDialog();
                 }
             }

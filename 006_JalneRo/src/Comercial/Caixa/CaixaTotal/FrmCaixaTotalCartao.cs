@@ -57,7 +57,7 @@ using ClsConfig = JalneRo.Padroes.ClsConfig;
                 // Only the picked row's card account is passed, so the movement screen shows that
                 // one account.
                 List<ClsPlanoDeContasItem> pitens = new List<ClsPlanoDeContasItem> { ((ClsCaixaFechamentoCartao) this.bdsCaixaFechamentoCartao.Current).GetPcItemCartao() };
-                FrmFinMovimentacao movimentacao = new FrmFinMovimentacao(new ClsFinMovimentacao(pitens, this._caixaTotal.DataInicio, this._caixaTotal.DataFinal, str, ClsFinMovimentacao.FiltroContas.Todas, false));
+                FrmFinMovimentacao movimentacao = new FrmFinMovimentacao(new ClsFinMovimentacao(pitens, this._caixaTotal.DataInicio, this._caixaTotal.DataFinal, str, ClsFinMovimentacao.FiltroContas.todos, false));
                 movimentacao.ShowDialog();
                 // The cursor is reset after the modal movement dialog closes, so the wait cursor
                 // covers loading and viewing.

@@ -37,7 +37,7 @@ namespace JalneRo.Comercial.Caixa.Resumo
 
             /*=========================== Inicio formas pagamento ===========================*/
             if (pCaixa.ValorTotalVenda > 0)
-                _formasPagamento.Add(new ClsCaixaResumoFormaPagamento(this, EnumTipoFormaPagamentoCaixaResumo.Venda, pCaixa.ValorTotalVenda));
+                _formasPagamento.Add(new ClsCaixaResumoFormaPagamento(this, EnumTipoFormaPagamentoCaixaResumo.Venda, pCaixa.ValorTotalVenda, false));
             if (pCaixa.ValorTotalDevolucao > 0)
                 _formasPagamento.Add(new ClsCaixaResumoFormaPagamento(this, EnumTipoFormaPagamentoCaixaResumo.Devolucao, pCaixa.ValorTotalDevolucao, true));
             // Each settlement adds a line. Receipts come in as Recebimento, other settlements go
@@ -55,7 +55,7 @@ namespace JalneRo.Comercial.Caixa.Resumo
             // the issue flagged like the settlements.
             if (pCaixa.ValorTotalValesPresente > 0)
             {
-                _formasPagamento.Add(new ClsCaixaResumoFormaPagamento(this, EnumTipoFormaPagamentoCaixaResumo.VendaValePresente, pCaixa.ValorTotalValesPresente));
+                _formasPagamento.Add(new ClsCaixaResumoFormaPagamento(this, EnumTipoFormaPagamentoCaixaResumo.VendaValePresente, pCaixa.ValorTotalValesPresente, false));
                 _formasPagamento.Add(new ClsCaixaResumoFormaPagamento(this, EnumTipoFormaPagamentoCaixaResumo.EmissaoValePresente, pCaixa.ValorTotalValesPresente, true));
             }
             // Cash actually handed over is recorded before the instalments, so it sits ahead of

@@ -14,12 +14,16 @@ namespace JalneRo.Comercial.Caixa.Resumo
     {
         private readonly ClsCaixaResumoOperacao _operacao;
         private readonly ClsCaixaResumoFormaPagamento _formaPagamento;
-        private readonly decimal _valor;
+        private decimal _valor;
         public ClsCaixaResumoOperacao Operacao => _operacao;
         public ClsCaixaResumoFormaPagamento FormaPagamento => _formaPagamento;
         public EnumTipoFormaPagamentoCaixaResumo TipoFormaPagamento => FormaPagamento.TipoFormaPagamento;
         public string TipoFormaPagamentoDisplay => FormaPagamento.TipoFormaPagamentoDisplay;
-        public decimal Valor => _valor;
+        public decimal Valor { get => _valor; set => _valor = value; }
+        /// <summary>
+        /// Set when part of the payment was taken off because it paid for services.
+        /// </summary>
+        public bool ExceptoPorServicosVendidos { get; set; }
         public decimal ValorLiquidacao 
         { 
             get

@@ -535,8 +535,7 @@ namespace JalneRo.Comercial.Negociacao.Acerto
                 // batch with an exception, and items processed before it stay added.
                 foreach (DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber cta in (List<FenvoVex.IFrmModeloBuscaItem>)sender)
                 {
-                    DaldeVio.Financeiro.Contas.EnumSituacao situacao = FenvoVex.ClsStatica.ClsEnums.GetValueFromDescription<DaldeVio.Financeiro.Contas.EnumSituacao>(cta.Situacao);
-                    if (situacao == DaldeVio.Financeiro.Contas.EnumSituacao.Liquidada)
+                    if (cta.Liquidado)
                         throw new Exception("Parcela já liquidada.");
 
                     // Items already listed are just ticked. New receivables take interest, fine

@@ -1038,7 +1038,7 @@ namespace JalneRo.Comercial.Negociacao.Devolucao
             this.dupQtd.Size = new System.Drawing.Size(58, 20);
             this.dupQtd.TabIndex = 1;
             this.dupQtd.Text = "1";
-            this.dupQtd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Numerico;
+            this.dupQtd.TipoValor_User = FenvoVex.Componentes.DomainUpDownNumerico.TiposValorDomainUpDownNumerico.Decimal;
             this.dupQtd.ValorPadrao_User = "0";
             this.dupQtd.ValorUpDown_User = new decimal(new int[] {
             1,

@@ -139,7 +139,8 @@ namespace JalneRo.Comercial.Negociacao.Display
                         valCompAcre,
                         comp.PrecoVenda,
                         0, 0, 0,
-                        comp.GetItem().CodNcm));
+                        comp.GetItem().CodNcm,
+                        null, false, false, null));
                 }
 
                 try

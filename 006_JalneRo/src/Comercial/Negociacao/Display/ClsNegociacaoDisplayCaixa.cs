@@ -63,7 +63,33 @@ namespace JalneRo.Comercial.Negociacao.Display
         private FrmCaixa frmCaixa;
 
 
+        /// <summary>
+        /// True while tef_pendente still holds approved transactions that were neither confirmed
+        /// nor undone; the message lists them for the operator.
+        /// </summary>
+        private static bool VerificarTEFPendentes(out string pMensagem)
+        {
+            var pendentes = ClsTEFPendente.Get();
+            if (pendentes.Count == 0)
+            {
+                pMensagem = null;
+                return false;
+            }
+            var sb = new System.Text.StringBuilder();
+            sb.AppendLine("Existem transações TEF pendentes que precisam ser resolvidas antes de continuar:");
+            foreach (var pendente in pendentes)
+            {
+                var retorno = pendente.GetRetornoTef();
+                if (retorno == null)
+                    continue;
+                sb.AppendLine(string.Format("NSU {0} - {1:C2}", retorno.TransacaoNsu, retorno.TransacaoValor));
+            }
+            pMensagem = sb.ToString().TrimEnd();
+            return true;
+        }
+
         // Construtores
+
         public ClsNegociacaoDisplayCaixa(FrmNegociacao pFrmNegociacao)
             : base(pFrmNegociacao)
         {
@@ -144,7 +170,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                 // Loops until no pending TEF transaction remains. An operator cancel or any other
                 // error just shows the pending message again. Declining to resolve throws, so the
                 // checkout never opens with pending TEF.
-                while (ClsTEFPendente.VerificarTEFPendentes(out vMsg))
+                while (VerificarTEFPendentes(out vMsg))
                 {
                     if (FrmNegociacaoMsgTEFPendente.Show(vMsg) == EnumFrmNegociacaoMsgTEFPendenteResult.Ok)
                     {
@@ -180,7 +206,7 @@ namespace JalneRo.Comercial.Negociacao.Display
 
                 try
                 {
-                    envioFisco.Filtrar();
+                    envioFisco.Filtrar(null, true);
 
                     if (envioFisco.TemDocsEstoquePendentes)
                     {
@@ -486,8 +512,8 @@ namespace JalneRo.Comercial.Negociacao.Display
                        &&
                        ((this._caixa.TemProdutosVendidos || this._caixa.EmissaoNFCeProdutoFinanceiro) && (this._caixa.Nfe == null ||
                                                                                                           this._caixa.Nfe.Situacao ==
-                                                                                                          SituacaoNFe.Nenhuma ||
-                                                                                                          this._caixa.Nfe.Situacao == SituacaoNFe.DenegadaUsoInvalidado))
+                                                                                                          SituacaoNFe.EmDigitacao ||
+                                                                                                          this._caixa.Nfe.Situacao == SituacaoNFe.Denegada))
                        && (!this.GetFrmNegociacao().NegociacaoAlterada && this._caixa.GetCFeSat() == null)
                 && this._caixa.GetCFeMFe() == null;
             }
@@ -1741,14 +1767,14 @@ namespace JalneRo.Comercial.Negociacao.Display
             else if (_caixa.Nfe.Modelo == EnumModeloNF.NFCe)
             {
                 var danfeResumido = false;
-                var tipoEmissaoDanfe = GarriLor.NFe.FrmNFeSelecionarDanfeNFCe.Show(ref danfeResumido);
+                var tipoEmissaoDanfe = GarriLor.NFe.FrmNFeSelecionarDanfeNFCe.Show(out danfeResumido);
                 // Other choices from the selector do nothing.
                 switch (tipoEmissaoDanfe)
                 {
-                    case EnumTipoEmissaoDanfe.Visualizar:
+                    case EnumTipoEmissaoDanfe.Report:
                         this._caixa.Nfe.ApresentaDanfeNFCe(danfeResumido, null);
                         break;
-                    case EnumTipoEmissaoDanfe.Imprimir:
+                    case EnumTipoEmissaoDanfe.ImpressoraNaoFiscal:
                         this._caixa.ImprimirDanfeNFCeComAndamentoThread(danfeResumido);
                         break;
                 }
@@ -1903,6 +1929,18 @@ namespace JalneRo.Comercial.Negociacao.Display
         }
 
         /// <summary>
+        /// True when the nfe table holds an authorized NFC-e (model 65) issued in production.
+        /// </summary>
+        private static bool ExisteNFCeProducaoAutorizada()
+        {
+            var cmd = new NpgsqlCommand("SELECT EXISTS (SELECT 1 FROM nfe WHERE modelo = @modelo AND situacao = @situacao AND ambiente = @ambiente);");
+            cmd.Parameters.AddWithValue("@modelo", ((int)EnumModeloNF.NFCe).ToString("00"));
+            cmd.Parameters.AddWithValue("@situacao", SituacaoNFe.Autorizada.ToString());
+            cmd.Parameters.AddWithValue("@ambiente", (int)EnumAmbiente.Producao);
+            return ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd) is bool existe && existe;
+        }
+
+        /// <summary>
         /// In homologation mode with no fiscal document enabled, blocks sales once a production
         /// NFC-e or an MFe is authorized. This is skipped with a debugger attached.
         /// </summary>
@@ -1910,7 +1948,7 @@ namespace JalneRo.Comercial.Negociacao.Display
         {
             // Bloqueia emissão sem NFCe - Inicio
             if (ClsConfig.ModoHom && !ClsConfig.HabilitarNFCe && !ClsConfig.HabilitarCFeSAT && !ClsConfig.HabilitarCFeMFe
-                && (ClsNFe.ExistsNFCeProducaoAutorizada() || ClsCaixaCFeMFe.ExisteMFeAutorizado())
+                && (ExisteNFCeProducaoAutorizada() || ClsCaixaCFeMFe.ExisteMFeAutorizado())
                 && !Debugger.IsAttached)
             {
                 throw new Exception("Este terminal não está habilitado para emissão de documento fiscal.",

@@ -231,12 +231,12 @@ namespace JalneRo.Comercial.Negociacao.NotaConsumidor
             //Obtendo CFOP para verificar se é válido
             ClsNaturezaOperacao n = new ClsNaturezaOperacao(0, _cfop.Value, null, null, false);
 
-            if (n.TipoOperacao == EnumTipoOperacaoCFOP.Desconhecida)
+            if (n.TipoOperacao == EnumTipoOperacaoCFOP.TipoOperacaoInvalido)
                 throw new Exception("CFOP inválido.");
 
             // The lookup result is not kept. It runs only when the state manager or the sync link
             // reports online. Offline, validation rests only on the local CFOP type check above.
-            if (ClsStateManager.GetInstancia().State == ClsStateManager.EnumStates.Online || ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
                 ClsNaturezaOperacao.GetByCFOP(_cfop.Value);
         }
 

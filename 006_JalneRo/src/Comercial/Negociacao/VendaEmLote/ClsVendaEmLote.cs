@@ -324,7 +324,7 @@ namespace JalneRo.Comercial.Negociacao.VendaEmLote
             ReportViewer vRpt;
             ClsTables vTables = new ClsTables();
             ClsConfiguracoes vConfig = ClsConfiguracoes.Get(vTables, (NpgsqlConnection)null);
-            if (vConfig.TipoImpressaoBoleto == EnumTipoImpressaoBoleto.Carne)
+            if (vConfig.TipoImpressaoBoleto == EnumTipoImpressaoBoleto.carne)
             {
                 FrmImpressaoTipoCarne frm = null;
                 // The print forms are built on the UI thread; only their ReportViewer is used here

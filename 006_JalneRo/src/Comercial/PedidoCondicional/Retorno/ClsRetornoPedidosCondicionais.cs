@@ -75,7 +75,7 @@ namespace JalneRo.Comercial.PedidoCondicional.Retorno
         public static List<ClsRetornoPedidosCondicionais> Get(ClsPeriodo pPeriodo, ClsCliente pCliente)
         {
             List<ClsRetornoPedidosCondicionais> retorno = new List<ClsRetornoPedidosCondicionais>();
-            List<ClsUsuario> lstUsuario = ClsUsuario.Get();
+            List<ClsUsuario> lstUsuario = ClsUsuario.Get(false);
 
             String clausulaWhere = " WHERE ";
 

@@ -11,7 +11,7 @@ namespace JalneRo.ImpressoraFiscal.WebService.BlocoX
     /// </summary>
     public class ClsWsBlocoX : ClsWebService
     {
-        public ClsWsBlocoX(ICidade pCidade, EnumAmbiente pAmbiente, int? pTimeout)
+        public ClsWsBlocoX(ICidade pCidade, EnumAmbiente pAmbiente, int? pTimeout = null)
             : base(pCidade, pAmbiente, pTimeout)
         {
             //https://www.sef.sc.gov.br/servicos/servico/501/Portaria_SEF_101__XIV_Manual_de_Orientacao_ao_Contribuinte_dos_Bloco_X

@@ -110,7 +110,7 @@ namespace JalneRo.Padroes.Componentes.ImageSlider
                 _autoStateChanged_User?.Invoke(this, null);
             }
         }
-        public FrmDefault FrmParent { get; set; }
+        public FenvoVex.FrmDefault FrmParent { get; set; }
 
         /// <summary>
         /// Tamanho máximo da imagem.
@@ -631,7 +631,7 @@ namespace JalneRo.Padroes.Componentes.ImageSlider
                 {
                     // Selection mode saves the current Enabled and ReadOnly values before locking
                     // the control, so the manual-state branch can restore them later.
-                    case Estados.Selecao:
+                    case FenvoVex.FrmModeloFull.Estados.Buscando:
                         //Cria uma variável para receber se o componente estava habilitado antes do processo
                         _enabledDefault = this.imageSlider.Enabled;
 
@@ -662,31 +662,32 @@ namespace JalneRo.Padroes.Componentes.ImageSlider
                         }
                         else
                         {
-                            // Insert, Update and OperacaoForm allow editing. Visualizar shows the
-                            // control but keeps it read-only. Any state not listed throws.
+                            // Novo, Alterar and Inativo (form-driven operation) allow editing. Buscar and
+                            // Salvo show the control but keep it read-only. Any state not listed throws.
                             switch (((FrmModeloFull)sender).EstadoAtual)
                             {
-                                case Estados.Selecao:
+                                case FenvoVex.FrmModeloFull.Estados.Buscando:
                                     break;
-                                case Estados.Insert:
+                                case FenvoVex.FrmModeloFull.Estados.Novo:
                                     this.Enabled = true;
                                     this.imageSlider.Enabled = true;
                                     this.galleryControl.Enabled = true;
                                     ReadOnly_User = false;
                                     break;
-                                case Estados.Visualizar:
+                                case FenvoVex.FrmModeloFull.Estados.Buscar:
+                                case FenvoVex.FrmModeloFull.Estados.Salvo:
                                     this.Enabled = true;
                                     this.imageSlider.Enabled = true;
                                     this.galleryControl.Enabled = true;
                                     ReadOnly_User = true;
                                     break;
-                                case Estados.Update:
+                                case FenvoVex.FrmModeloFull.Estados.Alterar:
                                     this.Enabled = true;
                                     this.imageSlider.Enabled = true;
                                     this.galleryControl.Enabled = true;
                                     ReadOnly_User = false;
                                     break;
-                                case Estados.OperacaoForm:
+                                case FenvoVex.FrmModeloFull.Estados.Inativo:
                                     this.Enabled = true;
                                     this.imageSlider.Enabled = true;
                                     this.galleryControl.Enabled = true;

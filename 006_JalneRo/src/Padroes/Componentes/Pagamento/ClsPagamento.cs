@@ -858,6 +858,12 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
         public bool PossuiPagamentoTEF => ClsConfig.HabilitarTEF && Parcelas != null && Parcelas.Exists(p => p.FormaPagamento == EnumFormasPagamento.Cartao || p.FormaPagamento == EnumFormasPagamento.Pix);
         
+        /// <summary>
+        /// Pedido da tela de atendimento para emitir as NFC-e pendentes ao finalizar (conta no
+        /// balcão ou conta marcada). Só é guardado aqui, não é gravado no banco.
+        /// </summary>
+        public bool EmitirNfcPendentes { get; set; }
+
         public bool PossuiPagamentoIntegrado => Parcelas != null && Parcelas.Exists(p => p.FormaPagamento == EnumFormasPagamento.Cartao || p.FormaPagamento == EnumFormasPagamento.Pix) && new ClsConfigPagamentoIntegrado().POSs.Any();
 
         public bool TemTEFAprovado => Parcelas.Exists(p => p.IsTEFAprovado);

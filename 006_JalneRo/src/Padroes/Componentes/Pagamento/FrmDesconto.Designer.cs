@@ -142,7 +142,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtDescontoReais.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsDesconto, "DescontoReais", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtDescontoReais.EnabledAnteriorBusca = false;
             this.txtDescontoReais.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
-            this.txtDescontoReais.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Fechado;
+            this.txtDescontoReais.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
             this.txtDescontoReais.Location = new System.Drawing.Point(146, 91);
             this.txtDescontoReais.Name = "txtDescontoReais";
             this.txtDescontoReais.Size = new System.Drawing.Size(97, 35);
@@ -177,7 +177,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtValorTotal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsDesconto, "ValorTotal", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValorTotal.EnabledAnteriorBusca = false;
             this.txtValorTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
-            this.txtValorTotal.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Fechado;
+            this.txtValorTotal.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
             this.txtValorTotal.Location = new System.Drawing.Point(39, 151);
             this.txtValorTotal.Name = "txtValorTotal";
             this.txtValorTotal.Size = new System.Drawing.Size(204, 35);
@@ -195,7 +195,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtDescontoPercentual.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsDesconto, "DescontoPercentual", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N4"));
             this.txtDescontoPercentual.EnabledAnteriorBusca = false;
             this.txtDescontoPercentual.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
-            this.txtDescontoPercentual.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Fixo;
+            this.txtDescontoPercentual.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
             this.txtDescontoPercentual.Location = new System.Drawing.Point(39, 91);
             this.txtDescontoPercentual.Name = "txtDescontoPercentual";
             this.txtDescontoPercentual.Size = new System.Drawing.Size(97, 35);
@@ -212,7 +212,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtSubtotal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsDesconto, "Subtotal", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtSubtotal.EnabledAnteriorBusca = false;
             this.txtSubtotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
-            this.txtSubtotal.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Fechado;
+            this.txtSubtotal.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
             this.txtSubtotal.Location = new System.Drawing.Point(39, 29);
             this.txtSubtotal.Name = "txtSubtotal";
             this.txtSubtotal.ReadOnly = true;

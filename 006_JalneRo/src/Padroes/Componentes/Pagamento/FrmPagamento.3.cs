@@ -111,7 +111,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
                     aPagar.ForEach(it =>
                     {
-                        it.Pagamento = parcela;
+                        it.ParcelaVinculada = parcela;
                         it.Selecionado = false;
                     });
 
@@ -336,7 +336,7 @@ Remova os pagamentos para poder cancelar a taxa.");
             if (bdsPagamento.Current == null)
                 throw new Exception("Pagamento não carregado.");
 
-            if (FrmMensagem.ShowMsg("Deixar sem cliente?", Text, EnumMensagemButtons.SIM_NAO, EnumMensagemIcon.ALERTA, owner: this) == EnumMensagemResult.SIM)
+            if (FrmMensagem.ShowMsg("Deixar sem cliente?", Text, EnumMensagemButtons.SIM_NAO, EnumMensagemIcon.ALERTA, pOwner: this) == EnumMensagemResult.SIM)
             {
                 var pagamento = (ClsPagamento) bdsPagamento.Current;
                 pagamento.GetOwner().LimparCliente();
@@ -413,7 +413,7 @@ Remova os pagamentos para poder cancelar a taxa.");
                 // Values above 9,999,999 only trigger a confirmation. The default button is No.
                 if (pagamento.Parcelas.Any(it => it.Valor > 9999999))
                     if (FrmMensagem.ShowMsg($@"Existem parcelas com o valor maior que {(decimal) 9999999:C}.
-Deseja continuar?", "Confirmação", EnumMensagemButtons.SIM_NAO, EnumMensagemIcon.ALERTA, EnumMensagemDefaultButton.BUTTON2, owner: this) == EnumMensagemResult.NAO)
+Deseja continuar?", "Confirmação", EnumMensagemButtons.SIM_NAO, EnumMensagemIcon.ALERTA, EnumMensagemDefaultButton.BUTTON2, pOwner: this) == EnumMensagemResult.NAO)
                         throw new OperationCanceledException();
 
                 var totalParcelaCartao = pagamento.Parcelas.FindAll(p => p.FormaPagamento == EnumFormasPagamento.Cartao).Sum(it => it.Valor);
@@ -421,7 +421,7 @@ Deseja continuar?", "Confirmação", EnumMensagemButtons.SIM_NAO, EnumMensagemIc
                 // 50 by card is refused. Overpaying with cash is allowed, because the excess
                 // becomes change.
                 if (totalParcelaCartao > 0 && totalParcelaCartao > pagamento.ValorTotalAPagar)
-                    throw new Exception($@"A soma das parcelas em '{ConfigFormaPagamento.ClsConfigFormaPagamento.GetInstancia().DescricaoCartao}' não pode ultrapassar o valor total a pagar.");
+                    throw new Exception($@"A soma das parcelas em '{JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento.ClsConfigFormaPagamento.GetInstancia().DescricaoCartao}' não pode ultrapassar o valor total a pagar.");
 
                 // When partial payment is off, underpaying is refused only if at least one
                 // installment exists. An empty list passes this check.
@@ -512,7 +512,7 @@ Deseja continuar?", "Confirmação", EnumMensagemButtons.SIM_NAO, EnumMensagemIc
                 BringToFront();
                 Focus();
 
-                FrmMensagem.ShowMsg(e.Message, innerException: e.InnerException?.Message);
+                FrmMensagem.ShowMsg(e.Message, pDetalhes: e.InnerException?.Message);
             }
             finally
             {

@@ -321,6 +321,14 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                  Cursors.Default : dtgProdutos.Cursor;
         }
 
+        /// <summary>
+        /// Same sale item (same id and kind), whichever payment rows it was split into.
+        /// </summary>
+        private static bool MesmoItem(IPagamentoOwnerItem a, IPagamentoOwnerItem b)
+        {
+            return a.GetId() == b.GetId() && a.Tipo == b.Tipo;
+        }
+
         private void tsmDividirProduto_Click(object sender, EventArgs e)
         {
             try
@@ -332,7 +340,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
                 if (pagamento != null && pagamentoProduto != null)
                 {
-                    var produtosVinculados = pagamento.Produtos.FindAll(it => it.Item.Id == pagamentoProduto.Item.Id).ToList();
+                    var produtosVinculados = pagamento.Produtos.FindAll(it => MesmoItem(it.Item, pagamentoProduto.Item)).ToList();
 
                     // Splitting rebuilds every row of this item, so a row already linked to an
                     // instalment would lose its payment link. The split is refused while any row
@@ -359,17 +367,25 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                                 frmPagamentoNumeroPessoas.DialogResult == DialogResult.Yes) && novoNumero > 1)
                             {
                                 //Remove conjunto de pagamentos anterior
-                                pagamento.Produtos.RemoveAll(it => produtosVinculados.Any(vinculado => vinculado.Item.Id == it.Item.Id));
+                                pagamento.Produtos.RemoveAll(it => MesmoItem(it.Item, pagamentoProduto.Item));
 
-                                pagamentoProduto.Item.DividirItemEmPartes(novoNumero).ForEach(item => pagamento.Produtos.Add(new ClsPagamentoProduto(item)));
-                                CalcularTotalizadoresPagamentoAtual();
+                                // One row per payer. Each share is rounded to the cent and to the
+                                // thousandth of the quantity; the last row takes what is left, so
+                                // the rows always add up to the item. Example: 10.00 among 3
+                                // gives 3.33, 3.33 and 3.34.
+                                var item = pagamentoProduto.Item;
+                                decimal qtdParte = decimal.Round(item.Qtd / novoNumero, 3, MidpointRounding.ToEven);
+                                decimal valorParte = decimal.Round(item.PrecoLiquidoTotal / novoNumero, 2, MidpointRounding.ToEven);
+                                for (int parte = 1; parte <= novoNumero; parte++)
+                                {
+                                    bool ultima = parte == novoNumero;
+                                    pagamento.Produtos.Add(new ClsPagamentoProduto(pagamento, item,
+                                        ultima ? item.Qtd - qtdParte * (novoNumero - 1) : qtdParte,
+                                        ultima ? item.PrecoLiquidoTotal - valorParte * (novoNumero - 1) : valorParte,
+                                        pagamentoProduto.IsentoTaxaServico));
+                                }
+
                                 AtualizarTela();
-
-                                var itemPagamentoId = ((ClsPagamento)bdsPagamento.Current).Produtos.FirstOrDefault(it => it.Item.Id == ((ClsPagamentoProduto)bdsProdutos.Current).Item.Id);
-
-                                // Existing linkages no longer match the rebuilt product rows once
-                                // the item has been split, so they are removed.
-                                pagamento.Atendimento.RemoverLinkagens();
                             }
                         }
                         catch (Exception exres)
@@ -460,7 +476,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                     pagamento.Produtos.Remove(item);
                     AtualizarTela();
 
-                    FrmMensagem.ShowMsg("Item cancelado com sucesso.", this.Text, EnumMensagemButtons.Ok, default(EnumMensagemIcon), parentForm: this);
+                    FrmMensagem.ShowMsg("Item cancelado com sucesso.", this.Text, EnumMensagemButtons.Ok, default(EnumMensagemIcon), pOwner: this);
                 }
             }
             catch (Exception ex)
@@ -622,7 +638,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                     var qrCodePix = new JalneRo.Padroes.Componentes.Pix.ClsPix(pix.Chave, pix.Descricao, pix.Titular, pix.Cidade, "Pix", parcela.Valor, pix.TipoChave);
                     // The payload is built with the instalment value, so a QR code that was shown
                     // no longer matches if that value changes afterwards.
-                    if (!JalneRo.Padroes.Componentes.Pix.FrmQRCodePix.ShowQrCode(qrCodePix.GerarPayload(), parcela.Valor))
+                    if (!JalneRo.Padroes.Componentes.Pix.FrmQRCodePix.ShowQrCode(qrCodePix.GerarPayload(), parcela.Valor, 1, 1))
                         return;
                 }
             }

@@ -140,11 +140,11 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                         {
                             throw new OperationCanceledException();
                         }
-                        configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.Offline, DateTime.Now, justificativa);
+                        configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.NFCeOffLine, DateTime.Now, justificativa);
                     }
                     else
                     {
-                        configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.Normal, DateTime.Now, null);
+                        configContingencia = new ClsConfigContingencia(0, GarriLor.NFe.EnumTipoEmissao.EmissaoNormal, DateTime.Now, null);
                     }
 
                     // The setting is saved on a dedicated connection, and the tooltip and cached
@@ -186,7 +186,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
             // The check state is refreshed from the cached setting only when idle or online;
             // otherwise the menu shows whatever it showed last time.
-            if (ClsStateManager.GetInstancia().State == EnumStateManager.Idle || ClsNortaNia.GetInstancia().OnLine)
+            if (ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine)
             {
                 tsmContingenciaOffline.Checked = _configContingencia.IsNFCeOffline;
                 tsmContingenciaOffline.ToolTipText = _configContingencia.Display;

@@ -70,7 +70,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 
                         // Passes the amount received, not the amount due: with 42.50 due and 50.00
                         // paid, the caller gets 50.00.
-                        action?.Invoke(txtValorPago.Text.ToDecimal(nameFieldForException: "Valor"));
+                        action?.Invoke(FenvoVex.Extensions.ClsString.ToDecimal(txtValorPago.Text, campo: "Valor"));
                     }
                     catch (Exception objException)
                     {
@@ -240,7 +240,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtTroco.BackColor = SystemColors.Control;
             this.txtTroco.EnabledAnteriorBusca = false;
             this.txtTroco.Font = new Font("Microsoft Sans Serif", 18F);
-            this.txtTroco.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtTroco.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
             this.txtTroco.Location = new Point(39, 151);
             this.txtTroco.Name = "txtTroco";
             this.txtTroco.ReadOnly = true;
@@ -259,7 +259,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtValorPago.BackColor = SystemColors.Window;
             this.txtValorPago.EnabledAnteriorBusca = false;
             this.txtValorPago.Font = new Font("Microsoft Sans Serif", 18F);
-            this.txtValorPago.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtValorPago.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
             this.txtValorPago.Location = new Point(39, 91);
             this.txtValorPago.Name = "txtValorPago";
             this.txtValorPago.Size = new Size(204, 35);
@@ -277,7 +277,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             this.txtValorAPagar.BackColor = SystemColors.Control;
             this.txtValorAPagar.EnabledAnteriorBusca = false;
             this.txtValorAPagar.Font = new Font("Microsoft Sans Serif", 18F);
-            this.txtValorAPagar.Format_User = FormatarControle.TiposFormatacaoControle.Nenhum;
+            this.txtValorAPagar.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
             this.txtValorAPagar.Location = new Point(39, 29);
             this.txtValorAPagar.Name = "txtValorAPagar";
             this.txtValorAPagar.ReadOnly = true;

@@ -7,7 +7,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
 {
     public partial class FrmPagamentoValorEntrada : FrmModeloSimple
     {
-        public FrmPagamentoValorEntrada( Decimal pValorEntrada ) : base( Eoperacao.ConcederDesconto, JalneRo.Administrativo.Usuario.EnumModulo.indefinido )
+        public FrmPagamentoValorEntrada( Decimal pValorEntrada ) : base( Eoperacao.Ok, JalneRo.Administrativo.Usuario.EnumModulo.indefinido )
         {
             InitializeComponent();
 

@@ -10,7 +10,7 @@ namespace JalneRo.Padroes.Componentes.Pix
     public partial class FrmImpressaoQrCodePix : FrmModeloSimple
     {
         public FrmImpressaoQrCodePix()
-            : base(FrmModeloSimple.Eoperacao.Inativo)
+            : base(FrmModeloSimple.Eoperacao.Inativo, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();
@@ -19,7 +19,7 @@ namespace JalneRo.Padroes.Componentes.Pix
 
         }
         public FrmImpressaoQrCodePix(ClsQrCodePix qrCodePix)
-            : base(FrmModeloSimple.Eoperacao.Inativo)
+            : base(FrmModeloSimple.Eoperacao.Inativo, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();

@@ -158,9 +158,9 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo
                     var mensagemAlerta = $"Há {pedidosSemMesaComanda.Count} pedido(s) pendente(s) do Catálogo.";
                     FrmNotifyUser.ShowTopMost(
                         mensagemAlerta,
-                        FrmNotifyUser.EnumTipoMensagem.INFO,
-                        tempoExibicao: 10,
-                        performClick_Action: (s1, e1) =>
+                        FrmNotifyUser.EnumTipoMensagem.Information,
+                        segundos: 10,
+                        click: (s1, e1) =>
                         {
                             FrmMensagem.ShowMsg("Confira os pedidos no módulo \"Delivery - 3014\", na opção \"Importar Pedido\".", "Dica", EnumMensagemButtons.OK, EnumMensagemIcon.Informacao);
                         }

@@ -142,7 +142,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
 
         private List<IImportacaoPedidoCard> GetPedidosLojasOnline()
         {
-            return ClsLojasOnlinePedido.GetAll(onlyAtivos: true, onlyNotIntegrado: true)
+            return ClsLojasOnlinePedido.GetAll(apenasAbertos: true, apenasNaoConfirmados: true)
                 .Select(ConverterPedidoLojasOnline)
                 .ToList();
         }
@@ -161,7 +161,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
             {
                 ClsBDPostgreSQL.UsingNewConnectionEmRede((conn) =>
                 {
-                    var orderSimple = _buscaIfood.Get(conn, pollingId: e.AdditionalInformation);
+                    var orderSimple = _buscaIfood.Get(conn, pIdOrder: e.AdditionalInformation);
                     if (orderSimple != null)
                     {
                         var pedidoExistente = _pedidos.FirstOrDefault(it => it.TipoIntegrador == EnumTipoIntegrador.IFood && it.IdPedido == orderSimple.OrderId);
@@ -233,7 +233,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
                 {
                     ClsLojasOnlinePedido pedido = null;
                     ClsBDPostgreSQL.UsingNewConnectionEmRede(conn =>
-                        pedido = ClsLojasOnlinePedido.GetAll(conn, id: long.Parse(e.AdditionalInformation), onlyNotIntegrado: false).First()
+                        pedido = ClsLojasOnlinePedido.GetAll(conn, id: long.Parse(e.AdditionalInformation)).First()
                     );
                     if (pedido != null)
                     {

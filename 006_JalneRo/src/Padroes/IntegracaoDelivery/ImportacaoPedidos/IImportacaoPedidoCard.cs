@@ -17,6 +17,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
         bool TemFormaPagamento { get; }
         bool? CobrancaAntecipada { get; }
         bool Confirmado { get; }
+        /// <summary>Marcar como cancelado desmarca o confirmado (e vice-versa).</summary>
+        bool Cancelado { get; set; }
         bool Resolvido { get; }
 
         void Confirmar();

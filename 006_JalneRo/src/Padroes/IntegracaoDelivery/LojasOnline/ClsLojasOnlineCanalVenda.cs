@@ -182,7 +182,9 @@ namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline
             // rows only add products.
             ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(command, dr =>
             {
-                var canalVenda = canaisVenda.GetOrAdd(dr.Get<long>("id_lojas_online_canal_venda"), _id => new ClsLojasOnlineCanalVenda(_id, dr.Get<string>("nome"), null));
+                var idCanalVenda = dr.Get<long>("id_lojas_online_canal_venda");
+                if (!canaisVenda.TryGetValue(idCanalVenda, out var canalVenda))
+                    canaisVenda.Add(idCanalVenda, canalVenda = new ClsLojasOnlineCanalVenda(idCanalVenda, dr.Get<string>("nome"), null));
 
                 // A NULL product id means the row is an unlinked channel, not a product.
                 if (!dr.IsNull("id_lojas_online_produto"))

@@ -60,7 +60,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
                 {
                     OpcaoProdutos.Add(new ClsOpcaoProdutoSimple(
                         idLink: dr.Get<long>("id_registro", 0).ToString(),
-                        idIfood: dr.Get<string>("id_registro_ifood")
+                        nome: null,
+                        idOpcaoGrupoIfood: dr.Get<string>("id_registro_ifood")
                         ));
                 }, true);
                 return OpcaoProdutos;
@@ -116,7 +117,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
                         OpcaoProdutos.Add(new ClsOpcaoProdutoProdutoSimple(
                             idOpcaoProduto: dr.Get<string>("id_opcao_produto"),
                             idOpcaoProdutoIfood: dr.Get<string>("id_opcao_produto_ifood"),
-                            idOpcaoProdutoSankhya: dr.Get<string>("id_opcao_produto"),
+                            idLink: dr.Get<string>("id_opcao_produto"),
                             nome: dr.Get<string>("nome"),
                             limiteMinimo: dr.Get<int>("limite_minimo", 0),
                             limiteMaximo: dr.Get<int>("limite_maximo", 0),

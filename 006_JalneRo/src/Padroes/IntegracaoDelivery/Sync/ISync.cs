@@ -2,9 +2,9 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Sync
 {
     /// <summary>
     /// Sincronizacao de um tipo de registro local (TSimple) com o contrato da plataforma
-    /// (TContract).
+    /// (TContract). Each sync holds its controller and repository, released by Dispose.
     /// </summary>
-    public interface ISync<TSimple, TContract>
+    public interface ISync<TSimple, TContract> : System.IDisposable
     {
         TContract ToContract(TSimple simple);
 

@@ -73,20 +73,26 @@ namespace JalneRo.Relatorios.Financeiro.CtaPagarReceberPorCliente
                 }
 
                 // The period dates are passed even when the period type is Nenhum. The two true
-                // flags and the Venda source are fixed for this report.
+                // flags and the client source are fixed for this report.
                 _ctaAtivas = ClsContasPagarOuReceber.Get
                 (
                       null
                     , ClsContasPagarOuReceber.tipoConta.receber
                     , 0
+                    , 0M
                     , vtrPc
-                    , vtr
+                    , vtr == ClsContasPagarOuReceber.TipoPeriodo.emissao
+                    , this.uscPeriodo.DataInicial_User
+                    , this.uscPeriodo.DataFinal_User
+                    , vtr == ClsContasPagarOuReceber.TipoPeriodo.vencimento
                     , this.uscPeriodo.DataInicial_User
                     , this.uscPeriodo.DataFinal_User
                     , true
                     , true
-                    , TiposLancamentoFonte.Venda
+                    , TiposLancamentoFonte.cliente
                     , ((ClsCliente)bdsCliente.Current)?.GetId() ?? 0
+                    , null
+                    , false
                 );
 
                 // The emptiness check runs on the full query result, before entries without a

@@ -12,7 +12,7 @@ namespace JalneRo.TEF.SiTef.Bandeiras
         private System.Collections.Generic.List<ClsSitefBandeira> _bandeiras = new System.Collections.Generic.List<ClsSitefBandeira>();
 
         public FrmSitefBandeira()
-            : base(Operacao: FenvoVex.FrmModeloSimple.Eoperacao.cadastro, Modulo: Administrativo.Usuario.EnumModulo.cadastro_sitef_bandeira)
+            : base(pOperacao: FenvoVex.FrmModeloSimple.Eoperacao.cadastro, pModulo: Administrativo.Usuario.EnumModulo.cadastro_sitef_bandeira)
         {
             this.InitializeComponent();
         }

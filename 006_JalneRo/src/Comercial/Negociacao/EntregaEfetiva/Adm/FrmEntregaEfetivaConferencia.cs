@@ -142,7 +142,7 @@ namespace JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm
                             // delivery is kept and the error is shown.
                             ClsNFeFull nfe = ClsNFeFull.Get(null, (long)entregaEfetiva.IdNFe);
 
-                            nfe.Delete();
+                            nfe.Delete(null);
                         }
 
                         entregaEfetiva.Delete();

@@ -216,7 +216,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples
                 if (_pedidoContract.CupomPedido != null && _pedidoContract.CupomPedido.Id.NotIsNullOrWhiteSpace()) 
                     new ClsCatalogoService().CancelarPedido(_pedidoContract.Id, _pedidoContract.CupomPedido?.Id.ToInt64());
                 else
-                    new ClsCatalogoService().CancelarPedido(_pedidoContract.Id);
+                    new ClsCatalogoService().CancelarPedido(_pedidoContract.Id, null);
             }
             catch (Exception ex)
             {
@@ -515,7 +515,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples
 
                         IdPedidoMenuDigital = pedidoContract.MesaComanda != null ? pedidoContract.Id : (long?)null,
                         CodigoPedidoMenuDigital = pedidoContract.MesaComanda != null ? pedidoContract.Codigo : null,
-                    }, pConnection);
+                    });
                 }
                 else if (item.Produto.TipoProdutoComposicao == EnumTipoProdutoComposicao.Multisabores)
                 {
@@ -547,7 +547,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.DataSimples
                             {
                                 IdPedidoMenuDigital = pedidoContract.MesaComanda != null ? pedidoContract.Id : (long?)null,
                                 CodigoPedidoMenuDigital = pedidoContract.MesaComanda != null ? pedidoContract.Codigo : null,
-                            }, pConnection);
+                            });
                         }
                     }
                 }

@@ -32,7 +32,17 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.MenuDigital
         /// read.
         /// </summary>
         public DateTime? DataHoraCriado => Pedido?.DataHoraCriado?.Let(it => DateTime.Parse(it).ToLocalTime());
-        public string DataHoraCriadoDisplay => DataHoraCriado != null ? $"Realizado a {DataHoraCriado?.ElapsedTime()} atrás, {DataHoraCriado?.ToString("dd/MM/yyyy HH:mm")}" : "";
+        public string DataHoraCriadoDisplay => DataHoraCriado != null ? $"Realizado a {TempoDecorrido(DataHoraCriado.Value)} atrás, {DataHoraCriado?.ToString("dd/MM/yyyy HH:mm")}" : "";
+        /// <summary>
+        /// Tempo desde pData na maior unidade inteira: "3 dia(s)", "2 hora(s)" ou "5 minuto(s)".
+        /// </summary>
+        private static string TempoDecorrido(DateTime pData)
+        {
+            var decorrido = DateTime.Now - pData;
+            if (decorrido.TotalDays >= 1) return $"{(int)decorrido.TotalDays} dia(s)";
+            if (decorrido.TotalHours >= 1) return $"{(int)decorrido.TotalHours} hora(s)";
+            return $"{Math.Max(0, (int)decorrido.TotalMinutes)} minuto(s)";
+        }
         public string PedidoCodigoDisplay => $"Pedido #{Pedido.Codigo}";
         public string MesaComandaDisplay => $"{ClsConfigGeral.GetComandaOuMesaDisplay(!Pedido.MesaComanda.IsMesa)} {Pedido.MesaComanda.Numero}";
 

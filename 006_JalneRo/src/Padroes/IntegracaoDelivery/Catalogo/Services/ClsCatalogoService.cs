@@ -220,7 +220,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services
                     throw new Exception($@"Módulo de {ClsConfigGeral.GetComandaOuMesaDisplay(false).ToLower()} desabilitado.");
 
                 if (configMesaComanda.MesaOuComanda && !contract.MesaComanda.IsMesa)
-                    throw new Exception($@"Módulo de {ClsConfigGeral.GetComandaOuMesaDisplay().ToLower()} desabilitado.");
+                    throw new Exception($@"Módulo de {ClsConfigGeral.GetComandaOuMesaDisplay(true).ToLower()} desabilitado.");
 
                 ClsMesa mesa = null;
                 ClsComanda comanda = null;

@@ -174,7 +174,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Config
                     if (diferenca.TotalMinutes > 10)
                     {
                         string description = "Erro - Verifique a estação responsável pelos pedidos do iFood.";
-                        EnumTipoMensagem tipoNotify = EnumTipoMensagem.Error;
+                        EnumTipoMensagem tipoNotify = EnumTipoMensagem.Erro;
                         int periodoExibicaoSegundos = 0;
                         EventHandler callBackDoubleClick = (s1, e1) =>
                         {

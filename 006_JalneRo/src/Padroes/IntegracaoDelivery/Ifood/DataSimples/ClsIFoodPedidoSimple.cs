@@ -207,7 +207,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.DataSimples
                     try
                     {
                         database.BeginWork();
-                        var lOrder = _buscaIfood.Get(idDisplay: IdIFood);
+                        var lOrder = _buscaIfood.Get(pIdPedido: IdIFood);
                         var atendimento = this.Atendimento.Clone();
 
                         if (lOrder is null)

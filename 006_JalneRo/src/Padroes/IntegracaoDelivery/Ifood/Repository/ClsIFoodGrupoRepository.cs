@@ -60,8 +60,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
             _banco.ExecutaLeitura(command, dr =>
             {
                 grupos.Add(new ClsIFoodGrupoSimple(
-                    id: dr.Get<string>("id_prod_grupo")
-                    , id_ifood: dr.Get<string>("id_prod_grupo_ifood")
+                    idLink: dr.Get<string>("id_prod_grupo")
+                    , id_prod_grupo_Ifood: dr.Get<string>("id_prod_grupo_ifood")
                     , descricao: dr.Get<string>("descricao")
                     , inativo: dr.Get<bool>("inativo")
                     , ordem: dr.Get<long?>("ordem")
@@ -98,8 +98,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
             _banco.ExecutaLeitura(command, dr =>
             {
                 grupos.Add(new ClsIFoodGrupoSimple(
-                    id: dr.Get<string>("id_prod_grupo")
-                    , id_ifood: dr.Get<string>("id_prod_grupo_ifood")
+                    idLink: dr.Get<string>("id_prod_grupo")
+                    , id_prod_grupo_Ifood: dr.Get<string>("id_prod_grupo_ifood")
                     , descricao: dr.Get<string>("descricao")
                     , inativo: dr.Get<bool>("inativo")
                     , ordem: null

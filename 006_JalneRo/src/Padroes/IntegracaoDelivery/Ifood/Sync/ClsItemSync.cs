@@ -88,7 +88,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
         {
             // Inativo maps to "UNAVAILABLE", otherwise "AVAILABLE"; Ordem is truncated to int, so
             // 2.9 becomes 2.
-            return new ClsProductItemCategoryContract(simple.ExternalCode, simple.Inativo ? "UNAVAILABLE" : "AVAILABLE", new ClsPriceContract(simple.PrecoVenda), (int)simple.Ordem);
+            return new ClsProductItemCategoryContract(simple.ExternalCode, simple.Inativo ? "UNAVAILABLE" : "AVAILABLE", new ClsPriceContract(simple.PrecoVenda, null, null), (int)simple.Ordem);
         }
     }
 }

@@ -291,7 +291,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                                 var opcao = option.ExternalCode?.Let(externalCode =>
                                 {
                                     long id = option.ExternalCode.ExtrairNumeros().ToLong();
-                                    return ClsAtendimentoItemOpcao.GetBy(idProduto: id).FirstOrDefault();
+                                    return ClsAtendimentoItemOpcao.GetBy(produtoOpcaoItemId: id).FirstOrDefault();
                                 });
 
                                 if ((i - 1) > 0)
@@ -337,7 +337,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                                     if (opcaoOwner != null)
                                         throw new Exception("\"" + option.Name + "\" não sincronizado pelo aplicativo.");
 
-                                    opcaoOwner = ClsAtendimentoItemOpcao.GetBy(idProduto: option.ExternalCode.ExtrairNumeros().ToLong()).FirstOrDefault();
+                                    opcaoOwner = ClsAtendimentoItemOpcao.GetBy(produtoOpcaoItemId: option.ExternalCode.ExtrairNumeros().ToLong()).FirstOrDefault();
                                     misto.Opcoes.Add(new ClsAtendimentoItemOpcao(opcaoOwner?.Descricao ?? "iFood", opcaoOwner?.LimiteMinimoOpcoesOwner, opcaoOwner?.LimiteMaximoOpcoesOwner, option.Name, option.UnitPrice, true));
                                     break;
 

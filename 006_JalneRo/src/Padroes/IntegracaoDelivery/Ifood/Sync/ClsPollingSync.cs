@@ -75,14 +75,14 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
         {
             var simple = new LinkData.ClsAtendimentoDeliveryIfoodPollingSimple
                 (
-                    id_atendimento_delivery_ifood_polling: null
-                    , full_code: contract.FullCode
+                    idAtendimentoDeliveryIFoodPolling: null
+                    , fullCode: contract.FullCode
                     , code: contract.Code
-                    , orderid: contract.OrderId
-                    , created_at: contract.CreatedAt
+                    , orderId: contract.OrderId
+                    , createdAt: contract.CreatedAt
                     , id: contract.Id
-                    , inserido_no_link: false
-                    , metadata: new JavaScriptSerializer().Serialize(contract.MetaData)
+                    , verificado: false
+                    , metada: new JavaScriptSerializer().Serialize(contract.MetaData)
                 );
 
             return simple;
@@ -116,7 +116,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                 // Clicking the pop-up opens a tip saying where the pending orders can be viewed.
                 FrmNotifyUser.ShowTopMost(
                     message: mensagem,
-                    tipo: FrmNotifyUser.EnumTipoMensagem.Alternar,
+                    icone: FrmNotifyUser.EnumTipoMensagem.Alerta,
                     segundos: 10,
                     (s, e) => FrmMensagem.ShowMsg(
                         "Confira os pedidos no módulo \"Delivery - 3014\", na opção \"Pedidos\".",

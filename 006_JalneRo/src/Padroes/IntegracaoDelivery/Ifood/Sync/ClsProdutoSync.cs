@@ -65,7 +65,10 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Sync
                0, 0,
                contract.Serving,
                contract.DietaryRestrictions,
-               contract.Image
+               contract.Image,
+               null,
+               null,
+               null
             );
 
             return simple;

@@ -42,7 +42,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market
 
         private static MemoryStream GetStream(Image obj)
         {
-            return ClsStatica.ClsImageUtils.GetResizedImage(obj);
+            // Sent in the image's own format (the key carries that extension), at original size.
+            return new MemoryStream(ClsStatica.Converter.ImageToByte(obj, obj.RawFormat));
         }
 
 

@@ -44,14 +44,14 @@ public class ClsPlug4MarketPolling
             var orderData = ClsPlug4MarketOrderResource.GetById(order.IdExterno, connection);
 
             var pedido = new ClsLojasOnlinePedido(
-                IdPedido: 0L,
-                IdExterno: orderData.IdExterno,
-                Marketplace: orderData.SaleChannel.ToString(),
-                Status: orderData.Status,
-                Payload: JsonConvert.SerializeObject(orderData),
-                null,
-                DataCriacao: orderData.CreatedAt ?? DateTime.Now,
-                DataAtualizacao: orderData.UpdatedAt ?? DateTime.Now
+                id: 0L,
+                idExterno: orderData.IdExterno,
+                saleChannelId: orderData.SaleChannel.ToString(),
+                status: orderData.Status,
+                metadata: JsonConvert.SerializeObject(orderData),
+                dataHoraConfirmado: null,
+                dataHoraCriado: orderData.CreatedAt ?? DateTime.Now,
+                dataHoraAtualizado: orderData.UpdatedAt ?? DateTime.Now
             );
 
             // The upsert and the remote confirmation run in one transaction, so a failed confirm

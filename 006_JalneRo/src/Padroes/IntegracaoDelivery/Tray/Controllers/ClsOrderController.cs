@@ -254,7 +254,11 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers
                         true,
                         null,
                         null,
-                        null
+                        null,
+                        null,
+                        null,
+                        null,
+                        true // conta digital ignorada, como no pedido Plug4Market (pago na loja online)
                     )
             );
 

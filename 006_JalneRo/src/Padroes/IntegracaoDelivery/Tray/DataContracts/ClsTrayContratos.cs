@@ -142,6 +142,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.DataContracts
         public String MarketplaceName { get; set; }
         [JsonProperty("marketplace_document")]
         public String MarketplaceDocument { get; set; }
+        [JsonProperty("payment_responsible_document")]
+        public String PaymentResponsibleDocument { get; set; }
     }
 
     #endregion

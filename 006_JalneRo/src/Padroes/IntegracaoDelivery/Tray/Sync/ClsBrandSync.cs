@@ -29,9 +29,9 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Sync
         /// </summary>
         public void Sync()
         {
-            // Only active brands are sent; inactive ones already in the store are neither updated
-            // nor removed.
-            System.Collections.Generic.List<Cadastros.Marca.ClsMarca> listaMarcas = Cadastros.Marca.ClsMarca.Get(ativo: true);
+            // Only brands of products shown on the store are sent; others already in the store are
+            // neither updated nor removed.
+            System.Collections.Generic.List<Cadastros.Marca.ClsMarca> listaMarcas = Cadastros.Marca.ClsMarca.Get(pComProdutoSincronizadoTray: true);
             foreach (Cadastros.Marca.ClsMarca m in listaMarcas)
             {
                 // IdTray 0 marks a brand the store has not seen yet; any other value is treated as
@@ -58,7 +58,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Sync
                 // The store id is saved at once, so a later Sync updates this brand instead of
                 // creating a duplicate; if saving fails, the next run creates it again.
                 m.IdTray = response.Id.Value;
-                m.Update(m);
+                m.Update(m, null);
             }
             catch (System.Exception e)
             {

@@ -41,7 +41,7 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Taxas
                 comando.Parameters.AddWithNullableValue("@dataFinal", periodoFinalizacao?.DataFinal);
             }
             comando.Connection = ClsBDPostgreSQL.GetInstancia().Conexao;
-            // fecharConexao is false, so the shared connection stays open after reading.
+            // pAbrirFecharConexao is false, so the shared connection stays open after reading.
             ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(comando, dr =>
             {
                 taxasAtendimento.Add(new ClsTaxaAtendimento(dr.Get<long>("venda_codigo"),

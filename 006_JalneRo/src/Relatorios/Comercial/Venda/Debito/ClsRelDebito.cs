@@ -22,15 +22,20 @@ namespace JalneRo.Relatorios.Comercial.Venda.Debito
                 // list of receivables.
                 if(_ctaAtivas == null)
                 {
+                    // Open receivables whose source is the client, with no period filter.
                     _ctaAtivas = ClsContasPagarOuReceber.Get(null,
                         ClsContasPagarOuReceber.tipoConta.receber,
                         0,
+                        0M,
                         null,
-                        ClsContasPagarOuReceber.TipoPeriodo.cadastro,
+                        false,
                         DateTime.Now,
                         DateTime.Now,
-                        true, true, DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.Venda,
-                        _cliente.GetId(), null);
+                        false,
+                        DateTime.Now,
+                        DateTime.Now,
+                        true, true, DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente,
+                        _cliente.GetId(), null, false);
                 }
                 return _ctaAtivas;
             }

@@ -291,7 +291,8 @@ namespace JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE
                 {
                     cfeMFE.MeiosPagamento.Add(new ClsCFeMFEMeioPagamento(
                         (EnumCFeMeioPagamento)(mp.SelectSingleNode("cMP").InnerText.ToInt()),
-                        mp.SelectSingleNode("vMP").InnerText.Replace(".", ",").ToDecimal()));
+                        mp.SelectSingleNode("vMP").InnerText.Replace(".", ",").ToDecimal(),
+                        mp.SelectSingleNode("cAdmC") != null ? long.Parse(mp.SelectSingleNode("cAdmC").InnerText) : (long?)null));
                 });
                 pgto.SelectSingleNode("vTroco")?.Apply(it =>
                 {
@@ -313,7 +314,8 @@ namespace JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE
                     entrega.SelectSingleNode("xBairro")?.InnerText,
                     ClsCidade.Get(
                         entrega.SelectSingleNode("xMun")?.InnerText,
-                        entrega.SelectSingleNode("UF")?.InnerText
+                        entrega.SelectSingleNode("UF")?.InnerText,
+                        false
                     ).FirstOrDefault(), "", "", "", "");
             });
 

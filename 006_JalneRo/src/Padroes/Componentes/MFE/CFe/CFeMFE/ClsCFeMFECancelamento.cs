@@ -102,7 +102,7 @@ namespace JalneRo.Padroes.Componentes.MFE.CFe.CFeMFE
                         xmlDoc.SelectSingleNode("//enderEmit/nro")?.InnerText,
                         xmlDoc.SelectSingleNode("//enderEmit/xCpl")?.InnerText,
                         xmlDoc.SelectSingleNode("//enderEmit/xBairro")?.InnerText,
-                        ClsCidade.Get(piNomeCidade: xmlDoc.SelectSingleNode("//enderEmit/xMun")?.InnerText).FirstOrDefault(),
+                        ClsCidade.Get(xmlDoc.SelectSingleNode("//enderEmit/xMun")?.InnerText, null, false).FirstOrDefault(),
                         "",
                         "",
                         "",

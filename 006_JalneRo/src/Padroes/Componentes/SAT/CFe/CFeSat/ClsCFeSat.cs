@@ -387,7 +387,9 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe.CFeSat {
                                         arquivoXML.SelectSingleNode("//enderEmit/nro")?.InnerText,
                                         arquivoXML.SelectSingleNode("//enderEmit/xCpl")?.InnerText,
                                         arquivoXML.SelectSingleNode("//enderEmit/xBairro")?.InnerText,
-                                        ClsDadosEmpresa.GetInstancia().Cidade
+                                        ClsDadosEmpresa.GetInstancia().Cidade,
+                                        arquivoXML.SelectSingleNode("//enderEmit/CEP")?.InnerText,
+                                        null, null, null
                     ),
                 Cnpj = arquivoXML.SelectSingleNode("//emit/CNPJ")?.Let(it => it.InnerText) ?? "",
                 InscricaoEstadual = arquivoXML.SelectSingleNode("//emit/IE")?.Let(it => it.InnerText) ?? "",
@@ -538,7 +540,8 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe.CFeSat {
                             // still produces a value.
                             cfeSat.MeiosPagamento.Add(new ClsCFeSatMeioPagamento(
                                     (EnumCFeMeioPagamento) mp.SelectSingleNode("cMP").InnerText.ToInt(),
-                                    mp.SelectSingleNode("vMP").InnerText.Replace(".", ",").ToDecimal()
+                                    mp.SelectSingleNode("vMP").InnerText.Replace(".", ",").ToDecimal(),
+                                    mp.SelectSingleNode("cAdmC") != null ? long.Parse(mp.SelectSingleNode("cAdmC").InnerText) : (long?)null
                                 )
                             );
                         });
@@ -570,8 +573,10 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe.CFeSat {
                     entrega.SelectSingleNode("xBairro")?.InnerText,
                     ClsCidade.Get(
                         entrega.SelectSingleNode("xMun")?.InnerText,
-                        entrega.SelectSingleNode("UF")?.InnerText
-                    ).FirstOrDefault()
+                        entrega.SelectSingleNode("UF")?.InnerText,
+                        false
+                    ).FirstOrDefault(),
+                    null, null, null, null
                 );
             });
 

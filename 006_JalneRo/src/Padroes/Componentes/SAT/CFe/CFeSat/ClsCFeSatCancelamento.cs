@@ -70,7 +70,9 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe.CFeSat
                         xmlDoc.SelectSingleNode("//enderEmit/nro")?.InnerText,
                         xmlDoc.SelectSingleNode("//enderEmit/xCpl")?.InnerText,
                         xmlDoc.SelectSingleNode("//enderEmit/xBairro")?.InnerText,
-                        ClsCidade.Get(xmlDoc.SelectSingleNode("//enderEmit/xMun")?.InnerText).FirstOrDefault()
+                        ClsCidade.Get(xmlDoc.SelectSingleNode("//enderEmit/xMun")?.InnerText, null, false).FirstOrDefault(),
+                        xmlDoc.SelectSingleNode("//enderEmit/CEP")?.InnerText,
+                        null, null, null
                     ),
                     Cnpj = (xmlDoc.SelectSingleNode("//emit/CNPJ"))?.Let(it => it.InnerText) ?? "",
                     InscricaoEstadual = (xmlDoc.SelectSingleNode("//emit/IE"))?.Let(it => it.InnerText) ?? "",

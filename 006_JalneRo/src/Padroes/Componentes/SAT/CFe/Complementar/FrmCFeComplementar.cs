@@ -209,7 +209,7 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe.Complementar
                         }
                         catch (Exception ex)
                         {
-                            JalneRo.Componentes.ClsErrosLog.RegistrarErro(ex.Message, "FrmCFeComplementar.tsmCancelarCFe_Click");
+                            JalneRo.Padroes.ClsErrosLog.RegistrarErro(ex.Message, "FrmCFeComplementar.tsmCancelarCFe_Click");
                             pErroOcorrido(ex);
                         }
                         finally

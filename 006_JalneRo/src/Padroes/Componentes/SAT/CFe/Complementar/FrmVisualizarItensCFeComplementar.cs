@@ -74,9 +74,9 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe.Complementar
                 // since the last receipt.
                 if (_existeItemAlterado)
                 {
-                    _caixa.TransmitirCFeSat(cfeComplementar: true, cfeComp: _cfeSat);
+                    _caixa.TransmitirCFeSat(isCFeComplementar: true, cfeSatOrigem: _cfeSat);
 
-                    FrmMensagem.ShowMsg("CF-e complementar emitido com sucesso.", "CF-e Complementar", icon: EnumMensagemIcon.Info);
+                    FrmMensagem.ShowMsg("CF-e complementar emitido com sucesso.", "CF-e Complementar", pIcone: EnumMensagemIcon.Info);
                     this.Close();
                 }
                 else

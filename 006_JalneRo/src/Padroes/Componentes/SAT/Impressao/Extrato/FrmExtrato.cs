@@ -18,13 +18,13 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato
         /// Binds no coupon, so the binding sources keep only the type schemas set in
         /// InitializeComponent.
         /// </summary>
-        public FrmExtrato() : base(Eoperacao.Excluir)
+        public FrmExtrato() : base(Eoperacao.Imprimir, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();
         }
 
-        public FrmExtrato(ClsCFeSat pCFeSat, bool pCFeSimplificado, bool pSegundaVia, string informacoesAdicionaisForaDoXML) : base(Eoperacao.Excluir)
+        public FrmExtrato(ClsCFeSat pCFeSat, bool pCFeSimplificado, bool pSegundaVia, string informacoesAdicionaisForaDoXML) : base(Eoperacao.Imprimir, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();

@@ -14,7 +14,7 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato
     {
         #region Constructor
 
-        public FrmExtratoCancelamento(ClsCFeSatCancelamento pCFeSatCancelamento) : base(Eoperacao.Excluir)
+        public FrmExtratoCancelamento(ClsCFeSatCancelamento pCFeSatCancelamento) : base(Eoperacao.Imprimir, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();

@@ -13,7 +13,7 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido
     {
         #region Constructor
 
-        public FrmExtratoCancelamentoReduzido(ClsCFeSatCancelamento pCFeSatCancelamento) : base(Eoperacao.Excluir)
+        public FrmExtratoCancelamentoReduzido(ClsCFeSatCancelamento pCFeSatCancelamento) : base(Eoperacao.Imprimir, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();

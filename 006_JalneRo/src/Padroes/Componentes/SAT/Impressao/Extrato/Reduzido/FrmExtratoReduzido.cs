@@ -14,13 +14,13 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido
     {
         #region Constructor
 
-        public FrmExtratoReduzido() : base(Eoperacao.Excluir)
+        public FrmExtratoReduzido() : base(Eoperacao.Imprimir, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();
         }
 
-        public FrmExtratoReduzido(ClsCFeSat pCFeSat, bool pCFeSimplificado, string informacoesAdicionaisForaDoXML) : base(Eoperacao.Excluir)
+        public FrmExtratoReduzido(ClsCFeSat pCFeSat, bool pCFeSimplificado, string informacoesAdicionaisForaDoXML) : base(Eoperacao.Imprimir, JalneRo.Administrativo.Usuario.EnumModulo.indefinido)
         {
             InitializeComponent();
             EstadoInativo();

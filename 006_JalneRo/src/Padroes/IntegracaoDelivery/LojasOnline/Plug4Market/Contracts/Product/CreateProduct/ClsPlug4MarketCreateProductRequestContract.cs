@@ -95,6 +95,11 @@ namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Contracts.P
 		/// minimumStock comes before price and costPrice after ncm), so check positional calls by
 		/// name when you add or reorder parameters.
 		/// </summary>
+		/// <summary>
+		/// For building with an object initializer (the product upload fills each field).
+		/// </summary>
+		public ClsPlug4MarketCreateProductRequestContract() { }
+
 		public ClsPlug4MarketCreateProductRequestContract(string productId, string productName, string sku, string name, bool? active, string brand, string description, string announcementId, int? width, int? height, int? length, int? weight, decimal? stock, decimal? minimumStock, decimal? price, string model, string ean, string ncm, decimal? costPrice, List<string> images, List<ClsPlug4MarketCreateProductMetafieldContract> metafields, ClsPlug4MarketCreateProductCustomCategoryContract customCategory, List<ClsPlug4MarketCreateProductSalesChannelContract> salesChannels)
 		{
 			this.ProductId = productId;

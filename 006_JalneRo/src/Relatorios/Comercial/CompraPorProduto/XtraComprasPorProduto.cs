@@ -1,0 +1,37 @@
+namespace JalneRo.Relatorios.Comercial.CompraPorProduto
+{
+    /// <summary>
+    /// Relatório "Compras por produto" no período pedido ao abrir.
+    /// </summary>
+    public class XtraComprasPorProduto : DevExpress.XtraReports.UI.XtraReport
+    {
+        public XtraComprasPorProduto()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Um relatório novo a cada abertura, para que parâmetros e dados não passem de uma para outra.
+        /// </summary>
+        public static void Show(System.Windows.Forms.Form mdiParent)
+        {
+            ClsDevExpressUtils.ShowRelDevExpress(new XtraComprasPorProduto(), Administrativo.Usuario.EnumModulo.rel_compras_produto, mdiParent);
+        }
+
+        private void InitializeComponent()
+        {
+            ClsRelatorioTabela.Montar(this, "Compras por produto", @"SELECT produto.produto_codigo AS codigo, produto.descricao, SUM(nota_entrada_item.qtd_produto) AS qtd,
+    SUM(nota_entrada_item.qtd_produto * nota_entrada_item.valor_bruto_unitario) AS valor_total
+FROM nota_entrada_item
+INNER JOIN nota_entrada ON nota_entrada.id_nota_entrada = nota_entrada_item.id_nota_entrada
+INNER JOIN produto ON produto.id_produto = nota_entrada_item.id_produto
+WHERE nota_entrada.data_emissao BETWEEN @paramDataInicial AND @paramDataFinal
+GROUP BY produto.produto_codigo, produto.descricao
+ORDER BY produto.descricao", true,
+                ("codigo", "Código", 80F),
+                ("descricao", "Produto", 340F),
+                ("qtd", "Qtd.", 100F),
+                ("valor_total", "Valor total", 130F));
+        }
+    }
+}
