@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
+using JalneRo.Padroes;
+using JalneRo.StateManagement;
+using LinkConfig;
+using Tests.Schema;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+
+namespace Tests.JalneRo
+{
+	/// <summary>
+	/// Points the main program at the scratch database of the BancoDados collection, as a station's settings file names it:
+	/// a copy of the shipped Link Pro.exe.config with that database, online (EmRede). The program's singletons are global, so
+	/// the tests that use it run in the BancoDados collection.
+	/// </summary>
+	public static class ClsJalneRoBanco
+	{
+		private static string _pasta;
+
+		public static void Apontar(ClsBancoDadosFixture banco)
+		{
+			if (_pasta == null)
+			{
+				_pasta = Path.Combine(Path.GetTempPath(), "jalnero_" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(_pasta);
+				File.Copy(Path.Combine(ClsConfig.LocalInstalacaoSistema, FrmConfig.ARQUIVO_CONFIG_LINK_PRO), Path.Combine(_pasta, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
+			}
+			if (ClsConfig.BDDatabase == banco.Database)
+				return;
+			ClsBDPostgreSQL.Destruct();
+			ClsDadosEmpresa.Destruct();
+			ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = banco.Database });
+			ClsStateManager.GetInstancia().AtualizarEstado(ClsBDPostgreSQL.GetInstancia().Conexao);
+		}
+	}
+}
