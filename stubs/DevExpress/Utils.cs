@@ -278,6 +278,9 @@ namespace DevExpress.Utils.Svg
 	[Serializable]
 	public class SvgImage
 	{
+		public SvgImage() { }
+		/// <summary>Read from a picture file, as a form's resources keep it.</summary>
+		public SvgImage(System.IO.Stream stream) { Image = new Bitmap(System.Drawing.Image.FromStream(stream)); }
 		public Image Image { get; set; }
 	}
 }
