@@ -190,7 +190,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_connectionComplete == null)
-                    _connectionComplete = new EventConnectionComplete(value);
+                    _connectionComplete = value;
                 else
                     _connectionComplete += value;
             }
@@ -581,6 +581,16 @@ namespace JalneRo.Padroes
         public void ExecutaQuery(NpgsqlCommand pCommand) => ExecutaQuery(pCommand, false);
 
         /// <summary>
+        /// The code adds a parameter without a value to send NULL (Npgsql 2 did so); Npgsql 4
+        /// refuses such a parameter ("must be set"), so it gets DBNull here.
+        /// </summary>
+        private static void ParametrosSemValorNulos(NpgsqlCommand pCommand)
+        {
+            foreach (NpgsqlParameter parametro in pCommand.Parameters)
+                if (parametro.Value == null) parametro.Value = DBNull.Value;
+        }
+
+        /// <summary>
         /// Commands without a connection run on the shared main connection, with the
         /// reset-and-retry and rollback handling. Commands that carry their own connection get none
         /// of that. pAbrirFecharConexao requires such a connection and opens and closes it around
@@ -588,6 +598,7 @@ namespace JalneRo.Padroes
         /// </summary>
         public void ExecutaQuery(NpgsqlCommand pCommand, bool pAbrirFecharConexao)
         {
+            ParametrosSemValorNulos(pCommand);
             if (pAbrirFecharConexao && pCommand.Connection == null)
                 throw new Exception("Informe a conexão em pCommand para tratar a conexão.");
 
@@ -655,6 +666,7 @@ namespace JalneRo.Padroes
         /// </summary>
         public NpgsqlDataReader ExecutaQueryComLeitura(NpgsqlCommand pCommand)
         {
+            ParametrosSemValorNulos(pCommand);
             if (pCommand.Connection == null)
             {
                 pCommand.Connection = this.Conexao;
@@ -712,6 +724,7 @@ namespace JalneRo.Padroes
         /// </summary>
         public object ExecutaQueryScalar(NpgsqlCommand pCommand, bool pAbrirFecharConexao)
         {
+            ParametrosSemValorNulos(pCommand);
             if (pAbrirFecharConexao && pCommand.Connection == null)
                 throw new Exception("Informe a conexão em pCommand para tratar a conexão.");
 
@@ -876,16 +889,18 @@ namespace JalneRo.Padroes
                 {
                     // The password and user id are cut out of the connection string by locating
                     // the key, skipping past '=' and stopping at the next ';'. Both values are
-                    // upper-cased because the comparison below is case-insensitive.
+                    // upper-cased because the comparison below is case-insensitive. The keys are
+                    // looked up in the upper-cased string: Npgsql 4 writes them as "Username" and
+                    // "Password" once open, as GetNewConnection does before.
                     curr_pass = this.Conexao.ConnectionString.ToUpper()
-                        .Remove(0, this.Conexao.ConnectionString.IndexOf("PASSWORD"));
+                        .Remove(0, this.Conexao.ConnectionString.ToUpper().IndexOf("PASSWORD"));
 
                     curr_pass = curr_pass.Remove(0, curr_pass.IndexOf('=') + 1);
 
                     curr_pass = curr_pass.Remove(curr_pass.IndexOf(';'), curr_pass.Length - curr_pass.IndexOf(';'));
 
                     curr_login = this.Conexao.ConnectionString.ToUpper()
-                        .Remove(0, this.Conexao.ConnectionString.IndexOf("USER ID"));
+                        .Remove(0, this.Conexao.ConnectionString.ToUpper().IndexOf("USERNAME"));
 
                     curr_login = curr_login.Remove(0, curr_login.IndexOf('=') + 1);
 
@@ -1505,14 +1520,16 @@ namespace JalneRo.Padroes
 
             string aux = "Server=" + pServer +
                            ";Port=" + pPort +
-                           ";User Id=" + pLogin +
+                           ";Username=" + pLogin +
                            ";Password=" + pPassword +
                            ";Database=" + pDatabase +
                            (pSyncNotification ? ";SyncNotification=true" : "") +
                            szPooling + 
                            (pConnectionTimeout.HasValue ? $";timeout={pConnectionTimeout.Value}" : "") +
                            ";CommandTimeout=" + COMMAND_TIMEOUT_DEFAULT.ToString() +
-                           ";ApplicationName="+ ClsConfig.NomeProduto + " <" + ClsStatica.GetApplicationId() + ">";
+                           ";ApplicationName="+ ClsConfig.NomeProduto + " <" + ClsStatica.GetApplicationId() + ">" +
+                           // Npgsql 4 drops the password from ConnectionString once open unless told to keep it; Conectar reads it.
+                           ";Persist Security Info=true";
             
             var conn = new NpgsqlConnection(aux);
             return conn;

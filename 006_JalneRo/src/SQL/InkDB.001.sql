@@ -188,15 +188,15 @@ CREATE TABLE usuario (
 	alterar_ncm boolean NOT NULL DEFAULT false,
 	acesso_opcoes_caixa_negociacao boolean NOT NULL DEFAULT false,
 	altera_juro_multa_desc_receb_pag boolean NOT NULL DEFAULT false,
-	permitir_cancelamentos boolean NOT NULL DEFAULT false,
-	permitir_cancelar_venda boolean NOT NULL DEFAULT false,
-	permitir_excluir_venda boolean NOT NULL DEFAULT false,
-	permitir_excluir_pagamento_atendimento boolean NOT NULL DEFAULT false,
+	permitir_cancelamentos boolean DEFAULT false,
+	permitir_cancelar_venda boolean DEFAULT false,
+	permitir_excluir_venda boolean DEFAULT false,
+	permitir_excluir_pagamento_atendimento boolean DEFAULT false,
 	exibir_lista_usuario_finalizar_venda boolean NOT NULL DEFAULT false,
 	permite_alterar_data_ultima_verificacao_cliente boolean NOT NULL DEFAULT false,
 	permitir_finalizar_atendimento boolean NOT NULL DEFAULT false,
 	permitir_transferencia_itens_atendimento boolean NOT NULL DEFAULT false,
-	permitir_excluir_entrega_efetiva boolean NOT NULL DEFAULT false
+	permitir_excluir_entrega_efetiva boolean DEFAULT false
 );
 
 CREATE TABLE login_log (
@@ -643,7 +643,7 @@ CREATE TABLE config_negociacao (
 	informar_autenticar_usuario boolean,
 	linhas_grupos_atendimento integer DEFAULT 0,
 	minimo_digitos_busca_produto integer,
-	n_colunas_padrao_impressora_fiscal integer,
+	n_colunas_padrao_impressora_fiscal integer DEFAULT 30,
 	negociacao_gaveta_aberta boolean DEFAULT false,
 	obrigar_utilizacao_condicao_pagamento boolean DEFAULT false,
 	permite_alterar_caixa boolean DEFAULT false,
@@ -3372,7 +3372,7 @@ CREATE TABLE ordem_pagamento_transacao (
 	codigo_autorizacao text,
 	codigo_transacao text,
 	data_hora_transacao timestamp,
-	forma_pagamento integer,
+	forma_pagamento text,
 	id_ordem_pagamento bigint,
 	id_transacao bigint,
 	nome_adquirente text,
@@ -3848,7 +3848,7 @@ CREATE TABLE dfe (
 	tipo text,
 	tipo_manifestacao text,
 	tipo_operacao integer,
-	xml_zip text
+	xml_zip bytea
 );
 
 CREATE TABLE ecf (
@@ -4322,7 +4322,7 @@ CREATE TABLE nfe_config (
 	email_msg_auto text,
 	email_msg_auto_nfce text,
 	enviar_campos_reforma_tributaria boolean DEFAULT false,
-	id_csc integer,
+	id_csc bigint,
 	id_transportadora bigint,
 	indicador_finalizacao integer,
 	indicador_presenca integer,
@@ -5309,6 +5309,21 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER valida_horario AFTER INSERT ON caixa_fechamento FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
 CREATE TRIGGER valida_horario_caixa AFTER INSERT ON caixa FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
 CREATE TRIGGER remove_produto AFTER DELETE ON prod_descricao_variacao_item_produto FOR EACH ROW EXECUTE FUNCTION fnc_trigger_sem_acao();
+
+-- The customer report filters on the salesman of the customer's last sale
+-- (cliente.id_usuario_ultimo_vendedor, ClsRelCliente); a sale is finished when its caixa row is written.
+CREATE OR REPLACE FUNCTION fnc_cliente_ultimo_vendedor() RETURNS trigger AS $$
+BEGIN
+	UPDATE cliente SET id_usuario_ultimo_vendedor = n.id_usuario
+	FROM negociacao n
+	WHERE n.id_negociacao = NEW.id_negociacao AND n.venda AND n.id_usuario IS NOT NULL AND cliente.id_cliente = n.id_cliente;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_cliente_ultimo_vendedor AFTER INSERT ON caixa FOR EACH ROW WHEN (NEW.id_negociacao IS NOT NULL)
+	EXECUTE FUNCTION fnc_cliente_ultimo_vendedor();
+
 -- A deleted source reopens the parcel it settled (ClsLancamentoFull.Update switches this off while it replaces the sources).
 CREATE OR REPLACE FUNCTION fnc_pc_lancamento_fonte_delete() RETURNS trigger AS $$
 BEGIN

@@ -147,11 +147,11 @@ namespace GarriLor.InformacaoComplementar {
             // Exactly one of the two situation columns gets the code, depending on the regime. The
             // other gets a parameter with no value set.
             if(_regimeTributario == EnumTipoRegimeTributario.SIMPLES) {
-                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Numeric).Value = _sitTribIcms.Codigo;
-                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Numeric);
+                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Text).Value = _sitTribIcms.Codigo;
+                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Text);
             } else {
-                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Numeric);
-                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Numeric).Value = _sitTribIcms.Codigo;
+                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Text);
+                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Text).Value = _sitTribIcms.Codigo;
             }
 
             // The header and all its exceptions are written in one transaction. The header insert
@@ -185,11 +185,11 @@ namespace GarriLor.InformacaoComplementar {
             dbComm.Parameters.Add("@id_fisc_informacao_complementar", NpgsqlDbType.Bigint).Value = pInformacaoComplementarSitTrib._informacaoComplementar.GetId();
             dbComm.Parameters.Add("@regime_tributario", NpgsqlDbType.Integer).Value = (int) pInformacaoComplementarSitTrib._regimeTributario;
             if(pInformacaoComplementarSitTrib._regimeTributario == EnumTipoRegimeTributario.SIMPLES) {
-                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Numeric).Value = pInformacaoComplementarSitTrib._sitTribIcms.Codigo;
-                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Numeric);
+                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Text).Value = pInformacaoComplementarSitTrib._sitTribIcms.Codigo;
+                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Text);
             } else {
-                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Numeric);
-                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Numeric).Value = pInformacaoComplementarSitTrib._sitTribIcms.Codigo;
+                dbComm.Parameters.Add("@sit_trib_icms_simples", NpgsqlDbType.Text);
+                dbComm.Parameters.Add("@sit_trib_icms_normal", NpgsqlDbType.Text).Value = pInformacaoComplementarSitTrib._sitTribIcms.Codigo;
             }            
             dbComm.Parameters.Add("@id_fisc_informacao_complementar_sit_trib", NpgsqlDbType.Bigint).Value = _id;
 

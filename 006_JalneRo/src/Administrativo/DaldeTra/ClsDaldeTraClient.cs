@@ -294,7 +294,7 @@ namespace JalneRo.Administrativo.DaldeTra {
                 //com o pid da notificação é possível identificar o ip da estação que mandou a notificação nesse evento
                 var connection = ClsBDPostgreSQL.GetNewConnectionEmRede(true, false); //Connection
                 connection.Open();
-                var cmd = new NpgsqlCommand("SELECT (string_to_array(client_addr::TEXT, '/'))[1] FROM pg_stat_activity WHERE procpid = @pid ;");
+                var cmd = new NpgsqlCommand("SELECT (string_to_array(client_addr::TEXT, '/'))[1] FROM pg_stat_activity WHERE pid = @pid ;");
                 cmd.Parameters.Add("@pid", NpgsqlTypes.NpgsqlDbType.Integer).Value = _pid;
                 cmd.Connection = connection;
                 var ret = cmd.ExecuteScalar();

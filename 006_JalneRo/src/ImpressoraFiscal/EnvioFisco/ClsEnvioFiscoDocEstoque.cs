@@ -167,7 +167,7 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco
 	                    ),
 	                    itens_nota_entrada_periodo AS (
 		                    SELECT 
-			                    id_produto, SUM(valor_icms) AS icms, MAX(valor_bc_icms_st) AS bc_st, SUM(valor_icms_st) AS valor_icms_st
+			                    id_produto, SUM(nota_entrada_item.valor_icms) AS icms, MAX(nota_entrada_item.valor_bc_icms_st) AS bc_st, SUM(nota_entrada_item.valor_icms_st) AS valor_icms_st
 		                    FROM 
 			                    nota_entrada_item
 			                    INNER JOIN nota_entrada using(id_nota_entrada)

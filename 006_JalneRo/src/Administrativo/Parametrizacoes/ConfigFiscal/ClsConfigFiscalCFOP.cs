@@ -171,8 +171,6 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                     INNER JOIN natureza_operacao ON natureza_operacao.id_natureza_operacao = config_cfop.id_natureza_operacao;"
             );
             NpgsqlDataReader reader = null;
-            // Neither branch disposes the reader or the command, so the caller's connection stays
-            // busy with this reader.
             if (pConnection == null)
             {
                 reader = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd);
@@ -198,6 +196,8 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
                     (EnumTipoCFOP)reader.GetInt32(reader.GetOrdinal("tipo"))
                 ));
             }
+            // Closed here, or the connection stays busy with this reader.
+            reader.Close();
 
             // Sorted for display by type description, then by CFOP text; the sort is on the
             // string, so "5102" comes after "10000".

@@ -23,6 +23,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.TicketMedio
             ClsRelatorioTabela.Montar(this, "Ticket médio por vendedor", @"SELECT negociacao.nome_usuario AS vendedor, COUNT(*) AS qtd_vendas, SUM(negociacao.valor_total_venda) AS valor_total,
     SUM(negociacao.valor_total_venda) / COUNT(*) AS ticket_medio
 FROM negociacao
+INNER JOIN caixa ON caixa.id_negociacao = negociacao.id_negociacao AND NOT COALESCE(caixa.inativo, false)
 WHERE negociacao.venda AND negociacao.data::date BETWEEN @paramDataInicial AND @paramDataFinal
 GROUP BY negociacao.nome_usuario
 ORDER BY negociacao.nome_usuario", true,
