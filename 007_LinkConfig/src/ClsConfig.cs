@@ -1986,7 +1986,9 @@ namespace LinkConfig
         {
             get
             {
-                return Path.Combine(Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.Windows)),
+                // The root of the system drive; where there is no Windows folder (Mono), the root of the temp folder's drive.
+                string lWindows = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
+                return Path.Combine(Path.GetPathRoot(lWindows != "" ? lWindows : Path.GetTempPath()),
                     "Mibedex");
             }
         }

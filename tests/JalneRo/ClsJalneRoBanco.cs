@@ -18,7 +18,9 @@ namespace Tests.JalneRo
 	{
 		private static string _pasta;
 
-		public static void Apontar(ClsBancoDadosFixture banco)
+		public static void Apontar(ClsBancoDadosFixture banco) => Apontar(banco.Database);
+
+		public static void Apontar(string pBanco)
 		{
 			if (_pasta == null)
 			{
@@ -26,11 +28,11 @@ namespace Tests.JalneRo
 				Directory.CreateDirectory(_pasta);
 				File.Copy(Path.Combine(ClsConfig.LocalInstalacaoSistema, FrmConfig.ARQUIVO_CONFIG_LINK_PRO), Path.Combine(_pasta, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
 			}
-			if (ClsConfig.BDDatabase == banco.Database)
+			if (ClsConfig.BDDatabase == pBanco)
 				return;
 			ClsBDPostgreSQL.Destruct();
 			ClsDadosEmpresa.Destruct();
-			ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = banco.Database });
+			ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = pBanco, BDDatabaseLocal = pBanco + "_local" });
 			ClsStateManager.GetInstancia().AtualizarEstado(ClsBDPostgreSQL.GetInstancia().Conexao);
 		}
 	}

@@ -39,7 +39,7 @@ namespace Tests.Schema
 			}
 		}
 
-		private static void Executar(string database, string sql, bool transacao = false)
+		internal static void Executar(string database, string sql, bool transacao = false)
 		{
 			using (var connection = new NpgsqlConnection(ConnectionStringDe(database)))
 			{

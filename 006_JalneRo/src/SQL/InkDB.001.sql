@@ -1336,7 +1336,7 @@ CREATE TABLE cidade (
 	codigo_cidade text,
 	descricao text,
 	inativo boolean DEFAULT false,
-	populacao integer,
+	populacao integer DEFAULT 0,
 	sigla_estado text
 );
 
@@ -2437,7 +2437,7 @@ CREATE TABLE negociacao (
 	opcao_pagamento text,
 	orcamento_codigo bigint,
 	pre_venda_codigo bigint,
-	senha_atendimento bigint,
+	senha_atendimento bigint DEFAULT 0,
 	tipo text,
 	tipo_pagamento_desconto_condicional integer,
 	valor_entrada numeric,

@@ -21,7 +21,7 @@ namespace JalneRo.Cadastros.Produto
     public partial class ClsProdutoFull : ClsProduto, IDataTreatment
     {
         private List<ClsTabelaPrecoProduto> tabelaPrecoProdutos;
-        public List<ClsTabelaPrecoProduto> tabelaPrecoProdutosAlterados;
+        public List<ClsTabelaPrecoProduto> tabelaPrecoProdutosAlterados = new List<ClsTabelaPrecoProduto>();
 
         public bool MontarProdutoCompostoFazerVenda { get; set; }
 

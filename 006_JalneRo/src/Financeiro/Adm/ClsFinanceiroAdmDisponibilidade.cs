@@ -168,7 +168,7 @@ namespace JalneRo.Financeiro.Adm
                     ClsPlanoDeContasItem.GetByCodigo(
                         dr.GetString(dr.GetOrdinal("pc_item")), false)
                     ));
-            });
+            }, true);
 
             return disponibilidades;
         }
