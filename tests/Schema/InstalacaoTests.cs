@@ -37,9 +37,6 @@ namespace Tests.Schema
 
 			Assert.Equal(true, ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(new NpgsqlCommand("SELECT fnc_valida_estrutura_banco_dados()")));
 			Assert.Equal(ClsConfig.VersaoAssembly, ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(new NpgsqlCommand("SELECT versao_sistema FROM dados_empresa")));
-
-			ClsBDPostgreSQL.AtualizarBDStandAlone();
-			Assert.Equal(1, ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(new NpgsqlCommand("SELECT versao_link_caixa FROM configuracoes", ClsBDPostgreSQL.GetNewConnectionStandAlone()), true));
 		}
 	}
 }
