@@ -136,6 +136,8 @@ namespace DevExpress.XtraEditors
 
 	public class ListBoxControl : ListBox, ISupportInitialize
 	{
+		/// <summary>Takes any IEnumerable (a plain ListBox wants an IList or IListSource).</summary>
+		public new object DataSource { get => base.DataSource; set => base.DataSource = value is IList || value is IListSource || !(value is IEnumerable e) ? value : e.Cast<object>().ToList(); }
 		public void BeginInit() { }
 		public void EndInit() { }
 	}

@@ -402,7 +402,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		internal abstract Control HostControl { get; }
 
-		public object DataSource => _gridControl?.DataSource;
+		/// <summary>The bound list, as the rows are read (a DataTable gives its DataView).</summary>
+		public object DataSource => List;
 		internal IList List => _gridControl?.List;
 		public virtual int RowCount => List?.Count ?? 0;
 

@@ -227,6 +227,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public override void RefreshData()
 		{
 			if (UpdateLock > 0) return;
+			// A view with no columns gets one per field of the data source (PopulateColumns refreshes again).
+			if (Columns.Count == 0 && List != null && ListBindingHelper.GetListItemProperties(List).Count > 0) { PopulateColumns(); return; }
 			_building = true;
 			try
 			{

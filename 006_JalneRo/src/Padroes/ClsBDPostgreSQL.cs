@@ -172,7 +172,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_connectionFailed == null)
-                    _connectionFailed = new EventConnectionFailed(value);
+                    _connectionFailed = value;
                 else
                     _connectionFailed += value;
             }
@@ -238,7 +238,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_beforeUpdateBD == null)
-                    _beforeUpdateBD = new EventBeforeUpdateBD(value);
+                    _beforeUpdateBD = value;
                 else
                     _beforeUpdateBD += value;
             }
@@ -263,7 +263,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_beforeUpdatingBD == null)
-                    _beforeUpdatingBD = new EventUpdatingBD(value);
+                    _beforeUpdatingBD = value;
                 else
                     _beforeUpdatingBD += value;
             }
@@ -288,7 +288,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_afterUpdatingBD == null)
-                    _afterUpdatingBD = new EventUpdatingBD(value);
+                    _afterUpdatingBD = value;
                 else
                     _afterUpdatingBD += value;
             }
@@ -313,7 +313,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_afterUpdateBD == null)
-                    _afterUpdateBD = new EventAferUpdateBD(value);
+                    _afterUpdateBD = value;
                 else
                     _afterUpdateBD += value;
             }
@@ -331,7 +331,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_beforeUpdateBDStandAlone == null)
-                    _beforeUpdateBDStandAlone = new EventBeforeUpdateBDStandAlone(value);
+                    _beforeUpdateBDStandAlone = value;
                 else
                     _beforeUpdateBDStandAlone += value;
             }
@@ -349,7 +349,7 @@ namespace JalneRo.Padroes
             add
             {
                 if (_updatingBDStandAlone == null)
-                    _updatingBDStandAlone = new EventUpdatingBDStandAlone(value);
+                    _updatingBDStandAlone = value;
                 else
                     _updatingBDStandAlone += value;
             }

@@ -63,6 +63,7 @@ CREATE TABLE dados_empresa (
 	id_dados_empresa bigserial PRIMARY KEY,
 	versao_sistema text NOT NULL,
 	versao_sistema_sincronizada text,
+	versao_app_balanco text,
 	data_ultima_atualizacao timestamp,
 	id_cliente_licenca bigint NOT NULL DEFAULT 0,
 	dias_tolerancia_licenca_vencida integer NOT NULL DEFAULT 4,
@@ -358,7 +359,7 @@ CREATE TABLE config_catalogo (
 	endereco_site_menu_digital text,
 	formas_pagamento_entrega_retirada text,
 	foto_capa bytea,
-	id_dispositivo_polling bigint,
+	id_dispositivo_polling text,
 	login_habilitado boolean DEFAULT false,
 	menu_digital_habilitado boolean DEFAULT false,
 	modo_dark_habilitado boolean DEFAULT false,
@@ -535,11 +536,11 @@ CREATE TABLE config_fiscal_devolucao_st (
 
 CREATE TABLE config_forma_pagamento (
 	id_config_forma_pagamento bigserial PRIMARY KEY,
-	descricao_boleto text,
-	descricao_cartao text,
-	descricao_cheque text,
-	descricao_crediario text,
-	descricao_dinheiro text
+	descricao_boleto text DEFAULT 'Boleto',
+	descricao_cartao text DEFAULT 'Cartão',
+	descricao_cheque text DEFAULT 'Cheque',
+	descricao_crediario text DEFAULT 'Crediário',
+	descricao_dinheiro text DEFAULT 'Dinheiro'
 );
 
 CREATE TABLE config_grid (
@@ -561,7 +562,7 @@ CREATE TABLE config_ifood (
 	id_config_ifood bigserial PRIMARY KEY,
 	aviso_sonoro text,
 	aviso_sonoro_continuo text,
-	id_dispositivo_polling bigint,
+	id_dispositivo_polling text,
 	id_instituicao_financeira bigint,
 	id_intermediador bigint
 );
@@ -586,7 +587,7 @@ CREATE TABLE config_lojas_online (
 	aviso_sonoro text,
 	aviso_sonoro_continuo text,
 	habilitado boolean DEFAULT false,
-	id_dispositivo_polling bigint,
+	id_dispositivo_polling text,
 	mercado_livre_seller_id text
 );
 
@@ -884,7 +885,7 @@ CREATE TABLE config_produto (
 	arredondamento_ou_truncamento boolean DEFAULT false,
 	atualizar_instancias_auto boolean DEFAULT false,
 	casas_decimais_peso_ou_valor_balanca integer DEFAULT 0,
-	descricao_acrescimo text,
+	descricao_acrescimo text DEFAULT 'Acréscimo',
 	digito_inicial_busca_cod_balanca integer,
 	exibir_marca_busca_produto boolean DEFAULT false,
 	folder_padrao text,
@@ -893,7 +894,7 @@ CREATE TABLE config_produto (
 	importar_lote_nota_entrada boolean DEFAULT false,
 	informar_peso_ou_valor_balanca boolean DEFAULT false,
 	minimo_digitos_busca_rapida integer,
-	montar_produto_composto_fazer_venda text,
+	montar_produto_composto_fazer_venda boolean DEFAULT false,
 	permitir_transferencia_com_estoque_negativo boolean DEFAULT false,
 	tamanho_cod_produto_balanca integer DEFAULT 0,
 	usar_balanca boolean DEFAULT false,
@@ -961,7 +962,7 @@ CREATE TABLE config_taxa_servico_semanal (
 CREATE TABLE config_tributone (
 	id_config_tributone bigserial PRIMARY KEY,
 	erro text,
-	id_dispositivo_polling bigint,
+	id_dispositivo_polling text,
 	token text
 );
 
@@ -2186,9 +2187,8 @@ CREATE TABLE atendimento_item_opcao_produto_item (
 );
 
 CREATE TABLE atendimento_item_transferencia (
-	id_atendimento_item_transferencia bigserial PRIMARY KEY,
 	data_hora_abertura_atendimento_original timestamp,
-	id_atendimento_item bigint,
+	id_atendimento_item bigint PRIMARY KEY,
 	id_atendimento_transferido bigint
 );
 
@@ -2828,8 +2828,8 @@ CREATE TABLE compra (
 	id_nota_entrada bigint,
 	id_pc_lancamento bigint,
 	obs text,
-	valor_diferencial_aliquota_icms double precision,
-	valor_total double precision
+	valor_diferencial_aliquota_icms numeric,
+	valor_total numeric
 );
 
 CREATE TABLE compra_item (
@@ -5354,6 +5354,18 @@ CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd_recebida, id_produto
 -- Views the code selects from
 -- ======================================================================
 
+-- The price-check terminals' lookups (role busca_preco, ClsUsuario.CriaUsuariosAplicativosExternos): active products by
+-- barcode with price and unit, from the columns granted to that role.
+CREATE VIEW vw_produto_busca_preco AS
+	SELECT cb.codigo_barra, p.id_produto, p.descricao, p.preco_venda, u.descricao AS unidade
+	FROM produto p
+	INNER JOIN prod_cod_barras cb ON cb.id_produto = p.id_produto
+	LEFT JOIN prod_unidade u ON u.id_prod_unidade = p.id_prod_unidade
+	WHERE NOT p.inativo;
+
+CREATE VIEW vw_produto_busca_preco_gertec AS
+	SELECT codigo_barra, descricao, preco_venda FROM vw_produto_busca_preco;
+
 -- Entry-invoice items, one row per item.
 CREATE VIEW vw_nota_entrada_item_sem_duplicidade AS
 	SELECT DISTINCT ON (nota_entrada_item.id_nota_entrada_item) nota_entrada_item.*
@@ -5718,6 +5730,7 @@ INSERT INTO config_catalogo DEFAULT VALUES;
 INSERT INTO config_cliente DEFAULT VALUES;
 INSERT INTO config_compra DEFAULT VALUES;
 INSERT INTO config_conecta_entregador DEFAULT VALUES;
+INSERT INTO config_conta_digital DEFAULT VALUES;
 INSERT INTO config_dominio DEFAULT VALUES;
 INSERT INTO config_ecf DEFAULT VALUES;
 INSERT INTO config_financeira DEFAULT VALUES;
@@ -5729,7 +5742,10 @@ INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
 INSERT INTO config_nota_entrada DEFAULT VALUES;
 INSERT INTO config_os DEFAULT VALUES;
-INSERT INTO config_produto DEFAULT VALUES;
+-- The product settings name the default stock sectors for sales and storage (ClsConfigProduto joins them): one sector serves both.
+INSERT INTO setor_estoque (descricao) VALUES ('Loja');
+INSERT INTO config_produto (id_setor_estoque_padrao_venda, id_setor_estoque_padrao_deposito)
+	SELECT id_setor_estoque, id_setor_estoque FROM setor_estoque WHERE descricao = 'Loja';
 INSERT INTO config_rel_venda DEFAULT VALUES;
 INSERT INTO config_tributone DEFAULT VALUES;
 INSERT INTO dados_empresa_contabilista DEFAULT VALUES;

@@ -407,6 +407,7 @@ namespace GarriLor.NaturezaOperacao
                         Reader.IsDBNull(Reader.GetOrdinal("obs")) ? "" : Reader.GetString(Reader.GetOrdinal("obs")),
                         !Reader.IsDBNull(Reader.GetOrdinal("desconsiderar_valores_icms")) && Reader.GetBoolean(Reader.GetOrdinal("desconsiderar_valores_icms"))));
             }
+            Reader.Close();
             return naturezaOperacaoRetorno;
         }
 

@@ -254,9 +254,11 @@ namespace JalneRo.Administrativo.Usuario
                         dr.GetBoolean(dr.GetOrdinal("login_habilitado")),
                         dr.GetString(dr.GetOrdinal("nome")),
                         dr.GetDecimal(dr.GetOrdinal("comissao")));
+            // Closed here so the shared connection is free for the next command (Npgsql 4 refuses one while a reader is open).
+            dr.Close();
 
             // The close depends on the current state and not on which branch opened the
-            // connection. The reader is never disposed here.
+            // connection.
             if (ClsStateManager.GetInstancia().State == EnumState.StandAlone)
                 cmm.Connection.Close();
 

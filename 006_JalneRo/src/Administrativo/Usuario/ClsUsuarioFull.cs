@@ -580,7 +580,7 @@ namespace JalneRo.Administrativo.Usuario
             else
             {
                 lSqlCommand.Connection = pConexaoStandAlone;
-                this.SetId((long)lSqlCommand.ExecuteScalar());
+                this.SetId((long)ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(lSqlCommand));
             }
 
             this.AdicionaUsuarioPostgres(pConexaoStandAlone);
@@ -711,7 +711,7 @@ namespace JalneRo.Administrativo.Usuario
             else
             {
                 lSqlCommand.Connection = pConexaoStandAlone;
-                int lQtdeAlteradas = lSqlCommand.ExecuteNonQuery();
+                ClsBDPostgreSQL.GetInstancia().ExecutaQuery(lSqlCommand);
             }
         }
 

@@ -1050,7 +1050,7 @@ namespace JalneRo.Estoque.Compra
             else
                 cmd.Parameters.Add("@obs", NpgsqlDbType.Varchar);
 
-            cmd.Parameters.Add("@valor_total", NpgsqlDbType.Double).Value = ValorTotalCompra;
+            cmd.Parameters.Add("@valor_total", NpgsqlDbType.Numeric).Value = ValorTotalCompra;
 
             if (_idNotaEntradaAutomatica > 0)
                 cmd.Parameters.Add("@id_nota_entrada", NpgsqlDbType.Bigint).Value = _idNotaEntradaAutomatica;
@@ -1080,7 +1080,7 @@ namespace JalneRo.Estoque.Compra
             else
                 cmd.Parameters.Add("@id_entrada", NpgsqlDbType.Bigint);
 
-            cmd.Parameters.Add("@valor_diferencial_aliquota_icms", NpgsqlDbType.Double).Value = ValorDiferencialAliquota;
+            cmd.Parameters.Add("@valor_diferencial_aliquota_icms", NpgsqlDbType.Numeric).Value = ValorDiferencialAliquota;
 
             var bd = ClsBDPostgreSQL.GetInstancia();
             try
@@ -1205,7 +1205,7 @@ namespace JalneRo.Estoque.Compra
             else
                 cmd.Parameters.Add("@obs", NpgsqlDbType.Varchar);
 
-            cmd.Parameters.Add("@valor_total", NpgsqlDbType.Double).Value = pCompra.ValorTotalCompra;
+            cmd.Parameters.Add("@valor_total", NpgsqlDbType.Numeric).Value = pCompra.ValorTotalCompra;
 
             if (pCompra._idNotaEntradaAutomatica > 0)
                 cmd.Parameters.Add("@id_nota_entrada", NpgsqlDbType.Bigint).Value = pCompra._idNotaEntradaAutomatica;
@@ -1236,7 +1236,7 @@ namespace JalneRo.Estoque.Compra
                 cmd.Parameters.Add("@id_entrada", NpgsqlDbType.Bigint);
 
             cmd.Parameters.Add("@id_compra", NpgsqlDbType.Bigint).Value = id;
-            cmd.Parameters.Add("@valor_diferencial_aliquota_icms", NpgsqlDbType.Double).Value = pCompra.ValorDiferencialAliquota;
+            cmd.Parameters.Add("@valor_diferencial_aliquota_icms", NpgsqlDbType.Numeric).Value = pCompra.ValorDiferencialAliquota;
 
             var bd = ClsBDPostgreSQL.GetInstancia();
 
@@ -1575,6 +1575,7 @@ namespace JalneRo.Estoque.Compra
                     throw new Exception("Item da compra não é um produto");
                 }
             }
+            dr.Close();
             
             // Returns null when no purchase has that id.
             return retorno;

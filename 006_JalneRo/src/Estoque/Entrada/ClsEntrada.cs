@@ -250,6 +250,7 @@ namespace JalneRo.Estoque.Entrada
                                          dados.IsDBNull(dados.GetOrdinal("razao_social")) ? null : dados.GetString(dados.GetOrdinal("razao_social")), dados.GetDecimal(dados.GetOrdinal("valor_total")),
                                          dados.IsDBNull(dados.GetOrdinal("obs")) ? null : dados.GetString(dados.GetOrdinal("obs"))));
             }
+            dados.Close();
             return lista;
         }
 

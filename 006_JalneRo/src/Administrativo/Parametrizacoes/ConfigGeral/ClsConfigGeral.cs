@@ -318,7 +318,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigGeral
                 {
                     _folderPadraoBackup = dr.Get<string>("folder_padrao_backup");
                     _realizarBackupAoSairSistema = dr.Get("realizar_backup_ao_sair_sistema", false);
-                });
+                }, true);
             }
             catch (NpgsqlException e)
             {

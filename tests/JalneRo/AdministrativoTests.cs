@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using JalneRo;
+using JalneRo.Administrativo.Licenca;
+using JalneRo.Administrativo.Licenca.Exceptions;
+using JalneRo.Administrativo.Licenca.PixPdv;
+using JalneRo.Administrativo.Parametrizacoes.ConfigCliente;
+using JalneRo.Administrativo.Parametrizacoes.ConfigFinanceiro;
+using JalneRo.Administrativo.Parametrizacoes.ConfigFiscal;
+using JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNcm;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
+using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
+using JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.Venda;
+using JalneRo.Administrativo.Parametrizacoes.PerfilRequisitos;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
+using JalneRo.Administrativo.Usuario;
+using JalneRo.Administrativo.Usuario.Perfil;
+using JalneRo.Administrativo.Usuario.Perfil.Comportamento;
+using JalneRo.Cadastros.Cidade;
+using JalneRo.Financeiro.Adm;
+using JalneRo.Padroes;
+using Npgsql;
+using Tests.Schema;
+using Xunit;
+using ClsConfig = JalneRo.Padroes.ClsConfig;
+
+namespace Tests.JalneRo
+{
+	/// <summary>
+	/// Administration: login of a user created through ClsUsuarioFull, company data, profiles' module access, the licence
+	/// check, the system requirements checked before login and a settings singleton, on the scratch database.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class AdministrativoTests : IDisposable
+	{
+		private readonly ClsBancoDadosFixture _banco;
+		private readonly ClsUsuarioFull _usuarioAnterior;
+		private readonly string _sufixo = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+		public AdministrativoTests(ClsBancoDadosFixture banco)
+		{
+			_banco = banco;
+			ClsJalneRoBanco.Apontar(banco);
+			_usuarioAnterior = ClsConfig.Usuario;
+		}
+
+		public void Dispose() { ClsConfig.Usuario = _usuarioAnterior; }
+
+		private ClsUsuarioFull NovoUsuario(EnumPerfilUsuario pPerfil, string pNome, ClsGrupoUsuario pGrupo = null, bool pInativo = false, bool pLoginHabilitado = true)
+		{
+			var usuario = new ClsUsuarioFull { Perfil = pPerfil, Nome = pNome + " " + _sufixo, Login = "t1_" + pNome + _sufixo, Senha = "s3nha", ConfirmarSenha = "s3nha", LoginHabilitado = pLoginHabilitado, Inativo = pInativo, Grupo = pGrupo };
+			usuario.Save();
+			return usuario;
+		}
+
+		/// <summary>ClsLogin's constructor opens FrmLogin and starts the start-up worker; the login itself needs neither.</summary>
+		private static ClsLogin Login() => (ClsLogin)FormatterServices.GetUninitializedObject(typeof(ClsLogin));
+
+		private long Contar(string pSql) => Convert.ToInt64(_banco.Consultar(pSql));
+
+		/// <summary>
+		/// The user the login (ClsLogin.FazerLogin) authenticates with ClsUsuarioFull.Get. The rest of FazerLogin, the login_log row,
+		/// takes the station's network adapter from WMI (Registro.ClsLanAddress), which Mono does not implement.
+		/// </summary>
+		[Fact]
+		public void Login_UsuarioCadastradoEntraComASenhaCerta()
+		{
+			ClsUsuarioFull caixa = NovoUsuario(EnumPerfilUsuario.Caixa, "caixa");
+
+			ClsUsuarioFull logado = ClsUsuarioFull.Get(caixa.Login, "s3nha", false);
+
+			Assert.Equal(caixa.GetId(), logado.GetId());
+			Assert.Equal(EnumPerfilUsuario.Caixa, logado.Perfil);
+			Assert.True(logado.LoginHabilitado);
+		}
+
+		[Fact]
+		public void Login_RecusaSenhaErradaUsuarioInativoELoginDesabilitado()
+		{
+			ClsUsuarioFull usuario = NovoUsuario(EnumPerfilUsuario.Vendedor, "vend");
+			ClsUsuarioFull inativo = NovoUsuario(EnumPerfilUsuario.Vendedor, "inat", pInativo: true);
+			ClsUsuarioFull semLogin = NovoUsuario(EnumPerfilUsuario.Vendedor, "semlogin", pLoginHabilitado: false);
+
+			Assert.Throws<Exception>(() => Login().LoginEmRede(usuario.Login, "errada"));
+			Assert.Null(ClsConfig.Usuario);
+			Assert.Throws<Exception>(() => Login().LoginEmRede(inativo.Login, "s3nha"));
+			Assert.Equal("Usuário sem permissão para logar no sistema.", Assert.Throws<Exception>(() => Login().LoginEmRede(semLogin.Login, "s3nha")).Message);
+			Assert.Null(ClsConfig.Usuario);
+		}
+
+		[Fact]
+		public void Usuario_AlteracaoTrocaSenhaEPerfilERecusaPadraoSemGrupo()
+		{
+			ClsUsuarioFull usuario = NovoUsuario(EnumPerfilUsuario.Vendedor, "alterado");
+			var grupo = new ClsGrupoUsuario(0, "Grupo T1 alt " + _sufixo, new List<ClsModulo>());
+			grupo.Save();
+
+			ClsUsuarioFull editado = usuario.Clone();
+			editado.ConfirmarSenha = editado.Senha;
+			editado.Perfil = EnumPerfilUsuario.Padrao;
+			Assert.Equal("Grupo não informado para usuário do perfil 'Padrão'.", Assert.Throws<Exception>(() => usuario.Update(editado)).Message);
+			editado.Grupo = grupo;
+			editado.Senha = editado.ConfirmarSenha = "n0va";
+			usuario.Update(editado);
+
+			Assert.Equal(EnumPerfilUsuario.Padrao, ClsUsuarioFull.Get(usuario.Login, "n0va", false).Perfil);
+			Assert.Equal(grupo.GetId(), ClsGrupoUsuario.Get(usuario.GetId()).GetId());
+			Assert.Throws<Exception>(() => ClsUsuarioFull.Get(usuario.Login, "s3nha", false));
+
+			ClsConfig.Usuario = usuario;
+			ClsUsuarioFull semLogin = editado.Clone();
+			semLogin.ConfirmarSenha = semLogin.Senha;
+			semLogin.Grupo = grupo;
+			semLogin.LoginHabilitado = false;
+			Assert.Equal("Usuário não pode remover a própria permissão de logar no sistema.", Assert.Throws<Exception>(() => usuario.Update(semLogin)).Message);
+		}
+
+		[Fact]
+		public void DadosEmpresa_SalvaALinhaUnicaELeDeVolta()
+		{
+			ClsDadosEmpresa empresa = ClsDadosEmpresa.GetInstancia();
+			ClsDadosEmpresa original = empresa.Clone();
+			try
+			{
+				ClsDadosEmpresa editada = empresa.Clone();
+				editada.RazaoSocial = "Empresa T1 " + _sufixo;
+				editada.NomeFantasia = "Fantasia T1";
+				editada.Email = "t1@exemplo.com.br";
+				editada.CNPJ = "11.222.333/0001-81";
+				editada.Cidade = ClsCidade.Get(4314902);
+				empresa.Update(editada);
+
+				ClsDadosEmpresa lida = ClsDadosEmpresa.Get(null);
+				Assert.Equal("Empresa T1 " + _sufixo, lida.RazaoSocial);
+				Assert.Equal("Fantasia T1", lida.NomeFantasia);
+				Assert.Equal("t1@exemplo.com.br", lida.Email);
+				Assert.Equal("11222333000181", lida.CPFCNPJSemFormatacao);
+				Assert.Equal("RS", lida.CidadeUF);
+				Assert.Equal("Empresa T1 " + _sufixo, ClsDadosEmpresa.GetInstancia().RazaoSocial);
+				Assert.Equal(1L, Contar("SELECT count(*) FROM dados_empresa"));
+			}
+			finally
+			{
+				empresa.Update(original);
+			}
+		}
+
+		/// <summary>ClsDeny announces the refusal just before it asks a supervisor (FrmDeny): the test stops it there.</summary>
+		private static string Negado(Action pAcao)
+		{
+			string negado = null;
+			Action<ClsDeny> interromper = deny => { negado = deny.Mensagem; throw new OperationCanceledException(); };
+			ClsDeny._onAtualizarComportamento += interromper;
+			try { pAcao(); }
+			catch (OperationCanceledException) { }
+			finally { ClsDeny._onAtualizarComportamento -= interromper; }
+			return negado;
+		}
+
+		[Fact]
+		public void Perfil_AcessoAosModulosPorPerfilEGrupo()
+		{
+			var grupo = new ClsGrupoUsuario(0, "Grupo T1 " + _sufixo, new List<ClsModulo> { ClsModulo.Get(EnumModulo.adm_dados_empresa, ClsSetor.Get(EnumModulo.adm_dados_empresa)) });
+			grupo.Save();
+			ClsUsuarioFull padrao = NovoUsuario(EnumPerfilUsuario.Padrao, "padrao", grupo);
+			padrao.Grupo = ClsGrupoUsuario.Get(padrao.GetId());
+			ClsUsuarioFull admin = NovoUsuario(EnumPerfilUsuario.Administrador, "admin");
+			ClsUsuarioFull caixa = NovoUsuario(EnumPerfilUsuario.Caixa, "caixa");
+			ClsConfig.Usuario = padrao;
+
+			Assert.Null(Negado(() => padrao.GetPerfil().AcessarModulo(EnumModulo.adm_dados_empresa)));
+			Assert.Equal("Usuário precisa de privilégio para acessar este módulo.", Negado(() => padrao.GetPerfil().AcessarModulo(EnumModulo.adm_usuarios)));
+			Assert.Null(Negado(() => admin.GetPerfil().AcessarModulo(EnumModulo.adm_usuarios)));
+			// The cashier's profile lets only the logged-in user through without a supervisor.
+			Assert.NotNull(Negado(() => caixa.GetPerfil().AcessarModulo(EnumModulo.adm_usuarios)));
+		}
+
+		[Fact]
+		public void AcessoRapido_CodigoDigitadoLevaAoFormularioDoModulo()
+		{
+			Assert.Equal(typeof(FrmDadosEmpresa), ClsAcessoRapido.Get(ClsModulo.Get(1003)));
+			Assert.Equal(typeof(FrmUsuario), ClsAcessoRapido.Get(ClsModulo.Get(1001)));
+			Assert.Equal(EnumModulo.indefinido, ClsModulo.Get(1004));
+			Assert.Null(ClsAcessoRapido.Get(EnumModulo.indefinido));
+		}
+
+		/// <summary>The supervisor authorisations ClsDeny records, as FrmLogAutenticacao lists them.</summary>
+		[Fact]
+		public void LogAutenticacao_GravaEListaAAutorizacao()
+		{
+			ClsUsuarioFull caixa = NovoUsuario(EnumPerfilUsuario.Caixa, "logcaixa");
+			ClsUsuarioFull admin = NovoUsuario(EnumPerfilUsuario.Administrador, "logadmin");
+			long codigo = ClsLogAutenticacao.GetProximoCodigo();
+			new ClsLogAutenticacao(codigo, EnumComportamentoPerfilUsuario.AcessarModulo, caixa, admin, null, true, "Módulo: Usuários").Save();
+
+			ClsLogAutenticacao log = Assert.Single(ClsLogAutenticacao.Get(pCodigo: codigo));
+			Assert.Equal(EnumComportamentoPerfilUsuario.AcessarModulo, log.Comportamento);
+			Assert.Equal(caixa.Nome, log.UsuarioLogadoDisplay);
+			Assert.Equal(admin.Nome, log.UsuarioAutorizadorDisplay);
+			Assert.Equal("Autenticação Confirmada", log.Status);
+			Assert.Equal("Módulo: Usuários", log.Detalhes);
+			Assert.Single(ClsLogAutenticacao.Get(pUsuarioAutorizador: admin, pSucesso: true));
+		}
+
+		[Fact]
+		public void Perfil_LicencaExpiradaDeixaSoRelatoriosEATelaDeLicenca()
+		{
+			ClsUsuarioFull admin = NovoUsuario(EnumPerfilUsuario.Administrador, "adminexp");
+			ClsDados.GetInstancia().LicencaExpirada = true;
+			try
+			{
+				Assert.Equal("Sua licença expirou.", Assert.Throws<Exception>(() => admin.GetPerfil().AcessarModulo(EnumModulo.adm_usuarios)).Message);
+				ClsConfig.Usuario = admin;
+				Assert.Equal("Módulo indisponível com a licença expirada.", Assert.Throws<Exception>(() => ClsAcessoRapido.ShowForm((int)EnumModulo.adm_dados_empresa, null)).Message);
+				admin.GetPerfil().AcessarModulo(EnumModulo.adm_licencas);
+				admin.GetPerfil().AcessarModulo(EnumModulo.rel_cliente);
+			}
+			finally
+			{
+				ClsDados.GetInstancia().LicencaExpirada = false;
+			}
+		}
+
+		[Fact]
+		public void Licenca_SemLicencaRegistradaORecusa()
+		{
+			Assert.Equal(0L, Contar("SELECT count(*) FROM registro"));
+			Assert.ThrowsAny<ControleLicencaException>(() => ClsLicenca.ValidaLicenca());
+		}
+
+		[Fact]
+		public void Licenca_RecusaOutraMaquinaVencidaESuspensa()
+		{
+			ClsLicenca Licenca(string pSessao, DateTime pVencimento, bool pSuspensa) =>
+				new ClsLicenca(null, DateTime.Now, pVencimento, 1, pSessao, false, false, false, false, false, pSuspensa, new ClsLicencaPixPdv(), false);
+			string sessao = ClsLicenca.GetCodigoSessao();
+
+			Assert.Throws<AcessoSuspensoPorOutroDispositivoException>(() => ClsLicenca.ValidaLicenca(Licenca("outra", DateTime.Today.AddDays(30), false)));
+			Assert.Throws<LicencaExpiradaException>(() => ClsLicenca.ValidaLicenca(Licenca(sessao, DateTime.Today.AddYears(-1), false)));
+			Assert.Throws<LicencaSuspensaException>(() => ClsLicenca.ValidaLicenca(Licenca(sessao, DateTime.Today.AddDays(30), true)));
+			Assert.NotNull(ClsLicenca.ValidaLicenca(Licenca(sessao, DateTime.Today.AddDays(30), false)));
+		}
+
+		[Fact]
+		public void RequisitosDoSistema_RecusamFormatoDeDataEVersaoDoBancoDiferentes()
+		{
+			NpgsqlConnection conexao = ClsBDPostgreSQL.GetInstancia().Conexao;
+			try
+			{
+				new NpgsqlCommand("SET datestyle = 'ISO, MDY'", conexao).ExecuteNonQuery();
+				Assert.StartsWith("Formato da data do banco de dados inválido", Assert.Throws<Exception>(() => global::JalneRo.Padroes.ClsStatica.ValidarRequisitosDoSistema()).Message);
+
+				new NpgsqlCommand("SET datestyle = 'ISO, DMY'; UPDATE dados_empresa SET versao_sistema = '1.0.0.999'", conexao).ExecuteNonQuery();
+				Assert.StartsWith("Versão do sistema diferente", Assert.Throws<Exception>(() => global::JalneRo.Padroes.ClsStatica.ValidarRequisitosDoSistema()).Message);
+			}
+			finally
+			{
+				new NpgsqlCommand("RESET datestyle; UPDATE dados_empresa SET versao_sistema = '1.0.0.1'", conexao).ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>The settings ClsStatica.IniciarClassesSingleton loads at login, before the data administrator.</summary>
+		[Fact]
+		public void Configuracoes_AsDoLoginCarregamDasLinhasSemeadas()
+		{
+			Assert.True(ClsConfigCliente.GetInstancia().IsCadastrada, "ClsConfigCliente");
+			Assert.True(ClsConfigFinanceiro.GetInstancia().IsCadastrada, "ClsConfigFinanceiro");
+			Assert.True(ClsConfigNegociacao.GetInstancia().IsCadastrada, "ClsConfigNegociacao");
+			Assert.True(ClsConfigFormaPagamento.GetInstancia().IsCadastrada, "ClsConfigFormaPagamento");
+			Assert.True(ClsConfigRelVenda.GetInstancia().IsCadastrada, "ClsConfigRelVenda");
+			// Its seeded row joins the default stock sectors, which a new database does not have yet.
+			Assert.NotNull(ClsConfigProduto.GetInstancia());
+			Assert.NotNull(ClsConfigFiscal.GetInstancia());
+			Assert.NotNull(ClsConfigNFe.GetInstancia());
+			Assert.NotNull(ClsConfigNcm.GetInstancia());
+			Assert.NotNull(ClsFinanceiroAdm.GetInstancia());
+			Assert.NotNull(ClsPerfilRequisitos.GetInstancia());
+		}
+
+		[Fact]
+		public void ConfigCliente_CarregaDaLinhaSemeadaESalva()
+		{
+			ClsConfigCliente config = ClsConfigCliente.GetInstancia();
+			Assert.True(config.IsCadastrada);
+			ClsConfigCliente original = config.Clone();
+			try
+			{
+				ClsConfigCliente editada = config.Clone();
+				editada.HabilitarUltimaVerificacao = true;
+				editada.TempoCarenciaUltimaVerificacao = 0;
+				Assert.Throws<Exception>(() => config.Update(editada));
+				editada.TempoCarenciaUltimaVerificacao = 7;
+				editada.MostrarReceitas = true;
+				config.Update(editada);
+
+				ClsConfigCliente lida = new ClsConfigCliente();
+				Assert.True(lida.HabilitarUltimaVerificacao);
+				Assert.Equal(7, lida.TempoCarenciaUltimaVerificacao);
+				Assert.True(lida.MostrarReceitas);
+				Assert.Equal(7, ClsConfigCliente.GetInstancia().TempoCarenciaUltimaVerificacao);
+			}
+			finally
+			{
+				config.Update(original);
+			}
+		}
+	}
+}

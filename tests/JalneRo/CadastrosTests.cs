@@ -1,0 +1,297 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using FenvoVex.Componentes.Fone;
+using JalneRo.Administrativo.Usuario;
+using JalneRo.Cadastros.Cidade;
+using JalneRo.Cadastros.Cliente;
+using JalneRo.Cadastros.DescontoCondicional;
+using JalneRo.Cadastros.Fornecedor;
+using JalneRo.Cadastros.Funcionario;
+using JalneRo.Cadastros.Produto;
+using JalneRo.Cadastros.Produto.AjusteEstoque;
+using JalneRo.Cadastros.Produto.GrupoSubGrupo;
+using JalneRo.Cadastros.Produto.Unidade;
+using JalneRo.Cadastros.Transportadora;
+using JalneRo.Padroes.Importador;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.JalneRo
+{
+	/// <summary>
+	/// The register jobs through the classes their forms call: product (unit, group/subgroup, supplier, price, barcode, stock
+	/// adjustment log), customer, supplier, carrier, employee, city, conditional discount and the Excel import of products.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class CadastrosTests
+	{
+		private const int CodigoPortoAlegre = 4314902;
+		private readonly ClsBancoDadosFixture _banco;
+		private readonly string _u = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+		public CadastrosTests(ClsBancoDadosFixture banco)
+		{
+			_banco = banco;
+			ClsJalneRoBanco.Apontar(banco);
+		}
+
+		private static ClsCidade PortoAlegre => ClsCidade.Get(CodigoPortoAlegre);
+
+		private object Valor(string sql) => _banco.Consultar(sql);
+
+		private ClsFornecedorFull Fornecedor()
+		{
+			var fornecedor = new ClsFornecedorFull { RazaoSocial = "Fornecedor " + _u + " Ltda", NomeFantasia = "Forn " + _u, Cidade = PortoAlegre };
+			fornecedor.Fones.Add(new ClsFone("(51) 3333-4444"));
+			fornecedor.Save();
+			return fornecedor;
+		}
+
+		private ClsGrupoFull Grupo(params string[] subgrupos)
+		{
+			var grupo = new ClsGrupoFull(new ClsGrupo(0, "Grupo " + _u, 0), new List<ClsSubGrupo>());
+			foreach (var sub in subgrupos)
+				grupo.SubGrupos.Add(new ClsSubGrupo(0, sub, 0, grupo));
+			grupo.Save();
+			return grupo;
+		}
+
+		private ClsProdutoFull Produto(string codigo, decimal estoque)
+		{
+			var unidade = new ClsUnidade(0, "U" + _u.Substring(0, 5), 2, "Unidade " + _u);
+			unidade.Save();
+			var produto = new ClsProdutoFull
+			{
+				Codigo = codigo, Descricao = "Produto " + _u, Unidade = unidade, Subgrupo = Grupo("Sub " + _u).SubGrupos[0],
+				Fornecedor = Fornecedor(), PrecoCusto = 4m, PrecoVenda = 9.90m, QtdEstoque = estoque,
+			};
+			produto.CodBarras.Add(new ClsProdutoCodBarras(0, "789" + (Math.Abs(_u.GetHashCode()) % 1000000000).ToString("D10"), produto));
+			produto.Save();
+			return produto;
+		}
+
+		[Fact]
+		public void Produto_SalvoVoltaPeloCodigoComUnidadeGrupoFornecedorPrecoCodBarrasELogDoEstoqueInicial()
+		{
+			var salvo = Produto("P" + _u, 5m);
+
+			var lido = ClsProdutoFull.GetByCodigo("P" + _u);
+			Assert.Equal(salvo.GetId(), lido.GetId());
+			Assert.Equal("Produto " + _u, lido.Descricao);
+			Assert.Equal(salvo.Unidade.Descricao, lido.Unidade.Descricao);
+			Assert.Equal("Sub " + _u, lido.Subgrupo.Descricao);
+			Assert.Equal("Grupo " + _u, lido.Grupo.Descricao);
+			Assert.Equal(salvo.Fornecedor.GetId(), lido.Fornecedor.GetId());
+			Assert.Equal(9.90m, lido.PrecoVenda);
+			Assert.Equal(5m, lido.QtdEstoque);
+			Assert.Equal(salvo.CodBarras[0].CodigoBarras, Assert.Single(lido.CodBarras).CodigoBarras);
+			Assert.Equal(5m, Convert.ToDecimal(Valor($"SELECT qtd_estoque_novo FROM log_produto_qtd_estoque WHERE id_produto = {salvo.GetId()} AND qtd_estoque_antigo = 0")));
+		}
+
+		[Fact]
+		public void Produto_RegrasDoCadastroRecusamSemGravar()
+		{
+			var fornecedor = Fornecedor();
+			var subgrupo = Grupo("Sub " + _u).SubGrupos[0];
+			var unidade = new ClsUnidade(0, "V" + _u.Substring(0, 5), 0, null);
+			unidade.Save();
+			ClsProdutoFull Novo() => new ClsProdutoFull { Descricao = "Regra " + _u, Unidade = unidade, Subgrupo = subgrupo, Fornecedor = fornecedor };
+
+			var semSubgrupo = Novo();
+			semSubgrupo.Subgrupo = null;
+			Assert.Equal("Subgrupo não informado.", Assert.Throws<Exception>(() => semSubgrupo.Save()).Message);
+			var ncmCurto = Novo();
+			ncmCurto.CodNcm = "1234567";
+			Assert.Throws<ExcCodNcmInvalido>(() => ncmCurto.Save());
+			var precoNegativo = Novo();
+			precoNegativo.PrecoVenda = -1m;
+			Assert.Equal("Preço de venda inválido.", Assert.Throws<Exception>(() => precoNegativo.Save()).Message);
+			var unidadeNaoCadastrada = Novo();
+			unidadeNaoCadastrada.Unidade = new ClsUnidade(0, "N" + _u.Substring(0, 5), 0, null);
+			Assert.Equal("Unidade não informada.", Assert.Throws<Exception>(() => unidadeNaoCadastrada.Save()).Message);
+
+			Assert.Equal(0L, Convert.ToInt64(Valor($"SELECT count(*) FROM produto WHERE descricao = 'Regra {_u}'")));
+		}
+
+		[Fact]
+		public void AjusteEstoque_AtualizaOEstoqueEGravaOLogComOMotivo()
+		{
+			var produto = Produto("A" + _u, 5m);
+			var motivo = new ClsAjusteEstoqueMotivo(null, "Inventário " + _u);
+			motivo.Save();
+
+			var ajuste = new ClsProdutoAjusteMotivo(ClsProdutoFull.GetByCodigo("A" + _u)) { QtdEstoque = 12m };
+			ajuste.Ajustar(motivo);
+
+			Assert.Equal(12m, ClsProdutoFull.GetByCodigo("A" + _u).QtdEstoque);
+			Assert.Equal(motivo.GetId(), Convert.ToInt64(Valor($"SELECT id_ajuste_estoque_motivo FROM log_produto_qtd_estoque WHERE id_produto = {produto.GetId()} AND qtd_estoque_antigo = 5 AND qtd_estoque_novo = 12")));
+		}
+
+		[Fact]
+		public void GrupoSubgrupo_SubgruposGanhamCodigosSeguidosNoGrupoEVoltamComEle()
+		{
+			var grupo = Grupo("Primeiro " + _u, "Segundo " + _u);
+
+			Assert.Equal(new[] { 1, 2 }, grupo.SubGrupos.Select(s => s.Codigo));
+			var lido = ClsGrupoFull.Get(null, "Grupo " + _u).Single();
+			Assert.Equal(grupo.Codigo, lido.Codigo);
+			Assert.Equal(new[] { "Primeiro " + _u, "Segundo " + _u }, lido.SubGrupos.Select(s => s.Descricao).OrderBy(d => d));
+			Assert.Equal("O grupo deve ter no mínimo um subgrupo relacionado.", Assert.Throws<Exception>(() => new ClsGrupoFull(new ClsGrupo(0, "Vazio " + _u, 0), new List<ClsSubGrupo>()).Save()).Message);
+		}
+
+		[Fact]
+		public void Fornecedor_GanhaOProximoCodigoEVoltaComCidadeEFone()
+		{
+			var primeiro = Fornecedor();
+			var segundo = Fornecedor();
+
+			Assert.Equal(primeiro.Codigo + 1, segundo.Codigo);
+			var lido = ClsFornecedorFull.Get(segundo.GetId());
+			Assert.Equal("Forn " + _u, lido.NomeFantasia);
+			Assert.Equal(CodigoPortoAlegre, lido.Cidade.CodCidade);
+			Assert.Equal("5133334444", Assert.Single(lido.Fones).FoneSemMascara);
+			Assert.Equal("Nome fantasia não informado.", Assert.Throws<Exception>(() => new ClsFornecedorFull { RazaoSocial = "Sem fantasia" }.Save()).Message);
+		}
+
+		[Fact]
+		public void Cliente_SalvoVoltaPeloCodigoComEnderecoCidadeEFone()
+		{
+			var cliente = new ClsClienteFull { Nome = "Cliente " + _u, PessoaFisica = true, Cpf = "52998224725", Cidade = PortoAlegre, Logradouro = "Rua " + _u, Bairro = "Centro" };
+			cliente.Fones.Add(new ClsFone("(51) 99999-8888"));
+			cliente.Save();
+
+			var lido = ClsClienteFull.GetByCodigo(cliente.Codigo);
+			Assert.Equal(cliente.GetId(), lido.GetId());
+			Assert.Equal("Cliente " + _u, lido.Nome);
+			Assert.Equal("52998224725", lido.Cpf);
+			Assert.Equal("Rua " + _u, lido.Logradouro);
+			Assert.Equal(CodigoPortoAlegre, lido.Cidade.CodCidade);
+			Assert.Equal("51999998888", Assert.Single(lido.Fones).FoneSemMascara);
+		}
+
+		[Fact]
+		public void Cliente_CpfOuCnpjInvalidoPeloTipoDePessoaERecusado()
+		{
+			var fisica = new ClsClienteFull { Nome = "Cpf " + _u, PessoaFisica = true, Cpf = "52998224724", Cidade = PortoAlegre };
+			Assert.Equal("Valor inválido para o campo CPF.", Assert.Throws<Exception>(() => fisica.Save()).Message);
+			// a valid CPF in the CNPJ field of a company is refused by the company's rule
+			var juridica = new ClsClienteFull { Nome = "Cnpj " + _u, PessoaFisica = false, Cnpj = "52998224725", Cidade = PortoAlegre };
+			Assert.Equal("Valor inválido para o campo CNPJ.", Assert.Throws<Exception>(() => juridica.Save()).Message);
+
+			Assert.Equal(0L, Convert.ToInt64(Valor($"SELECT count(*) FROM cliente WHERE nome IN ('Cpf {_u}', 'Cnpj {_u}')")));
+		}
+
+		[Fact]
+		public void Transportadora_SalvaEVoltaComCidade_ECidadeNaoCadastradaERecusada()
+		{
+			var transportadora = new ClsTransportadora { RazaoSocial = "Transp " + _u, NomeFantasia = "T " + _u, Cidade = PortoAlegre, Fones = new List<ClsFone>() };
+			transportadora.Save();
+
+			var lida = ClsTransportadora.Get(transportadora.GetId());
+			Assert.Equal("Transp " + _u, lida.RazaoSocial);
+			Assert.Equal(CodigoPortoAlegre, lida.Cidade.CodCidade);
+			var semCidade = new ClsTransportadora { RazaoSocial = "Sem cidade " + _u, Cidade = new ClsCidade(), Fones = new List<ClsFone>() };
+			Assert.Equal("Cidade não cadastrada.", Assert.Throws<Exception>(() => semCidade.Save()).Message);
+		}
+
+		[Fact]
+		public void Funcionario_SalvoEVoltaComCidadeEFone()
+		{
+			var funcionario = new ClsFuncionarioFull { Nome = "Func " + _u, Cpf = "52998224725", Cidade = PortoAlegre };
+			funcionario.Fones.Add(new ClsFone("(51) 3222-1111"));
+			funcionario.Save();
+
+			var lido = ClsFuncionarioFull.Get(funcionario);
+			Assert.Equal("Func " + _u, lido.Nome);
+			Assert.Equal(CodigoPortoAlegre, lido.Cidade.CodCidade);
+			Assert.Equal("5132221111", Assert.Single(lido.Fones).FoneSemMascara);
+		}
+
+		[Fact]
+		public void Cidade_ReferenciaPeloCodigoIbge_ENovaExigeCodigoDescricaoEUfValida()
+		{
+			var cidade = PortoAlegre;
+			Assert.Equal("Porto Alegre", cidade.Descricao);
+			Assert.Equal("RS", cidade.SiglaEstado);
+			Assert.Equal(43, cidade.CodEstado);
+
+			Assert.Equal("Código da cidade inválido.", Assert.Throws<Exception>(() => new ClsCidade { Descricao = "Sem codigo " + _u }.Save()).Message);
+			Assert.Equal("Descrição da cidade não informada.", Assert.Throws<Exception>(() => new ClsCidade { CodCidade = 9999001, Descricao = " " }.Save()).Message);
+			Assert.Equal("Valor UF inválido.", Assert.Throws<Exception>(() => new ClsCidade().SiglaEstado = "XX").Message);
+		}
+
+		[Fact]
+		public void DescontoCondicional_GeralSalvoEVolta_ConflitanteOuDe100PorCentoERecusado()
+		{
+			// dates in a year of their own, so the discount meets neither today's sales nor other dated rules
+			const int ano = 2091;
+			ClsDescontoCondicional Geral(decimal percentual) => new ClsDescontoCondicional
+			{
+				Descricao = "Desconto " + _u, FormaDeAplicacao = EnumFormaDeAplicacao.Geral, RegraDeAplicacao = EnumRegraAplicacaoDescontoCondicionalGeral.NaoCumulativo,
+				DescontoPercentualGeral = percentual, TemDataInicial = true, DataInicial = new DateTime(ano, 3, 1), TemDataFinal = true, DataFinal = new DateTime(ano, 3, 31),
+			};
+			var desconto = Geral(10m);
+			desconto.Save();
+
+			var lido = ClsDescontoCondicional.GetByCodigo(desconto.Codigo, false);
+			Assert.Equal(10m, lido.DescontoPercentualGeral);
+			Assert.Equal(new DateTime(ano, 3, 31), lido.DataFinal.Date);
+			Assert.StartsWith("Este desconto condicional está conflitando", Assert.Throws<Exception>(() => Geral(5m).Save()).Message);
+			Assert.Equal("A forma de aplicação Geral deve ter um valor de desconto percentual geral menor que 100%.", Assert.Throws<Exception>(() => Geral(100m).Save()).Message);
+			desconto.Inativo = true;
+			desconto.Update(desconto);
+		}
+
+		[Fact]
+		public void ImportacaoExcel_ProdutosDaPlanilhaSaoGravadosComGrupoUnidadeEFornecedor()
+		{
+			Fornecedor(); // the importer starts from the first active supplier
+			var planilha = new DataTable("Produtos");
+			var colunas = typeof(ClsProdutoImportacao).GetProperties()
+				.Select(p => p.GetCustomAttributes(false).FirstOrDefault(a => a.GetType().Name == "ImportAttribute"))
+				.Where(a => a != null).Select(a => (string)a.GetType().GetProperty("PropertyName").GetValue(a)).ToList();
+			colunas.ForEach(c => planilha.Columns.Add(c, typeof(object)));
+			var linha = planilha.NewRow();
+			linha["Código do produto"] = "I" + _u;
+			linha["Descrição do produto"] = "Importado " + _u;
+			linha["Preço de venda R$"] = 12.5;
+			linha["Quantidade em estoque"] = 3;
+			linha["Grupo"] = "GI " + _u;
+			linha["SubGrupo"] = "SI " + _u;
+			linha["Unidade"] = "I" + _u.Substring(0, 5);
+			linha["Fornecedor - Nome fantasia"] = "FI " + _u;
+			linha["Fornecedor - Razão social"] = "Fornecedor importado " + _u;
+			planilha.Rows.Add(linha);
+			var dados = new DataSet();
+			dados.Tables.Add(planilha);
+			string arquivo = Path.Combine(Path.GetTempPath(), "importacao_" + _u + ".xls");
+			ExcelLibrary.DataSetHelper.CreateWorkbook(arquivo, dados);
+
+			using (var form = new FrmImportadorExcel(new ClsProdutoImportacao(null), EnumModulo.cadastro_importador_produto))
+			{
+				// as btnSelecionarArquivoExcel_Click after the file dialog, then btnImportar_Click's Import
+				typeof(FrmImportadorExcel).GetProperty("FilePath").SetValue(form, arquivo);
+				var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+				object Chamar(string metodo, params object[] args) => typeof(FrmImportadorExcel).GetMethod(metodo, flags).Invoke(form, args);
+				Chamar("LoadingDynamicItemProperties", Chamar("LoadFileExcel"));
+				var erros = (List<KeyValuePair<int, Exception>>)Chamar("Import", typeof(FrmImportadorExcel).GetField("viewPlanilha", flags).GetValue(form));
+				Assert.Empty(erros);
+			}
+			File.Delete(arquivo);
+			System.Threading.Thread.Sleep(2000); // Import's analytics thread reads through the shared main connection
+
+			var produto = ClsProdutoFull.GetByCodigo("I" + _u);
+			Assert.Equal("Importado " + _u, produto.Descricao);
+			Assert.Equal(12.5m, produto.PrecoVenda);
+			Assert.Equal(3m, produto.QtdEstoque);
+			Assert.Equal("GI " + _u, produto.Grupo.Descricao);
+			Assert.Equal("SI " + _u, produto.Subgrupo.Descricao);
+			Assert.Equal("I" + _u.Substring(0, 5), produto.Unidade.Descricao);
+			Assert.Equal("FI " + _u, produto.Fornecedor.NomeFantasia);
+		}
+	}
+}

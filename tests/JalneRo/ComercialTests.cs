@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using JalneRo.Administrativo.Usuario;
+using JalneRo.Administrativo.Usuario.Perfil;
+using GarriLor.Tributacao;
+using GarriLor.Tributacao.SitTrib.Cofins;
+using GarriLor.Tributacao.SitTrib.Icms;
+using GarriLor.Tributacao.SitTrib.Pis;
+using DaldeVio.Financeiro.PlanoDeContas;
+using GarvoTro.Migrations.Services;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao.ConfigNegociacaoCaixa;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
+using JalneRo.Cadastros.Fornecedor;
+using JalneRo.Cadastros.Produto;
+using JalneRo.Cadastros.Produto.GrupoSubGrupo;
+using JalneRo.Cadastros.Produto.Unidade;
+using JalneRo.Administrativo.Atendimento.ConfigMesa;
+using JalneRo.Comercial.Atendimento;
+using JalneRo.Comercial.Caixa;
+using JalneRo.Comercial.Negociacao;
+using JalneRo.Financeiro;
+using JalneRo.Financeiro.Adm;
+using JalneRo.Padroes;
+using Npgsql;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.JalneRo
+{
+	/// <summary>
+	/// The point-of-sale jobs through the classes the sale screens call: pre-sale and sale saved and read back, the discount rules,
+	/// the till, payments at the till, service orders and table service; on the scratch database, rows of its own (codes "T2-...").
+	/// </summary>
+	[Collection("BancoDados")]
+	public class ComercialTests
+	{
+		private readonly ClsBancoDadosFixture _banco;
+
+		public ComercialTests(ClsBancoDadosFixture banco)
+		{
+			_banco = banco;
+			ClsJalneRoBanco.Apontar(banco);
+			// as the program does at start-up (MDI.13 Main) and in its database update (ClsBDPostgreSQL.AtualizaBDNFSe): the NFS-e tables a sale reads
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<INFSeMigrationService>().AtualizarBD();
+			// this station registered as a till, as the negotiation settings form does
+			if (!ClsConfigNegociacao.GetInstancia().CaixaUnico && ClsConfigNegociacao.GetInstancia().Caixas.All(c => c.NomeEstacao != new ClsConfigNegociacaoCaixa().NomeEstacao))
+				new ClsConfigNegociacaoCaixa().Save();
+			if (ClsConfig.Usuario == null || ClsConfig.Usuario.Login != "t2_caixa")
+			{
+				if (Convert.ToInt64(banco.Consultar("SELECT count(*) FROM usuario WHERE login_usuario = 't2_caixa'")) == 0)
+					new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Administrador, Nome = "T2 Caixa", Login = "t2_caixa", Senha = "t2", ConfirmarSenha = "t2", LoginHabilitado = true }.Save();
+				ClsFinanceiro.Destruct();
+				ClsConfig.Usuario = ClsUsuarioFull.Get("t2_caixa", "t2", false);
+				ClsFinanceiro.GetInstancia();
+			}
+			ContasAutomaticas();
+		}
+
+		/// <summary>
+		/// The automatic accounts the till posts to ("Contas Automáticas" of the finance settings): those still unset get accounts of
+		/// this class (sale origin in the income statement; receivables, payables, slips and cards floating).
+		/// </summary>
+		private void ContasAutomaticas()
+		{
+			string[] colunas = { "pc_item_venda_origem", "pc_item_dinheiro", "pc_item_cheque_receber", "pc_item_cheque_pagar", "pc_item_boleto", "pc_item_boleto_pagar",
+				"pc_item_nota_promissoria_receber", "pc_item_nota_promissoria_pagar", "pc_item_cartao", "pc_item_cheque", "pc_item_desconto_recebido",
+				"pc_item_desconto_concedido", "pc_item_devolucao", "pc_item_sangria", "pc_item_suprimento", "pc_juro_recebido", "pc_item_acrescimo_recebido",
+				"pc_multa_recebida", "pc_item_acrescimo_concedido", "pc_item_pix", "pc_item_outros", "pc_item_liquidacao_boleto" };
+			if (Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM pc_itens WHERE pc_codigo = '8.2'")) > 0)
+				return;
+			// under a result-side root: the balance sheet takes the only two balance-side roots as assets and liabilities
+			new ClsPlanoDeContasItem("8.2", null, "Automáticas T2", true, new List<ClsPlanoDeContasItem>(), true).Save();
+			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				for (int i = 0; i < colunas.Length; i++)
+				{
+					string codigo = "8.2." + i;
+					bool flutuante = colunas[i].Contains("receber") || colunas[i].Contains("pagar") || colunas[i].EndsWith("boleto") || colunas[i].EndsWith("cartao");
+					new ClsPlanoDeContasItem(codigo, "8.2", "Automática T2 " + i, i == 0, new List<ClsPlanoDeContasItem>(), true, flutuante).Save();
+					var cmd = new NpgsqlCommand("UPDATE dados_empresa SET " + colunas[i] + " = COALESCE(" + colunas[i] + ", @c)", conexao);
+					cmd.Parameters.AddWithValue("c", codigo);
+					cmd.ExecuteNonQuery();
+				}
+			}
+			ClsFinanceiroAdm.GetInstancia().Atualizar();
+		}
+
+		/// <summary>A product of its own, built and saved as the program builds its own financial products (ClsProduto.CriarProdutoFinanceiro).</summary>
+		private ClsProduto Produto(decimal pPreco, decimal pPercDesconto = 0m)
+		{
+			string codigo = "T2" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			var empresa = ClsDadosEmpresa.GetInstancia();
+			var produto = new ClsProdutoFull()
+			{
+				Codigo = codigo,
+				CEAN = "SEM GTIN",
+				CEANTrib = "SEM GTIN",
+				Descricao = "Produto " + codigo,
+				DescricaoResumida = codigo,
+				CodNcm = "00000000",
+				Unidade = ClsUnidade.GetOrCreateUnidadePadrao(),
+				PrecoVenda = pPreco,
+				PercDesconto = pPercDesconto,
+				Fornecedor = ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
+				Grupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno(),
+				Subgrupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno().SubGrupos.FirstOrDefault(),
+				OrigemMercadoria = ClsIcmsOrigem.GetDefault(),
+				InformarIcms = true,
+				SitTribICMS = empresa.RegimeTributario.IsRegimeNormal ? ClsSitTribIcms.GetByCstCsosn("90") : ClsSitTribIcms.GetByCstCsosn("900"),
+				InformarPis = true,
+				SitTribPis = ClsSitTribPis.Get("08", empresa.IncidenciaTributaria),
+				InformarCofins = true,
+				SitTribCofins = ClsSitTribCofins.Get("08", empresa.IncidenciaTributaria),
+			};
+			produto.Save();
+			// into the program's product cache, as a product saved on a return is (ClsNegociacaoItemDevolvido)
+			if (ClsDados.GetInstancia().Produtos.Rows.Find(produto.GetId()) == null)
+				ClsDados.GetInstancia().AdicionarProduto(produto);
+			return ClsProduto.GetById(produto.GetId());
+		}
+
+		private ClsNegociacaoFull Negociacao(TipoCaixa pTipo, ClsProduto pProduto, decimal pQtd)
+		{
+			var negociacao = new ClsNegociacaoFull(pTipo);
+			negociacao.SetUsuario((ClsUsuario)ClsConfig.Usuario);
+			var item = new ClsNegociacaoItemVendido(negociacao, pProduto);
+			item.Qtd = pQtd;
+			negociacao.AddNewItemVendido(item, false);
+			return negociacao;
+		}
+
+		[Fact]
+		public void PreVenda_SalvaELidaDeVolta_ComItensETotal()
+		{
+			var preVenda = Negociacao(TipoCaixa.PreVenda, Produto(12.50m), 2);
+			preVenda.Save(true);
+
+			var lida = ClsNegociacaoFull.GetById(preVenda.GetId());
+			Assert.True(lida.CodPreVenda > 0);
+			Assert.Equal(25m, lida.ValorTotalNegociacao);
+			Assert.Equal(2m, lida.ItensVendidos.Single().Qtd);
+			Assert.Contains(ClsNegociacaoFull.GetPreVendasPendentes(DateTime.Now.AddDays(1)), n => n.GetId() == preVenda.GetId());
+		}
+
+		[Fact]
+		public void DescontoEAcrescimo_DoItem_ValemNoTotalDaNegociacao()
+		{
+			var negociacao = Negociacao(TipoCaixa.PreVenda, Produto(20m), 3);
+			var item = negociacao.ItensVendidos.Single();
+
+			item.DescontoPercentual = 10;
+			Assert.Equal(54m, item.PrecoLiquidoTotal);
+			Assert.Equal(54m, negociacao.ValorTotalNegociacao);
+
+			item.PrecoLiquidoUnitario = 25m;
+			Assert.Equal(0m, item.DescontoPercentual);
+			Assert.Equal(75m, negociacao.ValorTotalNegociacao);
+
+			Assert.Throws<Exception>(() => item.DescontoPercentual = -5);
+		}
+
+		[Fact]
+		public void PreVenda_Excluida_NaoEstaMaisPendente()
+		{
+			var preVenda = Negociacao(TipoCaixa.PreVenda, Produto(8m), 1);
+			preVenda.Save(true);
+
+			ClsNegociacaoFull.GetById(preVenda.GetId()).Delete();
+
+			Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM negociacao WHERE id_negociacao = " + preVenda.GetId())));
+			Assert.DoesNotContain(ClsNegociacaoFull.GetPreVendasPendentes(DateTime.Now.AddDays(1)), n => n.GetId() == preVenda.GetId());
+		}
+
+		/// <summary>The till of this station opened (FrmAberturaCaixa's job) unless it is open already.</summary>
+		private static ClsCaixaFechamento CaixaAberto()
+		{
+			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+			var ultimo = ClsCaixaFechamento.GetLast(estacao);
+			if (ultimo == null || !ultimo.Aberto)
+				new ClsCaixaFechamento(DateTime.Now, ClsConfig.Usuario, estacao).AbrirCaixa(0m);
+			return ClsCaixaFechamento.GetLast(estacao);
+		}
+
+		/// <summary>A sale of pQtd units of a product at pPreco finished at the till, paid in cash, as the till screen saves it.</summary>
+		private ClsNegociacaoFull VenderEmDinheiro(decimal pPreco, decimal pQtd)
+		{
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(pPreco), pQtd);
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			return venda;
+		}
+
+		[Fact]
+		public void Venda_NoCaixaAberto_EmDinheiro_SalvaELidaDeVolta()
+		{
+			CaixaAberto();
+			var venda = VenderEmDinheiro(15m, 2);
+
+			var lido = ClsCaixaFull.Get(null, null, venda.GetId());
+			Assert.True(lido.GetNegociacao().CodVenda > 0);
+			Assert.Equal(30m, lido.GetNegociacao().ValorTotalNegociacao);
+			Assert.Equal(EnumFormaPagCaixaAPrazo.Dinheiro, lido.Parcelas.Single().FormaPagamento);
+			Assert.Equal(30m, lido.Parcelas.Single().Valor);
+		}
+
+		[Fact]
+		public void Caixa_JaAberto_NaoAbreDeNovo()
+		{
+			var aberto = CaixaAberto();
+			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+
+			Assert.Throws<Exception>(() => new ClsCaixaFechamento(DateTime.Now, ClsConfig.Usuario, estacao).AbrirCaixa(0m));
+			Assert.Equal(aberto.GetId(), ClsCaixaFechamento.GetLast(estacao).GetId());
+		}
+
+		[Fact]
+		public void Atendimento_MesaAbertaComItem_SalvoEFechadoParaConta()
+		{
+			int numero = 70000 + new Random().Next(20000);
+			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				// the table register has no save of its own in the classes (tables come from the settings screen)
+				var cmd = new NpgsqlCommand("INSERT INTO mesa (numero) VALUES (@n)", conexao);
+				cmd.Parameters.AddWithValue("n", numero);
+				cmd.ExecuteNonQuery();
+			}
+			var atendimento = new ClsAtendimentoFull(false) { Mesa = ClsMesa.Get(numero), DataHoraAbertura = DateTime.Now };
+			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(7m), 3, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
+			atendimento.Save();
+			atendimento.FecharConta();
+
+			var lido = ClsAtendimentoFull.Get(atendimento);
+			Assert.Equal(numero, lido.Mesa.Numero);
+			Assert.True(lido.EmFechamento);
+			Assert.Equal(21m, lido.ValorTotalItens);
+		}
+	}
+}

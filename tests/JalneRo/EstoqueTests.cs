@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using FenvoVex;
+using JalneRo.Administrativo.Usuario;
+using JalneRo.Cadastros.Fornecedor;
+using GarriLor.Tributacao;
+using GarriLor.Tributacao.SitTrib.Cofins;
+using GarriLor.Tributacao.SitTrib.Icms;
+using GarriLor.Tributacao.SitTrib.Pis;
+using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
+using JalneRo.Cadastros.Produto;
+using JalneRo.Cadastros.Produto.GrupoSubGrupo;
+using JalneRo.Cadastros.Produto.Unidade;
+using JalneRo.Cadastros.SetorEstoque;
+using JalneRo.Estoque.Compra;
+using JalneRo.Estoque.Entrada;
+using JalneRo.Estoque.TransferenciaSetorEstoque;
+using JalneRo.Padroes;
+using Npgsql;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.JalneRo
+{
+	/// <summary>
+	/// Stock jobs of the main program on the scratch database: stock entry, purchase order, supplier return and transfer
+	/// between stock sectors, through the classes their forms call.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class EstoqueTests
+	{
+		private readonly ClsBancoDadosFixture _banco;
+
+		public EstoqueTests(ClsBancoDadosFixture banco)
+		{
+			_banco = banco;
+			ClsJalneRoBanco.Apontar(banco);
+		}
+
+		#region Dados
+		internal static object Escalar(ClsBancoDadosFixture pBanco, string pSql, params (string Nome, object Valor)[] pParametros)
+		{
+			using (var conexao = new NpgsqlConnection(pBanco.ConnectionString))
+			{
+				conexao.Open();
+				var cmd = new NpgsqlCommand(pSql, conexao);
+				foreach (var p in pParametros)
+					cmd.Parameters.AddWithValue(p.Nome, p.Valor);
+				return cmd.ExecuteScalar();
+			}
+		}
+
+		/// <summary>A product with its stock, inserted and then taken into ClsDados' product cache as the program does on a change.</summary>
+		/// <summary>A product saved by ClsProdutoFull as the program's own internal products are (unit, group, supplier for internal use),
+		/// its stock set, then taken into ClsDados' product cache as the program does on a change.</summary>
+		internal static ClsProduto Produto(ClsBancoDadosFixture pBanco, string pDescricao, decimal pQtdEstoque, decimal pPreco = 10m)
+		{
+			ClsDados dados = ClsDados.GetInstancia();
+			var grupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno();
+			var produto = new ClsProdutoFull
+			{
+				Codigo = "T4" + Guid.NewGuid().ToString("N").Substring(0, 8),
+				Descricao = pDescricao + " " + Guid.NewGuid().ToString("N").Substring(0, 6),
+				CEAN = "SEM GTIN",
+				CEANTrib = "SEM GTIN",
+				CodNcm = "73181500",
+				Unidade = ClsUnidade.GetOrCreateUnidadePadrao(),
+				PrecoVenda = pPreco * 2,
+				PrecoCusto = pPreco,
+				Fornecedor = ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
+				Grupo = grupo,
+				Subgrupo = grupo.SubGrupos.FirstOrDefault(),
+				OrigemMercadoria = ClsIcmsOrigem.GetDefault(),
+				InformarIcms = true,
+				SitTribICMS = ClsSitTribIcms.GetByCstCsosn("102"),
+				InformarPis = true,
+				SitTribPis = ClsSitTribPis.Get("49", ClsDadosEmpresa.GetInstancia().IncidenciaTributaria),
+				InformarCofins = true,
+				SitTribCofins = ClsSitTribCofins.Get("49", ClsDadosEmpresa.GetInstancia().IncidenciaTributaria),
+			};
+			produto.Save();
+			Escalar(pBanco, "UPDATE produto SET qtd_estoque = @q WHERE id_produto = @id", ("q", pQtdEstoque), ("id", produto.GetId()));
+			// The cache is built again from the database (the incremental update by produto_movimentacao left it out).
+			dados.FecharConexoes();
+			ClsDados.GetInstancia();
+			return ClsProduto.GetById(produto.GetId());
+		}
+
+		internal static ClsSetorEstoque Setor(ClsBancoDadosFixture pBanco, string pDescricao)
+		{
+			pDescricao += " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Escalar(pBanco, "INSERT INTO setor_estoque (descricao) VALUES (@d)", ("d", pDescricao));
+			return ClsSetorEstoque.Get(null, pDescricao).Single();
+		}
+
+		internal static ClsFornecedor Fornecedor(ClsBancoDadosFixture pBanco)
+		{
+			long id = Convert.ToInt64(Escalar(pBanco, @"INSERT INTO fornecedor (fornecedor_codigo, razao_social, nome_fantasia, cpf_cnpj, inativo)
+				VALUES ((SELECT COALESCE(MAX(fornecedor_codigo), 0) + 1 FROM fornecedor), @r, @r, '11222333000181', false) RETURNING id_fornecedor", ("r", "Fornecedor T4 " + Guid.NewGuid().ToString("N").Substring(0, 6))));
+			return ClsFornecedor.Get(pIds: new List<long> { id }).Single();
+		}
+
+		private decimal Estoque(ClsProduto pProduto) => Convert.ToDecimal(Escalar(_banco, "SELECT qtd_estoque FROM produto WHERE id_produto = @id", ("id", pProduto.GetId())));
+		#endregion
+
+		[Fact]
+		public void EntradaSalvaSobeEstoqueEVoltaPeloGet()
+		{
+			var produto = Produto(_banco, "Parafuso entrada T4", 3m);
+			var entrada = new ClsEntradaFull { Data = new DateTime(2026, 3, 2, 10, 0, 0), SetorEstoque = Setor(_banco, "Depósito T4") };
+			entrada.SetFornecedor(Fornecedor(_banco));
+			entrada.InsertItemEntrada(produto, new ClsDecimal(5m, 3), 4m);
+
+			entrada.Save();
+
+			Assert.True(entrada.GetId() > 0);
+			Assert.Equal(8m, Estoque(produto));
+			var conexao = ClsBDPostgreSQL.GetInstancia().Conexao;
+			var lida = ClsEntradaFull.Get(ClsEntrada.Get(entrada.Data, entrada.Data, entrada.GetFornecedor(), conexao).Single(), conexao);
+			var item = Assert.Single(lida.ItensEntrada);
+			Assert.Equal(produto.GetId(), item.GetProduto().GetId());
+			Assert.Equal(5m, item.QtdRecebida);
+			Assert.Equal(entrada.SetorEstoque.GetId(), lida.SetorEstoque.GetId());
+		}
+
+		[Fact]
+		public void EntradaSemSetorRecusaItemESave()
+		{
+			var entrada = new ClsEntradaFull { Data = DateTime.Now };
+			var produto = Produto(_banco, "Porca sem setor T4", 0m);
+
+			Assert.Equal("Setor de estoque não informado.", Assert.Throws<Exception>(() => entrada.InsertItemEntrada(produto, new ClsDecimal(1m, 3), 1m)).Message);
+			Assert.Equal("Setor de estoque não informado.", Assert.Throws<Exception>(() => entrada.Save()).Message);
+		}
+
+		[Fact]
+		public void TransferenciaSetorSalvaEVoltaPeloGet()
+		{
+			var produto = Produto(_banco, "Arruela transf T4", 10m);
+			var origem = Setor(_banco, "Loja T4");
+			var destino = Setor(_banco, "Depósito T4");
+			var usuario = new ClsUsuario(1, "t4", "t4", global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador, false, true, "T4", 0m);
+			var transf = new ClsTransferenciaSetorEstoqueFull(0, origem, destino, usuario, new DateTime(2026, 3, 3, 9, 0, 0), "  ", new List<ClsTransferenciaSetorEstoqueItem>());
+			transf.Itens.Add(new ClsTransferenciaSetorEstoqueItem(0, transf, produto, new ClsDecimal(3m, 3)));
+
+			transf.Save();
+
+			var lida = ClsTransferenciaSetorEstoqueFull.Get(transf);
+			var item = Assert.Single(lida.Itens);
+			Assert.Equal(produto.GetId(), item.GetProduto().GetId());
+			Assert.Equal(3m, item.Qtd);
+			Assert.Null(Escalar(_banco, "SELECT obs FROM transferencia_setor_estoque WHERE id_transferencia_setor_estoque = @id", ("id", transf.GetId())) as string);
+
+			var mesmoSetor = new ClsTransferenciaSetorEstoqueFull(0, origem, new ClsSetorEstoque(origem.GetId(), "outro"), usuario, DateTime.Now, null, transf.Itens);
+			Assert.Equal("Setores de estoque de origem e destino não podem ser o mesmo.", Assert.Throws<Exception>(() => mesmoSetor.Save()).Message);
+			Assert.Equal("Nenhum item informado.", Assert.Throws<Exception>(() => new ClsTransferenciaSetorEstoqueFull(0, origem, destino, usuario, DateTime.Now, null, new List<ClsTransferenciaSetorEstoqueItem>()).Save()).Message);
+		}
+
+		[Fact]
+		public void CompraSalvaVoltaPeloGetEGeraEntradaQueSobeEstoque()
+		{
+			var parafuso = Produto(_banco, "Parafuso compra T4", 1m);
+			var porca = Produto(_banco, "Porca compra T4", 0m);
+			var compra = new ClsCompraFull { DataPrevisaoRecebimento = new DateTime(2026, 3, 10) };
+			compra.SetFornecedor(Fornecedor(_banco));
+			compra.AddItem(new ClsCompraItem(0, compra, parafuso, 2m, 10m, null, 0m, 0m, 0m, false, 0m, 0m, 0m, 0m, 0m, 0m, null, null, 0m, 0m));
+			compra.AddItem(new ClsCompraItem(0, compra, porca, 0.5m, 20m, null, 1m, 0m, 0m, false, 0m, 0m, 0m, 0m, 0m, 0m, null, null, 0m, 0m));
+
+			compra.Save();
+
+			var lida = ClsCompraFull.Get(compra.GetId());
+			Assert.Equal(compra.Codigo, lida.Codigo);
+			Assert.Equal(2, lida.Itens.Count);
+			Assert.Equal(29m, lida.ValorTotalCompra);
+			Assert.Equal(compra.GetFornecedor().GetId(), lida.GetFornecedor().GetId());
+
+			// The entry goes to the default deposit sector of the product settings.
+			var config = ClsConfigProduto.GetInstancia();
+			if (config.SetorEstoquePadraoDeposito == null)
+				config.SetorEstoquePadraoDeposito = Setor(_banco, "Depósito padrão T4");
+			var entrada = lida.GerarEntrada(true);
+			Assert.True(entrada.GetId() > 0);
+			Assert.Equal(11m, Estoque(parafuso));
+			Assert.Equal(20m, Estoque(porca));
+			Assert.True(ClsEntrada.Exists(compra.GetId(), 0));
+		}
+
+		[Fact]
+		public void CompraSemFornecedorOuSemItensNaoSalva()
+		{
+			var compra = new ClsCompraFull();
+			Assert.Equal("Fornecedor não informado.", Assert.ThrowsAny<Exception>(() => compra.Save()).Message);
+			compra.SetFornecedor(Fornecedor(_banco));
+			Assert.Equal("Compra sem itens.", Assert.Throws<Exception>(() => compra.Save()).Message);
+		}
+	}
+}
