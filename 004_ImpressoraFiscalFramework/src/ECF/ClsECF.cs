@@ -208,8 +208,7 @@ namespace ImpressoraFiscalFramework.ECF
         }
 
         /// <summary>
-        /// These loaders need an open connection with no other reader active. The reader is never
-        /// closed here, so the next command on the same connection can fail.
+        /// These loaders need an open connection with no other reader active.
         /// </summary>
         public void CarregarFormasPagamento(NpgsqlConnection pConnection)
         {
@@ -234,6 +233,7 @@ namespace ImpressoraFiscalFramework.ECF
                     FormasPagamento.Add(new ClsECFFormaPagamento(dr.GetInt64(dr.GetOrdinal("id_ecf_forma_pagamento")), this, dr.GetString(dr.GetOrdinal("nome")), dr.GetInt32(dr.GetOrdinal("posicao"))));
                 }
             }
+            dr.Close();
         }
 
         public void CarregarAliquotasICMS(NpgsqlConnection pConnection)
@@ -266,6 +266,7 @@ namespace ImpressoraFiscalFramework.ECF
                     AliquotasICMS.Add(aliquotaICMS);
                 }
             }
+            dr.Close();
         }
 
         public void CarregarAliquotasISS(NpgsqlConnection pConnection)
@@ -297,6 +298,7 @@ namespace ImpressoraFiscalFramework.ECF
                     AliquotasISS.Add(aliquotaICMS);
                 }
             }
+            dr.Close();
         }
 
         public void CarregarRelatoriosGerenciais(NpgsqlConnection pConnection)
@@ -324,6 +326,7 @@ namespace ImpressoraFiscalFramework.ECF
                     RelatoriosGerenciais.Add(relatorioGerencial);
                 }
             }
+            dr.Close();
         }
 
         public void CarregarComprovantesNaoFiscais(NpgsqlConnection pConnection)
@@ -351,6 +354,7 @@ namespace ImpressoraFiscalFramework.ECF
                     ComprovantesNaoFiscal.Add(comprovanteNaoFiscal);
                 }
             }
+            dr.Close();
         }
 
         /// <summary>
@@ -592,6 +596,7 @@ namespace ImpressoraFiscalFramework.ECF
                         dr.GetBoolean(dr.GetOrdinal("inativo"))
                     ));
             }
+            dr.Close();
 
             return lst;
         }

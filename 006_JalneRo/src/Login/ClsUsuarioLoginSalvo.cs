@@ -55,7 +55,7 @@ namespace JalneRo.Login
             cmd.Parameters.AddWithValue("@data_hora_ultimo_login", DataHoraUltimoLogin);
 
             cmd.Connection = ClsBDPostgreSQL.GetNewConnectionStandAlone();
-            Id = (long) ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd);
+            Id = (long) ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd, true);
         }
 
         public void Delete()
@@ -67,7 +67,7 @@ namespace JalneRo.Login
             cmd.Parameters.AddWithValue("@id_usuario_login_salvo", Id);
 
             cmd.Connection = ClsBDPostgreSQL.GetNewConnectionStandAlone();
-            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
+            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd, true);
         }
 
         public static List<ClsUsuarioLoginSalvo> Get(long? codigoLoja)

@@ -1,17 +1,28 @@
 using System;
+using JalneRo.Padroes;
 
 namespace JalneRo.NortaNia
 {
-    /// <summary>
-    /// Offline sync stub: OnLine always reports false.
-    /// </summary>
     public class ClsNortaNia
     {
         private static ClsNortaNia _instancia;
 
+        /// <summary>
+        /// Whether this station reaches the main database (the network server of the station's settings).
+        /// </summary>
         public bool OnLine
         {
-            get => false;
+            get
+            {
+                try
+                {
+                    return ClsBDPostgreSQL.TemBancoPrincipal();
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
         }
 
         /// <summary>

@@ -138,7 +138,11 @@ namespace JalneRo.Padroes
         private const int VERSAO_CONTROLE_ATUALIZACAO_NFE = 255;
         private const int VERSAO_CONTROLE_ATUALIZACAO_NFSE = 775;
         private const int VERSAO_CONTROLE_ATUALIZACAO_GERADOR_RELATORIOS = 499;
-        public const int VERSAO_ID_PRODUTO_CUPOM_FISCAL_STAND_ALONE = 50;
+        /// <summary>
+        /// The offline database's step that holds log_produto_codigo_descricao's successor; its steps ship as one script
+        /// (LinkPaf.SQL.LinkCaixa.001.sql), so only a new offline database gets the table copied before it.
+        /// </summary>
+        public const int VERSAO_ID_PRODUTO_CUPOM_FISCAL_STAND_ALONE = 1;
         public const int VERSAO_SINC_USUARIOS_POSTGRES = 285;
         public const int VERSAO_SINC_USUARIOS_POSTGRES_STAND_ALONE = 32;
         public const int VERSAO_SINC_FOTOS_48 = 340;
@@ -1113,6 +1117,7 @@ namespace JalneRo.Padroes
 
                     cmd.ExecuteNonQuery();
                 }
+                dr.Close();
             }
         }
 
@@ -1523,7 +1528,7 @@ namespace JalneRo.Padroes
                            ";Username=" + pLogin +
                            ";Password=" + pPassword +
                            ";Database=" + pDatabase +
-                           (pSyncNotification ? ";SyncNotification=true" : "") +
+                           // Npgsql 4 has no SyncNotification keyword: the listeners' Wait delivers the notifications.
                            szPooling + 
                            (pConnectionTimeout.HasValue ? $";timeout={pConnectionTimeout.Value}" : "") +
                            ";CommandTimeout=" + COMMAND_TIMEOUT_DEFAULT.ToString() +
