@@ -1722,6 +1722,7 @@ namespace JalneRo.Padroes
                         dr.Get<int>("pontos_fidelidade", 0)
                         ));
                 }
+                dr.Close();
                 cmd.CommandText = "SELECT COALESCE(MAX(id_cliente_movimentacao), 0) FROM cliente_movimentacao;";
                 this._idClienteMovimentacaoLast = (long)cmd.ExecuteScalar();
             }

@@ -98,6 +98,10 @@ namespace JalneRo.Padroes.Polling
                     }
                 }
             }
+            catch (System.OperationCanceledException)
+            {
+                // Stop, or a job that cancels its own loop (CanExecuteLoop): the loop ends, nothing failed.
+            }
             catch (System.Exception ex)
             {
                 ClsErrosLog.RegistrarErro(ex);

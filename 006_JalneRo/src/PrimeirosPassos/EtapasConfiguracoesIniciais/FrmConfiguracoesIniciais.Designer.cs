@@ -37,6 +37,7 @@ namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Location = new System.Drawing.Point(0, 0);
             this.Text = "Configurações iniciais";
+            this.ValidarControls = false;
             this.ResumeLayout(false);
         }
 
