@@ -15,3 +15,32 @@ UPDATE dados_empresa SET razao_social = 'Empresa Demonstração Ltda', nome = 'E
 	logradouro = 'Avenida Afonso Pena', numero = '1000', bairro = 'Centro', cep = '30130000', fone = '3132220000',
 	email = 'contato@demonstracao.com.br', id_cidade = (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200),
 	data_hota_sinc_compra_entrada = now();
+
+-- Products to sell right away (price, unit, group, supplier, barcode, stock in the default sector), and a customer: the
+-- rows ClsProdutoFull.Save and ClsClienteFull.Save write; their PAF hash as ClsTabelasHash computes it.
+INSERT INTO prod_unidade (descricao, descricao_completa, numero_casas_decimais) VALUES ('UN', 'Unidade', 0);
+INSERT INTO prod_grupo (descricao) VALUES ('Mercearia');
+INSERT INTO prod_subgrupo (descricao, id_prod_grupo, prod_subgrupo_codigo) VALUES ('Geral', (SELECT id_prod_grupo FROM prod_grupo WHERE descricao = 'Mercearia'), 1);
+INSERT INTO fornecedor (razao_social, nome_fantasia, fornecedor_codigo, id_cidade, fone, tipo_contribuinte)
+VALUES ('Distribuidora Demonstração Ltda', 'Distribuidora Demonstração', 1, (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200), '{"(31) 3333-4444"}', 9);
+
+INSERT INTO produto (produto_codigo, descricao, descricao_resumida, preco_custo, preco_venda, qtd_estoque, qtd_estoque_minimo, id_prod_unidade,
+	id_prod_subgrupo, id_fornecedor, ad_rem_icms_ret, comissao, origem_mercadoria, outros_custos, perc_desconto, percentual_glgni, percentual_glgnn,
+	percentual_glp, peso, producao_propria, produto_fisico_virtual, qtd_flash, tipo, tipo_produto_composicao, valor_partida_glp, vendido_atendimento,
+	montar_produto_composto_fazer_venda)
+SELECT v.codigo, v.descricao, '', v.custo, v.preco, v.estoque, 0, (SELECT id_prod_unidade FROM prod_unidade WHERE descricao = 'UN'),
+	(SELECT id_prod_subgrupo FROM prod_subgrupo WHERE descricao = 'Geral'), (SELECT id_fornecedor FROM fornecedor WHERE fornecedor_codigo = 1),
+	0, 0, 0, 0, 0, 0, 0, 0, 0, false, false, 0, 0, 1, 0, true, false
+FROM (VALUES ('1', 'Arroz tipo 1 5 kg', 18.50, 24.90, 50), ('2', 'Feijão carioca 1 kg', 5.90, 8.49, 80), ('3', 'Café torrado e moído 500 g', 11.20, 15.90, 40))
+	AS v(codigo, descricao, custo, preco, estoque);
+INSERT INTO prod_cod_barras (codigo_barra, id_produto)
+SELECT v.codigo_barra, p.id_produto FROM (VALUES ('1', '7891000000014'), ('2', '7891000000021'), ('3', '7891000000038')) AS v(codigo, codigo_barra)
+	JOIN produto p ON p.produto_codigo = v.codigo;
+INSERT INTO log_produto_qtd_estoque (data_hora, id_produto, qtd_estoque_antigo, qtd_estoque_novo) SELECT now(), id_produto, 0, qtd_estoque FROM produto;
+
+INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, cpf, id_cidade, logradouro, numero, bairro, cep, fone, limite_credito, tipo_contribuinte)
+VALUES ('00000001', 'Cliente Demonstração', true, '52998224725', (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200), 'Rua da Bahia', '500',
+	'Centro', '30160010', '{"(31) 99999-8888"}', 500, 9);
+
+UPDATE produto SET hash = md5(avals(hstore(produto.*) - 'hash'::text)::text);
+UPDATE cliente SET hash = md5(avals(hstore(cliente.*) - 'hash'::text)::text);
