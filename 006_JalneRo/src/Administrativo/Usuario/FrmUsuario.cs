@@ -383,7 +383,8 @@ namespace JalneRo.Administrativo.Usuario
 		/// </summary>
 		private void cmbGrupo_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (this.bdsUsuario.Current != null)
+			// Mono raises PositionChanged while a new data source is bound, before its position is set (Current throws there).
+			if (this.bdsUsuario.Position >= 0 && this.bdsUsuario.Current != null)
 			{
 				if (((ClsUsuarioFull)this.bdsUsuario.Current).IsPerfilPadrao)
 				{
