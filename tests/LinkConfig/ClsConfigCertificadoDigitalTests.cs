@@ -1,0 +1,90 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Windows.Forms;
+using LinkConfig;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using Xunit;
+
+namespace Tests.LinkConfig
+{
+    /// <summary>
+    /// A test certificate for digital signature, with a company's CNPJ, in the current user's MY store while the test runs.
+    /// </summary>
+    public class ClsConfigCertificadoDigitalTests : IDisposable
+    {
+        private readonly X509Certificate2 _certificado = Certificado();
+
+        public ClsConfigCertificadoDigitalTests()
+        {
+            X509Store lStore = new X509Store("MY", StoreLocation.CurrentUser);
+            lStore.Open(OpenFlags.ReadWrite);
+            lStore.Add(_certificado);
+            lStore.Close();
+        }
+
+        public void Dispose()
+        {
+            X509Store lStore = new X509Store("MY", StoreLocation.CurrentUser);
+            lStore.Open(OpenFlags.ReadWrite);
+            lStore.Remove(_certificado);
+            lStore.Close();
+        }
+
+        private static X509Certificate2 Certificado()
+        {
+            var geradorChaves = new RsaKeyPairGenerator();
+            geradorChaves.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            AsymmetricCipherKeyPair chaves = geradorChaves.GenerateKeyPair();
+            var nome = new X509Name("CN=EMPRESA DO TESTE DE CERTIFICADO LTDA:11222333000181");
+            var gerador = new X509V3CertificateGenerator();
+            gerador.SetSerialNumber(BigInteger.ValueOf(DateTime.Now.Ticks));
+            gerador.SetIssuerDN(nome);
+            gerador.SetSubjectDN(nome);
+            gerador.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            gerador.SetNotAfter(DateTime.UtcNow.AddYears(1));
+            gerador.SetPublicKey(chaves.Public);
+            gerador.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature));
+            var pfx = new Pkcs12StoreBuilder().Build();
+            pfx.SetKeyEntry("teste", new AsymmetricKeyEntry(chaves.Private), new[] { new X509CertificateEntry(gerador.Generate(new Asn1SignatureFactory("SHA256WITHRSA", chaves.Private))) });
+            using (var bytes = new MemoryStream())
+            {
+                pfx.Save(bytes, "1234".ToCharArray(), new SecureRandom());
+                return new X509Certificate2(bytes.ToArray(), "1234", X509KeyStorageFlags.Exportable);
+            }
+        }
+
+        [Fact]
+        public void CertificadoEscolhidoNaJanelaTemOSujeitoGravadoEAchadoDeNovo()
+        {
+            // Picks this test's certificate in the picker window as a user would, then OK.
+            Timer lTimer = new Timer { Interval = 200 };
+            lTimer.Tick += (s, e) =>
+            {
+                Form lJanela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text.StartsWith("Certificado(s)"));
+                ListView lLista = lJanela?.Controls.OfType<ListView>().FirstOrDefault();
+                if (lLista == null)
+                    return;
+                lTimer.Stop();
+                lLista.Items.Cast<ListViewItem>().First(i => ((X509Certificate2)i.Tag).Thumbprint == _certificado.Thumbprint).Selected = true;
+                lJanela.DialogResult = DialogResult.OK;
+            };
+            lTimer.Start();
+
+            ClsConfigCertificadoDigital lConfig = new ClsConfigCertificadoDigital();
+            Assert.True(lConfig.SelecionarCertificado());
+            Assert.Equal(_certificado.Subject, lConfig.Sujeito);
+
+            // The saved subject finds the same certificate again when the settings are read back.
+            Assert.Equal(_certificado.Thumbprint, new ClsConfigCertificadoDigital(lConfig.Sujeito).CertificadoDigital.Thumbprint);
+        }
+    }
+}
