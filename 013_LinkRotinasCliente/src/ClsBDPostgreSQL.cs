@@ -39,7 +39,10 @@ namespace LinkRotinasCliente
                     throw new Exception("Arquivo de configuração não encontrado.");
             }
             
-            var lConfigExe = ConfigurationManager.OpenExeConfiguration(lCaminhoArquivoConfig);
+            // The settings file is opened by itself, as LinkConfig opens it: the main program's exe need not be beside it.
+            var lConfigExe = lCaminhoArquivoConfig.IsNullOrWhiteSpace()
+                ? ConfigurationManager.OpenExeConfiguration(lCaminhoArquivoConfig)
+                : ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = lCaminhoArquivoConfig + ".config" }, ConfigurationUserLevel.None);
 
             var lConfig = new LinkConfig.ClsConfig(lConfigExe);
 

@@ -67,6 +67,7 @@ namespace LinkRotinasCliente
         private void LimparPainelExecucao()
         {
             rtbPainelExecucao.Clear();
+            RotinaCurrent.PainelExecucaoDisplay = rtbPainelExecucao.Rtf;
         }
         private void AtualizarPainelExecucao(string status, Color color)
         {
@@ -74,7 +75,11 @@ namespace LinkRotinasCliente
             if (InvokeRequired)
                 Invoke(new Action(() => AtualizarPainelExecucao(status, color)));
             else
+            {
                 rtbPainelExecucao.AppendText(DateTime.Now.ToString("dd/MM/yy HH:mm:ss") + " - " + status + " " + Environment.NewLine, color);
+                // The panel's text is the routine's execution log: kept with it, shown again when it is selected.
+                RotinaCurrent.PainelExecucaoDisplay = rtbPainelExecucao.Rtf;
+            }
         }
         private void btnExecutar_Click(object sender, EventArgs e)
         {
@@ -183,7 +188,7 @@ namespace LinkRotinasCliente
             /// </summary>
             public string VersaoMininaDisplay => VersaoMinimaSistemaLink?.Let(versaoMinima => $"A partir da versão 1.0.0.{versaoMinima} do Sistema Link");
             public string DataMininaDisplay => "Adicionado em " + DataCriacao.ToString("dd/MM/yy HH:mm");
-            public string PainelExecucaoDisplay { get; set; }
+            public string PainelExecucaoDisplay { get; set; } = "";
             public NpgsqlConnection ExecutarConnection { get; private set; }
             private DateTime? _DataHoraInicioExecucao = null;
             public DateTime? DataHoraInicioExecucao { get => _DataHoraInicioExecucao; private set => _DataHoraInicioExecucao = value; }
