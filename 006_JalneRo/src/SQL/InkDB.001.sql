@@ -65,7 +65,7 @@ CREATE TABLE dados_empresa (
 	versao_sistema_sincronizada text,
 	versao_app_balanco text,
 	data_ultima_atualizacao timestamp,
-	id_cliente_licenca bigint NOT NULL DEFAULT 0,
+	id_cliente_licenca bigint DEFAULT 0,
 	dias_tolerancia_licenca_vencida integer NOT NULL DEFAULT 4,
 	dias_aviso_antes_vencimento_licenca integer NOT NULL DEFAULT 0,
 	dias_limite_sem_backup integer NOT NULL DEFAULT 0,
@@ -941,7 +941,6 @@ CREATE TABLE config_taxa_servico (
 	delivery boolean DEFAULT false,
 	gorjeta boolean,
 	habilitar_configuracao_taxa_semanal boolean DEFAULT false,
-	id_config_taxa_servico_navi text,
 	id_produto bigint,
 	inativo boolean DEFAULT false,
 	nome text,
@@ -1362,7 +1361,6 @@ CREATE TABLE cliente (
 	fone text[],
 	id_cartao_fidelidade bigint,
 	id_cidade bigint,
-	id_cliente_navi bigint,
 	id_cliente_tray bigint,
 	id_plano_fidelidade bigint,
 	id_usuario_ultimo_vendedor bigint,
@@ -1583,7 +1581,6 @@ CREATE TABLE marca (
 CREATE TABLE opcao_produto (
 	id_opcao_produto bigserial PRIMARY KEY,
 	id_opcao_produto_ifood text,
-	id_prod_complemento_navi bigint,
 	id_prod_subgrupo bigint,
 	limite_maximo integer,
 	limite_minimo integer,
@@ -1597,7 +1594,6 @@ CREATE TABLE opcao_produto_item (
 	id_edge_crust_pizza_ifood bigint,
 	id_opcao_produto bigint,
 	id_opcao_produto_item_ifood bigint,
-	id_prod_complemento_item_navi bigint,
 	preco numeric
 );
 
@@ -1613,7 +1609,6 @@ CREATE TABLE prod_cod_barras (
 	codigo_barra text,
 	data_hora_criado timestamp,
 	data_hora_deletado timestamp,
-	id_prod_cod_barras_navi bigint,
 	id_produto bigint
 );
 
@@ -1640,7 +1635,6 @@ CREATE TABLE prod_complemento_item (
 
 CREATE TABLE prod_composicao (
 	id_prod_composicao bigserial PRIMARY KEY,
-	id_prod_composicao_navi bigint,
 	id_produto_composto integer,
 	id_produto_item bigint,
 	id_topping_pizza_ifood bigint,
@@ -1699,7 +1693,6 @@ CREATE TABLE prod_grupo (
 	id_categoria_tray bigint,
 	id_grupo_imarket bigint,
 	id_prod_grupo_ifood text,
-	id_prod_grupo_navi bigint,
 	inativo boolean DEFAULT false,
 	prod_grupo_codigo bigint DEFAULT fnc_get_next_codigo('prod_grupo', 'prod_grupo_codigo')
 );
@@ -1727,7 +1720,6 @@ CREATE TABLE prod_subgrupo (
 	id_ponto_impressao_pedido_atendimento bigint,
 	id_prod_grupo bigint,
 	id_prod_subgrupo_ifood text,
-	id_prod_subgrupo_navi bigint,
 	id_subgrupo_imarket bigint,
 	inativo boolean DEFAULT false,
 	isento_taxa_servico boolean DEFAULT false,
@@ -1741,7 +1733,6 @@ CREATE TABLE prod_unidade (
 	data_hora_deletado timestamp,
 	descricao text,
 	descricao_completa text,
-	id_prod_unidade_navi bigint,
 	inativo boolean DEFAULT false,
 	numero_casas_decimais integer,
 	pesada_no_caixa text
@@ -1805,7 +1796,6 @@ CREATE TABLE produto (
 	hash text,
 	icms_st_retido_anteriormente numeric,
 	icms_st_retido_anteriormente_entrada numeric,
-	id_config_taxa_servico_navi text,
 	id_departamento bigint,
 	id_fornecedor bigint,
 	id_informacoes_nutricionais bigint,
@@ -1818,7 +1808,6 @@ CREATE TABLE produto (
 	id_prod_unidade_tributavel bigint,
 	id_produto_ifood text,
 	id_produto_imarket bigint,
-	id_produto_navi bigint,
 	id_produto_tray bigint,
 	id_size_pizza_ifood bigint,
 	id_sped_tabela_registro_natureza_receita_cofins bigint,
@@ -1949,8 +1938,7 @@ CREATE TABLE produto_foto (
 CREATE TABLE produto_preco_por_plataforma (
 	id_produto_preco_por_plataforma bigserial PRIMARY KEY,
 	id_produto bigint,
-	id_produto_preco_por_plataforma_navi bigint,
-	plataforma_vinculada text,
+	plataforma_vinculada integer,
 	preco_venda_plataforma numeric
 );
 
@@ -2214,7 +2202,6 @@ CREATE TABLE caixa (
 	id_negociacao bigint,
 	id_pc_lancamento_parcela_vale_credito bigint,
 	id_usuario bigint,
-	id_venda_navi bigint,
 	inativo boolean DEFAULT false,
 	opcao_finalizacao integer,
 	valor_entrada numeric,
@@ -2283,7 +2270,6 @@ CREATE TABLE caixa_parcela (
 	id_ordem_pagamento bigint,
 	id_ordem_pagamento_transacao bigint,
 	id_tef_retorno bigint,
-	id_venda_forma_pagamento_navi bigint,
 	numero_autorizacao_nfce text,
 	obs text,
 	serie text,
@@ -2430,7 +2416,6 @@ CREATE TABLE negociacao (
 	id_negociacao_orcamento bigint,
 	id_negociacao_principal bigint,
 	id_usuario bigint,
-	id_venda_navi bigint,
 	nome_usuario text,
 	nro_nt_impressa text,
 	obs text,
@@ -2459,7 +2444,6 @@ CREATE TABLE negociacao_acerto (
 	dias_carencia integer,
 	id_negociacao bigint,
 	id_pc_lancamento_parcela bigint,
-	id_recebimento_pagamento_navi bigint,
 	juros numeric,
 	juros_simples_ou_composto boolean DEFAULT false,
 	multa numeric,
@@ -2472,7 +2456,6 @@ CREATE TABLE negociacao_item_devolvido (
 	id_negociacao bigint,
 	id_negociacao_item_vendido bigint,
 	id_produto bigint,
-	id_venda_item_devolvido_navi bigint,
 	outros_custos_produto numeric,
 	preco_custo_produto numeric,
 	preco_liquido_unitario numeric,
@@ -2497,7 +2480,6 @@ CREATE TABLE negociacao_item_vendido (
 	descricao_informada_servico text,
 	descricao_unidade text,
 	id_atendimento_item bigint,
-	id_config_taxa_servico_navi bigint,
 	id_ecf_movimentacao_cupom_fiscal_item bigint,
 	id_negociacao bigint,
 	id_os_produto bigint,
@@ -2505,7 +2487,6 @@ CREATE TABLE negociacao_item_vendido (
 	id_pedido_condicional_item bigint,
 	id_produto bigint,
 	id_servico bigint,
-	id_venda_item_navi bigint,
 	numero_casas_decimais_unidade integer,
 	numero_item integer,
 	numero_item_mfe integer,
@@ -2538,7 +2519,6 @@ CREATE TABLE negociacao_item_vendido_cancelado (
 	id_os_servico bigint,
 	id_produto bigint,
 	id_servico bigint,
-	id_venda_item_navi bigint,
 	numero_casas_decimais_unidade integer,
 	numero_item integer,
 	outros_custos_produto numeric,
@@ -3518,11 +3498,7 @@ CREATE TABLE pc_lancamento (
 	id_caixa bigint,
 	id_caixa_estacao bigint,
 	id_caixa_vale_presente bigint,
-	id_conta_pagar_receber_navi bigint,
-	id_sangria_navi bigint,
-	id_suprimento_navi bigint,
 	id_usuario bigint,
-	id_venda_navi bigint,
 	obs text,
 	orientacao boolean,
 	valor numeric,
@@ -3534,8 +3510,6 @@ CREATE TABLE pc_lancamento_adicional (
 	id_pc_lancamento_adicional bigserial PRIMARY KEY,
 	id_pc_lancamento bigint,
 	id_pc_lancamento_fonte bigint,
-	id_recebimento_pagamento_navi bigint,
-	id_venda_navi bigint,
 	pc_codigo text,
 	valor numeric
 );
@@ -3543,7 +3517,6 @@ CREATE TABLE pc_lancamento_adicional (
 CREATE TABLE pc_lancamento_fonte (
 	id_pc_lancamento_fonte bigserial PRIMARY KEY,
 	id_cliente bigint,
-	id_conta_pagar_receber_navi bigint,
 	id_credores bigint,
 	id_devolucao_cliente bigint,
 	id_devolucao_fornecedor bigint,
@@ -3558,10 +3531,6 @@ CREATE TABLE pc_lancamento_fonte (
 	id_pc_lancamento_parcela bigint,
 	id_ped_consignado bigint,
 	id_ped_entrada bigint,
-	id_recebimento_pagamento_navi bigint,
-	id_sangria_navi bigint,
-	id_suprimento_navi bigint,
-	id_venda_navi bigint,
 	origem_positiva boolean,
 	outros boolean DEFAULT false,
 	pc_codigo_origem text,
@@ -3576,14 +3545,8 @@ CREATE TABLE pc_lancamento_parcela (
 	destino_positiva boolean,
 	documento text,
 	flutuante_destino boolean DEFAULT false,
-	id_conta_pagar_receber_navi bigint,
 	id_pc_lancamento bigint,
 	id_pc_lancamento_parcela_owner bigint,
-	id_recebimento_pagamento_navi bigint,
-	id_sangria_navi bigint,
-	id_suprimento_navi bigint,
-	id_venda_forma_pagamento_navi bigint,
-	id_venda_navi bigint,
 	liquidada boolean DEFAULT false,
 	obs text,
 	pc_codigo_destino text,
@@ -4649,8 +4612,6 @@ CREATE TABLE outras_operacoes (
 	data timestamp,
 	id_caixa_estacao bigint,
 	id_pc_lancamento bigint,
-	id_sangria_navi bigint,
-	id_suprimento_navi bigint,
 	id_usuario bigint,
 	inativo boolean DEFAULT false,
 	motivo_cancelamento text,
@@ -4664,8 +4625,6 @@ CREATE TABLE outras_operacoes (
 CREATE TABLE outras_operacoes_forma_pagamento (
 	id_outras_operacoes_forma_pagamento bigserial PRIMARY KEY,
 	id_outras_operacoes bigint,
-	id_sangria_navi bigint,
-	id_suprimento_navi bigint,
 	positivo_ou_negativo boolean DEFAULT false,
 	tipo integer,
 	valor numeric

@@ -198,7 +198,7 @@ namespace JalneRo.Administrativo.NaviVenda
                 parameters.Parameters.AddWithValue("@cep",               reader.IsDBNull(reader.GetOrdinal("cep")) || string.IsNullOrEmpty(reader.GetString(reader.GetOrdinal("cep"))) ? null : reader.GetString(reader.GetOrdinal("cep")).ExtrairNumeros());
                 parameters.Parameters.AddWithValue("@complemento",       complemento);
                 parameters.Parameters.AddWithValue("@bairro",            reader.IsDBNull(reader.GetOrdinal("bairro"))            ? ""   : reader.GetString(reader.GetOrdinal("bairro")));
-                parameters.Parameters.AddWithValue("@codigo_cidade",     codCidade);
+                parameters.Parameters.AddWithValue("@codigo_cidade",     Convert.ToInt64(codCidade));
                 parameters.Parameters.AddWithValue("@email",             reader.IsDBNull(reader.GetOrdinal("email"))             ? null : reader.GetString(reader.GetOrdinal("email")));
                 parameters.Parameters.AddWithValue("@logo",              logo);
 
