@@ -241,7 +241,7 @@ CREATE TABLE pc_users (
 	id_pc_users bigserial PRIMARY KEY,
 	serial text NOT NULL,
 	nome_estacao text,
-	sistema text,
+	sistema text NOT NULL DEFAULT 'Link Pro',
 	habilitar_link_pro boolean NOT NULL DEFAULT false,
 	habilitar_link_paf boolean NOT NULL DEFAULT false
 );
