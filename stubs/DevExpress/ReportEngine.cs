@@ -246,6 +246,13 @@ namespace DevExpress.XtraReports.UI
 
 		public override void PaintPage(Graphics g, int index)
 		{
+			// Mono's printer graphics misplace all text once any world transform is set: at the natural scale the
+			// margin goes into the coordinates instead.
+			if (Scale == 1f)
+			{
+				foreach (var p in _pages[index]) PaintBand(g, p, index + 1, _pages.Count, Margins.Left);
+				return;
+			}
 			var state = g.Save();
 			g.TranslateTransform(Margins.Left, 0);
 			g.ScaleTransform(Scale, Scale);
@@ -348,9 +355,9 @@ namespace DevExpress.XtraReports.UI
 
 		object Row(int i) => i >= 0 && i < _rows.Count ? _rows[i] : null;
 
-		void PaintBand(Graphics g, Placement p, int page, int pages)
+		void PaintBand(Graphics g, Placement p, int page, int pages, float x = 0)
 		{
-			foreach (var c in p.Band.Controls) PaintControl(g, c, new PointF(0, p.Y), p, page, pages);
+			foreach (var c in p.Band.Controls) PaintControl(g, c, new PointF(x, p.Y), p, page, pages);
 		}
 
 		object Evaluate(XRControl c, string property, Placement p, out bool bound)
@@ -466,13 +473,14 @@ namespace DevExpress.XtraReports.UI
 				Alignment = name.EndsWith("Center") ? StringAlignment.Center : name.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near,
 				LineAlignment = name.StartsWith("Top") ? StringAlignment.Near : name.StartsWith("Bottom") ? StringAlignment.Far : StringAlignment.Center,
 				Trimming = c.TextTrimming,
-				FormatFlags = c.Multiline ? 0 : StringFormatFlags.NoWrap
+				// NoClip: on Mono's printer graphics text clipped to its box is lost.
+				FormatFlags = (c.Multiline ? 0 : StringFormatFlags.NoWrap) | StringFormatFlags.NoClip
 			})
 			{
 				var size = g.MeasureString(text ?? "", font, (int)inner.Width, sf);
 				if ((c.TextFitMode == TextFitMode.ShrinkOnly || c.TextFitMode == TextFitMode.ShrinkAndGrow) && size.Width > inner.Width && !c.Multiline)
 					font = new Font(font.FontFamily, Math.Max(4, font.Size * inner.Width / size.Width), font.Style);
-				g.DrawString(text ?? "", font, brush, inner, sf);
+				g.DrawString(text ?? "", font, brush, DevExpress.XtraPrinting.MonoPrinting.TextBox(inner), sf);
 			}
 		}
 

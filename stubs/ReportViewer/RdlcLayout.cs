@@ -77,7 +77,8 @@ namespace Microsoft.Reporting.WinForms
                     RectangleF t = it.TextRect;
                     using (var f = new Font(it.FontFamily, it.FontSize * scale, it.FontStyle, GraphicsUnit.World))
                     using (var b = new SolidBrush(it.Color))
-                    using (var sf = new StringFormat { Alignment = it.Align, LineAlignment = it.VAlign, Trimming = StringTrimming.Character })
+                    // NoClip: on Mono's printer graphics (cairo) text drawn clipped to its box is lost after the first.
+                    using (var sf = new StringFormat { Alignment = it.Align, LineAlignment = it.VAlign, Trimming = StringTrimming.Character, FormatFlags = StringFormatFlags.NoClip })
                         g.DrawString(it.Text, f, b, new RectangleF(t.X * scale, t.Y * scale, t.Width * scale, t.Height * scale), sf);
                 }
                 if (it.Borders != 0)

@@ -127,7 +127,9 @@ namespace Microsoft.Reporting.WinForms
                 document.PrintPage += (s, e) =>
                 {
                     // Unidade do PrintPage: centésimos de polegada.
-                    e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
+                    // Only when there are hard margins: on Mono's printer graphics any transform misplaces the text.
+                    if (e.PageSettings.HardMarginX != 0 || e.PageSettings.HardMarginY != 0)
+                        e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
                     _pages[index].Draw(e.Graphics, 100f / 72f);
                     index++;
                     e.HasMorePages = index <= last;
