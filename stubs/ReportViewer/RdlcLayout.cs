@@ -52,8 +52,15 @@ namespace Microsoft.Reporting.WinForms
         /// Desenha a página com <paramref name="scale"/> unidades do Graphics por ponto (as fontes
         /// em unidades do mundo: a unidade de página em pontos não serve ao texto no libgdiplus).
         /// </summary>
+        /// <summary>
+        /// Set while a page is printed: Mono's printer graphics place text boxes given in display units as if they
+        /// were in points, so the text's box is given in points there.
+        /// </summary>
+        [ThreadStatic] internal static bool MonoPrinting;
+
         public void Draw(Graphics g, float scale)
         {
+            float textScale = MonoPrinting && Type.GetType("Mono.Runtime") != null ? scale * 0.72f : scale;
             foreach (RdlcItem it in Items)
             {
                 RectangleF rect = new RectangleF(it.Rect.X * scale, it.Rect.Y * scale, it.Rect.Width * scale, it.Rect.Height * scale);
@@ -77,9 +84,9 @@ namespace Microsoft.Reporting.WinForms
                     RectangleF t = it.TextRect;
                     using (var f = new Font(it.FontFamily, it.FontSize * scale, it.FontStyle, GraphicsUnit.World))
                     using (var b = new SolidBrush(it.Color))
-                    // NoClip: on Mono's printer graphics (cairo) text drawn clipped to its box is lost after the first.
+                    // NoClip: on Mono's printer graphics text clipped to its box is lost.
                     using (var sf = new StringFormat { Alignment = it.Align, LineAlignment = it.VAlign, Trimming = StringTrimming.Character, FormatFlags = StringFormatFlags.NoClip })
-                        g.DrawString(it.Text, f, b, new RectangleF(t.X * scale, t.Y * scale, t.Width * scale, t.Height * scale), sf);
+                        g.DrawString(it.Text, f, b, new RectangleF(t.X * textScale, t.Y * textScale, t.Width * textScale, t.Height * textScale), sf);
                 }
                 if (it.Borders != 0)
                     using (var p = new Pen(it.BorderColor, Math.Max(1f, 0.75f * scale)))

@@ -130,7 +130,8 @@ namespace Microsoft.Reporting.WinForms
                     // Only when there are hard margins: on Mono's printer graphics any transform misplaces the text.
                     if (e.PageSettings.HardMarginX != 0 || e.PageSettings.HardMarginY != 0)
                         e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
-                    _pages[index].Draw(e.Graphics, 100f / 72f);
+                    RdlcPage.MonoPrinting = true;
+                    try { _pages[index].Draw(e.Graphics, 100f / 72f); } finally { RdlcPage.MonoPrinting = false; }
                     index++;
                     e.HasMorePages = index <= last;
                 };
