@@ -426,11 +426,11 @@ namespace FenvoVex
         public class Converter
         {
             /// <summary>
-            /// Centímetros em polegadas inteiras (arredondadas); pCampo nomeia o valor, como nos demais conversores.
+            /// Centímetros em polegadas; pCampo nomeia o valor, como nos demais conversores.
             /// </summary>
-            public static int CmToPolegada(decimal pValor, string pCampo)
+            public static decimal CmToPolegada(decimal pValor, string pCampo)
             {
-                return (int)Math.Round(pValor / 2.54m, MidpointRounding.AwayFromZero);
+                return pValor / 2.54m;
             }
 
             public static decimal ToDecimal(string pValor, string pCampo)

@@ -110,6 +110,23 @@ namespace Tests.DaldeVio
 			Assert.Equal(new[] { "1.9.01", "1.9.02" }, depois.ListaItem1.Cast<ClsBalancoPatrimonialItem>().Select(i => i.SegundoCodigo).OrderBy(c => c));
 		}
 
+		/// <summary>A user whose permitted accounts hold no income-statement account: the result is zero and the reader is closed.</summary>
+		[Fact]
+		public void BalancoPatrimonialSemContasDoResultado()
+		{
+			var balanco = new List<ClsPlanoDeContasItem> { Pc("1"), Pc("1.9.01") };
+			var resultado = new List<ClsPlanoDeContasItem> { Pc("3.9.01") };
+			try
+			{
+				ClsDaldeVio.pcItensPermitidos = balanco;
+				Assert.Equal(0m, ClsBalancoPatrimonial.Get().Dre);
+				ClsDaldeVio.pcItensPermitidos = resultado;
+				Assert.Equal("", ClsBalancoPatrimonial.Get().Item1Descricao);
+				Assert.NotNull(Pc("3.9.01"));
+			}
+			finally { ClsDaldeVio.pcItensPermitidos = new List<ClsPlanoDeContasItem>(); }
+		}
+
 		[Fact]
 		public void MovimentacaoPorContaSaldoAnteriorEAcumulado()
 		{
@@ -121,6 +138,7 @@ namespace Tests.DaldeVio
 
 			Assert.Equal(80m, rel.SaldoAnterior);
 			Assert.Equal(100m, Assert.Single(rel.Itens).Saldo);
+			Assert.Equal(100m, rel.SaldoFinal);
 		}
 	}
 }

@@ -200,7 +200,7 @@ namespace Tests.JalneRo
 		/// <summary>
 		/// Cash summary of one operator: a cash sale of 80 posted through the finance class (which stamps the operator) from the
 		/// automatic sale account into the automatic cash account is one cash sale of 80, and the layout renders with that summary.
-		/// The summary refuses to run unless every automatic account is set: those still empty get accounts of this test (receivables and
+		/// The summary refuses to run unless every automatic account but the fines is set: those still empty get accounts of this test (receivables and
 		/// payables floating, as the booklet screen needs).
 		/// </summary>
 		[Fact]
@@ -208,7 +208,7 @@ namespace Tests.JalneRo
 		{
 			string[] colunas = { "pc_item_venda_origem", "pc_item_dinheiro", "pc_item_cheque_receber", "pc_item_cheque_pagar", "pc_item_boleto", "pc_item_boleto_pagar",
 				"pc_item_nota_promissoria_receber", "pc_item_nota_promissoria_pagar", "pc_item_cartao", "pc_item_cheque", "pc_item_desconto_recebido",
-				"pc_item_desconto_concedido", "pc_item_devolucao", "pc_item_sangria", "pc_item_suprimento", "pc_juro_recebido", "pc_item_acrescimo_recebido", "pc_multa_recebida" };
+				"pc_item_desconto_concedido", "pc_item_devolucao", "pc_item_sangria", "pc_item_suprimento", "pc_juro_recebido", "pc_item_acrescimo_recebido" };
 			ClsUsuarioFull operador = NovoUsuario("Resumo");
 			Entrar(operador);
 			string pai = RaizBalanco + ".8";
@@ -220,6 +220,8 @@ namespace Tests.JalneRo
 				new ClsPlanoDeContasItem(codigo, pai, "Automática T5 " + i, i == 0, new List<ClsPlanoDeContasItem>(), true, aReceberOuPagar).Save();
 				Inserir("UPDATE dados_empresa SET " + colunas[i] + " = COALESCE(" + colunas[i] + ", @c) RETURNING 0", ("c", codigo));
 			}
+			// The fines account is optional on the finance settings screen.
+			Inserir("UPDATE dados_empresa SET pc_multa_recebida = NULL RETURNING 0");
 			ClsFinanceiroAdm.GetInstancia().Atualizar();
 			var dia = new DateTime(2035, 2, 1).AddDays(new Random().Next(300));
 			LancarVenda(operador, dia, 80m, TiposLancamentoFonte.outros, 0, pDestino: ClsFinanceiroAdm.GetInstancia().GetDinheiro, pOrigem: ClsFinanceiroAdm.GetInstancia().GetVendaOrigem);

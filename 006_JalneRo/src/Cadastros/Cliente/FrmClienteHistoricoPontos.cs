@@ -120,7 +120,7 @@ namespace JalneRo.Cadastros.Cliente
 
                 // Margins takes hundredths of an inch, hence the factor of 100 applied to the
                 // converted value.
-                int mg = ClsStatica.Converter.CmToPolegada(1, "Margem") * 100;
+                int mg = (int)(ClsStatica.Converter.CmToPolegada(1, "Margem") * 100);
                 link.Margins = new System.Drawing.Printing.Margins(mg, mg, mg, mg);
 
                 // The page setup, export and print commands are hidden in the preview, so the

@@ -95,7 +95,7 @@ namespace QualaRio.Relatorios.HistoricoLiquidados
                 pcLink.PaperKind = PaperKind.A4;
                 // Each margin is 1 cm converted to inches and scaled by 100, since Margins takes
                 // hundredths of an inch; 1 cm is about 0.39 in, giving roughly 39 per side.
-                pcLink.Margins = new System.Drawing.Printing.Margins(Converter.CmToPolegada(1, "Margem") * 100, Converter.CmToPolegada(1, "Margem") * 100, Converter.CmToPolegada(1, "Margem") * 100, Converter.CmToPolegada(1, "Margem") * 100);//IN Points = 100 x polegada 
+                pcLink.Margins = new System.Drawing.Printing.Margins((int)(Converter.CmToPolegada(1, "Margem") * 100), (int)(Converter.CmToPolegada(1, "Margem") * 100), (int)(Converter.CmToPolegada(1, "Margem") * 100), (int)(Converter.CmToPolegada(1, "Margem") * 100));//IN Points = 100 x polegada 
 
                 // Page setup, watermark and direct print are hidden so output keeps the landscape
                 // A4 layout set above and goes through the preview.

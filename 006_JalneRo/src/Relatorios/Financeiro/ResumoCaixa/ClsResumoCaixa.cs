@@ -274,7 +274,7 @@ namespace JalneRo.Relatorios.Financeiro.ResumoCaixa
                         }
                     }
                     else if ((cta.GetPcItem().Codigo == ClsFinanceiroAdm.GetInstancia().GetJurosRecebidos().Codigo ||
-                        cta.GetPcItem().Codigo == ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas().Codigo)
+                        cta.GetPcItem().Codigo == ClsFinanceiroAdm.GetInstancia().GetMultasRecebidas()?.Codigo)
                         && cta.GetEntradaOuSaida() == ClsFinMovimentacaoItem.EntradaOuSaidaOuNenhum.entrada)
                     {
                         AdicionarValor(entradas, POS_ENTRADAS_RECEBIMENTOS, cta.Valor, cta);

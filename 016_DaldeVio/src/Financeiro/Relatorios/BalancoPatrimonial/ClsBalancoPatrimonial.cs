@@ -131,16 +131,14 @@ namespace DaldeVio.Financeiro.Relatorios.BalancoPatrimonial
             WHERE dre_ou_bp IS TRUE " + statement);
 
            DataTable ldt = banco.PreencheDataTable(cmdDre, null);
-           // The sum row always exists, but Sum over no rows gives NULL, and the cast to decimal
-           // then throws.
+           // The sum row always exists; Sum over no rows gives NULL, read as zero.
            DataRow ldr = ldt.Rows[0];
            
            //Linha ler o campo somatório do DRE.
-           balanco._dre = (decimal)ldr["total_dre"];
+           balanco._dre = ldr["total_dre"] as decimal? ?? 0;
 
             NpgsqlDataReader reader = banco.ExecutaQueryComLeitura(cmd);
  
-                // The reader is closed only when it returned rows.
                 if (reader.HasRows)
                 {
                     while(reader.Read())
@@ -185,8 +183,8 @@ namespace DaldeVio.Financeiro.Relatorios.BalancoPatrimonial
                         }
 
                     }
-                    reader.Close();
                 }
+                reader.Close();
 
                 //Lógica para carregar todas as folhas.
                 foreach (ClsPlanoDeContasItem item in listItensPlanoDeContas)

@@ -126,8 +126,7 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
             this._periodoIni = pPeriodoIni;
             this._periodoFim = pPeriodoFim;
             this._saldoAnterior = pSaldoAnterior;
-            // The final balance starts equal to the opening balance. Nothing shown adds the period
-            // movements to it later.
+            // The final balance starts equal to the opening balance; Get adds the period movements.
             this._saldoFinal = pSaldoAnterior;
             this._itens = pItens;
         }
@@ -229,6 +228,7 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
             // Itens is replaced by the loaded list. The list passed to the constructor is only a
             // placeholder.
             vRel.Itens = ClsRelMovPorContaItem.CarregarItens(vRel);
+            foreach (ClsRelMovPorContaItem vItem in vRel.Itens) vRel.SaldoFinal += vItem.ValorEntrada - vItem.ValorSaida;
 
             return vRel;
 

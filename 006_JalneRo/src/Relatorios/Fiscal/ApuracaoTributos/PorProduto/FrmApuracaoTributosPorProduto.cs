@@ -137,7 +137,7 @@ namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos.PorProduto
                 // The shown call takes centimetres plus a label and returns inches; multiplying by
                 // 100 gives the hundredths of an inch that Margins expects, so 1 inch becomes 100
                 // on every side.
-                int margem = FenvoVex.ClsStatica.Converter.CmToPolegada(1, "Margem") * 100;
+                int margem = (int)(FenvoVex.ClsStatica.Converter.CmToPolegada(1, "Margem") * 100);
                 printableComponentLink.Margins = new Margins(margem, margem, margem, margem);
 
                 // Export, send and customize are hidden in the preview so the grid leaves the
