@@ -50,5 +50,16 @@ namespace Tests.DaldeVio
             Exception fonteSemValor = Assert.Throws<Exception>(() => lanc.Save(null, null));
             Assert.Equal("Todas as fontes devem possuir valor.", fonteSemValor.Message);
         }
+
+        /// <summary>The simple posting screen starts an "outros" source with no account and sets the one the user picks.</summary>
+        [Fact]
+        public void FonteOutrosRecebeAContaDepois()
+        {
+            ClsLancamentoFull lanc = Novo();
+            var fonte = new ClsLancamentoFonte(0, null, "", 0, TiposLancamentoFonte.outros, 0, null, lanc);
+            fonte.SetOrigemPc(Pc("3.1.01", true, true, false));
+            Assert.Equal("3.1.01", fonte.GetOrigemPc().Codigo);
+            Assert.Throws<Exception>(() => new ClsLancamentoFonte(0, null, "", 0, TiposLancamentoFonte.parcelaNegativa, 1, null, lanc));
+        }
     }
 }

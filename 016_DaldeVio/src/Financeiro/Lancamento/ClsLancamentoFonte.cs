@@ -40,9 +40,8 @@ namespace DaldeVio.Financeiro.Lancamento
 
         public ClsLancamentoFonte(Int64 pId, Financeiro.PlanoDeContas.ClsPlanoDeContasItem pOrigemPc, String pDescricaoFonte, Decimal pValorRequerido, TiposLancamentoFonte pTipo, Int64 pIdTipo, String pDocumento, ClsLancamentoFull pOwner)
         {
-            // Types outros and parcelaNegativa must arrive with a plan item, because SetOrigemPc
-            // refuses to change the item for these two types afterwards.
-            if ((pTipo == TiposLancamentoFonte.outros || pTipo == TiposLancamentoFonte.parcelaNegativa) && pOrigemPc == null)
+            // Entry and negative-parcel sources must arrive with a plan item, as SetOrigemPc refuses to change it.
+            if ((pTipo == TiposLancamentoFonte.entrada || pTipo == TiposLancamentoFonte.parcelaNegativa) && pOrigemPc == null)
                 throw new Exception("A fonte parcela deve possuir um valor para o item do plano de contas.");
             // Only outros may have idTipo 0; every other type stores idTipo in its own column on
             // Save, so zero would point at no record.
@@ -139,7 +138,7 @@ namespace DaldeVio.Financeiro.Lancamento
                     lOrientacao !=ClsLancamentoFonteCollection.GetOrientacao(pPcOrigem)) 
                     throw new Exception("Item do plano não pode ser usado na orientação atual do lançamento."); 
             }
-            if (_tipo == TiposLancamentoFonte.outros || _tipo == TiposLancamentoFonte.parcelaNegativa) 
+            if (_tipo == TiposLancamentoFonte.entrada || _tipo == TiposLancamentoFonte.parcelaNegativa) 
                 throw new Exception("Não é possível alterar o item do plano de conta deste tipo de fonte.");
             // Rejects only an item that is both not DRE/BP and floating; null passes and clears
             // the item, which Save and Update later refuse.
