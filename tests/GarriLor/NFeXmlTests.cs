@@ -37,7 +37,7 @@ namespace Tests.GarriLor
     {
         private static readonly ClsNaturezaOperacao Venda = new ClsNaturezaOperacao(1, 5102, "Venda de mercadoria", null, false);
 
-        private class NFe : ClsNFeFull
+        internal class NFe : ClsNFeFull
         {
             public NFe(INFeParticipante pDestinatario, ClsNotaFiscalFull pNota)
                 : base(null, pDestinatario, pNota, Venda, EnumIndicadorPresenca.OperacaoPresencial, EnumFinalidadeEmissao.Normal,
@@ -93,7 +93,7 @@ namespace Tests.GarriLor
             }
         }
 
-        private static NFe NovaNFe()
+        internal static NFe NovaNFe()
         {
             ICidade portoAlegre = Falsos.Interface<ICidade>(new Dictionary<string, object>
             {

@@ -7424,6 +7424,13 @@ INSERT INTO fisc_config_web_service_endereco (id_fisc_config_web_service, servic
 		('NfeInutilizacao', '4.00', 'https://nfce-homologacao.svrs.rs.gov.br/ws/nfeinutilizacao/nfeinutilizacao4.asmx', false),
 		('RecepcaoEvento', '4.00', 'https://nfce-homologacao.svrs.rs.gov.br/ws/recepcaoevento/recepcaoevento4.asmx', false)) AS e;
 
+-- DF-e distribution (ClsDistribuicaoDFe, version 1.00) is one national service for every state's NF-e configuration.
+INSERT INTO fisc_config_web_service_endereco (id_fisc_config_web_service, servico, versao, url, contingencia)
+	SELECT DISTINCT ws.id_fisc_config_web_service, 'NFeDistribuicaoDFe', '1.00', CASE ws.ambiente WHEN 1
+		THEN 'https://www1.nfe.fazenda.gov.br/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx'
+		ELSE 'https://hom1.nfe.fazenda.gov.br/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx' END, e.contingencia
+	FROM fisc_config_web_service ws JOIN fisc_config_web_service_endereco e USING (id_fisc_config_web_service) WHERE ws.nfe_nfce;
+
 INSERT INTO config_fiscal (tipo_config) SELECT t FROM generate_series(1, 5) AS t
 	WHERE NOT EXISTS (SELECT 1 FROM config_fiscal WHERE tipo_config = t);
 

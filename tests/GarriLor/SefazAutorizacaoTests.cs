@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using FenvoVex;
+using GarriLor.NFe;
+using GarriLor.NFe.XML;
+using GarriLor.NFe.XML.consSitNFe;
+using TRetConsSitNFe = GarriLor.NFe.XML.retConsSitNFe.TRetConsSitNFe;
+using GarriLor.NFe.XML.retEnviNFe;
+using GarriLor.NotaFiscal;
+using GarriLor.WebService.Config;
+using GarriLor.WebService.NfeAutorizacao;
+using GarriLor.WebService.NfeConsulta;
+using Tests.Stubs;
+using Xunit;
+
+namespace Tests.GarriLor
+{
+    /// <summary>
+    /// An NF-e signed by MontarXmlATransmitir sent through the authorisation client (the batch as Transmitir wraps it) to the
+    /// local SEFAZ replacement (stubs/Sefaz), then looked up through the protocol lookup client.
+    /// </summary>
+    [Collection("GarriLor.Framework")]
+    public class SefazAutorizacaoTests
+    {
+        private const int PORTA = 22451;
+
+        private static ClsConfigWebService Config() => new ClsConfigWebService(1, null, EnumAmbiente.HOMOLOGACAO, true, new List<ClsConfigWebServiceEndereco>
+        {
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeAutorizacao, "4.00", $"https://localhost:{PORTA}/ws/NFeAutorizacao4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaProtocolo, "4.00", $"https://localhost:{PORTA}/ws/NFeConsultaProtocolo4.asmx", false),
+        }, null, true, null, false);
+
+        private static TRetEnviNFe Transmitir(ICidade pCidade, string pXmlNFe)
+        {
+            string lote = "<?xml version=\"1.0\" encoding=\"utf-8\"?><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\">"
+                        + "<idLote>000000000000001</idLote><indSinc>1</indSinc>" + pXmlNFe.Replace("<?xml version=\"1.0\" encoding=\"UTF-8\"?>", "") + "</enviNFe>";
+            var ws = ClsWebServiceNfeAutorizacao.Get(pCidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false);
+            return ClsDeserealizar.DeserializarStrXml<TRetEnviNFe>(ws.Transmitir(lote));
+        }
+
+        [Fact]
+        public void AutorizaConsultaERecusaDuplicidadeEAssinaturaAlterada()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                ICidade cidade = nfe.GetDadosEmpresa().Cidade;
+                string xml = nfe.MontarXmlATransmitir();
+
+                TRetEnviNFe alterada = Transmitir(cidade, xml.Replace("<vNF>1021.00</vNF>", "<vNF>1.00</vNF>"));
+                Assert.Equal("297", ((TProtNFe)alterada.Item).infProt.cStat);
+
+                TRetEnviNFe retorno = Transmitir(cidade, xml);
+                Assert.Equal("104", retorno.cStat);
+                TProtNFe prot = (TProtNFe)retorno.Item;
+                Assert.Equal("100", prot.infProt.cStat);
+
+                Assert.Equal("204", ((TProtNFe)Transmitir(cidade, xml).Item).infProt.cStat);
+
+                var consulta = ClsWebServiceNfeConsulta.Get(cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
+                    .NfeConsulta(new TConsSitNFe { versao = TVerConsSitNFe.Item400, tpAmb = global::GarriLor.NFe.XML.consSitNFe.TAmb.Item2, xServ = TConsSitNFeXServ.CONSULTAR, chNFe = nfe.ChaveAcesso });
+                Assert.Equal(SituacaoNFe.Autorizada, nfe.VerificarSituacao(consulta));
+                Assert.Equal(prot.infProt.nProt, consulta.protNFe.infProt.nProt);
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Tests.Stubs
+{
+    /// <summary>Starts one of the replacement servers of stubs/ (built with the tests) on a port of its own and an empty data folder.</summary>
+    public sealed class ServidorLocal : IDisposable
+    {
+        private readonly Process _processo;
+        public string Dados { get; }
+
+        public ServidorLocal(string pStub, int pPorta, string pArgumentos = "")
+        {
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "Enterprise.sln"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
+            Dados = Path.Combine(Path.GetTempPath(), pStub + "-" + Guid.NewGuid().ToString("N"));
+            var info = new ProcessStartInfo("dotnet", $"\"{Path.Combine(raiz, "stubs", pStub, "bin", "Debug", pStub + ".dll")}\" --urls https://localhost:{pPorta} --dados \"{Dados}\" {pArgumentos}")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            _processo = Process.Start(info);
+            _processo.OutputDataReceived += (s, e) => { };
+            _processo.BeginOutputReadLine();
+            for (int i = 0; i < 150; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", pPorta)) return; }
+                catch (SocketException) { if (_processo.HasExited) break; Thread.Sleep(200); }
+            }
+            throw new Exception(pStub + " não iniciou: " + _processo.StandardError.ReadToEnd());
+        }
+
+        public void Dispose()
+        {
+            if (!_processo.HasExited) _processo.Kill();
+            _processo.WaitForExit(5000);
+            try { Directory.Delete(Dados, true); } catch (IOException) { }
+        }
+    }
+}
