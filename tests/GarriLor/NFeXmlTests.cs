@@ -101,7 +101,7 @@ namespace Tests.GarriLor
             });
             var empresa = Falsos.Interface<IDadosEmpresa>(new Dictionary<string, object>
             {
-                { "RazaoSocial", "EMPRESA TESTE LTDA" }, { "CNPJ", "12.345.678/0001-95" }, { "InscEstadual", "096/1234567" },
+                { "RazaoSocial", "EMPRESA TESTE LTDA" }, { "CNPJ", "12345678000195" }, { "InscEstadual", "096/1234567" },
                 { "Logradouro", "Rua dos Andradas" }, { "Numero", "100" }, { "Bairro", "Centro" }, { "CEP", "90020-000" },
                 { "Regime", EnumRegimeTributario.LucroReal }, { "TipoRegimeTributario", EnumTipoRegimeTributario.NORMAL },
                 { "IncidenciaTributaria", EnumIncidenciaTributaria.NaoCumulativo }, { "Cidade", portoAlegre }

@@ -9,6 +9,9 @@ using GarriLor.NotaFiscal;
 using GarriLor.WebService.Config;
 using GarriLor.WebService.NfeAutorizacao;
 using GarriLor.WebService.NfeConsulta;
+using GarriLor.WebService.RecepcaoEvento;
+using GarriLor.NFe.Behaviors.Cancelar;
+using TRetEnvEvento = GarriLor.NFe.XML.Cancelamento.retEnvEventoCancNFe.TRetEnvEvento;
 using Tests.Stubs;
 using Xunit;
 
@@ -26,6 +29,7 @@ namespace Tests.GarriLor
         private static ClsConfigWebService Config() => new ClsConfigWebService(1, null, EnumAmbiente.HOMOLOGACAO, true, new List<ClsConfigWebServiceEndereco>
         {
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeAutorizacao, "4.00", $"https://localhost:{PORTA}/ws/NFeAutorizacao4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.RecepcaoEvento, "4.00", $"https://localhost:{PORTA}/ws/NFeRecepcaoEvento4.asmx", false),
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaProtocolo, "4.00", $"https://localhost:{PORTA}/ws/NFeConsultaProtocolo4.asmx", false),
         }, null, true, null, false);
 
@@ -60,6 +64,38 @@ namespace Tests.GarriLor
                     .NfeConsulta(new TConsSitNFe { versao = TVerConsSitNFe.Item400, tpAmb = global::GarriLor.NFe.XML.consSitNFe.TAmb.Item2, xServ = TConsSitNFeXServ.CONSULTAR, chNFe = nfe.ChaveAcesso });
                 Assert.Equal(SituacaoNFe.Autorizada, nfe.VerificarSituacao(consulta));
                 Assert.Equal(prot.infProt.nProt, consulta.protNFe.infProt.nProt);
+            }
+        }
+    
+        private static string Cancelar(NFeXmlTests.NFe pNFe)
+        {
+            string pedido = ClsCancelarNormal.MontarXMLPedidoCancelamento(pNFe, out _);
+            string retorno = ClsWebServiceRecepcaoEvento.Get(pNFe.GetDadosEmpresa().Cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
+                .RecepcaoEvento(pedido);
+            var ret = (TRetEnvEvento)ClsDeserealizar.DeserializarStrXml(new TRetEnvEvento(), retorno);
+            Assert.Equal("128", ret.cStat);
+            return ret.retEvento[0].infEvento.cStat;
+        }
+
+        [Fact]
+        public void CancelaOQueAutorizouERecusaOQueNuncaAutorizou()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                nfe.MotivoCancelamento = "Venda desfeita a pedido do cliente";
+                nfe.Protocolo = 143240000000001;
+                Assert.Equal("217", Cancelar(nfe));
+
+                TProtNFe prot = (TProtNFe)Transmitir(nfe.GetDadosEmpresa().Cidade, nfe.MontarXmlATransmitir()).Item;
+                Assert.Equal("222", Cancelar(nfe));
+                nfe.Protocolo = long.Parse(prot.infProt.nProt);
+                Assert.Equal("135", Cancelar(nfe));
+                Assert.Equal("218", Cancelar(nfe));
+
+                var consulta = ClsWebServiceNfeConsulta.Get(nfe.GetDadosEmpresa().Cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
+                    .NfeConsulta(new TConsSitNFe { versao = TVerConsSitNFe.Item400, tpAmb = global::GarriLor.NFe.XML.consSitNFe.TAmb.Item2, xServ = TConsSitNFeXServ.CONSULTAR, chNFe = nfe.ChaveAcesso });
+                Assert.Equal(SituacaoNFe.Cancelada, nfe.VerificarSituacao(consulta));
             }
         }
     }
