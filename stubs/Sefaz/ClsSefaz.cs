@@ -368,6 +368,8 @@ namespace Sefaz
         /// <summary>Taxpayers seen as issuer or recipient in authorised NF-e, then those of the data file.</summary>
         private XElement ConsultarCadastro(XElement pCons)
         {
+            // MT's client wraps the message in its operation element, MG's in a whole envelope.
+            if (pCons.Name.LocalName != "ConsCad") pCons = pCons.Descendants().First(e => e.Name.LocalName == "ConsCad");
             XNamespace ns = pCons.Name.Namespace;
             XElement cons = pCons.Element(ns + "infCons")!;
             string uf = cons.Element(ns + "UF")!.Value;

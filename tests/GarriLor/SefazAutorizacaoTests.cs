@@ -9,6 +9,8 @@ using GarriLor.NotaFiscal;
 using GarriLor.WebService.Config;
 using GarriLor.WebService.NfeAutorizacao;
 using GarriLor.WebService.NfeConsulta;
+using GarriLor.WebService.CadConsultaCadastro;
+using System.Xml;
 using GarriLor.WebService.RecepcaoEvento;
 using GarriLor.NFe.Behaviors.Cancelar;
 using TRetEnvEvento = GarriLor.NFe.XML.Cancelamento.retEnvEventoCancNFe.TRetEnvEvento;
@@ -30,6 +32,7 @@ namespace Tests.GarriLor
         {
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeAutorizacao, "4.00", $"https://localhost:{PORTA}/ws/NFeAutorizacao4.asmx", false),
             new ClsConfigWebServiceEndereco(EnumServicoWebService.RecepcaoEvento, "4.00", $"https://localhost:{PORTA}/ws/NFeRecepcaoEvento4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaCadastro, "4.00", $"https://localhost:{PORTA}/ws/CadConsultaCadastro4.asmx", false),
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaProtocolo, "4.00", $"https://localhost:{PORTA}/ws/NFeConsultaProtocolo4.asmx", false),
         }, null, true, null, false);
 
@@ -96,6 +99,34 @@ namespace Tests.GarriLor
                 var consulta = ClsWebServiceNfeConsulta.Get(nfe.GetDadosEmpresa().Cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
                     .NfeConsulta(new TConsSitNFe { versao = TVerConsSitNFe.Item400, tpAmb = global::GarriLor.NFe.XML.consSitNFe.TAmb.Item2, xServ = TConsSitNFeXServ.CONSULTAR, chNFe = nfe.ChaveAcesso });
                 Assert.Equal(SituacaoNFe.Cancelada, nfe.VerificarSituacao(consulta));
+            }
+        }
+    
+        private static XmlNode ConsultarCadastro(ICidade pCidade, string pCnpj)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml("<ConsCad xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"2.00\"><infCons><xServ>CONS-CAD</xServ><UF>" + pCidade.SiglaEstado
+                        + "</UF><CNPJ>" + pCnpj + "</CNPJ></infCons></ConsCad>");
+            XmlNode ret = ClsWebServiceCadConsultaCadastro.Get(pCidade, "4.00", 30, Config(), EnumModeloNF.NFe).CadConsultaCadastro(doc);
+            var ns = new XmlNamespaceManager(new NameTable());
+            ns.AddNamespace("n", "http://www.portalfiscal.inf.br/nfe");
+            return ret.SelectSingleNode("//n:infCons", ns);
+        }
+
+        [Fact]
+        public void ConsultaCadastroRespondeDoArquivoEDasNotasAutorizadas()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                ICidade cidade = nfe.GetDadosEmpresa().Cidade;
+                Assert.Contains("MERCADO EXEMPLO", ConsultarCadastro(cidade, "11444777000161").InnerXml);
+                Assert.Equal("259", ConsultarCadastro(cidade, "12345678000195")["cStat"].InnerText);
+
+                Transmitir(cidade, nfe.MontarXmlATransmitir());
+                XmlNode emitente = ConsultarCadastro(cidade, "12345678000195");
+                Assert.Equal("111", emitente["cStat"].InnerText);
+                Assert.Equal("EMPRESA TESTE LTDA", emitente["infCad"]["xNome"].InnerText);
             }
         }
     }
