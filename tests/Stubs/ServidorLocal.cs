@@ -19,6 +19,8 @@ namespace Tests.Stubs
             Dados = Path.Combine(Path.GetTempPath(), pStub + "-" + Guid.NewGuid().ToString("N"));
             var info = new ProcessStartInfo("dotnet", $"\"{Path.Combine(raiz, "stubs", pStub, "bin", "Debug", pStub + ".dll")}\" --urls https://localhost:{pPorta} --dados \"{Dados}\" {pArgumentos}")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            string openssl = Path.Combine(raiz, "stubs", pStub, "openssl.cnf");
+            if (File.Exists(openssl)) info.EnvironmentVariables["OPENSSL_CONF"] = openssl;
             _processo = Process.Start(info);
             _processo.OutputDataReceived += (s, e) => { };
             _processo.BeginOutputReadLine();
