@@ -285,10 +285,13 @@ namespace Sefaz
         #endregion
 
         #region Inutilização
-        private bool NumeroInutilizado(string pCnpj, string pMod, string pSerie, int pIni, int pFim) =>
+        private bool NumeroInutilizado(string pCnpj, string pMod, string pSerie, int pIni, int pFim) => Inutilizacao(pCnpj, pMod, pSerie, pIni, pFim) != null;
+
+        /// <summary>The voiding (procInutNFe) that already covers a number of the range, if any.</summary>
+        private XElement? Inutilizacao(string pCnpj, string pMod, string pSerie, int pIni, int pFim) =>
             Directory.GetFiles(Path.Combine(_dados, "inutilizacao"), pCnpj + "_" + pMod + "_" + int.Parse(pSerie) + "_*.xml")
-                .Select(f => Path.GetFileNameWithoutExtension(f).Split('_'))
-                .Any(p => int.Parse(p[3]) <= pFim && int.Parse(p[4]) >= pIni);
+                .Where(f => { var p = Path.GetFileNameWithoutExtension(f).Split('_'); return int.Parse(p[3]) <= pFim && int.Parse(p[4]) >= pIni; })
+                .Select(f => XElement.Load(f)).FirstOrDefault();
 
         private XElement Inutilizar(XElement pInut, XmlNode pNo)
         {
@@ -307,7 +310,9 @@ namespace Sefaz
             }
             if (!AssinaturaConfere(pNo)) return Retorno("297", "Rejeição: Assinatura difere do calculado", null);
             if (ini > fim) return Retorno("242", "Rejeição: Número inicial maior que o número final", null);
-            if (NumeroInutilizado(cnpj, mod, serie, ini, fim)) return Retorno("256", "Rejeição: Uma NF-e da faixa já está inutilizada na Base de dados da SEFAZ", null);
+            // Answered with the protocol of the voiding already registered, which the caller keeps.
+            XElement? anterior = Inutilizacao(cnpj, mod, serie, ini, fim)?.Element(NFE + "retInutNFe")!.Element(NFE + "infInut");
+            if (anterior != null) return Retorno("256", "Rejeição: Uma NF-e da faixa já está inutilizada na Base de dados da SEFAZ", anterior.Element(NFE + "nProt")!.Value);
             bool usado = NFesAutorizadasChaves().Any(c => c.Substring(6, 14) == cnpj && c.Substring(20, 2) == mod
                 && int.Parse(c.Substring(22, 3)) == int.Parse(serie) && int.Parse(c.Substring(25, 9)) >= ini && int.Parse(c.Substring(25, 9)) <= fim);
             if (usado) return Retorno("241", "Rejeição: Um número da faixa já foi utilizado", null);

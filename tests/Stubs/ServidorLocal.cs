@@ -12,12 +12,14 @@ namespace Tests.Stubs
         private readonly Process _processo;
         public string Dados { get; }
 
-        public ServidorLocal(string pStub, int pPorta, string pArgumentos = "")
+        public ServidorLocal(string pStub, int pPorta) : this(pStub, new Uri($"https://localhost:{pPorta}")) { }
+
+        public ServidorLocal(string pStub, Uri pEndereco)
         {
             string raiz = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(raiz, "Enterprise.sln"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
             Dados = Path.Combine(Path.GetTempPath(), pStub + "-" + Guid.NewGuid().ToString("N"));
-            var info = new ProcessStartInfo("dotnet", $"\"{Path.Combine(raiz, "stubs", pStub, "bin", "Debug", pStub + ".dll")}\" --urls https://localhost:{pPorta} --dados \"{Dados}\" {pArgumentos}")
+            var info = new ProcessStartInfo("dotnet", $"\"{Path.Combine(raiz, "stubs", pStub, "bin", "Debug", pStub + ".dll")}\" --urls {pEndereco.GetLeftPart(UriPartial.Authority)} --dados \"{Dados}\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             string openssl = Path.Combine(raiz, "stubs", pStub, "openssl.cnf");
             if (File.Exists(openssl)) info.EnvironmentVariables["OPENSSL_CONF"] = openssl;
@@ -26,7 +28,7 @@ namespace Tests.Stubs
             _processo.BeginOutputReadLine();
             for (int i = 0; i < 150; i++)
             {
-                try { using (new TcpClient("127.0.0.1", pPorta)) return; }
+                try { using (new TcpClient(pEndereco.Host == "localhost" ? "127.0.0.1" : pEndereco.Host, pEndereco.Port)) return; }
                 catch (SocketException) { if (_processo.HasExited) break; Thread.Sleep(200); }
             }
             throw new Exception(pStub + " não iniciou: " + _processo.StandardError.ReadToEnd());
