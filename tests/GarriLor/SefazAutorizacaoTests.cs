@@ -10,6 +10,7 @@ using GarriLor.WebService.Config;
 using GarriLor.WebService.NfeAutorizacao;
 using GarriLor.WebService.NfeConsulta;
 using GarriLor.WebService.CadConsultaCadastro;
+using GarriLor.WebService.NfeDistribuicaoDFe;
 using System.Xml;
 using GarriLor.WebService.RecepcaoEvento;
 using GarriLor.NFe.Behaviors.Cancelar;
@@ -33,6 +34,7 @@ namespace Tests.GarriLor
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeAutorizacao, "4.00", $"https://localhost:{PORTA}/ws/NFeAutorizacao4.asmx", false),
             new ClsConfigWebServiceEndereco(EnumServicoWebService.RecepcaoEvento, "4.00", $"https://localhost:{PORTA}/ws/NFeRecepcaoEvento4.asmx", false),
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaCadastro, "4.00", $"https://localhost:{PORTA}/ws/CadConsultaCadastro4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeDistribuicaoDFe, "1.00", $"https://localhost:{PORTA}/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx", false),
             new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaProtocolo, "4.00", $"https://localhost:{PORTA}/ws/NFeConsultaProtocolo4.asmx", false),
         }, null, true, null, false);
 
@@ -127,6 +129,27 @@ namespace Tests.GarriLor
                 XmlNode emitente = ConsultarCadastro(cidade, "12345678000195");
                 Assert.Equal("111", emitente["cStat"].InnerText);
                 Assert.Equal("EMPRESA TESTE LTDA", emitente["infCad"]["xNome"].InnerText);
+            }
+        }
+    
+        [Fact]
+        public void DistribuicaoEntregaAoDestinatarioAsNotasAutorizadasParaEle()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                ICidade cidade = nfe.GetDadosEmpresa().Cidade;
+                var ws = new ClsWebServiceNfeDistribuicaoDFe(cidade, EnumAmbiente.HOMOLOGACAO, "1.00", 30, Config(), EnumModeloNF.NFe);
+                string Pedido(string pCpf) => "<distDFeInt xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"1.01\"><tpAmb>2</tpAmb><cUFAutor>43</cUFAutor>"
+                    + "<CPF>" + pCpf + "</CPF><distNSU><ultNSU>000000000000000</ultNSU></distNSU></distDFeInt>";
+                Assert.Contains("<cStat>137</cStat>", ws.DistribuicaoDFe(Pedido("12345678909")));
+
+                Transmitir(cidade, nfe.MontarXmlATransmitir());
+                var doc = new XmlDocument();
+                doc.LoadXml(ws.DistribuicaoDFe(Pedido("12345678909")));
+                Assert.Equal("138", doc.DocumentElement["cStat"].InnerText);
+                Assert.Equal("procNFe_v4.00.xsd", doc.GetElementsByTagName("docZip")[0].Attributes["schema"].Value);
+                Assert.Contains("<cStat>137</cStat>", ws.DistribuicaoDFe(Pedido("98765432100")));
             }
         }
     }
