@@ -71,7 +71,7 @@ namespace JalneRo.TEF
 
 		public void Delete()
 		{
-			NpgsqlCommand comando = new NpgsqlCommand(@"DELETE FROM tef_pendente WHERE id_tef_pendente = @id_tef_pendente;");
+			NpgsqlCommand comando = new NpgsqlCommand(@"DELETE FROM tef_pendente WHERE id_tef_pendente = @id_tef_pendente;", ClsBDPostgreSQL.GetNewConnectionStandAlone());
 			comando.Parameters.AddWithValue("@id_tef_pendente", _id);
 			ClsBDPostgreSQL.GetInstancia().ExecutaQuery(comando, true);
 		}
@@ -79,7 +79,7 @@ namespace JalneRo.TEF
 		public static List<ClsTEFPendente> Get()
 		{
 			List<ClsTEFPendente> itens = new List<ClsTEFPendente>();
-			NpgsqlCommand comando = new NpgsqlCommand(@"SELECT id_tef_pendente, id_tef_retorno FROM tef_pendente ORDER BY id_tef_pendente;");
+			NpgsqlCommand comando = new NpgsqlCommand(@"SELECT id_tef_pendente, id_tef_retorno FROM tef_pendente ORDER BY id_tef_pendente;", ClsBDPostgreSQL.GetNewConnectionStandAlone());
 			ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(comando,
 				dr => itens.Add(new ClsTEFPendente(dr.Get<long>("id_tef_pendente"), dr.Get<long>("id_tef_retorno"))), true);
 			return itens;

@@ -1,4 +1,4 @@
-using Npgsql;
+﻿using Npgsql;
 using NpgsqlTypes;
 using FenvoVex;
 using FenvoVex.Extensions;
@@ -289,7 +289,7 @@ namespace JalneRo.TEF {
             if (_numeroAutorizacaoNFCe != null) Comando.Parameters["@numero_autorizacao_nfce"].Value = _numeroAutorizacaoNFCe;
             if (_dataHoraCriado != null) Comando.Parameters["@data_hora_criado"].Value = _dataHoraCriado;
             if (_dataHoraCancelada != null) Comando.Parameters["@data_hora_cancelada"].Value = _dataHoraCancelada;
-            if (_tipoTef != null) Comando.Parameters["@tipo_tef"].Value = _tipoTef;
+            if (_tipoTef != null) Comando.Parameters["@tipo_tef"].Value = _tipoTef.ToString();
             if (_serialDispositivo != null) Comando.Parameters["@serial_dispositivo"].Value = _serialDispositivo;
 
             // The insert ends in RETURNING id_tef_retorno, so the scalar result is the new row's
@@ -298,7 +298,7 @@ namespace JalneRo.TEF {
             else
             {
                 Comando.Connection = pConnection;
-                _id = Convert.ToInt64(Comando.ExecuteScalar());                
+                _id = Convert.ToInt64(ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(Comando));
             }
         }
 
