@@ -1,32 +1,124 @@
 using JalneRo.AppEntregador.DataContracts;
+using JalneRo.Padroes;
 using JalneRo.Padroes.Geolocator;
+using JalneRo.VinculacaoApps.DataContract;
+using Newtonsoft.Json;
+using RestSharp;
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Web;
 
 namespace JalneRo.AppEntregador
 {
     /// <summary>
-    /// STAND-IN do cliente da API do aplicativo do entregador (servidor externo, nao
-    /// reconstruido). Nao faz chamada de rede: toda operacao informa que o servico nao esta
-    /// disponivel, como faria o servidor fora do ar; quem chamou mostra ou registra o erro.
+    /// Cliente da API do aplicativo do entregador (Conecta Entregador): pedidos enviados ao app,
+    /// finalizacao, desvinculo e a ultima posicao do entregador. Cada requisicao monta um
+    /// RestClient para a URL completa, com a chave do servico no cabecalho.
     /// </summary>
     public class ClsAppEntregadorHttpClient
     {
-        private const string MENSAGEM = "O serviço do aplicativo do entregador não está disponível.";
+        private const string API_URL = "https://api-entregador.example/api/v1/";
+        private const string API_CHAVE_KEY = "Chave";
+        private const string API_CHAVE_VALUE = "<API_KEY>";
+        private const int TIMEOUT_CONEXAO = 5000;
 
-        public List<ClsAppEntregadorPedidoContract> EncontrarPedidosComIdsAppEntregador(List<Guid> ids) => throw new InvalidOperationException(MENSAGEM);
+        #region Pedidos
 
-        public ClsAppEntregadorPedidoContract EnviarPedidoAppEntregador(ClsAppEntregadorPedidoContract pedido) => throw new InvalidOperationException(MENSAGEM);
+        public List<ClsAppEntregadorPedidoContract> EncontrarPedidosComIdsAppEntregador(List<Guid> ids)
+        {
+            return Request<List<ClsAppEntregadorPedidoContract>>(Method.POST, "Pedido/BuscarPorIds", ids);
+        }
 
-        public void RemoverPedidoAppEntregador(Guid idPedido) => throw new InvalidOperationException(MENSAGEM);
+        public ClsAppEntregadorPedidoContract EnviarPedidoAppEntregador(ClsAppEntregadorPedidoContract pedido)
+        {
+            return Request<ClsAppEntregadorPedidoContract>(Method.POST, "Pedido", pedido);
+        }
 
-        public void FinalizarPedido(ClsAppEntregadorFinalizacaoContract finalizacao) => throw new InvalidOperationException(MENSAGEM);
+        public void RemoverPedidoAppEntregador(Guid idPedido)
+        {
+            Request<object>(Method.DELETE, $"Pedido/{idPedido}");
+        }
 
-        public void DesvincularAppDoEntregador(Guid? idVinculacao) => throw new InvalidOperationException(MENSAGEM);
+        public void FinalizarPedido(ClsAppEntregadorFinalizacaoContract finalizacao)
+        {
+            Request<object>(Method.POST, "Pedido/Finalizar", finalizacao);
+        }
 
-        public ClsGeoLocalizacao GetGeoLocalizacaoEntregador(string idVinculacao) => throw new InvalidOperationException(MENSAGEM);
+        #endregion
 
-        /// <summary>Base URL of the delivery app API (ends with '/'); unavailable in the stand-in.</summary>
-        public string GetBaseUrl() => throw new InvalidOperationException(MENSAGEM);
+        #region Entregador
+
+        public void DesvincularAppDoEntregador(Guid? idVinculacao)
+        {
+            Request<object>(Method.DELETE, $"Vinculacao/{idVinculacao}");
+        }
+
+        /// <summary>
+        /// Ultima posicao enviada pelo app do entregador ({ lat, lon }); nula se o servico nao a tem.
+        /// </summary>
+        public ClsGeoLocalizacao GetGeoLocalizacaoEntregador(string idVinculacao)
+        {
+            var posicao = Request<Dictionary<string, double?>>(Method.GET, $"Localizacao/entregador/{idVinculacao}");
+
+            if (posicao == null || !posicao.ContainsKey("lat") || !posicao.ContainsKey("lon"))
+                return null;
+
+            return new ClsGeoLocalizacao { Latitude = posicao["lat"], Longitude = posicao["lon"] };
+        }
+
+        /// <summary>Endereco base da API (termina com '/'), usado pelo mapa para acompanhar o entregador.</summary>
+        public string GetBaseUrl() => API_URL;
+
+        #endregion
+
+        private T Request<T>(Method method, string requestUri, object contract = null)
+        {
+            try {
+                var client = new RestClient(API_URL + requestUri) { Timeout = TIMEOUT_CONEXAO };
+                var request = new RestRequest(method);
+
+                request.AddHeader("Content-Type", "application/json");
+                request.AddHeader("Accept", "application/json");
+                request.AddHeader(API_CHAVE_KEY, API_CHAVE_VALUE);
+
+                if (contract != null)
+                    request.AddJsonBody(JsonConvert.SerializeObject(contract));
+
+                var response = client.Execute(request);
+
+                if (response?.ErrorException != null)
+                    throw response.ErrorException;
+
+                if (!response.IsSuccessful)
+                    Throwable(response);
+
+                return JsonConvert.DeserializeObject<T>(response.Content);
+            } catch (Exception ex) {
+                ClsErrosLog.RegistrarErro(ex);
+                throw;
+            }
+        }
+
+        private void Throwable(IRestResponse response)
+        {
+            HttpExceptionRequestErrorVinculacaoContract error = null;
+            try {
+                error = JsonConvert.DeserializeObject<HttpExceptionRequestErrorVinculacaoContract>(response.Content);
+            } catch (JsonException) {
+            }
+
+            switch (response.StatusCode) {
+                case HttpStatusCode.BadRequest:
+                    throw new HttpException((int)response.StatusCode, string.IsNullOrEmpty(error?.Error) ? "Não foi possível concluir a solicitação, verifique o conteúdo e tente novamente." : error.Error);
+                case HttpStatusCode.Unauthorized:
+                case HttpStatusCode.Forbidden:
+                    throw new HttpException((int)response.StatusCode, "Sem permissão para concluir a solicitação.", new Exception(response.Content));
+                case HttpStatusCode.NotFound:
+                    throw new HttpException((int)response.StatusCode, string.IsNullOrEmpty(error?.Error) ? "O recurso solicitado não foi encontrado." : error.Error);
+                default:
+                    throw new HttpException((int)response.StatusCode, "O serviço do aplicativo do entregador reportou um problema: " + response.Content);
+            }
+        }
     }
 }

@@ -1126,14 +1126,14 @@ CREATE TABLE funcionario (
 );
 
 CREATE TABLE geolocalizacao_endereco (
-	id_geolocalizacao_endereco bigserial PRIMARY KEY,
+	id_geolocalizacao_endereco uuid PRIMARY KEY,
 	bairro text,
 	cidade text,
 	estado text,
-	latitude text,
+	latitude double precision,
 	location_type text,
 	logradouro text,
-	longitude text,
+	longitude double precision,
 	numero text
 );
 

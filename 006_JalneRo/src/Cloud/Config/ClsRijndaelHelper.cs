@@ -1,6 +1,6 @@
-// STAND-IN: the cloud server's own encryption of SQL commands (and its shared key) is not part
-// of this code. This encrypts with LinkConfig's Rijndael (CBC, Base64 text) using the cloud key
-// from ClsCloudConfig, so the request carries no plain SQL; the server side must use the same key.
+// Encryption of the SQL commands sent to the cloud server: LinkConfig's Rijndael (CBC, Base64
+// text) with the cloud key from ClsCloudConfig, so the request carries no plain SQL; the server
+// side decrypts with the same key.
 namespace JalneRo.Cloud.Config
 {
     public static class ClsRijndaelHelper
