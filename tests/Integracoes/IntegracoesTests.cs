@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using IFood;
+using JalneRo.Padroes.IntegracaoDelivery.Ifood;
+using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
+using Newtonsoft.Json.Linq;
+using Tests.JalneRo;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.Integracoes
+{
+	/// <summary>
+	/// The integrations through their local replacements in stubs/, each started by the test on a port of its own, with the
+	/// program's addresses pointed at it as the README's setup does.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class IntegracoesTests
+	{
+		private readonly ClsBancoDadosFixture _banco;
+
+		public IntegracoesTests(ClsBancoDadosFixture banco)
+		{
+			_banco = banco;
+			ClsJalneRoBanco.Apontar(banco);
+		}
+
+		private static string Stubs(params string[] caminho) =>
+			Path.Combine(new[] { Path.GetDirectoryName(new Uri(typeof(IntegracoesTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "stubs" }.Concat(caminho).ToArray());
+
+		[Fact]
+		public void IFood_PedidoFeitoNaLojaChegaAosPedidosDoDeliveryEOEventoEReconhecido()
+		{
+			using (var ifood = new ClsServidorIFood("http://127.0.0.24:24081/"))
+			{
+				ifood.Iniciar();
+				ClsBancoDadosFixture.Executar(_banco.Database, File.ReadAllText(Stubs("IFood", "enderecos.sql")).Replace("127.0.0.24:24080", "127.0.0.24:24081"));
+
+				// Pairing as the settings screen does it: the code shown, the authorization code read on the verification page.
+				var config = new ClsIFoodConfig(null);
+				var userCode = config.GetUserCode();
+				var pagina = new WebClient().DownloadString(userCode.VerificationUrlComplete);
+				config.GenerateNewToken(userCode, Regex.Match(pagina, "id=\"codigo\">(\\w+)<").Groups[1].Value);
+				Assert.NotNull(config.GetToken());
+
+				var pedido = ifood.NovoPedido(JObject.Parse(File.ReadAllText(Stubs("IFood", "pedido_exemplo.json"))));
+				var idPedido = (string)JObject.Parse(pedido.Conteudo)["id"];
+
+				new ClsMonitorPolling(config).ExecutarPolling();
+
+				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery_ifood_order WHERE id_order = '{idPedido}' AND metadata LIKE '%Maria Souza%'"));
+				Assert.All(ifood.Eventos, evento => Assert.True((bool)evento["acknowledged"]));
+				Assert.Contains(ifood.Recebidas, r => r.StartsWith("GET /order/v1.0/orders/" + idPedido));
+			}
+		}
+	}
+}
