@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using ConsultaCep;
+using FenvoVex.Componentes.Controles.BuscaCep;
 using IFood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
@@ -54,6 +56,23 @@ namespace Tests.Integracoes
 				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery_ifood_order WHERE id_order = '{idPedido}' AND metadata LIKE '%Maria Souza%'"));
 				Assert.All(ifood.Eventos, evento => Assert.True((bool)evento["acknowledged"]));
 				Assert.Contains(ifood.Recebidas, r => r.StartsWith("GET /order/v1.0/orders/" + idPedido));
+			}
+		}
+
+		[Fact]
+		public void ConsultaCep_DevolveOEnderecoQueOServicoGuardaEOCepDesconhecidoNaoEEncontrado()
+		{
+			using (var servico = new ClsServidorConsultaCep())
+			{
+				servico.Iniciar();
+
+				var se = ClsBuscaCep.ConsultaCep("01001000");
+				Assert.Equal(("Praça da Sé", "São Paulo", "SP", "3550308"), (se.Logradouro, se.Cidade, se.Uf, se.CodigoIBGE));
+
+				servico.Registrar(JObject.FromObject(new { cep = "88015-100", logradouro = "Rua Felipe Schmidt", bairro = "Centro", cidade = "Florianópolis", uf = "SC", codigoIbge = "4205407" }));
+				Assert.Equal("Rua Felipe Schmidt", ClsBuscaCep.ConsultaCep("88015100").Logradouro);
+
+				Assert.Equal("Nenhum registro foi encontrado.", Assert.Throws<WebException>(() => ClsBuscaCep.ConsultaCep("99999999")).Message);
 			}
 		}
 	}
