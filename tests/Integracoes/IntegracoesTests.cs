@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using ConsultaCep;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using IFood;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using Newtonsoft.Json.Linq;
@@ -74,6 +75,18 @@ namespace Tests.Integracoes
 
 				Assert.Equal("Nenhum registro foi encontrado.", Assert.Throws<WebException>(() => ClsBuscaCep.ConsultaCep("99999999")).Message);
 			}
+		}
+			[Fact]
+		public void SpedTabelas_BaixaATabelaDoEnderecoDaLinhaEImportaSeusRegistros()
+		{
+			var pasta = Path.GetFullPath(Stubs("SpedTabelas"));
+			ClsBancoDadosFixture.Executar(_banco.Database, File.ReadAllText(Path.Combine(pasta, "sped_tabela.sql")).Replace(":'pasta'", "'" + pasta + "'"));
+
+			ClsDadosEmpresa.GetInstancia().AtualizarTabelasSped();
+
+			Assert.Equal("4", _banco.Consultar("SELECT versao_arquivo FROM sped_tabela WHERE tabela = 1"));
+			Assert.Equal(7L, _banco.Consultar("SELECT count(*) FROM sped_tabela_registro JOIN sped_tabela USING (id_sped_tabela) WHERE tabela = 1"));
+			Assert.Equal("Versão 1.19 - Ato COTEPE/ICMS", _banco.Consultar("SELECT descricao FROM sped_tabela_registro JOIN sped_tabela USING (id_sped_tabela) WHERE tabela = 1 AND codigo = '019' AND data_fim IS NULL"));
 		}
 	}
 }
