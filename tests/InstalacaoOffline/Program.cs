@@ -23,6 +23,7 @@ namespace Tests.InstalacaoOffline
 			FenvoVex.Utils.ClsUIThreadUtils.InitializeGlobalForm();
 			ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(ClsConfig.LocalInstalacaoSistema)) { BDDatabase = args[0], BDDatabaseLocal = args[0] + "_local" });
 			ClsDadosFicticios.PrepararDadosFicticios(null);
+			JalneRo.Administrativo.Licenca.ClsLicenca.ValidaLicenca();
 
 			ClsUsuarioLoginSalvo salvo = ClsUsuarioLoginSalvo.Get(null).Single();
 			ClsUsuarioFull usuario = ClsUsuarioFull.Get(salvo.LoginUsuario, salvo.Senha, false);

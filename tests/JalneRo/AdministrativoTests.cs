@@ -227,8 +227,15 @@ namespace Tests.JalneRo
 		[Fact]
 		public void Licenca_SemLicencaRegistradaORecusa()
 		{
-			Assert.Equal(0L, Contar("SELECT count(*) FROM registro"));
-			Assert.ThrowsAny<ControleLicencaException>(() => ClsLicenca.ValidaLicenca());
+			ClsBancoDadosFixture.Executar(_banco.Database, "TRUNCATE registro");
+			try
+			{
+				Assert.ThrowsAny<ControleLicencaException>(() => ClsLicenca.ValidaLicenca());
+			}
+			finally
+			{
+				ClsLicenca.RegistraLicencaDadosFicticios();
+			}
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using JalneRo.Administrativo.Licenca;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes;
 using JalneRo.StateManagement;
@@ -34,6 +35,8 @@ namespace Tests.JalneRo
 			ClsDadosEmpresa.Destruct();
 			ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = pBanco, BDDatabaseLocal = pBanco + "_local" });
 			ClsStateManager.GetInstancia().AtualizarEstado(ClsBDPostgreSQL.GetInstancia().Conexao);
+			// The demo's own licence, as the first-access wizard registers it: the licence control ClsDados starts then passes.
+			ClsLicenca.RegistraLicencaDadosFicticios();
 		}
 	}
 }

@@ -54,6 +54,9 @@ namespace Tests.Schema
 
 		public void Dispose()
 		{
+			// The main program's listeners, pollings and licence control, started by ClsDados on a station that reaches its
+			// database, end as at the program's exit.
+			global::JalneRo.Padroes.ClsStatica.DestructClassesSingleton();
 			Executar("postgres", "DROP DATABASE IF EXISTS " + Database + " WITH (FORCE)");
 		}
 	}

@@ -40,8 +40,8 @@ namespace DaldeVio.Financeiro.Lancamento
 
         public ClsLancamentoFonte(Int64 pId, Financeiro.PlanoDeContas.ClsPlanoDeContasItem pOrigemPc, String pDescricaoFonte, Decimal pValorRequerido, TiposLancamentoFonte pTipo, Int64 pIdTipo, String pDocumento, ClsLancamentoFull pOwner)
         {
-            // Entry and negative-parcel sources must arrive with a plan item, as SetOrigemPc refuses to change it.
-            if ((pTipo == TiposLancamentoFonte.entrada || pTipo == TiposLancamentoFonte.parcelaNegativa) && pOrigemPc == null)
+            // A negative-parcel source must arrive with a plan item, as SetOrigemPc refuses to change it.
+            if (pTipo == TiposLancamentoFonte.parcelaNegativa && pOrigemPc == null)
                 throw new Exception("A fonte parcela deve possuir um valor para o item do plano de contas.");
             // Only outros may have idTipo 0; every other type stores idTipo in its own column on
             // Save, so zero would point at no record.
