@@ -592,6 +592,7 @@ namespace ImpressoraFiscalFramework.ECF
                         dr.GetBoolean(dr.GetOrdinal("inativo"))
                     ));
             }
+            dr.Close();
 
             return lst;
         }

@@ -1,4 +1,4 @@
-using Npgsql;
+﻿using Npgsql;
 using QualaRio.Padroes.BDPostgreSQL;
 using FenvoVex;
 using FenvoVex.Mensagem;
@@ -1088,7 +1088,7 @@ namespace JalneRo.Padroes
                     FROM log_produto_codigo_descricao
                     WHERE codigo_anterior IS NOT NULL;";
 
-                NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(query);
+                using (NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(query))
                 while (dr.Read())
                 {
                     cmd.CommandText = @"INSERT INTO log_produto_codigo_descricao
@@ -1523,7 +1523,7 @@ namespace JalneRo.Padroes
                            ";Username=" + pLogin +
                            ";Password=" + pPassword +
                            ";Database=" + pDatabase +
-                           (pSyncNotification ? ";SyncNotification=true" : "") +
+                           // Npgsql 4 has no SyncNotification: ClsListener waits on its own connection for notifications.
                            szPooling + 
                            (pConnectionTimeout.HasValue ? $";timeout={pConnectionTimeout.Value}" : "") +
                            ";CommandTimeout=" + COMMAND_TIMEOUT_DEFAULT.ToString() +

@@ -1669,7 +1669,7 @@ namespace JalneRo.Padroes
         /// <summary>
         /// Loads every customer and then sets the customer cursor to the current maximum movement.
         /// The same command and connection are reused for both statements, and the first reader
-        /// must be fully read before ExecuteScalar.
+        /// is closed before ExecuteScalar.
         /// </summary>
         List<ClsCliente> GetAllCliente()
         {
@@ -1722,6 +1722,7 @@ namespace JalneRo.Padroes
                         dr.Get<int>("pontos_fidelidade", 0)
                         ));
                 }
+                dr.Close();
                 cmd.CommandText = "SELECT COALESCE(MAX(id_cliente_movimentacao), 0) FROM cliente_movimentacao;";
                 this._idClienteMovimentacaoLast = (long)cmd.ExecuteScalar();
             }
@@ -1799,6 +1800,7 @@ namespace JalneRo.Padroes
                 // reused, so its parameters are cleared first.
                 foreach (ClsTabelaPreco tabelaPreco in tabelaPrecoLocal)
                 {
+                    dr.Close();
                     cmd.Parameters.Clear();
                     cmd.CommandText = "SELECT id_cliente FROM cliente WHERE id_tabela_preco = @id_tabela_preco";
                     cmd.Parameters.Add("@id_tabela_preco", NpgsqlDbType.Bigint).Value = tabelaPreco.GetId();

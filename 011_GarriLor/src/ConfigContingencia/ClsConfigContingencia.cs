@@ -189,8 +189,6 @@ namespace GarriLor.ConfigContingencia {
             // Consultar ou utilizando a conexão informada em pConnection ou utilizando a conexão nativa do framework
             if (pConnection != null) {
                 cmd.Connection = pConnection;
-                // A reader on the caller's connection is not closed here; that connection stays
-                // busy until the reader is disposed.
                 dr = cmd.ExecuteReader();
             } else
                 dr = ClsNFeFramework.GetInstancia().GetBD().ExecutaQueryComLeitura(cmd);
@@ -204,6 +202,7 @@ namespace GarriLor.ConfigContingencia {
                         dr.IsDBNull(dr.GetOrdinal("justificativa")) ? null : dr.GetString(dr.GetOrdinal("justificativa"))
                     ));
             }
+            dr.Close();
 
             return LstConfigs;
         }

@@ -221,7 +221,7 @@ namespace JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral
                                                 leitor.IsDBNull(leitor.GetOrdinal("numero")) ? "" : leitor.GetString(leitor.GetOrdinal("numero")),
                                                 leitor.IsDBNull(leitor.GetOrdinal("complemento")) ? "" : leitor.GetString(leitor.GetOrdinal("complemento")),
                                                 leitor.IsDBNull(leitor.GetOrdinal("bairro")) ? "" : leitor.GetString(leitor.GetOrdinal("bairro")),
-                                                new ClsCidade(leitor.GetOrdinal("id_cidade"), leitor.GetOrdinal("cod_cidade"), leitor.GetString(leitor.GetOrdinal("cidade_desc")), leitor.GetOrdinal("cod_estado"), leitor.GetString(leitor.GetOrdinal("sigla_estado")),0,false),
+                                                new ClsCidade(leitor.GetInt64(leitor.GetOrdinal("id_cidade")), leitor.GetInt32(leitor.GetOrdinal("cod_cidade")), leitor.GetString(leitor.GetOrdinal("cidade_desc")), leitor.GetInt32(leitor.GetOrdinal("cod_estado")), leitor.GetString(leitor.GetOrdinal("sigla_estado")),0,false),
                                                 leitor.IsDBNull(leitor.GetOrdinal("cep")) ? "" : leitor.GetString(leitor.GetOrdinal("cep")),
                                                 leitor.IsDBNull(leitor.GetOrdinal("email")) ? "" : leitor.GetString(leitor.GetOrdinal("email")),
                                                 "", "");
@@ -240,8 +240,8 @@ namespace JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral
                        fones,
                        leitor.GetBoolean(leitor.GetOrdinal("pessoa_fisica"))));
                 }
-                leitor.Close();
             }
+            leitor.Close();
 
             return relClis;
         }
