@@ -301,7 +301,9 @@ namespace FenvoVex {
 			   "DevExpress.XtraBars.Ribbon.GalleryControl") &&
 			   !pControle.GetType().FullName.Equals("DevExpress.XtraBars.Ribbon.GalleryControlClient") &&
 			   !pControle.GetType().FullName.Equals("DevExpress.XtraEditors.VScrollBar") && !pControle.GetType().FullName.Equals("DevExpress.XtraEditors.Controls.ImageSlider") &&
-			   !pControle.GetType().FullName.Equals("DevExpress.XtraWaitForm.ProgressPanel"))
+			   !pControle.GetType().FullName.Equals("DevExpress.XtraWaitForm.ProgressPanel") &&
+			   // Mono draws the ErrorProvider icon in a child control of its own.
+			   !pControle.GetType().FullName.Equals("System.Windows.Forms.ErrorProvider+ErrorWindow"))
 			{
 				foreach(Type type in pControle.GetType().GetInterfaces()) {
 					if(type.Equals(typeof(IControlDefault))) {

@@ -174,6 +174,22 @@ namespace Tests.JalneRo
 		}
 
 		[Fact]
+		public void RelatorioClientes_CidadeDoClienteVemComIdECodigoIbge()
+		{
+			var cliente = new ClsClienteFull { Nome = "Relatorio " + _u, PessoaFisica = true, Cpf = "52998224725", Cidade = PortoAlegre, Logradouro = "Rua " + _u, Bairro = "Centro" };
+			cliente.Save();
+
+			Type relatorio = typeof(ClsCidade).Assembly.GetType("JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral.ClsRelCliente");
+			object rel = relatorio.GetMethod("Get").Invoke(null, new object[] { global::JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral.TipoPessoaCliente.Ambos, null, null, PortoAlegre, false, null, null });
+			var itens = ((System.Collections.IEnumerable)relatorio.GetProperty("Clientes").GetValue(rel)).Cast<object>();
+			object item = Assert.Single(itens, it => (string)it.GetType().GetProperty("Nome").GetValue(it) == "Relatorio " + _u);
+			var endereco = (global::FenvoVex.Componentes.Controles.Endereco.ClsEndereco)item.GetType().GetField("_endereco", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
+			Assert.Equal(PortoAlegre.GetId(), endereco.Cidade.GetId());
+			Assert.Equal(CodigoPortoAlegre, endereco.Cidade.CodigoCidade);
+			Assert.Equal(43, endereco.Cidade.CodigoEstado);
+		}
+
+		[Fact]
 		public void Cliente_CpfOuCnpjInvalidoPeloTipoDePessoaERecusado()
 		{
 			var fisica = new ClsClienteFull { Nome = "Cpf " + _u, PessoaFisica = true, Cpf = "52998224724", Cidade = PortoAlegre };

@@ -23,10 +23,10 @@ namespace JalneRo.Tributone.Componentes
 
         private void InitializeComponent()
         {
-            this.picIcone = new System.Windows.Forms.PictureBox();
-            this.lblTitulo = new System.Windows.Forms.Label();
-            this.lblSubtitulo = new System.Windows.Forms.Label();
-            this.btnAcao = new System.Windows.Forms.Button();
+            this.picIcone = new FenvoVex.Componentes.PictureBoxDefault();
+            this.lblTitulo = new FenvoVex.Componentes.LabelDefault();
+            this.lblSubtitulo = new FenvoVex.Componentes.LabelDefault();
+            this.btnAcao = new FenvoVex.Componentes.ButtonDefault();
             ((System.ComponentModel.ISupportInitialize)(this.picIcone)).BeginInit();
             this.SuspendLayout();
             // 
@@ -78,9 +78,9 @@ namespace JalneRo.Tributone.Componentes
 
         #endregion
 
-        private System.Windows.Forms.PictureBox picIcone;
-        private System.Windows.Forms.Label lblTitulo;
-        private System.Windows.Forms.Label lblSubtitulo;
-        private System.Windows.Forms.Button btnAcao;
+        private FenvoVex.Componentes.PictureBoxDefault picIcone;
+        private FenvoVex.Componentes.LabelDefault lblTitulo;
+        private FenvoVex.Componentes.LabelDefault lblSubtitulo;
+        private FenvoVex.Componentes.ButtonDefault btnAcao;
     }
 }

@@ -11,7 +11,7 @@ namespace JalneRo.Tributone.Componentes
     /// Cartão da aba fiscal do produto com o estado da classificação fiscal na Tributone: uma
     /// mensagem, "consultando", o resultado (título, subtítulo, cores, ícone e botão com link) ou o erro.
     /// </summary>
-    public partial class UserControlTributoneCard : UserControl
+    public partial class UserControlTributoneCard : FenvoVex.Componentes.UserControlDefault
     {
         private string _urlRedirecionamento;
 
