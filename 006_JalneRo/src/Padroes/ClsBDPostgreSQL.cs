@@ -1092,7 +1092,7 @@ namespace JalneRo.Padroes
                     FROM log_produto_codigo_descricao
                     WHERE codigo_anterior IS NOT NULL;";
 
-                using (NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(query))
+                NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(query);
                 while (dr.Read())
                 {
                     cmd.CommandText = @"INSERT INTO log_produto_codigo_descricao
