@@ -29,14 +29,18 @@ namespace Tests.JalneRo
 				Directory.CreateDirectory(_pasta);
 				File.Copy(Path.Combine(ClsConfig.LocalInstalacaoSistema, FrmConfig.ARQUIVO_CONFIG_LINK_PRO), Path.Combine(_pasta, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
 			}
-			if (ClsConfig.BDDatabase == pBanco)
-				return;
-			ClsBDPostgreSQL.Destruct();
-			ClsDadosEmpresa.Destruct();
-			ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = pBanco, BDDatabaseLocal = pBanco + "_local" });
-			ClsStateManager.GetInstancia().AtualizarEstado(ClsBDPostgreSQL.GetInstancia().Conexao);
-			// The demo's own licence, as the first-access wizard registers it: the licence control ClsDados starts then passes.
-			ClsLicenca.RegistraLicencaDadosFicticios();
+			// The listeners, pollings and licence control a test's ClsDados started end before the next test, and the company
+			// is loaded again first, as at each login (FrmLogin.RealizaLogin, ClsStatica.IniciarClassesSingleton).
+			global::JalneRo.Padroes.ClsStatica.DestructClassesSingleton();
+			if (ClsConfig.BDDatabase != pBanco)
+			{
+				ClsBDPostgreSQL.Destruct();
+				ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = pBanco, BDDatabaseLocal = pBanco + "_local" });
+				ClsStateManager.GetInstancia().AtualizarEstado(ClsBDPostgreSQL.GetInstancia().Conexao);
+				// The demo's own licence, as the first-access wizard registers it: the licence control ClsDados starts then passes.
+				ClsLicenca.RegistraLicencaDadosFicticios();
+			}
+			ClsDadosEmpresa.GetInstancia();
 		}
 	}
 }
