@@ -85,9 +85,7 @@ namespace Tests.JalneRo.Dispositivos
 				InformarCofins = true, SitTribCofins = ClsSitTribCofins.Get("08", empresa.IncidenciaTributaria),
 			};
 			produto.Save();
-			if (ClsDados.GetInstancia().Produtos.Rows.Find(produto.GetId()) == null)
-				ClsDados.GetInstancia().AdicionarProduto(produto);
-			return ClsProduto.GetById(produto.GetId());
+			return produto;
 		}
 
 		private string Cupom(decimal pPreco, decimal pQtd, decimal pPago)
@@ -113,7 +111,8 @@ namespace Tests.JalneRo.Dispositivos
 			string saida = Path.GetDirectoryName(typeof(MFe.ClsMonitorMFe).Assembly.Location);
 			File.Copy(Path.Combine(saida, "Monitor.exe"), Path.Combine(pasta, "Monitor.exe"), true);
 			// a process named Monitor: the runtime under that name
-			File.Copy(new FileInfo("/proc/self/exe").FullName, Path.Combine(pasta, "Monitor"), true);
+			File.Delete(Path.Combine(pasta, "Monitor"));
+			File.Copy(new FileInfo("/proc/self/exe").FullName, Path.Combine(pasta, "Monitor"));
 			string cnpj = ClsDadosEmpresa.GetInstancia().CPFCNPJSemFormatacao;
 			File.WriteAllLines(Path.Combine(pasta, "mfe.txt"), new[] { "CodigoAtivacao=t23ativa", "CNPJ=" + cnpj, "xNome=EMPRESA T23" });
 			Environment.SetEnvironmentVariable("MFE_MONITOR_PORTA", "23511");
