@@ -4,7 +4,8 @@
 // status, a sale (checks the activation code, the taxpayer's CNPJ and that the payments cover the total; numbers the
 // CF-e, computes item, tax and total values, makes the 44-digit key, signs the XML with its own key) and the
 // cancellation of the last sale. Replies are the pipe-delimited lines ClsMFERetorno* read.
-// Run it as a process named Monitor (ClsMFe looks for one), from "\SEFAZ-CE\Driver MFE\" (README).
+// Run it as a process named Monitor (ClsMFe looks for one), from "\SEFAZ-CE\Driver MFE\" (README). The same program
+// serves as the SAT device behind dllsat.dll (mfe.c built with -DSAT): Monitor.exe <port> <state folder>.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -252,9 +253,9 @@ namespace MFe
 
 		public static void Main(string[] args)
 		{
-			string pasta = Path.GetDirectoryName(typeof(ClsMonitorMFe).Assembly.Location);
-			string porta = Environment.GetEnvironmentVariable("MFE_MONITOR_PORTA");
-			Console.WriteLine("MF-e (simulador) em 127.0.0.1:" + (porta ?? "23510") + "; memoria em " + Path.Combine(pasta, "Memoria"));
+			string pasta = args.Length > 1 ? args[1] : Path.GetDirectoryName(typeof(ClsMonitorMFe).Assembly.Location);
+			string porta = args.Length > 0 ? args[0] : Environment.GetEnvironmentVariable("MFE_MONITOR_PORTA");
+			Console.WriteLine("MF-e/SAT (simulador) em 127.0.0.1:" + (porta ?? "23510") + "; memoria em " + Path.Combine(pasta, "Memoria"));
 			new ClsMonitorMFe(pasta).Iniciar(porta != null ? int.Parse(porta) : 23510);
 		}
 	}

@@ -1,7 +1,16 @@
 /* Stand-in for the MF-e driver library mfe.dll (a device's): the same exports JalneRo's ClsMFeDeclaracoesDll binds,
  * each handing its arguments to the MF-e monitor stand-in (stubs/MFe, Monitor.exe) over TCP on 127.0.0.1 (port in
  * MFE_MONITOR_PORTA, default 23510) and returning its pipe-delimited reply, as the real library talks to its monitor.
- * Build as the file the program looks for: gcc -shared -fPIC -o <JalneRo folder>/mfe.dll mfe.c */
+ * Build as the file the program looks for: gcc -shared -fPIC -o <JalneRo folder>/mfe.dll mfe.c
+ * The SAT's dllsat.dll (ClsSatDeclaracoesDll) has the same calls: built with -DSAT it talks to a Monitor.exe serving as
+ * the SAT device (port in SAT_PORTA, default 23520). */
+#ifdef SAT
+#define PORTA_ENV "SAT_PORTA"
+#define PORTA_PADRAO 23520
+#else
+#define PORTA_ENV "MFE_MONITOR_PORTA"
+#define PORTA_PADRAO 23510
+#endif
 #include <arpa/inet.h>
 #include <stdarg.h>
 #include <stdio.h>
@@ -27,14 +36,14 @@ static const char *chamar(const char *funcao, int n, ...)
 
 	free(resposta);
 	resposta = NULL;
-	const char *p = getenv("MFE_MONITOR_PORTA");
-	struct sockaddr_in end = { .sin_family = AF_INET, .sin_port = htons(p ? atoi(p) : 23510) };
+	const char *p = getenv(PORTA_ENV);
+	struct sockaddr_in end = { .sin_family = AF_INET, .sin_port = htons(p ? atoi(p) : PORTA_PADRAO) };
 	inet_pton(AF_INET, "127.0.0.1", &end.sin_addr);
 	int s = socket(AF_INET, SOCK_STREAM, 0);
 	if (connect(s, (struct sockaddr *)&end, sizeof end) != 0) {
 		close(s);
 		free(pedido);
-		return "Monitor do MFE nao responde";
+		return "Equipamento nao responde";
 	}
 	send(s, pedido, strlen(pedido) + 1, 0);
 	free(pedido);
@@ -62,3 +71,4 @@ const char *DesbloquearMFe(int sessao, const char *codigo) { return chamar("Desb
 const char *BloquearMFe(int sessao, const char *codigo) { return chamar("BloquearMFe", 2, num(sessao), codigo); }
 const char *AtivarMFe(int sessao, int sub, const char *codigo, const char *cnpj, int uf) { return chamar("AtivarMFe", 5, num(sessao), num(sub), codigo, cnpj, num(uf)); }
 const char *AtualizarSoftwareMFe(int sessao, const char *codigo) { return chamar("AtualizarSoftwareMFe", 2, num(sessao), codigo); }
+const char *ConsultarSAT(int sessao) { return chamar("ConsultarMFe", 1, num(sessao)); }

@@ -312,6 +312,7 @@ namespace JalneRo.Padroes
         public static string PathLogVendas { get { return LocalArquivosLog + "log_vendas.txt"; } }
         public static string PathLogImpressaoVendas { get { return LocalArquivosLog + "log_impressao_vendas.txt"; } }
         public static string PathLogMfe { get { return LocalArquivosLog + "log_mfe.txt"; } }
+        public static string PathLogSat { get { return LocalArquivosLog + "log_sat.txt"; } }
         public static string PathLogLojasOnline { get { return LocalArquivosLog + "log_lojas_online.txt"; } }
         public static string PathLogLicenca { get { return LocalArquivosLog + "log_licenca.txt"; } }
 

@@ -29,9 +29,10 @@ using Xunit;
 namespace Tests.JalneRo.Dispositivos
 {
 	/// <summary>
-	/// A sale as CF-e MF-e: the program's builder makes the CF-e of a sale and ClsMFe sends it through mfe.dll to the
-	/// MF-e stand-in (stubs/MFe: the library and its monitor, started here as a process named Monitor from the driver's
-	/// folder), which numbers, totals and signs it; a sale whose payments fall short is refused.
+	/// A sale as CF-e MF-e and as CF-e SAT: the program's builders make the CF-e of a sale and ClsMFe/ClsSat send it
+	/// through mfe.dll/dllsat.dll to the device stand-in (stubs/MFe: the library and its monitor, for the MF-e started here
+	/// as a process named Monitor from the driver's folder), which numbers, totals and signs it; a sale whose payments fall
+	/// short, and one sent with another activation code, are refused.
 	/// </summary>
 	[Collection("BancoDados")]
 	public class MFeTests
@@ -39,6 +40,13 @@ namespace Tests.JalneRo.Dispositivos
 		private class Pagamento : ICFeMeioPagamento
 		{
 			public EnumCFeMeioPagamento MeioPagamento => EnumCFeMeioPagamento.Dinheiro;
+			public decimal Valor { get; set; }
+			public long? CodCredenciadoraCreditoDebito => null;
+		}
+
+		private class PagamentoSat : global::JalneRo.Padroes.Componentes.SAT.CFe.ICFeMeioPagamento
+		{
+			public global::JalneRo.Padroes.Componentes.SAT.CFe.EnumCFeMeioPagamento MeioPagamento => global::JalneRo.Padroes.Componentes.SAT.CFe.EnumCFeMeioPagamento.Dinheiro;
 			public decimal Valor { get; set; }
 			public long? CodCredenciadoraCreditoDebito => null;
 		}
@@ -88,11 +96,26 @@ namespace Tests.JalneRo.Dispositivos
 			return produto;
 		}
 
-		private string Cupom(decimal pPreco, decimal pQtd, decimal pPago)
+		private ClsNegociacaoFull Negociacao(decimal pPreco, decimal pQtd)
 		{
 			var negociacao = new ClsNegociacaoFull(TipoCaixa.AutoServico);
 			var item = new ClsNegociacaoItemVendido(negociacao, Produto(pPreco)) { Qtd = pQtd };
 			negociacao.AddNewItemVendido(item, false);
+			return negociacao;
+		}
+
+		private string CupomSat(decimal pPreco, decimal pQtd, decimal pPago) =>
+			global::JalneRo.Padroes.Componentes.SAT.Builder.CFe.ClsCFeBuilder.Builder()
+				.SetIdentificacaoCFe("16716114000172", "001")
+				.SetEmitente(ClsDadosEmpresa.GetInstancia())
+				.AddItemRange(Negociacao(pPreco, pQtd).ProdutosVendidos.OfType<global::JalneRo.Padroes.Componentes.SAT.CFe.ICFeItem>().ToList())
+				.AddMeioPagamento(new PagamentoSat { Valor = pPago })
+				.AddDescontoAcrescimo(0, 0)
+				.MontarXml(false);
+
+		private string Cupom(decimal pPreco, decimal pQtd, decimal pPago)
+		{
+			var negociacao = Negociacao(pPreco, pQtd);
 			return ClsCFeBuilder.Builder()
 				.SetIdentificacaoCFe("16716114000172", "001")
 				.SetEmitente(ClsDadosEmpresa.GetInstancia())
@@ -155,6 +178,54 @@ namespace Tests.JalneRo.Dispositivos
 				config.CFeMFESignAC = signAC;
 				config.CFeMFEEquipamento = equipamento;
 				monitor.Kill();
+			}
+		}
+	
+		[Fact]
+		public void VendaSat_NumeradaETotalizadaPeloEquipamento_CodigoDeAtivacaoErradoRecusado()
+		{
+			string pasta = Path.Combine(Path.GetTempPath(), "sat_" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(pasta);
+			string saida = Path.GetDirectoryName(typeof(MFe.ClsMonitorMFe).Assembly.Location);
+			File.WriteAllLines(Path.Combine(pasta, "mfe.txt"), new[] { "CodigoAtivacao=t23sat", "cUF=35", "NumeroSerie=900001234", "xNome=EMPRESA SAT T23" });
+			Environment.SetEnvironmentVariable("SAT_PORTA", "23521");
+			Process sat = Process.Start(new ProcessStartInfo(new FileInfo("/proc/self/exe").FullName, "\"" + Path.Combine(saida, "Monitor.exe") + "\" 23521 \"" + pasta + "\"") { UseShellExecute = false });
+			var config = ClsConfig.GetConfigInk();
+			var equipamento = config.CFeSATEquipamento;
+			string codigo = config.CFeSATCodigoAtivacao, signAC = config.CFeSATSignAC;
+			bool habilitado = config.HabilitarCFeSAT;
+			var cultura = Thread.CurrentThread.CurrentCulture;
+			try
+			{
+				Thread.Sleep(1500);
+				Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+				config.CFeSATEquipamento = global::LinkConfig.EnumEquipamentoSAT.Emulador;
+				config.CFeSATCodigoAtivacao = "t23sat";
+				config.CFeSATSignAC = "assinatura do AC T23";
+				config.HabilitarCFeSAT = true;
+
+				var retorno = global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 2, 20m));
+				retorno.Validar();
+				var xml = new XmlDocument();
+				xml.LoadXml(retorno.ArquivoCFe);
+				Assert.StartsWith("CFe35", retorno.ChaveConsulta);
+				Assert.Equal("900001234", xml.SelectSingleNode("CFe/infCFe/ide/nserieSAT").InnerText);
+				Assert.Equal("14.50", xml.SelectSingleNode("CFe/infCFe/det/prod/vItem").InnerText);
+				Assert.Equal("14.50", xml.SelectSingleNode("CFe/infCFe/total/vCFe").InnerText);
+				Assert.Equal("5.50", xml.SelectSingleNode("CFe/infCFe/pgto/vTroco").InnerText);
+
+				config.CFeSATCodigoAtivacao = "outro";
+				Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 1, 20m)).Validar());
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = cultura;
+				config.CFeSATEquipamento = equipamento;
+				config.CFeSATCodigoAtivacao = codigo;
+				config.CFeSATSignAC = signAC;
+				config.HabilitarCFeSAT = habilitado;
+				sat.Kill();
+				Directory.Delete(pasta, true);
 			}
 		}
 	}

@@ -1486,6 +1486,15 @@ namespace JalneRo.Comercial.Negociacao
         /// consistent.
         /// </summary>
         decimal SatCFe.ICFeItem.PrecoBrutoUnitario => ClsConfigProduto.GetInstancia().AcrescimoCompoeValorItem ? PrecoBrutoMaisAcrescimoUnitario : PrecoBrutoUnitario;
+
+        string SatCFe.ICFeItem.CodNcm => CodNcm;
+
+        decimal SatCFe.ICFeItem.ValorDesconto => DescontoReaisTotal;
+
+        decimal SatCFe.ICFeItem.ValorAcrescimo => ClsConfigProduto.GetInstancia().AcrescimoCompoeValorItem ? 0 : AcrescimoReaisTotal;
+
+        decimal SatCFe.ICFeItem.ValorLiquidoTotal => PrecoLiquidoTotal;
+
         public bool VendaEntregaFutura { get => _vendaEntregaFutura; set => _vendaEntregaFutura = value; }
 
         #endregion

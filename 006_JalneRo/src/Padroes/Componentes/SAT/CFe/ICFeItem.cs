@@ -11,5 +11,9 @@ namespace JalneRo.Padroes.Componentes.SAT.CFe
         decimal Quantidade { get; }
         string Unidade { get; }
         decimal PrecoBrutoUnitario { get; }
+        string CodNcm { get; }
+        decimal ValorDesconto { get; }
+        decimal ValorAcrescimo { get; }
+        decimal ValorLiquidoTotal { get; }
     }
 }

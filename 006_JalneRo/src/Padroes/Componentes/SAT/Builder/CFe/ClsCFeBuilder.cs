@@ -4,6 +4,7 @@ using JalneRo.Padroes.Componentes.SAT.CFe;
 using JalneRo.Padroes.Componentes.SAT.CFe.CFeSat;
 using FenvoVex;
 using FenvoVex.Componentes.Controles.Endereco;
+using ICFeEmitente = JalneRo.Padroes.Componentes.MFE.CFe.ICFeEmitente;
 
 namespace JalneRo.Padroes.Componentes.SAT.Builder.CFe
 {

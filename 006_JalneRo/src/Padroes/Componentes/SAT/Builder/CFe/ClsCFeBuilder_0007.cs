@@ -445,8 +445,8 @@ namespace JalneRo.Padroes.Componentes.SAT.Builder.CFe
 
                 // With logging on, the XML is written to the log folder under a name taken from
                 // the current time to the second.
-                if (Padroes.Componentes.SAT.ClsConfig.HabilitarLogVenda)
-                    System.IO.File.WriteAllText(Padroes.Componentes.SAT.ClsConfig.LocalArquivosLog + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml", xml);
+                if (Padroes.ClsConfig.HabilitarLogVenda)
+                    System.IO.File.WriteAllText(Padroes.ClsConfig.LocalArquivosLog + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml", xml);
 
                 return xml;
             }
