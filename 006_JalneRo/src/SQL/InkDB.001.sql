@@ -4228,6 +4228,11 @@ CREATE TABLE nfe (
 	id_caixa bigint,
 	id_caixa_devolucao bigint,
 	id_cliente bigint,
+	id_dados_empresa_destinatario bigint,
+	id_dados_empresa_loja bigint,
+	id_fornecedor bigint,
+	id_negociacao bigint,
+	tipo_nota_devolucao integer,
 	is_pendencia_arquivada boolean DEFAULT false,
 	modelo text,
 	motivo_cancelamento text,
@@ -4602,7 +4607,8 @@ CREATE TABLE nfe_item (
 	valor_pis_informado numeric,
 	valor_seguro numeric,
 	valor_total_bruto_informado numeric,
-	valor_total_liquido_informado numeric
+	valor_total_liquido_informado numeric,
+	numero_casas_decimais_unidade integer
 );
 
 CREATE TABLE nfe_numeracao (
