@@ -591,11 +591,11 @@ namespace FenvoVex
             /// Itens do enum (Key o valor, Value a descrição) para listas, menos as exceções;
             /// pOrdenarPeloValor ordena pela descrição exibida.
             /// </summary>
-            public static List<KeyValuePair<object, string>> Listar(Type pEnum, bool pOrdenarPeloValor, params object[] pExceptions)
+            public static List<ClsItemEnum> Listar(Type pEnum, bool pOrdenarPeloValor, params object[] pExceptions)
             {
                 var itens = Enum.GetValues(pEnum).Cast<Enum>()
                     .Where(it => pExceptions == null || !pExceptions.Contains(it))
-                    .Select(it => new KeyValuePair<object, string>(it, ObterDescricao(it)));
+                    .Select(it => new ClsItemEnum(it, ObterDescricao(it)));
 
                 if (pOrdenarPeloValor)
                     itens = itens.OrderBy(it => it.Value);
@@ -603,7 +603,19 @@ namespace FenvoVex
                 return itens.ToList();
             }
 
-            public static List<KeyValuePair<object, string>> GetItens<T>() where T : struct
+            /// <summary>
+            /// Item de lista do enum; como texto é o nome do valor, que Find reconhece (uma lista lida antes de ter
+            /// ValueMember dá o item como SelectedValue).
+            /// </summary>
+            public class ClsItemEnum
+            {
+                public object Key { get; }
+                public string Value { get; }
+                public ClsItemEnum(object pKey, string pValue) { Key = pKey; Value = pValue; }
+                public override string ToString() => Key.ToString();
+            }
+
+            public static List<ClsItemEnum> GetItens<T>() where T : struct
             {
                 return Listar(typeof(T), false);
             }
