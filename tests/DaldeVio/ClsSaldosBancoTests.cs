@@ -127,6 +127,15 @@ namespace Tests.DaldeVio
 			finally { ClsDaldeVio.pcItensPermitidos = new List<ClsPlanoDeContasItem>(); }
 		}
 
+		/// <summary>The account search of the posting screens, filtered by description, leaves the shared connection free.</summary>
+		[Fact]
+		public void BuscaDeContasPorDescricaoLiberaAConexao()
+		{
+			var caixa = Assert.Single(ClsPlanoDeContasItem.GetSemAgrupamento("", "Caixa", new List<ClsPlanoDeContasItem.pcOrientacao>()));
+			Assert.Equal("1.9.01", caixa.Codigo);
+			Assert.NotNull(Pc("1"));
+		}
+
 		[Fact]
 		public void MovimentacaoPorContaSaldoAnteriorEAcumulado()
 		{

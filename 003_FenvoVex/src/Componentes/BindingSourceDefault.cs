@@ -78,6 +78,31 @@ namespace FenvoVex.Componentes
         {
         }
 
+        private string _dataMember;
+
+        /// <summary>
+        /// The designer sets a child's member before its parent source is bound; Mono's BindingSource drops a member the
+        /// source does not list yet (.NET keeps it while initialising), so it is set again after the source.
+        /// </summary>
+        public new string DataMember { get => base.DataMember; set => base.DataMember = _dataMember = value; }
+
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set { base.DataSource = value; if (!string.IsNullOrEmpty(_dataMember) && base.DataMember != _dataMember) base.DataMember = _dataMember; }
+        }
+
+        /// <summary>
+        /// A change that fills an empty list: Mono's child lists read this Current before the position leaves -1, so it is
+        /// moved to the first item first, as .NET has it by then.
+        /// </summary>
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            if (Count > 0 && CurrencyManager.Position < 0)
+                CurrencyManager.Position = 0;
+            base.OnListChanged(e);
+        }
+
         /// <summary>
         /// Executado ao completar o binding
         /// </summary>

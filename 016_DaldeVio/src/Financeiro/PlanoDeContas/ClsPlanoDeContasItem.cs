@@ -537,6 +537,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                     );
             }
 
+            dr.Close();
             return lstItens;
         }
 
@@ -608,6 +609,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                     );
             }
 
+            dr.Close();
             return lstItens;
         }
 
@@ -678,6 +680,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                     );
             }
 
+            dr.Close();
             return lstItens;
         }
 
@@ -757,6 +760,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                     );
             }
 
+            dr.Close();
             return lstItens;
         }
 
