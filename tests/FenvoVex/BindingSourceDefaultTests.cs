@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Windows.Forms;
 using FenvoVex.Componentes;
 using Xunit;
 
@@ -14,7 +15,7 @@ namespace Tests.FenvoVex
         }
 
         /// <summary>
-        /// A child list as the designer writes it (member before source, the parent bound to a type) follows the parent once
+        /// A child list as the designer writes it (member before source, the parent bound to a type, through BindingSource as the product screen's designer sets them) follows the parent once
         /// the screen gives it its object, as the simple posting screen's parcels and sources do.
         /// </summary>
         [Fact]
@@ -24,8 +25,8 @@ namespace Tests.FenvoVex
             var filho = new BindingSourceDefault(new Container());
             ((ISupportInitialize)filho).BeginInit();
             ((ISupportInitialize)pai).BeginInit();
-            filho.DataMember = "Itens";
-            filho.DataSource = pai;
+            ((BindingSource)filho).DataMember = "Itens";
+            ((BindingSource)filho).DataSource = pai;
             pai.DataSource = typeof(Pai);
             ((ISupportInitialize)filho).EndInit();
             ((ISupportInitialize)pai).EndInit();

@@ -81,26 +81,37 @@ namespace FenvoVex.Componentes
         private string _dataMember;
 
         /// <summary>
-        /// The designer sets a child's member before its parent source is bound; Mono's BindingSource drops a member the
-        /// source does not list yet (.NET keeps it while initialising), so it is set again after the source.
+        /// The designer sets a child's member before its parent source is bound; Mono's BindingSource drops a member its
+        /// source does not list yet (.NET keeps it while initialising), so the member is kept and set again below.
         /// </summary>
-        public new string DataMember { get => base.DataMember; set => base.DataMember = _dataMember = value; }
-
-        public new object DataSource
+        protected override void OnDataMemberChanged(EventArgs e)
         {
-            get => base.DataSource;
-            set { base.DataSource = value; if (!string.IsNullOrEmpty(_dataMember) && base.DataMember != _dataMember) base.DataMember = _dataMember; }
+            if (DataMember != "")
+                _dataMember = DataMember;
+            base.OnDataMemberChanged(e);
         }
 
         /// <summary>
-        /// A change that fills an empty list: Mono's child lists read this Current before the position leaves -1, so it is
-        /// moved to the first item first, as .NET has it by then.
+        /// A change that fills an empty list: Mono's CurrencyManager leaves the position at -1 (.NET moves it to the first
+        /// item) and its child lists read Current on the metadata change that comes first, so the bound lists take the
+        /// items (a reset) and the position moves to the first item before that change, or after the reset.
         /// </summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
+            if (DataMember == "" && _dataMember != null && DataSource != null
+                && ListBindingHelper.GetListItemProperties(DataSource).Find(_dataMember, false) != null)
+            {
+                DataMember = _dataMember;
+                return;
+            }
+            if (Count > 0 && CurrencyManager.Position < 0 && e.ListChangedType >= ListChangedType.PropertyDescriptorAdded)
+            {
+                base.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+                CurrencyManager.Position = 0;
+            }
+            base.OnListChanged(e);
             if (Count > 0 && CurrencyManager.Position < 0)
                 CurrencyManager.Position = 0;
-            base.OnListChanged(e);
         }
 
         /// <summary>
