@@ -108,7 +108,7 @@ CREATE TABLE dados_empresa (
 	fone text,
 	email text,
 	site text,
-	adm_cadastros_loja boolean DEFAULT false,
+	adm_cadastros_loja boolean DEFAULT true,
 	codigo_loja bigint,
 	descricao_loja text,
 	smtp_server text,
