@@ -63,6 +63,13 @@ namespace FenvoVex.Componentes
             _contextMenuStripBehavior = new ClsContextMenuStripBehaviorDefault(this);
             this.DoubleBuffered = true;
             this.BackColor = Color.Transparent;
+            // A bool bound to CheckState: .NET's Binding converts it, Mono's refuses the cast ("Invalid cast from
+            // 'System.Boolean' to 'System.Windows.Forms.CheckState'"), so the binding formats it here.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding b && b.PropertyName == "CheckState")
+                    b.Format += (o, a) => { if (a.Value is bool v) a.Value = v ? CheckState.Checked : CheckState.Unchecked; };
+            };
         }
         #endregion
 
