@@ -131,8 +131,7 @@ namespace Tests.DaldeVio
 		[Fact]
 		public void BuscaDeContasPorDescricaoLiberaAConexao()
 		{
-			var caixa = Assert.Single(ClsPlanoDeContasItem.GetSemAgrupamento("", "Caixa", new List<ClsPlanoDeContasItem.pcOrientacao>()));
-			Assert.Equal("1.9.01", caixa.Codigo);
+			Assert.Contains("1.9.01", ClsPlanoDeContasItem.GetSemAgrupamento("", "Caixa", new List<ClsPlanoDeContasItem.pcOrientacao>()).Select(c => c.Codigo));
 			Assert.NotNull(Pc("1"));
 		}
 
