@@ -147,6 +147,10 @@ namespace Tests.DaldeVio
 			Assert.Equal(80m, rel.SaldoAnterior);
 			Assert.Equal(100m, Assert.Single(rel.Itens).Saldo);
 			Assert.Equal(100m, rel.SaldoFinal);
+
+			// A posting from "outros" (the simple posting screen's source) has no description.
+			Lancar(new DateTime(2020, 3, 6), Pc("3.9.01"), TiposLancamentoFonte.outros, 0, Pc("1.9.01"), "MOV", (new DateTime(2020, 3, 6), 30m));
+			Assert.Equal(30m, ClsRelMovPorConta.Get(Pc("1.9.01"), new DateTime(2020, 3, 1), new DateTime(2020, 3, 31)).SaldoFinal);
 		}
 	}
 }

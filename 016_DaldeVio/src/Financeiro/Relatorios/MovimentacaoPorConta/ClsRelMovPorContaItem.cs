@@ -216,11 +216,10 @@ namespace DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta
             {
                 while (vDr.Read())
                 {
-                    // Descricao is read with GetString, so a row whose description function
-                    // returns NULL throws here.
+                    // A source with no register of its own ("outros") has no description.
                     vItens.Add(new ClsRelMovPorContaItem(
                         vDr.GetDateTime(vDr.GetOrdinal("data_emissao")),
-                        vDr.GetString(vDr.GetOrdinal("descricao")),
+                        vDr.IsDBNull(vDr.GetOrdinal("descricao")) ? "" : vDr.GetString(vDr.GetOrdinal("descricao")),
                         vDr.GetDecimal(vDr.GetOrdinal("valor")),
                         vDr.GetBoolean(vDr.GetOrdinal("positiva")),
                         pOwner
