@@ -28,6 +28,19 @@ namespace Tests.FenvoVex
             Assert.Equal(sucesso, Validar(valor, it => new ClsValidacaoEmail(it)).Sucesso);
         }
 
+        /// <summary>The typed digits of a masked field, as the CEP, CNPJ and phone checks and the bindings read them.</summary>
+        [Theory]
+        [InlineData("30130-000", "30130000")]
+        [InlineData("", "")]
+        public void CampoComMascara_TextoSemMascara(string texto, string semMascara)
+        {
+            using (var campo = new global::FenvoVex.Componentes.MaskedTextBoxDefault { MaskDefault_User = global::FenvoVex.Componentes.MaskedTextBoxDefault.MasksDefault.Cep })
+            {
+                campo.Text = texto;
+                Assert.Equal(semMascara, campo.TextSemMascara_User);
+            }
+        }
+
         [Theory]
         [InlineData("01310100", true)]
         [InlineData("01310-100", false)]

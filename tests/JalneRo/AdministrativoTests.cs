@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
 using JalneRo;
 using JalneRo.Administrativo.Licenca;
@@ -278,6 +279,26 @@ namespace Tests.JalneRo
 			Assert.NotNull(ClsConfigNcm.GetInstancia());
 			Assert.NotNull(ClsFinanceiroAdm.GetInstancia());
 			Assert.NotNull(ClsPerfilRequisitos.GetInstancia());
+		}
+
+		/// <summary>The dashboard the main window opens at login (MDI.AbrirDashboard): the shipped file and its query on the database.</summary>
+		[Fact]
+		public void Dashboard_CarregaAsVendasDiarias()
+		{
+			using (var tela = new global::JalneRo.Relatorios.Dashboard.FrmDashboard())
+			{
+				tela.CarregarDashboard();
+				var viewer = (DevExpress.DashboardWin.DashboardViewer)typeof(global::JalneRo.Relatorios.Dashboard.FrmDashboard).GetField("DashboardViewer1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+				var vendas = Assert.IsType<DevExpress.DataAccess.Sql.SqlDataSource>(Assert.Single(viewer.Dashboard.DataSources));
+				Assert.Equal(new[] { "Data", "Vendas", "Total" }, vendas.Result.Tables[0].Table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+			}
+		}
+
+		/// <summary>The calendar settings the main window reads on load (MDI.OnLoad) from the seeded row.</summary>
+		[Fact]
+		public void Calendario_ConfiguracaoSemeadaCarrega()
+		{
+			Assert.Equal(global::JalneRo.Calendar.ClsConfigCalendar.Visualizacoes.quatro_dias, global::JalneRo.Calendar.ClsConfigCalendar.Get().Visualizacao);
 		}
 
 		[Fact]

@@ -327,8 +327,9 @@ namespace FenvoVex.Componentes
                                 mskPOG = new MaskedTextBox();
                             }
                             mskPOG.Mask = Mask;
+                            // Only the typed characters, as the text left when the mask is removed (Mono keeps the literals and prompts there).
+                            mskPOG.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
                             mskPOG.Text = Text;
-                            mskPOG.Mask = "";
                             return mskPOG.Text;
                         }
                 }

@@ -340,7 +340,7 @@ CREATE TABLE config_calendario (
 	exibir_aniversarios boolean DEFAULT false,
 	exibir_cta_pagar boolean DEFAULT false,
 	exibir_cta_receber boolean DEFAULT false,
-	visualizacao text
+	visualizacao text DEFAULT 'quatro_dias'
 );
 
 CREATE TABLE config_catalogo (

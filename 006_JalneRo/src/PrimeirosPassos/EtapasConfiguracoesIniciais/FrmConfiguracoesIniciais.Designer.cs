@@ -17,7 +17,7 @@ namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
 
         private void InitializeComponent()
         {
-            this.pnlEtapas = new System.Windows.Forms.FlowLayoutPanel();
+            this.pnlEtapas = new FenvoVex.Componentes.Controles.FlowLayoutPanelDefault();
             this.SuspendLayout();
             // 
             // pnlEtapas
@@ -42,6 +42,6 @@ namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
 
         #endregion
 
-        private System.Windows.Forms.FlowLayoutPanel pnlEtapas;
+        private FenvoVex.Componentes.Controles.FlowLayoutPanelDefault pnlEtapas;
     }
 }

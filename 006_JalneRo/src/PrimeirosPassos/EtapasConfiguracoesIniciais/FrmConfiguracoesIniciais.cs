@@ -1,4 +1,6 @@
 using JalneRo.Padroes;
+using FenvoVex.Componentes;
+using FenvoVex.Componentes.Controles;
 using FenvoVex.Mensagem;
 using System;
 using System.Drawing;
@@ -40,9 +42,9 @@ namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
 
         private Control CriarItem(ClsEtapa pEtapa, bool pConcluida)
         {
-            var item = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Width = pnlEtapas.ClientSize.Width - 25, Margin = new Padding(3, 3, 3, 9) };
-            item.Controls.Add(new Label { Text = (pConcluida ? "✔ " : "") + pEtapa.Titulo, Font = new Font(Font, FontStyle.Bold), AutoSize = true, MaximumSize = new Size(item.Width, 0) });
-            item.Controls.Add(new Label { Text = pEtapa.Descricao, AutoSize = true, MaximumSize = new Size(item.Width, 0) });
+            var item = new FlowLayoutPanelDefault { FlowDirection = FlowDirection.TopDown, AutoSize = true, Width = pnlEtapas.ClientSize.Width - 25, Margin = new Padding(3, 3, 3, 9) };
+            item.Controls.Add(new LabelDefault { Text = (pConcluida ? "✔ " : "") + pEtapa.Titulo, Font = new Font(Font, FontStyle.Bold), AutoSize = true, MaximumSize = new Size(item.Width, 0) });
+            item.Controls.Add(new LabelDefault { Text = pEtapa.Descricao, AutoSize = true, MaximumSize = new Size(item.Width, 0) });
 
             if (!pConcluida)
             {
@@ -55,7 +57,7 @@ namespace JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais
 
         private void AdicionarLink(Control pItem, string pTexto, Action pAcao)
         {
-            var link = new LinkLabel { Text = pTexto, AutoSize = true };
+            var link = new LinkLabelDefault { Text = pTexto, AutoSize = true };
             link.LinkClicked += (_, __) =>
             {
                 try

@@ -1514,7 +1514,6 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             // 
             this.uscCepContabilista.AutoState_User = true;
             this.uscCepContabilista.BackColor = System.Drawing.Color.Transparent;
-            this.uscCepContabilista.DataBindings.Add(new System.Windows.Forms.Binding("txtBuscaCep", this.bdsDadosEmpresa, "Contabilista.CEP", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.uscCepContabilista.EnabledAnteriorBusca = false;
             this.uscCepContabilista.Location = new System.Drawing.Point(78, 22);
             this.uscCepContabilista.Name = "uscCepContabilista";
@@ -1542,7 +1541,6 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             | System.Windows.Forms.AnchorStyles.Right)));
             this.uscBuscarCidadeContabilista.AutoState_User = true;
             this.uscBuscarCidadeContabilista.BackColor = System.Drawing.Color.Transparent;
-            this.uscBuscarCidadeContabilista.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsDadosEmpresa, "Contabilista.DescricaoCidade", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.uscBuscarCidadeContabilista.EnabledAnteriorBusca = false;
             this.uscBuscarCidadeContabilista.Font_User = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.uscBuscarCidadeContabilista.FrmModeloBusca = null;
@@ -2588,6 +2586,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             this.grpGeral.ResumeLayout(false);
             this.grpGeral.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bdsDadosEmpresa)).EndInit();
+            // Bound once the data source ends its initialization (Mono checks a user control's binding at once).
+            this.uscCepContabilista.DataBindings.Add(new System.Windows.Forms.Binding("txtBuscaCep", this.bdsDadosEmpresa, "Contabilista.CEP", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.uscBuscarCidadeContabilista.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsDadosEmpresa, "Contabilista.DescricaoCidade", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.grpEndereco.ResumeLayout(false);
             this.grpEndereco.PerformLayout();
             this.grpInternet.ResumeLayout(false);
