@@ -109,6 +109,11 @@ namespace FenvoVex.Componentes
         }
 
         /// <summary>
+        /// O item atual, ou null fora de uma posição da lista (o Mono avisa a troca de posição antes de acertá-la).
+        /// </summary>
+        public new object Current => Position < 0 || Position >= Count ? null : base.Current;
+
+        /// <summary>
         /// Limpa o binding source segundo regras específicas
         /// </summary>
         public override void Clear()

@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using FenvoVex.Componentes;
+using Xunit;
+
+namespace Tests.FenvoVex
+{
+    public class BindingSourceDefaultTests
+    {
+        private class Item { public string Nome { get; set; } }
+
+        /// <summary>A register's "Novo" swaps the data source for a new object; its position handlers read the current item meanwhile.</summary>
+        [Fact]
+        public void TrocaDoDataSource_PositionChangedLeOItemSemErro()
+        {
+            using (var bds = new BindingSourceDefault(new Container()))
+            {
+                bds.DataSource = typeof(Item);
+                Exception erro = null;
+                bds.PositionChanged += (s, e) => { try { var atual = bds.Current; } catch (Exception ex) { erro = ex; } };
+                var novo = new Item { Nome = "novo" };
+                bds.DataSource = novo;
+                Assert.Null(erro);
+                Assert.Same(novo, bds.Current);
+            }
+        }
+    }
+}
