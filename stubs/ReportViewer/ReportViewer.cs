@@ -127,8 +127,11 @@ namespace Microsoft.Reporting.WinForms
                 document.PrintPage += (s, e) =>
                 {
                     // Unidade do PrintPage: centésimos de polegada.
-                    e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
-                    _pages[index].Draw(e.Graphics, 100f / 72f);
+                    // Only when there are hard margins: on Mono's printer graphics any transform misplaces the text.
+                    if (e.PageSettings.HardMarginX != 0 || e.PageSettings.HardMarginY != 0)
+                        e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
+                    RdlcPage.MonoPrinting = true;
+                    try { _pages[index].Draw(e.Graphics, 100f / 72f); } finally { RdlcPage.MonoPrinting = false; }
                     index++;
                     e.HasMorePages = index <= last;
                 };

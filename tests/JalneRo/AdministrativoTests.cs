@@ -290,7 +290,7 @@ namespace Tests.JalneRo
 				tela.CarregarDashboard();
 				var viewer = (DevExpress.DashboardWin.DashboardViewer)typeof(global::JalneRo.Relatorios.Dashboard.FrmDashboard).GetField("DashboardViewer1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
 				var vendas = Assert.IsType<DevExpress.DataAccess.Sql.SqlDataSource>(Assert.Single(viewer.Dashboard.DataSources));
-				Assert.Equal(new[] { "Data", "Vendas", "Total" }, vendas.Result.Tables[0].Table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
+				Assert.Equal(new[] { "Hora", "Vendas", "Total" }, vendas.Result.Tables[0].Table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
 			}
 		}
 
