@@ -24,5 +24,23 @@ namespace Tests.FenvoVex
                 Assert.Same(novo, bds.Current);
             }
         }
+            private class Configuracao { public bool Marcado { get; set; } = true; }
+
+        /// <summary>The settings screens bind a check box's CheckState to a bool setting, both ways.</summary>
+        [Fact]
+        public void CheckStateLigadoABool_MostraEGrava()
+        {
+            var config = new Configuracao();
+            using (var tela = new System.Windows.Forms.Form())
+            {
+                var caixa = new CheckBoxDefault();
+                tela.Controls.Add(caixa);
+                caixa.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", config, "Marcado", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+                tela.Show();
+                Assert.Equal(System.Windows.Forms.CheckState.Checked, caixa.CheckState);
+                caixa.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                Assert.False(config.Marcado);
+            }
+        }
     }
 }

@@ -56,6 +56,23 @@ namespace FenvoVex.Componentes
 
         #region construtor
 
+        /// <summary>
+        /// Um CheckState ligado a um membro bool: a conversão que o binding do .NET faz e o do Mono não.
+        /// </summary>
+        static CheckBoxDefault()
+        {
+            TypeDescriptor.AddAttributes(typeof(CheckState), new TypeConverterAttribute(typeof(ClsCheckStateConverter)));
+        }
+
+        private class ClsCheckStateConverter : EnumConverter
+        {
+            public ClsCheckStateConverter() : base(typeof(CheckState)) { }
+            public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(bool) || base.CanConvertFrom(context, sourceType);
+            public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) => value is bool marcado ? (marcado ? CheckState.Checked : CheckState.Unchecked) : base.ConvertFrom(context, culture, value);
+            public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) => destinationType == typeof(bool) || base.CanConvertTo(context, destinationType);
+            public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType) => destinationType == typeof(bool) && value is CheckState estado ? estado == CheckState.Checked : base.ConvertTo(context, culture, value, destinationType);
+        }
+
         public CheckBoxDefault()
             : base()
         {
