@@ -22,7 +22,7 @@ namespace IFood
         public string ClientSecret { get; }
         public JObject Loja { get; }
         public string CatalogId { get; } = Guid.NewGuid().ToString();
-        public int VersaoCatalogo { get; private set; } = 1;
+        public int VersaoCatalogo { get; set; } = 2;
 
         // userCode -> (verifier, codigo de autorizacao)
         private readonly Dictionary<string, Tuple<string, string>> _codigosUsuario = new Dictionary<string, Tuple<string, string>>();

@@ -76,7 +76,8 @@ namespace Tests.Integracoes
 				Assert.Equal("Nenhum registro foi encontrado.", Assert.Throws<WebException>(() => ClsBuscaCep.ConsultaCep("99999999")).Message);
 			}
 		}
-			[Fact]
+
+		[Fact]
 		public void SpedTabelas_BaixaATabelaDoEnderecoDaLinhaEImportaSeusRegistros()
 		{
 			var pasta = Path.GetFullPath(Stubs("SpedTabelas"));
