@@ -3,10 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using BuscaProduto;
 using ConsultaCep;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using IFood;
+using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
+using JalneRo.Padroes.CadastroAutomaticoProduto;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using Newtonsoft.Json.Linq;
@@ -88,6 +91,29 @@ namespace Tests.Integracoes
 			Assert.Equal("4", _banco.Consultar("SELECT versao_arquivo FROM sped_tabela WHERE tabela = 1"));
 			Assert.Equal(7L, _banco.Consultar("SELECT count(*) FROM sped_tabela_registro JOIN sped_tabela USING (id_sped_tabela) WHERE tabela = 1"));
 			Assert.Equal("Versão 1.19 - Ato COTEPE/ICMS", _banco.Consultar("SELECT descricao FROM sped_tabela_registro JOIN sped_tabela USING (id_sped_tabela) WHERE tabela = 1 AND codigo = '019' AND data_fim IS NULL"));
+		}
+
+		[Fact]
+		public void CadastroAutomatico_BuscaOProdutoDoCodigoDeBarrasComOIcmsDaUfEORecusaOCodigoDesconhecido()
+		{
+			using (var servico = new ClsServidorBuscaProduto("http://127.0.0.24:24084/"))
+			{
+				servico.Iniciar();
+				ClsConfigKeyValue.SetValue("url_base_busca_produto", "http://127.0.0.24:24084/", null);
+				ClsConfigKeyValue.SetValue("token_busca_produto_api", "", null);
+				// the lookup the registration screen runs in its progress thread (ClsCadastroAutomaticoProduto.CarregarProdutos)
+				var getProduto = typeof(ClsCadastroAutomaticoProduto).Assembly.GetType("JalneRo.Padroes.CadastroAutomaticoProduto.ClsCadastroAutomaticoProdutoRepository").GetMethod("GetProduto");
+				Func<string, string, ClsProdutoModel> buscar = (uf, codigo) =>
+				{
+					try { return (ClsProdutoModel)getProduto.Invoke(null, new object[] { uf, codigo }); }
+					catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
+				};
+
+				var leite = buscar("RJ", "7891000100103");
+				Assert.Equal(("LEITE CONDENSADO 395G", "04029900", 20m, 2m), (leite.descricao, leite.ncm, leite.icms_fcp_uf.p_aliq, leite.icms_fcp_uf.p_fcp));
+				Assert.Equal("60", buscar("SP", "7894900011517").icms_fcp_uf.cst);
+				Assert.Equal("Nenhum Produto encontrado para o código de barras '7890000000000'", Assert.Throws<Exception>(() => buscar("SP", "7890000000000")).Message);
+			}
 		}
 	}
 }
