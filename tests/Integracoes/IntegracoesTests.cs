@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using Analytics;
 using BuscaProduto;
 using ConsultaCep;
 using FenvoVex.Componentes.Controles.BuscaCep;
@@ -10,6 +12,7 @@ using IFood;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Padroes.CadastroAutomaticoProduto;
+using JalneRo.Padroes.ColetaDados;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using Newtonsoft.Json.Linq;
@@ -113,6 +116,20 @@ namespace Tests.Integracoes
 				Assert.Equal(("LEITE CONDENSADO 395G", "04029900", 20m, 2m), (leite.descricao, leite.ncm, leite.icms_fcp_uf.p_aliq, leite.icms_fcp_uf.p_fcp));
 				Assert.Equal("60", buscar("SP", "7894900011517").icms_fcp_uf.cst);
 				Assert.Equal("Nenhum Produto encontrado para o código de barras '7890000000000'", Assert.Throws<Exception>(() => buscar("SP", "7890000000000")).Message);
+			}
+		}
+
+		[Fact]
+		public void Analytics_EventoDeVendaChegaAoSinkPorHttpsEChaveErradaERecusada()
+		{
+			using (var sink = new ClsServidorAnalytics())
+			{
+				sink.Iniciar();
+				var evento = new ClsColetaDados(EnumAnalyticsEvent.Venda, "SERIAL24", "Desktop", "Linux", "6", "0", EnumAnalyticsProduct.Link, "1.0.0.1", new Dictionary<string, object> { { "valorTotal", 50m } });
+
+				Assert.True(ClsColetaDadosFactory.CreateService().Send(evento));
+				Assert.Contains("SERIAL24", Assert.Single(sink.Eventos).ToString());
+				Assert.False(ClsColetaDadosFactory.CreateService(chave: "outra").Send(evento));
 			}
 		}
 	}

@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# HTTPS for the local replacements: a local CA that Mono trusts (cert-sync) and a certificate for the hard-coded
+# hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
+# The hosts are mapped to 127.0.0.24 in /etc/hosts. Run once per machine (README setup, .ci/run).
+set -euo pipefail
+HOSTS="analyticsapi.example"
+DIR="${HOME}/.config/.mono/httplistener"
+WORK="$(mktemp -d)"
+trap 'rm -rf "$WORK"' EXIT
+cd "$WORK"
+openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 3650 -subj "/CN=Servicos locais (stubs) CA" 2>/dev/null
+openssl req -newkey rsa:2048 -nodes -keyout srv.key -out srv.csr -subj "/CN=${HOSTS%% *}" 2>/dev/null
+printf 'subjectAltName=%s\nextendedKeyUsage=serverAuth\n' "$(echo $HOSTS | sed 's/\([^ ]*\)/DNS:\1/g; s/ /,/g')" > ext.cnf
+openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.crt -days 3650 -extfile ext.cnf 2>/dev/null
+mkdir -p "$DIR"
+openssl x509 -in srv.crt -outform der -out "$DIR/443.cer"
+openssl rsa -in srv.key -outform PVK -pvk-none -out "$DIR/443.pvk" 2>/dev/null
+cert-sync ca.crt >/dev/null
+for h in $HOSTS; do grep -q " $h\$" /etc/hosts || echo "127.0.0.24 $h" >> /etc/hosts; done
