@@ -3,12 +3,12 @@
 # hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
 # The hosts are mapped to 127.0.0.24 in /etc/hosts. Run once per machine (README setup, .ci/run).
 set -euo pipefail
-HOSTS="analyticsapi.example"
+HOSTS="analyticsapi.example api-vinculacao.example"
 DIR="${HOME}/.config/.mono/httplistener"
 WORK="$(mktemp -d)"
 trap 'rm -rf "$WORK"' EXIT
 cd "$WORK"
-openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 3650 -subj "/CN=Servicos locais (stubs) CA" 2>/dev/null
+openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 3650 -subj "/CN=Servicos locais (stubs) CA $(date +%s)" 2>/dev/null
 openssl req -newkey rsa:2048 -nodes -keyout srv.key -out srv.csr -subj "/CN=${HOSTS%% *}" 2>/dev/null
 printf 'subjectAltName=%s\nextendedKeyUsage=serverAuth\n' "$(echo $HOSTS | sed 's/\([^ ]*\)/DNS:\1/g; s/ /,/g')" > ext.cnf
 openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.crt -days 3650 -extfile ext.cnf 2>/dev/null

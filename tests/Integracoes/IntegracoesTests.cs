@@ -17,6 +17,8 @@ using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using Newtonsoft.Json.Linq;
 using Tests.JalneRo;
+using VinculacaoApps;
+using JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco;
 using Tests.Schema;
 using Xunit;
 
@@ -130,6 +132,28 @@ namespace Tests.Integracoes
 				Assert.True(ClsColetaDadosFactory.CreateService().Send(evento));
 				Assert.Contains("SERIAL24", Assert.Single(sink.Eventos).ToString());
 				Assert.False(ClsColetaDadosFactory.CreateService(chave: "outra").Send(evento));
+			}
+		}
+
+		[Fact]
+		public void VinculacaoApps_BuscaPrecoVinculaOCodigoDoAplicativoEGuardaAVinculacao()
+		{
+			using (var servico = new ClsServidorVinculacaoApps())
+			{
+				servico.Iniciar();
+				var code = servico.NovoCodigo((long)global::JalneRo.VinculacaoApps.DataContract.AplicativoVinculacao.AppBuscaPreco);
+				// the pairing carries the company's identity
+				ClsBancoDadosFixture.Executar(_banco.Database, "UPDATE dados_empresa SET nome_fantasia = coalesce(nullif(nome_fantasia, ''), 'Loja T24'), cnpj = coalesce(nullif(cnpj, ''), '11222333000181')");
+				ClsDadosEmpresa.Destruct();
+				var vinculacao = new ClsConfigBuscaPrecoVinculacao(0, null, "Terminal 1");
+
+				vinculacao.Vincular(code, "Terminal 1");
+
+				var guardada = servico.Vinculacoes[code];
+				Assert.Equal((string)guardada["idVinculacaoAplicativo"], _banco.Consultar($"SELECT id_vinculacao::text FROM config_busca_preco_vinculacao WHERE id_config_busca_preco_vinculacao = {vinculacao.Id}"));
+				Assert.Equal("Terminal 1", (string)guardada["Detalhes"]["nomeAplicativo"]);
+				// a code is paired once
+				Assert.Contains("não encontrado", Assert.ThrowsAny<Exception>(() => new ClsConfigBuscaPrecoVinculacao(0, null, "Terminal 2").Vincular(code, "Terminal 2")).Message);
 			}
 		}
 	}

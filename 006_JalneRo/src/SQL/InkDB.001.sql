@@ -328,7 +328,7 @@ CREATE TABLE config_busca_preco (
 
 CREATE TABLE config_busca_preco_vinculacao (
 	id_config_busca_preco_vinculacao bigserial PRIMARY KEY,
-	id_vinculacao bigint,
+	id_vinculacao uuid,
 	nome_dispositivo text
 );
 
@@ -863,7 +863,7 @@ CREATE TABLE config_pesagem_automatica (
 
 CREATE TABLE config_pesagem_automatica_vinculacao (
 	id_config_pesagem_automatica_vinculacao bigserial PRIMARY KEY,
-	id_vinculacao bigint,
+	id_vinculacao uuid,
 	nome_dispositivo text
 );
 
