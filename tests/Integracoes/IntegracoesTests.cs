@@ -5,6 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Analytics;
+using AppEntregador;
+using JalneRo.AppEntregador;
+using JalneRo.AppEntregador.DataContracts;
+using JalneRo.AppEntregador.Enum;
 using BuscaProduto;
 using ConsultaCep;
 using FenvoVex.Componentes.Controles.BuscaCep;
@@ -154,6 +158,39 @@ namespace Tests.Integracoes
 				Assert.Equal("Terminal 1", (string)guardada["Detalhes"]["nomeAplicativo"]);
 				// a code is paired once
 				Assert.Contains("não encontrado", Assert.ThrowsAny<Exception>(() => new ClsConfigBuscaPrecoVinculacao(0, null, "Terminal 2").Vincular(code, "Terminal 2")).Message);
+			}
+		}
+
+		[Fact]
+		public void AppEntregador_PedidoEnviadoVoltaComOStatusEAPosicaoQueOAplicativoInforma()
+		{
+			using (var servico = new ClsServidorAppEntregador())
+			{
+				servico.Iniciar();
+				var cliente = new ClsAppEntregadorHttpClient();
+				var idEntregador = Guid.NewGuid();
+				var pedido = new ClsAppEntregadorPedidoContract(null, DateTime.Now, DateTime.Now, EnumStatusPedidoConectaEntregador.Pendente, "123_0_7", "Rua das Flores", "120", "01001000", null,
+					"Centro", "São Paulo", "SP", null, DateTime.Now, null, new List<ClsAppEntregadorItemContract>(), 5m, 0m, 0m, 50m, 55m, null,
+					new List<ClsFormaPagamentoAppEntregadorContract>(), "Maria", "0800", "Loja", "11222333000181", "Sem cebola", idEntregador, "7", null, null, null);
+
+				var enviado = cliente.EnviarPedidoAppEntregador(pedido);
+				Assert.NotNull(enviado.Id);
+
+				// the courier's app accepts the order and reports where it is
+				using (var app = new WebClient())
+				{
+					app.Headers[HttpRequestHeader.ContentType] = "application/json";
+					app.UploadString(cliente.GetBaseUrl() + "Pedido/" + enviado.Id + "/status", "PUT", "{\"status\": 1}");
+					app.Headers[HttpRequestHeader.ContentType] = "application/json";
+					app.UploadString(cliente.GetBaseUrl() + "Localizacao/entregador/" + idEntregador, "{\"lat\": -23.55, \"lon\": -46.63}");
+				}
+
+				Assert.Equal(EnumStatusPedidoConectaEntregador.EmRota, cliente.EncontrarPedidosComIdsAppEntregador(new List<Guid> { enviado.Id.Value }).Single().Status);
+				var posicao = cliente.GetGeoLocalizacaoEntregador(idEntregador.ToString());
+				Assert.Equal((-23.55, -46.63), (posicao.Latitude.Value, posicao.Longitude.Value));
+
+				cliente.RemoverPedidoAppEntregador(enviado.Id.Value);
+				Assert.Empty(cliente.EncontrarPedidosComIdsAppEntregador(new List<Guid> { enviado.Id.Value }));
 			}
 		}
 	}

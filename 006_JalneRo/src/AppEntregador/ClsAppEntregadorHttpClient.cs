@@ -82,8 +82,9 @@ namespace JalneRo.AppEntregador
                 request.AddHeader("Accept", "application/json");
                 request.AddHeader(API_CHAVE_KEY, API_CHAVE_VALUE);
 
+                // The JSON is sent as written: RestSharp would encode a top-level array text again.
                 if (contract != null)
-                    request.AddJsonBody(JsonConvert.SerializeObject(contract));
+                    request.AddParameter("application/json", JsonConvert.SerializeObject(contract), ParameterType.RequestBody);
 
                 var response = client.Execute(request);
 

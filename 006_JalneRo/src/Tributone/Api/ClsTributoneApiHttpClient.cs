@@ -48,7 +48,7 @@ namespace JalneRo.Tributone.Api
                     request.AddQueryParameter(parametro.Key, parametro.Value?.ToString());
 
             if (body != null)
-                request.AddJsonBody(JsonConvert.SerializeObject(body));
+                request.AddParameter("application/json", JsonConvert.SerializeObject(body), ParameterType.RequestBody);
 
             return Executar<T>(endpoint, request);
         }
