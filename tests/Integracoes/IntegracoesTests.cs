@@ -11,6 +11,10 @@ using JalneRo.AppEntregador.DataContracts;
 using JalneRo.AppEntregador.Enum;
 using BuscaProduto;
 using ConsultaCep;
+using FenvoVex.Componentes.Controles.Endereco;
+using Geocodificacao;
+using JalneRo.Cadastros.Cidade;
+using JalneRo.Padroes.Geolocator;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using IFood;
 using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
@@ -191,6 +195,27 @@ namespace Tests.Integracoes
 
 				cliente.RemoverPedidoAppEntregador(enviado.Id.Value);
 				Assert.Empty(cliente.EncontrarPedidosComIdsAppEntregador(new List<Guid> { enviado.Id.Value }));
+			}
+		}
+
+		[Fact]
+		public void Geolocalizacao_LocalizaOEnderecoUmaVezGuardaAsCoordenadasERecusaAChaveErrada()
+		{
+			using (var servico = new ClsServidorGeocodificacao())
+			{
+				servico.Iniciar();
+				var geo = new ClsGeoLocalizacaoHttpClient("chave-local");
+				var paulista = new ClsEndereco("Avenida Paulista", "1578", null, "Bela Vista " + Guid.NewGuid().ToString("N").Substring(0, 6), ClsCidade.Get(3550308), "01310200", null, null, null);
+
+				var local = geo.Get(paulista);
+				Assert.Equal((-23.5614, -46.6559), (local.Latitude.Value, local.Longitude.Value));
+				var consultas = servico.Recebidas.Count;
+				Assert.Equal(-46.6559, geo.Get(paulista).Longitude.Value);
+				Assert.Equal(consultas, servico.Recebidas.Count);
+				Assert.Equal("ROOFTOP", _banco.Consultar($"SELECT location_type FROM geolocalizacao_endereco WHERE bairro = '{paulista.Bairro.ToLower()}'"));
+
+				Assert.Null(geo.Get(new ClsEndereco("Rua Inexistente", "9", null, "Centro", ClsCidade.Get(3550308), null, null, null, null)).Latitude);
+				Assert.Contains("REQUEST_DENIED", Assert.ThrowsAny<Exception>(() => new ClsGeoLocalizacaoHttpClient("outra").ValidateApiKey()).Message);
 			}
 		}
 	}
