@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using FenvoVex;
+using GarriLor.NFe;
+using GarriLor.NFe.XML;
+using GarriLor.NFe.XML.consSitNFe;
+using TRetConsSitNFe = GarriLor.NFe.XML.retConsSitNFe.TRetConsSitNFe;
+using GarriLor.NFe.XML.retEnviNFe;
+using GarriLor.NotaFiscal;
+using GarriLor.WebService.Config;
+using GarriLor.WebService.NfeAutorizacao;
+using GarriLor.WebService.NfeConsulta;
+using GarriLor.WebService.CadConsultaCadastro;
+using GarriLor.WebService.NfeDistribuicaoDFe;
+using System.Xml;
+using GarriLor.WebService.RecepcaoEvento;
+using GarriLor.NFe.Behaviors.Cancelar;
+using TRetEnvEvento = GarriLor.NFe.XML.Cancelamento.retEnvEventoCancNFe.TRetEnvEvento;
+using Tests.Stubs;
+using Xunit;
+
+namespace Tests.GarriLor
+{
+    /// <summary>
+    /// An NF-e signed by MontarXmlATransmitir sent through the authorisation client (the batch as Transmitir wraps it) to the
+    /// local SEFAZ replacement (stubs/Sefaz), then looked up through the protocol lookup client.
+    /// </summary>
+    [Collection("GarriLor.Framework")]
+    public class SefazAutorizacaoTests
+    {
+        private const int PORTA = 22451;
+
+        private static ClsConfigWebService Config() => new ClsConfigWebService(1, null, EnumAmbiente.HOMOLOGACAO, true, new List<ClsConfigWebServiceEndereco>
+        {
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeAutorizacao, "4.00", $"https://localhost:{PORTA}/ws/NFeAutorizacao4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.RecepcaoEvento, "4.00", $"https://localhost:{PORTA}/ws/NFeRecepcaoEvento4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaCadastro, "4.00", $"https://localhost:{PORTA}/ws/CadConsultaCadastro4.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeDistribuicaoDFe, "1.00", $"https://localhost:{PORTA}/NFeDistribuicaoDFe/NFeDistribuicaoDFe.asmx", false),
+            new ClsConfigWebServiceEndereco(EnumServicoWebService.NfeConsultaProtocolo, "4.00", $"https://localhost:{PORTA}/ws/NFeConsultaProtocolo4.asmx", false),
+        }, null, true, null, false);
+
+        private static TRetEnviNFe Transmitir(ICidade pCidade, string pXmlNFe)
+        {
+            string lote = "<?xml version=\"1.0\" encoding=\"utf-8\"?><enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\">"
+                        + "<idLote>000000000000001</idLote><indSinc>1</indSinc>" + pXmlNFe.Replace("<?xml version=\"1.0\" encoding=\"UTF-8\"?>", "") + "</enviNFe>";
+            var ws = ClsWebServiceNfeAutorizacao.Get(pCidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false);
+            return ClsDeserealizar.DeserializarStrXml<TRetEnviNFe>(ws.Transmitir(lote));
+        }
+
+        [Fact]
+        public void AutorizaConsultaERecusaDuplicidadeEAssinaturaAlterada()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                ICidade cidade = nfe.GetDadosEmpresa().Cidade;
+                string xml = nfe.MontarXmlATransmitir();
+
+                TRetEnviNFe alterada = Transmitir(cidade, xml.Replace("<vNF>1021.00</vNF>", "<vNF>1.00</vNF>"));
+                Assert.Equal("297", ((TProtNFe)alterada.Item).infProt.cStat);
+
+                TRetEnviNFe retorno = Transmitir(cidade, xml);
+                Assert.Equal("104", retorno.cStat);
+                TProtNFe prot = (TProtNFe)retorno.Item;
+                Assert.Equal("100", prot.infProt.cStat);
+
+                Assert.Equal("204", ((TProtNFe)Transmitir(cidade, xml).Item).infProt.cStat);
+
+                var consulta = ClsWebServiceNfeConsulta.Get(cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
+                    .NfeConsulta(new TConsSitNFe { versao = TVerConsSitNFe.Item400, tpAmb = global::GarriLor.NFe.XML.consSitNFe.TAmb.Item2, xServ = TConsSitNFeXServ.CONSULTAR, chNFe = nfe.ChaveAcesso });
+                Assert.Equal(SituacaoNFe.Autorizada, nfe.VerificarSituacao(consulta));
+                Assert.Equal(prot.infProt.nProt, consulta.protNFe.infProt.nProt);
+            }
+        }
+    
+        private static string Cancelar(NFeXmlTests.NFe pNFe)
+        {
+            string pedido = ClsCancelarNormal.MontarXMLPedidoCancelamento(pNFe, out _);
+            string retorno = ClsWebServiceRecepcaoEvento.Get(pNFe.GetDadosEmpresa().Cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
+                .RecepcaoEvento(pedido);
+            var ret = (TRetEnvEvento)ClsDeserealizar.DeserializarStrXml(new TRetEnvEvento(), retorno);
+            Assert.Equal("128", ret.cStat);
+            return ret.retEvento[0].infEvento.cStat;
+        }
+
+        [Fact]
+        public void CancelaOQueAutorizouERecusaOQueNuncaAutorizou()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                nfe.MotivoCancelamento = "Venda desfeita a pedido do cliente";
+                nfe.Protocolo = 143240000000001;
+                Assert.Equal("217", Cancelar(nfe));
+
+                TProtNFe prot = (TProtNFe)Transmitir(nfe.GetDadosEmpresa().Cidade, nfe.MontarXmlATransmitir()).Item;
+                Assert.Equal("222", Cancelar(nfe));
+                nfe.Protocolo = long.Parse(prot.infProt.nProt);
+                Assert.Equal("135", Cancelar(nfe));
+                Assert.Equal("218", Cancelar(nfe));
+
+                var consulta = ClsWebServiceNfeConsulta.Get(nfe.GetDadosEmpresa().Cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, Config(), EnumModeloNF.NFe, false)
+                    .NfeConsulta(new TConsSitNFe { versao = TVerConsSitNFe.Item400, tpAmb = global::GarriLor.NFe.XML.consSitNFe.TAmb.Item2, xServ = TConsSitNFeXServ.CONSULTAR, chNFe = nfe.ChaveAcesso });
+                Assert.Equal(SituacaoNFe.Cancelada, nfe.VerificarSituacao(consulta));
+            }
+        }
+    
+        private static XmlNode ConsultarCadastro(ICidade pCidade, string pCnpj)
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml("<ConsCad xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"2.00\"><infCons><xServ>CONS-CAD</xServ><UF>" + pCidade.SiglaEstado
+                        + "</UF><CNPJ>" + pCnpj + "</CNPJ></infCons></ConsCad>");
+            XmlNode ret = ClsWebServiceCadConsultaCadastro.Get(pCidade, "4.00", 30, Config(), EnumModeloNF.NFe).CadConsultaCadastro(doc);
+            var ns = new XmlNamespaceManager(new NameTable());
+            ns.AddNamespace("n", "http://www.portalfiscal.inf.br/nfe");
+            return ret.SelectSingleNode("//n:infCons", ns);
+        }
+
+        [Fact]
+        public void ConsultaCadastroRespondeDoArquivoEDasNotasAutorizadas()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                ICidade cidade = nfe.GetDadosEmpresa().Cidade;
+                Assert.Contains("MERCADO EXEMPLO", ConsultarCadastro(cidade, "11444777000161").InnerXml);
+                Assert.Equal("259", ConsultarCadastro(cidade, "12345678000195")["cStat"].InnerText);
+
+                Transmitir(cidade, nfe.MontarXmlATransmitir());
+                XmlNode emitente = ConsultarCadastro(cidade, "12345678000195");
+                Assert.Equal("111", emitente["cStat"].InnerText);
+                Assert.Equal("EMPRESA TESTE LTDA", emitente["infCad"]["xNome"].InnerText);
+            }
+        }
+    
+        [Fact]
+        public void DistribuicaoEntregaAoDestinatarioAsNotasAutorizadasParaEle()
+        {
+            using (new ServidorLocal("Sefaz", PORTA))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                ICidade cidade = nfe.GetDadosEmpresa().Cidade;
+                var ws = new ClsWebServiceNfeDistribuicaoDFe(cidade, EnumAmbiente.HOMOLOGACAO, "1.00", 30, Config(), EnumModeloNF.NFe);
+                string Pedido(string pCpf) => "<distDFeInt xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"1.01\"><tpAmb>2</tpAmb><cUFAutor>43</cUFAutor>"
+                    + "<CPF>" + pCpf + "</CPF><distNSU><ultNSU>000000000000000</ultNSU></distNSU></distDFeInt>";
+                Assert.Contains("<cStat>137</cStat>", ws.DistribuicaoDFe(Pedido("12345678909")));
+
+                Transmitir(cidade, nfe.MontarXmlATransmitir());
+                var doc = new XmlDocument();
+                doc.LoadXml(ws.DistribuicaoDFe(Pedido("12345678909")));
+                Assert.Equal("138", doc.DocumentElement["cStat"].InnerText);
+                Assert.Equal("procNFe_v4.00.xsd", doc.GetElementsByTagName("docZip")[0].Attributes["schema"].Value);
+                Assert.Contains("<cStat>137</cStat>", ws.DistribuicaoDFe(Pedido("98765432100")));
+            }
+        }
+    }
+}
