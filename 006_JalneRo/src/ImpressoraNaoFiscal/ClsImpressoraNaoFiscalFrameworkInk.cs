@@ -42,6 +42,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 case EnumTipoImpressora.Epson:
                     this._impressoraNaoFiscal = new ClsEpson(pConfig);
                     break;
+                case EnumTipoImpressora.EscPos:
                 case EnumTipoImpressora.EscPosGenerica:
                     this._impressoraNaoFiscal = new ClsEscPos(pConfig);
                     break;
@@ -60,6 +61,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                     return new ClsDaruma(pConfig);
                 case EnumTipoImpressora.Epson:
                     return new ClsEpson(pConfig);
+                case EnumTipoImpressora.EscPos:
                 case EnumTipoImpressora.EscPosGenerica:
                     return new ClsEscPos(pConfig);
                 case EnumTipoImpressora.Windows:

@@ -5089,6 +5089,19 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto, venda OR DELETE ON negociacao_item_vendido
 	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_negociacao_item_vendido();
 
+-- compra_item.entrada_concluida follows the entries of the item (entrada_fonte, saved by ClsEntradaFull): NULL while it has
+-- none, true once one of them completed it; the purchase lists and reports read it.
+CREATE OR REPLACE FUNCTION fnc_compra_item_entrada_concluida() RETURNS trigger AS $$
+BEGIN
+	UPDATE compra_item SET entrada_concluida = (SELECT bool_or(COALESCE(entrada_concluida, false)) FROM entrada_fonte WHERE id_compra_item = compra_item.id_compra_item)
+	WHERE id_compra_item IN (CASE WHEN TG_OP <> 'DELETE' THEN NEW.id_compra_item END, CASE WHEN TG_OP <> 'INSERT' THEN OLD.id_compra_item END);
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER compra_item_entrada_concluida AFTER INSERT OR UPDATE OR DELETE ON entrada_fonte
+	FOR EACH ROW EXECUTE FUNCTION fnc_compra_item_entrada_concluida();
+
 -- negociacao: a quote (venda false) gets its orcamento_codigo from the database; versao counts the saves, so a terminal
 -- holding an older versao knows another one saved the negotiation.
 CREATE OR REPLACE FUNCTION fnc_negociacao_codigo_versao() RETURNS trigger AS $$

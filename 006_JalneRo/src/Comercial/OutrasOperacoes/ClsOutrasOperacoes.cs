@@ -376,10 +376,9 @@ namespace JalneRo.Comercial.OutrasOperacoes
                     operacoes.LastOrDefault().FormasPagamento.Add(new ClsOutrasOperacoesFormaPagamento(result.GetInt64(result.GetOrdinal("id_outras_operacoes_forma_pagamento")), operacoes.LastOrDefault(), (EnumTipoFormaPagamentoOutrasOperacoes)result.GetInt32(result.GetOrdinal("tipo_forma_pagamento")), result.GetDecimal(result.GetOrdinal("valor_forma_pagamento")), result.GetBoolean(result.GetOrdinal("positivo_ou_negativo"))));
                 }
             }
-            catch
+            finally
             {
                 if(!result.IsClosed) result.Close();
-                throw;
             }
             return operacoes;
         }

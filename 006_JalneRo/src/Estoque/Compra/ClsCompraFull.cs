@@ -1757,6 +1757,7 @@ namespace JalneRo.Estoque.Compra
                                                         dr.IsDBNull(dr.GetOrdinal("valor_icms_desonerado")) ? 0 : dr.GetDecimal(dr.GetOrdinal("valor_icms_desonerado"))));
                 }
             }
+            dr.Close();
 
             return ret;
         }

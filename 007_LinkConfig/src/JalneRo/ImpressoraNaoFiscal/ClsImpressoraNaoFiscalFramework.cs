@@ -37,6 +37,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                     _impressoraNaoFiscal = new ClsEpson(pConfig);
                     break;
                 case EnumTipoImpressora.EscPos:
+                case EnumTipoImpressora.EscPosGenerica:
                     _impressoraNaoFiscal = new ClsEscPos(pConfig);
                     break;
                 case EnumTipoImpressora.Windows:

@@ -50,8 +50,8 @@ namespace JalneRo.ImpressoraFiscal.EnvioFisco.EnvioFiscoDocRzPendentes
             // runs.
             if (_envioFiscoDocRzPendente.Periodo != null)
             {
-                uscPeriodo.Periodo_User.DataInicial = _envioFiscoDocRzPendente.Periodo.DataInicial;
-                uscPeriodo.Periodo_User.DataFinal = _envioFiscoDocRzPendente.Periodo.DataFinal;
+                uscPeriodo.DataInicial_User = _envioFiscoDocRzPendente.Periodo.DataInicial;
+                uscPeriodo.DataFinal_User = _envioFiscoDocRzPendente.Periodo.DataFinal;
             }
 
             base.OnLoad(e);

@@ -98,6 +98,7 @@ namespace GarriLor.Tributacao.SitTrib.Icms
                 case EnumAplicacaoMaterial.CONSUMO:
                 case EnumAplicacaoMaterial.REVENDA:
                 case EnumAplicacaoMaterial.IMOBILIZADO:
+                case EnumAplicacaoMaterial.Componente:
 
                     valorBC = pValorLiquido + pValorFrete + pValorSeguro + pValorOutrasDespesas + pValorFCP;
 
