@@ -27,6 +27,16 @@ namespace JalneRo.Comercial.Negociacao
             this.lblCliente = new FenvoVex.Componentes.LabelDefault();
             this.lblOffline = new FenvoVex.Componentes.LabelDefault();
             this.lblTotal = new FenvoVex.Componentes.LabelDefault();
+            this.mnsNegociacao = new FenvoVex.Componentes.MenuStripDefault();
+            this.frmProdutoBusca = new JalneRo.Cadastros.Produto.FrmProdutoBusca();
+            this.tsmFinalizar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmCancelar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmBuscar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmPreVendas = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmAbrirCaixa = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmSangria = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmSuprimento = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmFecharCaixa = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             ((System.ComponentModel.ISupportInitialize)(this.bdsNegociacao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
@@ -97,14 +107,80 @@ namespace JalneRo.Comercial.Negociacao
             this.lblTotal.Location = new System.Drawing.Point(680, 8);
             this.lblTotal.Name = "lblTotal";
             // 
+            // mnsNegociacao
+            // 
+            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa });
+            this.mnsNegociacao.Name = "mnsNegociacao";
+            // 
+            // tsmFinalizar
+            // 
+            this.tsmFinalizar.Name = "tsmFinalizar";
+            this.tsmFinalizar.Text = "F9 - Finalizar";
+            this.tsmFinalizar.ShortcutKeys = System.Windows.Forms.Keys.F9;
+            this.tsmFinalizar.Click += new System.EventHandler(this.tsmFinalizar_Click);
+            // 
+            // tsmCancelar
+            // 
+            this.tsmCancelar.Name = "tsmCancelar";
+            this.tsmCancelar.Text = "Cancelar";
+            this.tsmCancelar.Click += new System.EventHandler(this.tsmCancelar_Click);
+            // 
+            // tsmBuscar
+            // 
+            this.tsmBuscar.Name = "tsmBuscar";
+            this.tsmBuscar.Text = "Buscar";
+            this.tsmBuscar.ShortcutKeys = System.Windows.Forms.Keys.F2;
+            this.tsmBuscar.Click += new System.EventHandler(this.tsmBuscar_Click);
+            // 
+            // tsmPreVendas
+            // 
+            this.tsmPreVendas.Name = "tsmPreVendas";
+            this.tsmPreVendas.Text = "Pré-vendas";
+            this.tsmPreVendas.ShortcutKeys = System.Windows.Forms.Keys.F3;
+            this.tsmPreVendas.Click += new System.EventHandler(this.tsmPreVendas_Click);
+            // 
+            // tsmAbrirCaixa
+            // 
+            this.tsmAbrirCaixa.Name = "tsmAbrirCaixa";
+            this.tsmAbrirCaixa.Text = "Abrir caixa";
+            this.tsmAbrirCaixa.Click += new System.EventHandler(this.tsmAbrirCaixa_Click);
+            // 
+            // tsmSangria
+            // 
+            this.tsmSangria.Name = "tsmSangria";
+            this.tsmSangria.Text = "Sangria";
+            this.tsmSangria.Click += new System.EventHandler(this.tsmSangria_Click);
+            // 
+            // tsmSuprimento
+            // 
+            this.tsmSuprimento.Name = "tsmSuprimento";
+            this.tsmSuprimento.Text = "Suprimento";
+            this.tsmSuprimento.Click += new System.EventHandler(this.tsmSuprimento_Click);
+            // 
+            // tsmFecharCaixa
+            // 
+            this.tsmFecharCaixa.Name = "tsmFecharCaixa";
+            this.tsmFecharCaixa.Text = "Fechar caixa";
+            this.tsmFecharCaixa.Click += new System.EventHandler(this.tsmFecharCaixa_Click);
+            // 
+            // frmProdutoBusca
+            // 
+            this.frmProdutoBusca.Name = "frmProdutoBusca";
+            this.frmProdutoBusca.Text = "Buscar Produto";
+            this.frmProdutoBusca.Visible = false;
+            this.uscBuscaProduto.FrmModeloBusca = this.frmProdutoBusca;
+            // 
             // FrmNegociacao
             // 
             this.ClientSize = new System.Drawing.Size(800, 500);
             this.Controls.Add(this.dtgItens);
             this.Controls.Add(this.pnlRodape);
             this.Controls.Add(this.pnlProduto);
+            this.Controls.Add(this.mnsNegociacao);
+            this.MainMenuStrip = this.mnsNegociacao;
             this.KeyPreview = true;
             this.Name = "FrmNegociacao";
+            this.ValidarControls = false;
             ((System.ComponentModel.ISupportInitialize)(this.bdsNegociacao)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).EndInit();
@@ -125,5 +201,15 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.LabelDefault lblCliente;
         private FenvoVex.Componentes.LabelDefault lblOffline;
         private FenvoVex.Componentes.LabelDefault lblTotal;
+        private FenvoVex.Componentes.MenuStripDefault mnsNegociacao;
+        private JalneRo.Cadastros.Produto.FrmProdutoBusca frmProdutoBusca;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmFinalizar;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCancelar;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmBuscar;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmPreVendas;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmAbrirCaixa;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSangria;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSuprimento;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmFecharCaixa;
     }
 }

@@ -9,6 +9,9 @@ using JalneRo.Cadastros.DescontoCondicional;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao.Display;
 using JalneRo.ImpressoraFiscal;
+using JalneRo.Cadastros.Produto;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using JalneRo.Padroes.Componentes.PDV;
 using FenvoVex.Mensagem;
 
 namespace JalneRo.Comercial.Negociacao
@@ -18,7 +21,7 @@ namespace JalneRo.Comercial.Negociacao
     /// (ClsNegociacaoDisplay), chosen by the TipoNegociacaoDisplay it is opened with; the form
     /// keeps the negotiation being edited and the state of the screen.
     /// </summary>
-    public partial class FrmNegociacao : JalneRo.Padroes.FrmDefault, INegociacaoHandler
+    public partial class FrmNegociacao : JalneRo.Padroes.FrmDefault, INegociacaoHandler, UserControlBuscaPDV.IUserControlBuscaCallBack
     {
         #region Enums
         public enum Corners { None = 0, NorthWest = 2, NorthEast = 4, SouthEast = 8, SouthWest = 16, All = 30, North = 6, South = 24, East = 12, West = 18 }
@@ -31,6 +34,7 @@ namespace JalneRo.Comercial.Negociacao
         private ClsNegociacaoFull _negociacaoAtual;
         private EstadoNegociacaoForm _estadoAtual = EstadoNegociacaoForm.Inativo;
         private FrmCaixaNegociacoes _frmCaixaNegociacoes;
+        private decimal _qtdCodBarrasBalanca = 1;
         #endregion
 
         #region Propriedades
@@ -61,6 +65,10 @@ namespace JalneRo.Comercial.Negociacao
             InitializeComponent();
             _display = ClsNegociacaoDisplay.Get(pTipoNegociacaoDisplay, this);
             Text = _display.Titulo;
+            frmProdutoBusca.btnInAltClick_user += (sender, e) => ((UserControlBuscaPDV.IUserControlBuscaCallBack)this).CarregarProdutoAInserir((ClsProduto)sender, false);
+            bool caixa = pTipoNegociacaoDisplay != TipoNegociacaoDisplay.PreVenda;
+            foreach (ToolStripItem item in new ToolStripItem[] { tsmPreVendas, tsmAbrirCaixa, tsmSangria, tsmSuprimento, tsmFecharCaixa })
+                item.Visible = caixa;
         }
 
         /// <summary>
@@ -202,6 +210,62 @@ namespace JalneRo.Comercial.Negociacao
         {
             lblOffline.Visible = !JalneRo.NortaNia.ClsNortaNia.GetInstancia().OnLine;
         }
+        #endregion
+
+        #region Menu e busca de produto
+        void UserControlBuscaPDV.IUserControlBuscaCallBack.SetQtdCodBarrasBalanca(decimal pQtd)
+        {
+            _qtdCodBarrasBalanca = pQtd;
+        }
+
+        /// <summary>
+        /// The product picked in the search goes into the negotiation; with none open, a new one
+        /// is started first (as the display starts it).
+        /// </summary>
+        void UserControlBuscaPDV.IUserControlBuscaCallBack.CarregarProdutoAInserir(ClsProduto pProduto, bool pIsCodBarrasBalanca)
+        {
+            try
+            {
+                uscBuscaProduto.txtBusca.Text = string.Empty;
+                if (_estadoAtual == EstadoNegociacaoForm.Inativo)
+                {
+                    _display.IniciarNegociacao();
+                    EstadoNovo();
+                }
+                var item = new ClsNegociacaoItemVendido(_negociacaoAtual, pProduto);
+                if (pIsCodBarrasBalanca)
+                    item.Qtd = _qtdCodBarrasBalanca;
+                _display.AddNewItemVendido(item);
+                AtualizaAposInsertItem();
+            }
+            catch (OperationCanceledException) { }
+            catch (Exception ex)
+            {
+                FrmMensagem.ShowMsg(ex, false);
+            }
+        }
+
+        private void Executar(Action pAcao)
+        {
+            try
+            {
+                pAcao();
+            }
+            catch (OperationCanceledException) { }
+            catch (Exception ex)
+            {
+                FrmMensagem.ShowMsg(ex, false);
+            }
+        }
+
+        private void tsmFinalizar_Click(object sender, EventArgs e) => Executar(() => { if (_estadoAtual != EstadoNegociacaoForm.Inativo) Salvar(); });
+        private void tsmCancelar_Click(object sender, EventArgs e) => Executar(() => { if (_estadoAtual != EstadoNegociacaoForm.Inativo) CancelarNegociacao(); });
+        private void tsmBuscar_Click(object sender, EventArgs e) => Executar(() => _display.Buscar());
+        private void tsmPreVendas_Click(object sender, EventArgs e) => Executar(ShowPreVendasPendentes);
+        private void tsmAbrirCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmAberturaCaixa().ShowDialog(this));
+        private void tsmSangria_Click(object sender, EventArgs e) => Executar(() => new FrmSangria().ShowDialog(this));
+        private void tsmSuprimento_Click(object sender, EventArgs e) => Executar(() => new FrmSuprimento().ShowDialog(this));
+        private void tsmFecharCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmCaixaFechamentoInformado(ClsCaixaFechamento.GetLast(ClsConfigNegociacao.GetInstancia().GetCaixaAtual()), null).ShowDialog(this));
         #endregion
 
         #region Métodos estáticos
