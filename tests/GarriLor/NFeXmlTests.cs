@@ -37,7 +37,7 @@ namespace Tests.GarriLor
     {
         private static readonly ClsNaturezaOperacao Venda = new ClsNaturezaOperacao(1, 5102, "Venda de mercadoria", null, false);
 
-        private class NFe : ClsNFeFull
+        internal class NFe : ClsNFeFull
         {
             public NFe(INFeParticipante pDestinatario, ClsNotaFiscalFull pNota)
                 : base(null, pDestinatario, pNota, Venda, EnumIndicadorPresenca.OperacaoPresencial, EnumFinalidadeEmissao.Normal,
@@ -93,7 +93,7 @@ namespace Tests.GarriLor
             }
         }
 
-        private static NFe NovaNFe()
+        internal static NFe NovaNFe()
         {
             ICidade portoAlegre = Falsos.Interface<ICidade>(new Dictionary<string, object>
             {
@@ -101,7 +101,7 @@ namespace Tests.GarriLor
             });
             var empresa = Falsos.Interface<IDadosEmpresa>(new Dictionary<string, object>
             {
-                { "RazaoSocial", "EMPRESA TESTE LTDA" }, { "CNPJ", "12.345.678/0001-95" }, { "InscEstadual", "096/1234567" },
+                { "RazaoSocial", "EMPRESA TESTE LTDA" }, { "CNPJ", "12345678000195" }, { "InscEstadual", "096/1234567" },
                 { "Logradouro", "Rua dos Andradas" }, { "Numero", "100" }, { "Bairro", "Centro" }, { "CEP", "90020-000" },
                 { "Regime", EnumRegimeTributario.LucroReal }, { "TipoRegimeTributario", EnumTipoRegimeTributario.NORMAL },
                 { "IncidenciaTributaria", EnumIncidenciaTributaria.NaoCumulativo }, { "Cidade", portoAlegre }
