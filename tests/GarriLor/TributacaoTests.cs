@@ -17,6 +17,8 @@ namespace Tests.GarriLor
             Assert.Equal(88.00m, ClsSitTribIcms.GetValorBcIcms(100, 10, 0, 0, 5, 20, EnumAplicacaoMaterial.REVENDA));
             // Para o ativo imobilizado o IPI entra na base.
             Assert.Equal(110.00m, ClsSitTribIcms.GetValorBcIcms(100, 0, 0, 0, 10, 0, EnumAplicacaoMaterial.IMOBILIZADO));
+            // O componente de industrialização tem a base da revenda.
+            Assert.Equal(88.00m, ClsSitTribIcms.GetValorBcIcms(100, 10, 0, 0, 5, 20, EnumAplicacaoMaterial.Componente));
         }
 
         [Fact]

@@ -20,6 +20,7 @@ using JalneRo.Administrativo.Atendimento.ConfigMesa;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
+using JalneRo.Comercial.OutrasOperacoes;
 using JalneRo.Financeiro;
 using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
@@ -206,6 +207,21 @@ namespace Tests.JalneRo
 			Assert.Equal(30m, lido.GetNegociacao().ValorTotalNegociacao);
 			Assert.Equal(EnumFormaPagCaixaAPrazo.Dinheiro, lido.Parcelas.Single().FormaPagamento);
 			Assert.Equal(30m, lido.Parcelas.Single().Valor);
+		}
+
+		[Fact]
+		public void Sangria_SalvaELidaPeloGet_QueFechaSeuLeitor()
+		{
+			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+			var sangria = new ClsOutrasOperacoes(EnumTipoOperacaoOutrasOperacoes.Sangria, 0, DateTime.Now, -12m, new List<ClsOutrasOperacoesFormaPagamento>(), (ClsUsuario)ClsConfig.Usuario,
+				estacao, new ClsPlanoDeContasItem("8.2.13", "8.2", "Automática T2 13", false, new List<ClsPlanoDeContasItem>(), true), 0, "T2 sangria", false, null);
+			sangria.FormasPagamento.Add(new ClsOutrasOperacoesFormaPagamento(0, sangria, EnumTipoFormaPagamentoOutrasOperacoes.Dinheiro, -12m, false));
+			sangria.Save();
+
+			var lidas = ClsOutrasOperacoes.Get(EnumTipoOperacaoOutrasOperacoes.Sangria, null, estacao, null);
+			Assert.Contains(lidas, o => o.GetId() == sangria.GetId() && o.Valor == -12m && o.FormasPagamento.Count == 1);
+			// the shared connection takes the next command: the reader of Get was closed
+			Assert.Equal(lidas.Count, ClsOutrasOperacoes.Get(EnumTipoOperacaoOutrasOperacoes.Sangria, null, estacao, null).Count);
 		}
 
 		[Fact]

@@ -185,6 +185,9 @@ namespace Tests.JalneRo
 			Assert.Equal(11m, Estoque(parafuso));
 			Assert.Equal(20m, Estoque(porca));
 			Assert.True(ClsEntrada.Exists(compra.GetId(), 0));
+			// the items' entries are done (compra_item.entrada_concluida), in the list and in the purchase read again after it
+			Assert.Contains(ClsCompraFull.Get(), c => c.GetId() == compra.GetId() && c.EntradaConcluida);
+			Assert.True(ClsCompraFull.Get(compra.GetId()).EntradaConcluida);
 		}
 
 		[Fact]
