@@ -127,6 +127,14 @@ namespace Tests.DaldeVio
 			finally { ClsDaldeVio.pcItensPermitidos = new List<ClsPlanoDeContasItem>(); }
 		}
 
+		/// <summary>The account search of the posting screens, filtered by description, leaves the shared connection free.</summary>
+		[Fact]
+		public void BuscaDeContasPorDescricaoLiberaAConexao()
+		{
+			Assert.Contains("1.9.01", ClsPlanoDeContasItem.GetSemAgrupamento("", "Caixa", new List<ClsPlanoDeContasItem.pcOrientacao>()).Select(c => c.Codigo));
+			Assert.NotNull(Pc("1"));
+		}
+
 		[Fact]
 		public void MovimentacaoPorContaSaldoAnteriorEAcumulado()
 		{
@@ -139,6 +147,10 @@ namespace Tests.DaldeVio
 			Assert.Equal(80m, rel.SaldoAnterior);
 			Assert.Equal(100m, Assert.Single(rel.Itens).Saldo);
 			Assert.Equal(100m, rel.SaldoFinal);
+
+			// A posting from "outros" (the simple posting screen's source) has no description.
+			Lancar(new DateTime(2020, 3, 6), Pc("3.9.01"), TiposLancamentoFonte.outros, 0, Pc("1.9.01"), "MOV", (new DateTime(2020, 3, 6), 30m));
+			Assert.Equal(30m, ClsRelMovPorConta.Get(Pc("1.9.01"), new DateTime(2020, 3, 1), new DateTime(2020, 3, 31)).SaldoFinal);
 		}
 	}
 }

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using FenvoVex.Componentes;
+using Xunit;
+
+namespace Tests.FenvoVex
+{
+    [Collection("WinForms")]
+    public class BindingSourceDefaultTests
+    {
+        public class Pai
+        {
+            public List<string> Itens { get; } = new List<string> { "a", "b" };
+        }
+
+        /// <summary>
+        /// A child list as the designer writes it (member before source, the parent bound to a type) follows the parent once
+        /// the screen gives it its object, as the simple posting screen's parcels and sources do.
+        /// </summary>
+        [Fact]
+        public void FilhoDoDesignerSegueOObjetoDoPai()
+        {
+            var pai = new BindingSourceDefault(new Container());
+            var filho = new BindingSourceDefault(new Container());
+            ((ISupportInitialize)filho).BeginInit();
+            ((ISupportInitialize)pai).BeginInit();
+            filho.DataMember = "Itens";
+            filho.DataSource = pai;
+            pai.DataSource = typeof(Pai);
+            ((ISupportInitialize)filho).EndInit();
+            ((ISupportInitialize)pai).EndInit();
+
+            pai.DataSource = new Pai();
+
+            Assert.Equal(new object[] { "a", "b" }, new List<object>(new object[] { filho[0], filho[1] }));
+            Assert.Equal("Itens", filho.DataMember);
+        }
+
+        private class Item { public string Nome { get; set; } }
+
+        /// <summary>A register's "Novo" swaps the data source for a new object; its position handlers read the current item meanwhile.</summary>
+        [Fact]
+        public void TrocaDoDataSource_PositionChangedLeOItemSemErro()
+        {
+            using (var bds = new BindingSourceDefault(new Container()))
+            {
+                bds.DataSource = typeof(Item);
+                Exception erro = null;
+                bds.PositionChanged += (s, e) => { try { var atual = bds.Current; } catch (Exception ex) { erro = ex; } };
+                var novo = new Item { Nome = "novo" };
+                bds.DataSource = novo;
+                Assert.Null(erro);
+                Assert.Same(novo, bds.Current);
+            }
+        }
+        private class Configuracao { public bool Marcado { get; set; } = true; }
+
+        /// <summary>The settings screens bind a check box's CheckState to a bool setting, both ways.</summary>
+        [Fact]
+        public void CheckStateLigadoABool_MostraEGrava()
+        {
+            var config = new Configuracao();
+            using (var tela = new System.Windows.Forms.Form())
+            {
+                var caixa = new CheckBoxDefault();
+                tela.Controls.Add(caixa);
+                caixa.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", config, "Marcado", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+                tela.Show();
+                Assert.Equal(System.Windows.Forms.CheckState.Checked, caixa.CheckState);
+                caixa.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                Assert.False(config.Marcado);
+            }
+        }
+    }
+}
