@@ -1,22 +1,24 @@
 using FenvoVex;
 using ImpressoraFiscalFramework;
+using ImpressoraFiscalFramework.ECF;
+using JalneRo.Comercial.Negociacao;
+using JalneRo.Padroes;
 using JalneRo.Relatorios.Fiscal.Sped;
-using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace JalneRo.ImpressoraFiscal
 {
     /// <summary>
-    /// STAND-IN da impressora fiscal (ECF) usada no modo PAF-ECF: o equipamento e seus drivers nao
-    /// fazem parte do projeto reconstruido. Existe uma instancia, mas toda operacao no equipamento
-    /// informa que a impressora fiscal nao esta disponivel (ExcECFIndisponivel), como quando o ECF
-    /// esta desligado; o sistema segue pelas vendas com NFC-e/SAT e impressora nao fiscal.
+    /// Impressora fiscal (ECF) da estação no modo PAF-ECF: o driver da marca configurada no Link Config
+    /// (ecf.Marca) da ImpressoraFiscalFramework, ativado sobre o banco da loja. Abertura do cupom e
+    /// itens seguem pela fila de ClsImpressoraFiscalThread; as demais operações vão direto ao driver.
     /// </summary>
     public class ClsImpressoraFiscal
     {
         #region Instância
-        private const string MENSAGEM = "Impressora fiscal (ECF) não disponível.";
-
         private static ClsImpressoraFiscal _instancia;
 
         public static bool TemInstancia => _instancia != null;
@@ -24,7 +26,11 @@ namespace JalneRo.ImpressoraFiscal
         public static ClsImpressoraFiscal GetInstancia()
         {
             if (_instancia == null)
-                _instancia = new ClsImpressoraFiscal();
+            {
+                ClsImpressoraFiscal impressora = new ClsImpressoraFiscal();
+                impressora.Ativar();
+                _instancia = impressora;
+            }
             return _instancia;
         }
 
@@ -34,57 +40,181 @@ namespace JalneRo.ImpressoraFiscal
         }
         #endregion
 
-        #region Equipamento
-        public void Ativar() => throw new ExcECFIndisponivel(MENSAGEM);
+        #region Atributos
+        /// <summary>Colunas da mensagem de fechamento do cupom.</summary>
+        private const int COLUNAS = 48;
 
-        /// <summary>
-        /// Sem equipamento ativo nao ha o que desativar.
-        /// </summary>
-        public void Desativar()
+        private ClsImpressoraFiscalFramework _impressoraFiscal;
+        private ClsInt64 _ultimoCOOCupomFiscal = new ClsInt64();
+        private ClsInt64 _ultimoCCF = new ClsInt64();
+        #endregion
+
+        #region Equipamento
+        public void Ativar()
         {
+            LinkConfig.ClsConfig config = Padroes.ClsConfig.GetConfigInk();
+            if (config.ECFMarca < 0)
+                throw new ExcECFIndisponivel("Impressora fiscal (ECF) não configurada no Link Config.");
+
+            Desativar();
+            ClsImpressoraFiscalFramework impressora = ClsImpressoraFiscalFramework.Get((EnumImpressoraFiscal)config.ECFMarca, true, config.ECFCortarPapel,
+                config.ECFProtocoloUnicoBematech, config.ECFSetComandosUnicos, config.ECFStatusFuncaoBematech, config.ECFInformarConsumidorEmMensagemPromocionalEpson);
+            impressora.Porta = config.ECFPorta;
+            impressora.Velocidade = config.ECFVelocidade;
+            impressora.TempoLimite = config.ECFTempoLimite;
+            impressora.CasasDecimaisQtd = config.ECFCasasDecimaisQtd;
+            if (Padroes.ClsConfig.Usuario != null)
+                impressora.Operador = Padroes.ClsConfig.Usuario.Nome;
+
+            var formas = Administrativo.Parametrizacoes.ConfigFormaPagamento.ClsConfigFormaPagamento.GetInstancia();
+            impressora.Ativar(ClsBDPostgreSQL.GetNewConnectionByState(), new ClsECFConfigFormaPagamento
+            {
+                DescricaoDinheiro = formas.DescricaoDinheiro,
+                DescricaoCartao = formas.DescricaoCartao,
+                DescricaoCheque = formas.DescricaoCheque,
+                DescricaoCrediario = formas.DescricaoCrediario,
+                DescricaoBoleto = formas.DescricaoBoleto
+            });
+            _impressoraFiscal = impressora;
         }
 
-        public ClsImpressoraFiscalFramework GetImpressoraFiscal() => throw new ExcECFIndisponivel(MENSAGEM);
+        public void Desativar()
+        {
+            if (_impressoraFiscal != null)
+                _impressoraFiscal.DesativarImpressora();
+            _impressoraFiscal = null;
+        }
+
+        public ClsImpressoraFiscalFramework GetImpressoraFiscal()
+        {
+            if (_impressoraFiscal == null)
+                throw new ExcECFIndisponivel("Impressora fiscal (ECF) não disponível.");
+            return _impressoraFiscal;
+        }
+
+        /// <summary>
+        /// Quando uma operação da fila termina, a próxima passa a ser a atual (ou a fila se esvazia),
+        /// o que libera ClsImpressoraFiscalThread.InicioThread e AguardaOperacoesECF.
+        /// </summary>
+        private static void Enfileirar(BackgroundWorker pBw)
+        {
+            pBw.RunWorkerCompleted += (s, e) =>
+            {
+                ClsImpressoraFiscalThread.threads.Remove(pBw);
+                ClsImpressoraFiscalThread.currentThread = ClsImpressoraFiscalThread.threads.Count > 0 ? ClsImpressoraFiscalThread.threads[0] : null;
+            };
+        }
         #endregion
 
         #region Cupom fiscal
-        public void AbrirCupom(IImpressoraFiscalVenda pVenda, Form pOwner = null) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void AbrirCupom(IImpressoraFiscalVenda pVenda, Form pOwner = null)
+        {
+            Enfileirar(ClsImpressoraFiscalThread.AbrirCupom(pVenda, GetImpressoraFiscal(), ref _ultimoCOOCupomFiscal, ref _ultimoCCF));
+        }
 
-        public void InserirItem(Form pOwner, IImpressoraFiscalVendaItem pItem) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void InserirItem(Form pOwner, IImpressoraFiscalVendaItem pItem)
+        {
+            Enfileirar(ClsImpressoraFiscalThread.InserirItem(pOwner as FrmNegociacao, GetImpressoraFiscal(), pItem));
+        }
 
-        public void CancelarItemVendido(int pNumeroItem) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void CancelarItemVendido(int pNumeroItem)
+        {
+            GetImpressoraFiscal().CancelaItemVendido(pNumeroItem);
+        }
 
-        public void FinalizarCupom(IImpressoraFiscalVenda pVenda) => throw new ExcECFIndisponivel(MENSAGEM);
+        /// <summary>
+        /// Desconto (valor negativo) ou acréscimo no subtotal, consumidor, pagamentos e a mensagem com
+        /// os tributos dos itens e a observação da venda.
+        /// </summary>
+        public void FinalizarCupom(IImpressoraFiscalVenda pVenda)
+        {
+            ClsImpressoraFiscalFramework ecf = GetImpressoraFiscal();
+            decimal descontoAcrescimo = pVenda.GetDescontoAcrescimo();
+            ecf.SubtotalizaCupom(descontoAcrescimo < 0 ? -descontoAcrescimo : descontoAcrescimo, descontoAcrescimo < 0);
 
-        public void CancelarUltimoCupom() => throw new ExcECFIndisponivel(MENSAGEM);
+            INegociacaoCliente cliente = pVenda.GetCliente();
+            if (cliente != null && !string.IsNullOrWhiteSpace(cliente.CpfCnpj))
+                ecf.IdentificaConsumidor(cliente.CpfCnpj, cliente.Nome, cliente.EnderecoCompletoSemCEP);
+
+            foreach (IImpressoraFiscalPagamento pagamento in pVenda.GetFormasPagamentoVenda())
+                ecf.EfetuaPagamento(pagamento.GetFormaPagamento(), pagamento.Valor);
+
+            ecf.FechaCupom(string.Join("\n", new[] { pVenda.GetMensagemTotalTributosItens(), pVenda.Obs }.Where(it => !string.IsNullOrWhiteSpace(it))), COLUNAS);
+
+            pVenda.CupomFiscal = ecf.UltimoCupomFiscal;
+            pVenda.COO = ecf.UltimoCupomFiscal.COO;
+            pVenda.CCF = ecf.UltimoCupomFiscal.CCF;
+            pVenda.IsCupomAberto = false;
+        }
+
+        public void CancelarUltimoCupom()
+        {
+            GetImpressoraFiscal().CancelaCupom();
+        }
 
         /// <summary>Contador de cupom fiscal (CCF) atual do equipamento.</summary>
-        public long CCF => throw new ExcECFIndisponivel(MENSAGEM);
+        public long CCF => GetImpressoraFiscal().CCFImpressora;
 
-        public void EstornarCCD(long pCOOCCD, long pCOOCupomFiscal, decimal pValor) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void EstornarCCD(long pCOOCCD, long pCOOCupomFiscal, decimal pValor)
+        {
+            GetImpressoraFiscal().EstornarCCD(pCOOCCD, pCOOCupomFiscal, pValor);
+        }
         #endregion
 
         #region Comprovantes
-        public void ImprimirRelatorioGerencial(EnumRelatorioGerencial pRelatorio, string pTexto) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void ImprimirRelatorioGerencial(EnumRelatorioGerencial pRelatorio, string pTexto)
+        {
+            ClsImpressoraFiscalFramework ecf = GetImpressoraFiscal();
+            ecf.AbreRelatorioGerencial(pRelatorio);
+            ecf.ImprimirTextoRelatorioGerencial(pTexto);
+            ecf.FecharRelatorioGerencial();
+        }
 
-        public void ImprimirValeCredito(object pCliente, decimal pValor, IEnumerable pFormasPagamento) => throw new ExcECFIndisponivel(MENSAGEM);
+        /// <summary>
+        /// Comprovante não fiscal do tipo informado, com o cliente e as formas de pagamento.
+        /// </summary>
+        private void ImprimirNaoFiscal(EnumComprovanteNaoFiscal pComprovante, INegociacaoCliente pCliente, decimal pValor, IEnumerable<IImpressoraFiscalPagamento> pPagamentos, string pMensagem)
+        {
+            ClsImpressoraFiscalFramework ecf = GetImpressoraFiscal();
+            ecf.AbreNaoFiscal(pCliente?.CpfCnpj, pCliente?.Nome, pCliente?.EnderecoCompletoSemCEP);
+            ecf.RegistraItemNaoFiscal(pComprovante, pValor);
+            foreach (IImpressoraFiscalPagamento pagamento in pPagamentos)
+                ecf.EfetuaPagamento(pagamento.GetFormaPagamento(), pagamento.Valor);
+            ecf.FechaNaoFiscal(pMensagem);
+        }
 
-        public void ImprimirRecebimento(object pCliente, decimal pValor, IEnumerable pRecebimentos, string pCcfReferencia) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void ImprimirValeCredito(INegociacaoCliente pCliente, decimal pValor, IEnumerable<IImpressoraFiscalPagamento> pFormasPagamento)
+            => ImprimirNaoFiscal(EnumComprovanteNaoFiscal.ValeCredito, pCliente, pValor, pFormasPagamento, null);
 
-        public void ImprimirPagamento(object pCliente, decimal pValor, IEnumerable pPagamentos) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void ImprimirRecebimento(INegociacaoCliente pCliente, decimal pValor, IEnumerable<IImpressoraFiscalPagamento> pRecebimentos, string pCcfReferencia)
+            => ImprimirNaoFiscal(EnumComprovanteNaoFiscal.Recebimento, pCliente, pValor, pRecebimentos, string.IsNullOrWhiteSpace(pCcfReferencia) ? null : "CCF " + pCcfReferencia);
 
-        public void ImprimirDevolucao(object pCliente, decimal pValor, IEnumerable pPagamentos) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void ImprimirPagamento(INegociacaoCliente pCliente, decimal pValor, IEnumerable<IImpressoraFiscalPagamento> pPagamentos)
+            => ImprimirNaoFiscal(EnumComprovanteNaoFiscal.Pagamento, pCliente, pValor, pPagamentos, null);
 
-        public void Sangria(decimal pValor, string pObs) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void ImprimirDevolucao(INegociacaoCliente pCliente, decimal pValor, IEnumerable<IImpressoraFiscalPagamento> pPagamentos)
+            => ImprimirNaoFiscal(EnumComprovanteNaoFiscal.Devolucao, pCliente, pValor, pPagamentos, null);
 
-        public void Suprimento(decimal pValor, string pObs) => throw new ExcECFIndisponivel(MENSAGEM);
+        public void Sangria(decimal pValor, string pObs)
+        {
+            GetImpressoraFiscal().Sangria(pValor, pObs);
+        }
+
+        public void Suprimento(decimal pValor, string pObs)
+        {
+            GetImpressoraFiscal().Suprimento(pValor, pObs);
+        }
         #endregion
 
         #region SPED
         /// <summary>
-        /// O SPED do ECF le a memoria fiscal do equipamento.
+        /// O SPED do ECF sai da memória fiscal do equipamento, gerado pelo driver na pasta escolhida.
         /// </summary>
-        public static void ExecutaGerarSpedFiscal(ClsPeriodo pPeriodo, EnumSpedPerfil pPerfil, string pPasta, decimal pAliquotaPis, decimal pAliquotaCofins) => throw new ExcECFIndisponivel(MENSAGEM);
+        public static void ExecutaGerarSpedFiscal(ClsPeriodo pPeriodo, EnumSpedPerfil pPerfil, string pPasta, decimal pAliquotaPis, decimal pAliquotaCofins)
+        {
+            GetInstancia().GetImpressoraFiscal().GerarSpedFiscalImpressora(pPeriodo, (EnumPerfilSped)pPerfil, pPasta,
+                Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().Cidade.SiglaEstado, pAliquotaPis, pAliquotaCofins);
+        }
         #endregion
     }
 }

@@ -220,7 +220,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (DataHoraFinalEmissao > DateTime.MinValue)
                 vCmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DataHoraFinalEmissao;
             else
-                vCmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp);
+                vCmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DBNull.Value;
 
             vCmd.Parameters.Add("@data_movimento", NpgsqlDbType.Date).Value = DataMovimento;
             vCmd.Parameters.Add("@ccf", NpgsqlDbType.Bigint).Value = CCF;
@@ -234,24 +234,24 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (!string.IsNullOrWhiteSpace(NomeCliente))
                 vCmd.Parameters.Add("@nome_cliente", NpgsqlDbType.Varchar).Value = NomeCliente;
             else
-                vCmd.Parameters.Add("@nome_cliente", NpgsqlDbType.Varchar);
+                vCmd.Parameters.Add("@nome_cliente", NpgsqlDbType.Varchar).Value = DBNull.Value;
 
             if (!string.IsNullOrWhiteSpace(CpfCnpjCliente))
                 vCmd.Parameters.Add("@cpf_cnpj_cliente", NpgsqlDbType.Varchar).Value = CpfCnpjCliente;
             else
-                vCmd.Parameters.Add("@cpf_cnpj_cliente", NpgsqlDbType.Varchar);
+                vCmd.Parameters.Add("@cpf_cnpj_cliente", NpgsqlDbType.Varchar).Value = DBNull.Value;
 
             if (!string.IsNullOrWhiteSpace(EnderecoCliente))
                 vCmd.Parameters.Add("@endereco_cliente", NpgsqlDbType.Varchar).Value = EnderecoCliente;
             else
-                vCmd.Parameters.Add("@endereco_cliente", NpgsqlDbType.Varchar);
+                vCmd.Parameters.Add("@endereco_cliente", NpgsqlDbType.Varchar).Value = DBNull.Value;
 
             // A CooCancelamento of 0 means not cancelled and is sent with no value. Get reads that
             // back as 0.
             if (CooCancelamento > 0)
                 vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint).Value = CooCancelamento;
             else
-                vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint);
+                vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint).Value = DBNull.Value;
 
             // The insert returns the new id before the items and payments are saved, since they
             // are stored against this receipt. The hash is updated last, after all related rows
@@ -294,7 +294,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (DataHoraFinalEmissao > DateTime.MinValue)
                 vCmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DataHoraFinalEmissao;
             else
-                vCmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp);
+                vCmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DBNull.Value;
 
             vCmd.Parameters.Add("@data_movimento", NpgsqlDbType.Date).Value = DataMovimento;
             vCmd.Parameters.Add("@ccf", NpgsqlDbType.Bigint).Value = CCF;
@@ -306,22 +306,22 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (!string.IsNullOrWhiteSpace(NomeCliente))
                 vCmd.Parameters.Add("@nome_cliente", NpgsqlDbType.Varchar).Value = NomeCliente;
             else
-                vCmd.Parameters.Add("@nome_cliente", NpgsqlDbType.Varchar);
+                vCmd.Parameters.Add("@nome_cliente", NpgsqlDbType.Varchar).Value = DBNull.Value;
 
             if (!string.IsNullOrWhiteSpace(CpfCnpjCliente))
                 vCmd.Parameters.Add("@cpf_cnpj_cliente", NpgsqlDbType.Varchar).Value = CpfCnpjCliente;
             else
-                vCmd.Parameters.Add("@cpf_cnpj_cliente", NpgsqlDbType.Varchar);
+                vCmd.Parameters.Add("@cpf_cnpj_cliente", NpgsqlDbType.Varchar).Value = DBNull.Value;
 
             if (!string.IsNullOrWhiteSpace(EnderecoCliente))
                 vCmd.Parameters.Add("@endereco_cliente", NpgsqlDbType.Varchar).Value = EnderecoCliente;
             else
-                vCmd.Parameters.Add("@endereco_cliente", NpgsqlDbType.Varchar);
+                vCmd.Parameters.Add("@endereco_cliente", NpgsqlDbType.Varchar).Value = DBNull.Value;
 
             if (CooCancelamento > 0)
                 vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint).Value = CooCancelamento;
             else
-                vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint);
+                vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint).Value = DBNull.Value;
 
             vCmd.Parameters.Add("@id_ecf_movimentacao", NpgsqlDbType.Bigint).Value = GetId();
             vCmd.ExecuteNonQuery();
@@ -350,7 +350,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (CooCancelamento > 0)
                 vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint).Value = CooCancelamento;
             else
-                vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint);
+                vCmd.Parameters.Add("@coo_cancelamento", NpgsqlDbType.Bigint).Value = DBNull.Value;
 
             vCmd.Parameters.Add("@id_ecf_movimentacao", NpgsqlDbType.Bigint).Value = GetId();
             vCmd.ExecuteNonQuery();

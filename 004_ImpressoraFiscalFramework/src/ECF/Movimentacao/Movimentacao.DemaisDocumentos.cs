@@ -178,7 +178,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (DataHoraFinalEmissao > DateTime.MinValue)
                 cmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DataHoraFinalEmissao;
             else
-                cmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp);
+                cmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DBNull.Value;
             cmd.Parameters.Add("@data_movimento", NpgsqlDbType.Date).Value = DataMovimento;
             // The enum is stored by name, and Get parses it back with Enum.Parse. Renaming an enum
             // member breaks the reading of rows already saved.
@@ -189,21 +189,21 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (GNF > 0)
                 cmd.Parameters.Add("@gnf", NpgsqlDbType.Bigint).Value = GNF;
             else
-                cmd.Parameters.Add("@gnf", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@gnf", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (GRG > 0)
                 cmd.Parameters.Add("@grg", NpgsqlDbType.Bigint).Value = GRG;
             else
-                cmd.Parameters.Add("@grg", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@grg", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (CDC > 0)
                 cmd.Parameters.Add("@cdc", NpgsqlDbType.Bigint).Value = CDC;
             else
-                cmd.Parameters.Add("@cdc", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@cdc", NpgsqlDbType.Bigint).Value = DBNull.Value;
             // CER follows the same rule as the other counters: only a positive value is stored,
             // anything else becomes NULL.
             if (CER > 0)
                 cmd.Parameters.AddWithValue("@cer", NpgsqlDbType.Bigint, CER);
             else
-                cmd.Parameters.Add("@cer", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@cer", NpgsqlDbType.Bigint).Value = DBNull.Value;
 
             // The generated id must be in _id before the hash controller runs, because the hash
             // row is keyed by GetValorColunaId, which returns GetId().
@@ -232,25 +232,25 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (DataHoraFinalEmissao > DateTime.MinValue)
                 cmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DataHoraFinalEmissao;
             else
-                cmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp);
+                cmd.Parameters.Add("@data_hora_final_emissao", NpgsqlDbType.Timestamp).Value = DBNull.Value;
             cmd.Parameters.Add("@data_movimento", NpgsqlDbType.Date).Value = DataMovimento;
             cmd.Parameters.Add("@denominacao", NpgsqlDbType.Text).Value = Denominacao.ToString();
             if (GNF > 0)
                 cmd.Parameters.Add("@gnf", NpgsqlDbType.Bigint).Value = GNF;
             else
-                cmd.Parameters.Add("@gnf", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@gnf", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (GRG > 0)
                 cmd.Parameters.Add("@grg", NpgsqlDbType.Bigint).Value = GRG;
             else
-                cmd.Parameters.Add("@grg", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@grg", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (CDC > 0)
                 cmd.Parameters.Add("@cdc", NpgsqlDbType.Bigint).Value = CDC;
             else
-                cmd.Parameters.Add("@cdc", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@cdc", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (CER > 0)
                 cmd.Parameters.AddWithValue("@cer", NpgsqlDbType.Bigint, CER);
             else
-                cmd.Parameters.Add("@cer", NpgsqlDbType.Bigint);
+                cmd.Parameters.Add("@cer", NpgsqlDbType.Bigint).Value = DBNull.Value;
 
             cmd.Parameters.Add("@id_ecf_movimentacao", NpgsqlDbType.Bigint).Value = GetId();
             cmd.ExecuteNonQuery();

@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using ImpressoraFiscalFramework;
+using JalneRo.ImpressoraFiscal;
+using JalneRo.Padroes;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.JalneRo.Dispositivos
+{
+	/// <summary>
+	/// The station's fiscal printer through the program's ClsImpressoraFiscal: the brand set in the settings (Daruma) is
+	/// activated over the store's database and its library stand-in (stubs/Daruma, DarumaFrameWork.dll); an X reading and a
+	/// managerial report move the printer's COO, are printed on its tape and the report is recorded as the printer's document.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class ImpressoraFiscalTests
+	{
+		private readonly ClsBancoDadosFixture _banco;
+
+		public ImpressoraFiscalTests(ClsBancoDadosFixture banco)
+		{
+			_banco = banco;
+			ClsJalneRoBanco.Apontar(banco);
+		}
+
+		[Fact]
+		public void Daruma_LeituraXERelatorioGerencialPeloDriverDaMarcaConfigurada()
+		{
+			var config = ClsConfig.GetConfigInk();
+			int marca = config.ECFMarca;
+			try
+			{
+				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
+				ClsImpressoraFiscal.Destruct();
+				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
+				Assert.Equal(EnumImpressoraFiscal.Daruma, ecf.Impressora);
+				long coo = ecf.COOImpressora;
+
+				ecf.LeituraXImpressora();
+				ClsImpressoraFiscal.GetInstancia().ImprimirRelatorioGerencial(EnumRelatorioGerencial.Geral, "Conferencia T23");
+
+				Assert.Equal(coo + 2, ecf.COOImpressora);
+				string fita = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(ClsImpressoraFiscalFramework).Assembly.Location), "Arquivos", "ECF", "FITA_DARUMA.TXT"));
+				Assert.Contains("LEITURA X  COO:" + (coo + 1).ToString("000000"), fita);
+				Assert.Contains("Conferencia T23", fita.Substring(fita.IndexOf("COO:" + (coo + 2).ToString("000000"))));
+				Assert.Equal(1L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_movimentacao_demais_documentos WHERE coo = " + (coo + 2) + " AND denominacao = 'RG' AND data_hora_final_emissao IS NOT NULL")));
+			}
+			finally
+			{
+				config.ECFMarca = marca;
+				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
+				ClsImpressoraFiscal.Destruct();
+			}
+		}
+	}
+}
