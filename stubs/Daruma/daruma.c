@@ -16,7 +16,7 @@ typedef struct {
 	long long gt, coo, gnf, ccf, grg, cdc, cro, crz, bruta, can, desc, acr, f1, i1, n1, opnf;
 	long long aliq[NTAB], pagto[NTAB];
 	char movimento[9];
-	char aliquotas[NTAB][8], meios[NTAB][20], rgs[NTAB][20], cnfs[NTAB][20];
+	char aliquotas[NTAB][8], meios[NTAB][40], rgs[NTAB][40], cnfs[NTAB][40];
 	char serie[21], cnpj[21], ie[21];
 	/* last Z record, as rRetornarDadosReducaoZ_ECF_Daruma hands it */
 	char dadosZ[1200];
@@ -98,10 +98,10 @@ static long long centavos(const char *v, int casas)
 
 static void copiar(char *dest, int tam, const char *v) { snprintf(dest, tam, "%s", v ? v : ""); }
 
-static void tabela(char *dest, char t[][20], int largura)
+static void tabela(char *dest, char t[][40])
 {
 	dest[0] = 0;
-	for (int i = 0; i < NTAB; i++) { if (i) strcat(dest, ";"); strcat(dest, (char *)t + i * largura); }
+	for (int i = 0; i < NTAB; i++) { if (i) strcat(dest, ";"); strcat(dest, t[i]); }
 }
 
 int eDefinirProduto_Daruma(const char *produto) { return 1; }
@@ -177,14 +177,14 @@ int eAbrirGaveta_ECF_Daruma(void) { return 1; }
 int eAcionarGuilhotina_ECF_Daruma(const char *tipo) { return 1; }
 
 int rLerAliquotas_ECF_Daruma(char *ret) { if (!carregada) carregar(); ret[0] = 0; for (int i = 0; i < NTAB; i++) { if (i) strcat(ret, ";"); strcat(ret, m.aliquotas[i]); } return 1; }
-int rLerMeiosPagto_ECF_Daruma(char *ret) { if (!carregada) carregar(); tabela(ret, m.meios, 20); return 1; }
-int rLerRG_ECF_Daruma(char *ret) { if (!carregada) carregar(); tabela(ret, m.rgs, 20); return 1; }
-int rLerCNF_ECF_Daruma(char *ret) { if (!carregada) carregar(); tabela(ret, m.cnfs, 20); return 1; }
+int rLerMeiosPagto_ECF_Daruma(char *ret) { if (!carregada) carregar(); tabela(ret, m.meios); return 1; }
+int rLerRG_ECF_Daruma(char *ret) { if (!carregada) carregar(); tabela(ret, m.rgs); return 1; }
+int rLerCNF_ECF_Daruma(char *ret) { if (!carregada) carregar(); tabela(ret, m.cnfs); return 1; }
 
 int confCadastrar_ECF_Daruma(const char *tipo, const char *valor, const char *sep)
 {
 	if (!carregada) carregar();
-	char *livre = NULL; int largura = 20;
+	char *livre = NULL; int largura = 40;
 	for (int i = 0; i < NTAB && !livre; i++) {
 		if (!strcmp(tipo, "ALIQUOTA")) { if (!m.aliquotas[i][0]) { livre = m.aliquotas[i]; largura = 8; } }
 		else if (!strcmp(tipo, "FPGTO")) { if (!m.meios[i][0]) livre = m.meios[i]; }

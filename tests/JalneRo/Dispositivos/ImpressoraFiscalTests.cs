@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using ImpressoraFiscalFramework;
+using JalneRo.Cadastros;
 using JalneRo.ImpressoraFiscal;
+using JalneRo.ImpressoraFiscal.MenuFiscal;
 using JalneRo.Padroes;
 using Tests.Schema;
 using Xunit;
@@ -12,6 +15,7 @@ namespace Tests.JalneRo.Dispositivos
 	/// The station's fiscal printer through the program's ClsImpressoraFiscal: the brand set in the settings (Daruma) is
 	/// activated over the store's database and its library stand-in (stubs/Daruma, DarumaFrameWork.dll); an X reading and a
 	/// managerial report move the printer's COO, are printed on its tape and the report is recorded as the printer's document.
+	/// The fiscal menu's stock file carries the establishment and each good with its stock.
 	/// </summary>
 	[Collection("BancoDados")]
 	public class ImpressoraFiscalTests
@@ -52,6 +56,20 @@ namespace Tests.JalneRo.Dispositivos
 				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
 				ClsImpressoraFiscal.Destruct();
 			}
+		}
+
+		[Fact]
+		public void MenuFiscal_ArquivoDeEstoqueComAQuantidadeDaMercadoria()
+		{
+			var produto = EstoqueTests.Produto(_banco, "Menu fiscal", 7m);
+
+			string caminho = ClsMenuFiscal.GetInstancia().GerarArquivoEstoque(new List<IProdutoOuServico> { produto });
+
+			string[] linhas = File.ReadAllLines(caminho);
+			Assert.Equal(2, linhas.Length);
+			Assert.StartsWith("E1", linhas[0]);
+			Assert.Equal("E2" + linhas[0].Substring(2, 14) + produto.Codigo.PadRight(14), linhas[1].Substring(0, 30));
+			Assert.EndsWith("+000007000", linhas[1]);
 		}
 	}
 }
