@@ -1,16 +1,32 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using Analytics;
+using AppEntregador;
+using JalneRo.AppEntregador;
+using JalneRo.AppEntregador.DataContracts;
+using JalneRo.AppEntregador.Enum;
+using BuscaProduto;
 using ConsultaCep;
+using FenvoVex.Componentes.Controles.Endereco;
+using Geocodificacao;
+using JalneRo.Cadastros.Cidade;
+using JalneRo.Padroes.Geolocator;
 using FenvoVex.Componentes.Controles.BuscaCep;
 using IFood;
+using JalneRo.Administrativo.Parametrizacoes.ConfigKeyValue;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
+using JalneRo.Padroes.CadastroAutomaticoProduto;
+using JalneRo.Padroes.ColetaDados;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
 using Newtonsoft.Json.Linq;
 using Tests.JalneRo;
+using VinculacaoApps;
+using JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco;
 using Tests.Schema;
 using Xunit;
 
@@ -76,7 +92,8 @@ namespace Tests.Integracoes
 				Assert.Equal("Nenhum registro foi encontrado.", Assert.Throws<WebException>(() => ClsBuscaCep.ConsultaCep("99999999")).Message);
 			}
 		}
-			[Fact]
+
+		[Fact]
 		public void SpedTabelas_BaixaATabelaDoEnderecoDaLinhaEImportaSeusRegistros()
 		{
 			var pasta = Path.GetFullPath(Stubs("SpedTabelas"));
@@ -87,6 +104,119 @@ namespace Tests.Integracoes
 			Assert.Equal("4", _banco.Consultar("SELECT versao_arquivo FROM sped_tabela WHERE tabela = 1"));
 			Assert.Equal(7L, _banco.Consultar("SELECT count(*) FROM sped_tabela_registro JOIN sped_tabela USING (id_sped_tabela) WHERE tabela = 1"));
 			Assert.Equal("Versão 1.19 - Ato COTEPE/ICMS", _banco.Consultar("SELECT descricao FROM sped_tabela_registro JOIN sped_tabela USING (id_sped_tabela) WHERE tabela = 1 AND codigo = '019' AND data_fim IS NULL"));
+		}
+
+		[Fact]
+		public void CadastroAutomatico_BuscaOProdutoDoCodigoDeBarrasComOIcmsDaUfEORecusaOCodigoDesconhecido()
+		{
+			using (var servico = new ClsServidorBuscaProduto("http://127.0.0.24:24084/"))
+			{
+				servico.Iniciar();
+				ClsConfigKeyValue.SetValue("url_base_busca_produto", "http://127.0.0.24:24084/", null);
+				ClsConfigKeyValue.SetValue("token_busca_produto_api", "", null);
+				// the lookup the registration screen runs in its progress thread (ClsCadastroAutomaticoProduto.CarregarProdutos)
+				var getProduto = typeof(ClsCadastroAutomaticoProduto).Assembly.GetType("JalneRo.Padroes.CadastroAutomaticoProduto.ClsCadastroAutomaticoProdutoRepository").GetMethod("GetProduto");
+				Func<string, string, ClsProdutoModel> buscar = (uf, codigo) =>
+				{
+					try { return (ClsProdutoModel)getProduto.Invoke(null, new object[] { uf, codigo }); }
+					catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
+				};
+
+				var leite = buscar("RJ", "7891000100103");
+				Assert.Equal(("LEITE CONDENSADO 395G", "04029900", 20m, 2m), (leite.descricao, leite.ncm, leite.icms_fcp_uf.p_aliq, leite.icms_fcp_uf.p_fcp));
+				Assert.Equal("60", buscar("SP", "7894900011517").icms_fcp_uf.cst);
+				Assert.Equal("Nenhum Produto encontrado para o código de barras '7890000000000'", Assert.Throws<Exception>(() => buscar("SP", "7890000000000")).Message);
+			}
+		}
+
+		[Fact]
+		public void Analytics_EventoDeVendaChegaAoSinkPorHttpsEChaveErradaERecusada()
+		{
+			using (var sink = new ClsServidorAnalytics())
+			{
+				sink.Iniciar();
+				var evento = new ClsColetaDados(EnumAnalyticsEvent.Venda, "SERIAL24", "Desktop", "Linux", "6", "0", EnumAnalyticsProduct.Link, "1.0.0.1", new Dictionary<string, object> { { "valorTotal", 50m } });
+
+				Assert.True(ClsColetaDadosFactory.CreateService().Send(evento));
+				Assert.Contains("SERIAL24", Assert.Single(sink.Eventos).ToString());
+				Assert.False(ClsColetaDadosFactory.CreateService(chave: "outra").Send(evento));
+			}
+		}
+
+		[Fact]
+		public void VinculacaoApps_BuscaPrecoVinculaOCodigoDoAplicativoEGuardaAVinculacao()
+		{
+			using (var servico = new ClsServidorVinculacaoApps())
+			{
+				servico.Iniciar();
+				var code = servico.NovoCodigo((long)global::JalneRo.VinculacaoApps.DataContract.AplicativoVinculacao.AppBuscaPreco);
+				// the pairing carries the company's identity
+				ClsBancoDadosFixture.Executar(_banco.Database, "UPDATE dados_empresa SET nome_fantasia = coalesce(nullif(nome_fantasia, ''), 'Loja T24'), cnpj = coalesce(nullif(cnpj, ''), '11222333000181')");
+				ClsDadosEmpresa.Destruct();
+				var vinculacao = new ClsConfigBuscaPrecoVinculacao(0, null, "Terminal 1");
+
+				vinculacao.Vincular(code, "Terminal 1");
+
+				var guardada = servico.Vinculacoes[code];
+				Assert.Equal((string)guardada["idVinculacaoAplicativo"], _banco.Consultar($"SELECT id_vinculacao::text FROM config_busca_preco_vinculacao WHERE id_config_busca_preco_vinculacao = {vinculacao.Id}"));
+				Assert.Equal("Terminal 1", (string)guardada["Detalhes"]["nomeAplicativo"]);
+				// a code is paired once
+				Assert.Contains("não encontrado", Assert.ThrowsAny<Exception>(() => new ClsConfigBuscaPrecoVinculacao(0, null, "Terminal 2").Vincular(code, "Terminal 2")).Message);
+			}
+		}
+
+		[Fact]
+		public void AppEntregador_PedidoEnviadoVoltaComOStatusEAPosicaoQueOAplicativoInforma()
+		{
+			using (var servico = new ClsServidorAppEntregador())
+			{
+				servico.Iniciar();
+				var cliente = new ClsAppEntregadorHttpClient();
+				var idEntregador = Guid.NewGuid();
+				var pedido = new ClsAppEntregadorPedidoContract(null, DateTime.Now, DateTime.Now, EnumStatusPedidoConectaEntregador.Pendente, "123_0_7", "Rua das Flores", "120", "01001000", null,
+					"Centro", "São Paulo", "SP", null, DateTime.Now, null, new List<ClsAppEntregadorItemContract>(), 5m, 0m, 0m, 50m, 55m, null,
+					new List<ClsFormaPagamentoAppEntregadorContract>(), "Maria", "0800", "Loja", "11222333000181", "Sem cebola", idEntregador, "7", null, null, null);
+
+				var enviado = cliente.EnviarPedidoAppEntregador(pedido);
+				Assert.NotNull(enviado.Id);
+
+				// the courier's app accepts the order and reports where it is
+				using (var app = new WebClient())
+				{
+					app.Headers[HttpRequestHeader.ContentType] = "application/json";
+					app.UploadString(cliente.GetBaseUrl() + "Pedido/" + enviado.Id + "/status", "PUT", "{\"status\": 1}");
+					app.Headers[HttpRequestHeader.ContentType] = "application/json";
+					app.UploadString(cliente.GetBaseUrl() + "Localizacao/entregador/" + idEntregador, "{\"lat\": -23.55, \"lon\": -46.63}");
+				}
+
+				Assert.Equal(EnumStatusPedidoConectaEntregador.EmRota, cliente.EncontrarPedidosComIdsAppEntregador(new List<Guid> { enviado.Id.Value }).Single().Status);
+				var posicao = cliente.GetGeoLocalizacaoEntregador(idEntregador.ToString());
+				Assert.Equal((-23.55, -46.63), (posicao.Latitude.Value, posicao.Longitude.Value));
+
+				cliente.RemoverPedidoAppEntregador(enviado.Id.Value);
+				Assert.Empty(cliente.EncontrarPedidosComIdsAppEntregador(new List<Guid> { enviado.Id.Value }));
+			}
+		}
+
+		[Fact]
+		public void Geolocalizacao_LocalizaOEnderecoUmaVezGuardaAsCoordenadasERecusaAChaveErrada()
+		{
+			using (var servico = new ClsServidorGeocodificacao())
+			{
+				servico.Iniciar();
+				var geo = new ClsGeoLocalizacaoHttpClient("chave-local");
+				var paulista = new ClsEndereco("Avenida Paulista", "1578", null, "Bela Vista " + Guid.NewGuid().ToString("N").Substring(0, 6), ClsCidade.Get(3550308), "01310200", null, null, null);
+
+				var local = geo.Get(paulista);
+				Assert.Equal((-23.5614, -46.6559), (local.Latitude.Value, local.Longitude.Value));
+				var consultas = servico.Recebidas.Count;
+				Assert.Equal(-46.6559, geo.Get(paulista).Longitude.Value);
+				Assert.Equal(consultas, servico.Recebidas.Count);
+				Assert.Equal("ROOFTOP", _banco.Consultar($"SELECT location_type FROM geolocalizacao_endereco WHERE bairro = '{paulista.Bairro.ToLower()}'"));
+
+				Assert.Null(geo.Get(new ClsEndereco("Rua Inexistente", "9", null, "Centro", ClsCidade.Get(3550308), null, null, null, null)).Latitude);
+				Assert.Contains("REQUEST_DENIED", Assert.ThrowsAny<Exception>(() => new ClsGeoLocalizacaoHttpClient("outra").ValidateApiKey()).Message);
+			}
 		}
 	}
 }

@@ -56,6 +56,23 @@ namespace FenvoVex.Componentes
 
         #region construtor
 
+        /// <summary>
+        /// Um CheckState ligado a um membro bool: a conversão que o binding do .NET faz e o do Mono não.
+        /// </summary>
+        static CheckBoxDefault()
+        {
+            TypeDescriptor.AddAttributes(typeof(CheckState), new TypeConverterAttribute(typeof(ClsCheckStateConverter)));
+        }
+
+        private class ClsCheckStateConverter : EnumConverter
+        {
+            public ClsCheckStateConverter() : base(typeof(CheckState)) { }
+            public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(bool) || base.CanConvertFrom(context, sourceType);
+            public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) => value is bool marcado ? (marcado ? CheckState.Checked : CheckState.Unchecked) : base.ConvertFrom(context, culture, value);
+            public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) => destinationType == typeof(bool) || base.CanConvertTo(context, destinationType);
+            public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType) => destinationType == typeof(bool) && value is CheckState estado ? estado == CheckState.Checked : base.ConvertTo(context, culture, value, destinationType);
+        }
+
         public CheckBoxDefault()
             : base()
         {
@@ -63,13 +80,6 @@ namespace FenvoVex.Componentes
             _contextMenuStripBehavior = new ClsContextMenuStripBehaviorDefault(this);
             this.DoubleBuffered = true;
             this.BackColor = Color.Transparent;
-            // A bool bound to CheckState: .NET's Binding converts it, Mono's refuses the cast ("Invalid cast from
-            // 'System.Boolean' to 'System.Windows.Forms.CheckState'"), so the binding formats it here.
-            DataBindings.CollectionChanged += (s, e) =>
-            {
-                if (e.Action == CollectionChangeAction.Add && e.Element is Binding b && b.PropertyName == "CheckState")
-                    b.Format += (o, a) => { if (a.Value is bool v) a.Value = v ? CheckState.Checked : CheckState.Unchecked; };
-            };
         }
         #endregion
 
