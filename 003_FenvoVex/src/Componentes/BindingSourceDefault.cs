@@ -79,6 +79,7 @@ namespace FenvoVex.Componentes
         }
 
         private string _dataMember;
+        private bool _temFilhos;
 
         /// <summary>
         /// The designer sets a child's member before its parent source is bound; Mono's BindingSource drops a member the
@@ -89,16 +90,21 @@ namespace FenvoVex.Componentes
         public new object DataSource
         {
             get => base.DataSource;
-            set { base.DataSource = value; if (!string.IsNullOrEmpty(_dataMember) && base.DataMember != _dataMember) base.DataMember = _dataMember; }
+            set
+            {
+                if (value is BindingSourceDefault pai) pai._temFilhos = true;
+                base.DataSource = value;
+                if (!string.IsNullOrEmpty(_dataMember) && base.DataMember != _dataMember) base.DataMember = _dataMember;
+            }
         }
 
         /// <summary>
-        /// A change that fills an empty list: Mono's child lists read this Current before the position leaves -1, so it is
-        /// moved to the first item first, as .NET has it by then.
+        /// A change that fills an empty list of a parent source: Mono's child lists read this Current before the position
+        /// leaves -1, so it is moved to the first item first, as .NET has it by then.
         /// </summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
-            if (Count > 0 && CurrencyManager.Position < 0)
+            if (_temFilhos && Count > 0 && CurrencyManager.Position < 0)
                 CurrencyManager.Position = 0;
             base.OnListChanged(e);
         }
