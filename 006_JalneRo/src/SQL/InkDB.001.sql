@@ -79,7 +79,7 @@ CREATE TABLE dados_empresa (
 	location_x_login integer NOT NULL DEFAULT 0,
 	location_y_login integer NOT NULL DEFAULT 0,
 	separador_importacao_arquivo_texto character(1) NOT NULL DEFAULT ';',
-	ambientes_customizaveis_habilitados text[],
+	ambientes_customizaveis_habilitados integer[],
 	local_atualizacoes text,
 	local_atualizacoes_ftp text,
 	imagem_principal_negociacao bytea,

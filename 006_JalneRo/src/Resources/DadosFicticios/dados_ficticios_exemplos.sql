@@ -14,7 +14,7 @@ VALUES ('sistema', 'SENHA_PLACEHOLDER', 'Administrador', 'Sistema', true, true, 
 UPDATE dados_empresa SET razao_social = 'Empresa Demonstração Ltda', nome = 'Empresa Demonstração Ltda', nome_fantasia = 'Loja Demonstração',
 	logradouro = 'Avenida Afonso Pena', numero = '1000', bairro = 'Centro', cep = '30130000', fone = '3132220000',
 	email = 'contato@demonstracao.com.br', id_cidade = (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200),
-	data_hota_sinc_compra_entrada = now(), adm_cadastros_loja = true;
+	data_hota_sinc_compra_entrada = now(), adm_cadastros_loja = true, ambientes_customizaveis_habilitados = '{1,2}';
 
 -- Products to sell right away (price, unit, group, supplier, barcode, stock in the default sector), and a customer: the
 -- rows ClsProdutoFull.Save and ClsClienteFull.Save write; their PAF hash as ClsTabelasHash computes it.
