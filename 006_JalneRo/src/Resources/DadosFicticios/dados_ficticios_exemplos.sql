@@ -9,8 +9,9 @@ INSERT INTO usuario (login_usuario, senha, perfil, nome, permitir_venda_direta, 
 VALUES ('sistema', 'SENHA_PLACEHOLDER', 'Administrador', 'Sistema', true, true, true, true, true, true, true, true, true, true, true, true,
 	true, true, true, true);
 
--- The demo company (its CNPJ is set by ClsLicenca.RegistraLicencaDadosFicticios); a new database has no purchases of the
--- old version to import (ClsEntradaFull.ImportarComprasVersaoAnterior).
+-- The demo company (its CNPJ is set by ClsLicenca.RegistraLicencaDadosFicticios), with the bar/restaurant and service order
+-- environments on (EnumAmbientesCustomizaveis) for the attendant's and technician's screens; a new database has no
+-- purchases of the old version to import (ClsEntradaFull.ImportarComprasVersaoAnterior).
 UPDATE dados_empresa SET razao_social = 'Empresa Demonstração Ltda', nome = 'Empresa Demonstração Ltda', nome_fantasia = 'Loja Demonstração',
 	logradouro = 'Avenida Afonso Pena', numero = '1000', bairro = 'Centro', cep = '30130000', fone = '3132220000',
 	email = 'contato@demonstracao.com.br', id_cidade = (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200),
