@@ -58,8 +58,6 @@ namespace System.Management
             _objetos = pObjetos.ToList();
         }
 
-        public int Count => _objetos.Count;
-
         public IEnumerator GetEnumerator() => _objetos.GetEnumerator();
 
         public void Dispose()
@@ -110,7 +108,6 @@ namespace System.Management
                 case "win32_computersystem":
                     return new[] { new ManagementObject(new Dictionary<string, object>
                     {
-                        ["Name"] = Environment.MachineName,
                         ["Model"] = LerArquivo("/sys/class/dmi/id/product_name"),
                         ["TotalPhysicalMemory"] = MemoriaTotal()
                     }) };
@@ -133,7 +130,6 @@ namespace System.Management
                 .Select(it => it.Address.ToString()).ToArray();
             return new ManagementObject(new Dictionary<string, object>
             {
-                ["Description"] = pInterface.Description,
                 ["MacAddress"] = mac.Length == 0 ? null : string.Join(":", mac.Select(b => b.ToString("X2"))),
                 ["IPAddress"] = enderecos.Length == 0 ? null : enderecos
             });
