@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# HTTPS for the local replacements: a local CA that Mono trusts (cert-sync) and a certificate for the hard-coded
+# HTTPS for the local replacements: a local CA that the system and Mono trust (update-ca-certificates, cert-sync) and a certificate for the hard-coded
 # hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
 # The hosts are mapped to 127.0.0.24 in /etc/hosts. Run once per machine (README setup, .ci/run).
 set -euo pipefail
@@ -15,5 +15,8 @@ openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.
 mkdir -p "$DIR"
 openssl x509 -in srv.crt -outform der -out "$DIR/443.cer"
 openssl rsa -in srv.key -outform PVK -pvk-none -out "$DIR/443.pvk" 2>/dev/null
-cert-sync ca.crt >/dev/null
+# in the system bundle, as cert-sync of the bundle (.ci/stubs-setup) drops what is not in it
+cp ca.crt /usr/local/share/ca-certificates/servicos-locais-stubs-ca.crt
+update-ca-certificates >/dev/null
+cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null
 for h in $HOSTS; do grep -q " $h\$" /etc/hosts || echo "127.0.0.24 $h" >> /etc/hosts; done

@@ -12,8 +12,8 @@ using Xunit;
 
 namespace Tests.GarriLor
 {
-    // Falsos.Framework is one shared instance: the classes that register it run in one collection, not in parallel.
-    [Collection("GarriLor.Framework")]
+    // Falsos.Framework fills the one shared framework slot: the classes that register it run in the database tests' collection, whose tests register the program's own, not in parallel with them.
+    [Collection("BancoDados")]
     public class ItemTributacaoTests
     {
         private class Item : ClsNotaFiscalItem

@@ -31,8 +31,8 @@ namespace Tests.GarriLor
     /// The XML of a new NF-e built, signed and checked against the shipped schema by
     /// MontarXmlATransmitir, as the invoice screen does before transmitting it.
     /// </summary>
-    // Falsos.Framework is one shared instance: the classes that register it run in one collection, not in parallel.
-    [Collection("GarriLor.Framework")]
+    // Falsos.Framework fills the one shared framework slot: the classes that register it run in the database tests' collection, whose tests register the program's own, not in parallel with them.
+    [Collection("BancoDados")]
     public class NFeXmlTests
     {
         private static readonly ClsNaturezaOperacao Venda = new ClsNaturezaOperacao(1, 5102, "Venda de mercadoria", null, false);

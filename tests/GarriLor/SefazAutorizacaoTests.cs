@@ -24,7 +24,7 @@ namespace Tests.GarriLor
     /// An NF-e signed by MontarXmlATransmitir sent through the authorisation client (the batch as Transmitir wraps it) to the
     /// local SEFAZ replacement (stubs/Sefaz), then looked up through the protocol lookup client.
     /// </summary>
-    [Collection("GarriLor.Framework")]
+    [Collection("BancoDados")]
     public class SefazAutorizacaoTests
     {
         private const int PORTA = 22451;

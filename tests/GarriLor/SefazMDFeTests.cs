@@ -17,7 +17,7 @@ namespace Tests.GarriLor
     /// The MDF-e clients against the SEFAZ replacement at the hard-coded SVRS homologation host (mapped to this machine by
     /// .ci/stubs-setup): service status, synchronous reception of a signed manifest, closing event, refused a second time.
     /// </summary>
-    [Collection("GarriLor.Framework")]
+    [Collection("BancoDados")]
     public class SefazMDFeTests
     {
         private const string CHAVE = "43240512345678000195580010000000071000000427";

@@ -26,6 +26,8 @@ namespace Tests.JalneRo
 		{
 			_banco.Consultar("UPDATE dados_empresa SET nome_contato = 'Maria', numero = '100', cep = '01001000', id_cidade = COALESCE(id_cidade, (SELECT min(id_cidade) FROM cidade)) RETURNING 0");
 			ClsDadosEmpresa.Destruct();
+			// The GarriLor tests leave their own framework registered in the shared slot.
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
 			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
 			// The NFS-e framework's own tables, as a database past its control step gets them (AtualizaBDNFSe).
