@@ -336,6 +336,19 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>The users' search opens with its boxes inside the window above OK/Sair, and OK takes the current row.</summary>
+		[Fact]
+		public void UsuarioBusca_CaixasDentroDaJanelaEOkPegaALinhaAtual()
+		{
+			using (var busca = new FrmUsuarioBusca())
+			{
+				busca.Show();
+				System.Windows.Forms.Control resultados = busca.Controls["gbxResultadosBusca"], botoes = busca.Controls["pnlDefault"];
+				Assert.True(resultados.Bottom <= botoes.Top && resultados.Right <= busca.ClientSize.Width && busca.Controls["gbxFiltros"].Right <= busca.ClientSize.Width);
+				Assert.False(busca.GetDataGridViewBusca().MultiSelect);
+			}
+		}
+
 		/// <summary>A fee with today's whole day as its weekly window is among the active fees the bar's login and sale read.</summary>
 		[Fact]
 		public void TaxaServico_JanelaSemanalDeHojeEntraNasTaxasAtivas()

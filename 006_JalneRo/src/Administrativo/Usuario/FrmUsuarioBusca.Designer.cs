@@ -90,6 +90,7 @@ namespace JalneRo.Administrativo.Usuario
             this.dtgResultados.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.colNome, this.colLogin, this.colPerfil});
             this.dtgResultados.DataSource = this.bdsUsuarios;
             this.dtgResultados.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dtgResultados.MultiSelect = false;
             this.dtgResultados.Name = "dtgResultados";
             this.dtgResultados.ReadOnly = true;
             this.dtgResultados.TabIndex = 0;
