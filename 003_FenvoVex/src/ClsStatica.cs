@@ -621,8 +621,8 @@ namespace FenvoVex
             }
 
             /// <summary>
-            /// O item do enum pelo nome (ou pela descrição); texto que não corresponde a nenhum gera
-            /// exceção.
+            /// O item do enum pelo nome (ou pela descrição); texto que não corresponde a nenhum dá
+            /// null.
             /// </summary>
             public static object Find(Type pEnum, string pValor, bool pIgnoreCase = true)
             {
@@ -632,12 +632,12 @@ namespace FenvoVex
                         || string.Equals(ObterDescricao(item), pValor, pIgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal))
                         return item;
                 }
-                throw new Exception("Valor '" + pValor + "' não encontrado em " + pEnum.Name + ".");
+                return null;
             }
 
             public static T GetValue<T>(string pValor) where T : struct
             {
-                return (T)Find(typeof(T), pValor, false);
+                return (T)(Find(typeof(T), pValor, false) ?? throw new Exception("Valor '" + pValor + "' não encontrado em " + typeof(T).Name + "."));
             }
 
             public static T GetValueFromDescription<T>(string pDescricao) where T : struct

@@ -349,6 +349,18 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>A printing point saved with its print server address and printing on is found again by its description.</summary>
+		[Fact]
+		public void PontoImpressao_SalvaEBuscaPelaDescricao()
+		{
+			var ponto = new global::JalneRo.Administrativo.Parametrizacoes.PontoImpressao.ClsPontoImpressao { Descricao = "Cozinha " + _sufixo, Tipo = global::ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.Epson, EnderecoServidorImpressao = System.Net.IPAddress.Loopback, ImpressaoHabilitada = true };
+			ponto.Save();
+			var lido = global::JalneRo.Administrativo.Parametrizacoes.PontoImpressao.ClsPontoImpressao.Get(null, ponto.Descricao).Single();
+			Assert.Equal(System.Net.IPAddress.Loopback, lido.EnderecoServidorImpressao);
+			Assert.True(lido.ImpressaoHabilitada);
+			Assert.Equal(global::ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.Epson, lido.Tipo);
+		}
+
 		/// <summary>A fee with today's whole day as its weekly window is among the active fees the bar's login and sale read.</summary>
 		[Fact]
 		public void TaxaServico_JanelaSemanalDeHojeEntraNasTaxasAtivas()

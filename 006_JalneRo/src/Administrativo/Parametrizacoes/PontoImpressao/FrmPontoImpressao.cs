@@ -264,6 +264,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.PontoImpressao
 
             HabilitarCamposImpressao();
 
+            // The type list is filled in the constructor before a record is bound (Mono raises the
+            // change then): there is no record to default yet.
+            if (PontoImpressao == null)
+                return;
+
             EnumTipoImpressora? TipoImpressora = cmbTipoImpressoraNaoFiscal.SelectedValue != null ?
                 (EnumTipoImpressora?)ClsEnums.Find(typeof(EnumTipoImpressora), cmbTipoImpressoraNaoFiscal.SelectedValue.ToString()) :
                 null;
@@ -332,12 +337,15 @@ namespace JalneRo.Administrativo.Parametrizacoes.PontoImpressao
 
             cmbEnderecoServidorImpressao.Items.Add(PontoImpressao?.EnderecoServidorImpressaoDisplay ?? "");
 
-            // A record with no Tipo passes a null name to ClsEnums.Find, and the combo is left
-            // with whatever that returns.
-            cmbTipoImpressoraNaoFiscal.SelectedValue = (EnumTipoImpressora?)ClsEnums.Find(
+            // A record with no Tipo finds no type: the combo is left with none selected.
+            EnumTipoImpressora? tipo = (EnumTipoImpressora?)ClsEnums.Find(
                 typeof(EnumTipoImpressora),
                 PontoImpressao?.Tipo.ToString()
             );
+            if (tipo == null)
+                cmbTipoImpressoraNaoFiscal.SelectedIndex = -1;
+            else
+                cmbTipoImpressoraNaoFiscal.SelectedValue = tipo;
 
             // The widths are rewritten from the record after the type is selected, because
             // selecting the type can run the type handler and overwrite them with that type's
