@@ -359,6 +359,22 @@ namespace Tests.JalneRo
 			Assert.Equal(System.Net.IPAddress.Loopback, lido.EnderecoServidorImpressao);
 			Assert.True(lido.ImpressaoHabilitada);
 			Assert.Equal(global::ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.Epson, lido.Tipo);
+			lido.Delete();
+		}
+
+		/// <summary>The negotiation settings as a new installation seeds them save a changed option (their ticket and group-lines checks pass).</summary>
+		[Fact]
+		public void ConfigNegociacao_LinhaSemeadaSalvaUmaOpcaoAlterada()
+		{
+			ClsConfigNegociacao config = ClsConfigNegociacao.GetInstancia();
+			bool original = config.AbrirCaixaAutomaticamente;
+			ClsConfigNegociacao editada = config.Clone();
+			editada.AbrirCaixaAutomaticamente = !original;
+			config.Update(editada);
+			Assert.Equal(!original, Convert.ToBoolean(_banco.Consultar("SELECT abrir_caixa_automaticamente FROM config_negociacao")));
+			editada = config.Clone();
+			editada.AbrirCaixaAutomaticamente = original;
+			config.Update(editada);
 		}
 
 		/// <summary>A fee with today's whole day as its weekly window is among the active fees the bar's login and sale read.</summary>

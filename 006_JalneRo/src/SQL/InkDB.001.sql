@@ -642,7 +642,7 @@ CREATE TABLE config_negociacao (
 	imprimir_recebimento_report boolean DEFAULT false,
 	informar_autenticar_atendente boolean,
 	informar_autenticar_usuario boolean,
-	linhas_grupos_atendimento integer DEFAULT 0,
+	linhas_grupos_atendimento integer DEFAULT 3,
 	minimo_digitos_busca_produto integer,
 	n_colunas_padrao_impressora_fiscal integer DEFAULT 30,
 	negociacao_gaveta_aberta boolean DEFAULT false,
@@ -675,7 +675,7 @@ CREATE TABLE config_negociacao (
 	utilizar_autenticacao_venda_sem_tef boolean DEFAULT false,
 	utilizar_contagem_fechamento_caixa boolean DEFAULT false,
 	utilizar_impressao_venda_antiga boolean DEFAULT false,
-	valor_atual_senha_atendimento bigint DEFAULT 0,
+	valor_atual_senha_atendimento bigint DEFAULT 1,
 	valor_limite_cpf numeric,
 	ticket_has_itens boolean NOT NULL DEFAULT false
 );
@@ -5733,12 +5733,12 @@ INSERT INTO sync_control_garnorio DEFAULT VALUES;
 
 -- Rows the code only updates and reads back (never inserts).
 -- Reference rows the code only UPDATEs and reads back (never INSERTs): one per receipt type of
--- EnumConfigNegociacaoComprovante (stored by name), one per section of EnumTipoResumoConfigRelResumoCaixa (stored as int),
+-- EnumConfigNegociacaoComprovante (stored by name; the conference receipt off, as it needs a printing point), one per section of EnumTipoResumoConfigRelResumoCaixa (stored as int),
 -- and the single conditional-discount settings row.
 INSERT INTO config_negociacao_comprovantes (comprovante, habilitar_comprovante, habilitar_segunda_via, pedir_confirmacao_imprimir_carne_apos,
 	exibir_no_paf, comprovante_obrigatorio_no_paf, confissao_divida_nao_fiscal_primeira_via_carne, confissao_divida_nao_fiscal_segunda_via_carne,
 	layout_danfe_nfce, mostrar_ponto_impressao_segunda_via, mostrar_ponto_impressao, layout_impressao)
-SELECT c, true, false, false, false, false, false, false, CASE WHEN c = 'DanfeNFCe' THEN 1 ELSE 0 END, false, false, 0
+SELECT c, c <> 'AtendimentoConferencia', false, false, false, false, false, false, CASE WHEN c = 'DanfeNFCe' THEN 1 ELSE 0 END, false, false, 0
 FROM unnest(ARRAY['Venda', 'Recebimento', 'Pagamento', 'Devolucao', 'Carne', 'ValeCredito', 'Sangria', 'Suprimento', 'Fechamento',
 	'Cancelamento', 'VendaResumida', 'PedidoCondicional', 'PedidoCondicionalRetorno', 'TicketComItens', 'DanfeNFCe', 'AtendimentoPedido',
 	'AtendimentoTicket', 'AtendimentoEntrega', 'AtendimentoConferencia', 'CFe', 'Pix', 'TransacaoPOS']) AS c
