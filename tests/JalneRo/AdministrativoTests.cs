@@ -288,6 +288,33 @@ namespace Tests.JalneRo
 			Assert.NotNull(ClsPerfilRequisitos.GetInstancia());
 		}
 
+		/// <summary>
+		/// The first-steps panel the main window fills at login, with every environment on: each step's check runs on the
+		/// shared connection (the service-order statuses once left their reader open), and the service-charge step lists a
+		/// charge limited to today's hours through its time-of-day columns and reads them back.
+		/// </summary>
+		[Fact]
+		public void ConfiguracoesIniciais_EtapasDeTodosOsAmbientesVerificamNoLogin()
+		{
+			var configGeral = global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia();
+			var ambientes = configGeral.AmbientesCustomizaveisHabilitados;
+			object id = _banco.Consultar("INSERT INTO config_taxa_servico (nome, valor, percentual_ou_valor, habilitar_configuracao_taxa_semanal) VALUES ('Taxa " + _sufixo + "', 10, true, true) RETURNING id_config_taxa_servico");
+			_banco.Consultar("INSERT INTO config_taxa_servico_semanal (id_config_taxa_servico, dia_da_semana, habilitado, hora_inicial, hora_final) VALUES (" + id + ", EXTRACT(DOW FROM CURRENT_DATE), true, '00:00', '23:59') RETURNING 0");
+			try
+			{
+				global::JalneRo.Padroes.ClsDados.GetInstancia(); // loaded at login, before the panel
+				configGeral.AmbientesCustomizaveisHabilitados = Enum.GetValues(typeof(global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis)).Cast<global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis>().ToList();
+				var concluidas = global::JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais.ClsEtapa.GetEtapas().ToDictionary(e => e.GetType().Name, e => e.VerificaEtapaConcluida());
+				Assert.True(concluidas["ClsEtapaTaxasServico"]);
+			}
+			finally
+			{
+				configGeral.AmbientesCustomizaveisHabilitados = ambientes;
+				_banco.Consultar("DELETE FROM config_taxa_servico_semanal WHERE id_config_taxa_servico = " + id + " RETURNING 0");
+				_banco.Consultar("DELETE FROM config_taxa_servico WHERE id_config_taxa_servico = " + id + " RETURNING 0");
+			}
+		}
+
 		/// <summary>The dashboard the main window opens at login (MDI.AbrirDashboard): the shipped file and its query on the database.</summary>
 		[Fact]
 		public void Dashboard_CarregaAsVendasDiarias()
