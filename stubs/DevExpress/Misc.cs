@@ -27,6 +27,9 @@ namespace DevExpress.XtraTab
 		}
 
 		public bool PageEnabled { get => Enabled; set => Enabled = value; }
+
+		/// <summary>A hidden page, out of the tab strip, keeps its control's binding context, so its bound lists still fill.</summary>
+		public override BindingContext BindingContext { get => base.BindingContext ?? Owner?.BindingContext; set => base.BindingContext = value; }
 	}
 
 	public class XtraTabControl : TabControl, ISupportInitialize

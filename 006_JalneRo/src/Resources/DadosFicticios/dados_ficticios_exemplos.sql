@@ -45,3 +45,12 @@ VALUES ('00000001', 'Cliente Demonstração', true, '52998224725', (SELECT id_ci
 
 UPDATE produto SET hash = md5(avals(hstore(produto.*) - 'hash'::text)::text);
 UPDATE cliente SET hash = md5(avals(hstore(cliente.*) - 'hash'::text)::text);
+
+-- The service orders' statuses and service type, set in their settings (FrmConfigOS): the technician's screen (FrmOS)
+-- opens only once they are (ClsConfigOS.ConfiguracaoValida).
+INSERT INTO os_situacao (situacao, aprovada) VALUES ('Aberta', false), ('Aprovada', true), ('Encerrada', true);
+INSERT INTO os_tipo_atendimento (tipo_atendimento) VALUES ('Balcão');
+UPDATE config_os SET id_os_situacao_padrao = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Aberta'),
+	id_os_situacao_aprovada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Aprovada'),
+	id_os_situacao_encerrada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada'),
+	id_os_tipo_atendimento_padrao = (SELECT id_os_tipo_atendimento FROM os_tipo_atendimento);
