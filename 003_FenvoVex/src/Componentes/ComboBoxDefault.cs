@@ -391,6 +391,31 @@ namespace FenvoVex.Componentes
             base.OnTextChanged(e);
         }
 
+        private BindingSource _bindingSourceLista;
+
+        /// <summary>
+        /// Under Mono the items stay empty when the binding source gets its list after the combo was bound to it (the
+        /// designer's order); the list is then bound again, as the framework on Windows shows it.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (_bindingSourceLista != null) _bindingSourceLista.ListChanged -= BindingSourceLista_ListChanged;
+            _bindingSourceLista = DataSource as BindingSource;
+            if (_bindingSourceLista != null) _bindingSourceLista.ListChanged += BindingSourceLista_ListChanged;
+            base.OnDataSourceChanged(e);
+        }
+
+        private void BindingSourceLista_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.Reset || Items.Count == _bindingSourceLista.Count) return;
+            BindingSource lista = _bindingSourceLista;
+            string display = DisplayMember, value = ValueMember;
+            DataSource = null;
+            DataSource = lista;
+            DisplayMember = display;
+            ValueMember = value;
+        }
+
         protected override void OnBindingContextChanged(EventArgs e)
         {
             // Hooks BindingComplete only when a "Text" binding exists. Each binding-context change
