@@ -98,6 +98,9 @@ namespace JalneRo.Comercial.Atendimento
 
         public string ClienteDeliveryDisplay => Cliente?.Display ?? "";
         public string ClienteDeliveryFonesDisplay => (Cliente as ClsClienteNaoCadastrado)?.FonesDisplay ?? (Cliente as ClsClienteFull)?.FonesDisplay ?? "";
+        public string NumeroItensDisplay => $"Itens: {ItensAtivos.Count()}";
+        public string EnderecoCompletoDelivery => _delivery?.EnderecoDelivery?.Endereco?.EnderecoCompleto ?? "(Não informado)";
+        public string EntregadorDisplay => _delivery?.Entregador?.Nome ?? "";
         public string CodigoCupomCatalogoDisplay => _delivery?.CodigoCupomCatalogo ?? "";
         public string DescricaoCupomCatalogoDisplay
         {
