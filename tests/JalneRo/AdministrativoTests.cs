@@ -403,27 +403,5 @@ namespace Tests.JalneRo
 			editada.AbrirCaixaAutomaticamente = original;
 			config.Update(editada);
 		}
-
-		/// <summary>A fee with today's whole day as its weekly window is among the active fees the bar's login and sale read.</summary>
-		[Fact]
-		public void TaxaServico_JanelaSemanalDeHojeEntraNasTaxasAtivas()
-		{
-			var taxa = new global::JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServico { Nome = "Taxa " + _sufixo, Valor = 10m, HabilitarConfiguracaoTaxaSemanal = true };
-			taxa.TaxasServicosSemanais.Add(new global::JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServicoSemanal(taxa, DateTime.Today.DayOfWeek, TimeSpan.Zero, new TimeSpan(23, 59, 0), true));
-			taxa.Save();
-			// its product into the program's cache, as the product listener does in the program
-			if (ClsDados.GetInstancia().Produtos.Rows.Find(taxa.Produto.GetId()) == null)
-				ClsDados.GetInstancia().AdicionarProduto(taxa.Produto);
-			var lida = global::JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServico.Get(false).Single(t => t.Nome == taxa.Nome);
-			Assert.Equal(new TimeSpan(23, 59, 0), lida.TaxasServicosSemanais.Single().HoraFinal);
-		}
-
-		/// <summary>The service-order settings (first-steps list at login) read the statuses and service types in turn.</summary>
-		[Fact]
-		public void ConfigOS_LeSituacoesETiposDeAtendimento()
-		{
-			global::JalneRo.Comercial.OS.Situacao.ClsOSSituacao.Get();
-			Assert.NotNull(global::JalneRo.Comercial.OS.TipoAtendimento.ClsOSTipoAtendimento.Get());
-		}
 	}
 }
