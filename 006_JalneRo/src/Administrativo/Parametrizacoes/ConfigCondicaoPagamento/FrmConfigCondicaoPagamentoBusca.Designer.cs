@@ -92,6 +92,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento
             this.dtgResultados.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgResultados.Name = "dtgResultados";
             this.dtgResultados.ReadOnly = true;
+            this.dtgResultados.MultiSelect = false;
             this.dtgResultados.TabIndex = 0;
             // 
             // colCodigo
