@@ -567,6 +567,28 @@ namespace FenvoVex.Componentes
             }
         }
 
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            // Mono parses a cell's text with its value type's converter alone, also when no edit is in progress; Windows
+            // takes a number in any style of the cell's culture (the till's "R$ 15,90"): the text cells parse so.
+            if (e.Column.CellTemplate != null && e.Column.CellTemplate.GetType() == typeof(DataGridViewTextBoxCell))
+                e.Column.CellTemplate = new CelulaTexto();
+            base.OnColumnAdded(e);
+        }
+
+        private class CelulaTexto : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                // a bound column's type stays object under Mono: the value's own type tells it
+                Type tipo = ValueType == null || ValueType == typeof(object) ? Value?.GetType() : Nullable.GetUnderlyingType(ValueType) ?? ValueType;
+                if (formattedValue is string texto && (tipo == typeof(decimal) || tipo == typeof(double))
+                    && decimal.TryParse(texto, System.Globalization.NumberStyles.Any, cellStyle?.FormatProvider ?? System.Globalization.CultureInfo.CurrentCulture, out decimal valor))
+                    return Convert.ChangeType(valor, tipo);
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
+
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             // Captured so OnCellEndEdit can tell whether the edit really changed the value.
