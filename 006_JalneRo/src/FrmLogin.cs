@@ -417,7 +417,7 @@ namespace JalneRo
                 }
 
                 // Verificando o vencimento do certificado.
-                if ((ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine) && GarriLor.ClsNFeFramework.GetInstancia().GetParametrizacoesNFe()?.CertificadoDigital != null)
+                if ((ClsStateManager.GetInstancia().State == EnumState.EmRede || ClsNortaNia.GetInstancia().OnLine) && ClsNFeFrameworkInk.GetInstancia().GetParametrizacoesNFe()?.CertificadoDigital != null)
                 {
                     var dataVencimentoCertificado = ClsNFeFramework.GetInstancia().GetParametrizacoesNFe().CertificadoDigital.NotAfter;
                     if (dataVencimentoCertificado.Date < DateTime.Now.Date)

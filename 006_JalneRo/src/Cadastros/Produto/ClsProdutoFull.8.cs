@@ -59,6 +59,11 @@ namespace JalneRo.Cadastros.Produto
             // when nothing matches.
             List<ClsPontoImpressao> tpPontosImpressao = ClsPontoImpressao.Get(pConnection, null, false);
 
+            // The company's data and the fiscal settings, which each product reads as it is built (tax regime, default
+            // taxes), are loaded before the main query too: on a stand-alone station this is where they are first read.
+            JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia();
+            JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscal.GetInstancia();
+
             // Every one-to-many table (barcodes, composition, stock sectors, combos with their
             // options, FCP per state) is LEFT JOINed in this one statement. A product therefore
             // spans several rows, one per combination of its child rows. For example, 2 barcodes

@@ -321,7 +321,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
                 {
                     conn.Open();
                     NpgsqlCommand cmd = new NpgsqlCommand("SELECT cidade.sigla_estado FROM dados_empresa JOIN cidade ON cidade.id_cidade = dados_empresa.id_cidade LIMIT 1;", conn);
-                    return cmd.ExecuteScalar() as string ?? "";
+                    return cmd.ExecuteScalar() as string;
                 }
             }
             return GetInstancia().CidadeUF;
