@@ -57,7 +57,7 @@ namespace IFood
             }));
             Rota("GET", "/merchant/v1.0/merchants/{merchantId}/status", r => DaLoja(r, () => ClsResposta.Json(new[]
             {
-                new JObject { ["operation"] = "DELIVERY", ["salesChannel"] = "IFOOD", ["available"] = true, ["state"] = "OK", ["title"] = "Loja aberta", ["validations"] = new JArray() }
+                new JObject { ["operation"] = "DELIVERY", ["salesChannel"] = "IFOOD", ["available"] = true, ["state"] = "OK", ["message"] = new JObject { ["title"] = "Loja aberta", ["subtitle"] = (string)Loja["name"] }, ["validations"] = new JArray() }
             })));
             Rota("GET", "/merchant/v1.0/merchants/{merchantId}/interruptions", r => DaLoja(r, () => ClsResposta.Json(Colecao("interruptions"))));
             Rota("POST", "/merchant/v1.0/merchants/{merchantId}/interruptions", r => DaLoja(r, () => Criar("interruptions", r)));

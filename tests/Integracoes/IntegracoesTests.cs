@@ -11,6 +11,10 @@ using JalneRo.AppEntregador.DataContracts;
 using JalneRo.AppEntregador.Enum;
 using BuscaProduto;
 using ConsultaCep;
+using ContaDigital;
+using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
+using JalneRo.ContaDigital.DataContracts.ContaDigitalCriarCobranca;
+using JalneRo.ContaDigital.Enums;
 using FenvoVex.Componentes.Controles.Endereco;
 using Geocodificacao;
 using JalneRo.Cadastros.Cidade;
@@ -216,6 +220,40 @@ namespace Tests.Integracoes
 
 				Assert.Null(geo.Get(new ClsEndereco("Rua Inexistente", "9", null, "Centro", ClsCidade.Get(3550308), null, null, null, null)).Latitude);
 				Assert.Contains("REQUEST_DENIED", Assert.ThrowsAny<Exception>(() => new ClsGeoLocalizacaoHttpClient("outra").ValidateApiKey()).Message);
+			}
+		}
+
+		[Fact]
+		public void ContaDigital_CodigoDoPainelAtivaOAplicativoEACobrancaPixCifradaSoECanceladaPendente()
+		{
+			using (var conta = new ClsServidorContaDigital())
+			{
+				conta.Iniciar();
+				var api = new ClsContaDigitalApi();
+				string pagina;
+				using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+					pagina = web.DownloadString(api.ContaDigitalPainelUrl(true));
+				Assert.Contains("Código de ativação inválido", Assert.ThrowsAny<Exception>(() => api.RegistrarAplicativo("111-111")).Message);
+				var token = api.RegistrarAplicativo(Regex.Match(pagina, @"<b>(\w{3}-\w{3})</b>").Groups[1].Value);
+
+				var config = ClsConfigContaDigital.Get() ?? new ClsConfigContaDigital();
+				config.Token = token;
+				config.Upsert();
+				Func<decimal, ContaDigitalCriarCobrancaContract> cobranca = valor => new ContaDigitalCriarCobrancaContract(Guid.NewGuid().ToString(),
+					new ContaDigitalCriarCobrancaClienteContract("Maria"), "Loja", "PDV", "Atendimento", "Atendimento", "Venda", valor, true,
+					new List<ContaDigitalCriarCobrancaItemContract> { new ContaDigitalCriarCobrancaItemContract(valor, 1, "Parcela 1/1") },
+					new List<ContaDigitalCriarCobrancaPagamentoContract> { new ContaDigitalCriarCobrancaPagamentoContract("pix") }, new List<ContaDigitalCriarCobrancaDivisaoContract>());
+				var criadas = api.CriarCobranca(new List<ContaDigitalCriarCobrancaContract> { cobranca(12.5m), cobranca(30m) });
+
+				Assert.Contains("540512.50", criadas[0].Pagamentos[0].PixQrcode);
+				Assert.Equal(EnumStatusCobrancaContaDigital.Pendente, api.AtualizarCobranca(criadas[0].IdFatura).Status);
+				new WebClient().UploadString(ClsServidorContaDigital.PREFIXO_PADRAO + "faturas/" + criadas[0].IdFatura + "/pagar", "");
+				var paga = api.AtualizarCobranca(criadas[0].IdFatura);
+				Assert.Equal(EnumStatusCobrancaContaDigital.Pago, paga.Status);
+				Assert.NotNull(paga.FaturadoEm);
+				Assert.Contains("já foi paga", Assert.ThrowsAny<Exception>(() => api.CancelarCobrancas(new List<long> { criadas[0].IdFatura })).Message);
+				api.CancelarCobrancas(new List<long> { criadas[1].IdFatura });
+				Assert.Equal(EnumStatusCobrancaContaDigital.Cancelado, api.AtualizarCobranca(criadas[1].IdFatura).Status);
 			}
 		}
 	}

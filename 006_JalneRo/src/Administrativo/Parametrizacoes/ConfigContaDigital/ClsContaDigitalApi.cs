@@ -199,15 +199,10 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital
                 Exponent = Jose.Base64Url.Decode((string)jwk["e"])
             });
 
-            Dictionary<string, object> extraHeaders = new Dictionary<string, object>
-            {
-                { "alg", "RSA-OAEP" },
-                { "enc", "A256GCM" }
-            };
-
             // The output is a compact JWE string encrypted with the service's RSA public key, so
-            // only the service can read the charge data.
-            return Jose.JWT.Encode(payload, rsa, Jose.JweAlgorithm.RSA_OAEP, Jose.JweEncryption.A128CBC_HS256, extraHeaders: extraHeaders);
+            // only the service can read the charge data. The library writes the alg and enc
+            // headers itself (jose-jwt 5 refuses them again as extra headers).
+            return Jose.JWT.Encode(payload, rsa, Jose.JweAlgorithm.RSA_OAEP, Jose.JweEncryption.A128CBC_HS256);
         }
 
         private void CarregarJwks()
