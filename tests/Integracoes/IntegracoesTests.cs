@@ -12,6 +12,10 @@ using JalneRo.AppEntregador.Enum;
 using BuscaProduto;
 using ConsultaCep;
 using ContaDigital;
+using OrdemPagamento;
+using JalneRo.Administrativo.Parametrizacoes.ConfigOrdemPagamento;
+using JalneRo.OrdemPagamento;
+using JalneRo.OrdemPagamento.DataContracts;
 using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
 using JalneRo.ContaDigital.DataContracts.ContaDigitalCriarCobranca;
 using JalneRo.ContaDigital.Enums;
@@ -254,6 +258,38 @@ namespace Tests.Integracoes
 				Assert.Contains("já foi paga", Assert.ThrowsAny<Exception>(() => api.CancelarCobrancas(new List<long> { criadas[0].IdFatura })).Message);
 				api.CancelarCobrancas(new List<long> { criadas[1].IdFatura });
 				Assert.Equal(EnumStatusCobrancaContaDigital.Cancelado, api.AtualizarCobranca(criadas[1].IdFatura).Status);
+			}
+		}
+
+		[Fact]
+		public void OrdemPagamento_POSVinculadoPeloCodigoRecebeAOrdemQuePagaESoAPendenteECancelada()
+		{
+			using (var servico = new ClsServidorOrdemPagamento())
+			{
+				servico.Iniciar();
+				ClsBancoDadosFixture.Executar(_banco.Database, "UPDATE dados_empresa SET nome_fantasia = 'Loja Teste' WHERE coalesce(nome_fantasia, '') = ''");
+				ClsDadosEmpresa.Destruct();
+				Func<string> codigoDoPOS = () => (string)JObject.Parse(new WebClient().UploadString(ClsServidorOrdemPagamento.PREFIXO_PADRAO + "pos/codigo", "{\"nome\": \"Balcão\"}"))["codigo"];
+				var config = new ClsConfigOrdemPagamento();
+				config.Autenticar();
+				Assert.True(config.IdEmpresa > 0);
+				Assert.Contains("não encontrado", Assert.ThrowsAny<Exception>(() => config.VincularPOS("1")).Message);
+				var pos = config.VincularPOS(codigoDoPOS());
+
+				var cliente = new ClsOrdemPagamentoHttpClient();
+				Func<decimal, ClsOrdemPagamentoContract> ordem = valor => cliente.EnviarOrdemPagamento(new ClsOrdemPagamentoContract(0, pos.IdPOS, null, DateTime.Now, null, "Maria", null, "Maria", null, null, null, null,
+					new List<ClsOrdemPagamentoItemContract> { new ClsOrdemPagamentoItemContract(0, 1, false, "Pizza", 1, 0, null, new List<ClsOrdemPagamentoSubItemContract>(), valor, 0, 0) },
+					new List<ClsOrdemPagamentoTaxaContract> { new ClsOrdemPagamentoTaxaContract(0, 0, "Serviço", 4m) }, new List<ClsOrdemPagamentoPagamentoContract>(), valor + 4m, 0, 0));
+				var paga = ordem(40m);
+				var pendente = ordem(25m);
+				new WebClient().UploadString(ClsServidorOrdemPagamento.PREFIXO_PADRAO + "pos/ordemPagamento/" + paga.Id + "/pagar", "{\"formaPagamento\": \"Cartao\", \"isCredito\": true}");
+
+				var lidas = cliente.BuscarOrdensPagamento(new List<long> { paga.Id, pendente.Id });
+				Assert.Equal((44m, true), (lidas.Single(o => o.Id == paga.Id).Pagamentos.Single().Valor, lidas.Single(o => o.Id == paga.Id).DataHoraFinalizada.HasValue));
+				Assert.Null(lidas.Single(o => o.Id == pendente.Id).DataHoraFinalizada);
+				Assert.Contains("já foi paga", Assert.ThrowsAny<Exception>(() => cliente.CancelarOrdemPagamento(paga.Id)).Message);
+				cliente.CancelarOrdemPagamento(pendente.Id);
+				Assert.Empty(cliente.BuscarOrdensPagamento(new List<long> { pendente.Id }));
 			}
 		}
 	}
