@@ -79,7 +79,9 @@ namespace DevExpress.XtraGrid
 			get
 			{
 				if (_dataSource == null) return null;
-				var list = ListBindingHelper.GetList(_dataSource, _dataMember);
+				object list;
+				// a DataMember the source does not list yet (the designer sets the source's type after the grid's) gives no rows
+				try { list = ListBindingHelper.GetList(_dataSource, _dataMember); } catch (ArgumentException) { return null; }
 				if (list is IList l) return l;
 				return list is IEnumerable e ? e.Cast<object>().ToList() : null;
 			}

@@ -335,11 +335,8 @@ namespace JalneRo.Cadastros.Cliente
                         reader.GetInt32(reader.GetOrdinal("perto_oe_eixo")), reader.GetDecimal(reader.GetOrdinal("perto_oe_dnp")), reader.GetDecimal(reader.GetOrdinal("perto_oe_alt")), reader.GetDecimal(reader.GetOrdinal("perto_oe_ad")),
                         reader.IsDBNull(reader.GetOrdinal("obs")) ? "" : reader.GetString(reader.GetOrdinal("obs"))));
                 }
-
-                // The reader is closed only inside the HasRows branch. When the query returns no
-                // rows, it is left for the controller or connection to deal with.
-                reader.Close();
             }
+            reader.Close();
 
             return lLista;
         }
