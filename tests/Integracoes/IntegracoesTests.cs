@@ -12,6 +12,9 @@ using JalneRo.AppEntregador.Enum;
 using BuscaProduto;
 using ConsultaCep;
 using ContaDigital;
+using IMarket;
+using JalneRo.Padroes.IntegracaoDelivery.IMarket.Config;
+using JalneRo.Padroes.IntegracaoDelivery.IMarket.Sync;
 using OrdemPagamento;
 using JalneRo.Administrativo.Parametrizacoes.ConfigOrdemPagamento;
 using JalneRo.OrdemPagamento;
@@ -290,6 +293,28 @@ namespace Tests.Integracoes
 				Assert.Contains("já foi paga", Assert.ThrowsAny<Exception>(() => cliente.CancelarOrdemPagamento(paga.Id)).Message);
 				cliente.CancelarOrdemPagamento(pendente.Id);
 				Assert.Empty(cliente.BuscarOrdensPagamento(new List<long> { pendente.Id }));
+			}
+		}
+
+		[Fact]
+		public void IMarket_GrupoDoProdutoVendidoNoIntegradorChegaEGuardaOIdDoServico()
+		{
+			using (var servico = new ClsServidorIMarket("http://127.0.0.24:24086/"))
+			{
+				servico.Iniciar();
+				ClsConfigKeyValue.SetValue("url_base_imarket", "http://127.0.0.24:24086/", null);
+				ClsConfigKeyValue.SetValue("token_imarket", "token-local", null);
+				var grupo = _banco.Consultar("INSERT INTO prod_grupo (descricao) VALUES ('Mercearia iMarket') RETURNING id_prod_grupo");
+				var subgrupo = _banco.Consultar("INSERT INTO prod_subgrupo (id_prod_grupo, descricao) VALUES (" + grupo + ", 'Grãos') RETURNING id_prod_subgrupo");
+				_banco.Consultar("INSERT INTO prod_grupo (descricao) VALUES ('Fora do iMarket') RETURNING 0");
+				_banco.Consultar("INSERT INTO produto (descricao, id_prod_subgrupo, vendido_no_integrador) VALUES ('Arroz iMarket', " + subgrupo + ", true) RETURNING 0");
+
+				var config = new ClsIMarketConfig();
+				using (var sync = new ClsGrupoSync(config)) sync.Sync();
+
+				var departamento = servico.Registros["Departamento"].Single();
+				Assert.Equal("Mercearia iMarket", (string)departamento["nome"]);
+				Assert.Equal((long)departamento["id"], _banco.Consultar("SELECT id_grupo_imarket FROM prod_grupo WHERE id_prod_grupo = " + grupo));
 			}
 		}
 	}

@@ -1593,7 +1593,7 @@ CREATE TABLE opcao_produto_item (
 	descricao text,
 	id_edge_crust_pizza_ifood bigint,
 	id_opcao_produto bigint,
-	id_opcao_produto_item_ifood bigint,
+	id_opcao_produto_item_ifood text,
 	preco numeric
 );
 
@@ -1888,7 +1888,7 @@ CREATE TABLE produto (
 	valor_tributos_municipal numeric,
 	vendido_atendimento boolean DEFAULT false,
 	vendido_no_ifood text,
-	vendido_no_integrador text,
+	vendido_no_integrador boolean,
 	x text
 );
 

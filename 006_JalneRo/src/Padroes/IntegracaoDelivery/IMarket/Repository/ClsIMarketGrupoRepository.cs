@@ -67,7 +67,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.Repository
                 command.Parameters.Add("@id_grupo_imarket", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdIMarket;
                 // IdLink is a string here and is sent as a Bigint parameter, so it must hold the
                 // numeric prod_grupo key.
-                command.Parameters.Add("@id_prod_grupo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdLink;
+                command.Parameters.Add("@id_prod_grupo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = long.Parse(simple.IdLink);
                 _banco.ExecutaQuery(command);
             }
         }

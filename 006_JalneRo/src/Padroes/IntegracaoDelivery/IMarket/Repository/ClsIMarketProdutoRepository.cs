@@ -108,7 +108,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.Repository
             {
                 using var command = new NpgsqlCommand("UPDATE produto SET id_produto_imarket = @id_produto_imarket WHERE id_produto = @id_produto;");
                 command.Parameters.Add("@id_produto_imarket", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdIMarket;
-                command.Parameters.Add("@id_produto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdLink;
+                command.Parameters.Add("@id_produto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = long.Parse(simple.IdLink);
                 _banco.ExecutaQuery(command);
             }
         }
@@ -119,7 +119,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.Repository
         {
             using var command = new NpgsqlCommand("UPDATE produto SET caminho_imagem_imarket = @caminho_imagem_imarket WHERE id_produto = @id_produto;");
             command.Parameters.Add("@caminho_imagem_imarket", NpgsqlTypes.NpgsqlDbType.Text).Value = simple.CaminhoImagemIMarket;
-            command.Parameters.Add("@id_produto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdLink;
+            command.Parameters.Add("@id_produto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = long.Parse(simple.IdLink);
             _banco.ExecutaQuery(command);
 
         }

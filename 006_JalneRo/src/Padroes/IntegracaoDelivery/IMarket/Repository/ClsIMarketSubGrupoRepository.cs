@@ -68,7 +68,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Imarket.Repository
                 var command = new NpgsqlCommand("UPDATE prod_subgrupo SET id_subgrupo_imarket = @id_subgrupo_imarket WHERE id_prod_subgrupo = @id_prod_subgrupo;");
                 command.Parameters.Add("@id_subgrupo_imarket", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdIMarket;
                 // IdLink is a string bound as Bigint, so it must be the numeric prod_subgrupo key.
-                command.Parameters.Add("@id_prod_subgrupo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = simple.IdLink;
+                command.Parameters.Add("@id_prod_subgrupo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = long.Parse(simple.IdLink);
                 _banco.ExecutaQuery(command);
             }
         }
