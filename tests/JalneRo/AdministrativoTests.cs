@@ -315,6 +315,30 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>
+		/// The screens the technician's and the attendant's logins open (FrmLogin.IniciaTelaPrincipal): the service order
+		/// starts on the default status and service type of its settings, and the attendance shows its bound totals.
+		/// </summary>
+		[Fact]
+		public void Perfis_TelasDoTecnicoEDoAtendenteAbremComSeusPadroes()
+		{
+			_banco.Consultar("INSERT INTO os_situacao (situacao, aprovada) VALUES ('Aberta " + _sufixo + "', false), ('Encerrada " + _sufixo + "', true) RETURNING 0");
+			_banco.Consultar("INSERT INTO os_tipo_atendimento (tipo_atendimento) VALUES ('Balcão " + _sufixo + "') RETURNING 0");
+			_banco.Consultar("UPDATE config_os SET id_os_situacao_padrao = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Aberta " + _sufixo + "'), " +
+				"id_os_situacao_aprovada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada " + _sufixo + "'), id_os_situacao_encerrada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada " + _sufixo + "'), " +
+				"id_os_tipo_atendimento_padrao = (SELECT id_os_tipo_atendimento FROM os_tipo_atendimento WHERE tipo_atendimento = 'Balcão " + _sufixo + "') RETURNING 0");
+			ClsJalneRoBanco.Apontar(_banco);
+			global::JalneRo.Padroes.ClsDados.GetInstancia();
+			global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia().AmbientesCustomizaveisHabilitados = Enum.GetValues(typeof(global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis)).Cast<global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis>().ToList();
+			ClsConfig.Usuario = NovoUsuario(EnumPerfilUsuario.Tecnico, "tecnico");
+			using (var tela = new global::JalneRo.Comercial.OS.FrmOS())
+				Assert.Equal("Aberta " + _sufixo, ((System.Windows.Forms.ComboBox)tela.Controls.Find("cmbSituacao", true).Single()).Text);
+			ClsConfig.Usuario = NovoUsuario(EnumPerfilUsuario.Atendente, "atendente");
+			using (var tela = new global::JalneRo.Comercial.Atendimento.FrmAtendimento())
+				Assert.Equal("Itens: 0", tela.Controls.Find("lblNumeroItens", true).Single().Text);
+			ClsJalneRoBanco.Apontar(_banco); // the settings as stored again
+		}
+
 		/// <summary>The dashboard the main window opens at login (MDI.AbrirDashboard): the shipped file and its query on the database.</summary>
 		[Fact]
 		public void Dashboard_CarregaAsVendasDiarias()

@@ -29,9 +29,11 @@ namespace Tests.Schema
 		{
 			string programa = Path.Combine(ClsConfig.LocalInstalacaoSistema, "..", "..", "InstalacaoOffline", "bin", "Debug", "InstalacaoOffline.exe");
 			var processo = Process.Start(new ProcessStartInfo("mono", "\"" + programa + "\" " + _banco) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-			string saida = processo.StandardOutput.ReadToEnd() + processo.StandardError.ReadToEnd();
+			var erros = processo.StandardError.ReadToEndAsync();
+			string saida = processo.StandardOutput.ReadToEnd();
 			processo.WaitForExit();
-			Assert.True(processo.ExitCode == 0, saida);
+			Assert.True(processo.ExitCode == 0, saida + erros.Result);
+			// Standard error may carry the display's locale warnings; the program's answer is on standard output.
 			Assert.EndsWith(ClsConfig.VersaoAssembly + " 1 sistema Administrador", saida.Trim());
 		}
 	}

@@ -74,9 +74,6 @@ namespace FenvoVex.Extensions
             Type tipo = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
             if (tipo.IsInstanceOfType(valor))
                 return (T)valor;
-            // A time column (TimeSpan) read as DateTime gives that time of day on day one.
-            if (valor is TimeSpan hora && tipo == typeof(DateTime))
-                return (T)(object)(new DateTime() + hora);
             if (tipo.IsEnum)
                 return (T)(valor is string texto ? Enum.Parse(tipo, texto) : Enum.ToObject(tipo, Convert.ToInt64(valor)));
             return (T)Convert.ChangeType(valor, tipo, CultureInfo.InvariantCulture);
