@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using FenvoVex.Componentes.Fone;
+using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.Cliente;
@@ -16,6 +17,7 @@ using JalneRo.Cadastros.Produto.AjusteEstoque;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.Transportadora;
+using JalneRo.Padroes;
 using JalneRo.Padroes.Importador;
 using Tests.Schema;
 using Xunit;
@@ -70,6 +72,8 @@ namespace Tests.JalneRo
 				Fornecedor = Fornecedor(), PrecoCusto = 4m, PrecoVenda = 9.90m, QtdEstoque = estoque,
 			};
 			produto.CodBarras.Add(new ClsProdutoCodBarras(0, "789" + (Math.Abs(_u.GetHashCode()) % 1000000000).ToString("D10"), produto));
+			// The product screen gives a new product the sale's stock sector with its stock.
+			produto.SetoresEstoqueProduto.Add(new ClsProdutoSetorEstoque(0, ClsConfigProduto.GetInstancia().SetorEstoquePadraoVenda, null, produto, new ClsQtdEstoque(estoque, 2)));
 			produto.Save();
 			return produto;
 		}
@@ -90,6 +94,7 @@ namespace Tests.JalneRo
 			Assert.Equal(5m, lido.QtdEstoque);
 			Assert.Equal(salvo.CodBarras[0].CodigoBarras, Assert.Single(lido.CodBarras).CodigoBarras);
 			Assert.Equal(5m, Convert.ToDecimal(Valor($"SELECT qtd_estoque_novo FROM log_produto_qtd_estoque WHERE id_produto = {salvo.GetId()} AND qtd_estoque_antigo = 0")));
+			Assert.Equal(5m, Convert.ToDecimal(Valor($"SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = {salvo.GetId()}")));
 		}
 
 		[Fact]
@@ -171,6 +176,30 @@ namespace Tests.JalneRo
 			Assert.Equal("Rua " + _u, lido.Logradouro);
 			Assert.Equal(CodigoPortoAlegre, lido.Cidade.CodCidade);
 			Assert.Equal("51999998888", Assert.Single(lido.Fones).FoneSemMascara);
+		}
+
+		[Fact]
+		public void Cliente_SalvoEntraNaListaDeClientesDoProgramaPelaMovimentacao()
+		{
+			var dados = ClsDados.GetInstancia();
+			Assert.NotNull(dados.Clientes);
+			var cliente = new ClsClienteFull { Nome = "Movimento " + _u, PessoaFisica = true, Cpf = "52998224725", Cidade = PortoAlegre, Logradouro = "Rua " + _u, Bairro = "Centro" };
+			cliente.Save();
+
+			dados.ExecutaUpdateByMovimentacaoCliente();
+			Assert.Equal("Movimento " + _u, Assert.Single(dados.Clientes, c => c.GetId() == cliente.GetId()).Nome);
+		}
+
+		[Fact]
+		public void Busca_FiltrosEResultadosCabemNaJanelaComAEscalaDaFonteUmaVez()
+		{
+			using (var busca = new FrmGrupoSubGrupoBusca())
+			{
+				busca.Show();
+				foreach (System.Windows.Forms.Control controle in busca.Controls)
+					if (controle.Visible)
+						Assert.True(controle.Right <= busca.ClientSize.Width && controle.Bottom <= busca.ClientSize.Height, controle.Name);
+			}
 		}
 
 		[Fact]

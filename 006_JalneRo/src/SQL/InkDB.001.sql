@@ -4896,17 +4896,48 @@ CREATE OR REPLACE FUNCTION iif(p_condicao boolean, p_entao text, p_senao text) R
 	SELECT CASE WHEN p_condicao THEN p_entao ELSE p_senao END;
 $$ LANGUAGE sql IMMUTABLE;
 
--- Every insert or update of a product is logged in produto_movimentacao; ClsDados reloads
--- the products logged after the last id it has seen.
+-- Every insert or update of a product is logged in produto_movimentacao, and of a customer (deletes too) in
+-- cliente_movimentacao; ClsDados reloads the rows logged after the last id it has seen, on the channel's
+-- notice (prod, cli) while notify_status lets it through (ClsDados.SuspendNotifyProd/ResumeNotifyProd).
 CREATE OR REPLACE FUNCTION fnc_produto_movimentacao() RETURNS trigger AS $$
 BEGIN
 	INSERT INTO produto_movimentacao (id_produto) VALUES (NEW.id_produto);
+	IF (SELECT prod FROM notify_status LIMIT 1) THEN NOTIFY prod; END IF;
 	RETURN NULL;
 END;
 $$ LANGUAGE plpgsql;
 
 CREATE TRIGGER trg_produto_movimentacao AFTER INSERT OR UPDATE ON produto
 	FOR EACH ROW EXECUTE FUNCTION fnc_produto_movimentacao();
+
+CREATE OR REPLACE FUNCTION fnc_cliente_movimentacao() RETURNS trigger AS $$
+BEGIN
+	INSERT INTO cliente_movimentacao (id_cliente) VALUES (CASE WHEN TG_OP = 'DELETE' THEN OLD.id_cliente ELSE NEW.id_cliente END);
+	IF (SELECT cli FROM notify_status LIMIT 1) THEN NOTIFY cli; END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_cliente_movimentacao AFTER INSERT OR UPDATE OR DELETE ON cliente
+	FOR EACH ROW EXECUTE FUNCTION fnc_cliente_movimentacao();
+
+-- A new product gets a row (no stock) in every stock sector, and a new sector one for every product: the
+-- product's save (ClsProdutoFull, ClsProdutoSetorEstoque.Get) writes its sectors' stock into those rows.
+CREATE OR REPLACE FUNCTION fnc_produto_setor_estoque() RETURNS trigger AS $$
+BEGIN
+	IF TG_TABLE_NAME = 'produto' THEN
+		INSERT INTO produto_setor_estoque (id_produto, id_setor_estoque, qtd_estoque) SELECT NEW.id_produto, id_setor_estoque, 0 FROM setor_estoque;
+	ELSE
+		INSERT INTO produto_setor_estoque (id_produto, id_setor_estoque, qtd_estoque) SELECT id_produto, NEW.id_setor_estoque, 0 FROM produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_produto_setor_estoque AFTER INSERT ON produto
+	FOR EACH ROW EXECUTE FUNCTION fnc_produto_setor_estoque();
+CREATE TRIGGER trg_setor_estoque_produto AFTER INSERT ON setor_estoque
+	FOR EACH ROW EXECUTE FUNCTION fnc_produto_setor_estoque();
 
 -- Row hash of the fiscal (PAF) records: ClsHash.Update stores md5 of every value but the hash itself in the row's "hash";
 -- the readers select fnc_valida_hash(hstore(table.*)) and cast it to bool, so it is never NULL (no or wrong hash: false).

@@ -294,7 +294,7 @@ namespace JalneRo.Cadastros.Produto
             txtDescricaoANP.ReadOnly = true;
             txtDescricaoANP.Size = new Size(316, 20);
             txtDescricaoANP.TabIndex = 3;
-            txtDescricaoANP.TipoValor_User = TiposValor.Decimal3casas;
+            txtDescricaoANP.TipoValor_User = TiposValor.Texto;
             txtDescricaoANP.ValorPadrao_User = "0";
             labelDefault86.AutoSize = true;
             labelDefault86.AutoState_User = true;
@@ -316,7 +316,7 @@ namespace JalneRo.Cadastros.Produto
             txtCodigoANP.Size = new Size(98, 20);
             txtCodigoANP.TabIndex = 1;
             txtCodigoANP.Tag = "";
-            txtCodigoANP.TipoValor_User = TiposValor.Decimal3casas;
+            txtCodigoANP.TipoValor_User = TiposValor.Texto;
             txtCodigoANP.ValorPadrao_User = "0";
             labelDefault77.AutoSize = true;
             labelDefault77.AutoState_User = true;
@@ -381,7 +381,7 @@ namespace JalneRo.Cadastros.Produto
             txtCodigoBeneficioFiscal.ReadOnly = true;
             txtCodigoBeneficioFiscal.Size = new Size(77, 20);
             txtCodigoBeneficioFiscal.TabIndex = 2;
-            txtCodigoBeneficioFiscal.TipoValor_User = TiposValor.Decimal3casas;
+            txtCodigoBeneficioFiscal.TipoValor_User = TiposValor.Texto;
             txtCodigoBeneficioFiscal.ValorPadrao_User = "0";
             labelDefault91.AutoSize = true;
             labelDefault91.AutoState_User = true;
@@ -416,7 +416,7 @@ namespace JalneRo.Cadastros.Produto
             txtCEAN.ReadOnly = true;
             txtCEAN.Size = new Size(130, 20);
             txtCEAN.TabIndex = 6;
-            txtCEAN.TipoValor_User = TiposValor.Decimal3casas;
+            txtCEAN.TipoValor_User = TiposValor.Texto;
             txtCEAN.ValorPadrao_User = "0";
             txtCEANTrib.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             txtCEANTrib.AutoState_User = true;
@@ -429,7 +429,7 @@ namespace JalneRo.Cadastros.Produto
             txtCEANTrib.ReadOnly = true;
             txtCEANTrib.Size = new Size(130, 20);
             txtCEANTrib.TabIndex = 7;
-            txtCEANTrib.TipoValor_User = TiposValor.Decimal3casas;
+            txtCEANTrib.TipoValor_User = TiposValor.Texto;
             txtCEANTrib.ValorPadrao_User = "0";
             labelDefault82.AutoSize = true;
             labelDefault82.AutoState_User = true;
@@ -496,7 +496,7 @@ namespace JalneRo.Cadastros.Produto
             txtCest.ReadOnly = true;
             txtCest.Size = new Size(98, 20);
             txtCest.TabIndex = 3;
-            txtCest.TipoValor_User = TiposValor.Decimal3casas;
+            txtCest.TipoValor_User = TiposValor.Texto;
             txtCest.ValorPadrao_User = "0";
             txtCodNCM.AutoState_User = true;
             txtCodNCM.BackColor = SystemColors.Control;
@@ -508,7 +508,7 @@ namespace JalneRo.Cadastros.Produto
             txtCodNCM.ReadOnly = true;
             txtCodNCM.Size = new Size(98, 20);
             txtCodNCM.TabIndex = 0;
-            txtCodNCM.TipoValor_User = TiposValor.Decimal3casas;
+            txtCodNCM.TipoValor_User = TiposValor.Texto;
             txtCodNCM.ValorPadrao_User = "0";
             cmbOrigemIcms.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             cmbOrigemIcms.AutoState_User = true;

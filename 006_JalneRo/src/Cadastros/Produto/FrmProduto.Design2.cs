@@ -64,7 +64,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtCodigo.Size = new System.Drawing.Size(63, 20);
             this.txtCodigo.TabIndex = 0;
             this.txtCodigo.TipoValor_User = TextBoxDefault.TiposValor.Inteiro;
-            this.txtCodigo.ValorPadrao_User = "0";
+            this.txtCodigo.ValorPadrao_User = "";
             // 
             // labelDefault5
             // 
