@@ -47,5 +47,27 @@ namespace Tests.FenvoVex
                 Assert.Empty(grid.ItensSelecionados);
             }
         }
+
+        [Fact]
+        public void GradeMostraAListaNovaQueSuaFonteRecebe()
+        {
+            var tabela = new System.Data.DataTable();
+            tabela.Columns.Add("Nome");
+            tabela.Rows.Add("novo");
+            using (var frm = new Form { ShowInTaskbar = false })
+            {
+                // As the product search: the designer's source is a type with more properties than the list it is given later.
+                var grid = new GridBusca { Dock = DockStyle.Fill, AutoGenerateColumns = false };
+                var coluna = new DataGridViewTextBoxColumn { DataPropertyName = "Nome" };
+                grid.Columns.Add(coluna);
+                frm.Controls.Add(grid);
+                var fonte = new BindingSource { DataSource = typeof(System.IO.FileInfo) };
+                grid.DataSource = fonte;
+                frm.Show();
+
+                fonte.DataSource = tabela.DefaultView;
+                Assert.Equal("novo", grid.Rows[0].Cells[coluna.Index].Value);
+            }
+        }
     }
 }
