@@ -98,6 +98,18 @@ namespace Tests.JalneRo
 		}
 
 		[Fact]
+		public void Produto_AlteradoSemCodigoDeBarrasChegaAosProdutosDoProgramaPelaMovimentacao()
+		{
+			var dados = ClsDados.GetInstancia();
+			var produto = Produto("M" + _u, 1m);
+			produto.CodBarras.Clear();
+			Valor($"DELETE FROM prod_cod_barras WHERE id_produto = {produto.GetId()}; UPDATE produto SET preco_venda = 8.25 WHERE id_produto = {produto.GetId()}; SELECT 1");
+
+			dados.ExecutaUpdateByMovimentacaoProduto();
+			Assert.Equal(8.25m, ((ClsProduto)dados.Produtos.Rows.Find(produto.GetId())["Produto"]).PrecoVenda);
+		}
+
+		[Fact]
 		public void Produto_RegrasDoCadastroRecusamSemGravar()
 		{
 			var fornecedor = Fornecedor();

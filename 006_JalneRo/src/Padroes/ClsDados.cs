@@ -1169,9 +1169,8 @@ namespace JalneRo.Padroes
             string[] codBarras = null;
             long[] idCodBarras = null;
             // Barcodes come from ARRAY_AGG. In the incremental query they are not wrapped in
-            // COALESCE, so a product with no barcode yields an array with NULL elements.
-            // Converting that array throws InvalidCastException, which is treated here as "no
-            // barcodes".
+            // COALESCE, so a product with no barcode yields an array with NULL elements
+            // (skipped below; a conversion that refuses them is treated as "no barcodes").
             if (!pDr.IsDBNull(pDr.GetOrdinal("prod_cod_barras")))
             {
                 try
@@ -1628,8 +1627,8 @@ namespace JalneRo.Padroes
                 for (int c = 0; c < codBarras.Length; c++)
                 {
                     // Skips the empty strings that COALESCE puts in for products without barcodes
-                    // in the full load. In that query the matching ids are 0.
-                    if (codBarras[c].Length > 0)
+                    // in the full load (the matching ids are 0), and the NULLs of the incremental one.
+                    if (!string.IsNullOrEmpty(codBarras[c]))
                         cods.Add(new ClsProdutoCodBarras(idCodBarras[c], codBarras[c], novoProduto));
                 }
             return novoProduto;
