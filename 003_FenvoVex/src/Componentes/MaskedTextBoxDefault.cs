@@ -132,6 +132,16 @@ namespace FenvoVex.Componentes
         }
 
         /// <summary>
+        /// A null Text is an empty one, as Windows' MaskedTextBox takes it (Mono's throws on null, which
+        /// a binding to an empty column assigns).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value ?? ""; }
+        }
+
+        /// <summary>
         /// Obtém o valor do text do componente sem a mascara
         /// </summary>
         [Description("Dev: obtém o valor do text do componente sem a mascara")]
