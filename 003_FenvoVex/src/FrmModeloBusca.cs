@@ -325,7 +325,7 @@ namespace FenvoVex
             // Cancelling the close and hiding instead keeps the form instance, its filter values
             // and its grid results alive for reuse; when no search grid is found the close
             // proceeds normally.
-            if (GetDataGridViewBusca() != null)
+            if (GetDataGridViewBusca() != null && !Modal)
             {
                 // The scroll position is saved here so OnShown can restore it the next time the
                 // window is displayed.
@@ -399,7 +399,11 @@ namespace FenvoVex
             }
             if (_hideOnBtnInAlt)
             {
-                Hide();
+                // A dialog ends through its result (Mono left its owner disabled after a Hide).
+                if (Modal)
+                    DialogResult = DialogResult.OK;
+                else
+                    Hide();
             }
         }
 
