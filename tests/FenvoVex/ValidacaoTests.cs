@@ -32,6 +32,7 @@ namespace Tests.FenvoVex
         [Theory]
         [InlineData("30130-000", "30130000")]
         [InlineData("", "")]
+        [InlineData(null, "")]
         public void CampoComMascara_TextoSemMascara(string texto, string semMascara)
         {
             using (var campo = new global::FenvoVex.Componentes.MaskedTextBoxDefault { MaskDefault_User = global::FenvoVex.Componentes.MaskedTextBoxDefault.MasksDefault.Cep })

@@ -56,9 +56,11 @@ namespace GarriLor.InformacaoComplementar
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCodigo,
             this.colInformacaoComplementar});
+            this.bdsBusca.DataSource = typeof(GarriLor.InformacaoComplementar.ClsInformacaoComplementar);
             this.dtgBusca.DataSource = this.bdsBusca;
             this.dtgBusca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgBusca.Name = "dtgBusca";
+            this.dtgBusca.MultiSelect = false;
             this.dtgBusca.ReadOnly = true;
             this.dtgBusca.TabIndex = 0;
             // 

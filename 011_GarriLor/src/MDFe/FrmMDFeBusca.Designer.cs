@@ -82,9 +82,11 @@ namespace GarriLor.MDFe
             this.colSerie,
             this.colDataHoraEmissao,
             this.colSituacaoDisplay});
+            this.bdsBusca.DataSource = typeof(GarriLor.MDFe.ClsMDFe);
             this.dtgBusca.DataSource = this.bdsBusca;
             this.dtgBusca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgBusca.Name = "dtgBusca";
+            this.dtgBusca.MultiSelect = false;
             this.dtgBusca.ReadOnly = true;
             this.dtgBusca.TabIndex = 0;
             // 

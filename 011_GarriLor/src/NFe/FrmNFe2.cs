@@ -547,7 +547,6 @@ namespace GarriLor.NFe
             this.uscBuscaNaturezaOperacao.ReadOnly_User = true;
             this.uscBuscaNaturezaOperacao.Size = new System.Drawing.Size(354, 22);
             this.uscBuscaNaturezaOperacao.TabIndex = 3;
-            this.uscBuscaNaturezaOperacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
             this.uscBuscaNaturezaOperacao.Visualizar_User += new System.EventHandler(this.uscBuscaNaturezaOperacao_Visualizar_User);
             this.uscBuscaNaturezaOperacao.Limpar_User += new System.EventHandler(this.uscBuscaNaturezaOperacao_Limpar_User);
             // 

@@ -319,10 +319,12 @@ namespace GarriLor.NFe
             this.dtgNFe.AutoGenerateColumns = false;
             this.dtgNFe.AutoState_User = true;
             this.dtgNFe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.modeloDataGridViewTextBoxColumn, this.numeroNFeDisplayDataGridViewTextBoxColumn, this.Serie, this.nomeDisplayDestinatarioDataGridViewTextBoxColumn, this.dataEmissaoDataGridViewTextBoxColumn, this.situacaoNFeStringDataGridViewTextBoxColumn, this.cFOPNaturezaOperacaoDataGridViewTextBoxColumn, this.valorTotalDataGridViewTextBoxColumn, this.colVersao });
+            this.bdsNFe.DataSource = typeof(GarriLor.NFe.ClsNFe);
             this.dtgNFe.DataSource = this.bdsNFe;
             this.dtgNFe.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgNFe.EnabledAnteriorBusca = false;
             this.dtgNFe.Name = "dtgNFe";
+            this.dtgNFe.MultiSelect = false;
             this.dtgNFe.ReadOnly = true;
             this.dtgNFe.TabIndex = 0;
             this.gbxFiltros.Size = new System.Drawing.Size(690, 118);

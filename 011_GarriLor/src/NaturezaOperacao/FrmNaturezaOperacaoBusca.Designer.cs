@@ -76,9 +76,11 @@ namespace GarriLor.NaturezaOperacao
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCfopDisplay,
             this.colDescricao});
+            this.bdsBusca.DataSource = typeof(GarriLor.NaturezaOperacao.ClsNaturezaOperacao);
             this.dtgBusca.DataSource = this.bdsBusca;
             this.dtgBusca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgBusca.Name = "dtgBusca";
+            this.dtgBusca.MultiSelect = false;
             this.dtgBusca.ReadOnly = true;
             this.dtgBusca.TabIndex = 0;
             // 

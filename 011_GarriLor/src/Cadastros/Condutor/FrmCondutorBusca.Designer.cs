@@ -87,9 +87,11 @@ namespace GarriLor.Cadastros.Condutor
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCpfCnpj,
             this.colNome});
+            this.bdsBusca.DataSource = typeof(GarriLor.Cadastros.Condutor.ClsCondutor);
             this.dtgBusca.DataSource = this.bdsBusca;
             this.dtgBusca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgBusca.Name = "dtgBusca";
+            this.dtgBusca.MultiSelect = false;
             this.dtgBusca.ReadOnly = true;
             this.dtgBusca.TabIndex = 0;
             // 

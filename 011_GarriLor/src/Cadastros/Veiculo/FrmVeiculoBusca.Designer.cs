@@ -90,9 +90,11 @@ namespace GarriLor.Cadastros.Veiculo
             this.colCodigoInterno,
             this.colPlaca,
             this.colNomeTransportadora});
+            this.bdsBusca.DataSource = typeof(GarriLor.Cadastros.Veiculo.ClsVeiculo);
             this.dtgBusca.DataSource = this.bdsBusca;
             this.dtgBusca.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgBusca.Name = "dtgBusca";
+            this.dtgBusca.MultiSelect = false;
             this.dtgBusca.ReadOnly = true;
             this.dtgBusca.TabIndex = 0;
             // 
