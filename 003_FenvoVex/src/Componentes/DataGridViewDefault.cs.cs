@@ -47,6 +47,7 @@ namespace FenvoVex.Componentes
         private string _nomeCompleto;
         private IConfigGrid _configGridDefault = null;
         private FrmDefault _frmParent = null;
+        private BindingSource _fonteDados;
 
         [DefaultValue(true)]
         [Browsable(true)]
@@ -329,6 +330,27 @@ namespace FenvoVex.Componentes
             return _borda;
         }
 
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (_fonteDados != null)
+                _fonteDados.DataSourceChanged -= FonteDados_DataSourceChanged;
+            _fonteDados = DataSource as BindingSource;
+            if (_fonteDados != null)
+                _fonteDados.DataSourceChanged += FonteDados_DataSourceChanged;
+            base.OnDataSourceChanged(e);
+        }
+
+        /// <summary>
+        /// Mono's grid keeps each column's place among the properties of the first list its BindingSource gave it and does not
+        /// take a new list's properties (the product search's cells failed to paint): the grid binds again to the same source.
+        /// </summary>
+        private void FonteDados_DataSourceChanged(object sender, EventArgs e)
+        {
+            object fonte = DataSource;
+            DataSource = null;
+            DataSource = fonte;
+        }
+
         /// <summary>
         /// Handlers run before base processing, with null event args.
         /// </summary>
@@ -436,6 +458,25 @@ namespace FenvoVex.Componentes
             // rebind.
             _firstDisplayedScrollingRowIndex = FirstDisplayedScrollingRowIndex;
             base.OnScroll(e);
+        }
+
+        private BindingSource _fonteObservada;
+
+        /// <summary>
+        /// A binding source given another list rebinds the columns, as .NET's grid does on that metadata change (Mono's
+        /// binds them only when its own source is set, and then painted a column index of the former list's properties).
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (_fonteObservada != null) _fonteObservada.DataSourceChanged -= FonteObservada_DataSourceChanged;
+            _fonteObservada = DataSource as BindingSource;
+            if (_fonteObservada != null) _fonteObservada.DataSourceChanged += FonteObservada_DataSourceChanged;
+            base.OnDataSourceChanged(e);
+        }
+
+        private void FonteObservada_DataSourceChanged(object sender, EventArgs e)
+        {
+            base.OnBindingContextChanged(EventArgs.Empty);
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -564,6 +605,28 @@ namespace FenvoVex.Componentes
                 }
                 textBox.Focus();
                 textBox.SelectAll();
+            }
+        }
+
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            // Mono parses a cell's text with its value type's converter alone, also when no edit is in progress; Windows
+            // takes a number in any style of the cell's culture (the till's "R$ 15,90"): the text cells parse so.
+            if (e.Column.CellTemplate != null && e.Column.CellTemplate.GetType() == typeof(DataGridViewTextBoxCell))
+                e.Column.CellTemplate = new CelulaTexto();
+            base.OnColumnAdded(e);
+        }
+
+        private class CelulaTexto : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                // a bound column's type stays object under Mono: the value's own type tells it
+                Type tipo = ValueType == null || ValueType == typeof(object) ? Value?.GetType() : Nullable.GetUnderlyingType(ValueType) ?? ValueType;
+                if (formattedValue is string texto && (tipo == typeof(decimal) || tipo == typeof(double))
+                    && decimal.TryParse(texto, System.Globalization.NumberStyles.Any, cellStyle?.FormatProvider ?? System.Globalization.CultureInfo.CurrentCulture, out decimal valor))
+                    return Convert.ChangeType(valor, tipo);
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
         }
 

@@ -1,4 +1,4 @@
-using JalneRo.Padroes;
+﻿using JalneRo.Padroes;
 using Npgsql;
 using System;
 using System.Collections.Generic;
