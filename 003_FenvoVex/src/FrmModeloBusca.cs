@@ -258,17 +258,6 @@ namespace FenvoVex
             }
         }
 
-        protected override void OnLoad(EventArgs e)
-        {
-            // Mono scales the anchored boxes again at each inherited designer level, past the
-            // form's scaled client: they are fitted to it here, with the results above the
-            // OK/Sair panel.
-            gbxFiltros.Width = ClientSize.Width - 2 * gbxFiltros.Left;
-            gbxResultadosBusca.Width = ClientSize.Width - 2 * gbxResultadosBusca.Left;
-            gbxResultadosBusca.Height = pnlDefault.Top - gbxFiltros.Top - gbxResultadosBusca.Top;
-            base.OnLoad(e);
-        }
-
         protected override void OnVisibleChanged(EventArgs e)
         {
             if (Owner != null)
