@@ -66,6 +66,16 @@ namespace FenvoVex.Componentes
             }
         }
 
+        /// <summary>
+        /// A date bound to Text (a payment condition's fixed first instalment) is read in the
+        /// culture's own forms, as on Windows; Mono's picker took only its long-date pattern.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture); }
+        }
+
         public DateTimePickerDefault()
         {
             this.CausesValidation = true;
