@@ -413,6 +413,16 @@ namespace Tests.JalneRo
 			lido.Delete();
 		}
 
+		/// <summary>The price-check settings screen opens on the row a new installation ships and saves its password.</summary>
+		[Fact]
+		public void ConfigBuscaPreco_LinhaSemeadaSalvaASenha()
+		{
+			var config = global::JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco.ClsConfigBuscaPreco.Get();
+			config.Senha = "4321";
+			config.Update();
+			Assert.Equal("4321", global::JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco.ClsConfigBuscaPreco.Get().Senha);
+		}
+
 		/// <summary>The negotiation settings as a new installation seeds them save a changed option (their ticket and group-lines checks pass).</summary>
 		[Fact]
 		public void ConfigNegociacao_LinhaSemeadaSalvaUmaOpcaoAlterada()
