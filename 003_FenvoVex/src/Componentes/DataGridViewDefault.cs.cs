@@ -460,25 +460,6 @@ namespace FenvoVex.Componentes
             base.OnScroll(e);
         }
 
-        private BindingSource _fonteObservada;
-
-        /// <summary>
-        /// A binding source given another list rebinds the columns, as .NET's grid does on that metadata change (Mono's
-        /// binds them only when its own source is set, and then painted a column index of the former list's properties).
-        /// </summary>
-        protected override void OnDataSourceChanged(EventArgs e)
-        {
-            if (_fonteObservada != null) _fonteObservada.DataSourceChanged -= FonteObservada_DataSourceChanged;
-            _fonteObservada = DataSource as BindingSource;
-            if (_fonteObservada != null) _fonteObservada.DataSourceChanged += FonteObservada_DataSourceChanged;
-            base.OnDataSourceChanged(e);
-        }
-
-        private void FonteObservada_DataSourceChanged(object sender, EventArgs e)
-        {
-            base.OnBindingContextChanged(EventArgs.Empty);
-        }
-
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             if (RowCount > 0)
