@@ -191,6 +191,35 @@ namespace Tests.JalneRo
 		}
 
 		[Fact]
+		public void NotaEntradaDoXmlRelacionaProdutoDoFornecedorENaoDeixaLeitorAberto()
+		{
+			var produto = Produto(_banco, "Arroz NF-e T4", 0m);
+			string cnpj = "9" + DateTime.Now.Ticks.ToString().Substring(5, 13);
+			long idFornecedor = Convert.ToInt64(Escalar(_banco, @"INSERT INTO fornecedor (fornecedor_codigo, razao_social, nome_fantasia, cpf_cnpj, inativo, tipo_contribuinte)
+				VALUES ((SELECT COALESCE(MAX(fornecedor_codigo), 0) + 1 FROM fornecedor), 'Atacado T4', 'Atacado T4', @c, false, 9) RETURNING id_fornecedor", ("c", cnpj)));
+			Escalar(_banco, "INSERT INTO produto_fornecedor (id_produto, id_fornecedor, codigo, unidade, qtd_produto) VALUES (@p, @f, 'A100', 'UN', 1)",
+				("p", produto.GetId()), ("f", idFornecedor));
+			string chave = "3126121122233300018155001000001234100001234" + (DateTime.Now.Ticks % 10);
+			// the program's NF-e framework, as the main window registers it (a GarriLor test may leave its own)
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			var nota = new global::JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull();
+
+			nota.LerXmlNFe(@"<nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe""><NFe><infNFe Id=""NFe" + chave + @""">
+				<ide><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>1234</nNF><dhEmi>2026-12-13T10:00:00-03:00</dhEmi></ide>
+				<emit><CNPJ>" + cnpj + @"</CNPJ><xNome>Atacado T4</xNome></emit>
+				<det nItem=""1""><prod><cProd>A100</cProd><cEAN>SEM GTIN</cEAN><xProd>ARROZ</xProd><NCM>10063021</NCM><CFOP>5102</CFOP><uCom>UN</uCom>
+				<qCom>10</qCom><vUnCom>18</vUnCom><vProd>180.00</vProd></prod><imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST></ICMS00></ICMS></imposto></det>
+				</infNFe></NFe></nfeProc>");
+
+			Assert.Equal(idFornecedor, nota.Emitente.GetId());
+			Assert.Equal(produto.GetId(), nota.Itens.Single().GetProduto().GetId());
+			// the import's own check for a note already entered, twice on the shared connection
+			Assert.Null(global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada.Get(chave));
+			Assert.Null(global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada.Get(chave));
+		}
+
+		[Fact]
 		public void CompraSemFornecedorOuSemItensNaoSalva()
 		{
 			var compra = new ClsCompraFull();

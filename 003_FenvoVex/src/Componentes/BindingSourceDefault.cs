@@ -94,9 +94,29 @@ namespace FenvoVex.Componentes
         /// <summary>
         /// A change that fills an empty list: Mono's CurrencyManager leaves the position at -1 (.NET moves it to the first
         /// item) and its child lists read Current on the metadata change that comes first, so the bound lists take the
-        /// items (a reset) and the position moves to the first item before that change, or after the reset.
+        /// items (a reset) and the position moves to the first item before that change, or after the reset. Mono's Binding
+        /// also writes a control's new value back to the source while pushing it (.NET does not), so the bindings are filled
+        /// with that write-back off.
         /// </summary>
         protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            var bindings = new List<Binding>();
+            if (CurrencyManager != null) // null while the base constructor lists its source
+                foreach (Binding binding in CurrencyManager.Bindings)
+                    if (binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                        bindings.Add(binding);
+            bindings.ForEach(it => it.DataSourceUpdateMode = DataSourceUpdateMode.Never);
+            try
+            {
+                PreencherBindings(e);
+            }
+            finally
+            {
+                bindings.ForEach(it => it.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged);
+            }
+        }
+
+        private void PreencherBindings(ListChangedEventArgs e)
         {
             if (DataMember == "" && _dataMember != null && DataSource != null
                 && ListBindingHelper.GetListItemProperties(DataSource).Find(_dataMember, false) != null)

@@ -161,13 +161,13 @@ namespace FenvoVex.Componentes
                         }
                         else
                         {
-                            Text = value;
+                            Text = value ?? "";
                             AtualizarMascaraCpfCnpj(0);
                         }
                     }
                     else
                     {
-                        Text = value;
+                        Text = value ?? ""; // Mono's MaskedTextBox refuses a null Text
                     }
                     executandoTextSemMascara_User = false;
                 }

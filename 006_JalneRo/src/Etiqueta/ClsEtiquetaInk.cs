@@ -690,6 +690,7 @@ namespace JalneRo.Etiqueta
                     reader.IsDBNull(reader.GetOrdinal("largura_imagem_cod_barras")) ? 0 : reader.GetDecimal(reader.GetOrdinal("largura_imagem_cod_barras"))));
             }
 
+            reader.Close();
             return retorno;
         }
     }

@@ -14,7 +14,7 @@ namespace JalneRo.Cadastros.ProdutoFornecedor
     public class ClsProdutoFornecedor : IDataTreatment
     {
         private long _id;
-        private readonly ClsProduto _produto;
+        private ClsProduto _produto;
         private readonly ClsFornecedor _fornecedor;
         private string _codigo;
         private string _codBarras;
@@ -327,13 +327,16 @@ namespace JalneRo.Cadastros.ProdutoFornecedor
 
             Npgsql.NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(c);
 
+            var idsProduto = new List<long>();
             while (dr.Read())
             {
-                // Each row calls ClsProduto.GetById, so reading N links costs N additional product
-                // lookups.
+                // Each link's product is read by ClsProduto.GetById once the reader is closed (the
+                // shared connection runs one command at a time), so reading N links costs N additional
+                // product lookups.
+                idsProduto.Add(dr.GetInt64(dr.GetOrdinal("id_produto")));
                 l.Add(new ClsProdutoFornecedor(
                     dr.GetInt64(dr.GetOrdinal("id_produto_fornecedor")),
-                    JalneRo.Cadastros.Produto.ClsProduto.GetById(dr.GetInt64(dr.GetOrdinal("id_produto"))),
+                    new JalneRo.Cadastros.Produto.ClsProduto(),
                     pFornecedor != null ? pFornecedor : new ClsFornecedor(dr.GetInt64(dr.GetOrdinal("id_fornecedor")),
                         dr.GetInt64(dr.GetOrdinal("fornecedor_codigo")),
                         dr.GetBoolean(dr.GetOrdinal("inativo")),
@@ -345,6 +348,9 @@ namespace JalneRo.Cadastros.ProdutoFornecedor
                         dr.GetDecimal(dr.GetOrdinal("qtd_produto")),
                         dr.IsDBNull(dr.GetOrdinal("codigo_barra")) ? null : dr.GetString(dr.GetOrdinal("codigo_barra")), true));
             }
+            dr.Close();
+            for (int i = 0; i < l.Count; i++)
+                l[i]._produto = JalneRo.Cadastros.Produto.ClsProduto.GetById(idsProduto[i]);
 
             return l;
         }

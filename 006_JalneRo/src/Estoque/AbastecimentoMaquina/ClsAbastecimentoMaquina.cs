@@ -135,6 +135,7 @@ namespace JalneRo.Estoque.AbastecimentoMaquina
                                                      dr.GetDateTime(dr.GetOrdinal("data_abastecimento")),
                                                      dr.IsDBNull(dr.GetOrdinal("obs")) ? "" : dr.GetString(dr.GetOrdinal("obs"))));
 
+            dr.Close();
             return list;
         }
         #endregion

@@ -406,6 +406,7 @@ namespace JalneRo.Estoque.Compra
                 ));
             }
 
+            result.Close();
             return vetorRetorno;
         }
 

@@ -833,6 +833,7 @@ namespace JalneRo.Estoque.Compra
                 AddItem(new ClsCompraItem(0, this, prd, prd.PrecoCusto, dr.GetDecimal(dr.GetOrdinal("qtd")), null, 0, 0, 0, false, 0, 0, 0, 0, prd.GetAliquotaICMSEfetivaProdOuPadrao(), prd.GetPercentualReducaoBCICMSEntradaProdOuPadrao(), null, null, 0, 0));
             }
 
+            dr.Close();
             if (conn != null)
                 conn.Close();
 

@@ -104,6 +104,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
                                                                                                                  dr.GetDateTime(dr.GetOrdinal("data_hora")),
                                                                                                                  dr.IsDBNull(dr.GetOrdinal("razao_social")) ? null : dr.GetString(dr.GetOrdinal("razao_social"))));
             }
+            dr.Close();
             return l;
         }
 

@@ -689,6 +689,7 @@ namespace JalneRo.Estoque.NotaEntrada
                                                      leitura.GetDecimal(leitura.GetOrdinal("valor_total")),
                                                      leitura.GetBoolean(leitura.GetOrdinal("finalizada"))));
             }
+            leitura.Close();
             return listaNotas;
         }
 

@@ -96,6 +96,7 @@ namespace JalneRo.Estoque.NotaEntrada.ObsContribuinte
                     dr.GetString(dr.GetOrdinal("obs")),
                     pOwner));
             }
+            dr.Close();
             return obsList;
         }
         #endregion

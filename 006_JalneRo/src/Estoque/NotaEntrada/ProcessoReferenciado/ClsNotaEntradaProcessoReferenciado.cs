@@ -105,6 +105,7 @@ namespace JalneRo.Estoque.NotaEntrada.ProcessoReferenciado
                     ClsNotaFiscalProcessoReferenciadoOrigem.Get(dr.GetInt32(dr.GetOrdinal("origem"))),
                     pOwner));
             }
+            dr.Close();
             return processos;
         }
 

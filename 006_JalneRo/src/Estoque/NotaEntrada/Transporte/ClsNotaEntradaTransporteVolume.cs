@@ -141,6 +141,7 @@ namespace JalneRo.Estoque.NotaEntrada.Transporte
                                                         pOwner));
                 }
             }
+            dr.Close();
             return volumes;
         }
         #endregion

@@ -745,6 +745,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
                 );
             }
 
+            reader.Close();
             return lista;
         }
 
