@@ -438,6 +438,29 @@ namespace FenvoVex.Componentes
             base.OnScroll(e);
         }
 
+        /// <summary>
+        /// Mono's grid maps its columns to the list's properties only when it is bound (.NET maps them again when they
+        /// change): a source whose properties change (a child source that takes its member once its parent is filled)
+        /// binds the grid again.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (DataSource is BindingSource fonte)
+            {
+                fonte.ListChanged -= Fonte_ListChanged;
+                fonte.ListChanged += Fonte_ListChanged;
+            }
+            base.OnDataSourceChanged(e);
+        }
+
+        private void Fonte_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (sender != DataSource || e.ListChangedType < ListChangedType.PropertyDescriptorAdded)
+                return;
+            DataSource = null;
+            DataSource = sender;
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             if (RowCount > 0)

@@ -253,6 +253,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                         }
                     }
                 }
+                dr.Close();
 
 
                 cmd = new NpgsqlCommand(
@@ -358,6 +359,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                         }
                     }
                 }
+                dr.Close();
 
 
                 cmd = new NpgsqlCommand(
@@ -402,6 +404,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                         }
                     }
                 }
+                dr.Close();
 
 
                 cmd = new NpgsqlCommand(
@@ -448,6 +451,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                         }
                     }
                 }
+                dr.Close();
 
 
                 cmd = new NpgsqlCommand(
@@ -490,6 +494,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                         }
                     }
                 }
+                dr.Close();
 
 
                 #region Exceção de diferenças de cadastros.
@@ -535,6 +540,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                             dr.IsDBNull(dr.GetOrdinal("cst_csosn_cadastro")) ? null
                             : ClsSitTribIcms.GetByCstCsosn(dr.GetString(dr.GetOrdinal("cst_csosn_cadastro")))));
                 }
+                dr.Close();
 
                 // Lista com todos os fornecedores das exceções por diferenças de cadastros.
                 if (_excecoesDifCadastros.Any(it => it.Fornecedor != null))
@@ -554,6 +560,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada
                 return true;
             }
 
+            dr.Close();
             return false;
         }
 
