@@ -47,7 +47,6 @@ namespace FenvoVex.Componentes
         private string _nomeCompleto;
         private IConfigGrid _configGridDefault = null;
         private FrmDefault _frmParent = null;
-        private BindingSource _fonteDados;
 
         [DefaultValue(true)]
         [Browsable(true)]
@@ -328,27 +327,6 @@ namespace FenvoVex.Componentes
         public BorderDefault GetBorda()
         {
             return _borda;
-        }
-
-        protected override void OnDataSourceChanged(EventArgs e)
-        {
-            if (_fonteDados != null)
-                _fonteDados.DataSourceChanged -= FonteDados_DataSourceChanged;
-            _fonteDados = DataSource as BindingSource;
-            if (_fonteDados != null)
-                _fonteDados.DataSourceChanged += FonteDados_DataSourceChanged;
-            base.OnDataSourceChanged(e);
-        }
-
-        /// <summary>
-        /// Mono's grid keeps each column's place among the properties of the first list its BindingSource gave it and does not
-        /// take a new list's properties (the product search's cells failed to paint): the grid binds again to the same source.
-        /// </summary>
-        private void FonteDados_DataSourceChanged(object sender, EventArgs e)
-        {
-            object fonte = DataSource;
-            DataSource = null;
-            DataSource = fonte;
         }
 
         /// <summary>
