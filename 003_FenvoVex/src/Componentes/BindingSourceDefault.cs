@@ -98,6 +98,11 @@ namespace FenvoVex.Componentes
         /// </summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
+            // Mono's Binding constructor drops its formattingEnabled argument, which the designer passes as true: a value
+            // the source refuses then reaches OnBindingComplete, as in .NET, instead of breaking off the whole push
+            if (CurrencyManager != null)
+                foreach (Binding binding in CurrencyManager.Bindings)
+                    binding.FormattingEnabled = true;
             if (DataMember == "" && _dataMember != null && DataSource != null
                 && ListBindingHelper.GetListItemProperties(DataSource).Find(_dataMember, false) != null)
             {
@@ -115,6 +120,17 @@ namespace FenvoVex.Componentes
         }
 
         /// <summary>
+        /// Mono reads a control back while its binding writes it, which .NET never does: the value read is then the source's own
+        /// </summary>
+        private static bool EcoDaFonte(Binding pBinding)
+        {
+            PropertyDescriptor fonte = pBinding.BindingManagerBase?.GetItemProperties().Find(pBinding.BindingMemberInfo.BindingField, true);
+            PropertyDescriptor controle = TypeDescriptor.GetProperties(pBinding.Control).Find(pBinding.PropertyName, true);
+            return fonte != null && controle != null && pBinding.BindingMemberInfo.BindingPath == "" && pBinding.BindingManagerBase.Current != null
+                && Equals(fonte.GetValue(pBinding.BindingManagerBase.Current), controle.GetValue(pBinding.Control));
+        }
+
+        /// <summary>
         /// Executado ao completar o binding
         /// </summary>
         protected override void OnBindingComplete(BindingCompleteEventArgs e)
@@ -125,6 +141,8 @@ namespace FenvoVex.Componentes
                     MessageBox.Show(e.ErrorText, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 case BindingCompleteState.Exception:
+                    if (e.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && EcoDaFonte(e.Binding))
+                        break;
                     // These messages are compared as text, so they are ignored only when the
                     // runtime reports them in this language; other exceptions show a warning.
                     if (e.Exception.Message == "Seqüência de entrada não estava em um formato incorreto." ||

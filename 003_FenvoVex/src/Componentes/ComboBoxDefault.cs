@@ -426,6 +426,16 @@ namespace FenvoVex.Componentes
             AtualizaBackColor();
         }
 
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+
+            // Mono writes an OnPropertyChanged binding only through a "<Property>Changed" event, which SelectedItem has not; .NET writes it on validation
+            foreach (Binding binding in DataBindings)
+                if (binding.PropertyName == "SelectedItem" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                    binding.WriteValue();
+        }
+
         #endregion
         #region Propriedades Browsable(true)
 

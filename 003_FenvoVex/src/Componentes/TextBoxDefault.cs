@@ -149,10 +149,11 @@ namespace FenvoVex.Componentes
             TipoFloat = Decimal, Double = Decimal, _double = Decimal, Percentual = Decimal, Percentual3Decimais = Decimal, ValorZero_a_999_Com_2_Decimais = Decimal, Quantidade4Casas = Decimal, ValorQuantidadeEstoque = Decimal,
             inteiro = Inteiro, Integro = Inteiro, Integer = Inteiro, INT = Inteiro, Int = Inteiro, V_INT = Inteiro, Int16 = Inteiro, UInt32 = Inteiro, Byte = Inteiro, InteiroLongo = Inteiro, InteiroPositivo = Inteiro, Inteiro_Com_Sinal = Inteiro, ValorInteiro_Positivo_Negativo = Inteiro,
             NumeroInteiro = Inteiro, Numero_Inteiro = Inteiro, NumeroInt = Inteiro, NumInt = Inteiro, Tipo_Numerico_Inteiro = Inteiro, SOMENTE_INTEIRO = Inteiro, SomenteNumeroInteiroPositivo = Inteiro, txtNumeroNatural = Inteiro, QtdItens = Inteiro,
-            numerico = Numerico, Numero = Numerico, tvNUMERO = Numerico, _Numeros = Numerico, NumericoSemSeparadorMilhar = Numerico, NumericoSemVirgula = Numerico, Digito = Numerico, NCM = Numerico, Cep = Numerico, CNPJ_COMPLETO = Numerico,
+            numerico = Numerico, Numero = Numerico, tvNUMERO = Numerico, _Numeros = Numerico, NumericoSemSeparadorMilhar = Numerico, NumericoSemVirgula = Numerico, Digito = Numerico, NCM = Numerico, CNPJ_COMPLETO = Numerico,
             EMail = Email, EmailCaixaBaixa = Email,
             PESQUISA_CODIGO = Numerico,
             VALOR_AUTO = Indefinido,
+            Cep = Indefinido, // the slip screen gives it to names, situations, instructions and values alike
             #endregion
         }
         #endregion

@@ -1,5 +1,6 @@
 using FenvoVex.Componentes.Behaviors.ContextMenuStrip;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -46,6 +47,25 @@ namespace FenvoVex.Componentes
             _contextMenuStripBehavior = new ClsContextMenuStripBehaviorDefault(this);
 
             BackColor = System.Drawing.Color.Transparent;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            // Mono lays every right-aligned item of a vertical stack over the same bottom row, where .NET stacks them upwards
+            // from the bottom: they are stacked from the top in the order .NET shows them
+            List<ToolStripItem> direita = Items.Cast<ToolStripItem>().Where(i => i.Alignment == ToolStripItemAlignment.Right).Reverse().ToList();
+            if (LayoutStyle == ToolStripLayoutStyle.VerticalStackWithOverflow && direita.Count > 0)
+            {
+                SuspendLayout();
+                foreach (ToolStripItem item in direita)
+                {
+                    Items.Remove(item);
+                    item.Alignment = ToolStripItemAlignment.Left;
+                    Items.Add(item);
+                }
+                ResumeLayout(false);
+            }
+            base.OnLayout(e);
         }
 
         protected override void OnItemAdded(ToolStripItemEventArgs e)

@@ -335,6 +335,7 @@ namespace QualaRio.Boleto.Remessa
                         new List<ClsBoleto>(), null
                         );
                 }
+                dr.Close();
                 if (result != null) result.GetBoletosByRemessa();
                 return result;
             }

@@ -168,7 +168,7 @@ namespace JalneRo.Comercial.OS.Situacao
                     _ler.GetBoolean(_ler.GetOrdinal("aprovada"))
                 ));
             }
-            // The reader is not closed here, unlike the service type listing.
+            _ler.Close();
             return _lista;
         }
 
