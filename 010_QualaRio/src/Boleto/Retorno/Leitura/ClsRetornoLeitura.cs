@@ -196,8 +196,7 @@ namespace QualaRio.Boleto.Retorno.Leitura
 
                 foreach (String s in arquivos)
                 {
-                    String[] paths = s.Split('\\');
-                    String arquivo = paths[paths.Length - 1];
+                    String arquivo = Path.GetFileName(s);
                     String caminho = localDestinoArquivos + "\\" + arquivo;
 
                     try
