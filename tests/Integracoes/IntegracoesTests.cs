@@ -11,6 +11,17 @@ using JalneRo.AppEntregador.DataContracts;
 using JalneRo.AppEntregador.Enum;
 using BuscaProduto;
 using ConsultaCep;
+using ContaDigital;
+using IMarket;
+using JalneRo.Padroes.IntegracaoDelivery.IMarket.Config;
+using JalneRo.Padroes.IntegracaoDelivery.IMarket.Sync;
+using OrdemPagamento;
+using JalneRo.Administrativo.Parametrizacoes.ConfigOrdemPagamento;
+using JalneRo.OrdemPagamento;
+using JalneRo.OrdemPagamento.DataContracts;
+using JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital;
+using JalneRo.ContaDigital.DataContracts.ContaDigitalCriarCobranca;
+using JalneRo.ContaDigital.Enums;
 using FenvoVex.Componentes.Controles.Endereco;
 using Geocodificacao;
 using JalneRo.Cadastros.Cidade;
@@ -216,6 +227,94 @@ namespace Tests.Integracoes
 
 				Assert.Null(geo.Get(new ClsEndereco("Rua Inexistente", "9", null, "Centro", ClsCidade.Get(3550308), null, null, null, null)).Latitude);
 				Assert.Contains("REQUEST_DENIED", Assert.ThrowsAny<Exception>(() => new ClsGeoLocalizacaoHttpClient("outra").ValidateApiKey()).Message);
+			}
+		}
+
+		[Fact]
+		public void ContaDigital_CodigoDoPainelAtivaOAplicativoEACobrancaPixCifradaSoECanceladaPendente()
+		{
+			using (var conta = new ClsServidorContaDigital())
+			{
+				conta.Iniciar();
+				var api = new ClsContaDigitalApi();
+				string pagina;
+				using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+					pagina = web.DownloadString(api.ContaDigitalPainelUrl(true));
+				Assert.Contains("Código de ativação inválido", Assert.ThrowsAny<Exception>(() => api.RegistrarAplicativo("111-111")).Message);
+				var token = api.RegistrarAplicativo(Regex.Match(pagina, @"<b>(\w{3}-\w{3})</b>").Groups[1].Value);
+
+				var config = ClsConfigContaDigital.Get() ?? new ClsConfigContaDigital();
+				config.Token = token;
+				config.Upsert();
+				Func<decimal, ContaDigitalCriarCobrancaContract> cobranca = valor => new ContaDigitalCriarCobrancaContract(Guid.NewGuid().ToString(),
+					new ContaDigitalCriarCobrancaClienteContract("Maria"), "Loja", "PDV", "Atendimento", "Atendimento", "Venda", valor, true,
+					new List<ContaDigitalCriarCobrancaItemContract> { new ContaDigitalCriarCobrancaItemContract(valor, 1, "Parcela 1/1") },
+					new List<ContaDigitalCriarCobrancaPagamentoContract> { new ContaDigitalCriarCobrancaPagamentoContract("pix") }, new List<ContaDigitalCriarCobrancaDivisaoContract>());
+				var criadas = api.CriarCobranca(new List<ContaDigitalCriarCobrancaContract> { cobranca(12.5m), cobranca(30m) });
+
+				Assert.Contains("540512.50", criadas[0].Pagamentos[0].PixQrcode);
+				Assert.Equal(EnumStatusCobrancaContaDigital.Pendente, api.AtualizarCobranca(criadas[0].IdFatura).Status);
+				new WebClient().UploadString(ClsServidorContaDigital.PREFIXO_PADRAO + "faturas/" + criadas[0].IdFatura + "/pagar", "");
+				var paga = api.AtualizarCobranca(criadas[0].IdFatura);
+				Assert.Equal(EnumStatusCobrancaContaDigital.Pago, paga.Status);
+				Assert.NotNull(paga.FaturadoEm);
+				Assert.Contains("já foi paga", Assert.ThrowsAny<Exception>(() => api.CancelarCobrancas(new List<long> { criadas[0].IdFatura })).Message);
+				api.CancelarCobrancas(new List<long> { criadas[1].IdFatura });
+				Assert.Equal(EnumStatusCobrancaContaDigital.Cancelado, api.AtualizarCobranca(criadas[1].IdFatura).Status);
+			}
+		}
+
+		[Fact]
+		public void OrdemPagamento_POSVinculadoPeloCodigoRecebeAOrdemQuePagaESoAPendenteECancelada()
+		{
+			using (var servico = new ClsServidorOrdemPagamento())
+			{
+				servico.Iniciar();
+				ClsBancoDadosFixture.Executar(_banco.Database, "UPDATE dados_empresa SET nome_fantasia = 'Loja Teste' WHERE coalesce(nome_fantasia, '') = ''");
+				ClsDadosEmpresa.Destruct();
+				Func<string> codigoDoPOS = () => (string)JObject.Parse(new WebClient().UploadString(ClsServidorOrdemPagamento.PREFIXO_PADRAO + "pos/codigo", "{\"nome\": \"Balcão\"}"))["codigo"];
+				var config = new ClsConfigOrdemPagamento();
+				config.Autenticar();
+				Assert.True(config.IdEmpresa > 0);
+				Assert.Contains("não encontrado", Assert.ThrowsAny<Exception>(() => config.VincularPOS("1")).Message);
+				var pos = config.VincularPOS(codigoDoPOS());
+
+				var cliente = new ClsOrdemPagamentoHttpClient();
+				Func<decimal, ClsOrdemPagamentoContract> ordem = valor => cliente.EnviarOrdemPagamento(new ClsOrdemPagamentoContract(0, pos.IdPOS, null, DateTime.Now, null, "Maria", null, "Maria", null, null, null, null,
+					new List<ClsOrdemPagamentoItemContract> { new ClsOrdemPagamentoItemContract(0, 1, false, "Pizza", 1, 0, null, new List<ClsOrdemPagamentoSubItemContract>(), valor, 0, 0) },
+					new List<ClsOrdemPagamentoTaxaContract> { new ClsOrdemPagamentoTaxaContract(0, 0, "Serviço", 4m) }, new List<ClsOrdemPagamentoPagamentoContract>(), valor + 4m, 0, 0));
+				var paga = ordem(40m);
+				var pendente = ordem(25m);
+				new WebClient().UploadString(ClsServidorOrdemPagamento.PREFIXO_PADRAO + "pos/ordemPagamento/" + paga.Id + "/pagar", "{\"formaPagamento\": \"Cartao\", \"isCredito\": true}");
+
+				var lidas = cliente.BuscarOrdensPagamento(new List<long> { paga.Id, pendente.Id });
+				Assert.Equal((44m, true), (lidas.Single(o => o.Id == paga.Id).Pagamentos.Single().Valor, lidas.Single(o => o.Id == paga.Id).DataHoraFinalizada.HasValue));
+				Assert.Null(lidas.Single(o => o.Id == pendente.Id).DataHoraFinalizada);
+				Assert.Contains("já foi paga", Assert.ThrowsAny<Exception>(() => cliente.CancelarOrdemPagamento(paga.Id)).Message);
+				cliente.CancelarOrdemPagamento(pendente.Id);
+				Assert.Empty(cliente.BuscarOrdensPagamento(new List<long> { pendente.Id }));
+			}
+		}
+
+		[Fact]
+		public void IMarket_GrupoDoProdutoVendidoNoIntegradorChegaEGuardaOIdDoServico()
+		{
+			using (var servico = new ClsServidorIMarket("http://127.0.0.24:24086/"))
+			{
+				servico.Iniciar();
+				ClsConfigKeyValue.SetValue("url_base_imarket", "http://127.0.0.24:24086/", null);
+				ClsConfigKeyValue.SetValue("token_imarket", "token-local", null);
+				var grupo = _banco.Consultar("INSERT INTO prod_grupo (descricao) VALUES ('Mercearia iMarket') RETURNING id_prod_grupo");
+				var subgrupo = _banco.Consultar("INSERT INTO prod_subgrupo (id_prod_grupo, descricao) VALUES (" + grupo + ", 'Grãos') RETURNING id_prod_subgrupo");
+				_banco.Consultar("INSERT INTO prod_grupo (descricao) VALUES ('Fora do iMarket') RETURNING 0");
+				_banco.Consultar("INSERT INTO produto (descricao, id_prod_subgrupo, vendido_no_integrador) VALUES ('Arroz iMarket', " + subgrupo + ", true) RETURNING 0");
+
+				var config = new ClsIMarketConfig();
+				using (var sync = new ClsGrupoSync(config)) sync.Sync();
+
+				var departamento = servico.Registros["Departamento"].Single();
+				Assert.Equal("Mercearia iMarket", (string)departamento["nome"]);
+				Assert.Equal((long)departamento["id"], _banco.Consultar("SELECT id_grupo_imarket FROM prod_grupo WHERE id_prod_grupo = " + grupo));
 			}
 		}
 	}

@@ -288,6 +288,57 @@ namespace Tests.JalneRo
 			Assert.NotNull(ClsPerfilRequisitos.GetInstancia());
 		}
 
+		/// <summary>
+		/// The first-steps panel the main window fills at login, with every environment on: each step's check runs on the
+		/// shared connection (the service-order statuses once left their reader open), and the service-charge step lists a
+		/// charge limited to today's hours through its time-of-day columns and reads them back.
+		/// </summary>
+		[Fact]
+		public void ConfiguracoesIniciais_EtapasDeTodosOsAmbientesVerificamNoLogin()
+		{
+			var configGeral = global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia();
+			var ambientes = configGeral.AmbientesCustomizaveisHabilitados;
+			object id = _banco.Consultar("INSERT INTO config_taxa_servico (nome, valor, percentual_ou_valor, habilitar_configuracao_taxa_semanal) VALUES ('Taxa " + _sufixo + "', 10, true, true) RETURNING id_config_taxa_servico");
+			_banco.Consultar("INSERT INTO config_taxa_servico_semanal (id_config_taxa_servico, dia_da_semana, habilitado, hora_inicial, hora_final) VALUES (" + id + ", EXTRACT(DOW FROM CURRENT_DATE), true, '00:00', '23:59') RETURNING 0");
+			try
+			{
+				global::JalneRo.Padroes.ClsDados.GetInstancia(); // loaded at login, before the panel
+				configGeral.AmbientesCustomizaveisHabilitados = Enum.GetValues(typeof(global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis)).Cast<global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis>().ToList();
+				var concluidas = global::JalneRo.PrimeirosPassos.EtapasConfiguracoesIniciais.ClsEtapa.GetEtapas().ToDictionary(e => e.GetType().Name, e => e.VerificaEtapaConcluida());
+				Assert.True(concluidas["ClsEtapaTaxasServico"]);
+			}
+			finally
+			{
+				configGeral.AmbientesCustomizaveisHabilitados = ambientes;
+				_banco.Consultar("DELETE FROM config_taxa_servico_semanal WHERE id_config_taxa_servico = " + id + " RETURNING 0");
+				_banco.Consultar("DELETE FROM config_taxa_servico WHERE id_config_taxa_servico = " + id + " RETURNING 0");
+			}
+		}
+
+		/// <summary>
+		/// The screens the technician's and the attendant's logins open (FrmLogin.IniciaTelaPrincipal): the service order
+		/// starts on the default status and service type of its settings, and the attendance shows its bound totals.
+		/// </summary>
+		[Fact]
+		public void Perfis_TelasDoTecnicoEDoAtendenteAbremComSeusPadroes()
+		{
+			_banco.Consultar("INSERT INTO os_situacao (situacao, aprovada) VALUES ('Aberta " + _sufixo + "', false), ('Encerrada " + _sufixo + "', true) RETURNING 0");
+			_banco.Consultar("INSERT INTO os_tipo_atendimento (tipo_atendimento) VALUES ('Balcão " + _sufixo + "') RETURNING 0");
+			_banco.Consultar("UPDATE config_os SET id_os_situacao_padrao = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Aberta " + _sufixo + "'), " +
+				"id_os_situacao_aprovada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada " + _sufixo + "'), id_os_situacao_encerrada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada " + _sufixo + "'), " +
+				"id_os_tipo_atendimento_padrao = (SELECT id_os_tipo_atendimento FROM os_tipo_atendimento WHERE tipo_atendimento = 'Balcão " + _sufixo + "') RETURNING 0");
+			ClsJalneRoBanco.Apontar(_banco);
+			global::JalneRo.Padroes.ClsDados.GetInstancia();
+			global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia().AmbientesCustomizaveisHabilitados = Enum.GetValues(typeof(global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis)).Cast<global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis>().ToList();
+			ClsConfig.Usuario = NovoUsuario(EnumPerfilUsuario.Tecnico, "tecnico");
+			using (var tela = new global::JalneRo.Comercial.OS.FrmOS())
+				Assert.Equal("Aberta " + _sufixo, ((System.Windows.Forms.ComboBox)tela.Controls.Find("cmbSituacao", true).Single()).Text);
+			ClsConfig.Usuario = NovoUsuario(EnumPerfilUsuario.Atendente, "atendente");
+			using (var tela = new global::JalneRo.Comercial.Atendimento.FrmAtendimento())
+				Assert.Equal("Itens: 0", tela.Controls.Find("lblNumeroItens", true).Single().Text);
+			ClsJalneRoBanco.Apontar(_banco); // the settings as stored again
+		}
+
 		/// <summary>The dashboard the main window opens at login (MDI.AbrirDashboard): the shipped file and its query on the database.</summary>
 		[Fact]
 		public void Dashboard_CarregaAsVendasDiarias()
