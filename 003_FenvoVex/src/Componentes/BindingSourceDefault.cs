@@ -103,8 +103,13 @@ namespace FenvoVex.Componentes
             var bindings = new List<Binding>();
             if (CurrencyManager != null) // null while the base constructor lists its source
                 foreach (Binding binding in CurrencyManager.Bindings)
+                {
+                    // Mono's Binding constructor drops its formattingEnabled argument, which the designer passes as true: a
+                    // value the source refuses then reaches OnBindingComplete, as in .NET, instead of breaking off the push
+                    binding.FormattingEnabled = true;
                     if (binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                         bindings.Add(binding);
+                }
             bindings.ForEach(it => it.DataSourceUpdateMode = DataSourceUpdateMode.Never);
             try
             {
@@ -135,6 +140,17 @@ namespace FenvoVex.Componentes
         }
 
         /// <summary>
+        /// Mono reads a control back while its binding writes it, which .NET never does: the value read is then the source's own
+        /// </summary>
+        private static bool EcoDaFonte(Binding pBinding)
+        {
+            PropertyDescriptor fonte = pBinding.BindingManagerBase?.GetItemProperties().Find(pBinding.BindingMemberInfo.BindingField, true);
+            PropertyDescriptor controle = TypeDescriptor.GetProperties(pBinding.Control).Find(pBinding.PropertyName, true);
+            return fonte != null && controle != null && pBinding.BindingMemberInfo.BindingPath == "" && pBinding.BindingManagerBase.Current != null
+                && Equals(fonte.GetValue(pBinding.BindingManagerBase.Current), controle.GetValue(pBinding.Control));
+        }
+
+        /// <summary>
         /// Executado ao completar o binding
         /// </summary>
         protected override void OnBindingComplete(BindingCompleteEventArgs e)
@@ -145,6 +161,8 @@ namespace FenvoVex.Componentes
                     MessageBox.Show(e.ErrorText, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 case BindingCompleteState.Exception:
+                    if (e.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && EcoDaFonte(e.Binding))
+                        break;
                     // These messages are compared as text, so they are ignored only when the
                     // runtime reports them in this language; other exceptions show a warning.
                     if (e.Exception.Message == "Seqüência de entrada não estava em um formato incorreto." ||
