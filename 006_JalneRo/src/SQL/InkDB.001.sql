@@ -953,8 +953,8 @@ CREATE TABLE config_taxa_servico_semanal (
 	id_config_taxa_servico_semanal bigserial PRIMARY KEY,
 	dia_da_semana integer,
 	habilitado boolean DEFAULT false,
-	hora_final timestamp,
-	hora_inicial timestamp,
+	hora_final time,
+	hora_inicial time,
 	id_config_taxa_servico bigint
 );
 

@@ -1,4 +1,4 @@
-using JalneRo.Padroes;
+﻿using JalneRo.Padroes;
 using Npgsql;
 using System;
 using System.Collections.Generic;
@@ -168,7 +168,7 @@ namespace JalneRo.Comercial.OS.Situacao
                     _ler.GetBoolean(_ler.GetOrdinal("aprovada"))
                 ));
             }
-            // The reader is not closed here, unlike the service type listing.
+            _ler.Close();
             return _lista;
         }
 

@@ -129,13 +129,12 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico
             cmd.Parameters.AddWithValue("@id_config_taxa_servico", taxaServico.GetId());
             ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, dr =>
             {
-                // Times are read as DateTime and only the time of day is kept, so 14:30 is read
-                // back as 14:30:00; a null column falls back to midnight.
+                // A null time falls back to midnight.
                 taxasServicosSemanais.Add(new ClsTaxaServicoSemanal(
                     taxaServico,
                     (DayOfWeek)Enum.Parse(typeof(DayOfWeek), dr.Get<int>("dia_da_semana").ToString()),
-                    dr.Get<DateTime>("hora_inicial", new DateTime()).TimeOfDay,
-                    dr.Get<DateTime>("hora_final", new DateTime()).TimeOfDay,
+                    dr.Get<TimeSpan>("hora_inicial"),
+                    dr.Get<TimeSpan>("hora_final"),
                     dr.Get<bool>("habilitado")
                 ));
             });
