@@ -235,6 +235,25 @@ namespace Tests.JalneRo
 		}
 
 		[Fact]
+		public void Caixa_Fechado_GravaOsTotaisDoPeriodoEOsValoresContados()
+		{
+			CaixaAberto();
+			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+			// as the till's "Fechar caixa" does: the live totals of the open period, the counted values, the closing
+			var caixaTotal = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+			var fechamento = caixaTotal.GetCaixaFechamento();
+			fechamento.SetTotais(caixaTotal);
+			fechamento.DinheiroInformado = fechamento.Dinheiro + 1m;
+			fechamento.Fechar();
+
+			var lido = ClsCaixaFechamento.GetLast(estacao);
+			Assert.True(lido.Fechado);
+			Assert.Equal(caixaTotal.ValorDinheiro, lido.Dinheiro);
+			Assert.Equal(caixaTotal.ValorDinheiro + 1m, lido.DinheiroInformado);
+			Assert.Null(CaixaAberto().DataFechamento);
+		}
+
+		[Fact]
 		public void Atendimento_MesaAbertaComItem_SalvoEFechadoParaConta()
 		{
 			int numero = 70000 + new Random().Next(20000);

@@ -160,6 +160,64 @@ namespace JalneRo.Comercial.Caixa
         }
 
         /// <summary>
+        /// Takes the expected totals of the open period from the live cash summary; the counted
+        /// values are checked against them (withdrawals as the amount taken out).
+        /// </summary>
+        public void SetTotais(CaixaTotal.ClsCaixaTotal pCaixaTotal)
+        {
+            Dinheiro = pCaixaTotal.ValorDinheiro;
+            Cheque = pCaixaTotal.ValorCheque;
+            Cartao = pCaixaTotal.ValorCartao;
+            Boleto = pCaixaTotal.ValorEntradaBoleto;
+            NotaPromissoria = pCaixaTotal.ValorEntradaNotaPromissoria;
+            Pix = pCaixaTotal.ValorPix;
+            Sangria = Math.Abs(pCaixaTotal.ValorSangria);
+            Suprimento = pCaixaTotal.ValorSuprimento;
+        }
+
+        /// <summary>
+        /// Records the closing of the period now, with its expected, counted and (after a recount)
+        /// corrected totals.
+        /// </summary>
+        public void Fechar()
+        {
+            var cmd = new NpgsqlCommand(@"
+                UPDATE caixa_fechamento SET data_hora = @data_hora, dinheiro = @dinheiro, cheque = @cheque, cartao = @cartao, boleto = @boleto,
+                    nota_promissoria = @nota_promissoria, pix = @pix, dinheiro_informado = @dinheiro_informado, cheque_informado = @cheque_informado,
+                    cartao_informado = @cartao_informado, boleto_informado = @boleto_informado, nota_promissoria_informado = @nota_promissoria_informado,
+                    pix_informado = @pix_informado, dinheiro_informado_recontado = @dinheiro_informado_recontado, cheque_informado_recontado = @cheque_informado_recontado,
+                    cartao_informado_recontado = @cartao_informado_recontado, boleto_informado_recontado = @boleto_informado_recontado,
+                    nota_promissoria_informado_recontado = @nota_promissoria_informado_recontado, pix_informado_recontado = @pix_informado_recontado,
+                    motivo_recontagem = @motivo_recontagem
+                WHERE id_caixa_fechamento = @id_caixa_fechamento;");
+            DateTime agora = ClsBDPostgreSQL.GetInstancia().GetDataHora();
+            cmd.Parameters.AddWithValue("@data_hora", agora);
+            cmd.Parameters.AddWithValue("@dinheiro", Dinheiro);
+            cmd.Parameters.AddWithValue("@cheque", Cheque);
+            cmd.Parameters.AddWithValue("@cartao", Cartao);
+            cmd.Parameters.AddWithValue("@boleto", Boleto);
+            cmd.Parameters.AddWithValue("@nota_promissoria", NotaPromissoria);
+            cmd.Parameters.AddWithValue("@pix", Pix);
+            cmd.Parameters.AddWithValue("@dinheiro_informado", DinheiroInformado);
+            cmd.Parameters.AddWithValue("@cheque_informado", ChequeInformado);
+            cmd.Parameters.AddWithValue("@cartao_informado", CartaoInformado);
+            cmd.Parameters.AddWithValue("@boleto_informado", BoletoInformado);
+            cmd.Parameters.AddWithValue("@nota_promissoria_informado", NotaPromissoriaInformado);
+            cmd.Parameters.AddWithValue("@pix_informado", PixInformado);
+            cmd.Parameters.AddWithValue("@dinheiro_informado_recontado", Recontagem ? (object)DinheiroInformadoRecontado : DBNull.Value);
+            cmd.Parameters.AddWithValue("@cheque_informado_recontado", Recontagem ? (object)ChequeInformadoRecontado : DBNull.Value);
+            cmd.Parameters.AddWithValue("@cartao_informado_recontado", Recontagem ? (object)CartaoInformadoRecontado : DBNull.Value);
+            cmd.Parameters.AddWithValue("@boleto_informado_recontado", Recontagem ? (object)BoletoInformadoRecontado : DBNull.Value);
+            cmd.Parameters.AddWithValue("@nota_promissoria_informado_recontado", Recontagem ? (object)NotaPromissoraiInformadoRecontado : DBNull.Value);
+            cmd.Parameters.AddWithValue("@pix_informado_recontado", Recontagem ? (object)PixInformadoRecontado : DBNull.Value);
+            cmd.Parameters.AddWithValue("@motivo_recontagem", (object)JustificativaRecontagem ?? DBNull.Value);
+            cmd.Parameters.AddWithValue("@id_caixa_fechamento", _id);
+            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
+            _dataFechamento = agora;
+            _pixRegistrado = true;
+        }
+
+        /// <summary>
         /// Removes the period's record (and its card totals); the period's movements stay.
         /// </summary>
         public void Delete()

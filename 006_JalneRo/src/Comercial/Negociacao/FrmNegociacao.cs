@@ -265,7 +265,17 @@ namespace JalneRo.Comercial.Negociacao
         private void tsmAbrirCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmAberturaCaixa().ShowDialog(this));
         private void tsmSangria_Click(object sender, EventArgs e) => Executar(() => new FrmSangria().ShowDialog(this));
         private void tsmSuprimento_Click(object sender, EventArgs e) => Executar(() => new FrmSuprimento().ShowDialog(this));
-        private void tsmFecharCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmCaixaFechamentoInformado(ClsCaixaFechamento.GetLast(ClsConfigNegociacao.GetInstancia().GetCaixaAtual()), null).ShowDialog(this));
+        private void tsmFecharCaixa_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            // The counted values are checked against the open period's live totals; confirming
+            // them closes the period.
+            var caixaTotal = new Caixa.CaixaTotal.ClsCaixaTotal();
+            var fechamento = caixaTotal.GetCaixaFechamento() ?? throw new Exception("O caixa não está aberto.");
+            fechamento.SetTotais(caixaTotal);
+            var frm = new FrmCaixaFechamentoInformado(fechamento, null);
+            frm.btnInAltClick_user += (s, a) => fechamento.Fechar();
+            frm.ShowDialog(this);
+        });
         #endregion
 
         #region Métodos estáticos
