@@ -129,12 +129,13 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico
             cmd.Parameters.AddWithValue("@id_config_taxa_servico", taxaServico.GetId());
             ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, dr =>
             {
-                // A null time falls back to midnight.
+                // The times of day come back as they were saved (14:30 as 14:30:00); a null column
+                // falls back to midnight.
                 taxasServicosSemanais.Add(new ClsTaxaServicoSemanal(
                     taxaServico,
                     (DayOfWeek)Enum.Parse(typeof(DayOfWeek), dr.Get<int>("dia_da_semana").ToString()),
-                    dr.Get<TimeSpan>("hora_inicial"),
-                    dr.Get<TimeSpan>("hora_final"),
+                    dr.Get("hora_inicial", TimeSpan.Zero),
+                    dr.Get("hora_final", TimeSpan.Zero),
                     dr.Get<bool>("habilitado")
                 ));
             });
