@@ -94,9 +94,34 @@ namespace FenvoVex.Componentes
         /// <summary>
         /// A change that fills an empty list: Mono's CurrencyManager leaves the position at -1 (.NET moves it to the first
         /// item) and its child lists read Current on the metadata change that comes first, so the bound lists take the
-        /// items (a reset) and the position moves to the first item before that change, or after the reset.
+        /// items (a reset) and the position moves to the first item before that change, or after the reset. Mono's Binding
+        /// also writes a control's new value back to the source while pushing it (.NET does not), so the bindings are filled
+        /// with that write-back off.
         /// </summary>
         protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            var bindings = new List<Binding>();
+            if (CurrencyManager != null) // null while the base constructor lists its source
+                foreach (Binding binding in CurrencyManager.Bindings)
+                {
+                    // Mono's Binding constructor drops its formattingEnabled argument, which the designer passes as true: a
+                    // value the source refuses then reaches OnBindingComplete, as in .NET, instead of breaking off the push
+                    binding.FormattingEnabled = true;
+                    if (binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                        bindings.Add(binding);
+                }
+            bindings.ForEach(it => it.DataSourceUpdateMode = DataSourceUpdateMode.Never);
+            try
+            {
+                PreencherBindings(e);
+            }
+            finally
+            {
+                bindings.ForEach(it => it.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged);
+            }
+        }
+
+        private void PreencherBindings(ListChangedEventArgs e)
         {
             if (DataMember == "" && _dataMember != null && DataSource != null
                 && ListBindingHelper.GetListItemProperties(DataSource).Find(_dataMember, false) != null)
@@ -115,6 +140,17 @@ namespace FenvoVex.Componentes
         }
 
         /// <summary>
+        /// Mono reads a control back while its binding writes it, which .NET never does: the value read is then the source's own
+        /// </summary>
+        private static bool EcoDaFonte(Binding pBinding)
+        {
+            PropertyDescriptor fonte = pBinding.BindingManagerBase?.GetItemProperties().Find(pBinding.BindingMemberInfo.BindingField, true);
+            PropertyDescriptor controle = TypeDescriptor.GetProperties(pBinding.Control).Find(pBinding.PropertyName, true);
+            return fonte != null && controle != null && pBinding.BindingMemberInfo.BindingPath == "" && pBinding.BindingManagerBase.Current != null
+                && Equals(fonte.GetValue(pBinding.BindingManagerBase.Current), controle.GetValue(pBinding.Control));
+        }
+
+        /// <summary>
         /// Executado ao completar o binding
         /// </summary>
         protected override void OnBindingComplete(BindingCompleteEventArgs e)
@@ -125,6 +161,8 @@ namespace FenvoVex.Componentes
                     MessageBox.Show(e.ErrorText, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 case BindingCompleteState.Exception:
+                    if (e.BindingCompleteContext == BindingCompleteContext.DataSourceUpdate && EcoDaFonte(e.Binding))
+                        break;
                     // These messages are compared as text, so they are ignored only when the
                     // runtime reports them in this language; other exceptions show a warning.
                     if (e.Exception.Message == "Seqüência de entrada não estava em um formato incorreto." ||

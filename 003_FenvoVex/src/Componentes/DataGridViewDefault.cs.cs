@@ -47,7 +47,6 @@ namespace FenvoVex.Componentes
         private string _nomeCompleto;
         private IConfigGrid _configGridDefault = null;
         private FrmDefault _frmParent = null;
-        private BindingSource _fonteDados;
 
         [DefaultValue(true)]
         [Browsable(true)]
@@ -330,27 +329,6 @@ namespace FenvoVex.Componentes
             return _borda;
         }
 
-        protected override void OnDataSourceChanged(EventArgs e)
-        {
-            if (_fonteDados != null)
-                _fonteDados.DataSourceChanged -= FonteDados_DataSourceChanged;
-            _fonteDados = DataSource as BindingSource;
-            if (_fonteDados != null)
-                _fonteDados.DataSourceChanged += FonteDados_DataSourceChanged;
-            base.OnDataSourceChanged(e);
-        }
-
-        /// <summary>
-        /// Mono's grid keeps each column's place among the properties of the first list its BindingSource gave it and does not
-        /// take a new list's properties (the product search's cells failed to paint): the grid binds again to the same source.
-        /// </summary>
-        private void FonteDados_DataSourceChanged(object sender, EventArgs e)
-        {
-            object fonte = DataSource;
-            DataSource = null;
-            DataSource = fonte;
-        }
-
         /// <summary>
         /// Handlers run before base processing, with null event args.
         /// </summary>
@@ -460,23 +438,27 @@ namespace FenvoVex.Componentes
             base.OnScroll(e);
         }
 
-        private BindingSource _fonteObservada;
-
         /// <summary>
-        /// A binding source given another list rebinds the columns, as .NET's grid does on that metadata change (Mono's
-        /// binds them only when its own source is set, and then painted a column index of the former list's properties).
+        /// Mono's grid maps its columns to the list's properties only when it is bound (.NET maps them again when they
+        /// change): a source whose properties change (a child source that takes its member once its parent is filled)
+        /// binds the grid again.
         /// </summary>
         protected override void OnDataSourceChanged(EventArgs e)
         {
-            if (_fonteObservada != null) _fonteObservada.DataSourceChanged -= FonteObservada_DataSourceChanged;
-            _fonteObservada = DataSource as BindingSource;
-            if (_fonteObservada != null) _fonteObservada.DataSourceChanged += FonteObservada_DataSourceChanged;
+            if (DataSource is BindingSource fonte)
+            {
+                fonte.ListChanged -= Fonte_ListChanged;
+                fonte.ListChanged += Fonte_ListChanged;
+            }
             base.OnDataSourceChanged(e);
         }
 
-        private void FonteObservada_DataSourceChanged(object sender, EventArgs e)
+        private void Fonte_ListChanged(object sender, ListChangedEventArgs e)
         {
-            base.OnBindingContextChanged(EventArgs.Empty);
+            if (sender != DataSource || e.ListChangedType < ListChangedType.PropertyDescriptorAdded)
+                return;
+            DataSource = null;
+            DataSource = sender;
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
