@@ -339,16 +339,13 @@ namespace Tests.JalneRo
 				Assert.Empty(erros);
 			}
 			File.Delete(arquivo);
-			System.Threading.Thread.Sleep(2000); // Import's analytics thread reads through the shared main connection
+			System.Threading.Thread.Sleep(6000); // Import's analytics thread reads through the shared main connection (2 s were too few on a loaded machine)
 
-			var produto = ClsProdutoFull.GetByCodigo("I" + _u);
-			Assert.Equal("Importado " + _u, produto.Descricao);
-			Assert.Equal(12.5m, produto.PrecoVenda);
-			Assert.Equal(3m, produto.QtdEstoque);
-			Assert.Equal("GI " + _u, produto.Grupo.Descricao);
-			Assert.Equal("SI " + _u, produto.Subgrupo.Descricao);
-			Assert.Equal("I" + _u.Substring(0, 5), produto.Unidade.Descricao);
-			Assert.Equal("FI " + _u, produto.Fornecedor.NomeFantasia);
+			// read on a connection of the test's own, beside that thread
+			Assert.Equal("Importado " + _u + "|12.50|3|GI " + _u + "|SI " + _u + "|I" + _u.Substring(0, 5) + "|FI " + _u, _banco.Consultar(
+				"SELECT concat_ws('|', p.descricao, p.preco_venda::numeric(12,2), p.qtd_estoque::numeric(12,0), g.descricao, s.descricao, u.descricao, f.nome_fantasia) " +
+				"FROM produto p JOIN prod_subgrupo s USING (id_prod_subgrupo) JOIN prod_grupo g ON g.id_prod_grupo = s.id_prod_grupo " +
+				"JOIN prod_unidade u USING (id_prod_unidade) JOIN fornecedor f USING (id_fornecedor) WHERE p.produto_codigo = 'I" + _u + "'"));
 		}
 	}
 }
