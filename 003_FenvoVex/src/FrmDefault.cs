@@ -603,7 +603,9 @@ namespace FenvoVex {
 				this.errorProviderDefault.SetError(((TextBoxBusca)sender).Parent, string.Empty);
 			}
 
-			if(sender is Control) {
+			// A form itself carries no error icon (Mono's ErrorProvider puts one beside any control
+			// it is given, and refuses a form on the MDI client).
+			if(sender is Control && !(sender is Form)) {
 				this.errorProviderDefault.SetError((Control)sender, string.Empty);
 			}
 		}

@@ -422,6 +422,23 @@ namespace JalneRo.Estoque.NotaEntrada
         }
 
         /// <summary>
+        /// A note found or just saved can generate (or open) its purchase and its stock entry.
+        /// </summary>
+        public override void EstadoBuscar()
+        {
+            base.EstadoBuscar();
+            uscButtonCompra.Enabled_User = true;
+            uscButtonEntrada.Enabled_User = true;
+        }
+
+        public override void EstadoSalvo()
+        {
+            base.EstadoSalvo();
+            uscButtonCompra.Enabled_User = true;
+            uscButtonEntrada.Enabled_User = true;
+        }
+
+        /// <summary>
         /// New-invoice state. It assumes bdsNotaEntrada.Current is a ClsNotaEntradaFull; with no
         /// current item, the casts below throw.
         /// </summary>
