@@ -145,8 +145,14 @@ namespace Tests.JalneRo
 			var transf = new ClsTransferenciaSetorEstoqueFull(0, origem, destino, usuario, new DateTime(2026, 3, 3, 9, 0, 0), "  ", new List<ClsTransferenciaSetorEstoqueItem>());
 			transf.Itens.Add(new ClsTransferenciaSetorEstoqueItem(0, transf, produto, new ClsDecimal(3m, 3)));
 
+			decimal EstoqueSetor(ClsSetorEstoque pSetor) => Convert.ToDecimal(Escalar(_banco,
+				"SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = @p AND id_setor_estoque = @s", ("p", produto.GetId()), ("s", pSetor.GetId())));
+			decimal naOrigem = EstoqueSetor(origem), noDestino = EstoqueSetor(destino);
+
 			transf.Save();
 
+			Assert.Equal(naOrigem - 3m, EstoqueSetor(origem));
+			Assert.Equal(noDestino + 3m, EstoqueSetor(destino));
 			var lida = ClsTransferenciaSetorEstoqueFull.Get(transf);
 			var item = Assert.Single(lida.Itens);
 			Assert.Equal(produto.GetId(), item.GetProduto().GetId());
@@ -217,6 +223,19 @@ namespace Tests.JalneRo
 			// the import's own check for a note already entered, twice on the shared connection
 			Assert.Null(global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada.Get(chave));
 			Assert.Null(global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada.Get(chave));
+		}
+
+		[Fact]
+		public void DevolucaoFornecedorSalvaTiraDoEstoque()
+		{
+			var produto = Produto(_banco, "Parafuso devolvido T4", 20m);
+			var devolucao = new global::JalneRo.Estoque.DevolucaoFornecedor.ClsDevolucaoFornecedorFull();
+			devolucao.SetFornecedor(Fornecedor(_banco));
+			devolucao.AddProduto(produto, 4m, 10m);
+
+			devolucao.Save();
+
+			Assert.Equal(16m, Convert.ToDecimal(Escalar(_banco, "SELECT qtd_estoque FROM produto WHERE id_produto = @p", ("p", produto.GetId()))));
 		}
 
 		[Fact]

@@ -5358,6 +5358,45 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd_recebida, id_produto OR DELETE ON entrada_item
 	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_entrada_item();
 
+-- ... and the items returned to the supplier take theirs out (movement 20 of vw_movimentacao_estoque_item).
+CREATE OR REPLACE FUNCTION fnc_update_estoque_devolucao_fornecedor_item() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(OLD.qtd_devolvida, 0) WHERE id_produto = OLD.id_produto;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(NEW.qtd_devolvida, 0) WHERE id_produto = NEW.id_produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd_devolvida, id_produto OR DELETE ON devolucao_fornecedor_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_devolucao_fornecedor_item();
+
+-- A transfer between stock sectors moves its items' quantity from the origin sector to the destination one
+-- (produto_setor_estoque; the product's total stays).
+CREATE OR REPLACE FUNCTION fnc_update_estoque_transferencia_setor_estoque_item() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') THEN
+		UPDATE produto_setor_estoque pse
+		SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) - COALESCE(OLD.qtd, 0) * CASE WHEN pse.id_setor_estoque = t.id_setor_estoque_destino THEN 1 ELSE -1 END
+		FROM transferencia_setor_estoque t
+		WHERE t.id_transferencia_setor_estoque = OLD.id_transferencia_setor_estoque AND pse.id_produto = OLD.id_produto
+			AND pse.id_setor_estoque IN (t.id_setor_estoque_origem, t.id_setor_estoque_destino) AND pse.id_setor_estoque_local IS NULL;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') THEN
+		UPDATE produto_setor_estoque pse
+		SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) + COALESCE(NEW.qtd, 0) * CASE WHEN pse.id_setor_estoque = t.id_setor_estoque_destino THEN 1 ELSE -1 END
+		FROM transferencia_setor_estoque t
+		WHERE t.id_transferencia_setor_estoque = NEW.id_transferencia_setor_estoque AND pse.id_produto = NEW.id_produto
+			AND pse.id_setor_estoque IN (t.id_setor_estoque_origem, t.id_setor_estoque_destino) AND pse.id_setor_estoque_local IS NULL;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON transferencia_setor_estoque_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_transferencia_setor_estoque_item();
+
 
 -- ======================================================================
 -- Views the code selects from
