@@ -291,7 +291,8 @@ namespace JalneRo.Estoque.Entrada
                     }
                     else
                     {
-                        ((ClsEntradaFull)this.bdsEntrada.Current).Save();
+                        // the transaction is this callback's own
+                        ((ClsEntradaFull)this.bdsEntrada.Current).Save(true);
                     }
 
                     // This runs after Save/Update, so each imported count receives the id of the
