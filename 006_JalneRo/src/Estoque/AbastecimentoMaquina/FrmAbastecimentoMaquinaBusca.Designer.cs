@@ -71,6 +71,7 @@ namespace JalneRo.Estoque.AbastecimentoMaquina
             this.dtgResultados.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgResultados.Name = "dtgResultados";
             this.dtgResultados.ReadOnly = true;
+            this.dtgResultados.MultiSelect = false;
             this.dtgResultados.TabIndex = 0;
             // 
             // colDataAbastecimento

@@ -102,6 +102,7 @@ namespace JalneRo.Estoque.Compra
             this.dtgResultados.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgResultados.Name = "dtgResultados";
             this.dtgResultados.ReadOnly = true;
+            this.dtgResultados.MultiSelect = false;
             this.dtgResultados.TabIndex = 0;
             // 
             // colCodigo

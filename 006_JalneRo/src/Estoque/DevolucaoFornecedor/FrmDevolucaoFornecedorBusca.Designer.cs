@@ -83,6 +83,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.dtgResultados.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgResultados.Name = "dtgResultados";
             this.dtgResultados.ReadOnly = true;
+            this.dtgResultados.MultiSelect = false;
             this.dtgResultados.TabIndex = 0;
             // 
             // colData
