@@ -107,7 +107,7 @@ namespace JalneRo.Estoque.SugestaoCompra
 
                 dtgItens.Columns["qtdSugerida"].Visible = false;
                 dtgItens.Columns["QtdSugeridaEstoqueMinimo"].Visible = true;
-                dtgItens.Columns["QtdMediaVendasPorDiasASuprir"].Visible = false;
+                dtgItens.Columns["qtdMediaVendasPorDiasASuprir"].Visible = false;
                 dtgItens.Columns["qtdVendidaTotal"].Visible = false;
                 dtgItens.Columns["qtdMediaVendasPorDia"].Visible = false;
             }
@@ -119,7 +119,7 @@ namespace JalneRo.Estoque.SugestaoCompra
 
                 dtgItens.Columns["qtdSugerida"].Visible = true;
                 dtgItens.Columns["QtdSugeridaEstoqueMinimo"].Visible = false;
-                dtgItens.Columns["QtdMediaVendasPorDiasASuprir"].Visible = true;
+                dtgItens.Columns["qtdMediaVendasPorDiasASuprir"].Visible = true;
                 dtgItens.Columns["qtdVendidaTotal"].Visible = true;
                 dtgItens.Columns["qtdMediaVendasPorDia"].Visible = true;
             }
