@@ -181,6 +181,8 @@ namespace Tests.JalneRo
 			Assert.Equal(2, lida.Itens.Count);
 			Assert.Equal(29m, lida.ValorTotalCompra);
 			Assert.Equal(compra.GetFornecedor().GetId(), lida.GetFornecedor().GetId());
+			// the cost management's search lists it among the purchases whose costs are still to be managed
+			Assert.Contains(ClsCompra.Get(compra.Codigo, null, false, DateTime.Now, DateTime.Now, false, false), it => it.GetId() == compra.GetId());
 
 			// The entry goes to the default deposit sector of the product settings.
 			var config = ClsConfigProduto.GetInstancia();
