@@ -371,7 +371,7 @@ namespace System.Windows.Forms
             var rb = item as RibbonButton;
             RibbonButtonStyle estilo = rb?.Style ?? RibbonButtonStyle.Normal;
             bool grande = item.MaxSizeMode == RibbonElementSizeMode.None || item.MaxSizeMode == RibbonElementSizeMode.Large;
-            Image imagem = grande ? rb?.LargeImage ?? item.Image : rb?.SmallImage ?? item.Image;
+            Image imagem = Visivel(grande ? rb?.LargeImage ?? item.Image : rb?.SmallImage ?? item.Image);
             bool soImagem = item.MaxSizeMode == RibbonElementSizeMode.Compact && imagem != null;
             var botao = new Button
             {
@@ -402,14 +402,25 @@ namespace System.Windows.Forms
             return botao;
         }
 
-        /// <summary>A quick access item: its small image only (its text when it has none), with its tooltip.</summary>
+        /// <summary>A quick access item: its small image only (its tooltip's text when it has none), with its tooltip.</summary>
         private static ToolStripItem CriarItemRapido(RibbonItem item)
         {
             if (item is RibbonSeparator) return new ToolStripSeparator();
-            var ti = new ToolStripButton(item.Text, (item as RibbonButton)?.SmallImage ?? item.Image) { ToolTipText = item.ToolTip ?? item.Text };
+            Image imagem = Visivel((item as RibbonButton)?.SmallImage ?? item.Image);
+            var ti = new ToolStripButton(imagem == null ? item.ToolTip ?? item.Text : item.Text, imagem) { ToolTipText = item.ToolTip ?? item.Text };
             if (ti.Image != null) ti.DisplayStyle = ToolStripItemDisplayStyle.Image;
             ti.Click += (s, e) => item.PerformClick();
             return ti;
+        }
+
+        /// <summary>The image, or null when it is wholly transparent (a missing picture's blank placeholder), so the item shows its text.</summary>
+        private static Image Visivel(Image imagem)
+        {
+            if (!(imagem is Bitmap b)) return imagem;
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                    if (b.GetPixel(x, y).A != 0) return imagem;
+            return null;
         }
 
         private static void AdicionarMenu(ToolStripItemCollection destino, RibbonCollection<RibbonItem> itens)
