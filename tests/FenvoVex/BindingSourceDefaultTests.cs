@@ -73,5 +73,27 @@ namespace Tests.FenvoVex
                 Assert.False(config.Marcado);
             }
         }
+        private class ConfigPixLike { public bool Caixa { get; set; } public bool Catalogo { get; set; } public bool Habilitado => Caixa || Catalogo; }
+
+        /// <summary>The Pix settings enable their key fields from a property worked out from the two check boxes.</summary>
+        [Fact]
+        public void EnabledCalculadoSegueACaixaMarcada()
+        {
+            using (var tela = new Form())
+            {
+                var bds = new BindingSourceDefault(new Container());
+                var caixa = new CheckBoxDefault();
+                var grupo = new GroupBox();
+                tela.Controls.Add(caixa);
+                tela.Controls.Add(grupo);
+                caixa.DataBindings.Add(new Binding("Checked", bds, "Caixa", true, DataSourceUpdateMode.OnPropertyChanged));
+                grupo.DataBindings.Add(new Binding("Enabled", bds, "Habilitado", true));
+                bds.DataSource = new ConfigPixLike();
+                tela.Show();
+                Assert.False(grupo.Enabled);
+                caixa.Checked = true;
+                Assert.True(grupo.Enabled);
+            }
+        }
     }
 }

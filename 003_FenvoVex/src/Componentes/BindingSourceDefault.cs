@@ -119,6 +119,7 @@ namespace FenvoVex.Componentes
             {
                 bindings.ForEach(it => it.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged);
             }
+            ObservarItem();
         }
 
         private void PreencherBindings(ListChangedEventArgs e)
@@ -180,6 +181,63 @@ namespace FenvoVex.Componentes
 
             // The base event is raised only after any message box is closed.
             base.OnBindingComplete(e);
+        }
+
+        private bool _relendo;
+        private object _itemObservado;
+        private readonly List<KeyValuePair<PropertyDescriptor, EventHandler>> _observados = new List<KeyValuePair<PropertyDescriptor, EventHandler>>();
+
+        /// <summary>
+        /// .NET reads every binding of the current item again after one of its properties is written through its descriptor
+        /// (a binding or a grid: the property tells its manager, which pushes the item to all its bindings); Mono does not,
+        /// so a value worked out from others (an Enabled bound to a calculated property) kept its first state. The current
+        /// item's properties are watched (an item that tells its own changes needs none) and, on a write, the bindings of
+        /// the other properties are read again, with Mono's write-back off.
+        /// </summary>
+        private void ObservarItem()
+        {
+            if (CurrencyManager == null) return; // null while the base constructor lists its source
+            object item = Current;
+            if (ReferenceEquals(item, _itemObservado)) return;
+            _observados.ForEach(it => it.Key.RemoveValueChanged(_itemObservado, it.Value));
+            _observados.Clear();
+            _itemObservado = item;
+            if (item == null || item is INotifyPropertyChanged) return;
+            foreach (PropertyDescriptor propriedade in TypeDescriptor.GetProperties(item))
+            {
+                string nome = propriedade.Name;
+                EventHandler aoEscrever = (s, e) => RelerBindings(nome);
+                propriedade.AddValueChanged(item, aoEscrever);
+                _observados.Add(new KeyValuePair<PropertyDescriptor, EventHandler>(propriedade, aoEscrever));
+            }
+        }
+
+        private void RelerBindings(string pPropriedadeEscrita)
+        {
+            if (_relendo || CurrencyManager == null) return;
+            _relendo = true;
+            var modos = new List<KeyValuePair<Binding, DataSourceUpdateMode>>();
+            try
+            {
+                foreach (Binding binding in CurrencyManager.Bindings)
+                    if (binding.BindingMemberInfo.BindingField != pPropriedadeEscrita)
+                    {
+                        modos.Add(new KeyValuePair<Binding, DataSourceUpdateMode>(binding, binding.DataSourceUpdateMode));
+                        binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                        binding.ReadValue();
+                    }
+            }
+            finally
+            {
+                modos.ForEach(it => it.Key.DataSourceUpdateMode = it.Value);
+                _relendo = false;
+            }
+        }
+
+        protected override void OnCurrentChanged(EventArgs e)
+        {
+            base.OnCurrentChanged(e);
+            ObservarItem();
         }
 
         /// <summary>
