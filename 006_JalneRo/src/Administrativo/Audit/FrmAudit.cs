@@ -20,10 +20,11 @@ namespace JalneRo.Administrativo.Audit
             // The column grid shows the columns of the table chosen in the combo.
             bdsTabelas.CurrentChanged += (s, e) => bdsColunas.DataSource = bdsTabelas.Current ?? (object)typeof(ClsAuditColuna);
             bdsTabelas.DataSource = ClsAudit.GetInstancia().Tabelas;
-            var usuarios = new List<ClsUsuario> { null };
+            // A combo takes no null item: "(Todos)" is the first entry, and any user filters.
+            var usuarios = new List<object> { "(Todos)" };
             usuarios.AddRange(ClsUsuario.Get(true));
             cmbUsuario.DataSource = usuarios;
-            cmbUsuario.Format += (s, e) => e.Value = e.ListItem == null ? "(Todos)" : ((ClsUsuario)e.ListItem).Nome;
+            cmbUsuario.Format += (s, e) => { if (e.ListItem is ClsUsuario u) e.Value = u.Nome; };
         }
 
         public override void btnInAlt_Click(object sender, EventArgs e)
@@ -36,7 +37,7 @@ namespace JalneRo.Administrativo.Audit
 
                 var colunas = ((ClsAuditTabela)bdsTabelas.Current)?.Where(it => it.Marcado).ToList() ?? new List<ClsAuditColuna>();
                 bdsConsulta.DataSource = ClsAuditConsulta.Consultar(uscPeriodo.Checked_User, uscPeriodo.DataInicial_User, uscPeriodo.DataFinal_User,
-                    chkInserido.Checked, chkAlterado.Checked, chkDeletado.Checked, colunas, chkTodasColunas.Checked, (ClsUsuario)cmbUsuario.SelectedItem);
+                    chkInserido.Checked, chkAlterado.Checked, chkDeletado.Checked, colunas, chkTodasColunas.Checked, cmbUsuario.SelectedItem as ClsUsuario);
             }
             catch (Exception ex)
             {
