@@ -344,7 +344,8 @@ namespace JalneRo.Administrativo.Audit
                     ); ";
             }
 
-            NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd);
+            // The reader is closed before the users are read on the same connection.
+            using (NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd))
             while (dr.Read())
             {
                 // Key and value arrays from akeys/avals come in matching order, so the index of a
