@@ -423,6 +423,16 @@ namespace Tests.JalneRo
 			Assert.Equal("4321", global::JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco.ClsConfigBuscaPreco.Get().Senha);
 		}
 
+		/// <summary>The automatic weighing settings screen opens on the row a new installation ships and saves its password.</summary>
+		[Fact]
+		public void ConfigPesagemAutomatica_LinhaSemeadaSalvaASenha()
+		{
+			var config = global::JalneRo.Administrativo.Parametrizacoes.ConfigPesagemAutomatica.ClsConfigPesagemAutomatica.Get();
+			config.Senha = "8765";
+			config.Update();
+			Assert.Equal("8765", global::JalneRo.Administrativo.Parametrizacoes.ConfigPesagemAutomatica.ClsConfigPesagemAutomatica.Get().Senha);
+		}
+
 		/// <summary>The negotiation settings as a new installation seeds them save a changed option (their ticket and group-lines checks pass).</summary>
 		[Fact]
 		public void ConfigNegociacao_LinhaSemeadaSalvaUmaOpcaoAlterada()

@@ -5750,6 +5750,7 @@ INSERT INTO config_lojas_online DEFAULT VALUES;
 INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
 INSERT INTO config_busca_preco DEFAULT VALUES;
+INSERT INTO config_pesagem_automatica DEFAULT VALUES;
 INSERT INTO config_nota_entrada DEFAULT VALUES;
 INSERT INTO config_os DEFAULT VALUES;
 -- The product settings name the default stock sectors for sales and storage (ClsConfigProduto joins them): one sector serves both.
