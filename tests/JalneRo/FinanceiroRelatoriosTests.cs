@@ -266,6 +266,33 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// A report printed as its window's Imprimir does (ReportViewerDisplay: the viewer's PrintDialog, confirmed): the page's text
+		/// reaches the printer (ClsFilaPdf).
+		/// </summary>
+		[Fact]
+		public void RelatorioImpressoPeloBotaoImprimirSaiComOTexto()
+		{
+			DateTime inicio = DateTime.Now.AddSeconds(-1);
+			var viewer = new ReportViewer();
+			viewer.LocalReport.ReportEmbeddedResource = "LinkPaf.Relatorios.Cadastros.Cliente.ClienteGeral.RptRelCliente.rdlc";
+			viewer.LocalReport.DataSources.Add(new ReportDataSource { Name = "dsCabecalho", Value = new[] { new ClsModeloCabecalho("Clientes impressos T5") } });
+			viewer.LocalReport.DataSources.Add(new ReportDataSource { Name = "LinkPaf_Relatorios_Cadastros_Cliente_IRelClienteItem", Value = new List<IRelClienteItem>() });
+			viewer.LocalReport.DataSources.Add(new ReportDataSource { Name = "LinkPaf_Relatorios_Cadastros_Cliente_IRelCliente", Value = new object[0] });
+			viewer.RefreshReport();
+			var confirmar = new System.Windows.Forms.Timer { Interval = 500 };
+			confirmar.Tick += (s, e) =>
+			{
+				var dialogo = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.AcceptButton != null);
+				if (dialogo != null) { confirmar.Stop(); dialogo.AcceptButton.PerformClick(); }
+			};
+			confirmar.Start();
+			Assert.Equal(System.Windows.Forms.DialogResult.OK, viewer.PrintDialog());
+			confirmar.Dispose();
+
+			Assert.Contains("Clientes impressos T5", ClsFilaPdf.TextoImpresso(inicio, "Clientes impressos T5"));
+		}
+
+		/// <summary>
 		/// Two sales of one salesman (100 and 50) and an inactivated one: ticket médio by salesman is 75 over 2 sales in the RDLC
 		/// report's data class and its layout, and in the XtraReport built by ClsRelatorioTabela.Montar, whose query runs on the database.
 		/// </summary>

@@ -8,6 +8,7 @@ using QuaroTo.BancoDados;
 using QuaroTo.GeradorConsultas;
 using QuaroTo.GeradorRelatorios;
 using QuaroTo.RelatorioPersonalizado;
+using Tests.Schema;
 using Xunit;
 
 namespace Tests.QuaroTo
@@ -91,6 +92,21 @@ namespace Tests.QuaroTo
             Assert.NotEqual(lido.Hash, item.Hash);
             repositorio.Sincronizar(lidos);
             Assert.Equal(item.Buffer, lidos.Single(it => it.Id == id).Buffer);
+        }
+
+        // The list's Imprimir: the stored layout opened and printed, its query's rows on the printer (ClsFilaPdf).
+        [Fact]
+        public void RelatorioImpressoSaiComAsLinhasDaConsulta()
+        {
+            DateTime inicio = DateTime.Now.AddSeconds(-1);
+            var stream = new System.IO.MemoryStream();
+            NovoRelatorioDeProdutos().SaveLayoutToXml(stream);
+
+            new ClsGeradorRelatorios().GetReportFromBuffer(stream.ToArray(), null).Print();
+
+            string texto = ClsFilaPdf.TextoImpresso(inicio, "Arroz");
+            Assert.Contains("Descricao", texto);
+            Assert.Contains("Arroz", texto);
         }
     }
 

@@ -55,6 +55,36 @@ namespace Tests.JalneRo.Dispositivos
 			}
 		}
 
+		// Windows-printer mode: the spooler's printer is here the CUPS queue "PDF" (ClsFilaPdf).
+		[Fact]
+		public void ComprovanteTEF_NaImpressoraDoWindows_ChegaAoArquivoDaFila()
+		{
+			DateTime inicio = DateTime.Now.AddSeconds(-1);
+			var config = ClsConfig.GetConfigInk();
+			EnumTipoImpressora? tipo = config.Tipo;
+			string nome = config.NomeImpressora, nomeTexto = config.NomeImpressoraSomenteTexto;
+			try
+			{
+				config.Tipo = EnumTipoImpressora.Windows;
+				config.NomeImpressora = config.NomeImpressoraSomenteTexto = "PDF";
+				ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().CarregaImpressoraNaoFiscal(config);
+
+				new ClsTEFImpressoraNaoFiscal().ImprimirRelatorioGerencial(new List<ClsTEFImpressoraComprovante> {
+					new ClsTEFImpressoraComprovante { PrimeiraVia = "VIA ESTABELECIMENTO\nVALOR: R$ 60,00 Cartão", SegundaVia = "VIA CLIENTE" } }, "CCD");
+
+				string texto = ClsFilaPdf.TextoImpresso(inicio, "VIA CLIENTE");
+				Assert.Contains("VIA ESTABELECIMENTO", texto);
+				Assert.Contains("VALOR: R$ 60,00 Cartão", texto);
+				Assert.Contains("VIA CLIENTE", texto);
+			}
+			finally
+			{
+				config.Tipo = tipo;
+				config.NomeImpressora = nome;
+				config.NomeImpressoraSomenteTexto = nomeTexto;
+			}
+		}
+
 		[Fact]
 		public void PesoDaBalancaCheckout_LidoPelaPortaSerial()
 		{
