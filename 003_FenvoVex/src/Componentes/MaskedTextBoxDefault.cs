@@ -43,6 +43,8 @@ namespace FenvoVex.Componentes
         /// </summary>
         private bool executandoOnKeyPress;
         private bool executandoTextSemMascara_User;
+        // Mono's Mask setter raises TextChanged before the new mask holds the text (an empty text then cleared the mask again)
+        private bool executandoAtualizarMascara;
 
         private ClsContextMenuStripBehavior _contextMenuStripBehavior;
         /// <summary>
@@ -365,6 +367,7 @@ namespace FenvoVex.Componentes
                 if (Mask != "")
                 {
                     Mask = "";
+                    Text = ""; // nothing typed: Mono keeps the former mask's prompts and literals as the text
                 }
                 return;
             }
@@ -373,7 +376,7 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCnpjDefault)
                 {
-                    Mask = ClsConfig.MaskCnpjDefault;
+                    TrocarMascara(ClsConfig.MaskCnpjDefault);
                 }
                 return;
             }
@@ -384,7 +387,7 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCpfDefault)
                 {
-                    Mask = ClsConfig.MaskCpfDefault;
+                    TrocarMascara(ClsConfig.MaskCpfDefault);
                 }
                 // After the first character, the caret is placed after it. Any exception from
                 // setting it is swallowed.
@@ -402,10 +405,21 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCnpjDefault)
                 {
-                    Mask = ClsConfig.MaskCnpjDefault;
+                    TrocarMascara(ClsConfig.MaskCnpjDefault);
                 }
                 return;
             }
+        }
+
+        /// <summary>
+        /// Changes the mask keeping the typed characters, as Windows' Mask setter lays the text out anew (Mono's drops it).
+        /// </summary>
+        private void TrocarMascara(string pMask)
+        {
+            string texto = TextSemMascara_User;
+            Mask = pMask;
+            if (TextSemMascara_User != texto)
+                Text = texto;
         }
 
         /// <summary>
@@ -424,7 +438,7 @@ namespace FenvoVex.Componentes
             {
                 if (pTextLength < 11)
                 {
-                    Mask = ClsConfig.MaskTelefone10Default;
+                    TrocarMascara(ClsConfig.MaskTelefone10Default);
                     if (pTextLength == 1)
                     {
                         SelectionStart = 2;
@@ -433,7 +447,7 @@ namespace FenvoVex.Componentes
                 }
                 else
                 {
-                    Mask = ClsConfig.MaskTelefone11Default;
+                    TrocarMascara(ClsConfig.MaskTelefone11Default);
                     return;
                 }
             }
@@ -628,16 +642,18 @@ namespace FenvoVex.Componentes
 
             if (_maskDefault == MasksDefault.CpfCnpj)
             {
-                if (!executandoOnKeyPress && !executandoTextSemMascara_User)
+                if (!executandoOnKeyPress && !executandoTextSemMascara_User && !executandoAtualizarMascara)
                 {
-                    AtualizarMascaraCpfCnpj(LengthSemMascara_User);
+                    executandoAtualizarMascara = true;
+                    try { AtualizarMascaraCpfCnpj(LengthSemMascara_User); } finally { executandoAtualizarMascara = false; }
                 }
             }
             else if (_maskDefault == MasksDefault.Telefone)
             {
-                if (!executandoOnKeyPress && !executandoTextSemMascara_User)
+                if (!executandoOnKeyPress && !executandoTextSemMascara_User && !executandoAtualizarMascara)
                 {
-                    AtualizarMascaraTelefone(LengthSemMascara_User);
+                    executandoAtualizarMascara = true;
+                    try { AtualizarMascaraTelefone(LengthSemMascara_User); } finally { executandoAtualizarMascara = false; }
                 }
             }
             base.OnTextChanged(e);

@@ -246,7 +246,7 @@ namespace GarvoTro.Servico
             this.txtObs.ReadOnly = true;
             this.txtObs.Size = new System.Drawing.Size(305, 34);
             this.txtObs.TabIndex = 15;
-            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtObs.ValorPadrao_User = "0";
             // 
             // txtCodigoTributacao
@@ -387,7 +387,7 @@ namespace GarvoTro.Servico
             // 
             // txtDescricao
             //
-            this.txtDescricao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtDescricao.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtDescricao.AutoState_User = true;
             this.txtDescricao.BackColor = System.Drawing.SystemColors.Control;
             this.txtDescricao.CampoObrigatorio = true;
@@ -398,7 +398,7 @@ namespace GarvoTro.Servico
             this.txtDescricao.ReadOnly = true;
             this.txtDescricao.Size = new System.Drawing.Size(235, 20);
             this.txtDescricao.TabIndex = 3;
-            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricao.ValorPadrao_User = "0";
             // 
             // txtCodigo

@@ -642,7 +642,7 @@ namespace JalneRo.Cadastros.Entregador
 			this.bairroTextBoxDefault.ReadOnly = true;
 			this.bairroTextBoxDefault.Size = new System.Drawing.Size(81, 20);
 			this.bairroTextBoxDefault.TabIndex = 9;
-			this.bairroTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+			this.bairroTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
 			this.bairroTextBoxDefault.ValorPadrao_User = "0";
 			// 
 			// complementoTextBoxDefault
@@ -656,7 +656,7 @@ namespace JalneRo.Cadastros.Entregador
 			this.complementoTextBoxDefault.ReadOnly = true;
 			this.complementoTextBoxDefault.Size = new System.Drawing.Size(183, 20);
 			this.complementoTextBoxDefault.TabIndex = 11;
-			this.complementoTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+			this.complementoTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
 			this.complementoTextBoxDefault.ValorPadrao_User = "0";
 			// 
 			// logradouroTextBoxDefault
@@ -670,7 +670,7 @@ namespace JalneRo.Cadastros.Entregador
 			this.logradouroTextBoxDefault.ReadOnly = true;
 			this.logradouroTextBoxDefault.Size = new System.Drawing.Size(182, 20);
 			this.logradouroTextBoxDefault.TabIndex = 7;
-			this.logradouroTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+			this.logradouroTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
 			this.logradouroTextBoxDefault.ValorPadrao_User = "0";
 			// 
 			// numeroTextBoxDefault
@@ -684,7 +684,7 @@ namespace JalneRo.Cadastros.Entregador
 			this.numeroTextBoxDefault.ReadOnly = true;
 			this.numeroTextBoxDefault.Size = new System.Drawing.Size(52, 20);
 			this.numeroTextBoxDefault.TabIndex = 8;
-			this.numeroTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+			this.numeroTextBoxDefault.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
 			this.numeroTextBoxDefault.ValorPadrao_User = "0";
 			// 
 			// labelDefault3
@@ -710,7 +710,7 @@ namespace JalneRo.Cadastros.Entregador
 			this.textBoxDefault3.ReadOnly = true;
 			this.textBoxDefault3.Size = new System.Drawing.Size(154, 20);
 			this.textBoxDefault3.TabIndex = 5;
-			this.textBoxDefault3.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+			this.textBoxDefault3.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
 			this.textBoxDefault3.ValorPadrao_User = "0";
 			// 
 			// labelDefault2
@@ -765,7 +765,7 @@ namespace JalneRo.Cadastros.Entregador
 			this.textBoxDefault1.ReadOnly = true;
 			this.textBoxDefault1.Size = new System.Drawing.Size(337, 20);
 			this.textBoxDefault1.TabIndex = 0;
-			this.textBoxDefault1.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+			this.textBoxDefault1.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
 			this.textBoxDefault1.ValorPadrao_User = "0";
 			// 
 			// labelDefault1

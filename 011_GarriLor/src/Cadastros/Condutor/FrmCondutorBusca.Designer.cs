@@ -83,6 +83,7 @@ namespace GarriLor.Cadastros.Condutor
             // 
             // dtgBusca
             // 
+            this.dtgBusca.AllowUserToAddRows = false;
             this.dtgBusca.AutoGenerateColumns = false;
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCpfCnpj,

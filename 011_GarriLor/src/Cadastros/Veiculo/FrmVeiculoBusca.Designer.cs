@@ -85,6 +85,7 @@ namespace GarriLor.Cadastros.Veiculo
             // 
             // dtgBusca
             // 
+            this.dtgBusca.AllowUserToAddRows = false;
             this.dtgBusca.AutoGenerateColumns = false;
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCodigoInterno,

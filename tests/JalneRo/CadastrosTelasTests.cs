@@ -1,0 +1,49 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using JalneRo.Administrativo.Usuario;
+using JalneRo.Administrativo.Usuario.Perfil;
+using JalneRo.Cadastros.Entregador;
+using JalneRo.Padroes;
+using Tests.Schema;
+using Xunit;
+
+namespace Tests.JalneRo
+{
+	/// <summary>
+	/// The registers' screens of the Cadastros tab as a user fills them: the text typed in a field reaches the record.
+	/// </summary>
+	[Collection("BancoDados")]
+	public class CadastrosTelasTests : IDisposable
+	{
+		private readonly ClsUsuarioFull _usuarioAnterior = ClsConfig.Usuario;
+
+		public CadastrosTelasTests(ClsBancoDadosFixture banco)
+		{
+			ClsJalneRoBanco.Apontar(banco);
+			string sufixo = Guid.NewGuid().ToString("N").Substring(0, 8);
+			var administrador = new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Administrador, Nome = "Adm " + sufixo, Login = "t20_" + sufixo, Senha = "s3nha", ConfirmarSenha = "s3nha", LoginHabilitado = true };
+			administrador.Save();
+			ClsConfig.Usuario = administrador;
+		}
+
+		public void Dispose() { ClsConfig.Usuario = _usuarioAnterior; }
+
+		private static Control Campo(Form tela, string nome) =>
+			(Control)tela.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela);
+
+		/// <summary>The courier's name and address fields keep the letters typed (as number fields they turned into '0').</summary>
+		[Fact]
+		public void Entregador_NomeEEnderecoDigitadosFicamComoTexto()
+		{
+			using (var tela = new FrmEntregador())
+			{
+				foreach (var nome in new[] { "textBoxDefault1", "logradouroTextBoxDefault", "bairroTextBoxDefault" })
+				{
+					Campo(tela, nome).Text = "Carlos da Silva";
+					Assert.Equal("Carlos da Silva", Campo(tela, nome).Text);
+				}
+			}
+		}
+	}
+}
