@@ -45,5 +45,19 @@ namespace Tests.JalneRo
 				}
 			}
 		}
+		/// <summary>A service saved with its price and notes, as its screen sets them, comes back through the screen's search.</summary>
+		[Fact]
+		public void Servico_SalvoComPrecoEObservacaoVoltaPelaBusca()
+		{
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<global::GarvoTro.Migrations.Services.INFSeMigrationService>().AtualizarBD();
+			string descricao = "Instalacao " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			var servico = new global::JalneRo.Cadastros.Servico.ClsServico { Descricao = descricao, PrecoVenda = 150m, Obs = "Por ponto" };
+			servico.Save();
+
+			var lido = Assert.Single(global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<global::GarvoTro.Servico.Services.INFSeServicoService>().GetAll(descricao: descricao));
+			Assert.Equal(150m, lido.PrecoVenda);
+			Assert.Equal("Por ponto", lido.Obs);
+		}
 	}
 }

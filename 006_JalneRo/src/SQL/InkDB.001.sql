@@ -1960,7 +1960,11 @@ CREATE TABLE servico (
 	descricao text,
 	servico_codigo text,
 	hash text,
-	unidade_ou_hora boolean
+	unidade_ou_hora boolean,
+	preco_venda numeric,
+	obs text,
+	valor_tributos numeric,
+	perc_desconto numeric
 );
 
 CREATE TABLE tabela_preco (
