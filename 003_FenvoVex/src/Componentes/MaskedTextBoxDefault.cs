@@ -43,6 +43,8 @@ namespace FenvoVex.Componentes
         /// </summary>
         private bool executandoOnKeyPress;
         private bool executandoTextSemMascara_User;
+        // Mono's Mask setter raises TextChanged before the new mask holds the text (an empty text then cleared the mask again)
+        private bool executandoAtualizarMascara;
 
         private ClsContextMenuStripBehavior _contextMenuStripBehavior;
         /// <summary>
@@ -384,6 +386,7 @@ namespace FenvoVex.Componentes
                 if (Mask != "")
                 {
                     Mask = "";
+                    Text = ""; // nothing typed: Mono keeps the former mask's prompts and literals as the text
                 }
                 return;
             }
@@ -392,7 +395,7 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCnpjDefault)
                 {
-                    Mask = ClsConfig.MaskCnpjDefault;
+                    TrocarMascara(ClsConfig.MaskCnpjDefault);
                 }
                 return;
             }
@@ -403,7 +406,7 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCpfDefault)
                 {
-                    Mask = ClsConfig.MaskCpfDefault;
+                    TrocarMascara(ClsConfig.MaskCpfDefault);
                 }
                 // After the first character, the caret is placed after it. Any exception from
                 // setting it is swallowed.
@@ -421,10 +424,21 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCnpjDefault)
                 {
-                    Mask = ClsConfig.MaskCnpjDefault;
+                    TrocarMascara(ClsConfig.MaskCnpjDefault);
                 }
                 return;
             }
+        }
+
+        /// <summary>
+        /// Changes the mask keeping the typed characters, as Windows' Mask setter lays the text out anew (Mono's drops it).
+        /// </summary>
+        private void TrocarMascara(string pMask)
+        {
+            string texto = TextSemMascara_User;
+            Mask = pMask;
+            if (TextSemMascara_User != texto)
+                Text = texto;
         }
 
         /// <summary>
@@ -443,7 +457,7 @@ namespace FenvoVex.Componentes
             {
                 if (pTextLength < 11)
                 {
-                    Mask = ClsConfig.MaskTelefone10Default;
+                    TrocarMascara(ClsConfig.MaskTelefone10Default);
                     if (pTextLength == 1)
                     {
                         SelectionStart = 2;
@@ -452,7 +466,7 @@ namespace FenvoVex.Componentes
                 }
                 else
                 {
-                    Mask = ClsConfig.MaskTelefone11Default;
+                    TrocarMascara(ClsConfig.MaskTelefone11Default);
                     return;
                 }
             }
@@ -647,16 +661,18 @@ namespace FenvoVex.Componentes
 
             if (_maskDefault == MasksDefault.CpfCnpj)
             {
-                if (!executandoOnKeyPress && !executandoTextSemMascara_User)
+                if (!executandoOnKeyPress && !executandoTextSemMascara_User && !executandoAtualizarMascara)
                 {
-                    AtualizarMascaraCpfCnpj(LengthSemMascara_User);
+                    executandoAtualizarMascara = true;
+                    try { AtualizarMascaraCpfCnpj(LengthSemMascara_User); } finally { executandoAtualizarMascara = false; }
                 }
             }
             else if (_maskDefault == MasksDefault.Telefone)
             {
-                if (!executandoOnKeyPress && !executandoTextSemMascara_User)
+                if (!executandoOnKeyPress && !executandoTextSemMascara_User && !executandoAtualizarMascara)
                 {
-                    AtualizarMascaraTelefone(LengthSemMascara_User);
+                    executandoAtualizarMascara = true;
+                    try { AtualizarMascaraTelefone(LengthSemMascara_User); } finally { executandoAtualizarMascara = false; }
                 }
             }
             base.OnTextChanged(e);
