@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using DaldeVio;
+using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
 using DaldeVio.Padroes;
@@ -44,6 +45,48 @@ namespace Tests.DaldeVio
 				Assert.Equal("teste", lido.Obs);
 				Assert.Equal(new[] { 50m, 100m }, lido.Parcelas.Select(p => p.Valor).OrderBy(v => v));
 				Assert.Equal(150m, lido.Fonte.Single().ValorRequerido);
+			}
+			finally
+			{
+				conexao.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Receiving an open parcel as the Contas a pagar/receber screens do: the receivable becomes a parcelaPositiva source of a
+		/// new posting into cash, which settles it and drops it from the open list.
+		/// </summary>
+		[Fact]
+		public void RecebimentoDeParcelaEmAbertoLiquidaAParcela()
+		{
+			_banco.Consultar("INSERT INTO pc_itens (pc_codigo, descricao, dre_ou_bp, credito_ou_debito, flutuante) VALUES "
+				+ "('1.1.01', 'Caixa', false, true, false), ('3.1.01', 'Receitas', true, true, false), ('1.2.05', 'Notas promissórias a receber', false, true, true) ON CONFLICT DO NOTHING");
+			var conexao = new NpgsqlConnection(_banco.ConnectionString);
+			conexao.Open();
+			try
+			{
+				GetFrmBusca busca = () => null;
+				new ClsDaldeVio(new ClsBDPostgreSQL(conexao), busca, busca, busca, busca, null, null, null);
+				ClsPlanoDeContasItem receber = ClsPlanoDeContasItem.GetByCodigo("1.2.05", false);
+				string documento = "NP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+				var venda = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Today, 0m, null, null), null, null, null, false);
+				venda.Fonte.Add(new ClsLancamentoFonte(0, ClsPlanoDeContasItem.GetByCodigo("3.1.01", false), "Outros", 80m, TiposLancamentoFonte.outros, 0, null, venda));
+				venda.Parcelas.Add(new ClsLancamentoParcela(0, 0, 80m, DateTime.Today.AddDays(5), null, receber, documento, null, true, false, venda));
+				venda.Save();
+
+				ClsContasPagarOuReceber Aberta() => ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber, 0, 0m, null, false, DateTime.Now, DateTime.Now,
+					false, DateTime.Now, DateTime.Now, true, false, TiposLancamentoFonte.outros, 0, documento, false).SingleOrDefault();
+				ClsContasPagarOuReceber conta = Aberta();
+				Assert.NotNull(conta);
+
+				var recebimento = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Now, conta.Valor, null, null), null, null, null, true);
+				recebimento.Fonte.Add(new ClsLancamentoFonte(0, conta.GetPcDestino(), null, conta.Valor,
+					conta.GetPcDestino().CreditoOuDebito ? TiposLancamentoFonte.parcelaPositiva : TiposLancamentoFonte.parcelaNegativa, conta.GetId(), conta.Documento, recebimento));
+				recebimento.Parcelas.Add(new ClsLancamentoParcela(0, 0, conta.Valor, DateTime.Now, null, ClsPlanoDeContasItem.GetByCodigo("1.1.01", false), null, null, false, false, recebimento));
+				recebimento.Save();
+
+				Assert.Null(Aberta());
 			}
 			finally
 			{

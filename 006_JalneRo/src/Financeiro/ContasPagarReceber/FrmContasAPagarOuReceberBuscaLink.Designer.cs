@@ -33,7 +33,7 @@ public class FrmContasAPagarOuReceberBuscaLink : DaldeVio.Financeiro.Contas.FrmC
                         null, null), null, null, new System.Collections.Generic.List<DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional>(), true);
                     _lanc.Fonte.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoFonte(0
                         , selecionado.GetPcDestino(), null, selecionado.Valor,
-                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaNegativa : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaPositiva,
+                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaPositiva : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaNegativa,
                         selecionado.GetId(), selecionado.Documento, _lanc));
                     _lanc.Parcelas.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoParcela(0, 0, selecionado.Valor, DateTime.Now, null, null, null, null, default, default, pOwner: _lanc));
                     var frmLanc = new DaldeVio.Financeiro.Lancamento.FrmLancamentoSimples(_lanc);

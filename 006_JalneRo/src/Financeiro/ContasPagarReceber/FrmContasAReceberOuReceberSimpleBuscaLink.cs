@@ -50,11 +50,11 @@ public class FrmContasAReceberOuReceberSimpleBuscaLink : DaldeVio.Financeiro.Con
                     var _lanc = new DaldeVio.Financeiro.Lancamento.ClsLancamentoFull(new DaldeVio.Financeiro.Lancamento.ClsLancamento(0, DateTime.Now,
                     selecionado.Valor,
                         null, null), null, null, new List<DaldeVio.Financeiro.Lancamento.ClsLancamentoAdicional>(), true);
-                    // The destination account's credit/debit flag picks parcelaNegativa or parcelaPositiva, so
+                    // The destination account's credit/debit flag picks parcelaPositiva (receivable) or parcelaNegativa (payable), so
                     // payables and receivables share this path.
                     _lanc.Fonte.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoFonte(0
                         , selecionado.GetPcDestino(), null, selecionado.Valor,
-                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaNegativa : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaPositiva,
+                        selecionado.GetPcDestino().CreditoOuDebito ? DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaPositiva : DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.parcelaNegativa,
                         selecionado.GetId(), selecionado.Documento, _lanc));
                     // A single instalment of the full value, due now.
                     _lanc.Parcelas.Add(new DaldeVio.Financeiro.Lancamento.ClsLancamentoParcela(0, 0, selecionado.Valor, DateTime.Now, null, null, null, null, default, default, pOwner: _lanc));
