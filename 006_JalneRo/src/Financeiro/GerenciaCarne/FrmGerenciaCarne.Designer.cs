@@ -17,11 +17,16 @@ namespace JalneRo.Financeiro.GerenciaCarne
 
         private void InitializeComponent()
         {
-            this.pnlCliente = new System.Windows.Forms.Panel();
-            this.btnCliente = new System.Windows.Forms.Button();
-            this.lblCliente = new System.Windows.Forms.Label();
-            this.dgvVendas = new System.Windows.Forms.DataGridView();
-            this.btnImprimir = new System.Windows.Forms.Button();
+            this.pnlCliente = new FenvoVex.Componentes.PanelDefault();
+            this.btnCliente = new FenvoVex.Componentes.ButtonDefault();
+            this.lblCliente = new FenvoVex.Componentes.LabelDefault();
+            this.dgvVendas = new FenvoVex.Componentes.DataGridViewChange();
+            this.colSelecionado = new FenvoVex.Componentes.DataGridViewCheckBoxColumnDefault();
+            this.colVendaCodigo = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colDataHora = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colValorTotal = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colNParcelas = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.btnImprimir = new FenvoVex.Componentes.ButtonDefault();
             this.pnlCliente.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvVendas)).BeginInit();
             this.SuspendLayout();
@@ -52,9 +57,45 @@ namespace JalneRo.Financeiro.GerenciaCarne
             // 
             this.dgvVendas.AllowUserToAddRows = false;
             this.dgvVendas.AllowUserToDeleteRows = false;
+            this.dgvVendas.AutoGenerateColumns = false;
+            this.dgvVendas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colSelecionado, this.colVendaCodigo, this.colDataHora, this.colValorTotal, this.colNParcelas });
             this.dgvVendas.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvVendas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvVendas.Name = "dgvVendas";
+            // 
+            // colSelecionado
+            // 
+            this.colSelecionado.DataPropertyName = "Selecionado";
+            this.colSelecionado.HeaderText = "";
+            this.colSelecionado.Name = "colSelecionado";
+            // 
+            // colVendaCodigo
+            // 
+            this.colVendaCodigo.DataPropertyName = "VendaCodigo";
+            this.colVendaCodigo.HeaderText = "Venda";
+            this.colVendaCodigo.Name = "colVendaCodigo";
+            this.colVendaCodigo.ReadOnly = true;
+            // 
+            // colDataHora
+            // 
+            this.colDataHora.DataPropertyName = "DataHora";
+            this.colDataHora.HeaderText = "Data";
+            this.colDataHora.Name = "colDataHora";
+            this.colDataHora.ReadOnly = true;
+            // 
+            // colValorTotal
+            // 
+            this.colValorTotal.DataPropertyName = "ValorTotal";
+            this.colValorTotal.HeaderText = "Valor R$";
+            this.colValorTotal.Name = "colValorTotal";
+            this.colValorTotal.ReadOnly = true;
+            // 
+            // colNParcelas
+            // 
+            this.colNParcelas.DataPropertyName = "NParcelas";
+            this.colNParcelas.HeaderText = "Parcelas";
+            this.colNParcelas.Name = "colNParcelas";
+            this.colNParcelas.ReadOnly = true;
             // 
             // btnImprimir
             // 
@@ -79,10 +120,15 @@ namespace JalneRo.Financeiro.GerenciaCarne
 
         #endregion
 
-        private System.Windows.Forms.Panel pnlCliente;
-        private System.Windows.Forms.Button btnCliente;
-        private System.Windows.Forms.Label lblCliente;
-        private System.Windows.Forms.DataGridView dgvVendas;
-        private System.Windows.Forms.Button btnImprimir;
+        private FenvoVex.Componentes.PanelDefault pnlCliente;
+        private FenvoVex.Componentes.ButtonDefault btnCliente;
+        private FenvoVex.Componentes.LabelDefault lblCliente;
+        private FenvoVex.Componentes.DataGridViewChange dgvVendas;
+        private FenvoVex.Componentes.DataGridViewCheckBoxColumnDefault colSelecionado;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colVendaCodigo;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colDataHora;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colValorTotal;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colNParcelas;
+        private FenvoVex.Componentes.ButtonDefault btnImprimir;
     }
 }
