@@ -83,3 +83,21 @@ UPDATE dados_empresa SET pc_item_dinheiro = '1.1.01', pc_item_pix = '1.1.02', pc
  pc_item_acrescimo_recebido = '3.1.05', pc_item_outros = '3.1.06', pc_item_compra_origem = '4.1.01', pc_item_desconto_concedido = '4.1.02',
  pc_item_acrescimo_concedido = '4.1.03', pc_item_devolucao = '4.1.04', pc_item_custo_mercadoria_vendida = '4.1.05',
  pc_item_custo_mercadoria_devolvida = '4.1.06', pc_item_liquidacao_boleto = '4.1.07', pc_item_resgate_pontos = '4.1.08';
+
+-- The fiscal settings a shop confirms before its first NF-e (Administrativo > Fiscal): the operation natures it uses
+-- ("Natureza da operação"; the NF-e framework reads 5929/6929 and 5949 by their code), the default taxes of each kind of
+-- movement (FrmConfigFiscal: Simples Nacional CSOSN 102, PIS/COFINS of entry 98 and of exit 49,
+-- IBS/CBS CST 000 class 000001) and the sale's CFOP in and out of the state (its CFOP tab), which each NF-e item takes (ClsConfigFiscal.FindConfigCFOP).
+INSERT INTO natureza_operacao (cfop, descricao, desconsiderar_valores_icms) VALUES
+	(5102, 'Venda de mercadoria adquirida de terceiros', false), (6102, 'Venda de mercadoria adquirida de terceiros', false),
+	(5929, 'Lançamento em operação já registrada em cupom fiscal', false), (6929, 'Lançamento em operação já registrada em cupom fiscal', false),
+	(5949, 'Outra saída de mercadoria não especificada', false), (6949, 'Outra saída de mercadoria não especificada', false);
+UPDATE config_fiscal SET sit_trib_icms_simples = '102', sit_trib_icms = '41', sit_trib_pis = CASE tipo_config WHEN 1 THEN '98' ELSE '49' END,
+	sit_trib_cofins = CASE tipo_config WHEN 1 THEN '98' ELSE '49' END, cst_ibs_cbs = '000', cod_class_trib_ibs_cbs = '000001';
+UPDATE config_fiscal SET hash = md5(avals(hstore(config_fiscal.*) - 'hash'::text)::text);
+INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 1 FROM natureza_operacao WHERE cfop IN (5102, 6102);
+INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 20 FROM natureza_operacao WHERE cfop IN (5929, 6929);
+-- The company's state registration (Dados da empresa) and the products' NCM (Cadastros > Produto), which every NF-e carries.
+UPDATE dados_empresa SET inscricao_estadual = '0623079040081';
+UPDATE produto SET cod_ncm = v.ncm FROM (VALUES ('1', '10063021'), ('2', '07133319'), ('3', '09012100')) AS v(codigo, ncm) WHERE produto_codigo = v.codigo;
+UPDATE produto SET hash = md5(avals(hstore(produto.*) - 'hash'::text)::text);
