@@ -98,6 +98,6 @@ UPDATE config_fiscal SET hash = md5(avals(hstore(config_fiscal.*) - 'hash'::text
 INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 1 FROM natureza_operacao WHERE cfop IN (5102, 6102);
 INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 20 FROM natureza_operacao WHERE cfop IN (5929, 6929);
 -- The company's state registration (Dados da empresa) and the products' NCM (Cadastros > Produto), which every NF-e carries.
-UPDATE dados_empresa SET inscricao_estadual = '0623079040081';
+UPDATE dados_empresa SET insc_est = '0623079040081';
 UPDATE produto SET cod_ncm = v.ncm FROM (VALUES ('1', '10063021'), ('2', '07133319'), ('3', '09012100')) AS v(codigo, ncm) WHERE produto_codigo = v.codigo;
 UPDATE produto SET hash = md5(avals(hstore(produto.*) - 'hash'::text)::text);
