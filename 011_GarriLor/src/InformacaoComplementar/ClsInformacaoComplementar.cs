@@ -157,6 +157,7 @@ namespace GarriLor.InformacaoComplementar
                     rst.GetInt32(rst.GetOrdinal("fisc_informacao_complementar_codigo")),
                     rst.GetString(rst.GetOrdinal("informacao_complementar"))));
             }
+            rst.Close();
 
             return iComplementares;
         }

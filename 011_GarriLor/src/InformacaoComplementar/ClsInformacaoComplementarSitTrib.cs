@@ -318,6 +318,7 @@ namespace GarriLor.InformacaoComplementar {
                     ));
                 }
             }
+            dr.Close();
 
             return lista;
         }

@@ -285,7 +285,7 @@ namespace GarriLor.NFe
             cmm.Parameters.Add("@indicador_presenca", NpgsqlDbType.Integer).Value = (int)IndicadorPresenca;
             cmm.Parameters.Add("@destino_operacao", NpgsqlDbType.Integer).Value = (int)DestinoOperacao;
             cmm.Parameters.Add("@finalidade_emissao", NpgsqlDbType.Integer).Value = (int)FinalidadeEmissao;
-            cmm.Parameters.Add("@modelo", NpgsqlDbType.Integer).Value = ((int)Modelo).ToString();
+            cmm.Parameters.Add("@modelo", NpgsqlDbType.Text).Value = ((int)Modelo).ToString();
             cmm.Parameters.Add("@tipo_emissao", NpgsqlDbType.Integer).Value = (int)TipoEmissao;
 
             // Offline NFC-e stores the contingency time, the justification and the environment.
@@ -316,7 +316,7 @@ namespace GarriLor.NFe
             cmm.Parameters.Add("@situacao_documento_fiscal", NpgsqlDbType.Integer).Value = (int)SituacaoDocumento;
             cmm.Parameters.Add("@indicador_finalizacao", NpgsqlDbType.Integer).Value = (int)IndicadorFinalizacao;
             cmm.Parameters.Add("@tem_icms_uf_dest", NpgsqlDbType.Boolean).Value = TemIcmsUfDest;
-            cmm.Parameters.Add("@indicador_intermediador", NpgsqlDbType.Integer).Value = IndicadorIntermediador;
+            cmm.Parameters.Add("@indicador_intermediador", NpgsqlDbType.Integer).Value = (int)IndicadorIntermediador;
             cmm.Parameters.Add("@cnpj_intermediador", NpgsqlDbType.Text).Value = CnpjIntermediadorNFe;
             cmm.Parameters.Add("@usuario_intermediador", NpgsqlDbType.Text).Value = UsuarioIntermediadorNFe;
             cmm.Parameters.Add("@cpf_responsavel_tecnico_prod_agricola", NpgsqlDbType.Text).Value = ReceituarioDefensivoAgricola.CPFResponsavelTecnico;

@@ -101,3 +101,9 @@ INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao
 UPDATE dados_empresa SET insc_est = '0623079040081';
 UPDATE produto SET cod_ncm = v.ncm FROM (VALUES ('1', '10063021'), ('2', '07133319'), ('3', '09012100')) AS v(codigo, ncm) WHERE produto_codigo = v.codigo;
 UPDATE produto SET hash = md5(avals(hstore(produto.*) - 'hash'::text)::text);
+-- The complementary information of the company's ICMS situation (Administrativo > Fiscal > Outros > Informações
+-- complementares), which the NF-e takes for each situation its items use (ClsNFeFull.CarregarObservacoesAutomaticas).
+INSERT INTO fisc_informacao_complementar (informacao_complementar)
+VALUES ('DOCUMENTO EMITIDO POR ME OU EPP OPTANTE PELO SIMPLES NACIONAL. NAO GERA DIREITO A CREDITO FISCAL DE IPI.');
+INSERT INTO fisc_informacao_complementar_sit_trib (id_fisc_informacao_complementar, regime_tributario, sit_trib_icms_simples)
+SELECT id_fisc_informacao_complementar, 0, '102' FROM fisc_informacao_complementar;
