@@ -1,8 +1,8 @@
 // Stand-in for the MF-e device (CF-e MFE, Ceara) and its monitor program: mfe.dll (mfe.c) hands each call to this
 // process over TCP (127.0.0.1, port in MFE_MONITOR_PORTA, default 23510). It keeps the device's state in its folder
 // (mfe.txt: activation code, taxpayer, serial; Memoria/: every CF-e it issued) and does the device's work: activation,
-// status, a sale (checks the activation code, the taxpayer's CNPJ and that the payments cover the total; numbers the
-// CF-e, computes item, tax and total values, makes the 44-digit key, signs the XML with its own key) and the
+// status, the reply given to an earlier session, a sale (checks the activation code, the taxpayer's CNPJ and that
+// the payments cover the total; numbers the CF-e, computes item, tax and total values, makes the 44-digit key, signs the XML with its own key) and the
 // cancellation of the last sale. Replies are the pipe-delimited lines ClsMFERetorno* read.
 // Run it as a process named Monitor (ClsMFe looks for one), from "\SEFAZ-CE\Driver MFE\" (README). The same program
 // serves as the SAT device behind dllsat.dll (mfe.c built with -DSAT): Monitor.exe <port> <state folder>.
@@ -28,6 +28,7 @@ namespace MFe
 		private readonly Dictionary<string, string> _cfg = new Dictionary<string, string>();
 		private readonly RSA _chave = RSA.Create();
 		private readonly object _trava = new object();
+		private readonly Dictionary<string, string> _respostas = new Dictionary<string, string>();
 
 		public ClsMonitorMFe(string pPasta)
 		{
@@ -61,6 +62,7 @@ namespace MFe
 					string vResposta;
 					try { lock (_trava) vResposta = Atender(a); }
 					catch (Exception ex) { vResposta = (a.Length > 1 ? a[1] : "0") + "|06098|0000|Erro interno do MFE: " + ex.Message + "||"; }
+					if (a[0] != "ConsultarNumeroSessao" && a.Length > 1) _respostas[a[1]] = vResposta;
 					byte[] r = Encoding.UTF8.GetBytes(vResposta);
 					s.Write(r, 0, r.Length);
 				}
@@ -92,6 +94,11 @@ namespace MFe
 				case "CancelarUltimaVenda":
 					if (a[2] != _cfg["CodigoAtivacao"] || _cfg["CodigoAtivacao"] == "") return sessao + "|07001|0000|Codigo de ativacao invalido||";
 					return Cancelar(sessao, a[3], a[4]);
+				case "ConsultarNumeroSessao":
+					// the reply the device gave to the session asked for
+					if (_cfg["CodigoAtivacao"] == "") return sessao + "|11002|SAT nao ativado||";
+					if (a[2] != _cfg["CodigoAtivacao"]) return sessao + "|11001|Codigo de ativacao invalido||";
+					return _respostas.TryGetValue(a[3], out string vAnterior) ? vAnterior : sessao + "|11003|Sessao nao existe||";
 				default:
 					return sessao + "|" + (a[0] == "BloquearMFe" || a[0] == "DesbloquearMFe" ? "16000" : "18000") + "|0000|Operacao nao executada pelo MFE||";
 			}

@@ -214,6 +214,13 @@ namespace Tests.JalneRo.Dispositivos
 				Assert.Equal("14.50", xml.SelectSingleNode("CFe/infCFe/total/vCFe").InnerText);
 				Assert.Equal("5.50", xml.SelectSingleNode("CFe/infCFe/pgto/vTroco").InnerText);
 
+				// a sale the device rejects comes back without the CF-e: the till asks for that session's reply
+				var dispositivo = global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia();
+				var recusada = dispositivo.EnviarDadosVenda(CupomSat(7.25m, 2, 10m));
+				Assert.True(string.IsNullOrWhiteSpace(recusada.ArquivoCFe));
+				var excSessao = Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => dispositivo.ConsultarNumeroSessao(recusada.NumeroSessao).Validar());
+				Assert.Contains("pagamentos menor", excSessao.Message);
+
 				config.CFeSATCodigoAtivacao = "outro";
 				Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 1, 20m)).Validar());
 			}
