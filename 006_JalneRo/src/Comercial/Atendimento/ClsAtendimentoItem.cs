@@ -470,15 +470,15 @@ namespace JalneRo.Comercial.Atendimento
             cmm.Parameters.Add("@cancelado", NpgsqlTypes.NpgsqlDbType.Boolean).Value = this.Cancelado;
             // A blank or whitespace NCM is stored as NULL instead of spaces in the char column.
             if (String.IsNullOrWhiteSpace(this.CodNcm))
-                cmm.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Char); //Null
+                cmm.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Char).Value = DBNull.Value;
             else
                 cmm.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Char).Value = this.CodNcm;
             if (this.TemItemMisto)
                 cmm.Parameters.AddWithValue("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint, this.ItemMisto.GetId());
             else
-                cmm.Parameters.Add("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint); //Null
+                cmm.Parameters.Add("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value;
             cmm.Parameters.AddWithValue("@acrescimo_reais_unitario", this.AcrescimoReaisUnitario);
-            cmm.Parameters.AddWithValue("@obs", this.Obs);
+            cmm.Parameters.AddWithNullableValue("@obs", this.Obs);
             cmm.Parameters.AddWithNullableValue("@id_pedido_menu_digital", this.IdPedidoMenuDigital);
             cmm.Parameters.AddWithNullableValue("@codigo_pedido_menu_digital", this.CodigoPedidoMenuDigital);
             cmm.Parameters.AddWithNullableValue("@id_atendimento_item_ultimo_pedido", this.IdAtendimentoItemUltimoPedido);
@@ -546,16 +546,16 @@ namespace JalneRo.Comercial.Atendimento
             cmm.Parameters.Add("@desconto_percentual", NpgsqlTypes.NpgsqlDbType.Numeric).Value = pItem.DescontoPercentual;
             cmm.Parameters.Add("@cancelado", NpgsqlTypes.NpgsqlDbType.Boolean).Value = pItem.Cancelado;
             if (String.IsNullOrWhiteSpace(pItem.CodNcm))
-                cmm.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Char); //Null
+                cmm.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Char).Value = DBNull.Value;
             else
                 cmm.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Char).Value = pItem.CodNcm;
             if (pItem.TemItemMisto)
                 cmm.Parameters.AddWithValue("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint, pItem.ItemMisto.GetId());
             else
-                cmm.Parameters.Add("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint); //Null
+                cmm.Parameters.Add("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value;
             cmm.Parameters.AddWithValue("@acrescimo_reais_unitario", pItem.AcrescimoReaisUnitario);
             cmm.Parameters.AddWithNullableValue("@id_usuario_atendente", pItem.UsuarioAtendente?.GetId());
-            cmm.Parameters.AddWithValue("@obs", pItem.Obs);
+            cmm.Parameters.AddWithNullableValue("@obs", pItem.Obs);
             cmm.Parameters.AddWithNullableValue("@id_pedido_menu_digital", pItem.IdPedidoMenuDigital);
             cmm.Parameters.AddWithNullableValue("@codigo_pedido_menu_digital ", pItem.CodigoPedidoMenuDigital);
             cmm.Parameters.AddWithNullableValue("@id_atendimento_item_ultimo_pedido", pItem.IdAtendimentoItemUltimoPedido);

@@ -187,7 +187,7 @@ namespace JalneRo.Comercial.Atendimento
             cmm.Parameters.AddWithValue("@descricao", NpgsqlTypes.NpgsqlDbType.Text, Descricao);
             cmm.Parameters.Add("@tipo_produto_composicao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)TipoProdutoComposicao;
             cmm.Parameters.AddWithNullableValue("@id_produto", Produto?.GetId());
-            cmm.Parameters.AddWithValue("@obs", Obs);
+            cmm.Parameters.AddWithNullableValue("@obs", Obs);
 
             // The header insert and the option inserts share one transaction, and the new id must
             // be set first because each option row stores it.
@@ -223,7 +223,7 @@ namespace JalneRo.Comercial.Atendimento
             cmm.Parameters.AddWithValue("@descricao", NpgsqlTypes.NpgsqlDbType.Text, pItemMisto.Descricao);
             cmm.Parameters.AddWithValue("@tipo_produto_composicao", NpgsqlTypes.NpgsqlDbType.Integer, (int)pItemMisto.TipoProdutoComposicao);
             cmm.Parameters.AddWithNullableValue("@id_produto", pItemMisto.Produto?.GetId());
-            cmm.Parameters.AddWithValue("@obs", pItemMisto.Obs);
+            cmm.Parameters.AddWithNullableValue("@obs", pItemMisto.Obs);
             cmm.Parameters.AddWithValue("@id_atendimento_item_misto", NpgsqlTypes.NpgsqlDbType.Bigint, GetId());
 
             database.ExecutaTransacao(b =>

@@ -1,3 +1,4 @@
+using FenvoVex.Extensions;
 using JalneRo.Cadastros.Produto.OpcaoProduto;
 using JalneRo.Padroes;
 using Newtonsoft.Json;
@@ -106,8 +107,8 @@ namespace JalneRo.Comercial.Atendimento
                     RETURNING id_atendimento_item_opcao_produto_item;
                 ");
 
-            cmm.Parameters.AddWithValue("@id_atendimento_item", pItem?.GetId());
-            cmm.Parameters.AddWithValue("@id_atendimento_item_misto", pItemMisto?.GetId());
+            cmm.Parameters.AddWithNullableValue("@id_atendimento_item", pItem?.GetId());
+            cmm.Parameters.AddWithNullableValue("@id_atendimento_item_misto", pItemMisto?.GetId());
             cmm.Parameters.AddWithValue("@descricao", Descricao);
             cmm.Parameters.AddWithValue("@preco", Preco);
             cmm.Parameters.AddWithValue("@nome_owner", NomeOwner);

@@ -386,37 +386,37 @@ namespace JalneRo.Comercial.Delivery
                     ) 
                     RETURNING id_atendimento_delivery;");
 
-                cmd.Parameters.AddWithValue("@status", (int)Status);
-                cmd.Parameters.AddWithValue("@tipo_entrega", (int)TipoEntrega);
+                cmd.Parameters.AddWithNullableValue("@status", (int)Status);
+                cmd.Parameters.AddWithNullableValue("@tipo_entrega", (int)TipoEntrega);
                 cmd.Parameters.AddWithNullableValue("@id_config_taxa_servico", TaxaDelivery?.GetId());
                 // A customer address id of 0 means the address is not a saved customer address, so
                 // it is stored as null.
                 cmd.Parameters.AddWithNullableValue("@id_cliente_endereco", EnderecoDelivery != null && EnderecoDelivery.IdClienteEndereco == 0 ? null : EnderecoDelivery?.IdClienteEndereco);
-                cmd.Parameters.AddWithValue("@id_cidade", EnderecoDelivery?.Endereco.Cidade.GetId());
-                cmd.Parameters.AddWithValue("@logradouro", EnderecoDelivery?.Endereco.Logradouro);
-                cmd.Parameters.AddWithValue("@numero", EnderecoDelivery?.Endereco.Numero);
-                cmd.Parameters.AddWithValue("@complemento", EnderecoDelivery?.Endereco.Complemento);
-                cmd.Parameters.AddWithValue("@bairro", EnderecoDelivery?.Endereco.Bairro);
+                cmd.Parameters.AddWithNullableValue("@id_cidade", EnderecoDelivery?.Endereco.Cidade.GetId());
+                cmd.Parameters.AddWithNullableValue("@logradouro", EnderecoDelivery?.Endereco.Logradouro);
+                cmd.Parameters.AddWithNullableValue("@numero", EnderecoDelivery?.Endereco.Numero);
+                cmd.Parameters.AddWithNullableValue("@complemento", EnderecoDelivery?.Endereco.Complemento);
+                cmd.Parameters.AddWithNullableValue("@bairro", EnderecoDelivery?.Endereco.Bairro);
                 // A blank CEP is stored as null instead of an empty string.
-                cmd.Parameters.AddWithValue("@cep", EnderecoDelivery?.Endereco.CEP.IsNullOrWhiteSpace() == true ? null : EnderecoDelivery?.Endereco.CEP);
-                cmd.Parameters.AddWithValue("@ponto_referencia", EnderecoDelivery?.Endereco.PontoReferencia);
-                cmd.Parameters.AddWithValue("@email", EnderecoDelivery?.Endereco.Email);
-                cmd.Parameters.AddWithValue("@site", EnderecoDelivery?.Endereco.Site);
-                cmd.Parameters.AddWithValue("@id_pedido_tray", IdPedidoTray);
-                cmd.Parameters.AddWithValue("@id_loja_tray", IdLojaTray);
+                cmd.Parameters.AddWithNullableValue("@cep", EnderecoDelivery?.Endereco.CEP.IsNullOrWhiteSpace() == true ? null : EnderecoDelivery?.Endereco.CEP);
+                cmd.Parameters.AddWithNullableValue("@ponto_referencia", EnderecoDelivery?.Endereco.PontoReferencia);
+                cmd.Parameters.AddWithNullableValue("@email", EnderecoDelivery?.Endereco.Email);
+                cmd.Parameters.AddWithNullableValue("@site", EnderecoDelivery?.Endereco.Site);
+                cmd.Parameters.AddWithNullableValue("@id_pedido_tray", IdPedidoTray);
+                cmd.Parameters.AddWithNullableValue("@id_loja_tray", IdLojaTray);
                 cmd.Parameters.AddWithNullableValue("@id_pedido_catalogo", IdPedidoCatalogo);
                 // Blank catalog codes are stored as null.
                 cmd.Parameters.AddWithNullableValue("@codigo_pedido_catalogo", CodigoPedidoCatalogo.NotIsNullOrWhiteSpace() ? CodigoPedidoCatalogo : null);
-                cmd.Parameters.AddWithValue("@data_hora_inicio_agendamento", DataHoraInicioAgendamento);
-                cmd.Parameters.AddWithValue("@data_hora_fim_agendamento", DataHoraFimAgendamento);
-                cmd.Parameters.AddWithValue("@id_entregador", Entregador?.Id);
-                cmd.Parameters.AddWithValue("@id_intermediador", Intermediador?.Id);
-                cmd.Parameters.AddWithValue("@id_pedido_lojas_online", IdPedidoLojasOnline);
-                cmd.Parameters.AddWithValue("@id_pedido_conecta_entregador", IdPedidoConectaEntregador);
-                cmd.Parameters.AddWithValue("@link_localizacao_entregador", LinkLocalizacaoEntregador);
-                cmd.Parameters.AddWithValue("@status_pedido_conecta_entregador", StatusPedidoConectaEntregador);
-                cmd.Parameters.AddWithValue("@cancelado_ifood", CanceladoIFood);
-                cmd.Parameters.AddWithValue("@cancelado_lojas_online", CanceladoLojasOnline);
+                cmd.Parameters.AddWithNullableValue("@data_hora_inicio_agendamento", DataHoraInicioAgendamento);
+                cmd.Parameters.AddWithNullableValue("@data_hora_fim_agendamento", DataHoraFimAgendamento);
+                cmd.Parameters.AddWithNullableValue("@id_entregador", Entregador?.Id);
+                cmd.Parameters.AddWithNullableValue("@id_intermediador", Intermediador?.Id);
+                cmd.Parameters.AddWithNullableValue("@id_pedido_lojas_online", IdPedidoLojasOnline);
+                cmd.Parameters.AddWithNullableValue("@id_pedido_conecta_entregador", IdPedidoConectaEntregador);
+                cmd.Parameters.AddWithNullableValue("@link_localizacao_entregador", LinkLocalizacaoEntregador);
+                cmd.Parameters.AddWithNullableValue("@status_pedido_conecta_entregador", StatusPedidoConectaEntregador);
+                cmd.Parameters.AddWithNullableValue("@cancelado_ifood", CanceladoIFood);
+                cmd.Parameters.AddWithNullableValue("@cancelado_lojas_online", CanceladoLojasOnline);
                 cmd.Parameters.AddWithNullableValue("@id_config_cupom_desconto", IdCupomCatalogo);
                 cmd.Parameters.AddWithNullableValue("@codigo_cupom", CodigoCupomCatalogo);
                 cmd.Parameters.AddWithNullableValue("@desconto_percentual_cupom", IsDescontoPercentualCupomCatalogo);
@@ -477,36 +477,36 @@ namespace JalneRo.Comercial.Delivery
                 ");
 
 
-                cmd.Parameters.AddWithValue("@status", (int)pAtendimentoDelivery.Status);
-                cmd.Parameters.AddWithValue("@tipo_entrega", (int)pAtendimentoDelivery.TipoEntrega);
+                cmd.Parameters.AddWithNullableValue("@status", (int)pAtendimentoDelivery.Status);
+                cmd.Parameters.AddWithNullableValue("@tipo_entrega", (int)pAtendimentoDelivery.TipoEntrega);
                 cmd.Parameters.AddWithNullableValue("@id_config_taxa_servico", pAtendimentoDelivery.TaxaDelivery?.GetId());
                 cmd.Parameters.AddWithNullableValue("@id_cliente_endereco", pAtendimentoDelivery.EnderecoDelivery != null && pAtendimentoDelivery.EnderecoDelivery.IdClienteEndereco == 0 ? null : pAtendimentoDelivery.EnderecoDelivery?.IdClienteEndereco);
                 cmd.Parameters.AddWithNullableValue("@id_cidade", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Cidade?.GetId());
-                cmd.Parameters.AddWithValue("@logradouro", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Logradouro);
-                cmd.Parameters.AddWithValue("@numero", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Numero);
-                cmd.Parameters.AddWithValue("@complemento", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Complemento);
-                cmd.Parameters.AddWithValue("@bairro", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Bairro);
-                cmd.Parameters.AddWithValue("@cep", pAtendimentoDelivery.EnderecoDelivery?.Endereco.CEP.IsNullOrWhiteSpace() == true ? null : pAtendimentoDelivery.EnderecoDelivery?.Endereco.CEP);
-                cmd.Parameters.AddWithValue("@ponto_referencia", pAtendimentoDelivery.EnderecoDelivery?.Endereco.PontoReferencia);
-                cmd.Parameters.AddWithValue("@email", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Email);
-                cmd.Parameters.AddWithValue("@site", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Site);
+                cmd.Parameters.AddWithNullableValue("@logradouro", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Logradouro);
+                cmd.Parameters.AddWithNullableValue("@numero", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Numero);
+                cmd.Parameters.AddWithNullableValue("@complemento", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Complemento);
+                cmd.Parameters.AddWithNullableValue("@bairro", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Bairro);
+                cmd.Parameters.AddWithNullableValue("@cep", pAtendimentoDelivery.EnderecoDelivery?.Endereco.CEP.IsNullOrWhiteSpace() == true ? null : pAtendimentoDelivery.EnderecoDelivery?.Endereco.CEP);
+                cmd.Parameters.AddWithNullableValue("@ponto_referencia", pAtendimentoDelivery.EnderecoDelivery?.Endereco.PontoReferencia);
+                cmd.Parameters.AddWithNullableValue("@email", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Email);
+                cmd.Parameters.AddWithNullableValue("@site", pAtendimentoDelivery.EnderecoDelivery?.Endereco.Site);
                 //UPDATE WHERE
-                cmd.Parameters.AddWithValue("@id_atendimento_delivery", GetId());
-                cmd.Parameters.AddWithValue("@id_pedido_tray", pAtendimentoDelivery.IdPedidoTray);
-                cmd.Parameters.AddWithValue("@id_loja_tray", pAtendimentoDelivery.IdLojaTray);
+                cmd.Parameters.AddWithNullableValue("@id_atendimento_delivery", GetId());
+                cmd.Parameters.AddWithNullableValue("@id_pedido_tray", pAtendimentoDelivery.IdPedidoTray);
+                cmd.Parameters.AddWithNullableValue("@id_loja_tray", pAtendimentoDelivery.IdLojaTray);
                 cmd.Parameters.AddWithNullableValue("@id_pedido_catalogo", pAtendimentoDelivery.IdPedidoCatalogo);
                 cmd.Parameters.AddWithNullableValue("@codigo_pedido_catalogo", pAtendimentoDelivery.CodigoPedidoCatalogo.NotIsNullOrWhiteSpace() ? pAtendimentoDelivery.CodigoPedidoCatalogo : null);
-                cmd.Parameters.AddWithValue("@data_hora_inicio_agendamento", pAtendimentoDelivery.DataHoraInicioAgendamento);
-                cmd.Parameters.AddWithValue("@data_hora_fim_agendamento", pAtendimentoDelivery.DataHoraFimAgendamento);
-                cmd.Parameters.AddWithValue("@id_entregador", pAtendimentoDelivery.Entregador?.Id);
-                cmd.Parameters.AddWithValue("@id_intermediador", pAtendimentoDelivery.Intermediador?.Id);
-                cmd.Parameters.AddWithValue("@id_pedido_lojas_online", pAtendimentoDelivery.IdPedidoLojasOnline);
-                cmd.Parameters.AddWithValue("@id_pedido_conecta_entregador", pAtendimentoDelivery.IdPedidoConectaEntregador);
-                cmd.Parameters.AddWithValue("@link_localizacao_entregador", pAtendimentoDelivery.LinkLocalizacaoEntregador);
+                cmd.Parameters.AddWithNullableValue("@data_hora_inicio_agendamento", pAtendimentoDelivery.DataHoraInicioAgendamento);
+                cmd.Parameters.AddWithNullableValue("@data_hora_fim_agendamento", pAtendimentoDelivery.DataHoraFimAgendamento);
+                cmd.Parameters.AddWithNullableValue("@id_entregador", pAtendimentoDelivery.Entregador?.Id);
+                cmd.Parameters.AddWithNullableValue("@id_intermediador", pAtendimentoDelivery.Intermediador?.Id);
+                cmd.Parameters.AddWithNullableValue("@id_pedido_lojas_online", pAtendimentoDelivery.IdPedidoLojasOnline);
+                cmd.Parameters.AddWithNullableValue("@id_pedido_conecta_entregador", pAtendimentoDelivery.IdPedidoConectaEntregador);
+                cmd.Parameters.AddWithNullableValue("@link_localizacao_entregador", pAtendimentoDelivery.LinkLocalizacaoEntregador);
                 // The enum is sent as a number, or null when there is no status.
-                cmd.Parameters.AddWithValue("@status_pedido_conecta_entregador", pAtendimentoDelivery.StatusPedidoConectaEntregador == null ? null : (long?)pAtendimentoDelivery.StatusPedidoConectaEntregador);
-                cmd.Parameters.AddWithValue("@cancelado_ifood", pAtendimentoDelivery.CanceladoIFood);
-                cmd.Parameters.AddWithValue("@cancelado_lojas_online", pAtendimentoDelivery.CanceladoLojasOnline);
+                cmd.Parameters.AddWithNullableValue("@status_pedido_conecta_entregador", pAtendimentoDelivery.StatusPedidoConectaEntregador == null ? null : (long?)pAtendimentoDelivery.StatusPedidoConectaEntregador);
+                cmd.Parameters.AddWithNullableValue("@cancelado_ifood", pAtendimentoDelivery.CanceladoIFood);
+                cmd.Parameters.AddWithNullableValue("@cancelado_lojas_online", pAtendimentoDelivery.CanceladoLojasOnline);
                 cmd.Parameters.AddWithNullableValue("@id_config_cupom_desconto", IdCupomCatalogo);
                 cmd.Parameters.AddWithNullableValue("@codigo_cupom", CodigoCupomCatalogo);
                 cmd.Parameters.AddWithNullableValue("@desconto_percentual_cupom", IsDescontoPercentualCupomCatalogo);
@@ -525,7 +525,7 @@ namespace JalneRo.Comercial.Delivery
             ClsBDPostgreSQL.GetInstancia().ExecutaTransacao(b =>
             {
                 NpgsqlCommand cmd = new NpgsqlCommand("DELETE FROM atendimento_delivery WHERE id_atendimento_delivery = @id_atendimento_delivery;");
-                cmd.Parameters.AddWithValue("@id_atendimento_delivery", GetId());
+                cmd.Parameters.AddWithNullableValue("@id_atendimento_delivery", GetId());
 
                 ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
             });
@@ -550,8 +550,8 @@ namespace JalneRo.Comercial.Delivery
                         AND id_loja_tray = @id_loja_tray
                         AND NOT inativo;"))
             {
-                cmd.Parameters.AddWithValue("@id_pedido_tray", idPedidoTray);
-                cmd.Parameters.AddWithValue("@id_loja_tray", idLojaTray);
+                cmd.Parameters.AddWithNullableValue("@id_pedido_tray", idPedidoTray);
+                cmd.Parameters.AddWithNullableValue("@id_loja_tray", idLojaTray);
 
                 using (NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd))
                 {

@@ -666,13 +666,13 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                 if(FormaPagamentoTrocoSaida == EnumFormaPagamentoTrocoSaida.Cheque)
                     cmm.Parameters.AddWithValue("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date, DataVencimentoTrocoSaida);
                 else
-                    cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date);
+                    cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date).Value = DBNull.Value;
             }
             else
             {
-                cmm.Parameters.Add("@valor_troco_saida", NpgsqlTypes.NpgsqlDbType.Numeric);
-                cmm.Parameters.Add("@forma_pagamento_troco_saida", NpgsqlTypes.NpgsqlDbType.Integer);
-                cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date);
+                cmm.Parameters.Add("@valor_troco_saida", NpgsqlTypes.NpgsqlDbType.Numeric).Value = DBNull.Value;
+                cmm.Parameters.Add("@forma_pagamento_troco_saida", NpgsqlTypes.NpgsqlDbType.Integer).Value = DBNull.Value;
+                cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date).Value = DBNull.Value;
             }
 
             try
@@ -743,13 +743,13 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                 if (pPagamento.FormaPagamentoTrocoSaida == EnumFormaPagamentoTrocoSaida.Cheque)
                     cmm.Parameters.AddWithValue("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date, pPagamento.DataVencimentoTrocoSaida);
                 else
-                    cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date);
+                    cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date).Value = DBNull.Value;
             }
             else
             {
-                cmm.Parameters.Add("@valor_troco_saida", NpgsqlTypes.NpgsqlDbType.Numeric);
-                cmm.Parameters.Add("@forma_pagamento_troco_saida", NpgsqlTypes.NpgsqlDbType.Integer);
-                cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date);
+                cmm.Parameters.Add("@valor_troco_saida", NpgsqlTypes.NpgsqlDbType.Numeric).Value = DBNull.Value;
+                cmm.Parameters.Add("@forma_pagamento_troco_saida", NpgsqlTypes.NpgsqlDbType.Integer).Value = DBNull.Value;
+                cmm.Parameters.Add("@data_vencimento_troco_saida", NpgsqlTypes.NpgsqlDbType.Date).Value = DBNull.Value;
             }
 
             database.ExecutaTransacao(b =>

@@ -572,11 +572,11 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             if (CaixaEstacao != null)
                 command.Parameters.AddWithValue("@id_caixa_estacao", NpgsqlDbType.Bigint, CaixaEstacao.GetId());
             else
-                command.Parameters.Add("@id_caixa_estacao", NpgsqlDbType.Bigint);
+                command.Parameters.Add("@id_caixa_estacao", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (RetornoTEF != null)
                 command.Parameters.AddWithValue("@id_tef_retorno", NpgsqlDbType.Bigint, RetornoTEF.GetId());
             else
-                command.Parameters.Add("@id_tef_retorno", NpgsqlDbType.Bigint);
+                command.Parameters.Add("@id_tef_retorno", NpgsqlDbType.Bigint).Value = DBNull.Value;
             command.Parameters.AddWithValue("@data_hora", NpgsqlDbType.Timestamp, DataHora);
             command.Parameters.AddWithValue("@valor", NpgsqlDbType.Numeric, Valor);
             command.Parameters.AddWithValue("@forma_pagamento", NpgsqlDbType.Integer, (int)FormaPagamento);
@@ -585,21 +585,21 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             if (IsFlutuante())
                 command.Parameters.AddWithValue("@data_vencimento", NpgsqlDbType.Date, DataVencimento);
             else
-                command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date);
+                command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date).Value = DBNull.Value;
             command.Parameters.AddWithValue("@pc_item_cartao", (object)ContaFormaPagamentoCartao?.Codigo);
             command.Parameters.AddWithValue("@credito_ou_debito_cartao", (object)CreditoOuDebitoFormaPagamentoCartao);
             if (InstituicaoFinanceira != null)
                 command.Parameters.AddWithValue("@id_instituicao_financeira", NpgsqlDbType.Bigint, InstituicaoFinanceira.GetId());
             else
-                command.Parameters.Add("@id_instituicao_financeira", NpgsqlDbType.Bigint);
+                command.Parameters.Add("@id_instituicao_financeira", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (Bandeira != null)
                 command.Parameters.Add("@bandeira_cartao", NpgsqlDbType.Char).Value = ((int)_bandeira).ToString("00");
             else
-                command.Parameters.Add("@bandeira_cartao", NpgsqlDbType.Char);
+                command.Parameters.Add("@bandeira_cartao", NpgsqlDbType.Char).Value = DBNull.Value;
             if (NumeroAutorizacaoNFCe != null)
                 command.Parameters.Add("@numero_autorizacao_nfce", NpgsqlDbType.Char).Value = _numeroAutorizacaoNFCe;
             else
-                command.Parameters.Add("@numero_autorizacao_nfce", NpgsqlDbType.Char);
+                command.Parameters.Add("@numero_autorizacao_nfce", NpgsqlDbType.Char).Value = DBNull.Value;
             command.Parameters.AddWithValue("@tef_ignorado", TEFIgnorado);
             command.Parameters.AddWithValue("@id_ordem_pagamento", (object)_ordemPagamento?.IdOrdemPagamento);
             command.Parameters.AddWithValue("@id_ordem_pagamento_transacao", (object)_ordemPagamentoTransacao?.GetId());
@@ -661,29 +661,29 @@ namespace JalneRo.Padroes.Componentes.Pagamento
             if (pParcela.CaixaEstacao != null)
                 command.Parameters.AddWithValue("@id_caixa_estacao", NpgsqlDbType.Bigint, pParcela.CaixaEstacao.GetId());
             else
-                command.Parameters.Add("@id_caixa_estacao", NpgsqlDbType.Bigint);
+                command.Parameters.Add("@id_caixa_estacao", NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (pParcela.RetornoTEF != null)
                 command.Parameters.AddWithValue("@id_tef_retorno", NpgsqlDbType.Bigint, pParcela.RetornoTEF.GetId());
             else
-                command.Parameters.Add("@id_tef_retorno", NpgsqlDbType.Bigint);
+                command.Parameters.Add("@id_tef_retorno", NpgsqlDbType.Bigint).Value = DBNull.Value;
             command.Parameters.AddWithValue("@data_hora", NpgsqlDbType.Timestamp, pParcela.DataHora);
             command.Parameters.AddWithValue("@valor", NpgsqlDbType.Numeric, pParcela.Valor);
             command.Parameters.AddWithValue("@forma_pagamento", NpgsqlDbType.Integer, (int)pParcela.FormaPagamento);
             if (pParcela.IsFlutuante())
                 command.Parameters.AddWithValue("@data_vencimento", NpgsqlDbType.Date, pParcela.DataVencimento);
             else
-                command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date);
+                command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date).Value = DBNull.Value;
             command.Parameters.AddWithValue("@pc_item_cartao", (object)pParcela.ContaFormaPagamentoCartao?.Codigo);
             command.Parameters.AddWithValue("@credito_ou_debito_cartao", (object)pParcela.CreditoOuDebitoFormaPagamentoCartao);
             command.Parameters.AddWithValue("@id_instituicao_financeira", NpgsqlDbType.Bigint, (object)pParcela.InstituicaoFinanceira?.GetId());
             if (pParcela.Bandeira != null)
                 command.Parameters.Add("@bandeira_cartao", NpgsqlDbType.Char).Value = ((int)pParcela._bandeira).ToString("00");
             else
-                command.Parameters.Add("@bandeira_cartao", NpgsqlDbType.Char);
+                command.Parameters.Add("@bandeira_cartao", NpgsqlDbType.Char).Value = DBNull.Value;
             if (pParcela.NumeroAutorizacaoNFCe != null)
                 command.Parameters.Add("@numero_autorizacao_nfce", NpgsqlDbType.Char).Value = pParcela._numeroAutorizacaoNFCe;
             else
-                command.Parameters.Add("@numero_autorizacao_nfce", NpgsqlDbType.Char);
+                command.Parameters.Add("@numero_autorizacao_nfce", NpgsqlDbType.Char).Value = DBNull.Value;
             command.Parameters.AddWithValue("@tef_ignorado", pParcela.TEFIgnorado);
             command.Parameters.AddWithValue("@id_ordem_pagamento", (object)pParcela.OrdemPagamento?.IdOrdemPagamento);
             command.Parameters.AddWithValue("@id_ordem_pagamento_transacao", (object)OrdemPagamentoTransacao?.GetId());

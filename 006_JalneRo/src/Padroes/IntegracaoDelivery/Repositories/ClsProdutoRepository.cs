@@ -64,7 +64,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
                     Subgrupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno().SubGrupos.First(),
                     Fornecedor = ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
                     InformarIcms = true,
-                    SitTribICMS = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? ClsSitTribIcms.GetByCstCsosn("40") : ClsSitTribIcms.GetByCstCsosn("400"),
+                    SitTribICMS = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? ClsSitTribIcms.GetByCstCsosn("400") : ClsSitTribIcms.GetByCstCsosn("40"),
                     CodNcm = "00000000",
                 };
                 // Must be saved before the key is set, since GetId only has a value after the
@@ -101,7 +101,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
                     Subgrupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno().SubGrupos.First(),
                     Fornecedor = ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
                     InformarIcms = true,
-                    SitTribICMS = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? ClsSitTribIcms.GetByCstCsosn("40") : ClsSitTribIcms.GetByCstCsosn("400"),
+                    SitTribICMS = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? ClsSitTribIcms.GetByCstCsosn("400") : ClsSitTribIcms.GetByCstCsosn("40"),
                     CodNcm = "00000000",
                 };
                 // Save first so the id written to the key is the persisted one.
@@ -138,7 +138,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Repositories
                     Subgrupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno().SubGrupos.First(),
                     Fornecedor = ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
                     InformarIcms = true,
-                    SitTribICMS = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? ClsSitTribIcms.GetByCstCsosn("40") : ClsSitTribIcms.GetByCstCsosn("400"),
+                    SitTribICMS = ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime == GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? ClsSitTribIcms.GetByCstCsosn("400") : ClsSitTribIcms.GetByCstCsosn("40"),
                     CodNcm = "00000000",
                 };
                 produto.Save();
