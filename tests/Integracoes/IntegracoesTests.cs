@@ -34,11 +34,15 @@ using JalneRo.Padroes.CadastroAutomaticoProduto;
 using JalneRo.Padroes.ColetaDados;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
+using JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos;
 using Newtonsoft.Json.Linq;
 using Tests.JalneRo;
 using VinculacaoApps;
 using JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco;
 using Tests.Schema;
+using WhatsApp;
+using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Controllers;
+using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Models;
 using Xunit;
 
 namespace Tests.Integracoes
@@ -84,6 +88,15 @@ namespace Tests.Integracoes
 				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery_ifood_order WHERE id_order = '{idPedido}' AND metadata LIKE '%Maria Souza%'"));
 				Assert.All(ifood.Eventos, evento => Assert.True((bool)evento["acknowledged"]));
 				Assert.Contains(ifood.Recebidas, r => r.StartsWith("GET /order/v1.0/orders/" + idPedido));
+
+				// Importing the order (the Pedidos window's Importar): an attendance with its delivery fee, linked and confirmed.
+				using (var importacao = new ClsImportacaoPedidosController())
+				{
+					importacao.CarregarPedidos();
+					importacao.Pedidos.Single(p => p.IdPedido == idPedido).Confirmar();
+				}
+				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery WHERE id_ifood = '{idPedido}'"));
+				Assert.Contains(ifood.Recebidas, r => r.StartsWith("POST /order/v1.0/orders/" + idPedido + "/confirm"));
 			}
 		}
 
@@ -315,6 +328,30 @@ namespace Tests.Integracoes
 				var departamento = servico.Registros["Departamento"].Single();
 				Assert.Equal("Mercearia iMarket", (string)departamento["nome"]);
 				Assert.Equal((long)departamento["id"], _banco.Consultar("SELECT id_grupo_imarket FROM prod_grupo WHERE id_prod_grupo = " + grupo));
+			}
+		}
+
+		[Fact]
+		public void WhatsApp_QrCodeLidoPeloAparelhoVinculaASessaoEDesvincularApagaAConta()
+		{
+			using (var whatsapp = new ClsServidorWhatsApp())
+			{
+				whatsapp.Iniciar();
+				// The catalogue settings screen: WhatsApp enabled, the QR code shown, then read by the phone.
+				var controller = new ClsWhatsappConfigController { HabilitadoNoCatalogo = true };
+				controller.AtualizarQrCode().GetAwaiter().GetResult();
+				Assert.NotNull(controller.QRcode);
+				var conta = whatsapp.Contas.Single();
+				Assert.Equal(conta.Id, ClsConfigWhatsapp.GetInstancia().ExternalId);
+				controller.VerificaStatusVinculacao().GetAwaiter().GetResult();
+				Assert.True(controller.StatusVinculacaoInativo);
+
+				new WebClient().UploadString(ClsServidorWhatsApp.PREFIXO_PADRAO + "aparelho/ler", "{\"codigo\": \"" + conta.Codigo + "\", \"numero\": \"5511999990000\"}");
+				controller.VerificaStatusVinculacao().GetAwaiter().GetResult();
+				Assert.True(controller.StatusVinculacaoAtivo);
+
+				controller.Desvincular().GetAwaiter().GetResult();
+				Assert.Empty(whatsapp.Contas);
 			}
 		}
 	}

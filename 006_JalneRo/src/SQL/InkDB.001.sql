@@ -5752,6 +5752,7 @@ INSERT INTO config_negociacao DEFAULT VALUES;
 INSERT INTO config_busca_preco DEFAULT VALUES;
 INSERT INTO config_nota_entrada DEFAULT VALUES;
 INSERT INTO config_os DEFAULT VALUES;
+INSERT INTO config_whatsapp DEFAULT VALUES;
 -- The product settings name the default stock sectors for sales and storage (ClsConfigProduto joins them): one sector serves both.
 INSERT INTO setor_estoque (descricao) VALUES ('Loja');
 INSERT INTO config_produto (id_setor_estoque_padrao_venda, id_setor_estoque_padrao_deposito)
