@@ -9,6 +9,7 @@ using ServidorHttpLocal;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace BuscaProduto
 {
@@ -46,6 +47,9 @@ namespace BuscaProduto
                 var dados = (JObject)produto.DeepClone();
                 dados.Remove("icms_por_uf");
                 dados["icms_fcp_uf"] = produto["icms_por_uf"]?[r["uf"].ToUpperInvariant()];
+                // o FCP de cada estado em que o produto tem ICMS
+                dados["fcp_uf"] = new JArray(((produto["icms_por_uf"] as JObject)?.Properties() ?? Enumerable.Empty<JProperty>())
+                    .Select(uf => new JObject { ["uf"] = uf.Name, ["p_fcp"] = uf.Value["p_fcp"] ?? 0 }));
                 return ClsResposta.Json(new JObject { ["data"] = dados });
             });
             Rota("POST", "/produtos", r =>

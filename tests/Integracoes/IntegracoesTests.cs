@@ -148,6 +148,11 @@ namespace Tests.Integracoes
 
 				var leite = buscar("RJ", "7891000100103");
 				Assert.Equal(("LEITE CONDENSADO 395G", "04029900", 20m, 2m), (leite.descricao, leite.ncm, leite.icms_fcp_uf.p_aliq, leite.icms_fcp_uf.p_fcp));
+				// confirmed on the product screen: the product takes the data, its new brand is registered
+				var produto = new global::JalneRo.Cadastros.Produto.ClsProdutoFull();
+				typeof(global::JalneRo.Cadastros.Produto.ClsProdutoFull).GetMethod("AtualizaInformacoesByCadastroAutomatico", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(produto, new object[] { leite });
+				Assert.Equal(("LEITE CONDENSADO 395G", "1700900", 1.65m), (produto.Descricao, produto.CEST, produto.AliquotaPis));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM marca WHERE descricao = 'MOCA' AND id_marca = " + produto.Marca.GetId()));
 				Assert.Equal("60", buscar("SP", "7894900011517").icms_fcp_uf.cst);
 				Assert.Equal("Nenhum Produto encontrado para o código de barras '7890000000000'", Assert.Throws<Exception>(() => buscar("SP", "7890000000000")).Message);
 			}

@@ -191,8 +191,8 @@ namespace JalneRo.Cadastros.Marca
                         lNpgsqlDataReader.Get("id_tray", 0L)
                         ));
                 }
-                lNpgsqlDataReader.Close();
             }
+            lNpgsqlDataReader.Close();
 
             return lListaMarca;
         }
