@@ -43,6 +43,9 @@ using Tests.Schema;
 using WhatsApp;
 using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Controllers;
 using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Models;
+using GarnoRio;
+using JalneRo.GarnoRio;
+using JalneRo.GarnoRio.API;
 using Xunit;
 
 namespace Tests.Integracoes
@@ -357,6 +360,30 @@ namespace Tests.Integracoes
 
 				controller.Desvincular().GetAwaiter().GetResult();
 				Assert.Empty(whatsapp.Contas);
+			}
+		}
+
+		[Fact]
+		public void GarnoRio_CodigoDoAplicativoRegistraODispositivoEOPedidoDeleChegaALoja()
+		{
+			using (var garnoRio = new ClsServidorGarnoRio())
+			{
+				garnoRio.Iniciar();
+				var api = new ClsGarnoRioApi();
+				// The app reads the store's QR code and asks for a pairing code, which the user types on the Link Móvel screen.
+				var gerada = JObject.Parse(new WebClient().UploadString(ClsServidorGarnoRio.PREFIXO_PADRAO + "vinculacao/gerar",
+					new JObject { ["cpfCnpj"] = api.CNPJ, ["idCliente"] = long.Parse(api.IdCliente), ["serialDispositivo"] = "TAB-01", ["nomeDispositivo"] = "Tablet", ["nomeAplicativo"] = "Link Móvel" }.ToString()));
+				var codigo = (string)gerada["codigoVinculacao"];
+				var controller = new ClsRegistrarGarnoRioController { Codigo_1 = "Z", Codigo_2 = "Z", Codigo_3 = "Z", Codigo_4 = "Z", Codigo_5 = "Z", Codigo_6 = "Z" };
+				Assert.Contains("Código não encontrado", Assert.Throws<Exception>(() => controller.Registrar()).Message);
+				controller = new ClsRegistrarGarnoRioController { Codigo_1 = codigo.Substring(0, 1), Codigo_2 = codigo.Substring(1, 1), Codigo_3 = codigo.Substring(2, 1),
+					Codigo_4 = codigo.Substring(3, 1), Codigo_5 = codigo.Substring(4, 1), Codigo_6 = codigo.Substring(5, 1).ToLower() };
+				controller.Registrar();
+				Assert.Equal("Tablet", _banco.Consultar("SELECT nome_estacao FROM pc_users WHERE serial = 'TAB-01'"));
+
+				new WebClient().UploadString(ClsServidorGarnoRio.PREFIXO_PADRAO + "negociacao", "{\"serialDispositivo\": \"TAB-01\", \"detalhes\": {}}");
+				Assert.Equal(1L, api.GetNovosPedidos(0).Single().Id);
+				Assert.Empty(api.GetNovosPedidos(1));
 			}
 		}
 	}

@@ -34,7 +34,7 @@ namespace JalneRo.GarnoRio
                 cmd.Parameters.AddWithValue("@serial", Serial);
                 cmd.Parameters.AddWithValue("@nome_estacao", (object)NomeEstacao ?? System.DBNull.Value);
                 cmd.Parameters.AddWithValue("@sistema", (object)Sistema ?? System.DBNull.Value);
-                Id = System.Convert.ToInt64(ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd, conexao == null));
+                Id = System.Convert.ToInt64(ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd));
             }
         }
 
@@ -51,7 +51,7 @@ namespace JalneRo.GarnoRio
                     dr.Get<long>("id_pc_users"),
                     dr.Get<string>("serial"),
                     dr.Get<string>("nome_estacao"),
-                    dr.Get<string>("sistema"))), conexao == null);
+                    dr.Get<string>("sistema"))));
             }
             return dispositivos;
         }
