@@ -601,6 +601,8 @@ namespace FenvoVex.Componentes
 
         private class CelulaTexto : DataGridViewTextBoxCell
         {
+            public override bool KeyEntersEditMode(KeyEventArgs e) => !(DataGridView is DataGridViewDefault grid && grid._teclaSolta) && base.KeyEntersEditMode(e);
+
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
             {
                 // a bound column's type stays object under Mono: the value's own type tells it
@@ -637,6 +639,18 @@ namespace FenvoVex.Componentes
             }
             base.OnCellEndEdit(e);
         }
+
+        /// <summary>
+        /// Mono's grid also starts an edit on a key's release (Windows only on its press), so a letter the form took as a
+        /// shortcut on its press (the till's payment forms) opened the cell, and the keys typed next reached no control.
+        /// </summary>
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            _teclaSolta = m.Msg == 0x101;
+            try { return base.ProcessKeyEventArgs(ref m); }
+            finally { _teclaSolta = false; }
+        }
+        private bool _teclaSolta;
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

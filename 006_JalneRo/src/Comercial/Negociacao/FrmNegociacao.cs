@@ -66,6 +66,8 @@ namespace JalneRo.Comercial.Negociacao
             _display = ClsNegociacaoDisplay.Get(pTipoNegociacaoDisplay, this);
             Text = _display.Titulo;
             frmProdutoBusca.btnInAltClick_user += (sender, e) => ((UserControlBuscaPDV.IUserControlBuscaCallBack)this).CarregarProdutoAInserir((ClsProduto)sender, false);
+            // A finished sale leaves the screen free for the next one (the display reads the state on closing the till).
+            _display.NegociacaoFinalizada_User += pNegociacao => { NegociacaoAtual = null; EstadoInativo(); };
             bool caixa = pTipoNegociacaoDisplay != TipoNegociacaoDisplay.PreVenda;
             foreach (ToolStripItem item in new ToolStripItem[] { tsmPreVendas, tsmAbrirCaixa, tsmSangria, tsmSuprimento, tsmFecharCaixa })
                 item.Visible = caixa;
@@ -93,7 +95,8 @@ namespace JalneRo.Comercial.Negociacao
         {
             _estadoAtual = pEstado;
             bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
-            uscBuscaProduto.Enabled = editavel && _display.PodeAlterarItens;
+            // the first product typed on an idle screen starts the next negotiation
+            uscBuscaProduto.Enabled = (editavel || pEstado == EstadoNegociacaoForm.Inativo) && _display.PodeAlterarItens;
             dtgItens.ReadOnly = !editavel || _display.ReadOnly;
             if (pEstado == EstadoNegociacaoForm.Inativo)
                 NegociacaoAlterada = false;
