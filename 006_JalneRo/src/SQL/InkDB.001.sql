@@ -1960,7 +1960,11 @@ CREATE TABLE servico (
 	descricao text,
 	servico_codigo text,
 	hash text,
-	unidade_ou_hora boolean
+	unidade_ou_hora boolean,
+	preco_venda numeric,
+	obs text,
+	valor_tributos numeric,
+	perc_desconto numeric
 );
 
 CREATE TABLE tabela_preco (
@@ -4278,12 +4282,12 @@ CREATE TABLE nfe_config (
 	certificado_digital text,
 	contingencia_nfe boolean DEFAULT false,
 	csc text,
-	data_expiracao_versao100_qrcode timestamp,
+	data_expiracao_versao100_qrcode timestamp DEFAULT '2019-09-01',
 	data_hora_contingencia_nfe timestamptz,
-	data_implementacao_nt_2018_005_producao timestamp,
-	data_implementacao_nt_2020_006_producao timestamp,
-	data_implementacao_nt_2020_006_v120_producao timestamp,
-	data_implementacao_nt_2023_004_producao timestamp,
+	data_implementacao_nt_2018_005_producao timestamp DEFAULT '2019-06-03',
+	data_implementacao_nt_2020_006_producao timestamp DEFAULT '2021-04-05',
+	data_implementacao_nt_2020_006_v120_producao timestamp DEFAULT '2022-04-04',
+	data_implementacao_nt_2023_004_producao timestamp DEFAULT '2024-04-01',
 	email_assunto_auto text,
 	email_assunto_auto_nfce text,
 	email_enviar_auto boolean,
@@ -4480,7 +4484,7 @@ CREATE TABLE nfe_item (
 	aliquota_icms numeric,
 	aliquota_icms_simples numeric,
 	cest text,
-	desconto numeric,
+	desconto text,
 	id_natureza_operacao bigint,
 	id_nfe bigint,
 	id_produto bigint,
@@ -5753,6 +5757,7 @@ INSERT INTO config_busca_preco DEFAULT VALUES;
 INSERT INTO config_pesagem_automatica DEFAULT VALUES;
 INSERT INTO config_nota_entrada DEFAULT VALUES;
 INSERT INTO config_os DEFAULT VALUES;
+INSERT INTO config_whatsapp DEFAULT VALUES;
 -- The product settings name the default stock sectors for sales and storage (ClsConfigProduto joins them): one sector serves both.
 INSERT INTO setor_estoque (descricao) VALUES ('Loja');
 INSERT INTO config_produto (id_setor_estoque_padrao_venda, id_setor_estoque_padrao_deposito)
