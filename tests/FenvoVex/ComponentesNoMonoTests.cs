@@ -76,14 +76,5 @@ namespace Tests.FenvoVex
                 Assert.Equal("Imprimir boleto", porAltura[0].Text);
             }
         }
-
-        /// <summary>A CPF/CNPJ field sets its mask on the first digit typed; the digit stays.</summary>
-        [Fact]
-        public void NovaMascaraMantemODigitado()
-        {
-            var campo = new MaskedTextBoxDefault { Text = "5" };
-            campo.Mask = "000.000.000-00";
-            Assert.StartsWith("5", campo.Text);
-        }
     }
 }

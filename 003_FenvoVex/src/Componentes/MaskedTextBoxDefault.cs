@@ -322,25 +322,6 @@ namespace FenvoVex.Componentes
         /// current Text is applied under the current Mask, then the mask is cleared, and the
         /// remaining text is the raw value.
         /// </summary>
-        /// <summary>
-        /// The mask; a new one lays out the typed characters again, as on Windows (Mono's MaskedTextBox drops its text
-        /// when the mask changes, so the first digit typed in a CPF/CNPJ field, which sets its mask, was lost).
-        /// </summary>
-        public new string Mask
-        {
-            get => base.Mask;
-            set
-            {
-                if (value == base.Mask) return;
-                string texto = TextoDigitado();
-                base.Mask = value;
-                if (!string.IsNullOrEmpty(texto) && TextoDigitado() != texto)
-                    Text = texto;
-            }
-        }
-
-        private string TextoDigitado() => base.Mask == "" ? Text : MaskedTextProvider?.ToString(false, false);
-
         private string RemoverMascara(string pValor)
         {
             if (pValor != null)
