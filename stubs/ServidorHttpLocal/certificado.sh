@@ -3,7 +3,7 @@
 # hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
 # The hosts are mapped to 127.0.0.24 in /etc/hosts. Run once per machine (README setup, .ci/run).
 set -euo pipefail
-HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example"
+HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example"
 DIR="${HOME}/.config/.mono/httplistener"
 WORK="$(mktemp -d)"
 trap 'rm -rf "$WORK"' EXIT

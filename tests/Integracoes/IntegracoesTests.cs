@@ -46,6 +46,8 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Models;
 using GarnoRio;
 using JalneRo.GarnoRio;
 using JalneRo.GarnoRio.API;
+using CatalogoOnline;
+using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using Xunit;
 
 namespace Tests.Integracoes
@@ -384,6 +386,32 @@ namespace Tests.Integracoes
 				new WebClient().UploadString(ClsServidorGarnoRio.PREFIXO_PADRAO + "negociacao", "{\"serialDispositivo\": \"TAB-01\", \"detalhes\": {}}");
 				Assert.Equal(1L, api.GetNovosPedidos(0).Single().Id);
 				Assert.Empty(api.GetNovosPedidos(1));
+			}
+		}
+
+		[Fact]
+		public void CatalogoOnline_SubdominioDaLojaERegistradoEOPedidoFeitoNeleChegaComSeuStatus()
+		{
+			using (var catalogo = new ClsServidorCatalogoOnline())
+			{
+				catalogo.Iniciar();
+				var cnpj = ClsDadosEmpresa.GetInstancia().CPFCNPJSemFormatacao;
+				// The catalogue settings' save: a free subdomain is registered, then it belongs to this store only.
+				var servico = new ClsCatalogoService();
+				Assert.True(servico.VerificarSubdominioDisponivel("lojateste"));
+				servico.RegistrarSubdominio(new ClsDominio("lojateste", "https://catalogo-api.example/api/v1/", cnpj, "7"));
+				Assert.False(servico.VerificarSubdominioDisponivel("lojateste"));
+				Assert.Equal("7", servico.ObterPorSubdominio("lojateste").Licenca);
+				Assert.ThrowsAny<Exception>(() => servico.RegistrarSubdominio(new ClsDominio("lojateste", "https://catalogo-api.example/api/v1/", cnpj, "8")));
+
+				new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(ClsServidorCatalogoOnline.PREFIXO_PADRAO + "loja/pedidos/lojateste", "{\"Codigo\": \"A1B2\", \"Observacao\": \"Sem gelo\"}");
+				var cliente = new ClsCatalogoHttpClient();
+				var dominio = servico.ObterPorSubdominio("lojateste");
+				var novo = cliente.GetNovosPedidos(dominio, 0).Single();
+				Assert.Contains("Sem gelo", novo.Pedido);
+				Assert.Empty(cliente.GetNovosPedidos(dominio, novo.Id));
+				cliente.AtualizarStatusPedido(novo.Id, global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega);
+				Assert.NotEqual("Novo", (string)catalogo.Pedidos.Single()["Status"]);
 			}
 		}
 	}
