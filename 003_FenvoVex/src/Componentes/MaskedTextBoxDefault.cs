@@ -43,6 +43,8 @@ namespace FenvoVex.Componentes
         /// </summary>
         private bool executandoOnKeyPress;
         private bool executandoTextSemMascara_User;
+        // Mono's Mask setter raises TextChanged before the new mask holds the text (an empty text then cleared the mask again)
+        private bool executandoAtualizarMascara;
 
         private ClsContextMenuStripBehavior _contextMenuStripBehavior;
         /// <summary>
@@ -320,6 +322,25 @@ namespace FenvoVex.Componentes
         /// current Text is applied under the current Mask, then the mask is cleared, and the
         /// remaining text is the raw value.
         /// </summary>
+        /// <summary>
+        /// The mask; a new one lays out the typed characters again, as on Windows (Mono's MaskedTextBox drops its text
+        /// when the mask changes, so the first digit typed in a CPF/CNPJ field, which sets its mask, was lost).
+        /// </summary>
+        public new string Mask
+        {
+            get => base.Mask;
+            set
+            {
+                if (value == base.Mask) return;
+                string texto = TextoDigitado();
+                base.Mask = value;
+                if (!string.IsNullOrEmpty(texto) && TextoDigitado() != texto)
+                    Text = texto;
+            }
+        }
+
+        private string TextoDigitado() => base.Mask == "" ? Text : MaskedTextProvider?.ToString(false, false);
+
         private string RemoverMascara(string pValor)
         {
             if (pValor != null)
@@ -365,6 +386,7 @@ namespace FenvoVex.Componentes
                 if (Mask != "")
                 {
                     Mask = "";
+                    Text = ""; // nothing typed: Mono keeps the former mask's prompts and literals as the text
                 }
                 return;
             }
@@ -373,7 +395,7 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCnpjDefault)
                 {
-                    Mask = ClsConfig.MaskCnpjDefault;
+                    TrocarMascara(ClsConfig.MaskCnpjDefault);
                 }
                 return;
             }
@@ -384,7 +406,7 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCpfDefault)
                 {
-                    Mask = ClsConfig.MaskCpfDefault;
+                    TrocarMascara(ClsConfig.MaskCpfDefault);
                 }
                 // After the first character, the caret is placed after it. Any exception from
                 // setting it is swallowed.
@@ -402,10 +424,21 @@ namespace FenvoVex.Componentes
             {
                 if (Mask != ClsConfig.MaskCnpjDefault)
                 {
-                    Mask = ClsConfig.MaskCnpjDefault;
+                    TrocarMascara(ClsConfig.MaskCnpjDefault);
                 }
                 return;
             }
+        }
+
+        /// <summary>
+        /// Changes the mask keeping the typed characters, as Windows' Mask setter lays the text out anew (Mono's drops it).
+        /// </summary>
+        private void TrocarMascara(string pMask)
+        {
+            string texto = TextSemMascara_User;
+            Mask = pMask;
+            if (TextSemMascara_User != texto)
+                Text = texto;
         }
 
         /// <summary>
@@ -424,7 +457,7 @@ namespace FenvoVex.Componentes
             {
                 if (pTextLength < 11)
                 {
-                    Mask = ClsConfig.MaskTelefone10Default;
+                    TrocarMascara(ClsConfig.MaskTelefone10Default);
                     if (pTextLength == 1)
                     {
                         SelectionStart = 2;
@@ -433,7 +466,7 @@ namespace FenvoVex.Componentes
                 }
                 else
                 {
-                    Mask = ClsConfig.MaskTelefone11Default;
+                    TrocarMascara(ClsConfig.MaskTelefone11Default);
                     return;
                 }
             }
@@ -628,16 +661,18 @@ namespace FenvoVex.Componentes
 
             if (_maskDefault == MasksDefault.CpfCnpj)
             {
-                if (!executandoOnKeyPress && !executandoTextSemMascara_User)
+                if (!executandoOnKeyPress && !executandoTextSemMascara_User && !executandoAtualizarMascara)
                 {
-                    AtualizarMascaraCpfCnpj(LengthSemMascara_User);
+                    executandoAtualizarMascara = true;
+                    try { AtualizarMascaraCpfCnpj(LengthSemMascara_User); } finally { executandoAtualizarMascara = false; }
                 }
             }
             else if (_maskDefault == MasksDefault.Telefone)
             {
-                if (!executandoOnKeyPress && !executandoTextSemMascara_User)
+                if (!executandoOnKeyPress && !executandoTextSemMascara_User && !executandoAtualizarMascara)
                 {
-                    AtualizarMascaraTelefone(LengthSemMascara_User);
+                    executandoAtualizarMascara = true;
+                    try { AtualizarMascaraTelefone(LengthSemMascara_User); } finally { executandoAtualizarMascara = false; }
                 }
             }
             base.OnTextChanged(e);
