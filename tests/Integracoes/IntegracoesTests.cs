@@ -410,6 +410,17 @@ namespace Tests.Integracoes
 				var novo = cliente.GetNovosPedidos(dominio, 0).Single();
 				Assert.Contains("Sem gelo", novo.Pedido);
 				Assert.Empty(cliente.GetNovosPedidos(dominio, novo.Id));
+				// the catalogue's polling: the new order is kept for the orders window, and read once only
+				var config = global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.ClsConfigCatalogo.GetInstancia();
+				var endereco = config.EnderecoSiteCatalogo;
+				config.EnderecoSiteCatalogo = "https://lojateste.vitrine-web.example";
+				try
+				{
+					Assert.Single(servico.ObterNovosPedidos());
+					Assert.Empty(servico.ObterNovosPedidos());
+				}
+				finally { config.EnderecoSiteCatalogo = endereco; }
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM pedido_resumo_catalogo WHERE codigo_pedido = 'A1B2'"));
 				cliente.AtualizarStatusPedido(novo.Id, global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega);
 				Assert.NotEqual("Novo", (string)catalogo.Pedidos.Single()["Status"]);
 			}
