@@ -87,6 +87,10 @@ namespace Tests.DaldeVio
 				recebimento.Save();
 
 				Assert.Null(Aberta());
+
+				// Removing the receipt takes its source and parcel with it, so the parcel is open again.
+				recebimento.Delete();
+				Assert.NotNull(Aberta());
 			}
 			finally
 			{

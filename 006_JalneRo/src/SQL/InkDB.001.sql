@@ -3512,7 +3512,7 @@ CREATE TABLE pc_lancamento (
 
 CREATE TABLE pc_lancamento_adicional (
 	id_pc_lancamento_adicional bigserial PRIMARY KEY,
-	id_pc_lancamento bigint,
+	id_pc_lancamento bigint REFERENCES pc_lancamento (id_pc_lancamento) ON DELETE CASCADE,
 	id_pc_lancamento_fonte bigint,
 	pc_codigo text,
 	valor numeric
@@ -3531,7 +3531,7 @@ CREATE TABLE pc_lancamento_fonte (
 	id_nfe bigint,
 	id_nota_entrada bigint,
 	id_pc_comissao_acerto bigint,
-	id_pc_lancamento bigint,
+	id_pc_lancamento bigint REFERENCES pc_lancamento (id_pc_lancamento) ON DELETE CASCADE,
 	id_pc_lancamento_parcela bigint,
 	id_ped_consignado bigint,
 	id_ped_entrada bigint,
@@ -3549,7 +3549,7 @@ CREATE TABLE pc_lancamento_parcela (
 	destino_positiva boolean,
 	documento text,
 	flutuante_destino boolean DEFAULT false,
-	id_pc_lancamento bigint,
+	id_pc_lancamento bigint REFERENCES pc_lancamento (id_pc_lancamento) ON DELETE CASCADE,
 	id_pc_lancamento_parcela_owner bigint,
 	liquidada boolean DEFAULT false,
 	obs text,
