@@ -85,7 +85,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // ucbContaPadrao
             // 
-            this.ucbContaPadrao.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.ucbContaPadrao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.ucbContaPadrao.AutoState_User = true;
             this.ucbContaPadrao.BackColor = System.Drawing.Color.Transparent;
             this.ucbContaPadrao.CampoObrigatorio = true;
@@ -130,7 +130,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // txtDiasCarencia
             // 
-            this.txtDiasCarencia.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtDiasCarencia.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.txtDiasCarencia.AutoState_User = true;
             this.txtDiasCarencia.BackColor = System.Drawing.SystemColors.Control;
             this.txtDiasCarencia.CampoObrigatorio = true;
@@ -150,7 +150,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // txtDiaVencimentoMes
             // 
-            this.txtDiaVencimentoMes.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtDiaVencimentoMes.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.txtDiaVencimentoMes.AutoState_User = true;
             this.txtDiaVencimentoMes.BackColor = System.Drawing.SystemColors.Control;
             this.txtDiaVencimentoMes.CampoObrigatorio = true;
@@ -170,7 +170,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // txtDescricao
             // 
-            this.txtDescricao.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.txtDescricao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.txtDescricao.AutoState_User = true;
             this.txtDescricao.BackColor = System.Drawing.SystemColors.Control;
             this.txtDescricao.CampoObrigatorio = true;
@@ -186,7 +186,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // labelDefault2
             // 
-            this.labelDefault2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.labelDefault2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.labelDefault2.AutoSize = true;
             this.labelDefault2.AutoState_User = true;
             this.labelDefault2.BackColor = System.Drawing.Color.Transparent;
@@ -199,7 +199,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // labelDefault4
             // 
-            this.labelDefault4.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.labelDefault4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.labelDefault4.AutoSize = true;
             this.labelDefault4.AutoState_User = true;
             this.labelDefault4.BackColor = System.Drawing.Color.Transparent;
@@ -212,7 +212,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // labelDefault3
             // 
-            this.labelDefault3.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.labelDefault3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.labelDefault3.AutoSize = true;
             this.labelDefault3.AutoState_User = true;
             this.labelDefault3.BackColor = System.Drawing.Color.Transparent;
@@ -225,7 +225,7 @@ namespace JalneRo.Cadastros.CartaoFidelidade
             // 
             // labelDefault1
             // 
-            this.labelDefault1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.labelDefault1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.labelDefault1.AutoSize = true;
             this.labelDefault1.AutoState_User = true;
             this.labelDefault1.BackColor = System.Drawing.Color.Transparent;

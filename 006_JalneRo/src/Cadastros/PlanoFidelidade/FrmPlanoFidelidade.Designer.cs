@@ -58,7 +58,7 @@ namespace JalneRo.Cadastros.PlanoFidelidade
             // 
             // groupBoxDefault
             // 
-            this.groupBoxDefault.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.groupBoxDefault.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBoxDefault.AutoState_User = true;
             this.groupBoxDefault.Controls.Add(this.chkPlanoPadrao);
             this.groupBoxDefault.Controls.Add(this.chkInativo);
@@ -308,7 +308,7 @@ namespace JalneRo.Cadastros.PlanoFidelidade
             // 
             // groupBoxDefault2
             // 
-            this.groupBoxDefault2.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.groupBoxDefault2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBoxDefault2.AutoState_User = true;
             this.groupBoxDefault2.Controls.Add(this.txtValorPorPonto);
             this.groupBoxDefault2.Controls.Add(this.lblValorPorPonto);
@@ -325,7 +325,7 @@ namespace JalneRo.Cadastros.PlanoFidelidade
             // 
             // groupBoxDefault1
             // 
-            this.groupBoxDefault1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.groupBoxDefault1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBoxDefault1.AutoState_User = true;
             this.groupBoxDefault1.Controls.Add(this.txtValorResgate);
             this.groupBoxDefault1.Controls.Add(this.txtPontosResgate);
