@@ -59,5 +59,19 @@ namespace Tests.JalneRo
 			Assert.Equal(150m, lido.PrecoVenda);
 			Assert.Equal("Por ponto", lido.Obs);
 		}
+		/// <summary>A brand changed and then removed, as its screen does one after the other (the change left its reader open on the shared connection and the removal failed with 'command already in progress').</summary>
+		[Fact]
+		public void Marca_AlteradaEDepoisExcluida()
+		{
+			string descricao = "Marca " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			var marca = new global::JalneRo.Cadastros.Marca.ClsMarca { Descricao = descricao };
+			marca.Save(null);
+			marca.Obs = "Utensilios";
+			marca.Update(marca, null);
+			Assert.Equal("Utensilios", Assert.Single(global::JalneRo.Cadastros.Marca.ClsMarca.Get(pDescricao: descricao)).Obs);
+
+			marca.Delete();
+			Assert.Empty(global::JalneRo.Cadastros.Marca.ClsMarca.Get(pDescricao: descricao));
+		}
 	}
 }

@@ -130,7 +130,7 @@ namespace JalneRo.Cadastros.Marca
             if (pMarca.Obs != null && pMarca.Obs.Trim().Length > 0)
                 command.Parameters["@obs"].Value = pMarca.Obs.Trim();
             Padroes.ClsBDPostgreSQL bdPostgreSQL = Padroes.ClsBDPostgreSQL.GetInstancia();
-            bdPostgreSQL.ExecutaQueryComLeitura(command);
+            bdPostgreSQL.ExecutaQuery(command);
         }
         public void Delete()
         {

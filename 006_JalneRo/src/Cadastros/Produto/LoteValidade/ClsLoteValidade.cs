@@ -154,7 +154,7 @@ namespace JalneRo.Cadastros.Produto.LoteValidade
             update.Parameters.AddWithValue("@inativo", NpgsqlTypes.NpgsqlDbType.Boolean, vLote.Inativo);
             update.Parameters.AddWithValue("@id_lote_validade", NpgsqlTypes.NpgsqlDbType.Bigint, vLote.GetId());
 
-            database.ExecutaQueryComLeitura(update);
+            database.ExecutaQuery(update);
         }
 
         public void Delete()
