@@ -176,6 +176,37 @@ namespace Tests.JalneRo
 			Assert.DoesNotContain(ClsNegociacaoFull.GetPreVendasPendentes(DateTime.Now.AddDays(1)), n => n.GetId() == preVenda.GetId());
 		}
 
+		private bool PendenteNoCaixa(long pId)
+		{
+			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				return ClsNegociacao.Get(conexao, pTipoNegociacao: TipoNegociacaoFiltro.Venda, pSituacaoVenda: SituacaoVendaFiltro.NaoFinalizada).Any(n => n.GetId() == pId);
+			}
+		}
+
+		/// <summary>
+		/// A pre-sale gets its sale code when saved and is listed at the till (FrmCaixaNegociacoes) until the till closes it with its
+		/// payment, as the till's display saves it (the negotiation updated from its copy as read, then the till's movement).
+		/// </summary>
+		[Fact]
+		public void PreVenda_FechadaNoCaixa_SaiDasPendentes()
+		{
+			CaixaAberto();
+			var preVenda = Negociacao(TipoCaixa.PreVenda, Produto(9m), 1);
+			preVenda.Save(true);
+			var lida = ClsNegociacaoFull.GetById(preVenda.GetId());
+			Assert.True(lida.CodVenda > 0);
+			Assert.True(PendenteNoCaixa(preVenda.GetId()));
+
+			var caixa = new ClsCaixaFull(lida);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, ClsNegociacaoFull.GetById(preVenda.GetId()));
+
+			Assert.False(PendenteNoCaixa(preVenda.GetId()));
+			Assert.Equal(9m, ClsCaixaFull.Get(null, null, preVenda.GetId()).Parcelas.Single().Valor);
+		}
+
 		/// <summary>The till of this station opened (FrmAberturaCaixa's job) unless it is open already.</summary>
 		private static ClsCaixaFechamento CaixaAberto()
 		{

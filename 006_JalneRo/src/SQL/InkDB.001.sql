@@ -5105,6 +5105,10 @@ BEGIN
 	IF NOT COALESCE(NEW.venda, false) AND NEW.orcamento_codigo IS NULL THEN
 		NEW.orcamento_codigo := nextval('negociacao_orcamento_codigo_seq');
 	END IF;
+	-- A sale saved without its code (a pre-sale; the till reserves it itself) gets the next one, as the till keeps a pre-sale's code.
+	IF COALESCE(NEW.venda, false) AND NEW.venda_codigo IS NULL THEN
+		NEW.venda_codigo := nextval('negociacao_venda_codigo_seq');
+	END IF;
 	-- The row hash (ClsHash.Update, right after a save) is no change of the negotiation and must not move versao,
 	-- or the hash just stored would no longer match the row.
 	IF TG_OP = 'UPDATE' AND (hstore(NEW) - ARRAY['hash', 'versao']) <> (hstore(OLD) - ARRAY['hash', 'versao']) THEN

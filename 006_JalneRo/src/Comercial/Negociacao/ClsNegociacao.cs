@@ -759,7 +759,7 @@ namespace JalneRo.Comercial.Negociacao
             }
             // With no type filter, a situation filter restricts the results to sales. A sale
             // counts as finalized when it has a cash entry.
-            if (pTipoNegociacao == TipoNegociacaoFiltro.QualquerTipo && pSituacaoVenda != SituacaoVendaFiltro.EmQualquerSituacao)
+            if (pTipoNegociacao != TipoNegociacaoFiltro.Orcamento && pSituacaoVenda != SituacaoVendaFiltro.EmQualquerSituacao)
             {
                 sqlBuilder.Append(condicional);
                 sqlBuilder.Append("negociacao.venda IS TRUE ");

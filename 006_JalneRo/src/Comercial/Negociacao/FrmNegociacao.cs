@@ -132,7 +132,8 @@ namespace JalneRo.Comercial.Negociacao
         {
             if (_negociacaoAtual == null)
                 return;
-            if (_negociacaoAtual.IsNew)
+            // a new sale, a pre-sale or an attendance brought to the till is finalized; a finalized one loaded is changed
+            if (_negociacaoAtual.IsNew || _estadoAtual == EstadoNegociacaoForm.PreVenda || _estadoAtual == EstadoNegociacaoForm.Atendimento)
                 _display.Save();
             else
                 _display.Update();
@@ -150,7 +151,11 @@ namespace JalneRo.Comercial.Negociacao
         public void ShowPreVendasPendentes()
         {
             if (_frmCaixaNegociacoes == null || _frmCaixaNegociacoes.IsDisposed)
+            {
                 _frmCaixaNegociacoes = new FrmCaixaNegociacoes();
+                // the picked pre-sale is brought to this screen to be closed
+                _frmCaixaNegociacoes.NegociacaoSelecionada += pNegociacao => _display.CarregarNegociacao(ClsNegociacaoFull.GetById(pNegociacao.GetId()));
+            }
             _frmCaixaNegociacoes.Show(this);
         }
 

@@ -288,7 +288,7 @@ namespace JalneRo.Comercial.Negociacao.Finalizacao {
             this.rtbPassoAPasso.Dock = System.Windows.Forms.DockStyle.Left;
             this.rtbPassoAPasso.ReadOnly = true;
             this.rtbPassoAPasso.Size = new System.Drawing.Size(170, 430);
-            this.rtbPassoAPasso.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsFinalizacao, "PassoAPasso", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.rtbPassoAPasso.DataBindings.Add(new System.Windows.Forms.Binding("Rtf", this.bdsFinalizacao, "PassoAPasso", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.pnlCorpo.Location = new System.Drawing.Point(176, 3);
             this.pnlCorpo.Size = new System.Drawing.Size(560, 390);
             this.btnAnterior.Location = new System.Drawing.Point(380, 400);
@@ -332,7 +332,10 @@ namespace JalneRo.Comercial.Negociacao.Finalizacao {
             this.gbxAtalhosFP.Height = 70;
             this.dtgParcelas.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpImprimirDocumentos.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tlpImprimirDocumentos.ColumnCount = 5;
+            this.tlpImprimirDocumentos.ColumnCount = 1;
+            this.tlpImprimirDocumentos.RowCount = 5;
+            for (int i = 0; i < 5; i++)
+                this.tlpImprimirDocumentos.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
             this.txtObs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.uscBuscarCliente.Location = new System.Drawing.Point(8, 18);
             this.btnCadastrarCliente.Location = new System.Drawing.Point(8, 44);
@@ -383,6 +386,13 @@ namespace JalneRo.Comercial.Negociacao.Finalizacao {
             this.txtValorEntrada.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "ValorEntrada", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
             this.cmbDiaVencimento.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "DiaVencimento", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
             this.txtObs.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsNegociacao, "Obs", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation));
+            this.pnlOpcaoPagamento.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bdsFinalizacao, "IsPassoAtualOpcaoPagamentoTipoNegociacao", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.pnlFormaPagamento.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bdsFinalizacao, "IsPassoAtualFormaPagamento", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.pnlCliente.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bdsFinalizacao, "IsPassoAtualCliente", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.pnlConfirmacao.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bdsFinalizacao, "IsPassoAtualConfirmacao", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.pnlFinalizado.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bdsFinalizacao, "IsNegociacaoFinalizada", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.btnAnterior.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bdsFinalizacao, "HasPassoAnterior", true, System.Windows.Forms.DataSourceUpdateMode.Never));
+            this.btnProximo.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bdsFinalizacao, "HasProximoPasso", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this.dtgParcelas.AutoGenerateColumns = false;
             this.dtgParcelas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dataVencimentoDataGridViewTextBoxColumn, this.valorDataGridViewTextBoxColumn, this.formaPagamentoTelaDataGridViewTextBoxColumn });
             this.dtgParcelas.ContextMenuStrip = this.cmsOpcoes;
@@ -478,6 +488,7 @@ namespace JalneRo.Comercial.Negociacao.Finalizacao {
             this.btnImprimirTicket.Click += new System.EventHandler(this.btnImprimirTicket_Click);
             this.btnImprimirVenda.Click += new System.EventHandler(this.btnImprimirVenda_Click);
             this.btnProximo.Click += new System.EventHandler(this.btnProximo_Click);
+            this.btnCancelar.Click += new System.EventHandler(this.btnSair_Click);
             this.btnSelecionarParticipante.Click += new System.EventHandler(this.btnSelecionarParticipante_Click);
             this.cmbDiaVencimento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbDiaVencimento_KeyDown);
             this.cmsOpcoes.Opening += new System.ComponentModel.CancelEventHandler(this.cmsOpcoes_Opening);
