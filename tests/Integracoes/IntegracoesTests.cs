@@ -34,11 +34,20 @@ using JalneRo.Padroes.CadastroAutomaticoProduto;
 using JalneRo.Padroes.ColetaDados;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood;
 using JalneRo.Padroes.IntegracaoDelivery.Ifood.Config;
+using JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos;
 using Newtonsoft.Json.Linq;
 using Tests.JalneRo;
 using VinculacaoApps;
 using JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco;
 using Tests.Schema;
+using WhatsApp;
+using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Controllers;
+using JalneRo.Administrativo.Parametrizacoes.ConfigWhatsApp.Models;
+using GarnoRio;
+using JalneRo.GarnoRio;
+using JalneRo.GarnoRio.API;
+using CatalogoOnline;
+using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using Xunit;
 
 namespace Tests.Integracoes
@@ -84,6 +93,15 @@ namespace Tests.Integracoes
 				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery_ifood_order WHERE id_order = '{idPedido}' AND metadata LIKE '%Maria Souza%'"));
 				Assert.All(ifood.Eventos, evento => Assert.True((bool)evento["acknowledged"]));
 				Assert.Contains(ifood.Recebidas, r => r.StartsWith("GET /order/v1.0/orders/" + idPedido));
+
+				// Importing the order (the Pedidos window's Importar): an attendance with its delivery fee, linked and confirmed.
+				using (var importacao = new ClsImportacaoPedidosController())
+				{
+					importacao.CarregarPedidos();
+					importacao.Pedidos.Single(p => p.IdPedido == idPedido).Confirmar();
+				}
+				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery WHERE id_ifood = '{idPedido}'"));
+				Assert.Contains(ifood.Recebidas, r => r.StartsWith("POST /order/v1.0/orders/" + idPedido + "/confirm"));
 			}
 		}
 
@@ -135,6 +153,11 @@ namespace Tests.Integracoes
 
 				var leite = buscar("RJ", "7891000100103");
 				Assert.Equal(("LEITE CONDENSADO 395G", "04029900", 20m, 2m), (leite.descricao, leite.ncm, leite.icms_fcp_uf.p_aliq, leite.icms_fcp_uf.p_fcp));
+				// confirmed on the product screen: the product takes the data, its new brand is registered
+				var produto = new global::JalneRo.Cadastros.Produto.ClsProdutoFull();
+				typeof(global::JalneRo.Cadastros.Produto.ClsProdutoFull).GetMethod("AtualizaInformacoesByCadastroAutomatico", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(produto, new object[] { leite });
+				Assert.Equal(("LEITE CONDENSADO 395G", "1700900", 1.65m), (produto.Descricao, produto.CEST, produto.AliquotaPis));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM marca WHERE descricao = 'MOCA' AND id_marca = " + produto.Marca.GetId()));
 				Assert.Equal("60", buscar("SP", "7894900011517").icms_fcp_uf.cst);
 				Assert.Equal("Nenhum Produto encontrado para o código de barras '7890000000000'", Assert.Throws<Exception>(() => buscar("SP", "7890000000000")).Message);
 			}
@@ -315,6 +338,91 @@ namespace Tests.Integracoes
 				var departamento = servico.Registros["Departamento"].Single();
 				Assert.Equal("Mercearia iMarket", (string)departamento["nome"]);
 				Assert.Equal((long)departamento["id"], _banco.Consultar("SELECT id_grupo_imarket FROM prod_grupo WHERE id_prod_grupo = " + grupo));
+			}
+		}
+
+		[Fact]
+		public void WhatsApp_QrCodeLidoPeloAparelhoVinculaASessaoEDesvincularApagaAConta()
+		{
+			using (var whatsapp = new ClsServidorWhatsApp())
+			{
+				whatsapp.Iniciar();
+				// The catalogue settings screen: WhatsApp enabled, the QR code shown, then read by the phone.
+				var controller = new ClsWhatsappConfigController { HabilitadoNoCatalogo = true };
+				controller.AtualizarQrCode().GetAwaiter().GetResult();
+				Assert.NotNull(controller.QRcode);
+				var conta = whatsapp.Contas.Single();
+				Assert.Equal(conta.Id, ClsConfigWhatsapp.GetInstancia().ExternalId);
+				controller.VerificaStatusVinculacao().GetAwaiter().GetResult();
+				Assert.True(controller.StatusVinculacaoInativo);
+
+				new WebClient().UploadString(ClsServidorWhatsApp.PREFIXO_PADRAO + "aparelho/ler", "{\"codigo\": \"" + conta.Codigo + "\", \"numero\": \"5511999990000\"}");
+				controller.VerificaStatusVinculacao().GetAwaiter().GetResult();
+				Assert.True(controller.StatusVinculacaoAtivo);
+
+				controller.Desvincular().GetAwaiter().GetResult();
+				Assert.Empty(whatsapp.Contas);
+			}
+		}
+
+		[Fact]
+		public void GarnoRio_CodigoDoAplicativoRegistraODispositivoEOPedidoDeleChegaALoja()
+		{
+			using (var garnoRio = new ClsServidorGarnoRio())
+			{
+				garnoRio.Iniciar();
+				var api = new ClsGarnoRioApi();
+				// The app reads the store's QR code and asks for a pairing code, which the user types on the Link Móvel screen.
+				var gerada = JObject.Parse(new WebClient().UploadString(ClsServidorGarnoRio.PREFIXO_PADRAO + "vinculacao/gerar",
+					new JObject { ["cpfCnpj"] = api.CNPJ, ["idCliente"] = long.Parse(api.IdCliente), ["serialDispositivo"] = "TAB-01", ["nomeDispositivo"] = "Tablet", ["nomeAplicativo"] = "Link Móvel" }.ToString()));
+				var codigo = (string)gerada["codigoVinculacao"];
+				var controller = new ClsRegistrarGarnoRioController { Codigo_1 = "Z", Codigo_2 = "Z", Codigo_3 = "Z", Codigo_4 = "Z", Codigo_5 = "Z", Codigo_6 = "Z" };
+				Assert.Contains("Código não encontrado", Assert.Throws<Exception>(() => controller.Registrar()).Message);
+				controller = new ClsRegistrarGarnoRioController { Codigo_1 = codigo.Substring(0, 1), Codigo_2 = codigo.Substring(1, 1), Codigo_3 = codigo.Substring(2, 1),
+					Codigo_4 = codigo.Substring(3, 1), Codigo_5 = codigo.Substring(4, 1), Codigo_6 = codigo.Substring(5, 1).ToLower() };
+				controller.Registrar();
+				Assert.Equal("Tablet", _banco.Consultar("SELECT nome_estacao FROM pc_users WHERE serial = 'TAB-01'"));
+
+				new WebClient().UploadString(ClsServidorGarnoRio.PREFIXO_PADRAO + "negociacao", "{\"serialDispositivo\": \"TAB-01\", \"detalhes\": {}}");
+				Assert.Equal(1L, api.GetNovosPedidos(0).Single().Id);
+				Assert.Empty(api.GetNovosPedidos(1));
+			}
+		}
+
+		[Fact]
+		public void CatalogoOnline_SubdominioDaLojaERegistradoEOPedidoFeitoNeleChegaComSeuStatus()
+		{
+			using (var catalogo = new ClsServidorCatalogoOnline())
+			{
+				catalogo.Iniciar();
+				var cnpj = ClsDadosEmpresa.GetInstancia().CPFCNPJSemFormatacao;
+				// The catalogue settings' save: a free subdomain is registered, then it belongs to this store only.
+				var servico = new ClsCatalogoService();
+				Assert.True(servico.VerificarSubdominioDisponivel("lojateste"));
+				servico.RegistrarSubdominio(new ClsDominio("lojateste", "https://catalogo-api.example/api/v1/", cnpj, "7"));
+				Assert.False(servico.VerificarSubdominioDisponivel("lojateste"));
+				Assert.Equal("7", servico.ObterPorSubdominio("lojateste").Licenca);
+				Assert.ThrowsAny<Exception>(() => servico.RegistrarSubdominio(new ClsDominio("lojateste", "https://catalogo-api.example/api/v1/", cnpj, "8")));
+
+				new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(ClsServidorCatalogoOnline.PREFIXO_PADRAO + "loja/pedidos/lojateste", "{\"Codigo\": \"A1B2\", \"Observacao\": \"Sem gelo\"}");
+				var cliente = new ClsCatalogoHttpClient();
+				var dominio = servico.ObterPorSubdominio("lojateste");
+				var novo = cliente.GetNovosPedidos(dominio, 0).Single();
+				Assert.Contains("Sem gelo", novo.Pedido);
+				Assert.Empty(cliente.GetNovosPedidos(dominio, novo.Id));
+				// the catalogue's polling: the new order is kept for the orders window, and read once only
+				var config = global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.ClsConfigCatalogo.GetInstancia();
+				var endereco = config.EnderecoSiteCatalogo;
+				config.EnderecoSiteCatalogo = "https://lojateste.vitrine-web.example";
+				try
+				{
+					Assert.Single(servico.ObterNovosPedidos());
+					Assert.Empty(servico.ObterNovosPedidos());
+				}
+				finally { config.EnderecoSiteCatalogo = endereco; }
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM pedido_resumo_catalogo WHERE codigo_pedido = 'A1B2'"));
+				cliente.AtualizarStatusPedido(novo.Id, global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega);
+				Assert.NotEqual("Novo", (string)catalogo.Pedidos.Single()["Status"]);
 			}
 		}
 	}
