@@ -975,9 +975,10 @@ namespace ImpressoraFiscalFramework
                 dcCommand.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text).Value = Modelo;
                 dcCommand.Parameters.Add("@num_serie_fabricacao", NpgsqlTypes.NpgsqlDbType.Text).Value = NumSerieFabricacao;
 
-                var registro = dcCommand.ExecuteReader();
-                if (registro.HasRows)
+                bool temRegistros;
+                using (var registro = dcCommand.ExecuteReader())
                 {
+                    temRegistros = registro.HasRows;
                     while (registro.Read())
                     {
                         ClsECFRegistro regEcf = new ClsECFRegistro();
@@ -986,6 +987,9 @@ namespace ImpressoraFiscalFramework
 
                         AdicionarRegistro(ref regEcf, pLista);
                     }
+                }
+                if (temRegistros)
+                {
 
                     // The update callback may raise a framework exception. In that case the stored
                     // rows for this printer are treated as invalid: they are deleted, the list is
@@ -999,7 +1003,7 @@ namespace ImpressoraFiscalFramework
                     {
                         //Deletando todos os registros pois os dados estão inválidos.
                         dcCommand.CommandText = "DELETE FROM " + pTabela + " WHERE id_ecf = (SELECT id_ecf FROM ecf WHERE modelo = @modelo AND num_serie_fabricacao = @num_serie_fabricacao);";
-                        dcCommand.ExecuteReader();
+                        dcCommand.ExecuteNonQuery();
 
                         pLista.Clear();
                         pMetodoCarregarRegistroImpressora(pConnection);

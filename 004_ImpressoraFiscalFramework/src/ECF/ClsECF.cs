@@ -422,7 +422,7 @@ namespace ImpressoraFiscalFramework.ECF
             if (_cnpjUsuarioECF != null)
                 command.Parameters.Add("@cnpj_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text).Value = _cnpjUsuarioECF.CNPJSemFormatacao;
             else
-                command.Parameters.Add("@cnpj_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text);
+                command.Parameters.Add("@cnpj_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value;
 
 
             command.Parameters.Add("@ie_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text).Value = IEUsuarioECF;
@@ -489,7 +489,7 @@ namespace ImpressoraFiscalFramework.ECF
             if (_cnpjUsuarioECF != null)
                 command.Parameters.Add("@cnpj_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text).Value = _cnpjUsuarioECF.CNPJSemFormatacao;
             else
-                command.Parameters.Add("@cnpj_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text);
+                command.Parameters.Add("@cnpj_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value;
 
             command.Parameters.Add("@ie_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Text).Value = IEUsuarioECF;
             command.Parameters.Add("@numero_usuario_ecf", NpgsqlTypes.NpgsqlDbType.Integer).Value = NumeroUsuarioECF;

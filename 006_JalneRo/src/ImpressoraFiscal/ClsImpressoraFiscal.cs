@@ -112,9 +112,13 @@ namespace JalneRo.ImpressoraFiscal
             Enfileirar(ClsImpressoraFiscalThread.AbrirCupom(pVenda, GetImpressoraFiscal(), ref _ultimoCOOCupomFiscal, ref _ultimoCCF));
         }
 
+        /// <summary>
+        /// O item vai só à impressora: quem chama já o põe na negociação (a tela do caixa, depois de
+        /// impresso), então a fila não recebe a negociação, que o acrescentaria de novo.
+        /// </summary>
         public void InserirItem(Form pOwner, IImpressoraFiscalVendaItem pItem)
         {
-            Enfileirar(ClsImpressoraFiscalThread.InserirItem(pOwner as FrmNegociacao, GetImpressoraFiscal(), pItem));
+            Enfileirar(ClsImpressoraFiscalThread.InserirItem(null, GetImpressoraFiscal(), pItem));
         }
 
         public void CancelarItemVendido(int pNumeroItem)

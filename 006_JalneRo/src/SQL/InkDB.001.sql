@@ -3825,12 +3825,10 @@ CREATE TABLE ecf (
 	marca text,
 	mf_adicional text,
 	modelo text,
-	nome text,
 	num_caixa integer DEFAULT fnc_get_next_codigo('ecf', 'num_caixa'),
 	num_serie_fabricacao text,
 	numero_sequencial integer,
 	numero_usuario_ecf integer,
-	posicao integer,
 	tipo text,
 	versao_sb text,
 	hash text

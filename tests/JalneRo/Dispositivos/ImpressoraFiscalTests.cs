@@ -59,6 +59,34 @@ namespace Tests.JalneRo.Dispositivos
 		}
 
 		[Fact]
+		public void Daruma_ItemDoCupomDeEmpresaDoSimplesGravadoSemCstNaMovimentacao()
+		{
+			var produto = EstoqueTests.Produto(_banco, "Cupom ECF", 3m);
+			var config = ClsConfig.GetConfigInk();
+			int marca = config.ECFMarca;
+			try
+			{
+				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
+				ClsImpressoraFiscal.Destruct();
+				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
+				ecf.AbreCupom();
+				var item = ecf.VendeItem(produto.Codigo, "Cupom ECF", "UN", EnumTributacao.SubstituicaoTributaria, 0m, 2m, 4.25m, 0m, false, null, "500", 0,
+					new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, produto.GetId()));
+				ecf.CancelaCupom();
+
+				string onde = " FROM ecf_movimentacao_cupom_fiscal_item WHERE id_ecf_movimentacao_cupom_fiscal_item = " + item.GetId();
+				Assert.Equal("|500", Convert.ToString(_banco.Consultar("SELECT coalesce(sit_trib_icms, '') || '|' || sit_trib_icms_simples" + onde)));
+				Assert.Equal(8.5m, Convert.ToDecimal(_banco.Consultar("SELECT valor_total_liquido" + onde)));
+			}
+			finally
+			{
+				config.ECFMarca = marca;
+				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
+				ClsImpressoraFiscal.Destruct();
+			}
+		}
+
+		[Fact]
 		public void MenuFiscal_ArquivoDeEstoqueComAQuantidadeDaMercadoria()
 		{
 			var produto = EstoqueTests.Produto(_banco, "Menu fiscal", 7m);

@@ -379,24 +379,24 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
             if (!String.IsNullOrWhiteSpace(CstIcms))
                 vCmd.Parameters.Add("@sit_trib_icms", NpgsqlTypes.NpgsqlDbType.Text).Value = CstIcms;
             else
-                vCmd.Parameters.Add("@sit_trib_icms", NpgsqlTypes.NpgsqlDbType.Text);
+                vCmd.Parameters.Add("@sit_trib_icms", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value;
             if (!String.IsNullOrWhiteSpace(CsosnIcms))
                 vCmd.Parameters.Add("@sit_trib_icms_simples", NpgsqlTypes.NpgsqlDbType.Text).Value = CsosnIcms;
             else
-                vCmd.Parameters.Add("@sit_trib_icms_simples", NpgsqlTypes.NpgsqlDbType.Text);
+                vCmd.Parameters.Add("@sit_trib_icms_simples", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value;
             if (_origemMercadoria.HasValue)
                 vCmd.Parameters.Add("@origem_mercadoria", NpgsqlTypes.NpgsqlDbType.Integer).Value = OrigemMercadoria.Value;
             else
-                vCmd.Parameters.Add("@origem_mercadoria", NpgsqlTypes.NpgsqlDbType.Integer);
+                vCmd.Parameters.Add("@origem_mercadoria", NpgsqlTypes.NpgsqlDbType.Integer).Value = DBNull.Value;
             // The rate is saved only for taxed items. Get turns a NULL rate back into 0.
             if (TipoTributacao == EnumTributacao.Tributado)
                 vCmd.Parameters.Add("@aliquota", NpgsqlTypes.NpgsqlDbType.Numeric).Value = Aliquota;
             else
-                vCmd.Parameters.Add("@aliquota", NpgsqlTypes.NpgsqlDbType.Numeric);
+                vCmd.Parameters.Add("@aliquota", NpgsqlTypes.NpgsqlDbType.Numeric).Value = DBNull.Value;
             vCmd.Parameters.Add("@cancelado", NpgsqlTypes.NpgsqlDbType.Boolean).Value = Cancelado;
             // Exactly one of the two columns is filled, and the other is left NULL.
-            vCmd.Parameters.Add("@id_produto", NpgsqlTypes.NpgsqlDbType.Bigint);
-            vCmd.Parameters.Add("@id_servico", NpgsqlTypes.NpgsqlDbType.Bigint);
+            vCmd.Parameters.Add("@id_produto", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value;
+            vCmd.Parameters.Add("@id_servico", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value;
             if (GetProdutoOuServico().IsProdutoOuServico)
                 vCmd.Parameters["@id_produto"].Value = GetProdutoOuServico().GetId();
             else

@@ -39,9 +39,22 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZNaoRegistrada
             CarregarLista();
         }
 
+        /// <summary>
+        /// A conexão chega fechada, como FrmECFReducaoZ a espera (abre e fecha ao gravar): a lista a
+        /// abre só para ler.
+        /// </summary>
         private void Filtrar()
         {
-            _reducoesZNaoRegistradas.Filtrar(_connection, new ClsPeriodo(dtpInicial.Value.Date, dtpFinal.Value.Date));
+            bool abrir = _connection.State == System.Data.ConnectionState.Closed;
+            if (abrir) _connection.Open();
+            try
+            {
+                _reducoesZNaoRegistradas.Filtrar(_connection, new ClsPeriodo(dtpInicial.Value.Date, dtpFinal.Value.Date));
+            }
+            finally
+            {
+                if (abrir) _connection.Close();
+            }
             CarregarLista();
         }
 

@@ -93,8 +93,10 @@ namespace JalneRo.Comercial.Negociacao
         {
             _estadoAtual = pEstado;
             bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
-            uscBuscaProduto.Enabled = editavel && _display.PodeAlterarItens;
-            dtgItens.ReadOnly = !editavel || _display.ReadOnly;
+            // Products are added while the negotiation is editable; PodeAlterarItens (PAF-ECF profile)
+            // only says whether the items already entered may be edited.
+            uscBuscaProduto.Enabled = editavel;
+            dtgItens.ReadOnly = !editavel || _display.ReadOnly || !_display.PodeAlterarItens;
             if (pEstado == EstadoNegociacaoForm.Inativo)
                 NegociacaoAlterada = false;
             AtualizaTela();
