@@ -66,6 +66,8 @@ namespace JalneRo.Comercial.Negociacao
             _display = ClsNegociacaoDisplay.Get(pTipoNegociacaoDisplay, this);
             Text = _display.Titulo;
             frmProdutoBusca.btnInAltClick_user += (sender, e) => ((UserControlBuscaPDV.IUserControlBuscaCallBack)this).CarregarProdutoAInserir((ClsProduto)sender, false);
+            // A finished sale leaves the screen free for the next one (the display reads the state on closing the till).
+            _display.NegociacaoFinalizada_User += pNegociacao => { NegociacaoAtual = null; EstadoInativo(); };
             bool caixa = pTipoNegociacaoDisplay != TipoNegociacaoDisplay.PreVenda;
             foreach (ToolStripItem item in new ToolStripItem[] { tsmPreVendas, tsmAbrirCaixa, tsmSangria, tsmSuprimento, tsmFecharCaixa })
                 item.Visible = caixa;
@@ -93,9 +95,10 @@ namespace JalneRo.Comercial.Negociacao
         {
             _estadoAtual = pEstado;
             bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
-            // Products are added while the negotiation is editable; PodeAlterarItens (PAF-ECF profile)
-            // only says whether the items already entered may be edited.
-            uscBuscaProduto.Enabled = editavel;
+            // the first product typed on an idle screen starts the next negotiation; products are added while
+            // the negotiation is editable, PodeAlterarItens (PAF-ECF profile) only says whether the items
+            // already entered may be edited
+            uscBuscaProduto.Enabled = editavel || pEstado == EstadoNegociacaoForm.Inativo;
             dtgItens.ReadOnly = !editavel || _display.ReadOnly || !_display.PodeAlterarItens;
             if (pEstado == EstadoNegociacaoForm.Inativo)
                 NegociacaoAlterada = false;
