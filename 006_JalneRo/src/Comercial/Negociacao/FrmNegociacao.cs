@@ -95,9 +95,11 @@ namespace JalneRo.Comercial.Negociacao
         {
             _estadoAtual = pEstado;
             bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
-            // the first product typed on an idle screen starts the next negotiation
-            uscBuscaProduto.Enabled = (editavel || pEstado == EstadoNegociacaoForm.Inativo) && _display.PodeAlterarItens;
-            dtgItens.ReadOnly = !editavel || _display.ReadOnly;
+            // the first product typed on an idle screen starts the next negotiation; products are added while
+            // the negotiation is editable, PodeAlterarItens (PAF-ECF profile) only says whether the items
+            // already entered may be edited
+            uscBuscaProduto.Enabled = editavel || pEstado == EstadoNegociacaoForm.Inativo;
+            dtgItens.ReadOnly = !editavel || _display.ReadOnly || !_display.PodeAlterarItens;
             if (pEstado == EstadoNegociacaoForm.Inativo)
                 NegociacaoAlterada = false;
             AtualizaTela();
