@@ -109,7 +109,7 @@ namespace Tests.GarriLor
             Falsos.Framework(Falsos.Interface<IParametrizacoes>(new Dictionary<string, object>
             {
                 { "Ambiente", EnumAmbiente.HOMOLOGACAO }, { "ArredondamentoOuTruncamento", true }, { "CertificadoDigital", Certificado() },
-                { "LocalArquivosXsd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schemas", "NFe") },
+                { "LocalArquivosXsd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", "NFe", "Schemas") },
                 { "PafDesenvolvedoraCNPJ", "98.765.432/0001-98" }, { "PafDesenvolvedoraContato", "Suporte" },
                 { "PafDesenvolvedoraEmail", "suporte@example.com" }, { "PafDesenvolvedoraTelefone", "5130000000" }
             }), empresa);

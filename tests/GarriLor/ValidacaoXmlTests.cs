@@ -11,7 +11,7 @@ namespace Tests.GarriLor
         [Fact]
         public void NFeForaDoLeiauteNaoPassaNoSchema()
         {
-            string pasta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schemas", "NFe");
+            string pasta = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", "NFe", "Schemas");
             string xml = "<NFe xmlns=\"http://www.portalfiscal.inf.br/nfe\"><infNFe versao=\"4.00\" Id=\"NFe43240512345678000195550010000001231123456788\" /></NFe>";
 
             var erro = Assert.Throws<ExcErroValidacaoXML>(() => ClsValidadorSchemaXml.Validar(xml, ClsNFeFull.TARGET_NAMESPACE, pasta, ClsNFeFull.NOME_ARQUIVO_XSD));

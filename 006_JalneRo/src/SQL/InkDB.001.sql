@@ -4205,9 +4205,9 @@ CREATE TABLE nfe (
 	serie integer,
 	situacao text,
 	situacao_documento_fiscal integer,
-	tipo_operacao text,
+	tipo_operacao integer,
 	valor_total numeric,
-	versao text,
+	versao text DEFAULT '4.00',
 	x_msg text,
 	xml_assinada text,
 	xml_autorizada text,
@@ -4286,7 +4286,7 @@ CREATE TABLE nfe_config (
 	data_implementacao_nt_2023_004_producao timestamp DEFAULT '2024-04-01',
 	email_assunto_auto text,
 	email_assunto_auto_nfce text,
-	email_enviar_auto boolean,
+	email_enviar_auto boolean DEFAULT false,
 	email_msg_auto text,
 	email_msg_auto_nfce text,
 	enviar_campos_reforma_tributaria boolean DEFAULT false,
@@ -4341,14 +4341,20 @@ CREATE TABLE nfe_documento_fiscal_referenciado (
 
 CREATE TABLE nfe_documento_fiscal_referenciado_sped_fiscal_c113 (
 	id_nfe_documento_fiscal_referenciado_sped_fiscal_c113 bigserial PRIMARY KEY,
+	id_nfe_documento_fiscal_referenciado bigint,
 	chave_acesso text,
-	data_emissao timestamp,
-	indicador_emitente text,
+	data_emissao date,
+	indicador_emitente integer,
 	modelo text,
-	numero text,
-	serie text,
-	subserie text,
-	tipo_operacao text
+	numero integer,
+	serie integer,
+	subserie integer,
+	tipo_operacao integer,
+	id_cliente bigint,
+	id_negociacao bigint,
+	id_fornecedor bigint,
+	id_dados_empresa_loja bigint,
+	id_dados_empresa_destinatario bigint
 );
 
 CREATE TABLE nfe_documento_fiscal_referenciado_sped_fiscal_c114 (

@@ -10,9 +10,10 @@ namespace GarriLor.NFe
     /// <summary>
     /// The NF-e/NFC-e header as it is stored in table nfe: layout version, recipient, status,
     /// nature of operation, random code, issue mode and the contingency link. ClsNFeFull adds
-    /// the items and the XML.
+    /// the items and the XML. A row of the NF-e search (FrmNFeBusca), which hands the picked note
+    /// to the NF-e screen by its id.
     /// </summary>
-    public abstract partial class ClsNFe : ClsNotaFiscal
+    public abstract partial class ClsNFe : ClsNotaFiscal, FenvoVex.IFrmModeloBuscaItem
     {
         #region Fields
         private string _versao = "4.00";
@@ -41,6 +42,8 @@ namespace GarriLor.NFe
             _ultimaTentativaTransmissao = pUltimaTentativaTransmissao;
             _isPendenciaArquivada = pIsPendenciaArquivada;
             _idNFeContingenciaVinculada = pIdNFeContingenciaVinculada;
+            // A stored note (read back or cloned) has its number, random code and dates: its key.
+            GerarChaveAcesso();
         }
 
         protected ClsNFe(INFeParticipante pDestinatario, ClsNaturezaOperacao pNaturezaOperacao, ClsNotaFiscalFull pNotaFiscal)
@@ -208,6 +211,8 @@ namespace GarriLor.NFe
                 return pCpfCnpj.Insert(9, "-").Insert(6, ".").Insert(3, ".");
             return pCpfCnpj;
         }
+
+        FenvoVex.IFrmModeloBuscaItem FenvoVex.IFrmModeloBuscaItem.Clone() => (FenvoVex.IFrmModeloBuscaItem)MemberwiseClone();
         #endregion
     }
 }

@@ -506,6 +506,7 @@ namespace GarriLor.NFe.FormaPagamento
                     lDataReader.IsDBNull(lDataReader.GetOrdinal("cnpj_beneficiario_pagamento")) ? null : new ClsCNPJ(lDataReader.GetString(lDataReader.GetOrdinal("cnpj_beneficiario_pagamento"))),
                     lDataReader.IsDBNull(lDataReader.GetOrdinal("identificador_terminal_pagamento")) ? null : lDataReader.GetString(lDataReader.GetOrdinal("identificador_terminal_pagamento"))));
             }
+            lDataReader.Close();
             return lNFeList;
         }
 

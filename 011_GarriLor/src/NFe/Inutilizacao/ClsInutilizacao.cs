@@ -348,6 +348,7 @@ namespace GarriLor.NFe.Inutilizacao
                                           dr.IsDBNull(dr.GetOrdinal("xml_enviado")) ? null : dr.GetString(dr.GetOrdinal("xml_enviado")),
                                           dr.IsDBNull(dr.GetOrdinal("xml_retorno")) ? null : dr.GetString(dr.GetOrdinal("xml_retorno"))));
             }
+            dr.Close();
 
             return lInutilizacoesNFe;
         }
