@@ -37,5 +37,28 @@ namespace Tests.JalneRo
 			Assert.Equal(new[] { "10", "11", "90" }, linhas.Select(l => l.Substring(0, 2)));
 			Assert.Contains("20261101", linhas[0]);
 		}
+
+		/// <summary>An NF-e as the screen stores it comes back from its search with its access key and payment, and a second
+		/// read finds it again (each reader of the first one closed on the shared connection).</summary>
+		[Fact]
+		public void NFeGravadaVoltaComChaveEPagamento()
+		{
+			_banco.Consultar("UPDATE dados_empresa SET cnpj = '11222333000181', insc_est = '0623079040081', id_cidade = (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200) RETURNING 0");
+			ClsDadosEmpresa.Destruct();
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			long natureza = Convert.ToInt64(_banco.Consultar("INSERT INTO natureza_operacao (cfop, descricao, desconsiderar_valores_icms) VALUES (5102, 'Venda', false) RETURNING id_natureza_operacao"));
+			long id = Convert.ToInt64(_banco.Consultar("INSERT INTO nfe (cnf, serie, modelo, situacao, dt_emissao, dt_saida, numero_nfe, valor_total, tipo_emissao, tipo_operacao, "
+				+ "forma_pagamento, destino_operacao, id_dados_empresa, modalidade_frete, tem_icms_uf_dest, tipo_nota_debito, tipo_nota_credito, aplicacao_material, "
+				+ "finalidade_emissao, indicador_presenca, id_natureza_operacao, incidencia_tributaria, indicador_finalizacao, is_pendencia_arquivada, indicador_intermediador, "
+				+ "situacao_documento_fiscal, ambiente) VALUES (85097980, 1, '55', 'EmDigitacao', '2026-12-13 10:00', '2026-12-13 10:00', 7, 24.9, 1, 1, 0, 1, "
+				+ "(SELECT min(id_dados_empresa) FROM dados_empresa), 9, false, 0, 0, 'CONSUMO', 1, 9, " + natureza + ", 1, 1, false, 0, 0, 2) RETURNING id_nfe"));
+			_banco.Consultar("INSERT INTO nfe_forma_pagamento (id_nfe, forma_pagamento, valor) VALUES (" + id + ", '01', 24.9) RETURNING 0");
+
+			global::GarriLor.NFe.ClsNFeFull nfe = global::GarriLor.NFe.ClsNFeFull.Get(null, id);
+			Assert.Equal("31261211222333000181550010000000071850979800".Substring(0, 43), nfe.ChaveAcesso.Substring(0, 43));
+			Assert.Equal(24.9m, Assert.Single(nfe.FormasPagamentoNFCe).Valor);
+			Assert.Equal(id, global::GarriLor.NFe.ClsNFeFull.Get(null, id).GetId());
+		}
 	}
 }

@@ -731,6 +731,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
                                                                             dr.GetDecimal(dr.GetOrdinal("valor_meio_pagamento"))));
                 }
             }
+            dr.Close();
 
             return list;
         }
@@ -830,6 +831,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
                     0, 0, 0, 0, 0, true,
                     dr.GetDateTime(dr.GetOrdinal("data_movimento")), true));
             }
+            dr.Close();
 
             return list;
         }
