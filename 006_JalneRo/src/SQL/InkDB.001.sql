@@ -1960,7 +1960,11 @@ CREATE TABLE servico (
 	descricao text,
 	servico_codigo text,
 	hash text,
-	unidade_ou_hora boolean
+	unidade_ou_hora boolean,
+	preco_venda numeric,
+	obs text,
+	valor_tributos numeric,
+	perc_desconto numeric
 );
 
 CREATE TABLE tabela_preco (
@@ -5756,8 +5760,10 @@ INSERT INTO config_lojas_online DEFAULT VALUES;
 INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
 INSERT INTO config_busca_preco DEFAULT VALUES;
+INSERT INTO config_pesagem_automatica DEFAULT VALUES;
 INSERT INTO config_nota_entrada DEFAULT VALUES;
 INSERT INTO config_os DEFAULT VALUES;
+INSERT INTO config_whatsapp DEFAULT VALUES;
 -- The product settings name the default stock sectors for sales and storage (ClsConfigProduto joins them): one sector serves both.
 INSERT INTO setor_estoque (descricao) VALUES ('Loja');
 INSERT INTO config_produto (id_setor_estoque_padrao_venda, id_setor_estoque_padrao_deposito)
