@@ -1,4 +1,4 @@
-// Schema classes of the receipt query reply (retConsReciNFe_v4.00.xsd), only the members the code uses.
+// Schema classes of the receipt query reply (retConsReciNFe_v4.00.xsd), only the members the code uses (the protocol whole: it is stored and joined to the NF-e in its nfeProc).
 using System;
 using System.Xml.Serialization;
 
@@ -19,16 +19,30 @@ namespace GarriLor.NFe.XML.retConsReciNFe
 
     [Serializable]
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [XmlRoot("protNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
     public partial class TProtNFe
     {
         public TProtNFeInfProt infProt { get; set; }
+
+        [XmlAttribute]
+        public string versao { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public partial class TProtNFeInfProt
     {
+        public string tpAmb { get; set; }
+
+        public string verAplic { get; set; }
+
+        public string chNFe { get; set; }
+
+        public string dhRecbto { get; set; }
+
         public string nProt { get; set; }
+
+        public byte[] digVal { get; set; }
 
         public string cStat { get; set; }
 

@@ -1,4 +1,4 @@
-// Schema classes of the status query reply (retConsSitNFe_v4.00.xsd), only the members the code uses.
+// Schema classes of the status query reply (retConsSitNFe_v4.00.xsd), only the members the code uses (the protocol whole: it is stored and joined to the NF-e in its nfeProc).
 using System;
 using System.Xml.Serialization;
 
@@ -70,20 +70,34 @@ namespace GarriLor.NFe.XML.retConsSitNFe
 
     [Serializable]
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
+    [XmlRoot("protNFe", Namespace = "http://www.portalfiscal.inf.br/nfe", IsNullable = false)]
     public partial class TProtNFe
     {
         public TProtNFeInfProt infProt { get; set; }
+
+        [XmlAttribute]
+        public string versao { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = "http://www.portalfiscal.inf.br/nfe")]
     public partial class TProtNFeInfProt
     {
+        public string tpAmb { get; set; }
+
+        public string verAplic { get; set; }
+
+        public string chNFe { get; set; }
+
         public DateTime dhRecbto { get; set; }
 
         public string nProt { get; set; }
 
         public byte[] digVal { get; set; }
+
+        public string cStat { get; set; }
+
+        public string xMotivo { get; set; }
     }
 
     [Serializable]
