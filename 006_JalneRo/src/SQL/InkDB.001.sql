@@ -3829,12 +3829,10 @@ CREATE TABLE ecf (
 	marca text,
 	mf_adicional text,
 	modelo text,
-	nome text,
 	num_caixa integer DEFAULT fnc_get_next_codigo('ecf', 'num_caixa'),
 	num_serie_fabricacao text,
 	numero_sequencial integer,
 	numero_usuario_ecf integer,
-	posicao integer,
 	tipo text,
 	versao_sb text,
 	hash text
@@ -5114,6 +5112,10 @@ CREATE OR REPLACE FUNCTION fnc_negociacao_codigo_versao() RETURNS trigger AS $$
 BEGIN
 	IF NOT COALESCE(NEW.venda, false) AND NEW.orcamento_codigo IS NULL THEN
 		NEW.orcamento_codigo := nextval('negociacao_orcamento_codigo_seq');
+	END IF;
+	-- A sale saved without its code (a pre-sale; the till reserves it itself) gets the next one, as the till keeps a pre-sale's code.
+	IF COALESCE(NEW.venda, false) AND NEW.venda_codigo IS NULL THEN
+		NEW.venda_codigo := nextval('negociacao_venda_codigo_seq');
 	END IF;
 	-- The row hash (ClsHash.Update, right after a save) is no change of the negotiation and must not move versao,
 	-- or the hash just stored would no longer match the row.

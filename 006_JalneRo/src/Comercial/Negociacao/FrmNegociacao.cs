@@ -95,9 +95,11 @@ namespace JalneRo.Comercial.Negociacao
         {
             _estadoAtual = pEstado;
             bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
-            // the first product typed on an idle screen starts the next negotiation
-            uscBuscaProduto.Enabled = (editavel || pEstado == EstadoNegociacaoForm.Inativo) && _display.PodeAlterarItens;
-            dtgItens.ReadOnly = !editavel || _display.ReadOnly;
+            // the first product typed on an idle screen starts the next negotiation; products are added while
+            // the negotiation is editable, PodeAlterarItens (PAF-ECF profile) only says whether the items
+            // already entered may be edited
+            uscBuscaProduto.Enabled = editavel || pEstado == EstadoNegociacaoForm.Inativo;
+            dtgItens.ReadOnly = !editavel || _display.ReadOnly || !_display.PodeAlterarItens;
             if (pEstado == EstadoNegociacaoForm.Inativo)
                 NegociacaoAlterada = false;
             AtualizaTela();
@@ -132,7 +134,8 @@ namespace JalneRo.Comercial.Negociacao
         {
             if (_negociacaoAtual == null)
                 return;
-            if (_negociacaoAtual.IsNew)
+            // a new sale, a pre-sale or an attendance brought to the till is finalized; a finalized one loaded is changed
+            if (_negociacaoAtual.IsNew || _estadoAtual == EstadoNegociacaoForm.PreVenda || _estadoAtual == EstadoNegociacaoForm.Atendimento)
                 _display.Save();
             else
                 _display.Update();
@@ -150,7 +153,11 @@ namespace JalneRo.Comercial.Negociacao
         public void ShowPreVendasPendentes()
         {
             if (_frmCaixaNegociacoes == null || _frmCaixaNegociacoes.IsDisposed)
+            {
                 _frmCaixaNegociacoes = new FrmCaixaNegociacoes();
+                // the picked pre-sale is brought to this screen to be closed
+                _frmCaixaNegociacoes.NegociacaoSelecionada += pNegociacao => _display.CarregarNegociacao(ClsNegociacaoFull.GetById(pNegociacao.GetId()));
+            }
             _frmCaixaNegociacoes.Show(this);
         }
 
