@@ -1960,7 +1960,11 @@ CREATE TABLE servico (
 	descricao text,
 	servico_codigo text,
 	hash text,
-	unidade_ou_hora boolean
+	unidade_ou_hora boolean,
+	preco_venda numeric,
+	obs text,
+	valor_tributos numeric,
+	perc_desconto numeric
 );
 
 CREATE TABLE tabela_preco (
@@ -3508,7 +3512,7 @@ CREATE TABLE pc_lancamento (
 
 CREATE TABLE pc_lancamento_adicional (
 	id_pc_lancamento_adicional bigserial PRIMARY KEY,
-	id_pc_lancamento bigint,
+	id_pc_lancamento bigint REFERENCES pc_lancamento (id_pc_lancamento) ON DELETE CASCADE,
 	id_pc_lancamento_fonte bigint,
 	pc_codigo text,
 	valor numeric
@@ -3527,7 +3531,7 @@ CREATE TABLE pc_lancamento_fonte (
 	id_nfe bigint,
 	id_nota_entrada bigint,
 	id_pc_comissao_acerto bigint,
-	id_pc_lancamento bigint,
+	id_pc_lancamento bigint REFERENCES pc_lancamento (id_pc_lancamento) ON DELETE CASCADE,
 	id_pc_lancamento_parcela bigint,
 	id_ped_consignado bigint,
 	id_ped_entrada bigint,
@@ -3545,7 +3549,7 @@ CREATE TABLE pc_lancamento_parcela (
 	destino_positiva boolean,
 	documento text,
 	flutuante_destino boolean DEFAULT false,
-	id_pc_lancamento bigint,
+	id_pc_lancamento bigint REFERENCES pc_lancamento (id_pc_lancamento) ON DELETE CASCADE,
 	id_pc_lancamento_parcela_owner bigint,
 	liquidada boolean DEFAULT false,
 	obs text,
@@ -3825,12 +3829,10 @@ CREATE TABLE ecf (
 	marca text,
 	mf_adicional text,
 	modelo text,
-	nome text,
 	num_caixa integer DEFAULT fnc_get_next_codigo('ecf', 'num_caixa'),
 	num_serie_fabricacao text,
 	numero_sequencial integer,
 	numero_usuario_ecf integer,
-	posicao integer,
 	tipo text,
 	versao_sb text,
 	hash text
@@ -4205,9 +4207,9 @@ CREATE TABLE nfe (
 	serie integer,
 	situacao text,
 	situacao_documento_fiscal integer,
-	tipo_operacao text,
+	tipo_operacao integer,
 	valor_total numeric,
-	versao text,
+	versao text DEFAULT '4.00',
 	x_msg text,
 	xml_assinada text,
 	xml_autorizada text,
@@ -4278,15 +4280,15 @@ CREATE TABLE nfe_config (
 	certificado_digital text,
 	contingencia_nfe boolean DEFAULT false,
 	csc text,
-	data_expiracao_versao100_qrcode timestamp,
+	data_expiracao_versao100_qrcode timestamp DEFAULT '2019-09-01',
 	data_hora_contingencia_nfe timestamptz,
-	data_implementacao_nt_2018_005_producao timestamp,
-	data_implementacao_nt_2020_006_producao timestamp,
-	data_implementacao_nt_2020_006_v120_producao timestamp,
-	data_implementacao_nt_2023_004_producao timestamp,
+	data_implementacao_nt_2018_005_producao timestamp DEFAULT '2019-06-03',
+	data_implementacao_nt_2020_006_producao timestamp DEFAULT '2021-04-05',
+	data_implementacao_nt_2020_006_v120_producao timestamp DEFAULT '2022-04-04',
+	data_implementacao_nt_2023_004_producao timestamp DEFAULT '2024-04-01',
 	email_assunto_auto text,
 	email_assunto_auto_nfce text,
-	email_enviar_auto boolean,
+	email_enviar_auto boolean DEFAULT false,
 	email_msg_auto text,
 	email_msg_auto_nfce text,
 	enviar_campos_reforma_tributaria boolean DEFAULT false,
@@ -4341,14 +4343,20 @@ CREATE TABLE nfe_documento_fiscal_referenciado (
 
 CREATE TABLE nfe_documento_fiscal_referenciado_sped_fiscal_c113 (
 	id_nfe_documento_fiscal_referenciado_sped_fiscal_c113 bigserial PRIMARY KEY,
+	id_nfe_documento_fiscal_referenciado bigint,
 	chave_acesso text,
-	data_emissao timestamp,
-	indicador_emitente text,
+	data_emissao date,
+	indicador_emitente integer,
 	modelo text,
-	numero text,
-	serie text,
-	subserie text,
-	tipo_operacao text
+	numero integer,
+	serie integer,
+	subserie integer,
+	tipo_operacao integer,
+	id_cliente bigint,
+	id_negociacao bigint,
+	id_fornecedor bigint,
+	id_dados_empresa_loja bigint,
+	id_dados_empresa_destinatario bigint
 );
 
 CREATE TABLE nfe_documento_fiscal_referenciado_sped_fiscal_c114 (
@@ -4480,7 +4488,7 @@ CREATE TABLE nfe_item (
 	aliquota_icms numeric,
 	aliquota_icms_simples numeric,
 	cest text,
-	desconto numeric,
+	desconto text,
 	id_natureza_operacao bigint,
 	id_nfe bigint,
 	id_produto bigint,
@@ -5104,6 +5112,10 @@ CREATE OR REPLACE FUNCTION fnc_negociacao_codigo_versao() RETURNS trigger AS $$
 BEGIN
 	IF NOT COALESCE(NEW.venda, false) AND NEW.orcamento_codigo IS NULL THEN
 		NEW.orcamento_codigo := nextval('negociacao_orcamento_codigo_seq');
+	END IF;
+	-- A sale saved without its code (a pre-sale; the till reserves it itself) gets the next one, as the till keeps a pre-sale's code.
+	IF COALESCE(NEW.venda, false) AND NEW.venda_codigo IS NULL THEN
+		NEW.venda_codigo := nextval('negociacao_venda_codigo_seq');
 	END IF;
 	-- The row hash (ClsHash.Update, right after a save) is no change of the negotiation and must not move versao,
 	-- or the hash just stored would no longer match the row.
@@ -5789,8 +5801,10 @@ INSERT INTO config_lojas_online DEFAULT VALUES;
 INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
 INSERT INTO config_busca_preco DEFAULT VALUES;
+INSERT INTO config_pesagem_automatica DEFAULT VALUES;
 INSERT INTO config_nota_entrada DEFAULT VALUES;
 INSERT INTO config_os DEFAULT VALUES;
+INSERT INTO config_whatsapp DEFAULT VALUES;
 -- The product settings name the default stock sectors for sales and storage (ClsConfigProduto joins them): one sector serves both.
 INSERT INTO setor_estoque (descricao) VALUES ('Loja');
 INSERT INTO config_produto (id_setor_estoque_padrao_venda, id_setor_estoque_padrao_deposito)

@@ -66,6 +66,8 @@ namespace JalneRo.Comercial.Negociacao
             _display = ClsNegociacaoDisplay.Get(pTipoNegociacaoDisplay, this);
             Text = _display.Titulo;
             frmProdutoBusca.btnInAltClick_user += (sender, e) => ((UserControlBuscaPDV.IUserControlBuscaCallBack)this).CarregarProdutoAInserir((ClsProduto)sender, false);
+            // A finished sale leaves the screen free for the next one (the display reads the state on closing the till).
+            _display.NegociacaoFinalizada_User += pNegociacao => { NegociacaoAtual = null; EstadoInativo(); };
             bool caixa = pTipoNegociacaoDisplay != TipoNegociacaoDisplay.PreVenda;
             foreach (ToolStripItem item in new ToolStripItem[] { tsmPreVendas, tsmAbrirCaixa, tsmSangria, tsmSuprimento, tsmFecharCaixa })
                 item.Visible = caixa;
@@ -93,8 +95,11 @@ namespace JalneRo.Comercial.Negociacao
         {
             _estadoAtual = pEstado;
             bool editavel = pEstado != EstadoNegociacaoForm.Inativo && pEstado != EstadoNegociacaoForm.Visualizar;
-            uscBuscaProduto.Enabled = editavel && _display.PodeAlterarItens;
-            dtgItens.ReadOnly = !editavel || _display.ReadOnly;
+            // the first product typed on an idle screen starts the next negotiation; products are added while
+            // the negotiation is editable, PodeAlterarItens (PAF-ECF profile) only says whether the items
+            // already entered may be edited
+            uscBuscaProduto.Enabled = editavel || pEstado == EstadoNegociacaoForm.Inativo;
+            dtgItens.ReadOnly = !editavel || _display.ReadOnly || !_display.PodeAlterarItens;
             if (pEstado == EstadoNegociacaoForm.Inativo)
                 NegociacaoAlterada = false;
             AtualizaTela();
@@ -129,7 +134,8 @@ namespace JalneRo.Comercial.Negociacao
         {
             if (_negociacaoAtual == null)
                 return;
-            if (_negociacaoAtual.IsNew)
+            // a new sale, a pre-sale or an attendance brought to the till is finalized; a finalized one loaded is changed
+            if (_negociacaoAtual.IsNew || _estadoAtual == EstadoNegociacaoForm.PreVenda || _estadoAtual == EstadoNegociacaoForm.Atendimento)
                 _display.Save();
             else
                 _display.Update();
@@ -147,7 +153,11 @@ namespace JalneRo.Comercial.Negociacao
         public void ShowPreVendasPendentes()
         {
             if (_frmCaixaNegociacoes == null || _frmCaixaNegociacoes.IsDisposed)
+            {
                 _frmCaixaNegociacoes = new FrmCaixaNegociacoes();
+                // the picked pre-sale is brought to this screen to be closed
+                _frmCaixaNegociacoes.NegociacaoSelecionada += pNegociacao => _display.CarregarNegociacao(ClsNegociacaoFull.GetById(pNegociacao.GetId()));
+            }
             _frmCaixaNegociacoes.Show(this);
         }
 
