@@ -401,7 +401,7 @@ namespace GarriLor.NFe.Inutilizacao
             this.txtJustificativa.Name = "txtJustificativa";
             this.txtJustificativa.Size = new System.Drawing.Size(396, 145);
             this.txtJustificativa.TabIndex = 6;
-            this.txtJustificativa.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            this.txtJustificativa.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtJustificativa.ValorPadrao_User = "0";
             this.txtJustificativa.TextChanged += new System.EventHandler(this.txtJustificativa_TextChanged);
             // 
