@@ -276,6 +276,7 @@ namespace Tests.JalneRo
 		{
 			Assert.True(ClsConfigCliente.GetInstancia().IsCadastrada, "ClsConfigCliente");
 			Assert.True(ClsConfigFinanceiro.GetInstancia().IsCadastrada, "ClsConfigFinanceiro");
+			Assert.NotNull(ClsConfigJurosMulta.GetInstancia());
 			Assert.True(ClsConfigNegociacao.GetInstancia().IsCadastrada, "ClsConfigNegociacao");
 			Assert.True(ClsConfigFormaPagamento.GetInstancia().IsCadastrada, "ClsConfigFormaPagamento");
 			Assert.True(ClsConfigRelVenda.GetInstancia().IsCadastrada, "ClsConfigRelVenda");

@@ -5796,7 +5796,7 @@ INSERT INTO config_ecf DEFAULT VALUES;
 INSERT INTO config_financeira DEFAULT VALUES;
 INSERT INTO config_forma_pagamento DEFAULT VALUES;
 INSERT INTO config_ifood DEFAULT VALUES;
-INSERT INTO config_juros DEFAULT VALUES;
+INSERT INTO config_juros (dias_carencia, juros, multa) VALUES (0, 0, 0);
 INSERT INTO config_lojas_online DEFAULT VALUES;
 INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
