@@ -77,6 +77,17 @@ namespace DevExpress.XtraTab
 
 		protected override void OnCreateControl() { base.OnCreateControl(); UpdatePages(); }
 
+		/// <summary>
+		/// Mono sizes the pages to the scaled tab control at once, so their anchored controls grew before being scaled
+		/// themselves (twice); the pages are laid out after their controls are scaled.
+		/// </summary>
+		protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+		{
+			foreach (TabPage page in TabPages) page.SuspendLayout();
+			base.ScaleControl(factor, specified);
+			foreach (TabPage page in TabPages) page.ResumeLayout(false);
+		}
+
 		public void BeginInit() { }
 		public void EndInit() { if (Appearance.Options.UseFont && Appearance.Font != null) Font = Appearance.Font; UpdatePages(); }
 	}
