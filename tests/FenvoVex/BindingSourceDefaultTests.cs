@@ -41,6 +41,41 @@ namespace Tests.FenvoVex
         private class Item { public string Nome { get; set; } }
 
         /// <summary>A register's "Novo" swaps the data source for a new object; its position handlers read the current item meanwhile.</summary>
+        public class Marca { public string Nome { get; set; } = "Acme"; }
+        public class Produto { public Marca Marca { get; } = new Marca(); }
+        public class Avo
+        {
+            public List<Produto> Produtos { get; } = new List<Produto> { new Produto() };
+        }
+
+        /// <summary>
+        /// A nested binding (Produto.Codigo on the variations screen, here Marca.Nome) on a designer child list whose parent is bound to a type
+        /// only: the binding is taken and the screen opens (Mono threw ArgumentException "dataMember").
+        /// </summary>
+        [Fact]
+        public void BindingAninhadoEmFilhoVazioDoDesigner()
+        {
+            var avo = new BindingSourceDefault(new Container());
+            var pais = new BindingSourceDefault(new Container());
+            ((ISupportInitialize)avo).BeginInit();
+            ((ISupportInitialize)pais).BeginInit();
+            avo.DataSource = typeof(Avo);
+            ((BindingSource)pais).DataMember = "Produtos";
+            ((BindingSource)pais).DataSource = avo;
+            using var form = new Form();
+            var texto = new TextBox();
+            form.Controls.Add(texto);
+            var erro = Record.Exception(() =>
+            {
+                texto.DataBindings.Add(new Binding("Text", pais, "Marca.Nome", true));
+                ((ISupportInitialize)pais).EndInit();
+                ((ISupportInitialize)avo).EndInit();
+                form.Show();
+            });
+
+            Assert.Null(erro);
+        }
+
         [Fact]
         public void TrocaDoDataSource_PositionChangedLeOItemSemErro()
         {

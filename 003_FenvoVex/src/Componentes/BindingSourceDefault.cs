@@ -246,6 +246,20 @@ namespace FenvoVex.Componentes
         public new object Current => Position < 0 || Position >= Count ? null : base.Current;
 
         /// <summary>
+        /// An empty child list: Mono types it by its member's own type (a List&lt;T&gt;) instead of T, and while initialising an
+        /// empty list as object, so a nested binding (Produto.Codigo) finds no member; the properties of T (or of the source's
+        /// type) are given then, as in .NET.
+        /// </summary>
+        public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+        {
+            PropertyDescriptor membro = (listAccessors == null || listAccessors.Length == 0) && List?.Count == 0 && _dataMember != null && DataSource != null
+                ? ListBindingHelper.GetListItemProperties(DataSource).Find(_dataMember, true) : null;
+            Type tipo = membro?.PropertyType.GetInterface("IList`1")?.GetGenericArguments()[0]
+                ?? (List?.Count == 0 && _dataMember == null ? DataSource as Type : null);
+            return tipo != null ? TypeDescriptor.GetProperties(tipo) : base.GetItemProperties(listAccessors);
+        }
+
+        /// <summary>
         /// Limpa o binding source segundo regras específicas
         /// </summary>
         public override void Clear()
