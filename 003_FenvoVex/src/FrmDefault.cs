@@ -470,6 +470,12 @@ namespace FenvoVex {
 			if(pVisible && _countFormsBuscaAbertos == 1)
 				_controleSelecionadoFrmBuscaAtivado = ActiveControl;
 
+			// Mono's ShowDialog disables this owner before the search shows, and a disabled form's
+			// controls all read as disabled: the form is enabled while their own state is read.
+			bool desabilitadaPeloDialogo = pVisible && _countFormsBuscaAbertos == 1 && !Enabled;
+			if(desabilitadaPeloDialogo)
+				Enabled = true;
+
 			SuspendAndResumeDrawing(() => {
 				foreach(Control item in Controls) {
 					if(item.GetType().GetInterfaces().Contains(typeof(IControlDefault))) {
@@ -489,6 +495,9 @@ namespace FenvoVex {
 					}
 				}
 			});
+
+			if(desabilitadaPeloDialogo)
+				Enabled = false;
 
 			if(_controleSelecionadoFrmBuscaAtivado != null && _countFormsBuscaAbertos == 0) {
 				ActiveControl = _controleSelecionadoFrmBuscaAtivado;

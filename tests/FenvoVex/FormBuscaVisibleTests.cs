@@ -1,0 +1,32 @@
+using System.Windows.Forms;
+using FenvoVex;
+using FenvoVex.Componentes;
+using Xunit;
+
+namespace Tests.FenvoVex
+{
+    [Collection("WinForms")]
+    public class FormBuscaVisibleTests
+    {
+        private class Tela : FrmDefault { }
+
+        /// <summary>The till's payment screen after a customer search: Mono's ShowDialog disabled the screen before the search showed, and its controls must come back enabled (keys such as F9 reach them).</summary>
+        [Fact]
+        public void BuscaAbertaComATelaDesabilitadaDevolveOsControlesHabilitados()
+        {
+            using (var tela = new Tela())
+            {
+                var botao = new ButtonDefault();
+                tela.Controls.Add(botao);
+                tela.Show();
+
+                tela.Enabled = false;
+                tela.FormBuscaVisible(true);
+                tela.Enabled = true;
+                tela.FormBuscaVisible(false);
+
+                Assert.True(botao.Enabled);
+            }
+        }
+    }
+}
