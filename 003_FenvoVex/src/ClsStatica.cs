@@ -621,15 +621,16 @@ namespace FenvoVex
             }
 
             /// <summary>
-            /// O item do enum pelo nome (ou pela descrição); texto que não corresponde a nenhum dá
-            /// null.
+            /// O item do enum pelo nome, pela descrição ou pelo valor numérico (como Enum.Parse); texto
+            /// que não corresponde a nenhum dá null.
             /// </summary>
             public static object Find(Type pEnum, string pValor, bool pIgnoreCase = true)
             {
                 foreach (Enum item in Enum.GetValues(pEnum))
                 {
                     if (string.Equals(item.ToString(), pValor, pIgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)
-                        || string.Equals(ObterDescricao(item), pValor, pIgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal))
+                        || string.Equals(ObterDescricao(item), pValor, pIgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)
+                        || Convert.ToInt64(item).ToString() == pValor)
                         return item;
                 }
                 return null;

@@ -448,5 +448,21 @@ namespace Tests.JalneRo
 			editada.AbrirCaixaAutomaticamente = original;
 			config.Update(editada);
 		}
+
+		/// <summary>The online catalogue's settings screen opens (its lock image list has its picture) and reads the payment
+		/// ways and delivery options as its save writes them (the enum values as numbers).</summary>
+		[Fact]
+		public void ConfigCatalogo_TelaAbreELeAsFormasGravadasComoNumeros()
+		{
+			var formas = new List<global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.EnumCatalogoFormaPagamento> { global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.EnumCatalogoFormaPagamento.Pix };
+			_banco.Consultar("UPDATE config_catalogo SET formas_pagamento_entrega_retirada = '" + Newtonsoft.Json.JsonConvert.SerializeObject(formas) + "'");
+			try
+			{
+				Assert.Equal(formas, global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.ClsConfigCatalogo.Get().FormasPagamentoEntregaRetirada);
+				using (var tela = new global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.FrmConfigMenuDigital())
+					Assert.Single(((System.Windows.Forms.ImageList)typeof(global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.FrmConfigCatalogoOnlineMenuDigital).GetField("imlLockedFeatures", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela)).Images.Keys.Cast<string>(), "locked_feature_16.png");
+			}
+			finally { _banco.Consultar("UPDATE config_catalogo SET formas_pagamento_entrega_retirada = '[]'"); }
+		}
 	}
 }
