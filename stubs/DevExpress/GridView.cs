@@ -330,6 +330,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 		void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
 			FocusedRowHandle = e.RowIndex;
+			// A combo's items can be filled after its column was built (the Excel importer lists the sheet's headers once it is read).
+			if (_grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cb && ColumnAt(e.ColumnIndex)?.ColumnEdit is RepositoryItemComboBox combo)
+			{
+				cb.Items.Clear();
+				foreach (var item in combo.Items) cb.Items.Add(item is ImageComboBoxItem ic ? ic.Value : item);
+			}
 			var args = new CancelEventArgs();
 			ShowingEditor?.Invoke(this, args);
 			e.Cancel = args.Cancel;
