@@ -80,6 +80,14 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
                 this.Invoke(new Action(Finalizar));
                 return;
             }
+            // Under Mono the invoke can run while ShowDialog is still mapping the window, before
+            // the form is visible, and Close is then ignored (the dialog stayed open for good);
+            // the close is posted again until the dialog shows.
+            if (!this.Visible)
+            {
+                this.BeginInvoke(new Action(Finalizar));
+                return;
+            }
             // Set before Close so OnFormClosing lets this close through.
             _close = true;
             Close();
