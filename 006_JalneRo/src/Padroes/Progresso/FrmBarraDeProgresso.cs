@@ -21,13 +21,21 @@ namespace JalneRo.Padroes.Progresso
 
         public void ShowAsync()
         {
-            // ShowDialog runs on a separate new thread, so that thread pumps the form's messages
-            // and the caller is not blocked.
+            // The form runs on a separate new thread, which pumps its messages until Finalizar
+            // disposes it, so the caller is not blocked. It is not shown as a modal dialog there:
+            // Mono's modal loop disables the windows of every thread (Windows only those of its
+            // own), and the main window stayed disabled after the bar was disposed.
             MethodInvoker m = new MethodInvoker(() => new System.Threading.Thread(() => 
             {
                 try
                 {
-                    base.ShowDialog();
+                    if (!IsDisposed)
+                        base.Show();
+                    while (!IsDisposed)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
                 }
                 catch (Exception ex)
                 {
