@@ -52,12 +52,13 @@ namespace FenvoVex.Mensagem
     }
 
     /// <summary>
-    /// Botão com que o FrmMensagem foi fechado; None quando fechou sem botão.
+    /// Botão com que o FrmMensagem foi fechado; None quando fechou sem botão. Ok é o primeiro
+    /// valor (0): há chamadas que comparam o resultado de um OkCancel com zero.
     /// </summary>
     public enum EnumMensagemResult
     {
-        None,
         Ok,
+        None,
         Cancelar,
         Sim,
         Nao,

@@ -1,0 +1,34 @@
+using System.Linq;
+using System.Windows.Forms;
+using FenvoVex.Mensagem;
+using Xunit;
+
+namespace Tests.FenvoVex
+{
+    [Collection("WinForms")]
+    public class MensagemTests
+    {
+        /// <summary>The NFC-e's homologation warning (ClsNFeInk.ConfirmarAmbienteHomologacao) goes on only when its OkCancel message answers 0: its Ok button must give that, and its Cancelar something else.</summary>
+        [Theory]
+        [InlineData("Ok", true)]
+        [InlineData("Cancelar", false)]
+        public void OkCancelRespondeZeroSomenteNoOk(string botao, bool esperaZero)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var frm = Application.OpenForms.OfType<FrmMensagem>().FirstOrDefault();
+                var btn = frm?.Controls.Find("btnEsquerda", true).Concat(frm.Controls.Find("btnDireita", true)).OfType<Button>().FirstOrDefault(b => b.Text == botao);
+                if (btn == null) return;
+                timer.Stop();
+                btn.PerformClick();
+            };
+            timer.Start();
+
+            var resultado = FrmMensagem.ShowMsg("NFC-e será transmitida em ambiente de homologação.", "Homologação", EnumMensagemButtons.OkCancel, EnumMensagemIcon.Exclamation);
+            timer.Dispose();
+
+            Assert.Equal(esperaZero, resultado == 0);
+        }
+    }
+}
