@@ -60,5 +60,32 @@ namespace Tests.JalneRo
 			Assert.Equal(24.9m, Assert.Single(nfe.FormasPagamentoNFCe).Valor);
 			Assert.Equal(id, global::GarriLor.NFe.ClsNFeFull.Get(null, id).GetId());
 		}
+
+		/// <summary>Exportar XML of a period: the authorised NFC-e goes into the zip as its nfeProc, a cancelled one with its
+		/// cancellation beside it, and a period without documents refuses to write an empty zip.</summary>
+		[Fact]
+		public void ExportarXmlDoPeriodoZipaAutorizadaECancelada()
+		{
+			_banco.Consultar("UPDATE dados_empresa SET cnpj = '11222333000181', id_cidade = (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200) RETURNING 0");
+			ClsDadosEmpresa.Destruct();
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			foreach (var (numero, situacao) in new[] { (41, "Autorizada"), (42, "Cancelada") })
+				_banco.Consultar("INSERT INTO nfe (cnf, serie, modelo, situacao, dt_emissao, numero_nfe, tipo_operacao, versao, xml_autorizada, xml_cancelamento) VALUES "
+					+ "(1234567, 1, '65', '" + situacao + "', '2026-10-05 10:00', " + numero + ", 1, '4.00', '<nfeProc>" + numero + "</nfeProc>', "
+					+ (situacao == "Cancelada" ? "'<procEventoNFe>" + numero + "</procEventoNFe>'" : "NULL") + ") RETURNING 0");
+			string pasta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exportar_xml_" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(pasta);
+
+			string zip = global::JalneRo.Relatorios.Fiscal.ExportarXML.ClsExportarXML.ExportarXML(new global::FenvoVex.ClsPeriodo(new DateTime(2026, 10, 1), new DateTime(2026, 10, 31, 23, 59, 59)), null, pasta);
+
+			using (var arquivo = global::Ionic.Zip.ZipFile.Read(zip))
+			{
+				var nomes = arquivo.Entries.Select(e => e.FileName.Replace('\\', '/')).ToList();
+				Assert.Contains(nomes, n => n.StartsWith("DocumentosAutorizados/NFCe/") && n.Contains("65001000000041"));
+				Assert.Contains(nomes, n => n.StartsWith("DocumentosCancelados/NFCe/") && n.EndsWith("-can.xml") && n.Contains("65001000000042"));
+			}
+			Assert.Throws<Exception>(() => global::JalneRo.Relatorios.Fiscal.ExportarXML.ClsExportarXML.ExportarXML(new global::FenvoVex.ClsPeriodo(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30)), null, pasta));
+		}
 	}
 }
