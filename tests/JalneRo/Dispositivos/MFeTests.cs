@@ -78,7 +78,7 @@ namespace Tests.JalneRo.Dispositivos
 			}
 		}
 
-		private ClsProduto Produto(decimal pPreco)
+		private ClsProduto Produto(decimal pPreco, string pCstCsosn = null)
 		{
 			string codigo = "T23" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			var empresa = ClsDadosEmpresa.GetInstancia();
@@ -88,7 +88,7 @@ namespace Tests.JalneRo.Dispositivos
 				Unidade = ClsUnidade.GetOrCreateUnidadePadrao(), PrecoVenda = pPreco,
 				Fornecedor = ClsFornecedor.GetOrCreateFornecedorUsoInterno(), Grupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno(),
 				Subgrupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno().SubGrupos.FirstOrDefault(), OrigemMercadoria = ClsIcmsOrigem.GetDefault(),
-				InformarIcms = true, SitTribICMS = empresa.RegimeTributario.IsRegimeNormal ? ClsSitTribIcms.GetByCstCsosn("90") : ClsSitTribIcms.GetByCstCsosn("900"),
+				InformarIcms = true, SitTribICMS = ClsSitTribIcms.GetByCstCsosn(pCstCsosn ?? (empresa.RegimeTributario.IsRegimeNormal ? "90" : "900")),
 				InformarPis = true, SitTribPis = ClsSitTribPis.Get("08", empresa.IncidenciaTributaria),
 				InformarCofins = true, SitTribCofins = ClsSitTribCofins.Get("08", empresa.IncidenciaTributaria),
 			};
@@ -123,6 +123,36 @@ namespace Tests.JalneRo.Dispositivos
 				.AddMeioPagamento(new Pagamento { Valor = pPago })
 				.AddDescontoAcrescimo(0, 0)
 				.MontarXml(false);
+		}
+
+		[Fact]
+		public void ItemDoCFe_CfopDaVendaNormalSeTributadoEDaSubstituicaoSeST()
+		{
+			var fiscal = global::JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscal.GetInstancia();
+			var venda = global::JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.EnumFindConfigCFOPTipoMovimentacao.VendaCompra;
+			var noEstado = global::GarriLor.NaturezaOperacao.EnumTipoOperacaoCFOP.SaidaParaOEstado;
+			var substituicao = fiscal.FindConfigCFOP(venda, noEstado, true);
+			var st = new global::JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscalCFOP(0,
+				new global::GarriLor.NaturezaOperacao.ClsNaturezaOperacao(0, 5405, "Venda ST T23", "", false), global::JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.EnumTipoCFOP.VendaCompraSubstituicao);
+			fiscal.AlterarConfigCFOP(substituicao, st);
+			try
+			{
+				bool normal = ClsDadosEmpresa.GetInstancia().RegimeTributario.IsRegimeNormal;
+				var negociacao = new ClsNegociacaoFull(TipoCaixa.AutoServico);
+				var tributado = new ClsNegociacaoItemVendido(negociacao, Produto(5m, normal ? "00" : "102"));
+				var itemSt = new ClsNegociacaoItemVendido(negociacao, Produto(5m, normal ? "60" : "500"));
+
+				int cfopNormal = fiscal.FindConfigCFOP(venda, noEstado, false).GetNaturezaOperacao().Cfop;
+				Assert.NotEqual(5405, cfopNormal);
+				Assert.Equal(cfopNormal, ((global::JalneRo.Padroes.Componentes.SAT.CFe.ICFeItem)tributado).CFOP);
+				Assert.Equal(5405, ((global::JalneRo.Padroes.Componentes.SAT.CFe.ICFeItem)itemSt).CFOP);
+				Assert.Equal(cfopNormal, ((ICFeItem)tributado).CFOP);
+				Assert.Equal(5405, ((ICFeItem)itemSt).CFOP);
+			}
+			finally
+			{
+				fiscal.AlterarConfigCFOP(st, substituicao);
+			}
 		}
 
 		[Fact]

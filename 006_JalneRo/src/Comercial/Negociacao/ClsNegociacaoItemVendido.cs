@@ -1445,7 +1445,7 @@ namespace JalneRo.Comercial.Negociacao
             get
             {
                 // Services have no CFOP here and make this property throw. The lookup also depends
-                // on whether the product's outgoing ICMS is fully taxed.
+                // on whether the product's outgoing ICMS is by tax substitution.
                 if (!GetProdutoOuServico().IsProdutoOuServico)
                     throw new Exception("Não deve ser gerado CF-e-SAT de serviços.");
 
@@ -1455,7 +1455,7 @@ namespace JalneRo.Comercial.Negociacao
                                 EnumFindConfigCFOPTipoMovimentacao.VendaCompra,
                                 EnumTipoOperacaoCFOP.SaidaParaOEstado,
                                 lProduto.GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao ==
-                                TipoTributacaoIcms.Tributado,
+                                TipoTributacaoIcms.SubstituicaoTributaria,
                                 lProduto)
                             ?? throw new Exception("CFOP não encontrado.");
 
@@ -1533,7 +1533,7 @@ namespace JalneRo.Comercial.Negociacao
                                 EnumFindConfigCFOPTipoMovimentacao.VendaCompra,
                                 EnumTipoOperacaoCFOP.SaidaParaOEstado,
                                 lProduto.GetIcmsSaidaProdOuPadrao().SitTrib.TipoTributacao ==
-                                TipoTributacaoIcms.Tributado,
+                                TipoTributacaoIcms.SubstituicaoTributaria,
                                 lProduto)
                             ?? throw new Exception("CFOP não encontrado.");
 
