@@ -46,6 +46,10 @@ static void carregar(void)
 	m.cro = 1;
 	strcpy(m.serie, "DR0712BR000000012345");
 	strcpy(m.meios[0], "Dinheiro");
+	/* the ICMS/ISS rates the technician programs at installation, e.g. DARUMA_ALIQUOTAS=T1800;T1200;S0500 */
+	char tab[NTAB * 8], *t; int n = 0;
+	snprintf(tab, sizeof tab, "%s", getenv("DARUMA_ALIQUOTAS") ? getenv("DARUMA_ALIQUOTAS") : "");
+	for (t = strtok(tab, ";"); t && n < NTAB; t = strtok(NULL, ";")) snprintf(m.aliquotas[n++], 8, "%s", t);
 	carregada = 1;
 	salvar();
 }

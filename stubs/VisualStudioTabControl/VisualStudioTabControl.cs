@@ -13,6 +13,10 @@ namespace VisualStudioTabControl
         public VisualStudioTabControl()
         {
             DrawMode = TabDrawMode.OwnerDrawFixed;
+            // the tabs stand in a list on the left, as the screens place their pages (at x 101)
+            Alignment = TabAlignment.Left;
+            SizeMode = TabSizeMode.Fixed;
+            ItemSize = new Size(25, 95);
         }
 
         public VisualStudioTabControlSkin Skin { get; } = new VisualStudioTabControlSkin();

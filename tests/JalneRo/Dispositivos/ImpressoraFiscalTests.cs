@@ -87,6 +87,37 @@ namespace Tests.JalneRo.Dispositivos
 		}
 
 		[Fact]
+		public void MenuFiscal_ReducaoZGravadaNoBancoELeituraX()
+		{
+			var config = ClsConfig.GetConfigInk();
+			int marca = config.ECFMarca;
+			try
+			{
+				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
+				ClsImpressoraFiscal.Destruct();
+				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
+				long coo = ecf.COOImpressora;
+				long reducoes = Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_rz"));
+
+				ClsMenuFiscal.GetInstancia().ReducaoZ();
+				ClsMenuFiscal.GetInstancia().LeituraX();
+
+				Assert.Equal(coo + 2, ecf.COOImpressora);
+				string fita = File.ReadAllText(Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "FITA_DARUMA.TXT"));
+				Assert.Contains("REDUCAO Z  COO:" + (coo + 1).ToString("000000"), fita);
+				Assert.Contains("LEITURA X  COO:" + (coo + 2).ToString("000000"), fita);
+				Assert.Equal(reducoes + 1, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_rz")));
+				Assert.Equal(1L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_rz WHERE coo = " + (coo + 1))));
+			}
+			finally
+			{
+				config.ECFMarca = marca;
+				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
+				ClsImpressoraFiscal.Destruct();
+			}
+		}
+
+		[Fact]
 		public void MenuFiscal_ArquivoDeEstoqueComAQuantidadeDaMercadoria()
 		{
 			var produto = EstoqueTests.Produto(_banco, "Menu fiscal", 7m);

@@ -37,6 +37,14 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmSangria = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmSuprimento = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmFecharCaixa = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmMenuFiscal = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmLeituraX = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmReducaoZ = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmLMFC = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmLMFS = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmEspelhoMFD = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmArqMFD = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmEstoque = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             ((System.ComponentModel.ISupportInitialize)(this.bdsNegociacao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
@@ -109,7 +117,7 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // mnsNegociacao
             // 
-            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa });
+            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmMenuFiscal });
             this.mnsNegociacao.Name = "mnsNegociacao";
             // 
             // tsmFinalizar
@@ -163,6 +171,54 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmFecharCaixa.Text = "Fechar caixa";
             this.tsmFecharCaixa.Click += new System.EventHandler(this.tsmFecharCaixa_Click);
             // 
+            // tsmMenuFiscal
+            // 
+            this.tsmMenuFiscal.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmLeituraX, this.tsmReducaoZ, this.tsmLMFC, this.tsmLMFS, this.tsmEspelhoMFD, this.tsmArqMFD, this.tsmEstoque });
+            this.tsmMenuFiscal.Name = "tsmMenuFiscal";
+            this.tsmMenuFiscal.Text = "Menu fiscal";
+            // 
+            // tsmLeituraX
+            // 
+            this.tsmLeituraX.Name = "tsmLeituraX";
+            this.tsmLeituraX.Text = "LX - Leitura X";
+            this.tsmLeituraX.Click += new System.EventHandler(this.tsmLeituraX_Click);
+            // 
+            // tsmReducaoZ
+            // 
+            this.tsmReducaoZ.Name = "tsmReducaoZ";
+            this.tsmReducaoZ.Text = "Redução Z";
+            this.tsmReducaoZ.Click += new System.EventHandler(this.tsmReducaoZ_Click);
+            // 
+            // tsmLMFC
+            // 
+            this.tsmLMFC.Name = "tsmLMFC";
+            this.tsmLMFC.Text = "LMFC - Leitura da memória fiscal completa";
+            this.tsmLMFC.Click += new System.EventHandler(this.tsmLMFC_Click);
+            // 
+            // tsmLMFS
+            // 
+            this.tsmLMFS.Name = "tsmLMFS";
+            this.tsmLMFS.Text = "LMFS - Leitura da memória fiscal simplificada";
+            this.tsmLMFS.Click += new System.EventHandler(this.tsmLMFS_Click);
+            // 
+            // tsmEspelhoMFD
+            // 
+            this.tsmEspelhoMFD.Name = "tsmEspelhoMFD";
+            this.tsmEspelhoMFD.Text = "Espelho MFD";
+            this.tsmEspelhoMFD.Click += new System.EventHandler(this.tsmEspelhoMFD_Click);
+            // 
+            // tsmArqMFD
+            // 
+            this.tsmArqMFD.Name = "tsmArqMFD";
+            this.tsmArqMFD.Text = "Arq. MFD";
+            this.tsmArqMFD.Click += new System.EventHandler(this.tsmArqMFD_Click);
+            // 
+            // tsmEstoque
+            // 
+            this.tsmEstoque.Name = "tsmEstoque";
+            this.tsmEstoque.Text = "Estoque";
+            this.tsmEstoque.Click += new System.EventHandler(this.tsmEstoque_Click);
+            // 
             // frmProdutoBusca
             // 
             this.frmProdutoBusca.Name = "frmProdutoBusca";
@@ -211,5 +267,13 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSangria;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSuprimento;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmFecharCaixa;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmMenuFiscal;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmLeituraX;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmReducaoZ;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmLMFC;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmLMFS;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEspelhoMFD;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmArqMFD;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEstoque;
     }
 }

@@ -4,11 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using JalneRo.Cadastros;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.DescontoCondicional;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao.Display;
 using JalneRo.ImpressoraFiscal;
+using JalneRo.ImpressoraFiscal.MenuFiscal;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Padroes.Componentes.PDV;
@@ -71,6 +73,7 @@ namespace JalneRo.Comercial.Negociacao
             bool caixa = pTipoNegociacaoDisplay != TipoNegociacaoDisplay.PreVenda;
             foreach (ToolStripItem item in new ToolStripItem[] { tsmPreVendas, tsmAbrirCaixa, tsmSangria, tsmSuprimento, tsmFecharCaixa })
                 item.Visible = caixa;
+            tsmMenuFiscal.Visible = _display.ExibirMenuFiscal;
         }
 
         /// <summary>
@@ -285,6 +288,72 @@ namespace JalneRo.Comercial.Negociacao
             var frm = new FrmCaixaFechamentoInformado(fechamento, null);
             frm.btnInAltClick_user += (s, a) => fechamento.Fechar();
             frm.ShowDialog(this);
+        });
+        #endregion
+
+        #region Menu fiscal
+        /// <summary>
+        /// Each option of the fiscal menu (PAF-ECF station) passes the profile's fiscal-menu permission first.
+        /// </summary>
+        private void MenuFiscal(Action pAcao) => Executar(() =>
+        {
+            Padroes.ClsConfig.Usuario.GetPerfil().UtilizarMenuFiscal();
+            pAcao();
+        });
+
+        /// <summary>
+        /// The options screen of a fiscal memory report: the chosen interval and output go to pGerar when confirmed.
+        /// </summary>
+        private void MenuFiscalOpcoes(string pTitulo, bool pCRZ, bool pCOO, bool pImpresso, Action<FrmMenuFiscalOpcoes> pArquivos, Action<ClsMenuFiscalOpcoes> pGerar) => MenuFiscal(() =>
+        {
+            using (var frm = new FrmMenuFiscalOpcoes())
+            {
+                frm.Text = pTitulo;
+                frm.HabilitarCRZ = pCRZ;
+                frm.HabilitarCOO = pCOO;
+                pArquivos(frm);
+                frm.HabilitarTipoSaidaImpresso = pImpresso;
+                frm.btnInAltClick_user += (s, e) => pGerar(frm.Opcoes);
+                frm.ShowDialog(this);
+            }
+        });
+
+        private void tsmLeituraX_Click(object sender, EventArgs e) => MenuFiscal(ClsMenuFiscal.GetInstancia().LeituraX);
+
+        private void tsmReducaoZ_Click(object sender, EventArgs e) => MenuFiscal(() =>
+        {
+            if (MessageBox.Show(this, "Emitir a Redução Z? O ECF não emitirá cupons até o dia seguinte.", "Redução Z", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                ClsMenuFiscal.GetInstancia().ReducaoZ();
+        });
+
+        private void tsmLMFC_Click(object sender, EventArgs e) => MenuFiscalOpcoes(tsmLMFC.Text, true, false, true, frm => frm.HabilitarArquivoAtoCotepeIcms = true,
+            opcoes => ClsMenuFiscal.GetInstancia().LeituraMemoriaFiscal(opcoes, true));
+
+        private void tsmLMFS_Click(object sender, EventArgs e) => MenuFiscalOpcoes(tsmLMFS.Text, true, false, true, frm => frm.HabilitarArquivoAtoCotepeIcms = true,
+            opcoes => ClsMenuFiscal.GetInstancia().LeituraMemoriaFiscal(opcoes, false));
+
+        private void tsmEspelhoMFD_Click(object sender, EventArgs e) => MenuFiscalOpcoes(tsmEspelhoMFD.Text, false, true, false, frm => frm.HabilitarEspelho = true,
+            opcoes => ClsMenuFiscal.GetInstancia().ArquivoMFD(opcoes));
+
+        private void tsmArqMFD_Click(object sender, EventArgs e) => MenuFiscalOpcoes(tsmArqMFD.Text, false, true, false, frm => frm.HabilitarArquivoAtoCotepeIcms = true,
+            opcoes => ClsMenuFiscal.GetInstancia().ArquivoMFD(opcoes));
+
+        /// <summary>Stock file of every good (total) or of the goods chosen (partial).</summary>
+        private void tsmEstoque_Click(object sender, EventArgs e) => MenuFiscal(() =>
+        {
+            using (var frm = new FrmMenuFiscalOpcoesComProdutos(tsmEstoque.Text))
+            {
+                frm.btnInAltClick_user += (s, a) =>
+                {
+                    var itens = new List<IProdutoOuServico>();
+                    if (frm.EstoqueTotalOuParcial)
+                        itens.AddRange(ClsProduto.Get(true, new EnumTipoProdutoComposicao?[] { EnumTipoProdutoComposicao.Normal, EnumTipoProdutoComposicao.Composto }));
+                    else
+                        itens.AddRange(frm.Produtos);
+                    ClsMenuFiscal.GetInstancia().GerarArquivoEstoque(itens);
+                };
+                frm.ShowDialog(this);
+            }
         });
         #endregion
 
