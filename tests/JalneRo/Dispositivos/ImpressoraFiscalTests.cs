@@ -108,6 +108,14 @@ namespace Tests.JalneRo.Dispositivos
 				Assert.Contains("LEITURA X  COO:" + (coo + 2).ToString("000000"), fita);
 				Assert.Equal(reducoes + 1, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_rz")));
 				Assert.Equal(1L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_rz WHERE coo = " + (coo + 1))));
+
+				// the Z file (Envio ao FISCO) reads the day's coupons and then goes on over the same connection
+				using (var conexao = ClsBDPostgreSQL.GetNewConnectionByState())
+				{
+					conexao.Open();
+					global::ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscal.Get(conexao, ecf.GetECF(), 0, 0, new global::FenvoVex.ClsPeriodo(DateTime.Today, DateTime.Today), true);
+					Assert.NotNull(global::ImpressoraFiscalFramework.ECF.ReducaoZ.ClsECFReducaoZ.GetById(conexao, Convert.ToInt64(_banco.Consultar("SELECT max(id_ecf_rz) FROM ecf_rz"))));
+				}
 			}
 			finally
 			{
