@@ -76,6 +76,14 @@ namespace ServidorHttpLocal
 
         public ClsServidorHttpLocal Iniciar()
         {
+            // Mono's HttpListener reads an https port's certificate from this process's own folder
+            var uri = new Uri(Prefixo);
+            if (uri.Scheme == "https") {
+                var pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener");
+                Directory.CreateDirectory(pasta);
+                foreach (var extensao in new[] { ".cer", ".pvk" })
+                    File.Copy(Path.Combine("/etc/ssl/servicos-locais-stubs", "443" + extensao), Path.Combine(pasta, uri.Port + extensao), true);
+            }
             _listener.Start();
             _thread = new Thread(Atender) { IsBackground = true, Name = GetType().Name };
             _thread.Start();

@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
 # HTTPS for the local replacements: a local CA that the system and Mono trust (update-ca-certificates, cert-sync) and a certificate for the hard-coded
-# hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
+# hosts they serve, kept in /etc/ssl/servicos-locais-stubs (443.cer and .pvk); each replacement hands them to its own process's
+# Mono HttpListener (ClsServidorHttpLocal.Iniciar), whichever user runs it.
 # The hosts are mapped to 127.0.0.24 in /etc/hosts. Run once per machine (README setup, .ci/run).
 set -euo pipefail
 HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example"
-# the listener runs as the user who calls this through sudo (.ci/run), so the certificate goes to that user's home
-DIR="$(getent passwd "${SUDO_USER:-$(id -un)}" | cut -d: -f6)/.config/.mono/httplistener"
+DIR=/etc/ssl/servicos-locais-stubs
 WORK="$(mktemp -d)"
 trap 'rm -rf "$WORK"' EXIT
 cd "$WORK"
@@ -16,7 +16,7 @@ openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.
 mkdir -p "$DIR"
 openssl x509 -in srv.crt -outform der -out "$DIR/443.cer"
 openssl rsa -in srv.key -outform PVK -pvk-none -out "$DIR/443.pvk" 2>/dev/null
-[ -z "${SUDO_USER:-}" ] || chown -R "$SUDO_USER": "$(dirname "$DIR")"
+chmod 644 "$DIR/443.pvk"
 # in the system bundle, as cert-sync of the bundle (.ci/stubs-setup) drops what is not in it
 cp ca.crt /usr/local/share/ca-certificates/servicos-locais-stubs-ca.crt
 update-ca-certificates >/dev/null
