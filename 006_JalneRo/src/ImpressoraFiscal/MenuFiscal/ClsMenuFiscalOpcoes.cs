@@ -25,18 +25,19 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal
         #endregion
 
         #region Saída
+        // As duas saídas se excluem: desmarcar uma marca a outra (o rádio desmarcado grava antes do marcado).
         public EnumTipoSaida TipoSaida { get; set; } = EnumTipoSaida.Impresso;
 
         public bool IsTipoSaidaImpresso
         {
             get => TipoSaida == EnumTipoSaida.Impresso;
-            set { if (value) TipoSaida = EnumTipoSaida.Impresso; }
+            set { TipoSaida = value ? EnumTipoSaida.Impresso : EnumTipoSaida.Arquivo; }
         }
 
         public bool IsTipoSaidaArquivo
         {
             get => TipoSaida == EnumTipoSaida.Arquivo;
-            set { if (value) TipoSaida = EnumTipoSaida.Arquivo; }
+            set { TipoSaida = value ? EnumTipoSaida.Arquivo : EnumTipoSaida.Impresso; }
         }
 
         /// <summary>
