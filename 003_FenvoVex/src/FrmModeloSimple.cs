@@ -219,12 +219,30 @@ namespace FenvoVex
             {
                 // The anchored controls first take the designed client size, then all is scaled.
                 this._escalaPendente = false;
+                // Mono measured each anchored control's margins when its size was set, against the
+                // client size of that moment (a base level's); they are taken again from the
+                // designed layout, as Windows takes them.
+                Reancorar(this);
                 System.Drawing.SizeF dimensoes = this.AutoScaleDimensions;
                 this.AutoScaleDimensions = this.CurrentAutoScaleDimensions;
                 this.ResumeLayout(true);
                 this.AutoScaleDimensions = dimensoes;
             }
             base.OnLoad(e);
+        }
+
+        private static void Reancorar(Control pPai)
+        {
+            foreach (Control controle in pPai.Controls)
+            {
+                AnchorStyles ancora = controle.Anchor;
+                if (controle.Dock == DockStyle.None && (ancora & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
+                {
+                    controle.Anchor = AnchorStyles.None;
+                    controle.Anchor = ancora;
+                }
+                Reancorar(controle);
+            }
         }
 
         protected override void OnShown(EventArgs e)

@@ -16,6 +16,8 @@ using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.SetorEstoque;
 using JalneRo.Estoque.Compra;
 using JalneRo.Estoque.Entrada;
+using JalneRo.Estoque.Transferencia.Recebimento;
+using JalneRo.Estoque.Transferencia.Saida;
 using JalneRo.Estoque.TransferenciaSetorEstoque;
 using JalneRo.Padroes;
 using Npgsql;
@@ -247,6 +249,72 @@ namespace Tests.JalneRo
 			Assert.Equal("Fornecedor não informado.", Assert.ThrowsAny<Exception>(() => compra.Save()).Message);
 			compra.SetFornecedor(Fornecedor(_banco));
 			Assert.Equal("Compra sem itens.", Assert.Throws<Exception>(() => compra.Save()).Message);
+		}
+
+		/// <summary>A transfer to another store (here the store's database is this one): saved, its items leave the stock;
+		/// transmitted, the store's copy brings them in and the receipt screen lists it with its items; confirmed, both rows
+		/// are marked received.</summary>
+		[Fact]
+		public void TransferenciaLojaSalvaTransmiteERecebe()
+		{
+			var produto = Produto(_banco, "Parafuso loja T4", 20m);
+			var loja = new ClsDadosEmpresaLoja(0, "Filial T4", null, null, null, null, null, null, null, null, "localhost", 5432, 2, false);
+			loja.SaveOrUpdate();
+			var saida = new ClsTransferenciaSaidaFull(0, DateTime.Now, DateTime.MinValue, DateTime.MinValue, EnumTransferenciaSaidaStatus.EmDigitacao, "T4", loja, null,
+				new List<ClsTransferenciaSaidaItem>(), DateTime.MinValue, null, 0, null, null);
+			saida.Itens.Add(new ClsTransferenciaSaidaItem(0, saida, produto, new ClsDecimal(4m, 3)));
+			saida.Save(out bool salva, false, null);
+			Assert.True(salva);
+			Assert.Equal(16m, Estoque(produto));
+
+			string erros = "";
+			using (var origem = new NpgsqlConnection(_banco.ConnectionString))
+			using (var destino = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				origem.Open();
+				destino.Open();
+				saida.Transmitir((m, fim, erro) => erros += erro ? m : "", origem, destino);
+				Assert.Equal("", erros);
+				Assert.Equal(EnumTransferenciaSaidaStatus.Transmitida, saida.Status);
+				Assert.Equal(20m, Estoque(produto));
+
+				using (var tela = new FrmTransferenciaRecebimento())
+				{
+					var recebimentos = (global::FenvoVex.Componentes.BindingSourceDefault)tela.GetType().GetField("bdsRecebimento", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+					var itens = (System.Windows.Forms.BindingSource)tela.GetType().GetField("itensBindingSource", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+					recebimentos.Position = recebimentos.List.Cast<ClsTransferenciaRecebimento>().ToList().FindIndex(r => r.Transferencia.IdTransferenciaSaidaOrigem == saida.GetId());
+					var recebimento = (ClsTransferenciaRecebimento)recebimentos.Current;
+					Assert.Equal(produto.GetId(), Assert.IsType<ClsTransferenciaSaidaItem>(Assert.Single(itens.List.Cast<object>())).GetProduto().GetId());
+
+					recebimento.Loja = loja;
+					recebimento.ConfirmarRecebimento((m, fim, erro) => erros += erro ? m : "", origem, destino, true);
+					Assert.Equal("", erros);
+				}
+			}
+			Assert.Equal(2L, Convert.ToInt64(Escalar(_banco, "SELECT count(*) FROM transferencia_saida WHERE transferido AND data_hora_confirmacao_recebimento IS NOT NULL AND @id IN (id_transferencia_saida, id_transferencia_saida_origem)", ("id", saida.GetId()))));
+			Assert.Equal(20m, Estoque(produto));
+		}
+
+		/// <summary>The product search of the stock screens opens with its filter and result boxes inside its window, above OK/Sair
+		/// (under Mono they kept margins measured against the base search form's smaller window).</summary>
+		[Fact]
+		public void ProdutoBusca_CaixasDentroDaJanela()
+		{
+			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
+			try
+			{
+				using (var busca = new FrmProdutoBusca())
+				{
+					busca.Show();
+					System.Windows.Forms.Control resultados = busca.Controls["gbxResultadosBusca"], botoes = busca.Controls["pnlDefault"];
+					Assert.True(resultados.Bottom <= botoes.Top && resultados.Right <= busca.ClientSize.Width && busca.Controls["gbxFiltros"].Right <= busca.ClientSize.Width);
+				}
+			}
+			finally
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
+			}
 		}
 	}
 }

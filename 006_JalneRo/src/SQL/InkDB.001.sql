@@ -5409,6 +5409,34 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON transferencia_setor_estoque_item
 	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_transferencia_setor_estoque_item();
 
+-- A transfer between stores takes its items out of the sending store's stock and puts them into the receiving
+-- store's, whose copy points at its origin (movements 50 and 40 of vw_movimentacao_estoque_item) ...
+CREATE OR REPLACE FUNCTION fnc_update_estoque_transferencia_saida_item() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') THEN
+		UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) + COALESCE(OLD.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END
+		FROM transferencia_saida t WHERE t.id_transferencia_saida = OLD.id_transferencia_saida AND p.id_produto = OLD.id_produto;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') THEN
+		UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) - COALESCE(NEW.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END
+		FROM transferencia_saida t WHERE t.id_transferencia_saida = NEW.id_transferencia_saida AND p.id_produto = NEW.id_produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON transferencia_saida_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_transferencia_saida_item();
+
+-- ... and a transfer deleted in entry takes its items along (their stock back).
+CREATE OR REPLACE FUNCTION fnc_delete_transferencia_saida_item() RETURNS trigger AS $$
+BEGIN
+	DELETE FROM transferencia_saida_item WHERE id_transferencia_saida = OLD.id_transferencia_saida;
+	RETURN OLD;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER delete_itens BEFORE DELETE ON transferencia_saida
+	FOR EACH ROW EXECUTE FUNCTION fnc_delete_transferencia_saida_item();
+
 
 -- ======================================================================
 -- Views the code selects from

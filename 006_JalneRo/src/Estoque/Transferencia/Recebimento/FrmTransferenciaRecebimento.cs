@@ -366,14 +366,15 @@ namespace JalneRo.Estoque.Transferencia.Recebimento
             this.qtdDataGridViewTextBoxColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.qtdDataGridViewTextBoxColumn.Width = 80;
             // 
+            // bdsRecebimento
+            // 
+            // Typed before the items source takes it: Mono drops a DataMember its source does not list yet.
+            this.bdsRecebimento.DataSource = typeof(JalneRo.Estoque.Transferencia.Recebimento.ClsTransferenciaRecebimento);
+            // 
             // itensBindingSource
             // 
             this.itensBindingSource.DataMember = "Itens";
             this.itensBindingSource.DataSource = this.bdsRecebimento;
-            // 
-            // bdsRecebimento
-            // 
-            this.bdsRecebimento.DataSource = typeof(JalneRo.Estoque.Transferencia.Recebimento.ClsTransferenciaRecebimento);
             this.bdsRecebimento.SupportsSorting_User = true;
             this.bdsRecebimento.PositionChanged += new System.EventHandler(this.bdsRecebimento_PositionChanged);
             // 

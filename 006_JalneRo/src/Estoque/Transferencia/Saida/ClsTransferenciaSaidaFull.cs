@@ -86,17 +86,17 @@ namespace JalneRo.Estoque.Transferencia.Saida
                       RETURNING id_transferencia_saida;");
 
             _command.Parameters.Add("@data_hora", NpgsqlDbType.TimestampTZ).Value = DataHoraSaida;
-            _command.Parameters.Add("@data_hora_transmissao", NpgsqlDbType.TimestampTZ);
-            _command.Parameters.Add("@data_hora_confirmacao_recebimento", NpgsqlDbType.TimestampTZ);
-            _command.Parameters.Add("@transferido", NpgsqlDbType.Boolean);
-            _command.Parameters.Add("@obs", NpgsqlDbType.Varchar);
-            _command.Parameters.Add("@id_dados_empresa_loja", NpgsqlDbType.Bigint);
-            _command.Parameters.Add("@cnpj", NpgsqlDbType.Varchar);
-            _command.Parameters.Add("@data_hora_recebimento_destinatario", NpgsqlDbType.TimestampTZ);
-            _command.Parameters.Add("@cnpj_origem", NpgsqlDbType.Varchar);
-            _command.Parameters.Add("@id_transferencia_saida_origem", NpgsqlDbType.Bigint);
-            _command.Parameters.Add("@id_transferencia_pedido_origem", NpgsqlDbType.Bigint);
-            _command.Parameters.Add("@envio_confirmado", NpgsqlDbType.Boolean);
+            _command.Parameters.Add("@data_hora_transmissao", NpgsqlDbType.TimestampTZ).Value = DBNull.Value;
+            _command.Parameters.Add("@data_hora_confirmacao_recebimento", NpgsqlDbType.TimestampTZ).Value = DBNull.Value;
+            _command.Parameters.Add("@transferido", NpgsqlDbType.Boolean).Value = DBNull.Value;
+            _command.Parameters.Add("@obs", NpgsqlDbType.Varchar).Value = DBNull.Value;
+            _command.Parameters.Add("@id_dados_empresa_loja", NpgsqlDbType.Bigint).Value = DBNull.Value;
+            _command.Parameters.Add("@cnpj", NpgsqlDbType.Varchar).Value = DBNull.Value;
+            _command.Parameters.Add("@data_hora_recebimento_destinatario", NpgsqlDbType.TimestampTZ).Value = DBNull.Value;
+            _command.Parameters.Add("@cnpj_origem", NpgsqlDbType.Varchar).Value = DBNull.Value;
+            _command.Parameters.Add("@id_transferencia_saida_origem", NpgsqlDbType.Bigint).Value = DBNull.Value;
+            _command.Parameters.Add("@id_transferencia_pedido_origem", NpgsqlDbType.Bigint).Value = DBNull.Value;
+            _command.Parameters.Add("@envio_confirmado", NpgsqlDbType.Boolean).Value = DBNull.Value;
 
             // The transmission time is stored only once the transfer has left this store. Statuses
             // NaoTransmitida and PedidoDeOutraLoja leave it null, along with transferido and the
@@ -118,7 +118,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
                     _command.Parameters["@transferido"].Value = true;
             }
 
-            _command.Parameters["@envio_confirmado"].Value = EnvioConfirmado;
+            _command.Parameters["@envio_confirmado"].Value = (object)EnvioConfirmado ?? DBNull.Value;
 
             if (this._obs != null && this._obs.Trim().Length > 0) _command.Parameters["@obs"].Value = this._obs;
 
@@ -238,13 +238,13 @@ namespace JalneRo.Estoque.Transferencia.Saida
 
             _command.Parameters.Add("@id_transferencia_saida", NpgsqlDbType.Bigint).Value = this._id;
             _command.Parameters.Add("@data_hora", NpgsqlDbType.TimestampTZ).Value = pTransferencia.DataHoraSaida;
-            _command.Parameters.Add("@data_hora_transmissao", NpgsqlDbType.TimestampTZ);
-            _command.Parameters.Add("@data_hora_confirmacao_recebimento", NpgsqlDbType.TimestampTZ);
-            _command.Parameters.Add("@transferido", NpgsqlDbType.Boolean);
-            _command.Parameters.Add("@obs", NpgsqlDbType.Varchar);
-            _command.Parameters.Add("@id_dados_empresa_loja", NpgsqlDbType.Bigint);
-            _command.Parameters.Add("@cnpj", NpgsqlDbType.Varchar);
-            _command.Parameters.Add("@envio_confirmado", NpgsqlDbType.Boolean);
+            _command.Parameters.Add("@data_hora_transmissao", NpgsqlDbType.TimestampTZ).Value = DBNull.Value;
+            _command.Parameters.Add("@data_hora_confirmacao_recebimento", NpgsqlDbType.TimestampTZ).Value = DBNull.Value;
+            _command.Parameters.Add("@transferido", NpgsqlDbType.Boolean).Value = DBNull.Value;
+            _command.Parameters.Add("@obs", NpgsqlDbType.Varchar).Value = DBNull.Value;
+            _command.Parameters.Add("@id_dados_empresa_loja", NpgsqlDbType.Bigint).Value = DBNull.Value;
+            _command.Parameters.Add("@cnpj", NpgsqlDbType.Varchar).Value = DBNull.Value;
+            _command.Parameters.Add("@envio_confirmado", NpgsqlDbType.Boolean).Value = DBNull.Value;
 
             if (pTransferencia.Status != EnumTransferenciaSaidaStatus.EmDigitacao &&
                 pTransferencia.Status != EnumTransferenciaSaidaStatus.PedidoDeOutraLoja)
@@ -262,7 +262,7 @@ namespace JalneRo.Estoque.Transferencia.Saida
                     _command.Parameters["@transferido"].Value = true;
             }
 
-            _command.Parameters["@envio_confirmado"].Value = pTransferencia.EnvioConfirmado;
+            _command.Parameters["@envio_confirmado"].Value = (object)pTransferencia.EnvioConfirmado ?? DBNull.Value;
 
             if (pTransferencia.Obs != null && pTransferencia.Obs.Trim().Length > 0) _command.Parameters["@obs"].Value = pTransferencia.Obs;
 
