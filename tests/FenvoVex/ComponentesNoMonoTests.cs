@@ -76,5 +76,26 @@ namespace Tests.FenvoVex
                 Assert.Equal("Imprimir boleto", porAltura[0].Text);
             }
         }
-    }
+    
+
+        /// <summary>A row's check box clicked in a grid that commits check boxes at once (the DF-e list's selection): the value
+        /// turns and stays, without the commit raising its own commit again (under Mono it did until the stack overflowed).</summary>
+        [Fact]
+        public void CheckBoxDaGradeMarcadoUmaVez()
+        {
+            using (var tela = new Form())
+            {
+                var grade = new DataGridViewChange { TrataEventosCheckBoxCell_User = true, AllowUserToAddRows = false };
+                grade.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Marcado" });
+                tela.Controls.Add(grade);
+                tela.Show();
+                grade.Rows.Add(false);
+                grade.CurrentCell = grade[0, 0];
+                grade.BeginEdit(false);
+                ((IDataGridViewEditingCell)grade[0, 0]).EditingCellFormattedValue = true;
+                grade[0, 0].Value = true;
+                Assert.Equal(true, grade[0, 0].Value);
+            }
+        }
+}
 }

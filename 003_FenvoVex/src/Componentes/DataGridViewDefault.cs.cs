@@ -548,6 +548,8 @@ namespace FenvoVex.Componentes
             base.OnCellContentDoubleClick(e);
         }
 
+        private bool _encerrandoEdicaoCheckBox;
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             if (TrataEventosCheckBoxCell_User)
@@ -555,11 +557,20 @@ namespace FenvoVex.Componentes
                 if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
                 {
                     DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
-                    if (cell != null && !cell.ReadOnly && cell.GetType() == typeof(DataGridViewCheckBoxCell))
+                    if (cell != null && !cell.ReadOnly && cell.GetType() == typeof(DataGridViewCheckBoxCell) && !_encerrandoEdicaoCheckBox)
                     {
                         // The edit is committed right away so a checkbox change reaches the data
-                        // without leaving the cell.
-                        EndEdit();
+                        // without leaving the cell. Mono's commit sets the value again, which
+                        // raises this event once more: that one is not committed again.
+                        _encerrandoEdicaoCheckBox = true;
+                        try
+                        {
+                            EndEdit();
+                        }
+                        finally
+                        {
+                            _encerrandoEdicaoCheckBox = false;
+                        }
                     }
                 }
             }

@@ -59,7 +59,8 @@ namespace GarriLor.NFe.DistribuicaoDFe
         {
             get
             {
-                return ClsNFeConfigKeyValue.GetValue<string>("dfe_ult_nsu");
+                // Before the first query nothing is stored: the distribution starts from NSU zero.
+                return ClsNFeConfigKeyValue.GetValue<string>("dfe_ult_nsu", "0");
             }
             set
             {
