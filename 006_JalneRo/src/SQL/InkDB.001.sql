@@ -5825,9 +5825,6 @@ INSERT INTO config_financeira DEFAULT VALUES;
 INSERT INTO config_forma_pagamento DEFAULT VALUES;
 INSERT INTO config_ifood DEFAULT VALUES;
 INSERT INTO config_juros (dias_carencia, juros, multa) VALUES (0, 0, 0);
-
--- DF-e distribution starts from NSU 0 (ClsDistribuicaoDFe pads the last NSU it read before its first query).
-INSERT INTO nfe_config_key_value (key, value) VALUES ('dfe_ult_nsu', '0');
 INSERT INTO config_lojas_online DEFAULT VALUES;
 INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
