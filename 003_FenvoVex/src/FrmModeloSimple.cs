@@ -125,11 +125,6 @@ namespace FenvoVex
         public FrmModeloSimple(Eoperacao eoperacao)
             : base()
         {
-            // Mono scales the controls again each time a level of the form's inheritance sets
-            // AutoScaleDimensions at its ResumeLayout; the layout stays suspended until the form
-            // loads, so they are scaled once, by the last level's dimensions, as on Windows.
-            this.SuspendLayout();
-            this._escalaPendente = true;
             this.InitializeComponent();
             this._operacao = eoperacao;
 
@@ -212,20 +207,6 @@ namespace FenvoVex
         #endregion
 
         #region SobreposiçãoDeMétodos
-
-        protected override void OnLoad(EventArgs e)
-        {
-            if (this._escalaPendente)
-            {
-                // The anchored controls first take the designed client size, then all is scaled.
-                this._escalaPendente = false;
-                System.Drawing.SizeF dimensoes = this.AutoScaleDimensions;
-                this.AutoScaleDimensions = this.CurrentAutoScaleDimensions;
-                this.ResumeLayout(true);
-                this.AutoScaleDimensions = dimensoes;
-            }
-            base.OnLoad(e);
-        }
 
         protected override void OnShown(EventArgs e)
         {
@@ -447,7 +428,6 @@ namespace FenvoVex
 
         }
 
-        private bool _escalaPendente;
         private FenvoVex.Componentes.ButtonDefault btnInAlt;
         private FenvoVex.Componentes.ButtonDefault btnSair;
         private System.ComponentModel.IContainer components;
