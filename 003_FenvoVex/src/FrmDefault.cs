@@ -684,11 +684,9 @@ namespace FenvoVex {
 
 		protected override void OnLoad(EventArgs e) {
 			if(_escalaPendente) {
-				// Mono took each inherited control's anchor distances from the client size its
-				// bounds were set under (a base level's): they are taken again from the final one,
-				// the anchored controls take the designed client size, then all is scaled.
+				// The anchored controls take the designed client size, then all is scaled.
 				_escalaPendente = false;
-				ReiniciarAncoras(this);
+				_limitesProjetados.Clear();
 				SizeF dimensoes = AutoScaleDimensions, atuais = CurrentAutoScaleDimensions;
 				AutoScaleDimensions = atuais;
 				ResumeLayout(true);
@@ -722,11 +720,26 @@ namespace FenvoVex {
 			base.OnLoad(e);
 		}
 
-		private static void ReiniciarAncoras(Control pai) {
-			foreach(Control controle in pai.Controls) {
-				pai.LayoutEngine.InitLayout(controle, BoundsSpecified.All);
-				ReiniciarAncoras(controle);
+		protected override void SetClientSizeCore(int x, int y) {
+			base.SetClientSizeCore(x, y);
+			// Mono keeps a control's anchor distances from the client size its bounds were set
+			// under: a level's designer sets the inherited controls' bounds before it gives the
+			// form its size, so those it changed are anchored again to the size the form now has.
+			if(_escalaPendente) {
+				foreach(Control controle in Controls) {
+					if(_limitesProjetados.TryGetValue(controle, out Rectangle limites) && limites != controle.Bounds) {
+						LayoutEngine.InitLayout(controle, BoundsSpecified.All);
+					}
+					_limitesProjetados[controle] = controle.Bounds;
+				}
 			}
+		}
+
+		protected override void OnControlAdded(ControlEventArgs e) {
+			if(_escalaPendente) {
+				_limitesProjetados[e.Control] = e.Control.Bounds;
+			}
+			base.OnControlAdded(e);
 		}
 
 		protected override void OnClosing(CancelEventArgs e) {
@@ -806,6 +819,7 @@ namespace FenvoVex {
 		}
 
 		private bool _escalaPendente;
+		private readonly System.Collections.Generic.Dictionary<Control, Rectangle> _limitesProjetados = new System.Collections.Generic.Dictionary<Control, Rectangle>();
 
 		private void InitializeComponent() {
 			components = new Container();

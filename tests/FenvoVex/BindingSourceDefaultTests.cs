@@ -38,6 +38,28 @@ namespace Tests.FenvoVex
             Assert.Equal("Itens", filho.DataMember);
         }
 
+        public class Fornecedor { public string Nome { get; set; } }
+        public class FornecedorCompleto : Fornecedor { public string Logradouro { get; set; } }
+
+        /// <summary>
+        /// A search list given back the edited record (a subclass, as SubstituiUltimoSelecionado puts it) still reads its other rows
+        /// (Mono typed the list by its first item and the grid read 'Logradouro' on a plain row).
+        /// </summary>
+        [Fact]
+        public void ListaComSubclasseNoInicio_GradeLeAsDemaisLinhas()
+        {
+            var fonte = new BindingSourceDefault(new Container());
+            fonte.DataSource = new List<Fornecedor> { new Fornecedor { Nome = "a" }, new Fornecedor { Nome = "b" } };
+            using var form = new Form();
+            var grade = new DataGridView { DataSource = fonte };
+            form.Controls.Add(grade);
+            form.Show();
+
+            fonte[0] = new FornecedorCompleto { Nome = "c" };
+
+            Assert.Equal("b", grade.Rows[1].Cells["Nome"].Value);
+        }
+
         private class Item { public string Nome { get; set; } }
 
         /// <summary>A register's "Novo" swaps the data source for a new object; its position handlers read the current item meanwhile.</summary>

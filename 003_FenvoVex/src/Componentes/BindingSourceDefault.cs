@@ -248,14 +248,19 @@ namespace FenvoVex.Componentes
         /// <summary>
         /// An empty child list: Mono types it by its member's own type (a List&lt;T&gt;) instead of T, and while initialising an
         /// empty list as object, so a nested binding (Produto.Codigo) finds no member; the properties of T (or of the source's
-        /// type) are given then, as in .NET.
+        /// type) are given then, as in .NET. A list with items: Mono types it by its first item, so a grid's columns read the
+        /// next rows with a subclass's properties once that item is a subclass (a search list given back the edited record);
+        /// the type its indexer gives is taken, as in .NET.
         /// </summary>
         public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
         {
             PropertyDescriptor membro = (listAccessors == null || listAccessors.Length == 0) && List?.Count == 0 && _dataMember != null && DataSource != null
                 ? ListBindingHelper.GetListItemProperties(DataSource).Find(_dataMember, true) : null;
+            Type indexador = (listAccessors == null || listAccessors.Length == 0) && List?.Count > 0 && !(List is ITypedList)
+                ? List.GetType().GetProperty("Item", new[] { typeof(int) })?.PropertyType : null;
             Type tipo = membro?.PropertyType.GetInterface("IList`1")?.GetGenericArguments()[0]
-                ?? (List?.Count == 0 && _dataMember == null ? DataSource as Type : null);
+                ?? (List?.Count == 0 && _dataMember == null ? DataSource as Type : null)
+                ?? (indexador != typeof(object) ? indexador : null);
             return tipo != null ? TypeDescriptor.GetProperties(tipo) : base.GetItemProperties(listAccessors);
         }
 
