@@ -78,6 +78,32 @@ namespace Tests.JalneRo
 			return produto;
 		}
 
+		/// <summary>A variations register as its screen builds it (two variations, their items, the products made from them with the
+		/// screen's unit, group, supplier and price) comes back from one of its products with its variations and both products.</summary>
+		[Fact]
+		public void Variacoes_SalvasVoltamPeloProdutoComItensEProdutos()
+		{
+			var modelo = Produto("V" + _u, 0m);
+			var descricao = new global::JalneRo.Cadastros.Produto.DescricaoVariacao.ClsDescricaoFull { Descricao = "Camiseta " + _u };
+			foreach (var (nome, itens) in new[] { ("Tamanho", new[] { "P", "M" }), ("Cor", new[] { "Azul" }) })
+			{
+				var variacao = new global::JalneRo.Cadastros.Produto.DescricaoVariacao.ClsDescricaoVariacao(descricao, nome);
+				foreach (var item in itens)
+					variacao.AdicionarItem(new global::JalneRo.Cadastros.Produto.DescricaoVariacao.ClsDescricaoVariacaoItem(variacao, item));
+				descricao.AdicionarVariacao(variacao);
+			}
+			descricao.AtualizarProdutos(null);
+			foreach (var novo in descricao.GetProdutos())
+			{
+				novo.Produto.Unidade = modelo.Unidade; novo.Produto.Subgrupo = modelo.Subgrupo; novo.Produto.Fornecedor = modelo.Fornecedor; novo.Produto.PrecoVenda = 39.90m;
+			}
+			descricao.Save();
+
+			var lida = global::JalneRo.Cadastros.Produto.DescricaoVariacao.ClsDescricaoFull.Get(descricao.GetProdutos()[0].Produto);
+			Assert.Equal(new[] { "Tamanho:P,M", "Cor:Azul" }, lida.Variacoes.Select(v => v.Descricao + ":" + string.Join(",", v.Itens.Select(i => i.Descricao))));
+			Assert.Equal(new[] { "Camiseta " + _u + " M Azul", "Camiseta " + _u + " P Azul" }, lida.GetProdutos().Select(p => p.Produto.Descricao).OrderBy(d => d));
+		}
+
 		[Fact]
 		public void Produto_SalvoVoltaPeloCodigoComUnidadeGrupoFornecedorPrecoCodBarrasELogDoEstoqueInicial()
 		{
