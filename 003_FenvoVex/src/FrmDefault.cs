@@ -248,12 +248,6 @@ namespace FenvoVex {
 		/// haver a necessidade de não utilizar o estilo, exemplo do ReportForm que deve utiliza uma cor personalizada
 		/// </param>
 		protected FrmDefault(bool usarEstiloPadrao) {
-			// Mono scales the controls at each level of the form's inheritance that sets
-			// AutoScaleDimensions, as its layout resumes, and the constructors then move them by
-			// designed pixels; the layout stays suspended until the form loads, so they are scaled
-			// once, by the last level's dimensions, as on Windows.
-			SuspendLayout();
-			_escalaPendente = true;
 			InitializeComponent();
 			_usarEstiloPadrao = usarEstiloPadrao;
 			// A form that implements IMdi registers itself as the static MDI reference; if several
@@ -683,28 +677,6 @@ namespace FenvoVex {
 		}
 
 		protected override void OnLoad(EventArgs e) {
-			if(_escalaPendente) {
-				// The anchored controls take the designed client size, then all is scaled.
-				_escalaPendente = false;
-				_limitesProjetados.Clear();
-				SizeF dimensoes = AutoScaleDimensions, atuais = CurrentAutoScaleDimensions;
-				AutoScaleDimensions = atuais;
-				ResumeLayout(true);
-				// Windows scales the form's minimum and maximum sizes with it, Mono leaves them as
-				// designed (a form held at its designed size cut its scaled controls off).
-				Size minimo = MinimumSize, maximo = MaximumSize;
-				bool escalarLimites = Type.GetType("Mono.Runtime") != null && AutoScaleMode != AutoScaleMode.None && dimensoes.Width > 0 && dimensoes.Height > 0;
-				if(escalarLimites) {
-					MaximumSize = Size.Empty;
-				}
-				AutoScaleDimensions = dimensoes;
-				if(escalarLimites) {
-					float x = atuais.Width / dimensoes.Width, y = atuais.Height / dimensoes.Height;
-					MinimumSize = new Size((int)Math.Round(minimo.Width * x), (int)Math.Round(minimo.Height * y));
-					MaximumSize = new Size((int)Math.Round(maximo.Width * x), (int)Math.Round(maximo.Height * y));
-				}
-			}
-
 			// Set before the controls' load hooks run, so they see the form as open.
 			_estaAberto_User = true;
 
@@ -718,28 +690,6 @@ namespace FenvoVex {
 			TratarBindingVisible();
 
 			base.OnLoad(e);
-		}
-
-		protected override void SetClientSizeCore(int x, int y) {
-			base.SetClientSizeCore(x, y);
-			// Mono keeps a control's anchor distances from the client size its bounds were set
-			// under: a level's designer sets the inherited controls' bounds before it gives the
-			// form its size, so those it changed are anchored again to the size the form now has.
-			if(_escalaPendente) {
-				foreach(Control controle in Controls) {
-					if(_limitesProjetados.TryGetValue(controle, out Rectangle limites) && limites != controle.Bounds) {
-						LayoutEngine.InitLayout(controle, BoundsSpecified.All);
-					}
-					_limitesProjetados[controle] = controle.Bounds;
-				}
-			}
-		}
-
-		protected override void OnControlAdded(ControlEventArgs e) {
-			if(_escalaPendente) {
-				_limitesProjetados[e.Control] = e.Control.Bounds;
-			}
-			base.OnControlAdded(e);
 		}
 
 		protected override void OnClosing(CancelEventArgs e) {
@@ -817,9 +767,6 @@ namespace FenvoVex {
 			}
 			base.Dispose(disposing);
 		}
-
-		private bool _escalaPendente;
-		private readonly System.Collections.Generic.Dictionary<Control, Rectangle> _limitesProjetados = new System.Collections.Generic.Dictionary<Control, Rectangle>();
 
 		private void InitializeComponent() {
 			components = new Container();

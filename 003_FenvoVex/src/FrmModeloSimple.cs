@@ -125,6 +125,11 @@ namespace FenvoVex
         public FrmModeloSimple(Eoperacao eoperacao)
             : base()
         {
+            // Mono scales the controls again each time a level of the form's inheritance sets
+            // AutoScaleDimensions at its ResumeLayout; the layout stays suspended until the form
+            // loads, so they are scaled once, by the last level's dimensions, as on Windows.
+            this.SuspendLayout();
+            this._escalaPendente = true;
             this.InitializeComponent();
             this._operacao = eoperacao;
 
@@ -207,6 +212,57 @@ namespace FenvoVex
         #endregion
 
         #region SobreposiçãoDeMétodos
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (this._escalaPendente)
+            {
+                // The anchored controls first take the designed client size, then all is scaled.
+                this._escalaPendente = false;
+                this._limitesProjetados.Clear();
+                System.Drawing.SizeF dimensoes = this.AutoScaleDimensions, atuais = this.CurrentAutoScaleDimensions;
+                this.AutoScaleDimensions = atuais;
+                this.ResumeLayout(true);
+                // Windows scales the form's minimum and maximum sizes with it, Mono leaves them as
+                // designed (a form held at its designed size cut its scaled controls off).
+                System.Drawing.Size minimo = this.MinimumSize, maximo = this.MaximumSize;
+                bool escalarLimites = Type.GetType("Mono.Runtime") != null && dimensoes.Width > 0 && dimensoes.Height > 0;
+                if (escalarLimites)
+                    this.MaximumSize = System.Drawing.Size.Empty;
+                this.AutoScaleDimensions = dimensoes;
+                if (escalarLimites)
+                {
+                    float x = atuais.Width / dimensoes.Width, y = atuais.Height / dimensoes.Height;
+                    this.MinimumSize = new System.Drawing.Size((int)Math.Round(minimo.Width * x), (int)Math.Round(minimo.Height * y));
+                    this.MaximumSize = new System.Drawing.Size((int)Math.Round(maximo.Width * x), (int)Math.Round(maximo.Height * y));
+                }
+            }
+            base.OnLoad(e);
+        }
+
+        protected override void SetClientSizeCore(int x, int y)
+        {
+            base.SetClientSizeCore(x, y);
+            // Mono keeps a control's anchor distances from the client size its bounds were set
+            // under: a level's designer sets the inherited controls' bounds before it gives the
+            // form its size, so those it changed are anchored again to the size the form now has.
+            if (this._escalaPendente)
+            {
+                foreach (Control controle in this.Controls)
+                {
+                    if (this._limitesProjetados.TryGetValue(controle, out System.Drawing.Rectangle limites) && limites != controle.Bounds)
+                        this.LayoutEngine.InitLayout(controle, BoundsSpecified.All);
+                    this._limitesProjetados[controle] = controle.Bounds;
+                }
+            }
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            if (this._escalaPendente)
+                this._limitesProjetados[e.Control] = e.Control.Bounds;
+            base.OnControlAdded(e);
+        }
 
         protected override void OnShown(EventArgs e)
         {
@@ -428,6 +484,8 @@ namespace FenvoVex
 
         }
 
+        private bool _escalaPendente;
+        private readonly System.Collections.Generic.Dictionary<Control, System.Drawing.Rectangle> _limitesProjetados = new System.Collections.Generic.Dictionary<Control, System.Drawing.Rectangle>();
         private FenvoVex.Componentes.ButtonDefault btnInAlt;
         private FenvoVex.Componentes.ButtonDefault btnSair;
         private System.ComponentModel.IContainer components;
