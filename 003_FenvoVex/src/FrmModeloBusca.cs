@@ -303,6 +303,11 @@ namespace FenvoVex
         private void btnFiltrar_Click_Local(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
+            // Mono's grid moves to the old position in the new results as they replace the list,
+            // and fails ('y') when a shorter result has no row there (a second search of a reused
+            // window): the search starts from the first row.
+            if (GetBindingSource() != null && GetBindingSource().Count > 0)
+                GetBindingSource().Position = 0;
             btnFiltrar_Click(sender, e);
             Cursor = Cursors.Default;
         }
