@@ -104,6 +104,20 @@ namespace Tests.JalneRo
 			Assert.Equal(new[] { "Camiseta " + _u + " M Azul", "Camiseta " + _u + " P Azul" }, lida.GetProdutos().Select(p => p.Produto.Descricao).OrderBy(d => d));
 		}
 
+		/// <summary>A new group saved with the subgroup its screen's add dialog made (against a copy of the group, with no id yet) keeps it
+		/// (the save stopped at 'Grupo do Subgrupo não foi informado').</summary>
+		[Fact]
+		public void GrupoNovo_SalvoComSubgrupoDoDialogo()
+		{
+			var grupo = new ClsGrupoFull(new ClsGrupo(0, "Bebidas " + _u, 0), new List<ClsSubGrupo>());
+			var copia = grupo.Clone();
+			grupo.SubGrupos.Add(new ClsSubGrupo(0, "Refrigerantes " + _u, 1, copia, copia.Inativo, copia.DescricaoDetalhada));
+
+			grupo.Save();
+
+			Assert.Equal(grupo.GetId(), Convert.ToInt64(Valor($"SELECT id_prod_grupo FROM prod_subgrupo WHERE descricao = 'Refrigerantes {_u}'")));
+		}
+
 		[Fact]
 		public void Produto_SalvoVoltaPeloCodigoComUnidadeGrupoFornecedorPrecoCodBarrasELogDoEstoqueInicial()
 		{
