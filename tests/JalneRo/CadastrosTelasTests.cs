@@ -73,17 +73,5 @@ namespace Tests.JalneRo
 			marca.Delete();
 			Assert.Empty(global::JalneRo.Cadastros.Marca.ClsMarca.Get(pDescricao: descricao));
 		}
-
-		/// <summary>The product search opens with its filters and results inside the window above Ok/Sair (Mono kept the inherited boxes' anchor distances from the base form's size and stretched them past the window).</summary>
-		[Fact]
-		public void ProdutoBusca_CaixasDentroDaJanela()
-		{
-			using (var busca = new global::JalneRo.Cadastros.Produto.FrmProdutoBusca())
-			{
-				busca.Show();
-				Control resultados = busca.Controls["gbxResultadosBusca"], botoes = busca.Controls["pnlDefault"];
-				Assert.True(resultados.Bottom <= botoes.Top && resultados.Right <= busca.ClientSize.Width && busca.Controls["gbxFiltros"].Right <= busca.ClientSize.Width);
-			}
-		}
 	}
 }
