@@ -405,7 +405,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtValorFonte.TabIndex = 2;
             this.txtValorFonte.Text = "0";
             this.txtValorFonte.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValorFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            this.txtValorFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorFonte.ValorPadrao_User = "0";
             this.txtValorFonte.Validated += new System.EventHandler(this.txtValorFonte_Validated);
             // 
@@ -816,7 +816,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtRequerido.TabStop = false;
             this.txtRequerido.Text = "0";
             this.txtRequerido.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtRequerido.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            this.txtRequerido.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtRequerido.ValorPadrao_User = "0";
             // 
             // labelDefault10
@@ -851,7 +851,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtDiferenca.TabStop = false;
             this.txtDiferenca.Text = "0";
             this.txtDiferenca.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDiferenca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            this.txtDiferenca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtDiferenca.ValorPadrao_User = "0";
             // 
             // labelDefault11
@@ -886,7 +886,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtTotal.TabStop = false;
             this.txtTotal.Text = "0";
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotal.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            this.txtTotal.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtTotal.ValorPadrao_User = "0";
             // 
             // lblSaldo
