@@ -195,6 +195,11 @@ namespace Tests.JalneRo
 			ClsGerenciaCarneCaixa venda1 = Assert.Single(carne.Caixas);
 			Assert.Equal(new[] { 45m, 45m }, venda1.Parcelas.Select(p => p.Valor));
 			Assert.Equal(2, carne.NParcelas);
+
+			// A customer with no booklet leaves the shared connection free for the next search.
+			var semCarne = new ClsCliente(-1, "T5S" + _sufixo, "Sem carnê", "", false, true, "", 0m, 0, true, "", "", 0m, new List<global::FenvoVex.Componentes.Fone.ClsFone>(), 0);
+			Assert.Empty(ClsGerenciaCarne.Get(semCarne, true).Caixas);
+			Assert.Single(ClsGerenciaCarne.Get(cliente, true).Caixas);
 		}
 
 		/// <summary>

@@ -173,7 +173,6 @@ namespace JalneRo.Financeiro.GerenciaCarne
             cmd.CommandText = sql;
 
             var bd = Padroes.ClsBDPostgreSQL.GetInstancia();
-            // The reader is closed only when it returned rows.
             NpgsqlDataReader dr = bd.ExecutaQueryComLeitura(cmd);
 
             if (dr.HasRows)
@@ -216,9 +215,8 @@ namespace JalneRo.Financeiro.GerenciaCarne
                                                                 dr.GetDecimal(dr.GetOrdinal("valor"))));
                     }
                 }
-
-                dr.Close();
             }
+            dr.Close();
 
             return gc;
         }
