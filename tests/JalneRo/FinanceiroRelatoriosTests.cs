@@ -203,6 +203,22 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// Sales by product, filtered as the screen does for a day without sales, twice: the search closes its reader, so the
+		/// shared connection takes the next report (Npgsql 4 refused it: 'A command is already in progress').
+		/// </summary>
+		[Fact]
+		public void VendasPorProdutoSemVendasDuasVezes()
+		{
+			var dia = new ClsPeriodo(new DateTime(1991, 1, 1), new DateTime(1991, 1, 1, 23, 59, 0));
+			for (int i = 0; i < 2; i++)
+				Assert.Empty(global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.ClsRelVendaPorProduto.GetByFiltros(dia, new List<global::JalneRo.Cadastros.Fornecedor.ClsFornecedor>(), null, null, "Descrição", "A a Z",
+					false, "", true, OpcaoFinalizacaoCaixaFiltro.QualquerOpcao, null,
+					global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.EnumTipoTributacaoProdutoFiltro.QualquerOpcao,
+					global::JalneRo.Relatorios.Financeiro.TipoValorFiltro.Vendido, true,
+					global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.TipoAgrupamento.Nenhum, true, new List<global::JalneRo.Cadastros.Produto.ClsProduto>(), false, false, new List<ClsCaixa>(), new List<ClsCliente>()));
+		}
+
+		/// <summary>
 		/// Cash summary of one operator: a cash sale of 80 posted through the finance class (which stamps the operator) from the
 		/// automatic sale account into the automatic cash account is one cash sale of 80, and the layout renders with that summary.
 		/// The summary refuses to run unless every automatic account but the fines is set: those still empty get accounts of this test (receivables and

@@ -339,6 +339,7 @@ namespace JalneRo.Relatorios.Financeiro.ComissaoPorProduto
                 }
             }
 
+            dr.Close();
             return retorno;
         }
         #endregion

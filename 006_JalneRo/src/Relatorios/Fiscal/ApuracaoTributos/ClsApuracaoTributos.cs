@@ -589,8 +589,8 @@ namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos
                 // filter.
                 return Get(null, null, id).FirstOrDefault();
             }
-            else
-                return null;
+            dr.Close();
+            return null;
         }
 
         /// <summary>
@@ -739,6 +739,7 @@ namespace JalneRo.Relatorios.Fiscal.ApuracaoTributos
                         dr.GetDecimal(dr.GetOrdinal("valor_esp")));
             }
 
+            dr.Close();
             return vRetorno;
         }
     }

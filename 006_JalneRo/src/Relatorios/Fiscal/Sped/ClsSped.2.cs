@@ -627,6 +627,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
                 AdicionarValor(descricao);
                 AdicionarFinalLinha();
             }
+            reader.Close();
 
             AdicionarRegistro("0990");
             // The +1 counts this 0990 line itself, which is not yet in _qtdLinhas when the value

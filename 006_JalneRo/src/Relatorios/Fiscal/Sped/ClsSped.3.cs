@@ -496,6 +496,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
                 AdicionarFinalLinha();
             }
+            rs.Close();
 
             AdicionarRegistro("0990");
             // The +1 counts this 0990 line, which is not yet in _qtdLinhas when the value is

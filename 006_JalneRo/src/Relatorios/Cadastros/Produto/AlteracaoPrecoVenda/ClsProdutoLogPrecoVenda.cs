@@ -163,6 +163,7 @@ namespace JalneRo.Relatorios.Cadastros.Produto.AlteracaoPrecoVenda
                     dr.IsDBNull(dr.GetOrdinal("nome_usuario")) ? "" : dr.GetString(dr.GetOrdinal("nome_usuario"))
                 ));
             }
+            dr.Close();
             return list;
         }
         /// <summary>

@@ -137,6 +137,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Cancelamento
                     ));
             }
 
+            dr.Close();
             return ret;
         }
     }

@@ -174,6 +174,7 @@ namespace JalneRo.Relatorios.Comercial.NFe.CFOP
                 }
             }
 
+            dr.Close();
             return lst;
         }
     }

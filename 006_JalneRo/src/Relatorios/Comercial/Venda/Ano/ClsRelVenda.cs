@@ -242,7 +242,6 @@ namespace JalneRo.Relatorios.Comercial.Venda.Ano
 	                date_part('year', mov.data_hora), 
 	                date_part('month', mov.data_hora);";
 
-            // The reader is read to the end here and is never disposed in this method.
             NpgsqlDataReader dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd);
 
             while (dr.Read())
@@ -297,6 +296,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Ano
                         throw new Exception("Mês não identificado.\nValor: " + dr.GetInt32(dr.GetOrdinal("mes")));
                 }
             }
+            dr.Close();
 
             return vsRetorno;
         }

@@ -201,6 +201,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Cliente
                         dr.IsDBNull(dr.GetOrdinal("coo")) ? 0 : dr.GetInt64(dr.GetOrdinal("coo"))));
                 }
             }
+            dr.Close();
             return relVendaCliente;
         }
 

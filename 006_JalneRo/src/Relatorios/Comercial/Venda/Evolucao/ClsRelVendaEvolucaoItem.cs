@@ -178,6 +178,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
                 }
             }
 
+            vDR.Close();
             return vRetorno;
         }
 

@@ -1067,6 +1067,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 }
 
             }
+            consulta.Close();
 
             return listaRetorno;
         }

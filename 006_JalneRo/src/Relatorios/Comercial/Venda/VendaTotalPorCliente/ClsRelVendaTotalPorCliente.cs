@@ -151,6 +151,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaTotalPorCliente
                     reader.GetDecimal(reader.GetOrdinal("valor_devolvido"))));
             }
 
+            reader.Close();
             return retornos;
         }
     }
