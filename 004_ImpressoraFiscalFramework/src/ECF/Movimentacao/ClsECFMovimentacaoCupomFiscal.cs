@@ -651,6 +651,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
                     }
                 }
             }
+            vDr.Close();
 
             return vCuponsFiscais;
         }

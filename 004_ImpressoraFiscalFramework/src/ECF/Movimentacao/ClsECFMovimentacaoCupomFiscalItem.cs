@@ -472,6 +472,7 @@ namespace ImpressoraFiscalFramework.ECF.Movimentacao
                         vDr.GetBoolean(vDr.GetOrdinal("hash_valido"))
                     ));
             }
+            vDr.Close();
             return vRetorno;
         }
         #region GETs IOHInterface

@@ -87,18 +87,27 @@ UPDATE dados_empresa SET pc_item_dinheiro = '1.1.01', pc_item_pix = '1.1.02', pc
 -- The fiscal settings a shop confirms before its first NF-e (Administrativo > Fiscal): the operation natures it uses
 -- ("Natureza da operação"; the NF-e framework reads 5929/6929 and 5949 by their code), the default taxes of each kind of
 -- movement (FrmConfigFiscal: Simples Nacional CSOSN 102, PIS/COFINS of entry 98 and of exit 49,
--- IBS/CBS CST 000 class 000001) and the sale's CFOP in and out of the state (its CFOP tab), which each NF-e item takes (ClsConfigFiscal.FindConfigCFOP).
+-- IBS/CBS CST 000 class 000001) and the sale's CFOP in and out of the state, taxed and under tax substitution (its CFOP tab), which each NF-e item takes (ClsConfigFiscal.FindConfigCFOP).
 INSERT INTO natureza_operacao (cfop, descricao, desconsiderar_valores_icms) VALUES
 	(5102, 'Venda de mercadoria adquirida de terceiros', false), (6102, 'Venda de mercadoria adquirida de terceiros', false),
 	(5929, 'Lançamento em operação já registrada em cupom fiscal', false), (6929, 'Lançamento em operação já registrada em cupom fiscal', false),
-	(5949, 'Outra saída de mercadoria não especificada', false), (6949, 'Outra saída de mercadoria não especificada', false);
+	(5949, 'Outra saída de mercadoria não especificada', false), (6949, 'Outra saída de mercadoria não especificada', false),
+	(5405, 'Venda de mercadoria sujeita ao regime de substituição tributária, na condição de contribuinte substituído', false),
+	(6404, 'Venda de mercadoria sujeita ao regime de substituição tributária, com o imposto retido anteriormente', false);
 UPDATE config_fiscal SET sit_trib_icms_simples = '102', sit_trib_icms = '41', sit_trib_pis = CASE tipo_config WHEN 1 THEN '98' ELSE '49' END,
 	sit_trib_cofins = CASE tipo_config WHEN 1 THEN '98' ELSE '49' END, cst_ibs_cbs = '000', cod_class_trib_ibs_cbs = '000001';
 UPDATE config_fiscal SET hash = md5(avals(hstore(config_fiscal.*) - 'hash'::text)::text);
 INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 1 FROM natureza_operacao WHERE cfop IN (5102, 6102);
 INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 20 FROM natureza_operacao WHERE cfop IN (5929, 6929);
+INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, 2 FROM natureza_operacao WHERE cfop IN (5405, 6404);
 -- The company's state registration (Dados da empresa) and the products' NCM (Cadastros > Produto), which every NF-e carries.
 UPDATE dados_empresa SET insc_est = '0623079040081';
+-- The company's contact (Dados da empresa > Fiscal > Contato), whom the Sintegra file names in its type 11 record (ClsSintegra),
+-- and its accountant (Dados da empresa > Contabilista), whom the SPED files name in their 0100 register (ClsSped).
+UPDATE dados_empresa SET nome_contato = 'Maria Demonstração';
+UPDATE dados_empresa_contabilista SET nome = 'Contador Demonstração', cpf = '52998224725', crc = 'MG012345O0', cep = '30130000',
+	logradouro = 'Rua da Bahia', numero = '500', bairro = 'Centro', id_cidade = (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200),
+	fone = '3132221111', email = 'contador@demonstracao.com.br';
 UPDATE produto SET cod_ncm = v.ncm FROM (VALUES ('1', '10063021'), ('2', '07133319'), ('3', '09012100')) AS v(codigo, ncm) WHERE produto_codigo = v.codigo;
 UPDATE produto SET hash = md5(avals(hstore(produto.*) - 'hash'::text)::text);
 -- The complementary information of the company's ICMS situation (Administrativo > Fiscal > Outros > Informações
