@@ -38,6 +38,20 @@ namespace Tests.JalneRo
 			Assert.Contains("20261101", linhas[0]);
 		}
 
+		/// <summary>The fiscal printer's coupons of a month, as the SPED Fiscal reads them, twice on one connection: the search closes
+		/// its readers (the SPED's next query met one open: 'A command is already in progress').</summary>
+		[Fact]
+		public void CuponsDoMesLidosDuasVezesNaMesmaConexao()
+		{
+			using (var conexao = new Npgsql.NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				var mes = new global::FenvoVex.ClsPeriodo(new DateTime(1991, 1, 1), new DateTime(1991, 1, 31, 23, 59, 59));
+				for (int i = 0; i < 2; i++)
+					Assert.Empty(global::ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscal.Get(conexao, null, 0, 0, mes, true));
+			}
+		}
+
 		/// <summary>An NF-e as the screen stores it comes back from its search with its access key and payment, and a second
 		/// read finds it again (each reader of the first one closed on the shared connection).</summary>
 		[Fact]
