@@ -218,6 +218,16 @@ namespace Tests.JalneRo
 					global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.TipoAgrupamento.Nenhum, true, new List<global::JalneRo.Cadastros.Produto.ClsProduto>(), false, false, new List<ClsCaixa>(), new List<ClsCliente>()));
 		}
 
+		/// <summary>Stock movement report of a day (Relatórios > Estoque > Movimentação de estoque): the movements' view names each
+		/// movement's kind, which the report orders and shows by (42703: column "tipo_movimento" does not exist).</summary>
+		[Fact]
+		public void MovimentacaoDeEstoqueNomeiaOTipo()
+		{
+			var dia = new ClsPeriodo(new DateTime(1991, 1, 1), new DateTime(1991, 1, 1, 23, 59, 0));
+			Assert.All(global::JalneRo.Relatorios.Estoque.ProdutoMovimentacao.ClsRelProdutoMovimentacaoItem.Get(dia, new List<global::JalneRo.Cadastros.Produto.ClsProduto>()),
+				item => Assert.False(string.IsNullOrEmpty(item.TipoMovimento)));
+		}
+
 		/// <summary>
 		/// Cash summary of one operator: a cash sale of 80 posted through the finance class (which stamps the operator) from the
 		/// automatic sale account into the automatic cash account is one cash sale of 80, and the layout renders with that summary.

@@ -5508,8 +5508,12 @@ CREATE VIEW vw_movimentacao_estoque_item_com_valor AS
 	INNER JOIN transferencia_saida ts ON ts.id_transferencia_saida = tsi.id_transferencia_saida
 	LEFT JOIN produto p ON p.id_produto = tsi.id_produto;
 
+-- tipo_movimento names the movement for the stock movement report (ClsRelProdutoMovimentacaoItem), detalhe its detail.
 CREATE VIEW vw_movimentacao_estoque_item AS
-	SELECT tipo_movimentacao_estoque, id_movimentacao_estoque, data_hora, id_produto, qtd, qtd_ajuste
+	SELECT tipo_movimentacao_estoque, id_movimentacao_estoque, data_hora, id_produto, qtd, qtd_ajuste,
+		CASE tipo_movimentacao_estoque WHEN 10 THEN 'Devolução de cliente' WHEN 20 THEN 'Devolução ao fornecedor' WHEN 30 THEN 'Entrada'
+			WHEN 40 THEN 'Transferência recebida' WHEN 50 THEN 'Transferência enviada' ELSE 'Venda' END AS tipo_movimento,
+		NULL::text AS detalhe
 	FROM vw_movimentacao_estoque_item_com_valor;
 
 CREATE VIEW vw_pedido_condicional AS
