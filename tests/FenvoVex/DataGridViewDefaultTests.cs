@@ -68,5 +68,44 @@ namespace Tests.FenvoVex
                 Assert.True(grid.IsCurrentCellInEditMode);
             }
         }
+
+        public class Conta
+        {
+            public bool Adicionar { get; set; }
+        }
+
+        private class GradeContas : DataGridViewChange
+        {
+            public void Clicar(int pColuna, int pLinha)
+            {
+                OnCellContentClick(new DataGridViewCellEventArgs(pColuna, pLinha));
+            }
+        }
+
+        /// <summary>
+        /// Recebimentos e pagamentos: a click on a row's check box while its cell is editing ticks the bound account once the
+        /// grid ends the edit (under Mono the commit raised the change again while the cell was still editing, until the
+        /// stack overflowed and the program closed).
+        /// </summary>
+        [Fact]
+        public void CaixaDeMarcarClicadaEmEdicao_MarcaOItemSemRecursao()
+        {
+            using (var form = new Form())
+            {
+                var grid = new GradeContas { AutoGenerateColumns = false, TrataEventosCheckBoxCell_User = true, Dock = DockStyle.Fill };
+                grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Adicionar" });
+                form.Controls.Add(grid);
+                var contas = new List<Conta> { new Conta() };
+                grid.DataSource = contas;
+                form.Show();
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(false);
+
+                grid.Clicar(0, 0);
+                grid.EndEdit();
+
+                Assert.True(contas[0].Adicionar);
+            }
+        }
     }
 }

@@ -240,6 +240,24 @@ namespace Tests.JalneRo
 			Assert.Equal(30m, lido.Parcelas.Single().Valor);
 		}
 
+		/// <summary>A customer's sale on credit at the till: its parcel is among the customer's open receivables that Recebimentos e pagamentos lists.</summary>
+		[Fact]
+		public void VendaNoCrediario_ParcelaListadaNoAcertoDoCliente()
+		{
+			CaixaAberto();
+			var cliente = new global::JalneRo.Cadastros.Cliente.ClsClienteFull { Nome = "T2 Crediario " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = global::JalneRo.Cadastros.Cidade.ClsCidade.Get(4314902) };
+			cliente.Save();
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(20m), 1);
+			venda.Cliente = cliente;
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Nota_Promissoria;
+			caixa.Parcelas.Single().DataVencimento = DateTime.Today.AddDays(30);
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			var contas = global::JalneRo.Comercial.Negociacao.Acerto.ClsAcertoCtaPagarReceber.GetContasAPagarReceberAtivasByCliente(global::JalneRo.Cadastros.Cliente.ClsClienteFull.GetById(cliente.GetId()));
+			Assert.Equal(20m, Assert.Single(contas).Valor);
+		}
+
 		[Fact]
 		public void Sangria_SalvaELidaPeloGet_QueFechaSeuLeitor()
 		{

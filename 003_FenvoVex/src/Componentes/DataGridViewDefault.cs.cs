@@ -548,6 +548,8 @@ namespace FenvoVex.Componentes
             base.OnCellContentDoubleClick(e);
         }
 
+        private bool _encerrandoEdicaoCheckBox;
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             if (TrataEventosCheckBoxCell_User)
@@ -558,8 +560,14 @@ namespace FenvoVex.Componentes
                     if (cell != null && !cell.ReadOnly && cell.GetType() == typeof(DataGridViewCheckBoxCell))
                     {
                         // The edit is committed right away so a checkbox change reaches the data
-                        // without leaving the cell.
-                        EndEdit();
+                        // without leaving the cell. Mono's commit sets the value again while the
+                        // cell is still in edit mode, so the nested change commits nothing.
+                        if (!_encerrandoEdicaoCheckBox)
+                        {
+                            _encerrandoEdicaoCheckBox = true;
+                            try { EndEdit(); }
+                            finally { _encerrandoEdicaoCheckBox = false; }
+                        }
                     }
                 }
             }

@@ -794,10 +794,8 @@ namespace JalneRo.Cadastros.Cliente {
                         Bd.Open();
                     }
 
-                    // Receivables are fetched for this client's id with the cadastro exception
-                    // source; the Now/Now period arguments are passed as they stand alongside the
-                    // two true flags.
-                    _ctaAtivas = ClsContasPagarOuReceber.Get(Bd, ClsContasPagarOuReceber.tipoConta.receber, 0, 0, null, true,
+                    // The client's open receivables, of any issue or due date (no period filter).
+                    _ctaAtivas = ClsContasPagarOuReceber.Get(Bd, ClsContasPagarOuReceber.tipoConta.receber, 0, 0, null, false,
                         DateTime.Now, DateTime.Now, false, DateTime.Now, DateTime.Now, true, true, TiposLancamentoFonte.cliente, GetId(), null, false);
                 } finally {
                     if (pConnection == null && Bd != null && Bd.State != ConnectionState.Closed)

@@ -1,4 +1,4 @@
-using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
+﻿using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente;
 using JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoEmAtrasoCliente;
 using JalneRo.Boleto;
@@ -215,8 +215,8 @@ namespace JalneRo.Comercial.Caixa
                                 0,
                                 ClsFinanceiroAdm.GetInstancia().GetVendaOrigem(), "",
                                 Math.Max(lTotalVenda, decimal.Zero), //pode ser que seja venda + recebimentos < devolucao + pagamentos
-                                TiposLancamentoFonte.outros,
-                                GetNegociacao().GetId(),
+                                GetClienteCadastrado() == null ? TiposLancamentoFonte.outros : TiposLancamentoFonte.cliente,
+                                GetClienteCadastrado() == null ? GetNegociacao().GetId() : GetClienteCadastrado().GetId(),
                                 null,
                                 pLancamento)
                         );
