@@ -303,7 +303,9 @@ namespace FenvoVex {
 			   !pControle.GetType().FullName.Equals("DevExpress.XtraEditors.VScrollBar") && !pControle.GetType().FullName.Equals("DevExpress.XtraEditors.Controls.ImageSlider") &&
 			   !pControle.GetType().FullName.Equals("DevExpress.XtraWaitForm.ProgressPanel") &&
 			   // Mono draws the ErrorProvider icon in a child control of its own.
-			   !pControle.GetType().FullName.Equals("System.Windows.Forms.ErrorProvider+ErrorWindow"))
+			   !pControle.GetType().FullName.Equals("System.Windows.Forms.ErrorProvider+ErrorWindow") &&
+			   // The object list's stand-in shows its empty-list message in a child label.
+			   !(pControle.Parent is ListView))
 			{
 				foreach(Type type in pControle.GetType().GetInterfaces()) {
 					if(type.Equals(typeof(IControlDefault))) {

@@ -321,7 +321,7 @@ namespace JalneRo.Comercial.ComandasAbertas
                 {
                     if (lblAbrirComanda.Text == HINT) lblAbrirComanda.Text = "";
                     lblAbrirComanda.ForeColor = FenvoVex.ClsConfig.ColorDarkBlueListItemDefault;
-                    lblAbrirComanda.Text += new KeysConverter().ConvertToString(e.KeyChar);
+                    lblAbrirComanda.Text += e.KeyChar.ToString(); // the character itself, as KeysConverter gives for a char on .NET (Mono's cast refuses it)
                 }
                 else if (e.KeyChar == '\r')
                 {

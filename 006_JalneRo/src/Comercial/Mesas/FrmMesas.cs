@@ -183,12 +183,17 @@ namespace JalneRo.Comercial.Mesas
             }
 
             // Invoke is needed because the polling thread also calls this method. When the caller
-            // is already on the UI thread, Invoke runs the delegate directly.
-            olvMesas.Invoke(new Action(delegate
+            // is already on the UI thread the delegate runs directly (Mono refuses Invoke before
+            // the list has its window, as in the constructor).
+            Action atualizar = delegate
             {
                 olvMesas.SetObjects(lista);
                 olvMesas.Invalidate();
-            }));
+            };
+            if (olvMesas.InvokeRequired)
+                olvMesas.Invoke(atualizar);
+            else
+                atualizar();
         }
 
         /// <summary>
@@ -337,7 +342,7 @@ namespace JalneRo.Comercial.Mesas
                         lblAbrirMesa.Text = "";
 
                     lblAbrirMesa.ForeColor = FenvoVex.ClsConfig.ColorDarkBlueListItemDefault;
-                    lblAbrirMesa.Text += new KeysConverter().ConvertToString(e.KeyChar);
+                    lblAbrirMesa.Text += e.KeyChar.ToString(); // the character itself, as KeysConverter gives for a char on .NET (Mono's cast refuses it)
                 }
                 else if (e.KeyChar == (char)Keys.Return)
                 {
