@@ -317,6 +317,8 @@ namespace Tests.JalneRo
 			var atendimento = new ClsAtendimentoFull(false) { Mesa = ClsMesa.Get(numero), DataHoraAbertura = DateTime.Now };
 			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(7m), 3, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
 			atendimento.Save();
+			// the table opened again and saved, as the service screen does: its items are updated
+			atendimento.Update(ClsAtendimentoFull.Get(atendimento));
 			atendimento.FecharConta();
 
 			var lido = ClsAtendimentoFull.Get(atendimento);

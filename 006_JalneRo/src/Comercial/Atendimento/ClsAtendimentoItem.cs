@@ -557,7 +557,7 @@ namespace JalneRo.Comercial.Atendimento
             cmm.Parameters.AddWithNullableValue("@id_usuario_atendente", pItem.UsuarioAtendente?.GetId());
             cmm.Parameters.AddWithNullableValue("@obs", pItem.Obs);
             cmm.Parameters.AddWithNullableValue("@id_pedido_menu_digital", pItem.IdPedidoMenuDigital);
-            cmm.Parameters.AddWithNullableValue("@codigo_pedido_menu_digital ", pItem.CodigoPedidoMenuDigital);
+            cmm.Parameters.AddWithNullableValue("@codigo_pedido_menu_digital", pItem.CodigoPedidoMenuDigital);
             cmm.Parameters.AddWithNullableValue("@id_atendimento_item_ultimo_pedido", pItem.IdAtendimentoItemUltimoPedido);
 
             database.ExecutaTransacao(b =>
