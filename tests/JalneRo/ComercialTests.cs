@@ -258,6 +258,15 @@ namespace Tests.JalneRo
 			Assert.Equal(20m, Assert.Single(contas).Valor);
 		}
 
+		/// <summary>A service order saved with the seeded settings: the user who saves it is the one logged in (the seed named no way to identify him, and the save stopped).</summary>
+		[Fact]
+		public void ConfigOS_Semeada_AutenticaOUsuarioLogado()
+		{
+			var config = global::JalneRo.Administrativo.Parametrizacoes.ConfigOS.ClsConfigOS.GetInstancia();
+			Assert.Same(ClsConfig.Usuario, ClsUsuario.AutenticarUsuario(config.FormaAutenticacaoUsuarioOS));
+			Assert.Same(ClsConfig.Usuario, ClsUsuario.AutenticarUsuario(config.FormaAutenticacaoUsuarioServico));
+		}
+
 		[Fact]
 		public void Sangria_SalvaELidaPeloGet_QueFechaSeuLeitor()
 		{

@@ -828,8 +828,8 @@ CREATE TABLE config_ordem_pagamento_pos (
 CREATE TABLE config_os (
 	id_config_os bigserial PRIMARY KEY,
 	exibir_detalhes_servico boolean DEFAULT false,
-	forma_autenticacao_usuario_os integer DEFAULT 0,
-	forma_autenticacao_usuario_servico integer DEFAULT 0,
+	forma_autenticacao_usuario_os integer DEFAULT 1,
+	forma_autenticacao_usuario_servico integer DEFAULT 1,
 	id_os_situacao_aprovada bigint,
 	id_os_situacao_encerrada bigint,
 	id_os_situacao_padrao bigint,
