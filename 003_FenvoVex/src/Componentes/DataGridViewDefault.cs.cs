@@ -557,16 +557,19 @@ namespace FenvoVex.Componentes
                 if (e.ColumnIndex >= 0 && e.RowIndex >= 0)
                 {
                     DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
-                    if (cell != null && !cell.ReadOnly && cell.GetType() == typeof(DataGridViewCheckBoxCell))
+                    if (cell != null && !cell.ReadOnly && cell.GetType() == typeof(DataGridViewCheckBoxCell) && !_encerrandoEdicaoCheckBox)
                     {
                         // The edit is committed right away so a checkbox change reaches the data
-                        // without leaving the cell. Mono's commit sets the value again while the
-                        // cell is still in edit mode, so the nested change commits nothing.
-                        if (!_encerrandoEdicaoCheckBox)
+                        // without leaving the cell. Mono's commit sets the value again, which
+                        // raises this event once more: that one is not committed again.
+                        _encerrandoEdicaoCheckBox = true;
+                        try
                         {
-                            _encerrandoEdicaoCheckBox = true;
-                            try { EndEdit(); }
-                            finally { _encerrandoEdicaoCheckBox = false; }
+                            EndEdit();
+                        }
+                        finally
+                        {
+                            _encerrandoEdicaoCheckBox = false;
                         }
                     }
                 }
