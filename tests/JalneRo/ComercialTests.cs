@@ -240,6 +240,33 @@ namespace Tests.JalneRo
 			Assert.Equal(30m, lido.Parcelas.Single().Valor);
 		}
 
+		/// <summary>A customer's sale on credit at the till: its parcel is among the customer's open receivables that Recebimentos e pagamentos lists.</summary>
+		[Fact]
+		public void VendaNoCrediario_ParcelaListadaNoAcertoDoCliente()
+		{
+			CaixaAberto();
+			var cliente = new global::JalneRo.Cadastros.Cliente.ClsClienteFull { Nome = "T2 Crediario " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = global::JalneRo.Cadastros.Cidade.ClsCidade.Get(4314902) };
+			cliente.Save();
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(20m), 1);
+			venda.Cliente = cliente;
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Nota_Promissoria;
+			caixa.Parcelas.Single().DataVencimento = DateTime.Today.AddDays(30);
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			var contas = global::JalneRo.Comercial.Negociacao.Acerto.ClsAcertoCtaPagarReceber.GetContasAPagarReceberAtivasByCliente(global::JalneRo.Cadastros.Cliente.ClsClienteFull.GetById(cliente.GetId()));
+			Assert.Equal(20m, Assert.Single(contas).Valor);
+		}
+
+		/// <summary>A service order saved with the seeded settings: the user who saves it is the one logged in (the seed named no way to identify him, and the save stopped).</summary>
+		[Fact]
+		public void ConfigOS_Semeada_AutenticaOUsuarioLogado()
+		{
+			var config = global::JalneRo.Administrativo.Parametrizacoes.ConfigOS.ClsConfigOS.GetInstancia();
+			Assert.Same(ClsConfig.Usuario, ClsUsuario.AutenticarUsuario(config.FormaAutenticacaoUsuarioOS));
+			Assert.Same(ClsConfig.Usuario, ClsUsuario.AutenticarUsuario(config.FormaAutenticacaoUsuarioServico));
+		}
+
 		[Fact]
 		public void Sangria_SalvaELidaPeloGet_QueFechaSeuLeitor()
 		{
@@ -299,6 +326,8 @@ namespace Tests.JalneRo
 			var atendimento = new ClsAtendimentoFull(false) { Mesa = ClsMesa.Get(numero), DataHoraAbertura = DateTime.Now };
 			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(7m), 3, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
 			atendimento.Save();
+			// the table opened again and saved, as the service screen does: its items are updated
+			atendimento.Update(ClsAtendimentoFull.Get(atendimento));
 			atendimento.FecharConta();
 
 			var lido = ClsAtendimentoFull.Get(atendimento);
