@@ -138,7 +138,8 @@ namespace ServidorHttpLocal
                 if (bytes.Length > 0)
                     contexto.Response.ContentType = resposta.TipoConteudo;
                 contexto.Response.ContentLength64 = bytes.Length;
-                contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                if (contexto.Request.HttpMethod != "HEAD")
+                    contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 contexto.Response.Close();
             } catch (Exception) {
             }

@@ -47,6 +47,9 @@ using GarnoRio;
 using JalneRo.GarnoRio;
 using JalneRo.GarnoRio.API;
 using CatalogoOnline;
+using Tray;
+using JalneRo.Padroes;
+using JalneRo.Padroes.IntegracaoDelivery.Tray;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using Xunit;
 
@@ -423,6 +426,79 @@ namespace Tests.Integracoes
 				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM pedido_resumo_catalogo WHERE codigo_pedido = 'A1B2'"));
 				cliente.AtualizarStatusPedido(novo.Id, global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega);
 				Assert.NotEqual("Novo", (string)catalogo.Pedidos.Single()["Status"]);
+			}
+		}
+
+		[Fact]
+		public void Tray_ProdutoVaiParaALojaComAFotoPeloFtpEOPedidoFeitoNelaEImportado()
+		{
+			var pasta = Path.Combine(Path.GetTempPath(), "tray-ftp-" + Guid.NewGuid().ToString("N"));
+			using (var tray = new ClsServidorTray(pasta).Iniciar())
+			{
+				// The README's setup (the API paths) and what the Tray settings screen saves.
+				_banco.Consultar(File.ReadAllText(Stubs("Tray", "enderecos.sql")));
+				var config = ClsDados.GetInstancia().TrayConfig;
+				config.AppCode = ClsServidorTray.CODIGO_APLICATIVO;
+				config.ApiHost = tray.Prefixo + "web_api";
+				config.FtpEndereco = "127.0.0.24";
+				config.FtpUsuario = ClsServidorTray.USUARIO_FTP;
+				config.FtpSenha = ClsServidorTray.SENHA_FTP;
+				config.FtpDiretorioImagens = "imagens";
+				config.UrlPublicaImagens = tray.Prefixo + "arquivos/imagens";
+				config.Save();
+
+				var grupo = _banco.Consultar("INSERT INTO prod_grupo (descricao) VALUES ('Mercearia Tray') RETURNING id_prod_grupo");
+				var subgrupo = _banco.Consultar("INSERT INTO prod_subgrupo (id_prod_grupo, descricao, prod_subgrupo_codigo, opcao_padrao_vendido_atendimento) VALUES (" + grupo + ", 'Grãos Tray', 1, false) RETURNING id_prod_subgrupo");
+				var marca = _banco.Consultar("INSERT INTO marca (descricao) VALUES ('Marca Tray') RETURNING id_marca");
+				// a product saved as the product screen saves it (into the program's product cache), shown in the Tray
+				var grupoInterno = global::JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsGrupoFull.GetOrCreateGrupoUsoInterno();
+				var novo = new global::JalneRo.Cadastros.Produto.ClsProdutoFull
+				{
+					Codigo = "TRAY1", CEAN = "SEM GTIN", CEANTrib = "SEM GTIN", Descricao = "Arroz Tray 5 kg", DescricaoResumida = "Arroz Tray", CodNcm = "10063021",
+					Unidade = global::JalneRo.Cadastros.Produto.Unidade.ClsUnidade.GetOrCreateUnidadePadrao(), PrecoVenda = 24.90m,
+					Fornecedor = global::JalneRo.Cadastros.Fornecedor.ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
+					Grupo = grupoInterno, Subgrupo = grupoInterno.SubGrupos.First(), OrigemMercadoria = global::GarriLor.Tributacao.ClsIcmsOrigem.GetDefault()
+				};
+				novo.Save();
+				ClsDados.GetInstancia().AdicionarProduto(novo);
+				var produto = novo.GetId();
+				_banco.Consultar("UPDATE produto SET id_prod_subgrupo = " + subgrupo + ", id_marca = " + marca + ", exibir_no_tray = true WHERE id_produto = " + produto);
+				string jpeg;
+				using (var imagem = new System.Drawing.Bitmap(8, 8))
+				using (var memoria = new MemoryStream())
+				{
+					imagem.Save(memoria, System.Drawing.Imaging.ImageFormat.Jpeg);
+					jpeg = BitConverter.ToString(memoria.ToArray()).Replace("-", "");
+				}
+				_banco.Consultar("INSERT INTO produto_foto (id_produto, formato, foto) VALUES (" + produto + ", 'jpg', decode('" + jpeg + "', 'hex')) RETURNING 0");
+
+				using (var worker = new ClsTraySyncronizationWorker())
+					worker.Start(_ => { });
+
+				var enviado = tray.Recursos["products"].Values.Single();
+				Assert.Equal("Arroz Tray 5 kg", (string)enviado["name"]);
+				Assert.Equal("Marca Tray", (string)tray.Recursos["products/brands"].Values.Single()["brand"]);
+				Assert.Equal(_banco.Consultar("SELECT id_categoria_tray FROM prod_subgrupo WHERE id_prod_subgrupo = " + subgrupo), (long)enviado["category_id"]);
+				Assert.Equal((long)enviado["id"], _banco.Consultar("SELECT id_produto_tray FROM produto WHERE id_produto = " + produto));
+				// the photo went by FTP and the product points at its public address
+				var foto = (string)enviado["picture_source_1"];
+				Assert.StartsWith(config.UrlPublicaImagens + "/", foto);
+				Assert.True(File.Exists(Path.Combine(pasta, "imagens", foto.Substring(foto.LastIndexOf('/') + 1))));
+
+				// A customer's order for that product, read by its number as the delivery screen's F3 does.
+				var pedido = JObject.Parse(File.ReadAllText(Stubs("Tray", "pedido_exemplo.json")));
+				pedido["ProductsSold"][0]["ProductsSold"]["product_id"] = (long)enviado["id"];
+				var numero = (long)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(tray.Prefixo + "loja/pedidos", pedido.ToString()))["id"];
+				var atendimento = new global::JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers.ClsOrderController().BuscarAtendimento(numero);
+				Assert.Equal("Marina Duarte", atendimento.Cliente.Nome);
+				var item = atendimento.Itens.Single(i => i.Produto.Descricao == "Arroz Tray 5 kg");
+				Assert.Equal(2m, item.Qtd);
+				Assert.Equal(numero, atendimento.Delivery.IdPedidoTray);
+				// an order of a product the store does not have is not imported
+				pedido["ProductsSold"][0]["ProductsSold"]["product_id"] = 999999;
+				numero = (long)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(tray.Prefixo + "loja/pedidos", pedido.ToString()))["id"];
+				Assert.Contains("Nenhum produto encontrado", Assert.Throws<Exception>(() =>
+					new global::JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers.ClsOrderController().BuscarAtendimento(numero)).Message);
 			}
 		}
 	}

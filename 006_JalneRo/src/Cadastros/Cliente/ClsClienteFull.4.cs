@@ -51,14 +51,16 @@ namespace JalneRo.Cadastros.Cliente
                 }
                 finally
                 {
-                    // The reader is closed only when it has rows. When it has none, the method
-                    // returns while the reader is still open.
                     if (reader != null && !reader.IsClosed)
                         reader.Close();
                 }
             }
             else
+            {
+                // closed here too, as the shared connection takes no other command while it is open
+                reader.Close();
                 return null;
+            }
 
             // The full record is loaded in a second step by internal id, so GetById throws if the
             // row vanishes between the two queries.

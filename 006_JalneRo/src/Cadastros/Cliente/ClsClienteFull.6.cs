@@ -189,8 +189,7 @@ namespace JalneRo.Cadastros.Cliente
             // Busca cliente
             Npgsql.NpgsqlDataReader dadosRetornados = empresaBD.ExecutaQueryComLeitura(query);
 
-            // No rows means no customer with that number, and the method returns null. The reader
-            // is only read and closed inside this branch.
+            // No rows means no customer with that number, and the method returns null.
             if (dadosRetornados.HasRows)
             {
                 // Stays null until the first row is read. Later rows only add participants to it.
@@ -395,7 +394,11 @@ namespace JalneRo.Cadastros.Cliente
                 return clienteAux;
             }
             else
+            {
+                // closed here too, as the shared connection takes no other command while it is open
+                dadosRetornados.Close();
                 return null;
+            }
         }
         #endregion
     }
