@@ -18,6 +18,8 @@ namespace ServidorHttpLocal
         public HttpListenerRequest Request { get; set; }
         public Dictionary<string, string> Parametros { get; } = new Dictionary<string, string>();
         public string Corpo { get; set; }
+        /// <summary>O corpo como chegou (arquivos).</summary>
+        public byte[] Bytes { get; set; }
 
         public string this[string parametro] => Parametros.TryGetValue(parametro, out var valor) ? valor : null;
 
@@ -70,7 +72,8 @@ namespace ServidorHttpLocal
         /// <summary>Registra uma rota; "{nome}" num trecho do caminho captura o valor.</summary>
         public void Rota(string metodo, string caminho, Func<ClsRequisicao, ClsResposta> acao)
         {
-            var padrao = "^" + Regex.Replace(Regex.Escape(caminho), @"\\\{(\w+)}", "(?<$1>[^/]+)") + "/?$";
+            // "{*nome}" captura o resto do caminho, com suas barras
+            var padrao = "^" + Regex.Replace(Regex.Replace(Regex.Escape(caminho), @"\\\{\\\*(\w+)}", "(?<$1>.+)"), @"\\\{(\w+)}", "(?<$1>[^/]+)") + "/?$";
             _rotas.Add(Tuple.Create(metodo.ToUpperInvariant(), new Regex(padrao, RegexOptions.IgnoreCase), acao));
         }
 
@@ -99,9 +102,12 @@ namespace ServidorHttpLocal
         {
             ClsResposta resposta;
             try {
-                string corpo;
-                using (var leitor = new StreamReader(contexto.Request.InputStream, contexto.Request.ContentEncoding ?? Encoding.UTF8))
-                    corpo = leitor.ReadToEnd();
+                byte[] bytes;
+                using (var memoria = new MemoryStream()) {
+                    contexto.Request.InputStream.CopyTo(memoria);
+                    bytes = memoria.ToArray();
+                }
+                var corpo = (contexto.Request.ContentEncoding ?? Encoding.UTF8).GetString(bytes);
 
                 var caminho = contexto.Request.Url.AbsolutePath;
                 var raiz = new Uri(Prefixo).AbsolutePath.TrimEnd('/');
@@ -118,7 +124,7 @@ namespace ServidorHttpLocal
                     if (rota.Item1 != contexto.Request.HttpMethod.ToUpperInvariant() || !encontrado.Success)
                         continue;
 
-                    var requisicao = new ClsRequisicao { Request = contexto.Request, Corpo = corpo };
+                    var requisicao = new ClsRequisicao { Request = contexto.Request, Corpo = corpo, Bytes = bytes };
                     foreach (var nome in rota.Item2.GetGroupNames().Where(nome => !char.IsDigit(nome[0])))
                         requisicao.Parametros[nome] = encontrado.Groups[nome].Value;
 

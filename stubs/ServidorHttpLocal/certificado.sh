@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
 # HTTPS for the local replacements: a local CA that the system and Mono trust (update-ca-certificates, cert-sync) and a certificate for the hard-coded
 # hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
-# The hosts are mapped to 127.0.0.24 in /etc/hosts. Run once per machine (README setup, .ci/run).
+# The hosts are mapped to 127.0.0.24 in /etc/hosts (the storage to 127.0.24.3). Run once per machine (README setup, .ci/run).
 set -euo pipefail
-HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example"
+HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example s3.sa-east-1.amazonaws.com"
 # the listener runs as the user who calls this through sudo (.ci/run), so the certificate goes to that user's home
 DIR="$(getent passwd "${SUDO_USER:-$(id -un)}" | cut -d: -f6)/.config/.mono/httplistener"
 WORK="$(mktemp -d)"
@@ -21,4 +21,5 @@ openssl rsa -in srv.key -outform PVK -pvk-none -out "$DIR/443.pvk" 2>/dev/null
 cp ca.crt /usr/local/share/ca-certificates/servicos-locais-stubs-ca.crt
 update-ca-certificates >/dev/null
 cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null
-for h in $HOSTS; do grep -q " $h\$" /etc/hosts || echo "127.0.0.24 $h" >> /etc/hosts; done
+# the storage (stubs/Cloud) on an address of its own, as the cloud's test runs it beside the other HTTPS replacements
+for h in $HOSTS; do ip=127.0.0.24; [ "$h" != s3.sa-east-1.amazonaws.com ] || ip=127.0.24.3; grep -q " $h\$" /etc/hosts || echo "$ip $h" >> /etc/hosts; done

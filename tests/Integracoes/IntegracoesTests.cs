@@ -48,6 +48,11 @@ using JalneRo.GarnoRio;
 using JalneRo.GarnoRio.API;
 using CatalogoOnline;
 using Tray;
+using Cloud;
+using JalneRo.Cloud;
+using JalneRo.Cloud.Config;
+using JalneRo.Cloud.Repositories;
+using JalneRo.Cloud.Services;
 using JalneRo.Padroes;
 using JalneRo.Padroes.IntegracaoDelivery.Tray;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
@@ -499,6 +504,60 @@ namespace Tests.Integracoes
 				numero = (long)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(tray.Prefixo + "loja/pedidos", pedido.ToString()))["id"];
 				Assert.Contains("Nenhum produto encontrado", Assert.Throws<Exception>(() =>
 					new global::JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers.ClsOrderController().BuscarAtendimento(numero)).Message);
+			}
+		}
+
+		[Fact]
+		public void Cloud_BackupVaiAoArmazenamentoEAAtivacaoConcluiComOsComandosEAsFotosSincronizados()
+		{
+			using (var nuvem = new ClsServidorCloud().Iniciar())
+			{
+				var conexao = ClsBDPostgreSQL.GetInstancia().Conexao;
+				var config = ClsCloudConfig.GetInstancia();
+				ClsConfigKeyValueSync.SetValue(ClsCloudConfigKey.API_HOST, ClsServidorCloud.PREFIXO_PADRAO.TrimEnd('/'), conexao);
+				ClsConfigKeyValueSync.SetValue(ClsCloudConfigKey.URL_COMMANDS, ClsServidorCloud.PREFIXO_PADRAO + "commands", conexao);
+				var cloud = new ClsCloud(config, new ClsSyncQueryRepository(), new ClsSyncFotoRepository());
+
+				// The activation after its backup (ClsCloud.AtivarCloud past the licence check): the file goes to the
+				// storage, the server takes it and, asked by the polling, reports it restored.
+				var backup = Path.Combine(Path.GetTempPath(), "ativacao_" + Guid.NewGuid().ToString("N") + ".backup");
+				File.WriteAllText(backup, "COPY produto (id_produto) FROM stdin;");
+				cloud.RealizaUploadArquivoS3(backup, Path.GetFileName(backup), null, conexao);
+				Assert.True(nuvem.Armazenamento.Existe(ClsServidorCloud.BUCKET_BACKUP, Path.GetFileName(backup)));
+				Assert.Equal(EnumStatusCloud.Aguardando_Processamento, config.GetStatusCargaCloud(conexao));
+				cloud.VerificaCargaInicial(conexao);
+				Assert.Equal(EnumStatusCloud.Concluido, config.GetStatusCargaCloud(conexao));
+				Assert.Null(config.GetIdAtivacaoCloud(conexao));
+				Assert.False(File.Exists(backup));
+				// a file the storage does not hold is refused by the server
+				Assert.ThrowsAny<Exception>(() => cloud.NotificarAPIArquivoDisponibilizadoS3("outro.backup", conexao));
+				Assert.Equal(EnumStatusCloud.ErroAoNotificarAPICloud, config.GetStatusCargaCloud(conexao));
+
+				// The polling's command sync: the queued SQL goes encrypted and leaves the queue.
+				_banco.Consultar("INSERT INTO sync.sync_query (query) VALUES ('UPDATE produto SET preco_venda = 9.90 WHERE id_produto = 1;') RETURNING 0");
+				var comandos = new ClsSyncQueryService(new ClsSyncQueryRepository(), new ClsHttpClientService(config, new RestSharp.RestClient()));
+				comandos.SincronizarDados(conexao);
+				var enviado = (string)nuvem.Comandos.Single()["CommandSql"];
+				Assert.DoesNotContain("UPDATE", enviado);
+				Assert.Equal("UPDATE produto SET preco_venda = 9.90 WHERE id_produto = 1;", new global::LinkConfig.Crypt { Key = config.Chave }.Decrypt(enviado));
+				Assert.Equal(0L, _banco.Consultar("SELECT count(*) FROM sync.sync_query"));
+
+				// The photo sync: a product photo goes to the storage, and the restore reads it back from there.
+				string jpeg;
+				using (var imagem = new System.Drawing.Bitmap(6, 6))
+				using (var memoria = new MemoryStream())
+				{
+					imagem.Save(memoria, System.Drawing.Imaging.ImageFormat.Jpeg);
+					jpeg = BitConverter.ToString(memoria.ToArray()).Replace("-", "");
+				}
+				var foto = _banco.Consultar("INSERT INTO produto_foto (formato, foto) VALUES ('jpg', decode('" + jpeg + "', 'hex')) RETURNING id_produto_foto");
+				_banco.Consultar("INSERT INTO sync.sync_foto (id_foto, operacao) VALUES (" + foto + ", 'INSERT') RETURNING 0");
+				new ClsSyncFotoService(new ClsSyncFotoRepository()).SincronizarFotos(conexao);
+				var chave = ClsServidorCloud.BUCKET_FOTOS + "/produto_foto/" + config.IdClienteLicenca + "/produto_foto_" + foto + ".jpg";
+				Assert.True(nuvem.Armazenamento.Objetos.ContainsKey(chave));
+				Assert.Equal(jpeg, BitConverter.ToString(new global::JalneRo.Padroes.S3.ClsAmazonS3().BaixarArquivoBytes(ClsServidorCloud.BUCKET_FOTOS,
+					chave.Substring(ClsServidorCloud.BUCKET_FOTOS.Length + 1))).Replace("-", ""));
+				Assert.Equal(0L, _banco.Consultar("SELECT count(*) FROM sync.sync_foto"));
 			}
 		}
 	}
