@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
 # HTTPS for the local replacements: a local CA that the system and Mono trust (update-ca-certificates, cert-sync) and a certificate for the hard-coded
 # hosts they serve, given to Mono's HttpListener for port 443 (~/.config/.mono/httplistener/443.cer and .pvk).
-# The hosts are mapped to 127.0.0.24 in /etc/hosts (the storage to 127.0.24.3). Run once per machine (README setup, .ci/run).
+# The hosts are mapped to 127.0.0.24 in /etc/hosts (the storage to 127.0.24.3, the payment hub to 127.0.24.4). Run once per machine (README setup, .ci/run).
 set -euo pipefail
-HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example s3.sa-east-1.amazonaws.com"
+HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example s3.sa-east-1.amazonaws.com pagamentointegradoapi.example"
 # the listener runs as the user who calls this through sudo (.ci/run), so the certificate goes to that user's home
 DIR="$(getent passwd "${SUDO_USER:-$(id -un)}" | cut -d: -f6)/.config/.mono/httplistener"
 WORK="$(mktemp -d)"
@@ -16,10 +16,15 @@ openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.
 mkdir -p "$DIR"
 openssl x509 -in srv.crt -outform der -out "$DIR/443.cer"
 openssl rsa -in srv.key -outform PVK -pvk-none -out "$DIR/443.pvk" 2>/dev/null
+# and for Kestrel (stubs/PagamentoIntegrado)
+openssl pkcs12 -export -passout pass: -inkey srv.key -in srv.crt -out "$DIR/443.pfx"
 [ -z "${SUDO_USER:-}" ] || chown -R "$SUDO_USER": "$(dirname "$DIR")"
 # in the system bundle, as cert-sync of the bundle (.ci/stubs-setup) drops what is not in it
 cp ca.crt /usr/local/share/ca-certificates/servicos-locais-stubs-ca.crt
 update-ca-certificates >/dev/null
 cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null
-# the storage (stubs/Cloud) on an address of its own, as the cloud's test runs it beside the other HTTPS replacements
-for h in $HOSTS; do ip=127.0.0.24; [ "$h" != s3.sa-east-1.amazonaws.com ] || ip=127.0.24.3; grep -q " $h\$" /etc/hosts || echo "$ip $h" >> /etc/hosts; done
+# the storage (stubs/Cloud) and the payment hub (stubs/PagamentoIntegrado) on addresses of their own
+for h in $HOSTS; do
+  case $h in s3.sa-east-1.amazonaws.com) ip=127.0.24.3;; pagamentointegradoapi.example) ip=127.0.24.4;; *) ip=127.0.0.24;; esac
+  grep -q " $h\$" /etc/hosts || echo "$ip $h" >> /etc/hosts
+done

@@ -49,6 +49,9 @@ using JalneRo.GarnoRio.API;
 using CatalogoOnline;
 using Tray;
 using Cloud;
+using JalneRo.PagamentoIntegrado;
+using JalneRo.PagamentoIntegrado.Dtos;
+using JalneRo.PagamentoIntegrado.Enums;
 using JalneRo.Cloud;
 using JalneRo.Cloud.Config;
 using JalneRo.Cloud.Repositories;
@@ -558,6 +561,51 @@ namespace Tests.Integracoes
 				Assert.Equal(jpeg, BitConverter.ToString(new global::JalneRo.Padroes.S3.ClsAmazonS3().BaixarArquivoBytes(ClsServidorCloud.BUCKET_FOTOS,
 					chave.Substring(ClsServidorCloud.BUCKET_FOTOS.Length + 1))).Replace("-", ""));
 				Assert.Equal(0L, _banco.Consultar("SELECT count(*) FROM sync.sync_foto"));
+			}
+		}
+
+		[Fact]
+		public void PagamentoIntegrado_POSVinculadoPeloCodigoRecebeOPagamentoPeloHubEOPaga()
+		{
+			using (new Tests.Stubs.ServidorLocal("PagamentoIntegrado", new Uri("https://127.0.24.4:443")))
+			{
+				const string hub = "https://pagamentointegradoapi.example/";
+				Func<string, string, string> post = (caminho, json) =>
+				{
+					var cliente = new WebClient { Encoding = System.Text.Encoding.UTF8 };
+					cliente.Headers[HttpRequestHeader.ContentType] = "application/json";
+					return cliente.UploadString(hub + caminho, json);
+				};
+				// The POS app asks for a code, which the Pagamento Integrado screen pairs.
+				var codigo = (string)JObject.Parse(post("pos/codigo", "{\"serial\": \"POS-77\", \"nome\": \"POS Caixa\"}"))["codigoVinculacao"];
+				// (as ClsConfigPagamentoIntegrado.VincularPOS does; its settings live in the station's local database)
+				var serial = Guid.NewGuid().ToString();
+				using (var pagamentoHub = new ClsPagamentoHub(serial))
+				{
+					Func<string, ClsVinculacaoHubDto> vinculacao = c => new ClsVinculacaoHubDto(new ClsClienteHubDto(7, pagamentoHub.UserId, "Caixa teste",
+						ClsDadosEmpresa.GetInstancia().CPFCNPJSemFormatacao, "Loja teste", serial, new ClsPDVHubDto("Link", "1")), c);
+					Assert.Contains("inválido", Assert.ThrowsAny<Exception>(() => pagamentoHub.VincularPOSAsync(vinculacao("000000")).GetAwaiter().GetResult()).Message);
+					Assert.Equal("POS-77", pagamentoHub.VincularPOSAsync(vinculacao(codigo)).GetAwaiter().GetResult().Serial);
+
+					// The till's payment goes to the POS through the hub and comes back paid.
+					var status = new List<string>();
+					var pagamento = pagamentoHub.SolicitarPagamentoAsync(new ClsPagamentoHubDto("POS-77", serial, pagamentoHub.GetConnectionId().Result, 35.50m,
+						(int)EnumFormaPagamentoHub.CartaoDebito, "NEG-1", 1, new ClsPDVHubDto("Link", "1"), EnumTipoParcelamentoHub.AVista), s => status.Add(s.Mensagem), a => { });
+					JArray pendentes = null;
+					for (int i = 0; i < 50 && (pendentes == null || pendentes.Count == 0); i++, System.Threading.Thread.Sleep(200))
+						pendentes = JArray.Parse(new WebClient().DownloadString(hub + "pos/POS-77/pagamentos"));
+					Assert.Equal(35.50m, (decimal)pendentes.Single()["valor"]);
+					post("pos/pagamentos/" + (string)pendentes.Single()["id"] + "/pagar", "{\"bandeira\": 2}");
+					var transacao = pagamento.GetAwaiter().GetResult();
+					Assert.Equal("NEG-1", transacao.CodigoExterno);
+					Assert.Equal(35.50m, transacao.Valor);
+					Assert.Contains(status, s => s.Contains("POS Caixa"));
+					Assert.NotNull(pagamentoHub.SolicitarExclusaoPagamentoAsync(transacao, s => { }, a => { }).GetAwaiter().GetResult().DataHoraCancelada);
+					// a payment to a POS that is not paired is refused
+					Assert.Contains("não vinculado", Assert.ThrowsAny<Exception>(() => pagamentoHub.SolicitarPagamentoAsync(new ClsPagamentoHubDto("POS-99", serial,
+						pagamentoHub.GetConnectionId().Result, 10m, (int)EnumFormaPagamentoHub.CartaoCredito, "NEG-2", 1, new ClsPDVHubDto("Link", "1"), EnumTipoParcelamentoHub.AVista),
+						s => { }, a => { }).GetAwaiter().GetResult()).Message);
+				}
 			}
 		}
 	}
