@@ -7,7 +7,7 @@
 // lists them, POST /pos/pagamentos/{id}/pagar answers PagamentoEfetuado with the transaction, /recusar answers Erro);
 // SolicitarExclusaoPagamento cancels a paid transaction (PagamentoExcluido), AbortarPagamento drops a pending one.
 // Start: dotnet stubs/PagamentoIntegrado/bin/Debug/PagamentoIntegrado.dll [--urls https://127.0.24.4:443] (the
-// certificate certificado.sh leaves in ~/.config/.mono/httplistener/443.pfx).
+// certificate certificado.sh leaves in /etc/ssl/servicos-locais-stubs/443.pfx).
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Text;
@@ -19,7 +19,7 @@ using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.DependencyInjection;
 
 var builder = WebApplication.CreateBuilder(args);
-var certificado = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".config", ".mono", "httplistener", "443.pfx");
+var certificado = "/etc/ssl/servicos-locais-stubs/443.pfx";
 builder.WebHost.ConfigureKestrel(k => k.ConfigureHttpsDefaults(h => h.ServerCertificate =
     System.Security.Cryptography.X509Certificates.X509CertificateLoader.LoadPkcs12FromFile(certificado, "")));
 if (builder.Configuration["urls"] == null)
