@@ -2,10 +2,10 @@
 # HTTPS for the local replacements: a local CA that the system and Mono trust (update-ca-certificates, cert-sync) and a certificate for the hard-coded
 # hosts they serve, kept in /etc/ssl/servicos-locais-stubs (443.cer and .pvk); each replacement hands them to its own process's
 # Mono HttpListener (ClsServidorHttpLocal.Iniciar), whichever user runs it.
-# The hosts are mapped to 127.0.0.24 in /etc/hosts (the storage to 127.0.24.3, the payment hub to 127.0.24.4); 443.pfx is the
+# The hosts are mapped to 127.0.0.24 in /etc/hosts (the storage to 127.0.24.3, the payment hub to 127.0.24.4, the online stores to 127.0.24.5); 443.pfx is the
 # same certificate for Kestrel (stubs/PagamentoIntegrado). Run once per machine (README setup, .ci/run).
 set -euo pipefail
-HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example s3.sa-east-1.amazonaws.com pagamentointegradoapi.example"
+HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example s3.sa-east-1.amazonaws.com pagamentointegradoapi.example api.plug4market.com.br"
 DIR=/etc/ssl/servicos-locais-stubs
 WORK="$(mktemp -d)"
 trap 'rm -rf "$WORK"' EXIT
@@ -25,6 +25,6 @@ update-ca-certificates >/dev/null
 cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null
 # the storage (stubs/Cloud) and the payment hub (stubs/PagamentoIntegrado) on addresses of their own
 for h in $HOSTS; do
-  case $h in s3.sa-east-1.amazonaws.com) ip=127.0.24.3;; pagamentointegradoapi.example) ip=127.0.24.4;; *) ip=127.0.0.24;; esac
+  case $h in s3.sa-east-1.amazonaws.com) ip=127.0.24.3;; pagamentointegradoapi.example) ip=127.0.24.4;; api.plug4market.com.br) ip=127.0.24.5;; *) ip=127.0.0.24;; esac
   grep -q " $h\$" /etc/hosts || echo "$ip $h" >> /etc/hosts
 done

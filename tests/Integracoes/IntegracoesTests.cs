@@ -49,6 +49,9 @@ using JalneRo.GarnoRio.API;
 using CatalogoOnline;
 using Tray;
 using Cloud;
+using Plug4Market;
+using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market;
+using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Resources;
 using JalneRo.PagamentoIntegrado;
 using JalneRo.PagamentoIntegrado.Dtos;
 using JalneRo.PagamentoIntegrado.Enums;
@@ -606,6 +609,33 @@ namespace Tests.Integracoes
 						pagamentoHub.GetConnectionId().Result, 10m, (int)EnumFormaPagamentoHub.CartaoCredito, "NEG-2", 1, new ClsPDVHubDto("Link", "1"), EnumTipoParcelamentoHub.AVista),
 						s => { }, a => { }).GetAwaiter().GetResult()).Message);
 				}
+			}
+		}
+
+		[Fact]
+		public void LojasOnline_PedidoDaLojaOnlineEImportadoUmaVezEConfirmadoComONumeroDaLoja()
+		{
+			using (var plug4Market = new ClsServidorPlug4Market())
+			{
+				plug4Market.Iniciar();
+				// the token the portal gives the store (ClsPlug4MarketHttpClient.Autenticar)
+				ClsConfigKeyValue.SetValue("access_token_plug4market", ClsServidorPlug4Market.TOKEN_PADRAO, null);
+				Assert.Contains(ClsPlug4MarketSalesChannelResource.GetAll().Data, c => c.Name == "Mercado Livre");
+
+				var pedido = new JObject
+				{
+					["saleChannel"] = 2, ["totalAmount"] = 49.80m, ["note"] = "Entregar à tarde",
+					["orderItems"] = new JArray(new JObject { ["sku"] = "ARROZ5", ["name"] = "Arroz 5 kg", ["quantity"] = 2, ["price"] = 24.90m })
+				};
+				var idExterno = (string)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(ClsServidorPlug4Market.PREFIXO_PADRAO + "loja/pedidos", pedido.ToString()))["id"];
+				ClsBDPostgreSQL.UsingNewConnectionEmRede(conexao => new ClsPlug4MarketPolling().ExecutarPolling(conexao));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM lojas_online_pedido WHERE id_externo = '" + idExterno + "'"));
+				Assert.Contains("Entregar à tarde", (string)_banco.Consultar("SELECT metadata FROM lojas_online_pedido WHERE id_externo = '" + idExterno + "'"));
+				Assert.Equal(idExterno, (string)plug4Market.Pedidos.Single()["storeOrderId"]);
+				// confirmed, so the next polling imports nothing again; a wrong token is refused
+				ClsBDPostgreSQL.UsingNewConnectionEmRede(conexao => new ClsPlug4MarketPolling().ExecutarPolling(conexao));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM lojas_online_pedido"));
+				Assert.Equal(401, (int)((HttpWebResponse)Assert.Throws<WebException>(() => new WebClient().DownloadString(ClsServidorPlug4Market.PREFIXO_PADRAO + "orders")).Response).StatusCode);
 			}
 		}
 	}
