@@ -201,8 +201,6 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                         return EnumFormasPagamento.Pix.GetDescription();
                     case EnumFormasPagamento.Outros:
                         return "Outros";
-                    case EnumFormasPagamento.ContaCorrenteTray:
-                        return "Conta corrente Tray";
                     case EnumFormasPagamento.Indefinida:
                         return "---";
                     default:
@@ -451,9 +449,7 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                     case EnumFormasPagamento.Pix:
                     case EnumFormasPagamento.Outros:
                     case EnumFormasPagamento.Indefinida:
-                    case EnumFormasPagamento.ContaCorrenteTray:
-                        // These methods are always immediate and need no configured account (a
-                        // Tray order is paid in the online store).
+                        // These methods are always immediate and need no configured account.
                         return false;
                     default:
                         throw new Exception("Forma de pagamento da parcela não identificada.");
@@ -476,7 +472,6 @@ namespace JalneRo.Padroes.Componentes.Pagamento
                     case EnumFormasPagamento.Dinheiro:
                     case EnumFormasPagamento.Pix:
                     case EnumFormasPagamento.Outros:
-                    case EnumFormasPagamento.ContaCorrenteTray:
                         return false;
                     default:
                         return true;

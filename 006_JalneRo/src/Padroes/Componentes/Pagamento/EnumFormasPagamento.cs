@@ -14,6 +14,8 @@ namespace JalneRo.Padroes.Componentes.Pagamento
         Boleto = 5,
         Pix = 6,
         Outros = 7,
-        ContaCorrenteTray = 8
+        // a Tray order's payment, received in the online store: an "other" payment wherever the
+        // installments are handled (immediate, listed and summed as Outros)
+        ContaCorrenteTray = Outros
     }
 }
