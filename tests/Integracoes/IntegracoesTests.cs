@@ -613,7 +613,7 @@ namespace Tests.Integracoes
 		}
 
 		[Fact]
-		public void LojasOnline_PedidoDaLojaOnlineEImportadoUmaVezEConfirmadoComONumeroDaLoja()
+		public void LojasOnline_PedidoEImportadoUmaVezEConfirmadoEOProdutoEnviadoEAtualizado()
 		{
 			using (var plug4Market = new ClsServidorPlug4Market())
 			{
@@ -621,6 +621,21 @@ namespace Tests.Integracoes
 				// the token the portal gives the store (ClsPlug4MarketHttpClient.Autenticar)
 				ClsConfigKeyValue.SetValue("access_token_plug4market", ClsServidorPlug4Market.TOKEN_PADRAO, null);
 				Assert.Contains(ClsPlug4MarketSalesChannelResource.GetAll().Data, c => c.Name == "Mercado Livre");
+
+				// A product of the online stores goes to them by its SKU, and a second sync updates it.
+				var marca = _banco.Consultar("INSERT INTO marca (descricao) VALUES ('Marca Online') RETURNING id_marca");
+				var produto = _banco.Consultar("INSERT INTO produto (descricao, id_marca, preco_venda, qtd_estoque) VALUES ('Feijão Online', " + marca + ", 8.49, 30) RETURNING id_produto");
+				var canal = _banco.Consultar("INSERT INTO lojas_online_canal_venda (id_lojas_online_canal_venda, nome) VALUES (2, 'Loja virtual') RETURNING id_lojas_online_canal_venda");
+				var vinculo = _banco.Consultar("INSERT INTO lojas_online_produto (id_produto) VALUES (" + produto + ") RETURNING id_lojas_online_produto");
+				_banco.Consultar("INSERT INTO lojas_online_produto_canal_venda (id_lojas_online_canal_venda, id_lojas_online_produto) VALUES (" + canal + ", " + vinculo + ") RETURNING 0");
+				ClsPlug4MarketProductResource.SincronizarProdutos();
+				var enviado = plug4Market.Produtos[produto.ToString()];
+				Assert.Equal("Feijão Online", (string)enviado["name"]);
+				Assert.Equal(8.49m, (decimal)enviado["price"]);
+				Assert.Equal(2, (int)enviado["salesChannels"][0]["id"]);
+				_banco.Consultar("UPDATE produto SET preco_venda = 9.29 WHERE id_produto = " + produto + " RETURNING 0");
+				ClsPlug4MarketProductResource.SincronizarProdutos();
+				Assert.Equal(9.29m, (decimal)plug4Market.Produtos[produto.ToString()]["price"]);
 
 				var pedido = new JObject
 				{

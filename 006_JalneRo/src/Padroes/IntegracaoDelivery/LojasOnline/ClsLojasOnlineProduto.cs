@@ -290,8 +290,9 @@ namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline
                 WHERE id_produto = @id_produto;
             ", connection);
 
-            // id_produto is passed as a string parameter, so the id goes in as text.
-            cmdUpdate.Parameters.AddWithNullableValue("@id_produto", idProduto);
+            // the product's id, given as the SKU text, goes as the number the column holds (Npgsql 4
+            // sends a string parameter as text, which PostgreSQL does not compare with a bigint)
+            cmdUpdate.Parameters.AddWithNullableValue("@id_produto", long.Parse(idProduto));
             ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmdUpdate);
         }
 
