@@ -52,11 +52,17 @@ namespace Plug4Market
             }));
             Func<ClsRequisicao, ClsResposta> anunciar = r =>
             {
-                var anuncios = Corpo(r) as JArray ?? new JArray(Corpo(r));
+                // a batch {"saleChannel", "announcements": [...]} or the product's announcements to update
+                var corpo = Corpo(r);
+                var anuncios = corpo as JArray ?? corpo?["announcements"] as JArray ?? new JArray(corpo);
                 var respostas = new JArray();
                 foreach (JObject anuncio in anuncios) {
-                    anuncio["id"] = (string)anuncio["announcementId"] ?? (string)anuncio["id"] ?? ("MLB" + (Anuncios.Count + 1));
-                    Anuncios.RemoveAll(a => (string)a["id"] == (string)anuncio["id"]);
+                    var sku = (string)anuncio["sku"] ?? r["sku"];
+                    if (sku == null || !Produtos.ContainsKey(sku))
+                        return ClsResposta.Json(new { message = "Produto não encontrado: " + sku }, 404);
+                    anuncio["sku"] = sku;
+                    anuncio["announcementId"] = (string)anuncio["announcementId"] ?? ("MLB" + (Anuncios.Count + 1));
+                    Anuncios.RemoveAll(a => (string)a["announcementId"] == (string)anuncio["announcementId"]);
                     Anuncios.Add(anuncio);
                     respostas.Add(anuncio);
                 }

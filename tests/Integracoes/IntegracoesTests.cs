@@ -627,12 +627,15 @@ namespace Tests.Integracoes
 				var produto = _banco.Consultar("INSERT INTO produto (descricao, id_marca, preco_venda, qtd_estoque) VALUES ('Feijão Online', " + marca + ", 8.49, 30) RETURNING id_produto");
 				var canal = _banco.Consultar("INSERT INTO lojas_online_canal_venda (id_lojas_online_canal_venda, nome) VALUES (2, 'Loja virtual') RETURNING id_lojas_online_canal_venda");
 				var vinculo = _banco.Consultar("INSERT INTO lojas_online_produto (id_produto) VALUES (" + produto + ") RETURNING id_lojas_online_produto");
-				_banco.Consultar("INSERT INTO lojas_online_produto_canal_venda (id_lojas_online_canal_venda, id_lojas_online_produto) VALUES (" + canal + ", " + vinculo + ") RETURNING 0");
+				_banco.Consultar("INSERT INTO lojas_online_canal_venda (id_lojas_online_canal_venda, nome) VALUES (7, 'Mercado Livre') RETURNING 0");
+				_banco.Consultar("INSERT INTO lojas_online_produto_canal_venda (id_lojas_online_canal_venda, id_lojas_online_produto) VALUES (" + canal + ", " + vinculo + "), (7, " + vinculo + ") RETURNING 0");
 				ClsPlug4MarketProductResource.SincronizarProdutos();
 				var enviado = plug4Market.Produtos[produto.ToString()];
 				Assert.Equal("Feijão Online", (string)enviado["name"]);
 				Assert.Equal(8.49m, (decimal)enviado["price"]);
-				Assert.Equal(2, (int)enviado["salesChannels"][0]["id"]);
+				Assert.Equal(2, (int)enviado["salesChannels"].Single()["id"]);
+				// the Mercado Livre channel goes as its announcement, whose id the product keeps
+				Assert.Equal((string)plug4Market.Anuncios.Single()["announcementId"], _banco.Consultar("SELECT announcement_id FROM lojas_online_produto WHERE id_produto = " + produto));
 				_banco.Consultar("UPDATE produto SET preco_venda = 9.29 WHERE id_produto = " + produto + " RETURNING 0");
 				ClsPlug4MarketProductResource.SincronizarProdutos();
 				Assert.Equal(9.29m, (decimal)plug4Market.Produtos[produto.ToString()]["price"]);

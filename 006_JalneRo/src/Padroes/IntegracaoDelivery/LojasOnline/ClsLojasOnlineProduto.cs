@@ -308,7 +308,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline
                 WHERE id_produto = @id_produto;
             ", connection);
 
-            cmdUpdate.Parameters.AddWithNullableValue("@id_produto", idProduto);
+            cmdUpdate.Parameters.AddWithNullableValue("@id_produto", long.Parse(idProduto));
             cmdUpdate.Parameters.AddWithNullableValue("@announcement_id", announcementId);
             ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmdUpdate);
         }
@@ -324,7 +324,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.LojasOnline
                 WHERE id_produto = @id_produto;
             ", connection);
 
-            cmdUpdate.Parameters.AddWithNullableValue("@id_produto", idProduto);
+            cmdUpdate.Parameters.AddWithNullableValue("@id_produto", long.Parse(idProduto));
             ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmdUpdate);
         }
         #endregion
