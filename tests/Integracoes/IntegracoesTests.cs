@@ -656,5 +656,16 @@ namespace Tests.Integracoes
 				Assert.Equal(401, (int)((HttpWebResponse)Assert.Throws<WebException>(() => new WebClient().DownloadString(ClsServidorPlug4Market.PREFIXO_PADRAO + "orders")).Response).StatusCode);
 			}
 		}
+
+		[Fact]
+		public void AppEntregador_EntregadorVinculadoAoAplicativoGuardaAVinculacaoEEntraNoPolling()
+		{
+			// the pairing id the courier app's pairing gives (ClsEntregador.VincularAppDoEntregador), kept with the courier
+			var vinculacao = Guid.NewGuid();
+			var entregador = new global::JalneRo.Cadastros.Entregador.ClsEntregador { Nome = "João Motoboy", ConectaEntregadorHabilitado = true, ConectaEntregadorIdVinculacao = vinculacao };
+			entregador.Save();
+			Assert.Equal(vinculacao, global::JalneRo.Cadastros.Entregador.ClsEntregador.GetById(entregador.Id).ConectaEntregadorIdVinculacao);
+			Assert.Contains(global::JalneRo.Cadastros.Entregador.ClsEntregador.EntregadoresParaPolling(), e => e.Id == entregador.Id);
+		}
 	}
 }

@@ -2340,7 +2340,7 @@ CREATE TABLE entregador (
 	cep text,
 	complemento text,
 	conecta_entregador_habilitado boolean DEFAULT false,
-	conecta_entregador_id_vinculacao text,
+	conecta_entregador_id_vinculacao uuid,
 	cpf text,
 	entregador_padrao boolean,
 	fone text[],
