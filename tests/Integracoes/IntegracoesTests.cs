@@ -646,7 +646,10 @@ namespace Tests.Integracoes
 					["orderItems"] = new JArray(new JObject { ["sku"] = "ARROZ5", ["name"] = "Arroz 5 kg", ["quantity"] = 2, ["price"] = 24.90m })
 				};
 				var idExterno = (string)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(ClsServidorPlug4Market.PREFIXO_PADRAO + "loja/pedidos", pedido.ToString()))["id"];
+				// the polling reports each imported order to analytics on a thread of its own, which reads through the
+				// program's shared connection: the test lets it end before the next test takes that connection
 				ClsBDPostgreSQL.UsingNewConnectionEmRede(conexao => new ClsPlug4MarketPolling().ExecutarPolling(conexao));
+				System.Threading.Thread.Sleep(3000);
 				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM lojas_online_pedido WHERE id_externo = '" + idExterno + "'"));
 				Assert.Contains("Entregar à tarde", (string)_banco.Consultar("SELECT metadata FROM lojas_online_pedido WHERE id_externo = '" + idExterno + "'"));
 				Assert.Equal(idExterno, (string)plug4Market.Pedidos.Single()["storeOrderId"]);
