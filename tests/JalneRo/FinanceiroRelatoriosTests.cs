@@ -195,6 +195,37 @@ namespace Tests.JalneRo
 			ClsGerenciaCarneCaixa venda1 = Assert.Single(carne.Caixas);
 			Assert.Equal(new[] { 45m, 45m }, venda1.Parcelas.Select(p => p.Valor));
 			Assert.Equal(2, carne.NParcelas);
+
+			// A customer with no booklet leaves the shared connection free for the next search.
+			var semCarne = new ClsCliente(-1, "T5S" + _sufixo, "Sem carnê", "", false, true, "", 0m, 0, true, "", "", 0m, new List<global::FenvoVex.Componentes.Fone.ClsFone>(), 0);
+			Assert.Empty(ClsGerenciaCarne.Get(semCarne, true).Caixas);
+			Assert.Single(ClsGerenciaCarne.Get(cliente, true).Caixas);
+		}
+
+		/// <summary>
+		/// Sales by product, filtered as the screen does for a day without sales, twice: the search closes its reader, so the
+		/// shared connection takes the next report (Npgsql 4 refused it: 'A command is already in progress').
+		/// </summary>
+		[Fact]
+		public void VendasPorProdutoSemVendasDuasVezes()
+		{
+			var dia = new ClsPeriodo(new DateTime(1991, 1, 1), new DateTime(1991, 1, 1, 23, 59, 0));
+			for (int i = 0; i < 2; i++)
+				Assert.Empty(global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.ClsRelVendaPorProduto.GetByFiltros(dia, new List<global::JalneRo.Cadastros.Fornecedor.ClsFornecedor>(), null, null, "Descrição", "A a Z",
+					false, "", true, OpcaoFinalizacaoCaixaFiltro.QualquerOpcao, null,
+					global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.EnumTipoTributacaoProdutoFiltro.QualquerOpcao,
+					global::JalneRo.Relatorios.Financeiro.TipoValorFiltro.Vendido, true,
+					global::JalneRo.Relatorios.Comercial.Venda.VendaPorProduto.TipoAgrupamento.Nenhum, true, new List<global::JalneRo.Cadastros.Produto.ClsProduto>(), false, false, new List<ClsCaixa>(), new List<ClsCliente>()));
+		}
+
+		/// <summary>Stock movement report of a day (Relatórios > Estoque > Movimentação de estoque): the movements' view names each
+		/// movement's kind, which the report orders and shows by (42703: column "tipo_movimento" does not exist).</summary>
+		[Fact]
+		public void MovimentacaoDeEstoqueNomeiaOTipo()
+		{
+			var dia = new ClsPeriodo(new DateTime(1991, 1, 1), new DateTime(1991, 1, 1, 23, 59, 0));
+			Assert.All(global::JalneRo.Relatorios.Estoque.ProdutoMovimentacao.ClsRelProdutoMovimentacaoItem.Get(dia, new List<global::JalneRo.Cadastros.Produto.ClsProduto>()),
+				item => Assert.False(string.IsNullOrEmpty(item.TipoMovimento)));
 		}
 
 		/// <summary>

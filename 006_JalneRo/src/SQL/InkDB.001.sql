@@ -5409,6 +5409,34 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON transferencia_setor_estoque_item
 	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_transferencia_setor_estoque_item();
 
+-- A transfer between stores takes its items out of the sending store's stock and puts them into the receiving
+-- store's, whose copy points at its origin (movements 50 and 40 of vw_movimentacao_estoque_item) ...
+CREATE OR REPLACE FUNCTION fnc_update_estoque_transferencia_saida_item() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') THEN
+		UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) + COALESCE(OLD.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END
+		FROM transferencia_saida t WHERE t.id_transferencia_saida = OLD.id_transferencia_saida AND p.id_produto = OLD.id_produto;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') THEN
+		UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) - COALESCE(NEW.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END
+		FROM transferencia_saida t WHERE t.id_transferencia_saida = NEW.id_transferencia_saida AND p.id_produto = NEW.id_produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON transferencia_saida_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_transferencia_saida_item();
+
+-- ... and a transfer deleted in entry takes its items along (their stock back).
+CREATE OR REPLACE FUNCTION fnc_delete_transferencia_saida_item() RETURNS trigger AS $$
+BEGIN
+	DELETE FROM transferencia_saida_item WHERE id_transferencia_saida = OLD.id_transferencia_saida;
+	RETURN OLD;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER delete_itens BEFORE DELETE ON transferencia_saida
+	FOR EACH ROW EXECUTE FUNCTION fnc_delete_transferencia_saida_item();
+
 
 -- ======================================================================
 -- Views the code selects from
@@ -5508,8 +5536,12 @@ CREATE VIEW vw_movimentacao_estoque_item_com_valor AS
 	INNER JOIN transferencia_saida ts ON ts.id_transferencia_saida = tsi.id_transferencia_saida
 	LEFT JOIN produto p ON p.id_produto = tsi.id_produto;
 
+-- tipo_movimento names the movement for the stock movement report (ClsRelProdutoMovimentacaoItem), detalhe its detail.
 CREATE VIEW vw_movimentacao_estoque_item AS
-	SELECT tipo_movimentacao_estoque, id_movimentacao_estoque, data_hora, id_produto, qtd, qtd_ajuste
+	SELECT tipo_movimentacao_estoque, id_movimentacao_estoque, data_hora, id_produto, qtd, qtd_ajuste,
+		CASE tipo_movimentacao_estoque WHEN 10 THEN 'Devolução de cliente' WHEN 20 THEN 'Devolução ao fornecedor' WHEN 30 THEN 'Entrada'
+			WHEN 40 THEN 'Transferência recebida' WHEN 50 THEN 'Transferência enviada' ELSE 'Venda' END AS tipo_movimento,
+		NULL::text AS detalhe
 	FROM vw_movimentacao_estoque_item_com_valor;
 
 CREATE VIEW vw_pedido_condicional AS
@@ -5797,9 +5829,6 @@ INSERT INTO config_financeira DEFAULT VALUES;
 INSERT INTO config_forma_pagamento DEFAULT VALUES;
 INSERT INTO config_ifood DEFAULT VALUES;
 INSERT INTO config_juros (dias_carencia, juros, multa) VALUES (0, 0, 0);
-
--- DF-e distribution starts from NSU 0 (ClsDistribuicaoDFe pads the last NSU it read before its first query).
-INSERT INTO nfe_config_key_value (key, value) VALUES ('dfe_ult_nsu', '0');
 INSERT INTO config_lojas_online DEFAULT VALUES;
 INSERT INTO config_mensagem_promocional DEFAULT VALUES;
 INSERT INTO config_negociacao DEFAULT VALUES;
