@@ -47,6 +47,20 @@ using GarnoRio;
 using JalneRo.GarnoRio;
 using JalneRo.GarnoRio.API;
 using CatalogoOnline;
+using Tray;
+using Cloud;
+using Plug4Market;
+using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market;
+using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Resources;
+using JalneRo.PagamentoIntegrado;
+using JalneRo.PagamentoIntegrado.Dtos;
+using JalneRo.PagamentoIntegrado.Enums;
+using JalneRo.Cloud;
+using JalneRo.Cloud.Config;
+using JalneRo.Cloud.Repositories;
+using JalneRo.Cloud.Services;
+using JalneRo.Padroes;
+using JalneRo.Padroes.IntegracaoDelivery.Tray;
 using JalneRo.Padroes.IntegracaoDelivery.Catalogo.Services;
 using Xunit;
 
@@ -424,6 +438,237 @@ namespace Tests.Integracoes
 				cliente.AtualizarStatusPedido(novo.Id, global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega);
 				Assert.NotEqual("Novo", (string)catalogo.Pedidos.Single()["Status"]);
 			}
+		}
+
+		[Fact]
+		public void Tray_ProdutoVaiParaALojaComAFotoPeloFtpEOPedidoFeitoNelaEImportado()
+		{
+			var pasta = Path.Combine(Path.GetTempPath(), "tray-ftp-" + Guid.NewGuid().ToString("N"));
+			using (var tray = new ClsServidorTray(pasta).Iniciar())
+			{
+				// The README's setup (the API paths) and what the Tray settings screen saves.
+				_banco.Consultar(File.ReadAllText(Stubs("Tray", "enderecos.sql")));
+				var config = ClsDados.GetInstancia().TrayConfig;
+				config.AppCode = ClsServidorTray.CODIGO_APLICATIVO;
+				config.ApiHost = tray.Prefixo + "web_api";
+				config.FtpEndereco = "127.0.0.24";
+				config.FtpUsuario = ClsServidorTray.USUARIO_FTP;
+				config.FtpSenha = ClsServidorTray.SENHA_FTP;
+				config.FtpDiretorioImagens = "imagens";
+				config.UrlPublicaImagens = tray.Prefixo + "arquivos/imagens";
+				config.Save();
+
+				var grupo = _banco.Consultar("INSERT INTO prod_grupo (descricao) VALUES ('Mercearia Tray') RETURNING id_prod_grupo");
+				var subgrupo = _banco.Consultar("INSERT INTO prod_subgrupo (id_prod_grupo, descricao, prod_subgrupo_codigo, opcao_padrao_vendido_atendimento) VALUES (" + grupo + ", 'Grãos Tray', 1, false) RETURNING id_prod_subgrupo");
+				var marca = _banco.Consultar("INSERT INTO marca (descricao) VALUES ('Marca Tray') RETURNING id_marca");
+				// a product saved as the product screen saves it (into the program's product cache), shown in the Tray
+				var grupoInterno = global::JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsGrupoFull.GetOrCreateGrupoUsoInterno();
+				var novo = new global::JalneRo.Cadastros.Produto.ClsProdutoFull
+				{
+					Codigo = "TRAY1", CEAN = "SEM GTIN", CEANTrib = "SEM GTIN", Descricao = "Arroz Tray 5 kg", DescricaoResumida = "Arroz Tray", CodNcm = "10063021",
+					Unidade = global::JalneRo.Cadastros.Produto.Unidade.ClsUnidade.GetOrCreateUnidadePadrao(), PrecoVenda = 24.90m,
+					Fornecedor = global::JalneRo.Cadastros.Fornecedor.ClsFornecedor.GetOrCreateFornecedorUsoInterno(),
+					Grupo = grupoInterno, Subgrupo = grupoInterno.SubGrupos.First(), OrigemMercadoria = global::GarriLor.Tributacao.ClsIcmsOrigem.GetDefault()
+				};
+				novo.Save();
+				ClsDados.GetInstancia().AdicionarProduto(novo);
+				var produto = novo.GetId();
+				_banco.Consultar("UPDATE produto SET id_prod_subgrupo = " + subgrupo + ", id_marca = " + marca + ", exibir_no_tray = true WHERE id_produto = " + produto);
+				string jpeg;
+				using (var imagem = new System.Drawing.Bitmap(8, 8))
+				using (var memoria = new MemoryStream())
+				{
+					imagem.Save(memoria, System.Drawing.Imaging.ImageFormat.Jpeg);
+					jpeg = BitConverter.ToString(memoria.ToArray()).Replace("-", "");
+				}
+				_banco.Consultar("INSERT INTO produto_foto (id_produto, formato, foto) VALUES (" + produto + ", 'jpg', decode('" + jpeg + "', 'hex')) RETURNING 0");
+
+				using (var worker = new ClsTraySyncronizationWorker())
+					worker.Start(_ => { });
+
+				var enviado = tray.Recursos["products"].Values.Single();
+				Assert.Equal("Arroz Tray 5 kg", (string)enviado["name"]);
+				Assert.Equal("Marca Tray", (string)tray.Recursos["products/brands"].Values.Single()["brand"]);
+				Assert.Equal(_banco.Consultar("SELECT id_categoria_tray FROM prod_subgrupo WHERE id_prod_subgrupo = " + subgrupo), (long)enviado["category_id"]);
+				Assert.Equal((long)enviado["id"], _banco.Consultar("SELECT id_produto_tray FROM produto WHERE id_produto = " + produto));
+				// the photo went by FTP and the product points at its public address
+				var foto = (string)enviado["picture_source_1"];
+				Assert.StartsWith(config.UrlPublicaImagens + "/", foto);
+				Assert.True(File.Exists(Path.Combine(pasta, "imagens", foto.Substring(foto.LastIndexOf('/') + 1))));
+
+				// A customer's order for that product, read by its number as the delivery screen's F3 does.
+				var pedido = JObject.Parse(File.ReadAllText(Stubs("Tray", "pedido_exemplo.json")));
+				pedido["ProductsSold"][0]["ProductsSold"]["product_id"] = (long)enviado["id"];
+				var numero = (long)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(tray.Prefixo + "loja/pedidos", pedido.ToString()))["id"];
+				var atendimento = new global::JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers.ClsOrderController().BuscarAtendimento(numero);
+				Assert.Equal("Marina Duarte", atendimento.Cliente.Nome);
+				var item = atendimento.Itens.Single(i => i.Produto.Descricao == "Arroz Tray 5 kg");
+				Assert.Equal(2m, item.Qtd);
+				Assert.Equal(numero, atendimento.Delivery.IdPedidoTray);
+				// an order of a product the store does not have is not imported
+				pedido["ProductsSold"][0]["ProductsSold"]["product_id"] = 999999;
+				numero = (long)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(tray.Prefixo + "loja/pedidos", pedido.ToString()))["id"];
+				Assert.Contains("Nenhum produto encontrado", Assert.Throws<Exception>(() =>
+					new global::JalneRo.Padroes.IntegracaoDelivery.Tray.Controllers.ClsOrderController().BuscarAtendimento(numero)).Message);
+			}
+		}
+
+		[Fact]
+		public void Cloud_BackupVaiAoArmazenamentoEAAtivacaoConcluiComOsComandosEAsFotosSincronizados()
+		{
+			using (var nuvem = new ClsServidorCloud().Iniciar())
+			{
+				var conexao = ClsBDPostgreSQL.GetInstancia().Conexao;
+				var config = ClsCloudConfig.GetInstancia();
+				ClsConfigKeyValueSync.SetValue(ClsCloudConfigKey.API_HOST, ClsServidorCloud.PREFIXO_PADRAO.TrimEnd('/'), conexao);
+				ClsConfigKeyValueSync.SetValue(ClsCloudConfigKey.URL_COMMANDS, ClsServidorCloud.PREFIXO_PADRAO + "commands", conexao);
+				var cloud = new ClsCloud(config, new ClsSyncQueryRepository(), new ClsSyncFotoRepository());
+
+				// The activation after its backup (ClsCloud.AtivarCloud past the licence check): the file goes to the
+				// storage, the server takes it and, asked by the polling, reports it restored.
+				var backup = Path.Combine(Path.GetTempPath(), "ativacao_" + Guid.NewGuid().ToString("N") + ".backup");
+				File.WriteAllText(backup, "COPY produto (id_produto) FROM stdin;");
+				cloud.RealizaUploadArquivoS3(backup, Path.GetFileName(backup), null, conexao);
+				Assert.True(nuvem.Armazenamento.Existe(ClsServidorCloud.BUCKET_BACKUP, Path.GetFileName(backup)));
+				Assert.Equal(EnumStatusCloud.Aguardando_Processamento, config.GetStatusCargaCloud(conexao));
+				cloud.VerificaCargaInicial(conexao);
+				Assert.Equal(EnumStatusCloud.Concluido, config.GetStatusCargaCloud(conexao));
+				Assert.Null(config.GetIdAtivacaoCloud(conexao));
+				Assert.False(File.Exists(backup));
+				// a file the storage does not hold is refused by the server
+				Assert.ThrowsAny<Exception>(() => cloud.NotificarAPIArquivoDisponibilizadoS3("outro.backup", conexao));
+				Assert.Equal(EnumStatusCloud.ErroAoNotificarAPICloud, config.GetStatusCargaCloud(conexao));
+
+				// The polling's command sync: the queued SQL goes encrypted and leaves the queue.
+				_banco.Consultar("INSERT INTO sync.sync_query (query) VALUES ('UPDATE produto SET preco_venda = 9.90 WHERE id_produto = 1;') RETURNING 0");
+				var comandos = new ClsSyncQueryService(new ClsSyncQueryRepository(), new ClsHttpClientService(config, new RestSharp.RestClient()));
+				comandos.SincronizarDados(conexao);
+				var enviado = (string)nuvem.Comandos.Single()["CommandSql"];
+				Assert.DoesNotContain("UPDATE", enviado);
+				Assert.Equal("UPDATE produto SET preco_venda = 9.90 WHERE id_produto = 1;", new global::LinkConfig.Crypt { Key = config.Chave }.Decrypt(enviado));
+				Assert.Equal(0L, _banco.Consultar("SELECT count(*) FROM sync.sync_query"));
+
+				// The photo sync: a product photo goes to the storage, and the restore reads it back from there.
+				string jpeg;
+				using (var imagem = new System.Drawing.Bitmap(6, 6))
+				using (var memoria = new MemoryStream())
+				{
+					imagem.Save(memoria, System.Drawing.Imaging.ImageFormat.Jpeg);
+					jpeg = BitConverter.ToString(memoria.ToArray()).Replace("-", "");
+				}
+				var foto = _banco.Consultar("INSERT INTO produto_foto (formato, foto) VALUES ('jpg', decode('" + jpeg + "', 'hex')) RETURNING id_produto_foto");
+				_banco.Consultar("INSERT INTO sync.sync_foto (id_foto, operacao) VALUES (" + foto + ", 'INSERT') RETURNING 0");
+				new ClsSyncFotoService(new ClsSyncFotoRepository()).SincronizarFotos(conexao);
+				var chave = ClsServidorCloud.BUCKET_FOTOS + "/produto_foto/" + config.IdClienteLicenca + "/produto_foto_" + foto + ".jpg";
+				Assert.True(nuvem.Armazenamento.Objetos.ContainsKey(chave));
+				Assert.Equal(jpeg, BitConverter.ToString(new global::JalneRo.Padroes.S3.ClsAmazonS3().BaixarArquivoBytes(ClsServidorCloud.BUCKET_FOTOS,
+					chave.Substring(ClsServidorCloud.BUCKET_FOTOS.Length + 1))).Replace("-", ""));
+				Assert.Equal(0L, _banco.Consultar("SELECT count(*) FROM sync.sync_foto"));
+			}
+		}
+
+		[Fact]
+		public void PagamentoIntegrado_POSVinculadoPeloCodigoRecebeOPagamentoPeloHubEOPaga()
+		{
+			using (new Tests.Stubs.ServidorLocal("PagamentoIntegrado", new Uri("https://127.0.24.4:443")))
+			{
+				const string hub = "https://pagamentointegradoapi.example/";
+				Func<string, string, string> post = (caminho, json) =>
+				{
+					var cliente = new WebClient { Encoding = System.Text.Encoding.UTF8 };
+					cliente.Headers[HttpRequestHeader.ContentType] = "application/json";
+					return cliente.UploadString(hub + caminho, json);
+				};
+				// The POS app asks for a code, which the Pagamento Integrado screen pairs.
+				var codigo = (string)JObject.Parse(post("pos/codigo", "{\"serial\": \"POS-77\", \"nome\": \"POS Caixa\"}"))["codigoVinculacao"];
+				// (as ClsConfigPagamentoIntegrado.VincularPOS does; its settings live in the station's local database)
+				var serial = Guid.NewGuid().ToString();
+				using (var pagamentoHub = new ClsPagamentoHub(serial))
+				{
+					Func<string, ClsVinculacaoHubDto> vinculacao = c => new ClsVinculacaoHubDto(new ClsClienteHubDto(7, pagamentoHub.UserId, "Caixa teste",
+						ClsDadosEmpresa.GetInstancia().CPFCNPJSemFormatacao, "Loja teste", serial, new ClsPDVHubDto("Link", "1")), c);
+					Assert.Contains("inválido", Assert.ThrowsAny<Exception>(() => pagamentoHub.VincularPOSAsync(vinculacao("000000")).GetAwaiter().GetResult()).Message);
+					Assert.Equal("POS-77", pagamentoHub.VincularPOSAsync(vinculacao(codigo)).GetAwaiter().GetResult().Serial);
+
+					// The till's payment goes to the POS through the hub and comes back paid.
+					var status = new List<string>();
+					var pagamento = pagamentoHub.SolicitarPagamentoAsync(new ClsPagamentoHubDto("POS-77", serial, pagamentoHub.GetConnectionId().Result, 35.50m,
+						(int)EnumFormaPagamentoHub.CartaoDebito, "NEG-1", 1, new ClsPDVHubDto("Link", "1"), EnumTipoParcelamentoHub.AVista), s => status.Add(s.Mensagem), a => { });
+					JArray pendentes = null;
+					for (int i = 0; i < 50 && (pendentes == null || pendentes.Count == 0); i++, System.Threading.Thread.Sleep(200))
+						pendentes = JArray.Parse(new WebClient().DownloadString(hub + "pos/POS-77/pagamentos"));
+					Assert.Equal(35.50m, (decimal)pendentes.Single()["valor"]);
+					post("pos/pagamentos/" + (string)pendentes.Single()["id"] + "/pagar", "{\"bandeira\": 2}");
+					var transacao = pagamento.GetAwaiter().GetResult();
+					Assert.Equal("NEG-1", transacao.CodigoExterno);
+					Assert.Equal(35.50m, transacao.Valor);
+					Assert.Contains(status, s => s.Contains("POS Caixa"));
+					Assert.NotNull(pagamentoHub.SolicitarExclusaoPagamentoAsync(transacao, s => { }, a => { }).GetAwaiter().GetResult().DataHoraCancelada);
+					// a payment to a POS that is not paired is refused
+					Assert.Contains("não vinculado", Assert.ThrowsAny<Exception>(() => pagamentoHub.SolicitarPagamentoAsync(new ClsPagamentoHubDto("POS-99", serial,
+						pagamentoHub.GetConnectionId().Result, 10m, (int)EnumFormaPagamentoHub.CartaoCredito, "NEG-2", 1, new ClsPDVHubDto("Link", "1"), EnumTipoParcelamentoHub.AVista),
+						s => { }, a => { }).GetAwaiter().GetResult()).Message);
+				}
+			}
+		}
+
+		[Fact]
+		public void LojasOnline_PedidoEImportadoUmaVezEConfirmadoEOProdutoEnviadoEAtualizado()
+		{
+			using (var plug4Market = new ClsServidorPlug4Market())
+			{
+				plug4Market.Iniciar();
+				// the token the portal gives the store (ClsPlug4MarketHttpClient.Autenticar)
+				ClsConfigKeyValue.SetValue("access_token_plug4market", ClsServidorPlug4Market.TOKEN_PADRAO, null);
+				Assert.Contains(ClsPlug4MarketSalesChannelResource.GetAll().Data, c => c.Name == "Mercado Livre");
+
+				// A product of the online stores goes to them by its SKU, and a second sync updates it.
+				var marca = _banco.Consultar("INSERT INTO marca (descricao) VALUES ('Marca Online') RETURNING id_marca");
+				var produto = _banco.Consultar("INSERT INTO produto (descricao, id_marca, preco_venda, qtd_estoque) VALUES ('Feijão Online', " + marca + ", 8.49, 30) RETURNING id_produto");
+				var canal = _banco.Consultar("INSERT INTO lojas_online_canal_venda (id_lojas_online_canal_venda, nome) VALUES (2, 'Loja virtual') RETURNING id_lojas_online_canal_venda");
+				var vinculo = _banco.Consultar("INSERT INTO lojas_online_produto (id_produto) VALUES (" + produto + ") RETURNING id_lojas_online_produto");
+				_banco.Consultar("INSERT INTO lojas_online_canal_venda (id_lojas_online_canal_venda, nome) VALUES (7, 'Mercado Livre') RETURNING 0");
+				_banco.Consultar("INSERT INTO lojas_online_produto_canal_venda (id_lojas_online_canal_venda, id_lojas_online_produto) VALUES (" + canal + ", " + vinculo + "), (7, " + vinculo + ") RETURNING 0");
+				ClsPlug4MarketProductResource.SincronizarProdutos();
+				var enviado = plug4Market.Produtos[produto.ToString()];
+				Assert.Equal("Feijão Online", (string)enviado["name"]);
+				Assert.Equal(8.49m, (decimal)enviado["price"]);
+				Assert.Equal(2, (int)enviado["salesChannels"].Single()["id"]);
+				// the Mercado Livre channel goes as its announcement, whose id the product keeps
+				Assert.Equal((string)plug4Market.Anuncios.Single()["announcementId"], _banco.Consultar("SELECT announcement_id FROM lojas_online_produto WHERE id_produto = " + produto));
+				_banco.Consultar("UPDATE produto SET preco_venda = 9.29 WHERE id_produto = " + produto + " RETURNING 0");
+				ClsPlug4MarketProductResource.SincronizarProdutos();
+				Assert.Equal(9.29m, (decimal)plug4Market.Produtos[produto.ToString()]["price"]);
+
+				var pedido = new JObject
+				{
+					["saleChannel"] = 2, ["totalAmount"] = 49.80m, ["note"] = "Entregar à tarde",
+					["orderItems"] = new JArray(new JObject { ["sku"] = "ARROZ5", ["name"] = "Arroz 5 kg", ["quantity"] = 2, ["price"] = 24.90m })
+				};
+				var idExterno = (string)JObject.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.UploadString(ClsServidorPlug4Market.PREFIXO_PADRAO + "loja/pedidos", pedido.ToString()))["id"];
+				// the polling reports each imported order to analytics on a thread of its own, which reads through the
+				// program's shared connection: the test lets it end before the next test takes that connection
+				ClsBDPostgreSQL.UsingNewConnectionEmRede(conexao => new ClsPlug4MarketPolling().ExecutarPolling(conexao));
+				System.Threading.Thread.Sleep(3000);
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM lojas_online_pedido WHERE id_externo = '" + idExterno + "'"));
+				Assert.Contains("Entregar à tarde", (string)_banco.Consultar("SELECT metadata FROM lojas_online_pedido WHERE id_externo = '" + idExterno + "'"));
+				Assert.Equal(idExterno, (string)plug4Market.Pedidos.Single()["storeOrderId"]);
+				// confirmed, so the next polling imports nothing again; a wrong token is refused
+				ClsBDPostgreSQL.UsingNewConnectionEmRede(conexao => new ClsPlug4MarketPolling().ExecutarPolling(conexao));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM lojas_online_pedido"));
+				Assert.Equal(401, (int)((HttpWebResponse)Assert.Throws<WebException>(() => new WebClient().DownloadString(ClsServidorPlug4Market.PREFIXO_PADRAO + "orders")).Response).StatusCode);
+			}
+		}
+
+		[Fact]
+		public void AppEntregador_EntregadorVinculadoAoAplicativoGuardaAVinculacaoEEntraNoPolling()
+		{
+			// the pairing id the courier app's pairing gives (ClsEntregador.VincularAppDoEntregador), kept with the courier
+			var vinculacao = Guid.NewGuid();
+			var entregador = new global::JalneRo.Cadastros.Entregador.ClsEntregador { Nome = "João Motoboy", ConectaEntregadorHabilitado = true, ConectaEntregadorIdVinculacao = vinculacao };
+			entregador.Save();
+			Assert.Equal(vinculacao, global::JalneRo.Cadastros.Entregador.ClsEntregador.GetById(entregador.Id).ConectaEntregadorIdVinculacao);
+			Assert.Contains(global::JalneRo.Cadastros.Entregador.ClsEntregador.EntregadoresParaPolling(), e => e.Id == entregador.Id);
 		}
 	}
 }
