@@ -62,9 +62,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
                     // would produce invalid SQL.
                     cmd.CommandText += @" WHERE id_prod_subgrupo = @id_prod_subgrupo ;";
 
-                    // The parameter name carries a trailing space that does not appear in the SQL
-                    // text; Npgsql's handling of it decides whether the id binds.
-                    cmd.Parameters.AddWithValue("@id_prod_subgrupo ", Id);
+                    cmd.Parameters.AddWithValue("@id_prod_subgrupo", Id);
                 }
                 else
                     cmd.CommandText += @" WHERE id_prod_subgrupo  IN
