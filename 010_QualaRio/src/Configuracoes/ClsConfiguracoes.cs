@@ -571,8 +571,8 @@ namespace QualaRio.Configuracoes
                                                    (EnumTipoLayoutBoleto)dr.GetInt32(dr.GetOrdinal("tipo_layout")),
                                                    pTabelas);
                 }
-                dr.Close();
             }
+            dr.Close();
             return retorno;
         }
         public static string GetUrlInternetBank(ClsTables pTabelas)
@@ -585,9 +585,8 @@ namespace QualaRio.Configuracoes
             if (dr.Read())
             {
                 retorno = dr.IsDBNull(dr.GetOrdinal("url_internet_bank")) ? "" : dr.GetString(dr.GetOrdinal("url_internet_bank"));
-                dr.Close();
             }
-            else throw new Exception("Url do Internet Bank não cadastrada.");
+            dr.Close();
             if (retorno == "") throw new Exception("Url do Internet Bank não cadastrada.");
             return retorno;
         }
