@@ -58,6 +58,8 @@ namespace QualaRio.Boleto.Comando
             bdsComando.DataSource = new ClsComando(null, null);
             ((ClsComando)bdsComando.Current).Boleto = pBoleto;
             bdsInstrucoes.DataSource = ClsInstrucao.Get();
+            // The combo shows the first instruction, so the command takes it until another is chosen.
+            ((ClsComando)bdsComando.Current).Instrucao = (ClsInstrucao)bdsInstrucoes.Current;
             bdsComando.ResetBindings(false);
             // The slip is fixed for this form, so the search cannot replace it.
             uscBuscaBoleto.ReadOnly_User = true;
@@ -98,6 +100,8 @@ namespace QualaRio.Boleto.Comando
         {
             ((ClsComando)bdsComando.Current).Boleto = ClsBoletoFull.Get((ClsBoleto)sender, this.tabelas);
             bdsInstrucoes.DataSource = ClsInstrucao.Get();
+            // The combo shows the first instruction, so the command takes it until another is chosen.
+            ((ClsComando)bdsComando.Current).Instrucao = (ClsInstrucao)bdsInstrucoes.Current;
             bdsComando.ResetBindings(false);
         }
         private void uscBuscaBoleto_Limpar_User(object sender, EventArgs e)
