@@ -87,5 +87,19 @@ namespace Tests.JalneRo
 			}
 			Assert.Throws<Exception>(() => global::JalneRo.Relatorios.Fiscal.ExportarXML.ClsExportarXML.ExportarXML(new global::FenvoVex.ClsPeriodo(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30)), null, pasta));
 		}
+
+		/// <summary>A vehicle saved from its screen with no internal code gets the next one from the database, and the MDF-e's
+		/// vehicle search, which reads the code as text, lists it.</summary>
+		[Fact]
+		public void VeiculoSemCodigoRecebeCodigoEApareceNaBusca()
+		{
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			var veiculo = new global::GarriLor.Cadastros.Veiculo.ClsVeiculo { Placa = "TST-9876", UF = global::GarriLor.Padroes.ClsUF.Get(53, "").First() };
+			veiculo.Save();
+			var achado = Assert.Single(global::GarriLor.Cadastros.Veiculo.ClsVeiculo.Get(null, "TST-9876"));
+			Assert.False(string.IsNullOrEmpty(achado.CodigoInterno));
+			Assert.Equal(veiculo.GetId(), achado.GetId());
+		}
 	}
 }

@@ -2009,7 +2009,7 @@ CREATE TABLE veiculo (
 	capacidade_kg numeric,
 	capacidade_m3 numeric,
 	codigo_estado integer,
-	codigo_interno text,
+	codigo_interno text DEFAULT (fnc_get_next_codigo('veiculo', 'codigo_interno'))::text,
 	id_transportadora bigint,
 	inativo boolean DEFAULT false,
 	placa text,
