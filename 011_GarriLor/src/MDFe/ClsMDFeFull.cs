@@ -1885,7 +1885,7 @@ namespace GarriLor.MDFe
             if (this.Ambiente == null)
                 cmd.Parameters.Add("@ambiente", NpgsqlDbType.Integer);
             else
-                cmd.Parameters.Add("@ambiente", NpgsqlDbType.Integer).Value = this.Ambiente;
+                cmd.Parameters.Add("@ambiente", NpgsqlDbType.Integer).Value = (int)this.Ambiente;
             cmd.Parameters.Add("@serie", NpgsqlDbType.Integer).Value = this.Serie;
             cmd.Parameters.Add("@situacao", NpgsqlDbType.Text).Value = this.Situacao.ToString();
             cmd.Parameters.Add("@data_hora_emissao", NpgsqlDbType.TimestampTZ).Value = this.DataHoraEmissao;
@@ -1997,7 +1997,7 @@ namespace GarriLor.MDFe
             if (this.Ambiente == null)
                 cmd.Parameters.Add("@ambiente", NpgsqlDbType.Integer);
             else
-                cmd.Parameters.Add("@ambiente", NpgsqlDbType.Integer).Value = pMDFe.Ambiente;
+                cmd.Parameters.Add("@ambiente", NpgsqlDbType.Integer).Value = (int)pMDFe.Ambiente;
             cmd.Parameters.Add("@serie", NpgsqlDbType.Integer).Value = pMDFe.Serie;
             cmd.Parameters.Add("@numero_mdfe", NpgsqlDbType.Integer).Value = pMDFe.NumeroMDFe;
             cmd.Parameters.Add("@situacao", NpgsqlDbType.Varchar).Value = pMDFe.Situacao.ToString();

@@ -172,7 +172,7 @@ namespace GarriLor.MDFe.ProdutoPredominante
             // The enum value is sent as an integer. Get casts the tipo_carga column straight back
             // to EnumTipoCarga, so the numeric values of the enum members must stay stable for
             // stored rows to keep their meaning.
-            comando.Parameters.Add("@tipo_carga", NpgsqlTypes.NpgsqlDbType.Integer).Value = MdfeTipoCargaProdutoPredominante;
+            comando.Parameters.Add("@tipo_carga", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)MdfeTipoCargaProdutoPredominante;
             // Empty strings are sent as SQL NULL, so a value saved as "" is loaded back by Get as
             // null. The same mapping applies to every text parameter below.
             comando.Parameters.Add("@produto_predominante", NpgsqlTypes.NpgsqlDbType.Text).Value = string.IsNullOrEmpty(ProdutoPredominante) ? (object)null : ProdutoPredominante;
@@ -237,7 +237,7 @@ namespace GarriLor.MDFe.ProdutoPredominante
             // rewrites every row that belongs to this manifest. The row id is never sent and never
             // changes.
             comando.Parameters.Add("@id_fisc_mdfe", NpgsqlTypes.NpgsqlDbType.Bigint).Value = FiscMdfe.GetId();
-            comando.Parameters.Add("@tipo_carga", NpgsqlTypes.NpgsqlDbType.Integer).Value = MdfeTipoCargaProdutoPredominante;
+            comando.Parameters.Add("@tipo_carga", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)MdfeTipoCargaProdutoPredominante;
             comando.Parameters.Add("@produto_predominante", NpgsqlTypes.NpgsqlDbType.Text).Value = string.IsNullOrEmpty(ProdutoPredominante) ? (object)null : ProdutoPredominante;
             comando.Parameters.Add("@cean", NpgsqlTypes.NpgsqlDbType.Text).Value = string.IsNullOrEmpty(Cean) ? (object)null : Cean;
             comando.Parameters.Add("@cod_ncm", NpgsqlTypes.NpgsqlDbType.Text).Value = string.IsNullOrEmpty(CodNcm) ? (object)null : CodNcm;

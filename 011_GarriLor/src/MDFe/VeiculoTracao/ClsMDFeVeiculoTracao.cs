@@ -145,7 +145,7 @@ namespace GarriLor.MDFe.VeiculoTracao
 
             cmd.Parameters.Add("@id_veiculo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = Veiculo.GetId();
             cmd.Parameters.Add("@id_fisc_mdfe", NpgsqlTypes.NpgsqlDbType.Bigint).Value = GetOwner().GetId();
-            cmd.Parameters.Add("@inf_contratante", NpgsqlTypes.NpgsqlDbType.Bigint).Value = InfContratante;
+            cmd.Parameters.Add("@inf_contratante", NpgsqlTypes.NpgsqlDbType.Bigint).Value = (long)InfContratante;
             cmd.Parameters.Add("@doc_inf_contratante",NpgsqlTypes.NpgsqlDbType.Char).Value = DocInfContratante;
 
             try
