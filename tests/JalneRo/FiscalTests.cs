@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Relatorios.Fiscal.Sintegra;
+using JalneRo.Relatorios.Fiscal.Sped;
 using Tests.Schema;
 using Xunit;
 
@@ -36,6 +37,37 @@ namespace Tests.JalneRo
 				.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 			Assert.Equal(new[] { "10", "11", "90" }, linhas.Select(l => l.Substring(0, 2)));
 			Assert.Contains("20261101", linhas[0]);
+		}
+
+		/// <summary>SPED Contribuições of a month for a company of the default non-cumulative incidence whose method of
+		/// appropriating common credits was never chosen (the company screen stores null): 0110 leaves that field empty.</summary>
+		[Fact]
+		public void SpedContribuicoesSemMetodoDeApropriacaoEscolhido()
+		{
+			_banco.Consultar("UPDATE dados_empresa SET incidencia_tributaria = 1, metodo_apropriacao_creditos_comuns = NULL, id_cidade = COALESCE(id_cidade, (SELECT min(id_cidade) FROM cidade)) RETURNING 0");
+			_banco.Consultar("UPDATE dados_empresa_contabilista SET nome = 'Contador', cpf = '52998224725', crc = 'MG012345O0' RETURNING 0");
+			_banco.Consultar("WITH n AS (INSERT INTO natureza_operacao (cfop, descricao) VALUES (5102, 'Venda'), (5405, 'Venda ST') RETURNING id_natureza_operacao, cfop) "
+				+ "INSERT INTO config_cfop (id_natureza_operacao, tipo) SELECT id_natureza_operacao, CASE cfop WHEN 5102 THEN 1 ELSE 2 END FROM n RETURNING 0");
+			ClsDadosEmpresa.Destruct();
+			global::JalneRo.Administrativo.Parametrizacoes.ConfigFiscal.ClsConfigFiscal.Destruct();
+			// The program's NF-e and NFS-e frameworks, as the Sintegra test sets them (the month's documents are read through them).
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<global::GarvoTro.Migrations.Services.INFSeMigrationService>().AtualizarBD();
+			var tabelas = typeof(ClsSpedTabelas).GetField("_instancia", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+			tabelas.SetValue(null, null);
+			// The SPED tables' replacement, downloaded and imported as the company screen does (the layout version of 0000).
+			string pasta = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(typeof(FiscalTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "stubs", "SpedTabelas"));
+			ClsBancoDadosFixture.Executar(_banco.Database, System.IO.File.ReadAllText(System.IO.Path.Combine(pasta, "sped_tabela.sql")).Replace(":'pasta'", "'" + pasta + "'"));
+			ClsDadosEmpresa.GetInstancia().AtualizarTabelasSped();
+			var sped = new ClsSped(new System.Windows.Forms.Form(), pReducoes => { });
+			sped.NotificacaoGeracaoArquivo += (pMensagem, pTipo) => { };
+			string arquivo;
+			// The tables read here are let go, so a later test's import reads its own rows.
+			try { arquivo = sped.GerarSpedContribuicoes(new global::FenvoVex.ClsPeriodo(new DateTime(2026, 11, 1), new DateTime(2026, 11, 30)), new ClsSpedContribuicoesParametros()); }
+			finally { tabelas.SetValue(null, null); }
+			Assert.Contains("|0110|1||", arquivo);
 		}
 
 		/// <summary>An NF-e as the screen stores it comes back from its search with its access key and payment, and a second

@@ -355,10 +355,10 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
             AdicionarRegistro("0110");
             AdicionarValor((int)pParametros.IndicadorIncidenciaTributaria);
-            if (pParametros.HabilitarMetodoApropriacaoCredito && pParametros.MetodoApropriacaoCredito != EnumSpedMetodoApropriacaoCreditosComuns.NaoSelecionado) AdicionarValor((int)pParametros.MetodoApropriacaoCredito);
+            if (pParametros.HabilitarMetodoApropriacaoCredito && (pParametros.MetodoApropriacaoCredito ?? EnumSpedMetodoApropriacaoCreditosComuns.NaoSelecionado) != EnumSpedMetodoApropriacaoCreditosComuns.NaoSelecionado) AdicionarValor((int)pParametros.MetodoApropriacaoCredito);
             else AdicionarValor();
             AdicionarValor((int)pParametros.TipoContribuicaoApurada);
-            if (pParametros.HabilitarCriterioEscrituracaoApuracaoLucroPresumido && pParametros.CriterioEscrituracaoApuracaoLucroPresumido != EnumSpedCriterioEscrituracaoApuracaoLucroPresumido.NaoSelecionado) AdicionarValor((int)pParametros.CriterioEscrituracaoApuracaoLucroPresumido);
+            if (pParametros.HabilitarCriterioEscrituracaoApuracaoLucroPresumido && (pParametros.CriterioEscrituracaoApuracaoLucroPresumido ?? EnumSpedCriterioEscrituracaoApuracaoLucroPresumido.NaoSelecionado) != EnumSpedCriterioEscrituracaoApuracaoLucroPresumido.NaoSelecionado) AdicionarValor((int)pParametros.CriterioEscrituracaoApuracaoLucroPresumido);
             else AdicionarValor();
             AdicionarFinalLinha();
             AdicionarRegistro("0140");
@@ -496,6 +496,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
                 AdicionarFinalLinha();
             }
+            rs.Close();
 
             AdicionarRegistro("0990");
             // The +1 counts this 0990 line, which is not yet in _qtdLinhas when the value is
