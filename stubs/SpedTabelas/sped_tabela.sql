@@ -9,7 +9,7 @@
 DELETE FROM sped_tabela_registro WHERE id_sped_tabela IN (SELECT id_sped_tabela FROM sped_tabela WHERE tabela IN (1, 2, 3, 4));
 DELETE FROM sped_tabela WHERE tabela IN (1, 2, 3, 4);
 INSERT INTO sped_tabela (uf, id_pacote, id_tabela, tabela, versao_arquivo, link_arquivo)
-VALUES ('SPED', 'FISCAL', 'VersaoLeiaute', 1, '0', 'file://' || :'pasta' || '/SPEDFISCAL_VersaoLeiaute.txt');
+VALUES ('UF', 'SPEDFISCAL_', 'VersaoLeiaute', 1, '0', 'file://' || :'pasta' || '/SPEDFISCAL_VersaoLeiaute.txt');
 INSERT INTO sped_tabela (uf, id_pacote, id_tabela, tabela, versao_arquivo, link_arquivo)
 VALUES ('UF', 'SPEDPISCOFINS_', 'VersaoLeiaute', 2, '0', 'file://' || :'pasta' || '/SPEDPISCOFINS_VersaoLeiaute.txt'),
 	('UF', 'SPEDPISCOFINS_', 'CodigoBaseCalculoCredito', 3, '0', 'file://' || :'pasta' || '/SPEDPISCOFINS_CodigoBaseCalculoCredito.txt'),
