@@ -224,6 +224,7 @@ namespace Tests.JalneRo
 		public void MovimentacaoDeEstoqueNomeiaOTipo()
 		{
 			var dia = new ClsPeriodo(new DateTime(1991, 1, 1), new DateTime(1991, 1, 1, 23, 59, 0));
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // loaded at login in the program, before any report reads products through it
 			Assert.All(global::JalneRo.Relatorios.Estoque.ProdutoMovimentacao.ClsRelProdutoMovimentacaoItem.Get(dia, new List<global::JalneRo.Cadastros.Produto.ClsProduto>()),
 				item => Assert.False(string.IsNullOrEmpty(item.TipoMovimento)));
 		}
