@@ -258,6 +258,31 @@ namespace Tests.JalneRo
 			Assert.Equal(20m, Assert.Single(contas).Valor);
 		}
 
+		/// <summary>A conditional order sent to a customer and partly returned: its settlement screen lists what the customer still holds
+		/// (the items' reader met the order lookup on the shared connection, and the order view had no 'finalizado').</summary>
+		[Fact]
+		public void PedidoCondicional_RetornoParcial_FicaNoClienteOSaldo()
+		{
+			var cliente = new global::JalneRo.Cadastros.Cliente.ClsClienteFull { Nome = "T2 Condicional " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = global::JalneRo.Cadastros.Cidade.ClsCidade.Get(4314902) };
+			cliente.Save();
+			ClsDados.GetInstancia().ExecutaUpdateByMovimentacaoCliente(); // as the customers' polling does
+			var pedido = new global::JalneRo.Comercial.PedidoCondicional.ClsPedidoCondicionalFull { Cliente = cliente, Usuario = (ClsUsuario)ClsConfig.Usuario, Vendedor = (ClsUsuario)ClsConfig.Usuario, DataHora = DateTime.Now };
+			var produto = Produto(30m);
+			pedido.Itens.Add(new global::JalneRo.Comercial.PedidoCondicional.ClsPedidoCondicionalItem(0, pedido, produto, new global::FenvoVex.ClsDecimal(5, 0), new global::FenvoVex.ClsDecimal(0, 0), new global::FenvoVex.ClsDecimal(0, 0)));
+			pedido.Save();
+
+			var acerto = new global::JalneRo.Comercial.PedidoCondicional.Adm.ClsAdmPedidosCondicionais { Cliente = cliente };
+			acerto.BuscarItensPendentes();
+			Assert.Equal(5m, Assert.Single(acerto.ItensPendentes).QtdNoCliente);
+			acerto.ItensPendentes.Single().QtdRetornar = 3;
+			acerto.GerarRetorno().Save();
+
+			acerto = new global::JalneRo.Comercial.PedidoCondicional.Adm.ClsAdmPedidosCondicionais { Cliente = cliente };
+			acerto.BuscarItensPendentes();
+			Assert.Equal(2m, Assert.Single(acerto.ItensPendentes).QtdNoCliente);
+			Assert.False(global::JalneRo.Comercial.PedidoCondicional.ClsPedidoCondicional.Get(null, null, cliente).Single().Finalizado);
+		}
+
 		/// <summary>A service order saved with the seeded settings: the user who saves it is the one logged in (the seed named no way to identify him, and the save stopped).</summary>
 		[Fact]
 		public void ConfigOS_Semeada_AutenticaOUsuarioLogado()

@@ -5544,9 +5544,6 @@ CREATE VIEW vw_movimentacao_estoque_item AS
 		NULL::text AS detalhe
 	FROM vw_movimentacao_estoque_item_com_valor;
 
-CREATE VIEW vw_pedido_condicional AS
-	SELECT * FROM pedido_condicional;
-
 CREATE VIEW vw_pedido_condicional_item AS
 	SELECT i.id_pedido_condicional_item, i.id_pedido_condicional, i.id_produto, i.qtd_condicional, x.qtd_total_retorno, x.qtd_total_venda,
 		i.qtd_condicional - x.qtd_total_retorno - x.qtd_total_venda AS qtd_no_cliente,
@@ -5556,6 +5553,11 @@ CREATE VIEW vw_pedido_condicional_item AS
 		COALESCE((SELECT SUM(r.qtd_retorno) FROM pedido_condicional_retorno_item r WHERE r.id_pedido_condicional_item = i.id_pedido_condicional_item), 0) AS qtd_total_retorno,
 		COALESCE((SELECT SUM(v.qtd) FROM negociacao_item_vendido v JOIN caixa c ON c.id_negociacao = v.id_negociacao AND NOT COALESCE(c.inativo, false)
 			WHERE v.id_pedido_condicional_item = i.id_pedido_condicional_item), 0) AS qtd_total_venda) x;
+
+-- An order is finished once none of its items is still with the customer (the conditional orders' search reads it).
+CREATE VIEW vw_pedido_condicional AS
+	SELECT p.*, NOT EXISTS (SELECT 1 FROM vw_pedido_condicional_item i WHERE i.id_pedido_condicional = p.id_pedido_condicional AND NOT i.finalizado) AS finalizado
+	FROM pedido_condicional p;
 
 -- Items of finished (not cancelled) sales. The reports join it with USING (id_negociacao), (id_caixa) and (id_os_servico),
 -- then negociacao/usuario/os by USING, so it carries no id_usuario, id_cliente, id_os_equipamento_item or id_os.

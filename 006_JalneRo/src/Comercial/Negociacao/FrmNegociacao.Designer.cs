@@ -33,6 +33,7 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmCancelar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmBuscar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmPreVendas = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmPedidosCondicionais = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmAbrirCaixa = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmSangria = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmSuprimento = new FenvoVex.Componentes.ToolStripMenuItemDefault();
@@ -117,7 +118,7 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // mnsNegociacao
             // 
-            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmMenuFiscal });
+            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmMenuFiscal });
             this.mnsNegociacao.Name = "mnsNegociacao";
             // 
             // tsmFinalizar
@@ -146,6 +147,13 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmPreVendas.Text = "Pré-vendas";
             this.tsmPreVendas.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.tsmPreVendas.Click += new System.EventHandler(this.tsmPreVendas_Click);
+            // 
+            // tsmPedidosCondicionais
+            // 
+            this.tsmPedidosCondicionais.Name = "tsmPedidosCondicionais";
+            this.tsmPedidosCondicionais.Text = "Pedidos condicionais";
+            this.tsmPedidosCondicionais.ShortcutKeys = System.Windows.Forms.Keys.F4;
+            this.tsmPedidosCondicionais.Click += new System.EventHandler(this.tsmPedidosCondicionais_Click);
             // 
             // tsmAbrirCaixa
             // 
@@ -263,6 +271,7 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCancelar;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmBuscar;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmPreVendas;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmPedidosCondicionais;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmAbrirCaixa;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSangria;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSuprimento;

@@ -14,6 +14,7 @@ using JalneRo.ImpressoraFiscal.MenuFiscal;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Padroes.Componentes.PDV;
+using JalneRo.Comercial.PedidoCondicional.Adm;
 using FenvoVex.Mensagem;
 
 namespace JalneRo.Comercial.Negociacao
@@ -23,7 +24,7 @@ namespace JalneRo.Comercial.Negociacao
     /// (ClsNegociacaoDisplay), chosen by the TipoNegociacaoDisplay it is opened with; the form
     /// keeps the negotiation being edited and the state of the screen.
     /// </summary>
-    public partial class FrmNegociacao : JalneRo.Padroes.FrmDefault, INegociacaoHandler, UserControlBuscaPDV.IUserControlBuscaCallBack
+    public partial class FrmNegociacao : JalneRo.Padroes.FrmDefault, INegociacaoHandler, UserControlBuscaPDV.IUserControlBuscaCallBack, IFrmAdmPedidosCondicionaisVendaHandler
     {
         #region Enums
         public enum Corners { None = 0, NorthWest = 2, NorthEast = 4, SouthEast = 8, SouthWest = 16, All = 30, North = 6, South = 24, East = 12, West = 18 }
@@ -74,6 +75,7 @@ namespace JalneRo.Comercial.Negociacao
             foreach (ToolStripItem item in new ToolStripItem[] { tsmPreVendas, tsmAbrirCaixa, tsmSangria, tsmSuprimento, tsmFecharCaixa })
                 item.Visible = caixa;
             tsmMenuFiscal.Visible = _display.ExibirMenuFiscal;
+            tsmPedidosCondicionais.Visible = !ClsConfigNegociacao.GetInstancia().DesabilitarPedidoCondicional;
         }
 
         /// <summary>
@@ -275,6 +277,25 @@ namespace JalneRo.Comercial.Negociacao
         private void tsmCancelar_Click(object sender, EventArgs e) => Executar(() => { if (_estadoAtual != EstadoNegociacaoForm.Inativo) CancelarNegociacao(); });
         private void tsmBuscar_Click(object sender, EventArgs e) => Executar(() => _display.Buscar());
         private void tsmPreVendas_Click(object sender, EventArgs e) => Executar(ShowPreVendasPendentes);
+        private void tsmPedidosCondicionais_Click(object sender, EventArgs e) => Executar(() => new FrmAdmPedidosCondicionais(this).ShowDialog(this));
+
+        /// <summary>
+        /// The quantities the customer keeps from the conditional orders (their settlement screen)
+        /// are sold in this negotiation, to that customer.
+        /// </summary>
+        void IFrmAdmPedidosCondicionaisVendaHandler.Vender(ClsAdmPedidosCondicionais pAdmPedidosCondicionais, FrmAdmPedidosCondicionais pFrmAdmPedidosCondicionais)
+        {
+            if (_estadoAtual == EstadoNegociacaoForm.Inativo)
+            {
+                _display.IniciarNegociacao();
+                EstadoNovo();
+            }
+            _negociacaoAtual.Cliente = ClsClienteFull.GetByCliente(pAdmPedidosCondicionais.Cliente);
+            foreach (var item in pAdmPedidosCondicionais.ItensPendentes.FindAll(it => it.QtdVender > 0))
+                _display.AddNewItemVendido(new ClsNegociacaoItemVendido(_negociacaoAtual, item));
+            AtualizaAposInsertItem();
+        }
+
         private void tsmAbrirCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmAberturaCaixa().ShowDialog(this));
         private void tsmSangria_Click(object sender, EventArgs e) => Executar(() => new FrmSangria().ShowDialog(this));
         private void tsmSuprimento_Click(object sender, EventArgs e) => Executar(() => new FrmSuprimento().ShowDialog(this));

@@ -333,23 +333,35 @@ namespace JalneRo.Comercial.PedidoCondicional
             {
                 dataReader = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(sqlCommand);
 
+                // The rows are read first and the reader closed: the product lookups below run on
+                // the same shared connection.
+                var linhas = new List<(long idItem, long idPedido, long idProduto, decimal qtd, decimal qtdRetorno, decimal qtdVenda)>();
                 while (dataReader.Read())
+                    linhas.Add((dataReader.GetInt64(dataReader.GetOrdinal("id_pedido_condicional_item")),
+                                dataReader.GetInt64(dataReader.GetOrdinal("id_pedido_condicional")),
+                                dataReader.GetInt64(dataReader.GetOrdinal("id_produto")),
+                                dataReader.GetDecimal(dataReader.GetOrdinal("qtd_condicional")),
+                                dataReader.GetDecimal(dataReader.GetOrdinal("qtd_total_retorno")),
+                                dataReader.GetDecimal(dataReader.GetOrdinal("qtd_total_venda"))));
+                dataReader.Close();
+
+                foreach (var linha in linhas)
                 {
                     // Loads the product one row at a time, which issues a separate lookup per
                     // item.
-                    ClsProduto produto = ClsProduto.GetById(dataReader.GetInt64(dataReader.GetOrdinal("id_produto")));
+                    ClsProduto produto = ClsProduto.GetById(linha.idProduto);
 
                     ClsPedidoCondicional pedidoCondicional = null;
                     if (pOwner != null)
                         pedidoCondicional = pOwner;
                     else
-                        pedidoCondicional = new ClsPedidoCondicional(dataReader.GetInt64(dataReader.GetOrdinal("id_pedido_condicional")));
-                    itens.Add(new ClsPedidoCondicionalItem(dataReader.GetInt64(dataReader.GetOrdinal("id_pedido_condicional_item")), 
+                        pedidoCondicional = new ClsPedidoCondicional(linha.idPedido);
+                    itens.Add(new ClsPedidoCondicionalItem(linha.idItem, 
                             pedidoCondicional,
                             produto, 
-                            new ClsDecimal(dataReader.GetDecimal(dataReader.GetOrdinal("qtd_condicional")), produto.NumeroCasasDecimais), 
-                            new ClsDecimal(dataReader.GetDecimal(dataReader.GetOrdinal("qtd_total_retorno")), produto.NumeroCasasDecimais), 
-                            new ClsDecimal(dataReader.GetDecimal(dataReader.GetOrdinal("qtd_total_venda")), produto.NumeroCasasDecimais)));
+                            new ClsDecimal(linha.qtd, produto.NumeroCasasDecimais), 
+                            new ClsDecimal(linha.qtdRetorno, produto.NumeroCasasDecimais), 
+                            new ClsDecimal(linha.qtdVenda, produto.NumeroCasasDecimais)));
                 }
 
                 if (pOwner == null)

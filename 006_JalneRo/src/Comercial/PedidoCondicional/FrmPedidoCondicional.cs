@@ -316,6 +316,8 @@ namespace JalneRo.Comercial.PedidoCondicional
                                                                      new ClsDecimal(qtdAInserir, produto.NumeroCasasDecimais),
                                                                      new ClsDecimal(0, produto.NumeroCasasDecimais),
                                                                      new ClsDecimal(0, produto.NumeroCasasDecimais)));
+                        // The list raises no change of its own: the grid takes the new line before it is made current (Mono's grid refuses a position past its rows).
+                        bdsItens.ResetBindings(false);
                         bdsItens.MoveLast();
                     }
 

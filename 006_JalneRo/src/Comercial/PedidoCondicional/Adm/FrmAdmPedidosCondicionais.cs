@@ -223,7 +223,9 @@ namespace JalneRo.Comercial.PedidoCondicional.Adm
                         aItemRetorno.GetItemPedidoCondicional().QtdTotalRetorno += itemRetorno.QtdRetorno;
                         aItemRetorno.QtdRetornar = 0;
                     }
-                    // Retira quando quantidade no cliente zerou
+                    // Retira quando quantidade no cliente zerou (the first row made current before: Mono's grid, rebuilt
+                    // by the refresh, takes the old position before it is brought into the shorter list)
+                    bdsItens.Position = 0;
                     adm.ItensPendentes.RemoveAll(it => it.QtdNoCliente == 0);
 
                     AtualizaTela();
@@ -492,8 +494,9 @@ namespace JalneRo.Comercial.PedidoCondicional.Adm
         private void dtgItens_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Every edit of a quantity cell refreshes the colours, the message and the enabled
-            // state.
-            AtualizaTela();
+            // state, once the edit is committed (Mono's grid, rebound inside its commit, commits
+            // the same cell again without end).
+            BeginInvoke(new Action(AtualizaTela));
         }
 
         #endregion
