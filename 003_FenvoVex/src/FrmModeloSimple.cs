@@ -333,6 +333,12 @@ namespace FenvoVex
             // nothing. KeyPreview in the designer lets the form see the key first.
             if (e.Control && e.KeyCode == Keys.S)
             {
+                // .NET's PerformClick validates the focused control first, which commits the cell a
+                // grid is editing (a row just ticked); Mono's does not, so the grid commits it here.
+                Control ativo = ActiveControl;
+                while (ativo is ContainerControl container && container.ActiveControl != null) ativo = container.ActiveControl;
+                while (ativo != null && !(ativo is DataGridView)) ativo = ativo.Parent;
+                (ativo as DataGridView)?.EndEdit();
                 this.btnInAlt.PerformClick();
             }
 
