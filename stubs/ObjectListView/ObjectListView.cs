@@ -427,6 +427,16 @@ namespace BrightIdeasSoftware
             _lblVazio.Visible = Items.Count == 0 && !string.IsNullOrEmpty(_lblVazio.Text);
         }
 
+        /// <summary>
+        /// The list takes a typed character itself (its search by typing): its own KeyPress is
+        /// raised, without the form's key preview seeing the character first.
+        /// </summary>
+        protected override bool ProcessKeyMessage(ref Message m)
+        {
+            const int WM_CHAR = 0x0102;
+            return m.Msg == WM_CHAR ? ProcessKeyEventArgs(ref m) : base.ProcessKeyMessage(ref m);
+        }
+
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);

@@ -142,12 +142,17 @@ namespace JalneRo.Comercial.ComandasAbertas
             atendimentos = atendimentos.FindAll(it => string.IsNullOrWhiteSpace(_localizacao) || it.Localizacao == _localizacao).OrderBy(it => it.Comanda == null).ThenBy(it => it.Comanda != null ? it.Comanda.Numero : 0).ThenBy(it => it.DataHoraAbertura).ToList();
 
             // This method also runs on the polling thread, so the list is only touched through
-            // Invoke. The list control must already have a handle for this to work.
-            olvComandasAbertas.Invoke((Action)(() =>
+            // Invoke there; on the UI thread it runs directly (Mono refuses Invoke before the list
+            // has its window, as in the constructor).
+            Action atualizar = () =>
             {
                 olvComandasAbertas.SetObjects(atendimentos);
                 olvComandasAbertas.Invalidate();
-            }));
+            };
+            if (olvComandasAbertas.InvokeRequired)
+                olvComandasAbertas.Invoke(atualizar);
+            else
+                atualizar();
         }
 
         /// <summary>
