@@ -320,13 +320,15 @@ namespace DevExpress.XtraReports.UI
 			float footerHeight = pageFooter?.HeightF ?? 0;
 			List<Placement> current = null;
 			float y = 0;
-			void NewPage()
+			// The report header opens the first page, above its page header.
+			void NewPage(Band reportHeader = null)
 			{
 				current = new List<Placement>();
 				pages.Add(current);
 				y = top;
 				var topMargin = Kind(BandKind.TopMargin);
 				if (topMargin != null) current.Add(new Placement { Band = topMargin, Y = Math.Max(0, top - topMargin.HeightF) });
+				if (reportHeader != null) { current.Add(new Placement { Band = reportHeader, Y = y, Row = Row(0), RowIndex = 0 }); y += reportHeader.HeightF; }
 				if (pageHeader != null) { current.Add(new Placement { Band = pageHeader, Y = y, Row = Row(0), RowIndex = 0 }); y += pageHeader.HeightF; }
 			}
 			void Place(Band band, object row, int index)
@@ -337,8 +339,7 @@ namespace DevExpress.XtraReports.UI
 				current.Add(new Placement { Band = band, Row = row, RowIndex = index, Y = y });
 				y += h;
 			}
-			NewPage();
-			Place(Kind(BandKind.ReportHeader), Row(0), 0);
+			NewPage(Kind(BandKind.ReportHeader));
 			Place(Kind(BandKind.GroupHeader), Row(0), 0);
 			var detail = Kind(BandKind.Detail);
 			for (int i = 0; i < _rows.Count; i++) Place(detail, _rows[i], i);

@@ -107,6 +107,8 @@ namespace Tests.QuaroTo
             string texto = ClsFilaPdf.TextoImpresso(inicio, "Arroz");
             Assert.Contains("Descricao", texto);
             Assert.Contains("Arroz", texto);
+            // The title (report header) opens the first page, above the column headings (page header).
+            Assert.InRange(texto.IndexOf("Digite um nome para o Relatório"), 0, texto.IndexOf("Descricao"));
         }
     }
 
