@@ -1,10 +1,45 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace FenvoVex
 {
     public partial class ClsStatica
     {
+        /// <summary>
+        /// Criptografa o arquivo pOrigem em pDestino com AES, usando chave e vetor derivados de pChave.
+        /// </summary>
+        public static void Encrypt(string pOrigem, string pDestino, string pChave)
+        {
+            using (FileStream lEntrada = File.OpenRead(pOrigem))
+            using (FileStream lSaida = File.Create(pDestino))
+            using (CryptoStream lCripto = new CryptoStream(lSaida, AesDaChave(pChave).CreateEncryptor(), CryptoStreamMode.Write))
+                lEntrada.CopyTo(lCripto);
+        }
+
+        /// <summary>
+        /// Decifra em pDestino o arquivo pOrigem que Encrypt gerou com a mesma pChave.
+        /// </summary>
+        public static void Decrypt(string pOrigem, string pDestino, string pChave)
+        {
+            using (FileStream lEntrada = File.OpenRead(pOrigem))
+            using (CryptoStream lCripto = new CryptoStream(lEntrada, AesDaChave(pChave).CreateDecryptor(), CryptoStreamMode.Read))
+            using (FileStream lSaida = File.Create(pDestino))
+                lCripto.CopyTo(lSaida);
+        }
+
+        private static Aes AesDaChave(string pChave)
+        {
+            using (var lDerivacao = new Rfc2898DeriveBytes(pChave, Encoding.UTF8.GetBytes(pChave.PadRight(8, '0'))))
+            {
+                Aes lAes = Aes.Create();
+                lAes.Key = lDerivacao.GetBytes(32);
+                lAes.IV = lDerivacao.GetBytes(16);
+                return lAes;
+            }
+        }
+
         /// <summary>
         /// Rotinas de arquivos e pastas.
         /// </summary>

@@ -394,9 +394,21 @@ namespace LinkConfig
                 }
             }
 
+            // The system's own backups are encrypted (ClsBDPostgreSQL.BackupDatabase): a file that is not a pg_dump archive
+            // is decrypted with their key first.
+            string lStrDecifrado = null;
+            byte[] lCabecalho = new byte[5];
+            using (FileStream lArquivo = File.OpenRead(pArquivo))
+                lArquivo.Read(lCabecalho, 0, 5);
+            if (System.Text.Encoding.ASCII.GetString(lCabecalho) != "PGDMP")
+            {
+                lStrDecifrado = Path.GetTempFileName();
+                Decrypt(pArquivo, lStrDecifrado, "<CHAVE_CRIPTOGRAFIA_BACKUP>");
+            }
+
             string lStrPgRestore = Path.Combine(Path.GetDirectoryName(pCaminhoExecutavel), "Resources", "dump", "pg_restore.exe");
             ProcessStartInfo lInfo = new ProcessStartInfo(File.Exists(lStrPgRestore) ? lStrPgRestore : "pg_restore",
-                "-h \"" + pServidor + "\" -p " + pPorta + " -U \"" + pUsuario + "\" -d \"" + pBanco + "\" --no-password \"" + pArquivo + "\"");
+                "-h \"" + pServidor + "\" -p " + pPorta + " -U \"" + pUsuario + "\" -d \"" + pBanco + "\" --no-password \"" + (lStrDecifrado ?? pArquivo) + "\"");
             lInfo.UseShellExecute = false;
             lInfo.CreateNoWindow = true;
             lInfo.RedirectStandardError = true;
@@ -410,6 +422,8 @@ namespace LinkConfig
                 lProcesso.WaitForExit();
                 lIntRetorno = lProcesso.ExitCode;
             }
+            if (lStrDecifrado != null)
+                File.Delete(lStrDecifrado);
 
             if (lIntRetorno != 0)
             {

@@ -668,23 +668,6 @@ namespace JalneRo.Padroes
         /// </summary>
         public static string GetApplicationId() => _applicationId;
 
-        /// <summary>
-        /// Criptografa o arquivo pOrigem em pDestino com AES, usando chave e vetor derivados de pChave.
-        /// </summary>
-        public static void Encrypt(string pOrigem, string pDestino, string pChave)
-        {
-            using (var lDerivacao = new Rfc2898DeriveBytes(pChave, Encoding.UTF8.GetBytes(pChave.PadRight(8, '0'))))
-            using (Aes lAes = Aes.Create())
-            {
-                lAes.Key = lDerivacao.GetBytes(32);
-                lAes.IV = lDerivacao.GetBytes(16);
-                using (FileStream lEntrada = File.OpenRead(pOrigem))
-                using (FileStream lSaida = File.Create(pDestino))
-                using (CryptoStream lCripto = new CryptoStream(lSaida, lAes.CreateEncryptor(), CryptoStreamMode.Write))
-                    lEntrada.CopyTo(lCripto);
-            }
-        }
-
         public static void EnviarEmail(string pEmails, string pAssunto, string pMensagem, string pCaminhoAnexos, int pTimeout = 100000)
         {
             ClsDadosEmpresa objDadosEmpresa = ClsDadosEmpresa.GetInstancia();
