@@ -1,10 +1,14 @@
 // Local replacement of the partner portal that JalneRo's ClsPortalHttpClient calls (https://api.partner.example):
 // the licence portal always refuses (activation, registration details, licence checks and notices), so the demo's own
 // trial stays the only way in; billing answers that the client's charge is unpaid ("Aguardando Pagamento"), and only a
-// test's own call (POST /teste/cobranca/{id}/status) sets a charge's status otherwise. Not the real service.
+// test's own call (POST /teste/cobranca/{id}/status) sets a charge's status otherwise. The online stores' login
+// (/lojasOnline/autenticar) gives a company, by its CPF/CNPJ, the store's token of stubs/Plug4Market (--tokenPlug4Market,
+// default token-plug4market) and a refresh token it keeps; a kept refresh token is swapped once for a new pair.
+// Not the real service.
 // Start (README): dotnet stubs/Portal/bin/Debug/Portal.dll   (https://127.0.22.6:443; --urls to change it)
 using System.Collections.Concurrent;
 using System.Security.Cryptography.X509Certificates;
+using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -37,6 +41,36 @@ app.MapPost("/teste/cobranca/{id:long}/status", async (long id, HttpRequest req)
 {
     statusCobranca[id] = int.Parse(await new StreamReader(req.Body).ReadToEndAsync());
     return Results.NoContent();
+});
+
+string tokenPlug4Market = builder.Configuration["tokenPlug4Market"] ?? "token-plug4market";
+var refreshTokens = new ConcurrentDictionary<string, string>();
+// the program sends its JSON as a JSON string (RestSharp's AddJsonBody of a serialized object)
+async Task<string> Campo(HttpRequest req, string nome)
+{
+    var corpo = (await JsonDocument.ParseAsync(req.Body)).RootElement;
+    if (corpo.ValueKind == JsonValueKind.String) corpo = JsonDocument.Parse(corpo.GetString()!).RootElement;
+    return corpo.ValueKind == JsonValueKind.Object && corpo.TryGetProperty(nome, out var valor) ? valor.GetString() ?? "" : "";
+}
+IResult ParTokens(string cpfCnpj)
+{
+    string refresh = Guid.NewGuid().ToString("N");
+    refreshTokens[refresh] = cpfCnpj;
+    return Results.Json(new { accessToken = tokenPlug4Market, refreshToken = refresh });
+}
+app.MapPost("/lojasOnline/autenticar", async (HttpRequest req) =>
+{
+    string cpfCnpj = await Campo(req, "DadosEmpresa");
+    if (!(cpfCnpj.Length == 11 || cpfCnpj.Length == 14) || !cpfCnpj.All(char.IsDigit))
+        return Results.Json(new { Status = 400, Message = "CPF/CNPJ da empresa inválido: " + cpfCnpj }, statusCode: 400);
+    return ParTokens(cpfCnpj);
+});
+app.MapPost("/lojasOnline/autenticar/refresh", async (HttpRequest req) =>
+{
+    string refresh = await Campo(req, "RefreshToken");
+    if (!refreshTokens.TryRemove(refresh, out var cpfCnpj))
+        return Results.Json(new { Status = 401, Message = "Refresh token inválido ou já usado." }, statusCode: 401);
+    return ParTokens(cpfCnpj);
 });
 
 app.Run();

@@ -50,6 +50,11 @@ using CatalogoOnline;
 using Tray;
 using Cloud;
 using Plug4Market;
+using JalneRo.Administrativo.Portal.Http;
+using JalneRo.Administrativo.Portal.Resources;
+using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Http;
+using RestSharp;
+using Tests.Stubs;
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market;
 using JalneRo.Padroes.IntegracaoDelivery.LojasOnline.Plug4Market.Resources;
 using JalneRo.PagamentoIntegrado;
@@ -612,15 +617,35 @@ namespace Tests.Integracoes
 			}
 		}
 
+		private const int PORTA_PORTAL = 24462;
+
 		[Fact]
 		public void LojasOnline_PedidoEImportadoUmaVezEConfirmadoEOProdutoEnviadoEAtualizado()
 		{
 			using (var plug4Market = new ClsServidorPlug4Market())
+			using (new ServidorLocal("Portal", PORTA_PORTAL))
 			{
 				plug4Market.Iniciar();
-				// the token the portal gives the store (ClsPlug4MarketHttpClient.Autenticar)
-				ClsConfigKeyValue.SetValue("access_token_plug4market", ClsServidorPlug4Market.TOKEN_PADRAO, null);
-				Assert.Contains(ClsPlug4MarketSalesChannelResource.GetAll().Data, c => c.Name == "Mercado Livre");
+				// the store's token comes from the portal, for the company's CNPJ (ClsPlug4MarketHttpClient.Autenticar)
+				ClsBancoDadosFixture.Executar(_banco.Database, "UPDATE dados_empresa SET cnpj = coalesce(nullif(cnpj, ''), '11222333000181')");
+				ClsDadosEmpresa.Destruct();
+				ClsPortalHttpClient.GetInstancia().SetClient(new RestClient($"https://localhost:{PORTA_PORTAL}") { Timeout = 6000 });
+				try
+				{
+					ClsConfigKeyValue.SetValue("access_token_plug4market", "", null);
+					ClsConfigKeyValue.SetValue("refresh_token_plug4market", "", null);
+					Assert.Contains(ClsPlug4MarketSalesChannelResource.GetAll().Data, c => c.Name == "Mercado Livre");
+					Assert.Equal(ClsServidorPlug4Market.TOKEN_PADRAO, ClsConfigKeyValue.GetValue<string>("access_token_plug4market"));
+					// a refresh token is swapped once
+					var refresh = ClsConfigKeyValue.GetValue<string>("refresh_token_plug4market");
+					ClsPlug4MarketHttpClient.GetInstancia().Autenticar();
+					Assert.NotEqual(refresh, ClsConfigKeyValue.GetValue<string>("refresh_token_plug4market"));
+					Assert.Contains("inválido", Assert.Throws<Exception>(() => ClsPortalLojasOnlineResource.RefreshToken(refresh)).Message);
+				}
+				finally
+				{
+					ClsPortalHttpClient.GetInstancia().SetClient(new RestClient(ClsPortalHttpClient.API_URL) { Timeout = 6000 });
+				}
 
 				// A product of the online stores goes to them by its SKU, and a second sync updates it.
 				var marca = _banco.Consultar("INSERT INTO marca (descricao) VALUES ('Marca Online') RETURNING id_marca");
