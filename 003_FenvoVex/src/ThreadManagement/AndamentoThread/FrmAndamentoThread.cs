@@ -12,6 +12,7 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
     {
         private ClsAndamentoThread _andamentoThread;
         private bool _close;
+        private bool _exibido;
 
         /// <summary>
         /// With pTransparente, the border is removed and the back color becomes the transparency
@@ -41,6 +42,9 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
         {
             base.OnShown(e);
             this.BringToFront();
+            _exibido = true;
+            if (_close)
+                BeginInvoke(new Action(Close));
         }
 
         public void SetText(String pTexto)
@@ -80,17 +84,13 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
                 this.Invoke(new Action(Finalizar));
                 return;
             }
-            // Under Mono the invoke can run while ShowDialog is still mapping the window, before
-            // the form is visible, and Close is then ignored (the dialog stayed open for good);
-            // the close is posted again until the dialog shows.
-            if (!this.Visible)
-            {
-                this.BeginInvoke(new Action(Finalizar));
-                return;
-            }
             // Set before Close so OnFormClosing lets this close through.
             _close = true;
-            Close();
+            // Under Mono the invoke can run while ShowDialog is still mapping the window, and
+            // Close is then ignored (the dialog stayed open for good): until the dialog has shown,
+            // OnShown closes it.
+            if (_exibido)
+                Close();
         }
 
 
