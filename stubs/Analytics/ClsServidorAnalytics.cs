@@ -1,6 +1,6 @@
 // Plain sink standing in for the analytics service (JalneRo Padroes/ColetaDados: POST main/inserir and main/erro
 // on https://analyticsapi.example with the header Chave). It keeps the events it is sent, answers 201 and prints
-// each one; a wrong key is 403. Start: mono stubs/Analytics/bin/Debug/Analytics.exe (https on 127.0.0.24:443,
+// each one; a wrong key is 403. Start: mono stubs/Analytics/bin/Debug/Analytics.exe (https on 127.0.24.6:443,
 // after stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;

@@ -2,7 +2,7 @@
 // https://api-entregador.example/api/v1/, header Chave). It keeps the orders the program sends, the finalizations and
 // unpairings, and what the courier's app reports: its position (POST Localizacao/entregador/{id} {lat, lon}) and an
 // order's status (PUT Pedido/{id}/status {status}: 1 en route, 2 finished, 3 refused), which the program's polling
-// reads back. Start: mono stubs/AppEntregador/bin/Debug/AppEntregador.exe (https on 127.0.0.24:443, after
+// reads back. Start: mono stubs/AppEntregador/bin/Debug/AppEntregador.exe (https on 127.0.24.8:443, after
 // stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;

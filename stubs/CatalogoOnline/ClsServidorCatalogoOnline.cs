@@ -4,7 +4,7 @@
 // subdomain (POST /loja/pedidos/{subdominio}, the order's JSON) are listed to the store after the last one it imported
 // (integracoes/novosPedidos/{subdominio}/ultimoPedidoImportado/{id}), read by code, cancelled and given their status.
 // Calls carry the headers key, cnpj and subdominio. Start: mono stubs/CatalogoOnline/bin/Debug/CatalogoOnline.exe
-// (https on 127.0.0.24:443, after stubs/ServidorHttpLocal/certificado.sh).
+// (https on 127.0.24.14:443, after stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;
 using System;

@@ -8,7 +8,7 @@
 // /api/Ativacoes/{id} answers its status (Concluido once restored). Commands: POST /api/commands and
 // /api/commands/transaction keep the store's encrypted SQL commands, in order. The calls carry the headers Chave,
 // CpfCnpj and Licenca. Start: mono stubs/Cloud/bin/Debug/Cloud.exe (API http://127.0.0.24:24088/api, storage on
-// 127.0.0.24:443).
+// 127.0.24.3:443).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;
 using System;

@@ -4,7 +4,7 @@
 // the store's screen (Link Móvel) looks the code up (vinculacao/consultar/{code}/{cpfCnpj}/{client}) and registers
 // the device; vinculacao/excluir removes a pairing. The app places orders (POST /api/negociacao {"serialDispositivo",
 // "detalhes": {...}}), which the store reads by id (negociacao?idMaiorQue=n). The calls carry the headers Chave,
-// CpfCnpj and Licenca. Start: mono stubs/GarnoRio/bin/Debug/GarnoRio.exe (https on 127.0.0.24:443, after
+// CpfCnpj and Licenca. Start: mono stubs/GarnoRio/bin/Debug/GarnoRio.exe (https on 127.0.24.13:443, after
 // stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;

@@ -3,7 +3,7 @@
 // of enderecos.json beside it and those registered with POST /enderecos: the street and city must be in the address
 // asked; the same number gives ROOFTOP, another number the street's first place (GEOMETRIC_CENTER); nothing found is
 // ZERO_RESULTS, a key it does not know REQUEST_DENIED. Start: mono stubs/Geocodificacao/bin/Debug/Geocodificacao.exe
-// (https on 127.0.0.24:443, after stubs/ServidorHttpLocal/certificado.sh).
+// (https on 127.0.24.9:443, after stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;
 using System;

@@ -3,7 +3,7 @@
 // it a bearer token); a POS terminal asks for a pairing code (POST /pos/codigo {nome, serial}), which the store's settings
 // screen links (empresa/vincularPOS) or unlinks. The store sends payment orders to its terminals, reads them back and
 // cancels a pending one; the terminal pays an order (POST /pos/ordemPagamento/{id}/pagar {formaPagamento, nsu}), which
-// finalizes it. Start: mono stubs/OrdemPagamento/bin/Debug/OrdemPagamento.exe (https on 127.0.0.24:443, after
+// finalizes it. Start: mono stubs/OrdemPagamento/bin/Debug/OrdemPagamento.exe (https on 127.0.24.11:443, after
 // stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;

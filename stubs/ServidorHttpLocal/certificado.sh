@@ -2,10 +2,10 @@
 # HTTPS for the local replacements: a local CA that the system and Mono trust (update-ca-certificates, cert-sync) and a certificate for the hard-coded
 # hosts they serve, kept in /etc/ssl/servicos-locais-stubs (443.cer and .pvk); each replacement hands them to its own process's
 # Mono HttpListener (ClsServidorHttpLocal.Iniciar), whichever user runs it.
-# The hosts are mapped to 127.0.0.24 in /etc/hosts (the storage to 127.0.24.3, the payment hub to 127.0.24.4, the online stores to 127.0.24.5); 443.pfx is the
+# Each host is mapped in /etc/hosts to an address of its own (127.0.24.3 on), so the replacements run side by side; 443.pfx is the
 # same certificate for Kestrel (stubs/PagamentoIntegrado). Run once per machine (README setup, .ci/run).
 set -euo pipefail
-HOSTS="analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example s3.sa-east-1.amazonaws.com pagamentointegradoapi.example api.plug4market.com.br"
+HOSTS="s3.sa-east-1.amazonaws.com pagamentointegradoapi.example api.plug4market.com.br analyticsapi.example api-vinculacao.example api-entregador.example maps.googleapis.com contadigital.example ordempagamentoapi.example whatsappapi.example garnorioapi.example pedidos-online.example"
 DIR=/etc/ssl/servicos-locais-stubs
 WORK="$(mktemp -d)"
 trap 'rm -rf "$WORK"' EXIT
@@ -23,8 +23,8 @@ chmod 644 "$DIR/443.pvk" "$DIR/443.pfx"
 cp ca.crt /usr/local/share/ca-certificates/servicos-locais-stubs-ca.crt
 update-ca-certificates >/dev/null
 cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null
-# the storage (stubs/Cloud) and the payment hub (stubs/PagamentoIntegrado) on addresses of their own
+n=3
 for h in $HOSTS; do
-  case $h in s3.sa-east-1.amazonaws.com) ip=127.0.24.3;; pagamentointegradoapi.example) ip=127.0.24.4;; api.plug4market.com.br) ip=127.0.24.5;; *) ip=127.0.0.24;; esac
-  grep -q " $h\$" /etc/hosts || echo "$ip $h" >> /etc/hosts
+  grep -q " $h\$" /etc/hosts || echo "127.0.24.$n $h" >> /etc/hosts
+  n=$((n + 1))
 done

@@ -2,7 +2,7 @@
 // header Chave): a mobile app asks for a pairing code (POST /api/v1/codigos {"aplicativo": n}, the code it shows),
 // the program pairs it with POST /api/v1/vinculacao-aplicativo and the app reads its pairing (the company and the
 // database it connects to) with GET /api/v1/vinculacoes/{code}. A code is used once and only for its app; an
-// unknown one is 404. Start: mono stubs/VinculacaoApps/bin/Debug/VinculacaoApps.exe (https on 127.0.0.24:443,
+// unknown one is 404. Start: mono stubs/VinculacaoApps/bin/Debug/VinculacaoApps.exe (https on 127.0.24.7:443,
 // after stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;

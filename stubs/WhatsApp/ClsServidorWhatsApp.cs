@@ -3,7 +3,7 @@
 // (admin/users); an account's token opens its session (session/connect), which shows a pairing QR code (session/qr,
 // a PNG data URI of the code) until a phone reads it: POST /aparelho/ler {"codigo", "numero"} is the phone reading the
 // code, which logs the session in. session/status tells whether it is connected and logged in; session/logout ends it.
-// Start: mono stubs/WhatsApp/bin/Debug/WhatsApp.exe (https on 127.0.0.24:443, after stubs/ServidorHttpLocal/certificado.sh).
+// Start: mono stubs/WhatsApp/bin/Debug/WhatsApp.exe (https on 127.0.24.12:443, after stubs/ServidorHttpLocal/certificado.sh).
 using Newtonsoft.Json.Linq;
 using ServidorHttpLocal;
 using System;
