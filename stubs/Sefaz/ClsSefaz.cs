@@ -29,6 +29,7 @@ namespace Sefaz
         {
             lock (_trava)
             {
+                if (pServico == "wsDfeSiv") return System.Security.SecurityElement.Escape(AtenderBlocoX(pOperacao, pConteudo.InnerText).ToString(SaveOptions.DisableFormatting));
                 XElement retorno = pServico switch
                 {
                     "NFeAutorizacao4" => Autorizar(Elemento(pConteudo), pConteudo),

@@ -1,7 +1,7 @@
 // Local replacement of the tax authority's (SEFAZ) SOAP web services that GarriLor's clients call: NF-e/NFC-e
 // authorisation (sync and batch), batch return, protocol lookup, number-range voiding, events (cancellation,
 // correction letter, recipient manifestation on the national address), DF-e distribution, taxpayer lookup
-// (CadConsultaCadastro) and MDF-e (reception, return, events, lookup, status). It is not the real service: it keeps
+// (CadConsultaCadastro), MDF-e (reception, return, events, lookup, status) and SC's Bloco X (PAF-ECF files). It is not the real service: it keeps
 // what it authorised in a folder and answers from it. Start (README): dotnet stubs/Sefaz/bin/Debug/Sefaz.dll
 // Options: --urls (Kestrel), --dados <folder> (default: "dados" beside the dll), --certificado <pfx> (server certificate).
 using System.Security.Cryptography.X509Certificates;
@@ -35,7 +35,7 @@ app.MapPost("/{**caminho}", async (HttpContext ctx) =>
     envelope.LoadXml(await new StreamReader(ctx.Request.Body).ReadToEndAsync());
     XmlElement corpo = (XmlElement)envelope.DocumentElement!.ChildNodes.OfType<XmlElement>().First(e => e.LocalName == "Body");
     XmlElement pedido = corpo.ChildNodes.OfType<XmlElement>().First();
-    string servico = pedido.NamespaceURI.Substring(pedido.NamespaceURI.LastIndexOf('/') + 1);
+    string servico = pedido.NamespaceURI.TrimEnd('/').Substring(pedido.NamespaceURI.TrimEnd('/').LastIndexOf('/') + 1);
     // SOAP 1.2 names the operation in the content type's action; SOAP 1.1 in the SOAPAction header.
     string acao = ctx.Request.ContentType + " " + ctx.Request.Headers["SOAPAction"];
     string operacao = System.Text.RegularExpressions.Regex.Match(acao, "/([A-Za-z0-9]+)\"?\\s*$|/([A-Za-z0-9]+)\"").Groups.Cast<System.Text.RegularExpressions.Group>().Skip(1).First(g => g.Success).Value;
