@@ -25,7 +25,8 @@ namespace Tests.JalneRo.Dispositivos
 		private class Impressora : ClsTEFImpressora
 		{
 			public readonly List<string> Textos = new List<string>();
-			public override void FinalizarCupom(ITEFVenda pVenda) { }
+			public int CuponsFinalizados;
+			public override void FinalizarCupom(ITEFVenda pVenda) => CuponsFinalizados++;
 			protected override void ImprimirTexto(string pTexto, string pDescricao) => Textos.Add(pTexto);
 		}
 
@@ -123,6 +124,40 @@ namespace Tests.JalneRo.Dispositivos
 				servidor.Parar();
 				File.Delete(pinPad);
 			}
+		}
+
+		/// <summary>Answers the licence's question with the given button and returns its text.</summary>
+		private static string Responder(string pBotao, Action pAcao)
+		{
+			IEnumerable<System.Windows.Forms.Control> Controles(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(f => new[] { f }.Concat(Controles(f)));
+			string pergunta = null;
+			var responder = new System.Windows.Forms.Timer { Interval = 300 };
+			responder.Tick += (s, e) =>
+			{
+				var dialogo = System.Windows.Forms.Application.OpenForms.OfType<global::FenvoVex.Mensagem.FrmMensagem>().LastOrDefault();
+				if (dialogo == null) return;
+				responder.Stop();
+				pergunta = string.Join(" ", Controles(dialogo).OfType<System.Windows.Forms.Label>().Select(l => l.Text));
+				Controles(dialogo).OfType<System.Windows.Forms.Button>().First(b => b.Text == pBotao).PerformClick();
+			};
+			responder.Start();
+			try { pAcao(); } finally { responder.Dispose(); }
+			return pergunta;
+		}
+
+		[Fact]
+		public void VendaCartao_LicencaSemTEF_ProsseguirFechaOCupom_NaoCancela()
+		{
+			var impressora = new Impressora();
+			var tef = new ClsVSPague(impressora);
+			var parcelas = new List<ITEFParcela> { new Parcela { Valor = 10m } };
+
+			string pergunta = Responder("&Sim", () => tef.Vender(new Venda(), parcelas));
+			Assert.Contains("O TEF está desabilitado", pergunta);
+			Assert.Equal(1, impressora.CuponsFinalizados);
+
+			Assert.Equal("Operação do TEF cancelada.", Assert.ThrowsAny<Exception>(() => Responder("&Não", () => tef.Vender(new Venda(), parcelas))).Message);
+			Assert.Equal(1, impressora.CuponsFinalizados);
 		}
 	}
 }

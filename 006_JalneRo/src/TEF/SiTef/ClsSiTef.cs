@@ -283,7 +283,7 @@ namespace JalneRo.TEF.SiTef
 
         /// <summary>
         /// If the TEF license check fails, the operator may choose to continue without TEF, and the
-        /// method returns without charging. Otherwise it throws. The card work runs on a progress
+        /// method closes the coupon and returns without charging. Otherwise it throws. The card work runs on a progress
         /// thread.
         /// </summary>
         public override void Vender(ITEFVenda pVenda, List<ITEFParcela> pParcelas)
@@ -295,7 +295,10 @@ namespace JalneRo.TEF.SiTef
             catch (Administrativo.Licenca.Exceptions.TEFNaoAutorizadoException exc)
             {
                 if (FrmMensagem.ShowMsgSimNao(exc.Message + "\n\rProsseguir sem o TEF?", "Atenção!"))
+                {
+                    this.Impressora.FinalizarCupom(pVenda);
                     return;
+                }
                 else
                     throw new Exception("Operação do TEF cancelada.", exc);
             }

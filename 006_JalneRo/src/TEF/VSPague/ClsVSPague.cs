@@ -46,10 +46,14 @@ namespace JalneRo.TEF.VSPague
             }
             catch (JalneRo.Administrativo.Licenca.Exceptions.TEFNaoAutorizadoException ex)
             {
-                // If the user answers yes, the sale goes on without TEF. If the user answers no,
-                // the sale is cancelled with the license error attached.
+                // If the user answers yes, the sale goes on without TEF: the coupon left open for
+                // the TEF is closed as an approval closes it. If the user answers no, the sale is
+                // cancelled with the license error attached.
                 if (FrmMensagem.ShowMsgSimNao(ex.Message + "\n\r" + "Prosseguir sem o TEF?"))
+                {
+                    this.Impressora.FinalizarCupom(pVenda);
                     return;
+                }
 
                 throw new Exception("Operação do TEF cancelada.", ex);
             }
