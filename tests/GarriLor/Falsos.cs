@@ -49,6 +49,12 @@ namespace Tests.GarriLor
             throw new NotSupportedException(membro);
         }
 
+        /// <summary>The host's database (GetBD), for the clients that read their settings from it; null takes it away.</summary>
+        public static void Banco(global::GarriLor.INFeFrameworkDB banco)
+        {
+            if (banco == null) _framework.Remove("GetBD"); else _framework["GetBD"] = banco;
+        }
+
         /// <summary>Registra como instância do framework uma subclasse que responde com os objetos dados.</summary>
         public static void Framework(global::GarriLor.Parametrizacoes.IParametrizacoes parametrizacoes, global::GarriLor.DadosEmpresa.IDadosEmpresa dadosEmpresa)
         {

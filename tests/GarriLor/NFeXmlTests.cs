@@ -93,7 +93,7 @@ namespace Tests.GarriLor
             }
         }
 
-        internal static NFe NovaNFe()
+        internal static NFe NovaNFe(string pCpfCnpjDestinatario = "123.456.789-09")
         {
             ICidade portoAlegre = Falsos.Interface<ICidade>(new Dictionary<string, object>
             {
@@ -115,7 +115,7 @@ namespace Tests.GarriLor
             }), empresa);
             var cliente = Falsos.Interface<INFeParticipante>(new Dictionary<string, object>
             {
-                { "RazaoSocial", "CLIENTE" }, { "CpfCnpj", "123.456.789-09" }, { "IndicadorInscEstadual", EnumIndicadorInscEstadual.NaoContribuinte },
+                { "RazaoSocial", "CLIENTE" }, { "CpfCnpj", pCpfCnpjDestinatario }, { "IndicadorInscEstadual", EnumIndicadorInscEstadual.NaoContribuinte },
                 { "Logradouro", "Av. Ipiranga" }, { "Numero", "50" }, { "Bairro", "Azenha" }, { "Cep", "90160-090" }, { "GetCidade", portoAlegre }
             });
 

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using FenvoVex;
+using System;
 using GarriLor.NFe;
+using GarriLor.NFe.ManifestacaoDestinatario;
 using GarriLor.NFe.XML;
 using GarriLor.NFe.XML.consSitNFe;
 using TRetConsSitNFe = GarriLor.NFe.XML.retConsSitNFe.TRetConsSitNFe;
@@ -28,6 +30,9 @@ namespace Tests.GarriLor
     public class SefazAutorizacaoTests
     {
         private const int PORTA = 22451;
+        private readonly Tests.Schema.ClsBancoDadosFixture _banco;
+
+        public SefazAutorizacaoTests(Tests.Schema.ClsBancoDadosFixture banco) { _banco = banco; }
 
         private static ClsConfigWebService Config() => new ClsConfigWebService(1, null, EnumAmbiente.HOMOLOGACAO, true, new List<ClsConfigWebServiceEndereco>
         {
@@ -150,6 +155,34 @@ namespace Tests.GarriLor
                 Assert.Equal("138", doc.DocumentElement["cStat"].InnerText);
                 Assert.Equal("procNFe_v4.00.xsd", doc.GetElementsByTagName("docZip")[0].Attributes["schema"].Value);
                 Assert.Contains("<cStat>137</cStat>", ws.DistribuicaoDFe(Pedido("98765432100")));
+            }
+        }
+    
+        [Fact]
+        public void ManifestacaoDoDestinatarioRegistradaUmaVez()
+        {
+            // The recipient events go to the national address, hard-coded and mapped to this machine (.ci/stubs-setup).
+            using (new ServidorLocal("Sefaz", new Uri("https://127.0.0.22:443")))
+            {
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe("12.345.678/0001-95");     // issued to the company itself, its recipient
+                var config = new ClsConfigWebService(1, null, EnumAmbiente.HOMOLOGACAO, true, new List<ClsConfigWebServiceEndereco>
+                {
+                    new ClsConfigWebServiceEndereco(EnumServicoWebService.NFeAutorizacao, "4.00", "https://hom.nfe.fazenda.gov.br/ws/NFeAutorizacao4.asmx", false),
+                }, null, true, null, false);
+                string lote = "<enviNFe xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><idLote>1</idLote><indSinc>1</indSinc>"
+                    + nfe.MontarXmlATransmitir().Replace("<?xml version=\"1.0\" encoding=\"UTF-8\"?>", "") + "</enviNFe>";
+                Assert.Contains("<cStat>100</cStat>", ClsWebServiceNfeAutorizacao.Get(nfe.GetDadosEmpresa().Cidade, EnumAmbiente.HOMOLOGACAO, "4.00", 30, config,
+                    EnumModeloNF.NFe, false).Transmitir(lote));
+
+                // The client reads the state's web service settings from the database before it calls the national address.
+                Tests.JalneRo.ClsJalneRoBanco.Apontar(_banco);
+                Falsos.Banco(global::JalneRo.Padroes.ClsBDPostgreSQL.GetInstancia());
+                try
+                {
+                    ClsManifestacaoDestinatario.EnviarEvento(EnumTipoManifestacao.CienciaDaOperacao, null, nfe.ChaveAcesso);
+                    Assert.Throws<Exception>(() => ClsManifestacaoDestinatario.EnviarEvento(EnumTipoManifestacao.CienciaDaOperacao, null, nfe.ChaveAcesso));
+                }
+                finally { Falsos.Banco(null); }
             }
         }
     }
