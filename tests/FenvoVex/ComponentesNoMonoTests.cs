@@ -15,6 +15,7 @@ namespace Tests.FenvoVex
             private DateTime _dataDesconto = DateTime.Now;
             public string Especie { get; set; }
             public bool HasDesconto { get; set; }
+            public int Digitos { get; set; }
             public DateTime DataDesconto { get => _dataDesconto; set { if (HasDesconto) _dataDesconto = value; else throw new Exception("O Boleto não possui desconto."); } }
         }
 
@@ -54,6 +55,24 @@ namespace Tests.FenvoVex
                 combo.SelectedIndex = 1;
                 tela.ValidateChildren();
                 Assert.Equal("Nota promissória", boleto.Especie);
+            }
+        }
+
+        /// <summary>The product settings' scale code size: the number picked in a drop-down list bound by its text is what they save.</summary>
+        [Fact]
+        public void TextoEscolhidoNaListaChegaAoObjeto()
+        {
+            var boleto = new Boleto();
+            using (var tela = new Form())
+            {
+                var combo = new ComboBoxDefault { DropDownStyle = ComboBoxStyle.DropDownList };
+                combo.Items.AddRange(new object[] { "4", "5", "6" });
+                tela.Controls.Add(combo);
+                combo.DataBindings.Add(new Binding("Text", boleto, "Digitos", true, DataSourceUpdateMode.OnPropertyChanged));
+                tela.Show();
+                combo.SelectedIndex = 1;
+                tela.ValidateChildren();
+                Assert.Equal(5, boleto.Digitos);
             }
         }
 

@@ -455,9 +455,10 @@ namespace FenvoVex.Componentes
         {
             base.OnValidating(e);
 
-            // Mono writes an OnPropertyChanged binding only through a "<Property>Changed" event, which SelectedItem has not; .NET writes it on validation
+            // Mono writes an OnPropertyChanged binding only through a "<Property>Changed" event, which SelectedItem has not (nor Text in a
+            // drop-down list, whose choice raises no TextChanged); .NET writes it on validation
             foreach (Binding binding in DataBindings)
-                if (binding.PropertyName == "SelectedItem" && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
+                if ((binding.PropertyName == "SelectedItem" || binding.PropertyName == "Text" && DropDownStyle == ComboBoxStyle.DropDownList) && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
                     binding.WriteValue();
         }
 
