@@ -343,6 +343,31 @@ namespace Tests.JalneRo
 			desconto.Update(desconto);
 		}
 
+		/// <summary>A tare saved and changed (Cadastros > Produto > Balança > Tara) goes with its scale product to the scale's files
+		/// (Exportar para balança, Toledo): the product line and the tare line with its code, weight and changed description.</summary>
+		[Fact]
+		public void Tara_AlteradaVaiComOProdutoDeBalancaParaOsArquivosDaBalanca()
+		{
+			int codigo = 1000 + Math.Abs(_u.GetHashCode()) % 9000;
+			var tara = new global::JalneRo.Cadastros.Produto.Tara.ClsTara(0, codigo, 0.25m, "Pote " + _u);
+			tara.Save();
+			var alterada = tara.Clone();
+			alterada.Descricao = "Bandeja " + _u;
+			tara.Update(alterada);
+			var produto = Produto("B" + _u, 0m);
+			produto.ProdutoBalanca = true;
+			produto.SetTara(global::JalneRo.Cadastros.Produto.Tara.ClsTara.Get(codigo, "Bandeja " + _u).Single());
+			string pasta = Path.Combine(Path.GetTempPath(), "balanca_" + _u);
+			Directory.CreateDirectory(pasta);
+
+			new global::JalneRo.Cadastros.Produto.Balanca.ClsBalanca(true, false, true, false, false, new List<ClsProduto> { produto }).GerarArquivosMGV5(pasta, true);
+
+			Assert.Contains("Produto " + _u, File.ReadAllText(Path.Combine(pasta, "ITENSMGV.TXT")));
+			Assert.StartsWith(codigo.ToString("0000") + "000250Bandeja " + _u, File.ReadAllText(Path.Combine(pasta, "TARA.TXT")));
+			Directory.Delete(pasta, true);
+			tara.Delete();
+		}
+
 		[Fact]
 		public void ImportacaoExcel_ProdutosDaPlanilhaSaoGravadosComGrupoUnidadeEFornecedor()
 		{

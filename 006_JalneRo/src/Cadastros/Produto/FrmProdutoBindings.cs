@@ -672,7 +672,9 @@ namespace JalneRo.Cadastros.Produto
                             ((ClsProdutoFull)bdsProduto.Current).GerarCodigoProdutoBalanca();
 
                             // The generated code is taken to be the last barcode, so MoveLast
-                            // selects it.
+                            // selects it; the list (no change events) is read again first, so the
+                            // grid has its row (Mono's grid failed on the missing row: 'y').
+                            bdsCodBarras.ResetBindings(false);
                             bdsCodBarras.MoveLast();
                         }
                         catch (Exception ex)
