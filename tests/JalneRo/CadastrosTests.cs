@@ -343,6 +343,27 @@ namespace Tests.JalneRo
 			desconto.Update(desconto);
 		}
 
+		/// <summary>A price table saved, changed and removed (Cadastros > Produto > Tabela de preço) is found by its search, which reads
+		/// the data cache, each time as it now stands (the cache kept the tables of the login), and its prices go with it.</summary>
+		[Fact]
+		public void TabelaPreco_SalvaAlteradaEExcluidaComoABuscaAVe()
+		{
+			var dados = ClsDados.GetInstancia();
+			var produto = Produto("T" + _u, 0m);
+			dados.ExecutaUpdateByMovimentacaoProduto();
+			var tabela = new global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco(0, "Atacado " + _u, null, new List<global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPrecoProduto>(), new List<ClsCliente>(), true);
+			tabela.GetPrecos().Add(new global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPrecoProduto(0, tabela, produto, 9.90m, 10m));
+			tabela.Save();
+			var achada = Assert.Single(global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco.Get("Atacado " + _u, null));
+
+			var alterada = new global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco(achada.GetId(), "Varejo " + _u, null, achada.GetPrecos(), new List<ClsCliente>(), true);
+			achada.Update(alterada);
+			Assert.Single(global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco.Get("Varejo " + _u, null)).Delete();
+
+			Assert.Empty(global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco.Get(_u, null));
+			Assert.Equal(0L, Convert.ToInt64(Valor($"SELECT count(*) FROM tabela_preco_produto WHERE id_tabela_preco = {achada.GetId()}")));
+		}
+
 		/// <summary>A tare saved and changed (Cadastros > Produto > Balança > Tara) goes with its scale product to the scale's files
 		/// (Exportar para balança, Toledo): the product line and the tare line with its code, weight and changed description.</summary>
 		[Fact]

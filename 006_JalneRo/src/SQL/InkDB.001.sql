@@ -1978,7 +1978,7 @@ CREATE TABLE tabela_preco_produto (
 	id_tabela_preco_produto bigserial PRIMARY KEY,
 	desconto_percentual numeric,
 	id_produto bigint,
-	id_tabela_preco bigint,
+	id_tabela_preco bigint REFERENCES tabela_preco (id_tabela_preco) ON DELETE CASCADE,
 	preco_venda numeric
 );
 

@@ -138,6 +138,9 @@ namespace JalneRo.Cadastros.Produto.TabelaPreco
             }
 
             banco.CommitWork();
+            // The tables are read from the data cache (Get, the sale), which no product movement
+            // refreshes for a table's own save.
+            ClsDados.GetInstancia().UpdateTabelaPreco();
         }
 
         public void Delete()
@@ -149,6 +152,7 @@ namespace JalneRo.Cadastros.Produto.TabelaPreco
             cmm.Parameters.Add("@id_tabela_preco", NpgsqlTypes.NpgsqlDbType.Bigint).Value = _id;
 
             banco.ExecutaQuery(cmm);
+            ClsDados.GetInstancia().UpdateTabelaPreco();
         }
 
         /// <summary>
@@ -209,6 +213,7 @@ namespace JalneRo.Cadastros.Produto.TabelaPreco
             });
 
             banco.CommitWork();
+            ClsDados.GetInstancia().UpdateTabelaPreco();
         }
 
         private IDataTreatment FindTabelaPreco(List<IDataTreatment> pList, IDataTreatment pObject)
