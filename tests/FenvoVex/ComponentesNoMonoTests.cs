@@ -76,6 +76,23 @@ namespace Tests.FenvoVex
             }
         }
 
+        /// <summary>A row removed from a bound grid (a register's Remover, as Produtos de fornecedor and Complementos save their lists) leaves
+        /// the list it shows.</summary>
+        [Fact]
+        public void LinhaRemovidaDaGradeSaiDaLista()
+        {
+            var boletos = new System.Collections.Generic.List<Boleto> { new Boleto { Especie = "Duplicata" }, new Boleto { Especie = "Promissória" } };
+            using (var tela = new Form())
+            {
+                var grade = new DataGridViewChange { DataSource = new BindingSourceDefault(new Container()) { DataSource = boletos } };
+                tela.Controls.Add(grade);
+                tela.Show();
+                grade.CurrentCell = grade.Rows[1].Cells[0];
+                typeof(DataGridViewChange).GetMethod("DataGridViewDefaultRemover", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grade, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "Duplicata" }, boletos.Select(b => b.Especie));
+            }
+        }
+
         /// <summary>The slip screen's options stack upwards from the bottom, printing on top, each on its own row.</summary>
         [Fact]
         public void OpcoesEmPilhaVerticalNaoSeSobrepoem()

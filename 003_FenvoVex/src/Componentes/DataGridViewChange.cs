@@ -287,7 +287,12 @@ namespace FenvoVex.Componentes
                             return;
                         }
                     }
-                    Rows.Remove(CurrentRow);
+                    // Mono's row collection takes a bound row off the grid only; on Windows it leaves the
+                    // list the grid shows, which the screens save.
+                    if (DataSource != null && !_row.IsNewRow)
+                        ((CurrencyManager)BindingContext[DataSource, DataMember]).RemoveAt(_row.Index);
+                    else
+                        Rows.Remove(CurrentRow);
                     if (_rowRemoved_User != null)
                     {
                         _rowRemoved_User(this, new DataGridViewRowEventArgs(_row));

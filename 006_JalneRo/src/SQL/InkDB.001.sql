@@ -1592,7 +1592,7 @@ CREATE TABLE opcao_produto_item (
 	id_opcao_produto_item bigserial PRIMARY KEY,
 	descricao text,
 	id_edge_crust_pizza_ifood bigint,
-	id_opcao_produto bigint,
+	id_opcao_produto bigint REFERENCES opcao_produto (id_opcao_produto) ON DELETE CASCADE,
 	id_opcao_produto_item_ifood text,
 	preco numeric
 );
