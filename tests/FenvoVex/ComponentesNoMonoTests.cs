@@ -15,6 +15,7 @@ namespace Tests.FenvoVex
             private DateTime _dataDesconto = DateTime.Now;
             public string Especie { get; set; }
             public bool HasDesconto { get; set; }
+            public int Digitos { get; set; }
             public DateTime DataDesconto { get => _dataDesconto; set { if (HasDesconto) _dataDesconto = value; else throw new Exception("O Boleto não possui desconto."); } }
         }
 
@@ -54,6 +55,41 @@ namespace Tests.FenvoVex
                 combo.SelectedIndex = 1;
                 tela.ValidateChildren();
                 Assert.Equal("Nota promissória", boleto.Especie);
+            }
+        }
+
+        /// <summary>The product settings' scale code size: the number picked in a drop-down list bound by its text is what they save.</summary>
+        [Fact]
+        public void TextoEscolhidoNaListaChegaAoObjeto()
+        {
+            var boleto = new Boleto();
+            using (var tela = new Form())
+            {
+                var combo = new ComboBoxDefault { DropDownStyle = ComboBoxStyle.DropDownList };
+                combo.Items.AddRange(new object[] { "4", "5", "6" });
+                tela.Controls.Add(combo);
+                combo.DataBindings.Add(new Binding("Text", boleto, "Digitos", true, DataSourceUpdateMode.OnPropertyChanged));
+                tela.Show();
+                combo.SelectedIndex = 1;
+                tela.ValidateChildren();
+                Assert.Equal(5, boleto.Digitos);
+            }
+        }
+
+        /// <summary>A row removed from a bound grid (a register's Remover, as Produtos de fornecedor and Complementos save their lists) leaves
+        /// the list it shows.</summary>
+        [Fact]
+        public void LinhaRemovidaDaGradeSaiDaLista()
+        {
+            var boletos = new System.Collections.Generic.List<Boleto> { new Boleto { Especie = "Duplicata" }, new Boleto { Especie = "Promissória" } };
+            using (var tela = new Form())
+            {
+                var grade = new DataGridViewChange { DataSource = new BindingSourceDefault(new Container()) { DataSource = boletos } };
+                tela.Controls.Add(grade);
+                tela.Show();
+                grade.CurrentCell = grade.Rows[1].Cells[0];
+                typeof(DataGridViewChange).GetMethod("DataGridViewDefaultRemover", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grade, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "Duplicata" }, boletos.Select(b => b.Especie));
             }
         }
 

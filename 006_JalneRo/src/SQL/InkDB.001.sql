@@ -1592,7 +1592,7 @@ CREATE TABLE opcao_produto_item (
 	id_opcao_produto_item bigserial PRIMARY KEY,
 	descricao text,
 	id_edge_crust_pizza_ifood bigint,
-	id_opcao_produto bigint,
+	id_opcao_produto bigint REFERENCES opcao_produto (id_opcao_produto) ON DELETE CASCADE,
 	id_opcao_produto_item_ifood text,
 	preco numeric
 );
@@ -1978,7 +1978,7 @@ CREATE TABLE tabela_preco_produto (
 	id_tabela_preco_produto bigserial PRIMARY KEY,
 	desconto_percentual numeric,
 	id_produto bigint,
-	id_tabela_preco bigint,
+	id_tabela_preco bigint REFERENCES tabela_preco (id_tabela_preco) ON DELETE CASCADE,
 	preco_venda numeric
 );
 
