@@ -515,6 +515,9 @@ namespace DevExpress.XtraReports.UI
 			{
 				var infos = visible.Select(p => new ParameterInfo(p, Editor(p))).ToArray();
 				report.OnParametersRequestBeforeShow(new ParametersRequestEventArgs(infos));
+				// An editor put in place by the handler shows the parameter's value, as the one it replaced.
+				foreach (var info in infos)
+					if (info.Editor is DateTimePicker d && info.Parameter.Value is DateTime v && v > DateTimePicker.MinimumDateTime) d.Value = v;
 				int y = 12;
 				foreach (var info in infos)
 				{

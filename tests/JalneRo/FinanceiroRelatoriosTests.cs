@@ -362,6 +362,33 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// Sales evolution (Relatórios > Comercial > Vendas > Evolução de vendas): the screen opens (Mono raised 'list position' while
+		/// its interval lists bound to the report object), and two sales of 100 and 200 in one hour show as that hour's 300 in its layout.
+		/// </summary>
+		[Fact]
+		public void EvolucaoDeVendasAbreESomaAsVendasDaHora()
+		{
+			var dia = new DateTime(2032, 2, 1, 10, 0, 0).AddDays(new Random().Next(300));
+			foreach (var (minuto, valor) in new[] { (5, 100m), (40, 200m) })
+			{
+				long venda = Inserir("INSERT INTO negociacao (data, valor_total_venda, venda) VALUES (@d, @v, true) RETURNING id_negociacao", ("d", dia.AddMinutes(minuto)), ("v", valor));
+				Inserir("INSERT INTO caixa (data_hora, id_negociacao, venda) VALUES (@d, @id, true) RETURNING id_caixa", ("d", dia.AddMinutes(minuto)), ("id", venda));
+				Inserir(@"INSERT INTO negociacao_item_vendido (id_negociacao, preco_bruto_unitario, qtd, desconto_percentual, valor_acrescimo_padrao, venda)
+					VALUES (@id, @p, 1, 0, 0, true) RETURNING id_negociacao_item_vendido", ("id", venda), ("p", valor));
+			}
+			ClsConfig.Usuario = new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Administrador };
+			using (new global::JalneRo.Relatorios.Comercial.Venda.Evolucao.FrmRelVendaEvolucao()) { }
+
+			var rel = new global::JalneRo.Relatorios.Comercial.Venda.Evolucao.ClsRelVendaEvolucao();
+			rel.Filtrar(new ClsPeriodo(dia.Date, dia.Date.AddDays(1).AddSeconds(-1)), new List<global::JalneRo.Cadastros.Produto.ClsProduto>(), OpcaoFinalizacaoCaixaFiltro.QualquerOpcao,
+				global::JalneRo.Relatorios.Comercial.Venda.Evolucao.EnumTipoNegociacao.Ambos, null);
+			string pdf = Desenhar("JalneRo.Relatorios.Comercial.Venda.Evolucao.RptRelVendaEvolucao.rdlc",
+				("dsVendaEvolucaoItem", rel.Itens), ("dsVendaEvolucao", new[] { rel }), ("dsCabecalho", new[] { new ClsModeloCabecalho("Evolução") }));
+			Assert.Contains("300,00", pdf);
+			Assert.DoesNotContain("200,00", pdf);
+		}
+
+		/// <summary>
 		/// Every .rdlc embedded in JalneRo.exe parses, each data set its items name is declared, and each data set it declares is
 		/// supplied, under that name, by every source file that loads it (ReportEmbeddedResource = "..."), so no screen
 		/// opens a layout that lacks its data.

@@ -27,7 +27,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmRelVendaEvolucao));
             this.bdsVendaEvolucaoItem = new System.Windows.Forms.BindingSource(this.components);
             this.bdsModeloCabecalho = new System.Windows.Forms.BindingSource(this.components);
-            this.bdsVendaEvolucao = new System.Windows.Forms.BindingSource(this.components);
+            this.bdsVendaEvolucao = new FenvoVex.Componentes.BindingSourceDefault(this.components);
             this.uscPeriodo = new FenvoVex.Componentes.UserControlPeriodo();
             this.labelDefault5 = new FenvoVex.Componentes.LabelDefault();
             this.cmbAgrupadorTempo = new FenvoVex.Componentes.ComboBoxDefault();
@@ -412,7 +412,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Evolucao
 
         private System.Windows.Forms.BindingSource bdsVendaEvolucaoItem;
         private System.Windows.Forms.BindingSource bdsModeloCabecalho;
-        private System.Windows.Forms.BindingSource bdsVendaEvolucao;
+        private FenvoVex.Componentes.BindingSourceDefault bdsVendaEvolucao;
         private FenvoVex.Componentes.UserControlPeriodo uscPeriodo;
         private FenvoVex.Componentes.LabelDefault labelDefault5;
         private FenvoVex.Componentes.ComboBoxDefault cmbAgrupadorTempo;

@@ -20,13 +20,14 @@ namespace JalneRo.Relatorios.Comercial.Venda.TicketMedio
 
         private void InitializeComponent()
         {
-            ClsRelatorioTabela.Montar(this, "Ticket médio por vendedor", @"SELECT negociacao.nome_usuario AS vendedor, COUNT(*) AS qtd_vendas, SUM(negociacao.valor_total_venda) AS valor_total,
-    SUM(negociacao.valor_total_venda) / COUNT(*) AS ticket_medio
+            ClsRelatorioTabela.Montar(this, "Ticket médio por vendedor", @"SELECT usuario.nome AS vendedor, COUNT(*) AS qtd_vendas, SUM(negociacao.valor_total_venda) AS valor_total,
+    ROUND(SUM(negociacao.valor_total_venda) / COUNT(*), 2) AS ticket_medio
 FROM negociacao
 INNER JOIN caixa ON caixa.id_negociacao = negociacao.id_negociacao AND NOT COALESCE(caixa.inativo, false)
+LEFT JOIN usuario ON usuario.id_usuario = negociacao.id_usuario
 WHERE negociacao.venda AND negociacao.data::date BETWEEN @paramDataInicial AND @paramDataFinal
-GROUP BY negociacao.nome_usuario
-ORDER BY negociacao.nome_usuario", true,
+GROUP BY usuario.nome
+ORDER BY usuario.nome", true,
                 ("vendedor", "Vendedor", 290F),
                 ("qtd_vendas", "Vendas", 100F),
                 ("valor_total", "Valor total", 130F),

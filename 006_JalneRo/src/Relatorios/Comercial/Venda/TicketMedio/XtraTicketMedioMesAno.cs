@@ -21,7 +21,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.TicketMedio
         private void InitializeComponent()
         {
             ClsRelatorioTabela.Montar(this, "Ticket médio por mês/ano", @"SELECT to_char(negociacao.data, 'MM/YYYY') AS mes_ano, COUNT(*) AS qtd_vendas, SUM(negociacao.valor_total_venda) AS valor_total,
-    SUM(negociacao.valor_total_venda) / COUNT(*) AS ticket_medio
+    ROUND(SUM(negociacao.valor_total_venda) / COUNT(*), 2) AS ticket_medio
 FROM negociacao
 INNER JOIN caixa ON caixa.id_negociacao = negociacao.id_negociacao AND NOT COALESCE(caixa.inativo, false)
 WHERE negociacao.venda AND negociacao.data::date BETWEEN @paramDataInicial AND @paramDataFinal
