@@ -17,12 +17,12 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Taxas
 
         private void InitializeComponent()
         {
-            this.pnlFiltro = new System.Windows.Forms.Panel();
-            this.dtpInicial = new System.Windows.Forms.DateTimePicker();
-            this.dtpFinal = new System.Windows.Forms.DateTimePicker();
-            this.btnFiltrar = new System.Windows.Forms.Button();
-            this.dgvTaxas = new System.Windows.Forms.DataGridView();
-            this.lblTotal = new System.Windows.Forms.Label();
+            this.pnlFiltro = new FenvoVex.Componentes.PanelDefault();
+            this.dtpInicial = new FenvoVex.Componentes.DateTimePickerDefault();
+            this.dtpFinal = new FenvoVex.Componentes.DateTimePickerDefault();
+            this.btnFiltrar = new FenvoVex.Componentes.ButtonDefault();
+            this.dgvTaxas = new FenvoVex.Componentes.DataGridViewChange();
+            this.lblTotal = new FenvoVex.Componentes.LabelDefault();
             this.pnlFiltro.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTaxas)).BeginInit();
             this.SuspendLayout();
@@ -89,11 +89,11 @@ namespace JalneRo.Relatorios.Comercial.Atendimento.Taxas
 
         #endregion
 
-        private System.Windows.Forms.Panel pnlFiltro;
-        private System.Windows.Forms.DateTimePicker dtpInicial;
-        private System.Windows.Forms.DateTimePicker dtpFinal;
-        private System.Windows.Forms.Button btnFiltrar;
-        private System.Windows.Forms.DataGridView dgvTaxas;
-        private System.Windows.Forms.Label lblTotal;
+        private FenvoVex.Componentes.PanelDefault pnlFiltro;
+        private FenvoVex.Componentes.DateTimePickerDefault dtpInicial;
+        private FenvoVex.Componentes.DateTimePickerDefault dtpFinal;
+        private FenvoVex.Componentes.ButtonDefault btnFiltrar;
+        private FenvoVex.Componentes.DataGridViewChange dgvTaxas;
+        private FenvoVex.Componentes.LabelDefault lblTotal;
     }
 }
