@@ -152,5 +152,52 @@ namespace Tests.FenvoVex
                 Assert.True(grupo.Enabled);
             }
         }
+
+        public class Contabilista { public string Nome { get; set; } = "Contador"; }
+        public class Empresa { public Contabilista Contabilista { get; } = new Contabilista(); }
+
+        /// <summary>
+        /// The company data screen binds Contabilista.Nome on a source bound to its type, whose form has its binding context before
+        /// the screen gives the source its object: the field shows the accountant and a typed name reaches it (Mono's source for
+        /// the member kept the empty list of the type, so the name was neither shown nor saved).
+        /// </summary>
+        [Fact]
+        public void BindingAninhadoSegueOObjetoDadoDepois()
+        {
+            using var tela = new Form();
+            var bds = new BindingSourceDefault(new Container());
+            bds.DataSource = typeof(Empresa);
+            var nome = new TextBoxDefault();
+            tela.Controls.Add(nome);
+            nome.DataBindings.Add(new Binding("Text", bds, "Contabilista.Nome", true, DataSourceUpdateMode.OnPropertyChanged));
+            Assert.NotNull(tela.BindingContext);
+            var empresa = new Empresa();
+            bds.DataSource = empresa;
+            tela.Show();
+
+            Assert.Equal("Contador", nome.Text);
+            nome.Text = "Outro";
+            Assert.Equal("Outro", empresa.Contabilista.Nome);
+        }
+
+        private class Loja { public long? Codigo { get; set; } }
+
+        /// <summary>A form reads its bindings again on a write (RelerBindings): an empty field bound to a null value raises no change, which marked the form as edited.</summary>
+        [Fact]
+        public void ReleituraDeValorNuloNaoAlteraCampoVazio()
+        {
+            using var tela = new Form();
+            var campo = new TextBoxDefault();
+            tela.Controls.Add(campo);
+            var binding = new Binding("Text", new List<Loja> { new Loja() }, "Codigo", true);
+            campo.DataBindings.Add(binding);
+            tela.Show();
+            int alteracoes = 0;
+            campo.TextChanged += (s, e) => alteracoes++;
+
+            binding.ReadValue();
+
+            Assert.Equal(0, alteracoes);
+        }
     }
 }

@@ -78,6 +78,25 @@ namespace Tests.FenvoVex
         }
     
 
+        /// <summary>The company data screen shows every page to create its fields, then selects one: that page alone shows (under
+        /// Mono the Fiscal page stayed over the Contabilista, Lojas and Cloud pages).</summary>
+        [Fact]
+        public void SoAPaginaEscolhidaAparece()
+        {
+            using (var tela = new Form())
+            {
+                var abas = new TabControlDefault();
+                for (int i = 0; i < 3; i++)
+                    abas.TabPages.Add(new TabPageDefault { Text = "p" + i });
+                tela.Controls.Add(abas);
+                tela.Show();
+                foreach (TabPage pagina in abas.TabPages)
+                    pagina.Show();
+                abas.SelectedIndex = 2;
+                Assert.Equal(new[] { false, false, true }, abas.TabPages.Cast<TabPage>().Select(p => p.Visible).ToArray());
+            }
+        }
+
         /// <summary>A row's check box clicked in a grid that commits check boxes at once (the DF-e list's selection): the value
         /// turns and stays, without the commit raising its own commit again (under Mono it did until the stack overflowed).</summary>
         [Fact]

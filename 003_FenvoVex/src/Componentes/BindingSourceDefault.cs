@@ -234,6 +234,26 @@ namespace FenvoVex.Componentes
             }
         }
 
+        private readonly HashSet<BindingSource> _relacionados = new HashSet<BindingSource>();
+
+        /// <summary>
+        /// A nested binding (Contabilista.Nome) reads a source Mono makes for the member without listening to this one (its
+        /// constructor skips what the DataSource setter hooks), so it kept the member of the item current when it was made
+        /// (none, for a source bound to its type first): it is given this source again through the setter, and follows the
+        /// current item as in .NET.
+        /// </summary>
+        public override CurrencyManager GetRelatedCurrencyManager(string dataMember)
+        {
+            CurrencyManager relacionado = base.GetRelatedCurrencyManager(dataMember);
+            if (relacionado?.List is BindingSource filho && filho != this && _relacionados.Add(filho))
+            {
+                filho.DataSource = null;
+                filho.DataSource = this;
+                filho.DataMember = dataMember;
+            }
+            return relacionado;
+        }
+
         protected override void OnCurrentChanged(EventArgs e)
         {
             base.OnCurrentChanged(e);

@@ -42,6 +42,18 @@ namespace FenvoVex.Componentes
             return null;
         }
 
+        /// <summary>
+        /// .NET shows only the selected page; Mono hides only the page it leaves, so the pages shown to create their controls
+        /// (AtualizaEstado, a form's load) stayed over the selected one, which showed another page's fields.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            foreach (TabPage pagina in TabPages)
+                if (pagina != SelectedTab)
+                    pagina.Hide(); // TabPage.Visible does nothing under Mono
+            base.OnSelectedIndexChanged(e);
+        }
+
         protected override void OnKeyDown(KeyEventArgs ke)
         {
             // Only a bare Enter while the tab strip itself has focus; modified keys go straight to

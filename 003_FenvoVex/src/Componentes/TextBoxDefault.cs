@@ -176,6 +176,12 @@ namespace FenvoVex.Componentes
             }
         }
 
+        /// <summary>
+        /// Mono takes a null text (a binding's empty value, read again) for a change of an empty box and raises TextChanged,
+        /// which marked a form as edited; .NET keeps null as "" and raises nothing.
+        /// </summary>
+        public override string Text { get => base.Text; set => base.Text = value ?? ""; }
+
         public override int MaxLength
         {
             get
