@@ -22,6 +22,7 @@ namespace FenvoVex {
 		/// Não utilizar sem testar
 		/// </summary>
 		private const int WM_SYSCOMMAND = 0x0112;
+		private const int WM_CLOSE = 0x0010;
 		/// <summary>
 		/// Não utilizar sem testar
 		/// </summary>
@@ -727,11 +728,27 @@ namespace FenvoVex {
 					}
 				}
 			}
-			base.WndProc(ref m);
+			bool fechando = m.Msg == WM_CLOSE && !_fechandoJanela;
+			_fechandoJanela |= fechando;
+			try {
+				base.WndProc(ref m);
+			} finally {
+				if(fechando) _fechandoJanela = false;
+			}
 
 			if(WindowState != estadoFormAntesDoProcessamento) {
 				OnFormWindowStateChanged(EventArgs.Empty);
 			}
+		}
+
+		private bool _fechandoJanela;
+
+		/// <summary>
+		/// Closing a window, .NET validates its active control alone; Mono validates every control, disabled ones too, so a
+		/// read-only field (the demo company's CNPJ) gave its message on Sair.
+		/// </summary>
+		public override bool ValidateChildren() {
+			return _fechandoJanela ? Validate() : base.ValidateChildren();
 		}
 
 		protected virtual void OnFormWindowStateChanged(EventArgs e) {

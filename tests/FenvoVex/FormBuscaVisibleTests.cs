@@ -10,6 +10,23 @@ namespace Tests.FenvoVex
     {
         private class Tela : FrmDefault { }
 
+        /// <summary>Sair on the company data screen: closing validates no disabled field (Mono validated them all, and the demo
+        /// company's read-only CNPJ gave its message).</summary>
+        [Fact]
+        public void FecharNaoValidaCampoDesabilitado()
+        {
+            var tela = new Tela();
+            var cnpj = new TextBoxDefault { Enabled = false };
+            int validacoes = 0;
+            cnpj.Validating += (s, e) => validacoes++;
+            tela.Controls.Add(cnpj);
+            tela.Show();
+
+            tela.Close();
+
+            Assert.Equal(0, validacoes);
+        }
+
         /// <summary>The till's payment screen after a customer search: Mono's ShowDialog disabled the screen before the search showed, and its controls must come back enabled (keys such as F9 reach them).</summary>
         [Fact]
         public void BuscaAbertaComATelaDesabilitadaDevolveOsControlesHabilitados()
