@@ -529,7 +529,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			var row = GetRow(rowHandle);
 			if (row == null || string.IsNullOrEmpty(fieldName)) return;
-			var parts = fieldName.Split('.');
+			// a column named with a dot (a sheet's "IBS/CBS - Class. Trib") is the row's own field, not a path
+			var parts = TypeDescriptor.GetProperties(row).Find(fieldName, true) != null ? new[] { fieldName } : fieldName.Split('.');
 			for (int i = 0; i < parts.Length - 1 && row != null; i++) row = GetValue(row, parts[i]);
 			var prop = row == null ? null : TypeDescriptor.GetProperties(row).Find(parts[parts.Length - 1], true);
 			if (prop == null || prop.IsReadOnly) return;
@@ -545,10 +546,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column.FieldName, value);
 
-		/// <summary>Reads a field, following dotted paths ("Entregador.Nome") through nested objects.</summary>
+		/// <summary>Reads a field, following dotted paths ("Entregador.Nome") through nested objects; a field named with a dot
+		/// (a sheet's "IBS/CBS - Class. Trib") is read whole.</summary>
 		internal static object GetValue(object row, string fieldName)
 		{
 			if (row == null || string.IsNullOrEmpty(fieldName)) return null;
+			var inteiro = TypeDescriptor.GetProperties(row).Find(fieldName, true);
+			if (inteiro != null) return inteiro.GetValue(row);
 			foreach (var part in fieldName.Split('.'))
 			{
 				if (row == null) return null;

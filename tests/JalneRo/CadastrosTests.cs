@@ -387,5 +387,46 @@ namespace Tests.JalneRo
 				"FROM produto p JOIN prod_subgrupo s USING (id_prod_subgrupo) JOIN prod_grupo g ON g.id_prod_grupo = s.id_prod_grupo " +
 				"JOIN prod_unidade u USING (id_prod_unidade) JOIN fornecedor f USING (id_fornecedor) WHERE p.produto_codigo = 'I" + _u + "'"));
 		}
+
+		/// <summary>The fiscal import in its own layout (every column, as its export writes them): a product's NCM and IBS/CBS
+		/// classification are saved; the classification's column name has a dot, which the grid read as a path (the import then
+		/// failed with 'A Classificação Tributária é obrigatória').</summary>
+		[Fact]
+		public void ImportacaoExcelFiscal_NcmEClassificacaoIbsCbsGravados()
+		{
+			Produto("F" + _u, 0m);
+			var planilha = new DataTable("Fiscal");
+			typeof(ClsProdutoFiscalImportacao).GetProperties()
+				.Select(p => p.GetCustomAttributes(false).FirstOrDefault(a => a.GetType().Name == "ImportAttribute"))
+				.Where(a => a != null).ToList().ForEach(a => planilha.Columns.Add((string)a.GetType().GetProperty("PropertyName").GetValue(a), typeof(object)));
+			var linha = planilha.NewRow();
+			linha["Código"] = "F" + _u;
+			linha["Geral - NCM"] = "07133399";
+			linha["Geral - Origem da mercadoria"] = "0";
+			linha["Geral - Tipo de produto"] = "0";
+			linha["ICMS - CST/CSOSN"] = global::JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia().RegimeTributario.TipoRegime
+				== global::GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES ? "102" : "00";
+			linha["IBS/CBS - Class. Trib"] = "000001";
+			linha["IBS/CBS - CBS Alíquota %"] = "1";
+			planilha.Rows.Add(linha);
+			var dados = new DataSet();
+			dados.Tables.Add(planilha);
+			string arquivo = Path.Combine(Path.GetTempPath(), "fiscal_" + _u + ".xls");
+			ExcelLibrary.DataSetHelper.CreateWorkbook(arquivo, dados);
+
+			using (var form = new FrmImportadorExcel(new ClsProdutoFiscalImportacao(), EnumModulo.cadastro_importador_produto_fiscal, "Atualizar"))
+			{
+				typeof(FrmImportadorExcel).GetProperty("FilePath").SetValue(form, arquivo);
+				var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+				object Chamar(string metodo, params object[] args) => typeof(FrmImportadorExcel).GetMethod(metodo, flags).Invoke(form, args);
+				Chamar("LoadingDynamicItemProperties", Chamar("LoadFileExcel"));
+				var erros = (List<KeyValuePair<int, Exception>>)Chamar("Import", typeof(FrmImportadorExcel).GetField("viewPlanilha", flags).GetValue(form));
+				Assert.Empty(erros);
+			}
+			File.Delete(arquivo);
+			System.Threading.Thread.Sleep(6000); // Import's analytics thread reads through the shared main connection
+
+			Assert.Equal("07133399|000001", _banco.Consultar("SELECT concat_ws('|', cod_ncm, cod_class_trib_ibs_cbs) FROM produto WHERE produto_codigo = 'F" + _u + "'"));
+		}
 	}
 }
