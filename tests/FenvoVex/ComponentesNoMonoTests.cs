@@ -58,6 +58,31 @@ namespace Tests.FenvoVex
             }
         }
 
+        private class Acerto
+        {
+            public string NomeVendedor { get; set; }
+        }
+
+        /// <summary>The commission settlement's seller: a whole-number search box bound to the seller's name shows the name instead of
+        /// stripping it and having it put back until the stack overflows.</summary>
+        [Fact]
+        public void BuscaInteiraAmarradaAoNomeMostraONome()
+        {
+            using (var tela = new Form())
+            {
+                var bds = new BindingSourceDefault(new Container());
+                var vendedor = new UserControlBusca { TipoValor_User = TextBoxDefault.TiposValor.Inteiro };
+                tela.Controls.Add(vendedor);
+                vendedor.DataBindings.Add(new Binding("Text", bds, "NomeVendedor", true));
+                bds.DataSource = typeof(Acerto);
+                tela.Show();
+
+                bds.DataSource = new Acerto { NomeVendedor = "Sistema" };
+
+                Assert.Equal("Sistema", vendedor.Text);
+            }
+        }
+
         /// <summary>The product settings' scale code size: the number picked in a drop-down list bound by its text is what they save.</summary>
         [Fact]
         public void TextoEscolhidoNaListaChegaAoObjeto()

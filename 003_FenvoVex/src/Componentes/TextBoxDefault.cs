@@ -38,6 +38,7 @@ namespace FenvoVex.Componentes
         /// O atributo que identifica se é para formatar automaticamente, de acordo com o tipo de valor
         /// </summary>
         private bool _formatarDeAcordoComTipoValor = true;
+        private bool _validando;
         /// <summary>
         /// O atributo que identifica o comportamento que esse Componente possui ao Pressionar o Enter.
         /// De acordo com o modo como o atributo <see cref="Multiline"/> estiver, a definição desse atributo será atualizado.
@@ -602,11 +603,18 @@ namespace FenvoVex.Componentes
 
         /// <summary>
         /// Cleaning runs before ValueChanged_User, so the callback sees the cleaned text.
-        /// Reassigning Text inside cleaning fires the callback for that inner change as well.
+        /// Reassigning Text inside cleaning fires the callback for that inner change as well,
+        /// but does not clean again: a TextChanged handler that puts a bound name back into an
+        /// Inteiro box (UserControlBusca) would otherwise loop until the stack overflows.
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
-            this.ValidaValorAtual();
+            if (!this._validando)
+            {
+                this._validando = true;
+                try { this.ValidaValorAtual(); }
+                finally { this._validando = false; }
+            }
             if(this._valueChanged_User != null)
                 this._valueChanged_User(this, null);
             base.OnTextChanged(e);
