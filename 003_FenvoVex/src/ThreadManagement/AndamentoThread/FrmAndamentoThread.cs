@@ -44,7 +44,7 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
             this.BringToFront();
             _exibido = true;
             if (_close)
-                BeginInvoke(new Action(Close));
+                BeginInvoke(new Action(() => DialogResult = DialogResult.OK));
         }
 
         public void SetText(String pTexto)
@@ -84,13 +84,14 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
                 this.Invoke(new Action(Finalizar));
                 return;
             }
-            // Set before Close so OnFormClosing lets this close through.
+            // Set before closing so OnFormClosing lets this close through.
             _close = true;
             // Under Mono the invoke can run while ShowDialog is still mapping the window, and
-            // Close is then ignored (the dialog stayed open for good): until the dialog has shown,
-            // OnShown closes it.
+            // until the dialog has shown, OnShown closes it. Setting DialogResult ends ShowDialog
+            // where Close does not under Mono: Close is ignored while another modal form (the one
+            // that opened this dialog) is still the active one.
             if (_exibido)
-                Close();
+                DialogResult = DialogResult.OK;
         }
 
 
