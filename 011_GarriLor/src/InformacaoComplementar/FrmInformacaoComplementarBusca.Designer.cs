@@ -52,6 +52,7 @@ namespace GarriLor.InformacaoComplementar
             // 
             // dtgBusca
             // 
+            this.dtgBusca.AllowUserToAddRows = false;
             this.dtgBusca.AutoGenerateColumns = false;
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colCodigo,
