@@ -45,6 +45,15 @@ namespace Tests.JalneRo
 				}
 			}
 		}
+		/// <summary>The store sync's error box shows the message it is given (its whole-number type reduced the text to its digits, so it stayed blank).</summary>
+		[Fact]
+		public void SincronizarLojasErros_MostraAMensagem()
+		{
+			var sincronizacao = new global::JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas.ClsSincronizarLojas();
+			var item = new global::JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas.ClsSincronizarLojasItem(sincronizacao, new global::JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresaLoja("localhost", 5432));
+			using (var tela = new global::JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas.FrmSincronizarLojasErros("Erro: sem conexão", item))
+				Assert.Equal("Erro: sem conexão", Campo(tela, "txtErros").Text);
+		}
 		/// <summary>A service saved with its price and notes, as its screen sets them, comes back through the screen's search.</summary>
 		[Fact]
 		public void Servico_SalvoComPrecoEObservacaoVoltaPelaBusca()

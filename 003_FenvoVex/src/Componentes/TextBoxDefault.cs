@@ -148,13 +148,14 @@ namespace FenvoVex.Componentes
             Monetario = Decimal, Monetário = Decimal, MonetarioPositivo = Decimal, ValorMonetario = Decimal, ValorMonetarioMaiorZero = Decimal, MonetaryFiveDecimals = Decimal, DuasCasaDecimaisComDescricaoMoedaReais = Decimal, Moeda = Decimal, Moeda1Casa = Decimal, Currency = Decimal, Dinheiro = Decimal, Reais = Decimal, ValorReal = Decimal, Financeiro = Decimal, Valor = Decimal, Value = Decimal, VALORES = Decimal,
             ValorDecimal = Decimal, DecimalMaiusculo = Decimal, Decimais = Decimal, Decimais_Positivo = Decimal, Decimal2casas = Decimal, Decimal_2_Casas = Decimal, Decimal3 = Decimal, Decimal3casas = Decimal, decimalN8 = Decimal, NUMERO_DECIMAL = Decimal, NumeroDecimal = Decimal, Numero_Fracionado = Decimal, NumeroInteiroDecimalNegativo = Decimal,
             TipoFloat = Decimal, Double = Decimal, _double = Decimal, Percentual = Decimal, Percentual3Decimais = Decimal, ValorZero_a_999_Com_2_Decimais = Decimal, Quantidade4Casas = Decimal, ValorQuantidadeEstoque = Decimal,
-            inteiro = Inteiro, Integro = Inteiro, Integer = Inteiro, INT = Inteiro, Int = Inteiro, V_INT = Inteiro, Int16 = Inteiro, UInt32 = Inteiro, Byte = Inteiro, InteiroLongo = Inteiro, InteiroPositivo = Inteiro, Inteiro_Com_Sinal = Inteiro, ValorInteiro_Positivo_Negativo = Inteiro,
+            inteiro = Inteiro, Integro = Inteiro, INT = Inteiro, Int = Inteiro, V_INT = Inteiro, Int16 = Inteiro, UInt32 = Inteiro, Byte = Inteiro, InteiroLongo = Inteiro, InteiroPositivo = Inteiro, Inteiro_Com_Sinal = Inteiro, ValorInteiro_Positivo_Negativo = Inteiro,
             NumeroInteiro = Inteiro, Numero_Inteiro = Inteiro, NumeroInt = Inteiro, NumInt = Inteiro, Tipo_Numerico_Inteiro = Inteiro, SOMENTE_INTEIRO = Inteiro, SomenteNumeroInteiroPositivo = Inteiro, txtNumeroNatural = Inteiro, QtdItens = Inteiro,
             numerico = Numerico, Numero = Numerico, tvNUMERO = Numerico, _Numeros = Numerico, NumericoSemSeparadorMilhar = Numerico, NumericoSemVirgula = Numerico, Digito = Numerico, NCM = Numerico, CNPJ_COMPLETO = Numerico,
             EMail = Email, EmailCaixaBaixa = Email,
             PESQUISA_CODIGO = Numerico,
             VALOR_AUTO = Indefinido,
             Cep = Indefinido, // the slip screen gives it to names, situations, instructions and values alike
+            Integer = Indefinido, // the store sync error box shows its messages in it
             #endregion
         }
         #endregion
