@@ -922,8 +922,8 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
 
                     //Relaciona produto com marca
                     List<long> codigosMarca = lstProdutosLocal.FindAll(it => it.Marca != null).Select(it => it.Marca.Codigo).Distinct().ToList();
-                    string strMarcaCmd = null;
-                    // With no brands, the command text stays null, and the brand read below is
+                    string strMarcaCmd = "";
+                    // With no brands, the command text stays empty, and the brand read below is
                     // skipped.
                     if (codigosMarca.Count > 0)
                     {
