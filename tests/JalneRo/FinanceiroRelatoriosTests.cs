@@ -141,7 +141,8 @@ namespace Tests.JalneRo
 
 		/// <summary>
 		/// A sale of 200 (items at 5% commission) posted for its cash row: the commission screen's query lists its parcel as not
-		/// generated, generating it (the items' own rates) gives 10, and the settlement of that seller then lists it, and lists it no more as not generated.
+		/// generated, generating it (the items' own rates) gives 10, and the settlement of that seller then lists it, and lists it no more as not generated;
+		/// settled, it leaves the seller's pending list.
 		/// </summary>
 		[Fact]
 		public void ComissaoDaVendaGeradaEListadaParaAcerto()
@@ -164,6 +165,14 @@ namespace Tests.JalneRo
 			ClsComissaoAcertoItem item = Assert.Single(acerto.GetAllItens());
 			Assert.Equal((10m, 5m), (item.ValorOriginal, item.PercentualComissao));
 			Assert.Empty(ClsComissaoNaoGerada.Get(dia, dia, vendedor.GetId(), true));
+
+			// Settled whole, it is pending no more.
+			item.ValorAcertar = 10m;
+			acerto.SetId(Inserir("INSERT INTO pc_comissao_acerto (id_usuario, valor_total) VALUES (@u, 10) RETURNING id_pc_comissao_acerto", ("u", vendedor.GetId())));
+			item.Save();
+			var seguinte = new ClsComissaoAcertoFull();
+			seguinte.SetVendedor(vendedor);
+			Assert.Empty(seguinte.GetAllItens());
 		}
 
 		/// <summary>

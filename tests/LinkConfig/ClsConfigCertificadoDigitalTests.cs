@@ -69,7 +69,7 @@ namespace Tests.LinkConfig
             Timer lTimer = new Timer { Interval = 200 };
             lTimer.Tick += (s, e) =>
             {
-                Form lJanela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text.StartsWith("Certificado(s)"));
+                Form lJanela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f.Text ?? "").StartsWith("Certificado(s)")); // earlier tests' forms may be open
                 ListView lLista = lJanela?.Controls.OfType<ListView>().FirstOrDefault();
                 if (lLista == null)
                     return;

@@ -3445,7 +3445,7 @@ CREATE TABLE pc_comissao_acerto (
 
 CREATE TABLE pc_comissao_acerto_item (
 	id_pc_comissao_acerto_item bigserial PRIMARY KEY,
-	id_pc_comissao_acerto bigint,
+	id_pc_comissao_acerto bigint REFERENCES pc_comissao_acerto (id_pc_comissao_acerto) ON DELETE CASCADE,
 	id_pc_comissao_estorno bigint,
 	id_pc_comissao_gerada bigint,
 	valor numeric
@@ -5040,6 +5040,21 @@ BEGIN
 	RETURN true;
 END;
 $$ LANGUAGE plpgsql;
+
+-- A commission (or return's commission) is settled by the items of the settlements that name it: valor_acertado, which the
+-- pending list compares with valor, follows them (the code writes only the items).
+CREATE OR REPLACE FUNCTION fnc_comissao_valor_acertado() RETURNS trigger AS $$
+BEGIN
+	UPDATE pc_comissao_gerada g SET valor_acertado = (SELECT COALESCE(SUM(i.valor), 0) FROM pc_comissao_acerto_item i WHERE i.id_pc_comissao_gerada = g.id_pc_comissao_gerada)
+	WHERE g.id_pc_comissao_gerada IN (NEW.id_pc_comissao_gerada, OLD.id_pc_comissao_gerada);
+	UPDATE pc_comissao_estorno e SET valor_acertado = (SELECT COALESCE(SUM(i.valor), 0) FROM pc_comissao_acerto_item i WHERE i.id_pc_comissao_estorno = e.id_pc_comissao_estorno)
+	WHERE e.id_pc_comissao_estorno IN (NEW.id_pc_comissao_estorno, OLD.id_pc_comissao_estorno);
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER trg_comissao_valor_acertado AFTER INSERT OR UPDATE OR DELETE ON pc_comissao_acerto_item
+	FOR EACH ROW EXECUTE FUNCTION fnc_comissao_valor_acertado();
 
 -- Negative-stock checks before an item is sold (ClsProduto.VerificaEstoqueNegativo). qtd_estoque already excludes what
 -- update_estoque took for sales, future-delivery sales included: 'OK' when the stock covers the quantity,

@@ -26,6 +26,7 @@ namespace Tests.JalneRo.Dispositivos
 		[Fact]
 		public void ArquivoDeEstoqueTransmitidoEProcessadoPeloBlocoX()
 		{
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // loaded at login in the program, before the file reads products through it
 			var empresa = ClsDadosEmpresa.GetInstancia();
 			var config = ClsConfig.GetConfigInk();
 			// the PAF-ECF identification beside the station's settings, where the developer's accreditation numbers are kept

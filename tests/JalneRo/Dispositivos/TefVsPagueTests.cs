@@ -131,16 +131,18 @@ namespace Tests.JalneRo.Dispositivos
 		{
 			IEnumerable<System.Windows.Forms.Control> Controles(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(f => new[] { f }.Concat(Controles(f)));
 			string pergunta = null;
-			var responder = new System.Windows.Forms.Timer { Interval = 300 };
-			responder.Tick += (s, e) =>
+			// polled from another thread and answered on the dialog's own, whichever thread shows it
+			var responder = new System.Threading.Timer(_ =>
 			{
-				var dialogo = System.Windows.Forms.Application.OpenForms.OfType<global::FenvoVex.Mensagem.FrmMensagem>().LastOrDefault();
-				if (dialogo == null) return;
-				responder.Stop();
-				pergunta = string.Join(" ", Controles(dialogo).OfType<System.Windows.Forms.Label>().Select(l => l.Text));
-				Controles(dialogo).OfType<System.Windows.Forms.Button>().First(b => b.Text == pBotao).PerformClick();
-			};
-			responder.Start();
+				var dialogo = System.Windows.Forms.Application.OpenForms.OfType<global::FenvoVex.Mensagem.FrmMensagem>().LastOrDefault(f => f.Visible);
+				if (dialogo == null || !dialogo.IsHandleCreated) return;
+				dialogo.BeginInvoke((Action)(() =>
+				{
+					if (pergunta != null) return;
+					pergunta = string.Join(" ", Controles(dialogo).OfType<System.Windows.Forms.Label>().Select(l => l.Text));
+					Controles(dialogo).OfType<System.Windows.Forms.Button>().First(b => b.Text == pBotao).PerformClick();
+				}));
+			}, null, 300, 300);
 			try { pAcao(); } finally { responder.Dispose(); }
 			return pergunta;
 		}
@@ -148,16 +150,32 @@ namespace Tests.JalneRo.Dispositivos
 		[Fact]
 		public void VendaCartao_LicencaSemTEF_ProsseguirFechaOCupom_NaoCancela()
 		{
-			var impressora = new Impressora();
-			var tef = new ClsVSPague(impressora);
-			var parcelas = new List<ITEFParcela> { new Parcela { Valor = 10m } };
+			var servidor = new ClsServidorVsPague("127.0.0.1", 0, Path.GetTempFileName(), 100m, null);
+			servidor.Iniciar();
+			var config = ClsConfig.GetConfigInk();
+			string host = config.TEFHost;
+			int porta = config.TEFPorta;
+			try
+			{
+				config.TEFHost = "127.0.0.1";
+				config.TEFPorta = servidor.Porta;
+				var impressora = new Impressora();
+				var tef = new ClsVSPague(impressora);
+				var parcelas = new List<ITEFParcela> { new Parcela { Valor = 10m } };
 
-			string pergunta = Responder("&Sim", () => tef.Vender(new Venda(), parcelas));
-			Assert.Contains("O TEF está desabilitado", pergunta);
-			Assert.Equal(1, impressora.CuponsFinalizados);
+				string pergunta = Responder("&Sim", () => tef.Vender(new Venda(), parcelas));
+				Assert.Contains("O TEF está desabilitado", pergunta);
+				Assert.Equal(1, impressora.CuponsFinalizados);
 
-			Assert.Equal("Operação do TEF cancelada.", Assert.ThrowsAny<Exception>(() => Responder("&Não", () => tef.Vender(new Venda(), parcelas))).Message);
-			Assert.Equal(1, impressora.CuponsFinalizados);
+				Assert.Equal("Operação do TEF cancelada.", Assert.ThrowsAny<Exception>(() => Responder("&Não", () => tef.Vender(new Venda(), parcelas))).Message);
+				Assert.Equal(1, impressora.CuponsFinalizados);
+			}
+			finally
+			{
+				config.TEFHost = host;
+				config.TEFPorta = porta;
+				servidor.Parar();
+			}
 		}
 	}
 }
