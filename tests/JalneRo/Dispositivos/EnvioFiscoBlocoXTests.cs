@@ -18,15 +18,22 @@ namespace Tests.JalneRo.Dispositivos
 	[Collection("BancoDados")]
 	public class EnvioFiscoBlocoXTests
 	{
+		private readonly ClsBancoDadosFixture _banco;
+
 		public EnvioFiscoBlocoXTests(ClsBancoDadosFixture banco)
 		{
+			_banco = banco;
 			ClsJalneRoBanco.Apontar(banco);
 		}
 
 		[Fact]
 		public void ArquivoDeEstoqueTransmitidoEProcessadoPeloBlocoX()
 		{
-			global::JalneRo.Padroes.ClsDados.GetInstancia(); // loaded at login in the program, before the file reads products through it
+			// products other tests left without an NCM would stop the file (the code's rule); the data cache, loaded at login in
+			// the program, is loaded again with them
+			_banco.Consultar("UPDATE produto SET cod_ncm = '10063021' WHERE COALESCE(cod_ncm, '') = '' RETURNING 0");
+			global::JalneRo.Padroes.ClsDados.Destruct();
+			global::JalneRo.Padroes.ClsDados.GetInstancia();
 			var empresa = ClsDadosEmpresa.GetInstancia();
 			var config = ClsConfig.GetConfigInk();
 			// the PAF-ECF identification beside the station's settings, where the developer's accreditation numbers are kept
