@@ -29,11 +29,12 @@ namespace Tests.JalneRo.Dispositivos
 		[Fact]
 		public void ArquivoDeEstoqueTransmitidoEProcessadoPeloBlocoX()
 		{
-			// products other tests left without an NCM would stop the file (the code's rule); the data cache, loaded at login in
-			// the program, is loaded again with them
+			// products other tests left without an NCM would stop the file (the code's rule): they get one, in the database and
+			// in the data cache the file reads them through (loaded at login in the program)
 			_banco.Consultar("UPDATE produto SET cod_ncm = '10063021' WHERE COALESCE(cod_ncm, '') = '' RETURNING 0");
-			global::JalneRo.Padroes.ClsDados.Destruct();
-			global::JalneRo.Padroes.ClsDados.GetInstancia();
+			foreach (System.Data.DataRow linha in global::JalneRo.Padroes.ClsDados.GetInstancia().Produtos.Rows)
+				if (string.IsNullOrWhiteSpace(((global::JalneRo.Cadastros.Produto.ClsProduto)linha["Produto"]).CodNcm))
+					((global::JalneRo.Cadastros.Produto.ClsProduto)linha["Produto"]).CodNcm = "10063021";
 			var empresa = ClsDadosEmpresa.GetInstancia();
 			var config = ClsConfig.GetConfigInk();
 			// the PAF-ECF identification beside the station's settings, where the developer's accreditation numbers are kept
