@@ -176,6 +176,21 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// The settlement screen's Obs takes text (it kept only the digits typed in it).
+		/// </summary>
+		[Fact]
+		public void AcertoDeComissaoObsAceitaTexto()
+		{
+			ClsConfig.Usuario = new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Administrador };
+			using (var frm = new FrmComissaoAcerto())
+			{
+				var obs = (global::FenvoVex.Componentes.TextBoxDefault)frm.Controls.Find("txtObs", true).Single();
+				obs.Text = "Pago em 2x";
+				Assert.Equal("Pago em 2x", obs.Text);
+			}
+		}
+
+		/// <summary>
 		/// A sale on credit to a customer in two promissory-note parcels (the account set as "Nota Prom. a Receber", made here when
 		/// none is set) posted for its cash row: the store-credit booklet screen lists that sale with both parcels for that customer.
 		/// </summary>
@@ -304,6 +319,23 @@ namespace Tests.JalneRo
 				("LinkPaf_Relatorios_Cadastros_Cliente_IRelCliente", new[] { ativos }));
 			Assert.Contains("Alfa T5", pdf);
 			Assert.Contains("Zeta T5", pdf);
+		}
+
+		/// <summary>
+		/// Relatórios > Cadastros > Clientes (XtraCliente): a customer's phones show as their numbers, not as the array's type name.
+		/// </summary>
+		[Fact]
+		public void RelatorioClientesDoMenuMostraOsTelefones()
+		{
+			Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, fone) VALUES (@c, 'Fone T5', true, false, @f) RETURNING id_cliente",
+				("c", "F" + _sufixo), ("f", new[] { "(31) 1111-2222", "(31) 3333-4444" }));
+			var xtra = new XtraCliente();
+			var fonte = (SqlDataSource)xtra.DataSource;
+			var conexao = new NpgsqlConnectionStringBuilder(_banco.ConnectionString);
+			fonte.ConnectionParameters = global::QuaroTo.BancoDados.ClsBDPostgreSQL.GetParametersWithConnection(conexao.Host, conexao.Port.ToString(), conexao.Database, conexao.Username, conexao.Password);
+			fonte.Fill(nome => xtra.Parameters[nome].Value);
+			System.Data.DataRow linha = fonte.Result[xtra.DataMember].Table.Select("codigo = 'F" + _sufixo + "'").Single();
+			Assert.Equal("(31) 1111-2222, (31) 3333-4444", linha["fone"]);
 		}
 
 		/// <summary>

@@ -301,7 +301,7 @@ namespace JalneRo.Financeiro.Comissao
             this.txtObs.ReadOnly = true;
             this.txtObs.Size = new System.Drawing.Size(556, 83);
             this.txtObs.TabIndex = 0;
-            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtObs.ValorPadrao_User = "0";
             // 
             // groupBoxDefault5

@@ -20,7 +20,7 @@ namespace JalneRo.Relatorios.Cadastros.Cliente.ClienteGeral
 
         private void InitializeComponent()
         {
-            ClsRelatorioTabela.Montar(this, "Clientes", @"SELECT cliente.cliente_codigo AS codigo, cliente.nome, COALESCE(NULLIF(cliente.cpf, ''), cliente.cnpj) AS cpf_cnpj, cliente.fone, cidade.descricao AS cidade
+            ClsRelatorioTabela.Montar(this, "Clientes", @"SELECT cliente.cliente_codigo AS codigo, cliente.nome, COALESCE(NULLIF(cliente.cpf, ''), cliente.cnpj) AS cpf_cnpj, array_to_string(cliente.fone, ', ') AS fone, cidade.descricao AS cidade
 FROM cliente
 LEFT JOIN cidade ON cidade.id_cidade = cliente.id_cidade
 WHERE NOT cliente.inativo
