@@ -10,9 +10,12 @@ using Xunit;
 
 namespace Tests.DaldeVio
 {
-    [Collection("WinForms")]
+    [Collection("BancoDados")]
     public class FrmLancamentoTests
     {
+        // the screen's source asks the main program for its financial product, on the program's own connection
+        public FrmLancamentoTests(Tests.Schema.ClsBancoDadosFixture banco) { Tests.JalneRo.ClsJalneRoBanco.Apontar(banco); }
+
         /// <summary>The full entry screen shows a source's value as money and keeps it: 300 stays 300, not the digits of "300,00".</summary>
         [Fact]
         public void ValorDaFonteMostradoComoDinheiroENaoMuda()

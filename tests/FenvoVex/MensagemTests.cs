@@ -17,7 +17,8 @@ namespace Tests.FenvoVex
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                var frm = Application.OpenForms.OfType<FrmMensagem>().FirstOrDefault();
+                // the message this test shows, on its own thread (another test's may be open on another)
+                var frm = Application.OpenForms.OfType<FrmMensagem>().LastOrDefault(f => !f.InvokeRequired);
                 var btn = frm?.Controls.Find("btnEsquerda", true).Concat(frm.Controls.Find("btnDireita", true)).OfType<Button>().FirstOrDefault(b => b.Text == botao);
                 if (btn == null) return;
                 timer.Stop();

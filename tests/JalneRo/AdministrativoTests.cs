@@ -48,7 +48,7 @@ namespace Tests.JalneRo
 			_usuarioAnterior = ClsConfig.Usuario;
 		}
 
-		public void Dispose() { ClsConfig.Usuario = _usuarioAnterior; }
+		public void Dispose() { if (ClsConfig.Usuario != _usuarioAnterior) ClsConfig.Usuario = _usuarioAnterior; }
 
 		private ClsUsuarioFull NovoUsuario(EnumPerfilUsuario pPerfil, string pNome, ClsGrupoUsuario pGrupo = null, bool pInativo = false, bool pLoginHabilitado = true)
 		{

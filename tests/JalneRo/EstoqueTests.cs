@@ -304,11 +304,21 @@ namespace Tests.JalneRo
 			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
 			try
 			{
+				// the list reads the data cache that login loads (a cache left half-built by an earlier test is built again)
+				if (ClsDados.GetInstancia().Produtos == null)
+				{
+					ClsDados.GetInstancia().FecharConexoes();
+					ClsDados.GetInstancia();
+				}
 				using (var busca = new FrmProdutoBusca())
 				{
 					busca.Show();
 					System.Windows.Forms.Control resultados = busca.Controls["gbxResultadosBusca"], botoes = busca.Controls["pnlDefault"];
 					Assert.True(resultados.Bottom <= botoes.Top && resultados.Right <= busca.ClientSize.Width && busca.Controls["gbxFiltros"].Right <= busca.ClientSize.Width);
+					// the product list loads on a thread of the form's own: closed before it ends, the form's controls are gone under it
+					var carga = (System.Threading.Thread)typeof(FrmProdutoBusca).GetField("_threadCarregarProdutos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(busca);
+					for (var fim = DateTime.Now.AddSeconds(120); carga != null && carga.IsAlive && DateTime.Now < fim; System.Threading.Thread.Sleep(20))
+						System.Windows.Forms.Application.DoEvents();
 				}
 			}
 			finally

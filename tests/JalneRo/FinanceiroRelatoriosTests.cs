@@ -323,7 +323,7 @@ namespace Tests.JalneRo
 			var confirmar = new System.Windows.Forms.Timer { Interval = 500 };
 			confirmar.Tick += (s, e) =>
 			{
-				var dialogo = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.AcceptButton != null);
+				var dialogo = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.AcceptButton != null && !f.InvokeRequired);
 				if (dialogo != null) { confirmar.Stop(); dialogo.AcceptButton.PerformClick(); }
 			};
 			confirmar.Start();

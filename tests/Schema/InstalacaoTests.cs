@@ -30,8 +30,10 @@ namespace Tests.Schema
 			string programa = Path.Combine(ClsConfig.LocalInstalacaoSistema, "..", "..", "InstalacaoOffline", "bin", "Debug", "InstalacaoOffline.exe");
 			var processo = Process.Start(new ProcessStartInfo("mono", "\"" + programa + "\" " + _banco) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
 			var erros = processo.StandardError.ReadToEndAsync();
-			string saida = processo.StandardOutput.ReadToEnd();
-			processo.WaitForExit();
+			var leitura = processo.StandardOutput.ReadToEndAsync();
+			if (!processo.WaitForExit(300000))
+				processo.Kill();
+			string saida = leitura.Result;
 			Assert.True(processo.ExitCode == 0, saida + erros.Result);
 			// Standard error may carry the display's locale warnings; the program's answer is on standard output.
 			Assert.EndsWith(ClsConfig.VersaoAssembly + " 1 sistema Administrador", saida.Trim());

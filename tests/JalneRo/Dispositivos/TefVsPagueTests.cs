@@ -134,14 +134,15 @@ namespace Tests.JalneRo.Dispositivos
 			// polled from another thread and answered on the dialog's own, whichever thread shows it
 			var responder = new System.Threading.Timer(_ =>
 			{
-				var dialogo = System.Windows.Forms.Application.OpenForms.OfType<global::FenvoVex.Mensagem.FrmMensagem>().LastOrDefault(f => f.Visible);
-				if (dialogo == null || !dialogo.IsHandleCreated) return;
-				dialogo.BeginInvoke((Action)(() =>
-				{
-					if (pergunta != null) return;
-					pergunta = string.Join(" ", Controles(dialogo).OfType<System.Windows.Forms.Label>().Select(l => l.Text));
-					Controles(dialogo).OfType<System.Windows.Forms.Button>().First(b => b.Text == pBotao).PerformClick();
-				}));
+				// another test's message on a thread of its own has no such button: it is left alone
+				foreach (var dialogo in System.Windows.Forms.Application.OpenForms.OfType<global::FenvoVex.Mensagem.FrmMensagem>().Where(f => f.Visible && f.IsHandleCreated).ToList())
+					dialogo.BeginInvoke((Action)(() =>
+					{
+						var botao = Controles(dialogo).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text == pBotao);
+						if (pergunta != null || botao == null) return;
+						pergunta = string.Join(" ", Controles(dialogo).OfType<System.Windows.Forms.Label>().Select(l => l.Text));
+						botao.PerformClick();
+					}));
 			}, null, 300, 300);
 			try { pAcao(); } finally { responder.Dispose(); }
 			return pergunta;
