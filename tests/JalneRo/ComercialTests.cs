@@ -322,6 +322,8 @@ namespace Tests.JalneRo
 		{
 			CaixaAberto();
 			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+			var antes = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal().ValorDinheiro;
+			VenderEmDinheiro(7.5m, 2);
 			// as the till's "Fechar caixa" does: the live totals of the open period, the counted values, the closing
 			var caixaTotal = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
 			var fechamento = caixaTotal.GetCaixaFechamento();
@@ -331,7 +333,7 @@ namespace Tests.JalneRo
 
 			var lido = ClsCaixaFechamento.GetLast(estacao);
 			Assert.True(lido.Fechado);
-			Assert.Equal(caixaTotal.ValorDinheiro, lido.Dinheiro);
+			Assert.Equal(antes + 15m, lido.Dinheiro);
 			Assert.Equal(caixaTotal.ValorDinheiro + 1m, lido.DinheiroInformado);
 			Assert.Null(CaixaAberto().DataFechamento);
 		}

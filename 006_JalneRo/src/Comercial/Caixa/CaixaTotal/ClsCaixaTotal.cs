@@ -278,9 +278,10 @@ namespace JalneRo.Comercial.Caixa.CaixaTotal
             // The summary is built once and cached. Later changes to DataInicio do not rebuild it.
             if (_resumoCaixa == null)
             {
-                // Only finalized sales count, as in the closing screen (FrmCaixaTotal). The
-                // filter enum here has no per-document (NFS-e/NFC-e) options.
-                ClsRelCaixaResumoFiltros filtroCaixaResumo = new ClsRelCaixaResumoFiltros(null, this._caixaEstacao, new ClsPeriodo(_dataInicio, _dataFinal), OpcaoFinalizacaoCaixaFiltro.Finalizadas);
+                // Every sale of the period counts, whatever its fiscal document, as in the closing
+                // screen's own summary (FrmCaixaTotal): the filter enum here has no per-document
+                // (NFS-e/NFC-e) options, and the money of a sale with none is in the drawer too.
+                ClsRelCaixaResumoFiltros filtroCaixaResumo = new ClsRelCaixaResumoFiltros(null, this._caixaEstacao, new ClsPeriodo(_dataInicio, _dataFinal), OpcaoFinalizacaoCaixaFiltro.QualquerOpcao);
                 _resumoCaixa = new ClsRelCaixaResumo(filtroCaixaResumo, true);
             }
 
