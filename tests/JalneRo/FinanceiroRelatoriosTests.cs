@@ -176,6 +176,38 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// The settlement screen: a commission of a sale not yet settled (a cash sale's parcel) shows once "Incluir lançamentos
+		/// não liquidados" is ticked (the list stayed as first read).
+		/// </summary>
+		[Fact]
+		public void AcertoDeComissaoTelaListaPendentes()
+		{
+			ClsUsuarioFull vendedor = NovoUsuario("ComTela");
+			var dia = DateTime.Today;
+			long venda = Inserir("INSERT INTO negociacao (data, id_usuario, nome_usuario, valor_total_venda, venda) VALUES (@d, @u, @n, 200, true) RETURNING id_negociacao",
+				("d", dia), ("u", vendedor.GetId()), ("n", vendedor.Nome));
+			Inserir("INSERT INTO negociacao_item_vendido (id_negociacao, preco_bruto_unitario, qtd, desconto_percentual, valor_acrescimo_padrao, comissao_vendedor, venda) VALUES (@id, 100, 2, 0, 0, 5, true) RETURNING id_negociacao",
+				("id", venda));
+			long caixa = Inserir("INSERT INTO caixa (data_hora, id_negociacao, id_usuario, venda) VALUES (@d, @id, @u, true) RETURNING id_caixa", ("d", dia), ("id", venda), ("u", vendedor.GetId()));
+			LancarVenda(vendedor, dia, 200m, TiposLancamentoFonte.outros, 0, "id_caixa", caixa.ToString());
+			Assert.Single(ClsComissaoNaoGerada.Get(dia, dia, vendedor.GetId(), true)).Gerar(true);
+
+			using (var frm = new FrmComissaoAcerto())
+			{
+				frm.Show();
+				frm.btnNovo_Click(null, EventArgs.Empty);
+				typeof(FrmComissaoAcerto).GetMethod("frmVendedorFinanceiroBusca_btnInAltClick_user", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { vendedor, EventArgs.Empty });
+				System.Windows.Forms.Application.DoEvents();
+				var grade = (System.Windows.Forms.DataGridView)frm.Controls.Find("dtgItens", true).Single();
+				Assert.Equal(0, grade.Rows.Count);
+				((System.Windows.Forms.CheckBox)frm.Controls.Find("chkIncluirNaoLiquidados", true).Single()).CheckState = System.Windows.Forms.CheckState.Checked;
+				System.Windows.Forms.Application.DoEvents();
+				Assert.Equal(1, grade.Rows.Count);
+				frm.EstadoInativo();
+			}
+		}
+
+		/// <summary>
 		/// The settlement screen's Obs takes text (it kept only the digits typed in it).
 		/// </summary>
 		[Fact]

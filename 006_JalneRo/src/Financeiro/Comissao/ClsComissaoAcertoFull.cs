@@ -134,8 +134,12 @@ namespace JalneRo.Financeiro.Comissao
                 return lista;
             }
         }
+        /// <summary>
+        /// A filter changed: the screen reads the filtered list again (the list bound to Itens is not told otherwise).
+        /// </summary>
         private void UpdateItensByFiltros()
         {
+            ComunicarAlteracaoValor();
         }
 
         public String NomeVendedor
