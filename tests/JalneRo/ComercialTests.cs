@@ -336,6 +336,24 @@ namespace Tests.JalneRo
 			Assert.Null(CaixaAberto().DataFechamento);
 		}
 
+		/// <summary>The till totals' previous period ("<" of Caixa - Totais, whose options print the closing): from the open period it is the
+		/// last closed one (the lookup took the open period itself and answered that there was no closing).</summary>
+		[Fact]
+		public void CaixaTotais_PeriodoAnterior_EOUltimoFechamento()
+		{
+			CaixaAberto();
+			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+			var totais = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+			var fechamento = totais.GetCaixaFechamento();
+			fechamento.SetTotais(totais);
+			fechamento.Fechar();
+			CaixaAberto();
+
+			var atual = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+			var anterior = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal(atual.DataInicio, estacao, true);
+			Assert.Equal(fechamento.GetId(), anterior.GetCaixaFechamento().GetId());
+		}
+
 		[Fact]
 		public void Atendimento_MesaAbertaComItem_SalvoEFechadoParaConta()
 		{

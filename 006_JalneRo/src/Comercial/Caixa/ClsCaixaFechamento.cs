@@ -253,13 +253,14 @@ namespace JalneRo.Comercial.Caixa
         }
 
         /// <summary>
-        /// The period the date falls in or the one before it (pLastOrNext true), or the first
-        /// one after it (false); null when there is none.
+        /// The last period opened before the date (pLastOrNext true: the till totals' previous
+        /// period, from the shown period's opening), or the first one after it (false); null when
+        /// there is none.
         /// </summary>
         public static ClsCaixaFechamento GetLastOrNext(DateTime pData, ClsConfigNegociacaoCaixa pCaixaEstacao, bool pLastOrNext)
         {
             var lista = pLastOrNext
-                ? Get("AND data_hora_abertura <= @data ORDER BY data_hora_abertura DESC, id_caixa_fechamento DESC LIMIT 1", pCaixaEstacao, cmd => cmd.Parameters.AddWithValue("@data", pData))
+                ? Get("AND data_hora_abertura < @data ORDER BY data_hora_abertura DESC, id_caixa_fechamento DESC LIMIT 1", pCaixaEstacao, cmd => cmd.Parameters.AddWithValue("@data", pData))
                 : Get("AND data_hora_abertura > @data ORDER BY data_hora_abertura, id_caixa_fechamento LIMIT 1", pCaixaEstacao, cmd => cmd.Parameters.AddWithValue("@data", pData));
             return lista.Count > 0 ? lista[0] : null;
         }
