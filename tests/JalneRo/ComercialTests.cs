@@ -354,6 +354,37 @@ namespace Tests.JalneRo
 			Assert.Equal(fechamento.GetId(), anterior.GetCaixaFechamento().GetId());
 		}
 
+		/// <summary>A delivery to the customer's address saved as the service screen saves it and sent out with its courier, as the
+		/// delivery list does: read back with its address, courier and status; it cannot be finished before it is paid at the till.</summary>
+		[Fact]
+		public void Delivery_SaiuComEntregador_LidoDeVoltaENaoFinalizaSemPagamento()
+		{
+			var entregador = new global::JalneRo.Cadastros.Entregador.ClsEntregador { Nome = "T2 Entregador" };
+			entregador.Save();
+			var atendimento = new ClsAtendimentoFull(true) { DataHoraAbertura = DateTime.Now };
+			atendimento.Delivery = new global::JalneRo.Comercial.Delivery.ClsAtendimentoDeliveryFull(atendimento)
+			{
+				TipoEntrega = global::JalneRo.Comercial.Delivery.EnumTipoEntrega.EntregarNoEndereco,
+				EnderecoDelivery = new global::JalneRo.Comercial.Delivery.ClsAtendimentoDeliveryEndereco(null, "Principal",
+					new global::FenvoVex.Componentes.Controles.Endereco.ClsEndereco("Rua T2", "10", "", "Centro", global::JalneRo.Cadastros.Cidade.ClsCidade.Get(4314902), "90010000", "", "", "")),
+			};
+			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(12m), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
+			atendimento.Save();
+
+			var lido = ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single();
+			lido.Delivery.Entregador = entregador;
+			lido.Status = global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega;
+			lido.Delivery.Update(lido.Delivery);
+			lido.Status = global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.Finalizado;
+			Assert.Contains("ainda não foi pago", Assert.Throws<Exception>(() => lido.Delivery.Update(lido.Delivery)).Message);
+
+			lido = ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single();
+			Assert.Equal("Rua T2", lido.Delivery.EnderecoDeliveryLogradouro);
+			Assert.Equal(entregador.GetId(), lido.Delivery.Entregador.GetId());
+			Assert.Equal(global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega, lido.Status);
+			Assert.Equal(24m, lido.ValorTotalItens);
+		}
+
 		[Fact]
 		public void Atendimento_MesaAbertaComItem_SalvoEFechadoParaConta()
 		{

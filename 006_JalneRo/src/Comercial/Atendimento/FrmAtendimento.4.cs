@@ -401,7 +401,7 @@ namespace JalneRo.Comercial.Atendimento
                         try
                         {
                             pStatusChanged("Imprimindo pedido");
-                            var itensPedido = pAtendimentoNew.Itens.Where(it => !it.Cancelado && it.Impresso != true && ((ClsProdutoFull)it.Produto).PontoImpressao != null).ToList();
+                            var itensPedido = pAtendimentoNew.Itens.Where(it => !it.Cancelado && it.Impresso != true && it.Produto.PontoImpressao != null).ToList();
                             if (itensPedido.Count > 0)
                                 ClsImpressoraNaoFiscalComprovantes.ImprimirPedidosAtendimento(itensPedido, configComprovante, false, false, null, pAtendimentoNew.HasPagamento);
                         }
