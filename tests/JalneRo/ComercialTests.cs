@@ -91,7 +91,7 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>A product of its own, built and saved as the program builds its own financial products (ClsProduto.CriarProdutoFinanceiro).</summary>
-		private ClsProduto Produto(decimal pPreco, decimal pPercDesconto = 0m)
+		private ClsProduto Produto(decimal pPreco, decimal pPercDesconto = 0m, global::JalneRo.Administrativo.Parametrizacoes.PontoImpressao.ClsPontoImpressao pPontoImpressao = null)
 		{
 			string codigo = "T2" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			var empresa = ClsDadosEmpresa.GetInstancia();
@@ -116,6 +116,7 @@ namespace Tests.JalneRo
 				SitTribPis = ClsSitTribPis.Get("08", empresa.IncidenciaTributaria),
 				InformarCofins = true,
 				SitTribCofins = ClsSitTribCofins.Get("08", empresa.IncidenciaTributaria),
+				PontoImpressao = pPontoImpressao,
 			};
 			produto.Save();
 			// into the program's product cache, as a product saved on a return is (ClsNegociacaoItemDevolvido)
@@ -383,6 +384,39 @@ namespace Tests.JalneRo
 			Assert.Equal(entregador.GetId(), lido.Delivery.Entregador.GetId());
 			Assert.Equal(global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega, lido.Status);
 			Assert.Equal(24m, lido.ValorTotalItens);
+		}
+
+		/// <summary>The print server of this station (ClsServidorImpressaoPedidoPolling) prints an order's kitchen slip to
+		/// the ESC/POS printer its product's print point names, with the items of the cache's products, and marks it printed.</summary>
+		[Fact]
+		public void Atendimento_PedidoDaCozinha_ImpressoNoPontoDeImpressaoDoProduto()
+		{
+			string saida = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cozinha_" + Guid.NewGuid().ToString("N"));
+			var impressora = new ImpressoraEscPos.ClsImpressoraEscPos(System.IO.Path.Combine(Environment.CurrentDirectory, "COM24"), saida);
+			impressora.Iniciar();
+			try
+			{
+				var ponto = new global::JalneRo.Administrativo.Parametrizacoes.PontoImpressao.ClsPontoImpressao(0, "Cozinha T2", global::ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.EscPosGenerica,
+					null, "COM24", 115200, 48, 64, 40, ClsStatica.GetLocalIpAddresses().First(), global::ZalteLix.Config.EnumTamanhoFonte.Pequeno, true, false, null);
+				ponto.Save();
+				var atendimento = new ClsAtendimentoFull(true) { DataHoraAbertura = DateTime.Now };
+				atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(7m, pPontoImpressao: ponto), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
+				atendimento.Save();
+
+				using (var conexao = ClsBDPostgreSQL.GetNewConnectionEmRede(pPooling: false).OpenAndReturn())
+					ClsAtendimentoFull.GetFull(habilitarSubSelects: false, connection: conexao, idsAtendimentos: new List<long> { atendimento.GetId() })
+						.Single().ImprimirAtendimento(conexao, ClsStatica.GetLocalIpAddresses());
+
+				string texto = System.IO.File.Exists(impressora.ArquivoTexto) ? System.IO.File.ReadAllText(impressora.ArquivoTexto) : "";
+				for (int i = 0; i < 30 && !texto.Contains("-----\n"); i++) { System.Threading.Thread.Sleep(100); texto = System.IO.File.Exists(impressora.ArquivoTexto) ? System.IO.File.ReadAllText(impressora.ArquivoTexto) : ""; }
+				Assert.Contains("Cozinha T2", texto);
+				Assert.Contains(atendimento.Itens.Single().Produto.Descricao, texto);
+				Assert.True(ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single().Itens.Single().Impresso == true);
+			}
+			finally
+			{
+				impressora.Parar();
+			}
 		}
 
 		[Fact]

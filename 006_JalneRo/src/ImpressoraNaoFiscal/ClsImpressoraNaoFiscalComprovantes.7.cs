@@ -231,8 +231,8 @@ namespace JalneRo.ImpressoraNaoFiscal
             int margin = 2;
 
             // Items whose product has no print point are never printed and never marked as
-            // printed. The cast throws if a product is not a ClsProdutoFull.
-            itens.RemoveAll(it => ((ClsProdutoFull)it.Produto).PontoImpressao == null);
+            // printed.
+            itens.RemoveAll(it => it.Produto.PontoImpressao == null);
 
             // First() throws when every item was removed above. Client, total and payment data
             // come from this item's atendimento, so all items are expected to share one.
@@ -241,7 +241,7 @@ namespace JalneRo.ImpressoraNaoFiscal
 
             // One slip per print point: each group is printed and cut separately, so a failure on
             // one printer leaves the earlier groups printed and flagged.
-            foreach (var itensGroup in itens.GroupBy(it => ((ClsProdutoFull) it.Produto).PontoImpressao?.GetId()))
+            foreach (var itensGroup in itens.GroupBy(it => it.Produto.PontoImpressao?.GetId()))
             {
                 var itensTratados = new List<ClsAtendimentoItem>();
 
@@ -257,7 +257,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 var primeiroItem = itensTratados.First();
                 // A second copy goes to the configured alternate print point when there is one.
                 // The heading below still shows the product's own print point name.
-                var pdi = segundaVia && configComprovante.PontoImpressaoSegundaVia != null ? configComprovante.PontoImpressaoSegundaVia : ((ClsProdutoFull) primeiroItem.Produto).PontoImpressao;
+                var pdi = segundaVia && configComprovante.PontoImpressaoSegundaVia != null ? configComprovante.PontoImpressaoSegundaVia : primeiroItem.Produto.PontoImpressao;
                 // A reprint always goes to the default printer, whatever print point the items
                 // belong to.
                 var impressora = reimpressao ? ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().ImpressoraNaoFiscal : ClsImpressoraNaoFiscalFrameworkInk.CarregaImpressoraNaoFiscalByPontoImpressao(pdi);
@@ -267,7 +267,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                 if (reimpressao)
                     pedidosAtendimento.AppendLine(impressora.AlinharCentro("(REIMPRESSÃO)")).AppendLine();
 
-                pedidosAtendimento.AppendLine(impressora.AlinharCentro(((ClsProdutoFull)primeiroItem.Produto).PontoImpressao.Descricao + (segundaVia ? " - SEGUNDA VIA" : ""), 0, true));
+                pedidosAtendimento.AppendLine(impressora.AlinharCentro(primeiroItem.Produto.PontoImpressao.Descricao + (segundaVia ? " - SEGUNDA VIA" : ""), 0, true));
                 pedidosAtendimento.AppendLine(impressora.Separador('-'));
 
                 if (primeiroItem.Atendimento.TemComandaOuMesa)
@@ -402,7 +402,7 @@ namespace JalneRo.ImpressoraNaoFiscal
                                 // Only the parts of the mixed product that belong to this slip's
                                 // print point are listed. The rest are counted below, e.g. a
                                 // 3-part item with 2 parts here prints "(mais 1 item)".
-                                foreach (var itemMisto in item.ItemMisto.ItensDoProdutoMisto.FindAll(it => ((ClsProdutoFull)it.Produto).PontoImpressao?.GetId() == ((ClsProdutoFull)primeiroItem.Produto).PontoImpressao?.GetId()))
+                                foreach (var itemMisto in item.ItemMisto.ItensDoProdutoMisto.FindAll(it => it.Produto.PontoImpressao?.GetId() == primeiroItem.Produto.PontoImpressao?.GetId()))
                                 {
                                     count++;
                                     // For multi-flavour items each part shows its share of the

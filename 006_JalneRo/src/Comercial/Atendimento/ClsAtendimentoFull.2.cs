@@ -292,8 +292,8 @@ namespace JalneRo.Comercial.Atendimento
                 _itens = ClsAtendimentoItem.Get(this, connection);
 
             var itens = _itens.FindAll(it => !it.Cancelado && it.Impresso == false
-                && ((ClsProdutoFull)it.Produto).PontoImpressao?.EnderecoServidorImpressao != null
-                && serverIpAddressList.Any(ip => ip.Equals(((ClsProdutoFull)it.Produto).PontoImpressao.EnderecoServidorImpressao)));
+                && it.Produto.PontoImpressao?.EnderecoServidorImpressao != null
+                && serverIpAddressList.Any(ip => ip.Equals(it.Produto.PontoImpressao.EnderecoServidorImpressao)));
             if (itens.Count == 0)
                 return;
 
