@@ -137,6 +137,40 @@ namespace Tests.JalneRo
 			Assert.Equal(5m, Convert.ToDecimal(Valor($"SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = {salvo.GetId()}")));
 		}
 
+		/// <summary>Sincronizar produtos (Multiloja) sends a product's new price to a store: the store here is this same database
+		/// reached under another host name, as its settings in Dados da empresa > Lojas name a server and port. The store's rows
+		/// are read on its connection before the product is written there, and the price change is logged in the store.</summary>
+		[Fact]
+		public void SincronizarLojas_PrecoNovoChegaALojaComLogDoPreco()
+		{
+			var produto = Produto("S" + _u, 0m);
+			var loja = new global::JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresaLoja("127.0.0.1", 5432);
+			var usuarioAnterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			ClsUsuario.CriaOuAtualizaUsuarioMultilojas();
+			loja.SaveOrUpdate();
+			try
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Nome = "Sinc " + _u };
+				var sincronizacao = new global::JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas.ClsSincronizarLojas();
+				var enviado = ClsProdutoFull.GetByCodigo("S" + _u);
+				enviado.PrecoVenda = 11.40m;
+				sincronizacao.Produtos.Add(enviado);
+				var item = new global::JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas.ClsSincronizarLojasItem(sincronizacao, loja);
+				sincronizacao.AddItem(item);
+
+				sincronizacao.Sincronizar();
+
+				Assert.Equal("", string.Join("; ", item.Erros.Select(it => it.DisplayErro)));
+				Assert.Equal(11.40m, Convert.ToDecimal(Valor($"SELECT preco_venda FROM produto WHERE id_produto = {produto.GetId()}")));
+				Assert.Equal(9.90m, Convert.ToDecimal(Valor($"SELECT preco_venda_antigo FROM log_produto_preco_venda WHERE id_produto = {produto.GetId()} AND nome_usuario LIKE 'Sinc {_u}%'")));
+			}
+			finally
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = usuarioAnterior;
+				Valor($"DROP SCHEMA IF EXISTS loja_{loja.GetId()} CASCADE; DROP SERVER IF EXISTS srv_loja_{loja.GetId()} CASCADE; DELETE FROM fdw_loja WHERE id_dados_empresa_loja = {loja.GetId()}; DELETE FROM dados_empresa_loja WHERE id_dados_empresa_loja = {loja.GetId()}; SELECT 1");
+			}
+		}
+
 		[Fact]
 		public void Produto_AlteradoSemCodigoDeBarrasChegaAosProdutosDoProgramaPelaMovimentacao()
 		{

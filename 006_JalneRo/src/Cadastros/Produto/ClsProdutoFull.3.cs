@@ -662,7 +662,7 @@ namespace JalneRo.Cadastros.Produto
                     var sql = new NpgsqlCommand("BEGIN WORK;", pConexao);
                     sql.ExecuteNonQuery();
 
-                    var reader = comandoSql.ExecuteReader();
+                    var reader = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(comandoSql);
                     reader.Read();
 
                     this._id = reader.GetInt64(reader.GetOrdinal("id_produto"));

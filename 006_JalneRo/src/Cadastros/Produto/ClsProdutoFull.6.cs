@@ -809,7 +809,7 @@ namespace JalneRo.Cadastros.Produto
                     NpgsqlCommand lCommand2 = new NpgsqlCommand("BEGIN WORK;", pConexao);
                     lCommand2.ExecuteNonQuery();
 
-                    lCommand.ExecuteNonQuery();
+                    ClsBDPostgreSQL.GetInstancia().ExecutaQuery(lCommand);
 
                     if ((pOpcoesSinc == null || pOpcoesSinc.Foto) && pProduto.FotoManager.TemFotoCarregada)
                         pProduto.FotoManager.Sincronizar(pConexao, this);

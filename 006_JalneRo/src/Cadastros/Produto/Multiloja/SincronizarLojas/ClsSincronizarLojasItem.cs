@@ -380,6 +380,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                         cmmLoja.Parameters.Add(String.Format("@descricao_{0}", unidadeProdutoCount), NpgsqlTypes.NpgsqlDbType.Varchar).Value = drProdUnidades.GetString(drProdUnidades.GetOrdinal("descricao"));
                         cmmLoja.Parameters.Add(String.Format("@codigos_{0}", unidadeProdutoCount), NpgsqlTypes.NpgsqlDbType.Array | NpgsqlTypes.NpgsqlDbType.Varchar).Value = (string[])drProdUnidades.GetValue(drProdUnidades.GetOrdinal("codigos"));
                     }
+                    drProdUnidades.Close();
                     //Busca todos os produtos com suas determidadas unidades fundamentais no local,
                     //agrupa por descrição da unidade fundamental do produto e pega os códigos de todos os produtos relacionados no Sincronizar
                     //Após pegar os produtos com sua descrição, aplica update no produto para vincular a unidade fundamental correta
@@ -411,6 +412,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                         cmmLoja.Parameters.Add(String.Format("@descricao_{0}", unidadeProdutoCount), NpgsqlTypes.NpgsqlDbType.Varchar).Value = drProdUnidades.GetString(drProdUnidades.GetOrdinal("descricao"));
                         cmmLoja.Parameters.Add(String.Format("@codigos_{0}", unidadeProdutoCount), NpgsqlTypes.NpgsqlDbType.Array | NpgsqlTypes.NpgsqlDbType.Varchar).Value = (string[])drProdUnidades.GetValue(drProdUnidades.GetOrdinal("codigos"));
                     }
+                    drProdUnidades.Close();
 
                     // Prefixed units still referenced by a product are kept here. They are the
                     // store units that have no head office equivalent.
@@ -720,6 +722,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                         // of names ends in 0.
                         subgrupoProduto++;
                     }
+                    dr.Close();
 
                     // The progress labels here are fixed steps, not measured values.
                     SetSituacaoSincronizacao(StatusSincronizacao.Sincronizando, "grupos 80%");
@@ -973,6 +976,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                             produtoLoja.CodBarras.Add(codBarras);
                         }
                     }
+                    dbrProdLoja.Close();
 
 
 
@@ -998,6 +1002,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                             )
                         ));
                     }
+                    dbrFornecedoresLoja.Close();
 
 
 
@@ -1024,6 +1029,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                             true
                         ));
                     }
+                    dbrProdFornLoja.Close();
 
 
 
@@ -1042,6 +1048,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                                 dbrMarcaLoja.IsDBNull(dbrMarcaLoja.GetOrdinal("id_tray")) ? (long?)null : dbrMarcaLoja.GetInt64(dbrMarcaLoja.GetOrdinal("id_tray"))
                             ));
                         }
+                        dbrMarcaLoja.Close();
                     }
 
                 }

@@ -84,7 +84,7 @@ namespace JalneRo.Relatorios.Cadastros.Produto.AlteracaoPrecoVenda
             else
             {
                 comm.Connection = _conexao;
-                comm.ExecuteNonQuery();
+                ClsBDPostgreSQL.GetInstancia().ExecutaQuery(comm);
             }
         }
 
