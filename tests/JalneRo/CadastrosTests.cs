@@ -144,7 +144,7 @@ namespace Tests.JalneRo
 		public void SincronizarLojas_PrecoNovoChegaALojaComLogDoPreco()
 		{
 			var produto = Produto("S" + _u, 0m);
-			var loja = new global::JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresaLoja("127.0.0.1", 5432);
+			var loja = new global::JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresaLoja("127.0.0.1", int.Parse(global::JalneRo.Padroes.ClsConfig.BDPort));
 			var usuarioAnterior = global::JalneRo.Padroes.ClsConfig.Usuario;
 			ClsUsuario.CriaOuAtualizaUsuarioMultilojas();
 			loja.SaveOrUpdate();
