@@ -182,6 +182,42 @@ namespace Tests.FenvoVex
 
         private class Loja { public long? Codigo { get; set; } }
 
+        public class Receituario { public string Numero { get; set; } }
+        public class Nota { public string InscEstSt { get; set; } public Receituario Receituario { get; } = new Receituario(); }
+
+        /// <summary>
+        /// The NF-e screen opened on the till's note (its source given before it shows): its empty numeric fields show their default
+        /// "0" but the note keeps them empty (Mono wrote the "0" back, and the XML carried an IE ST "0" and an empty prescription group).
+        /// </summary>
+        [Fact]
+        public void CampoNumericoVazioNaoDevolveValorPadraoAFonte()
+        {
+            using var tela = new Form();
+            var bds = new BindingSourceDefault(new Container());
+            bds.DataSource = typeof(Nota);
+            var ie = new TextBoxDefault();
+            var receituario = new TextBoxDefault();
+            ie.DataBindings.Add(new Binding("Text", bds, "InscEstSt", true, DataSourceUpdateMode.OnPropertyChanged));
+            receituario.DataBindings.Add(new Binding("Text", bds, "Receituario.Numero", true, DataSourceUpdateMode.OnPropertyChanged));
+            foreach (var campo in new[] { ie, receituario }) // in the designer's order
+            {
+                campo.ReadOnly = true;
+                campo.TipoValor_User = TextBoxDefault.TiposValor.Numerico;
+                campo.ValorPadrao_User = "0";
+                tela.Controls.Add(campo);
+            }
+            var nota = new Nota();
+            bds.DataSource = nota;
+            tela.Show();
+            bds.ResetBindings(false);
+
+            Assert.Equal("0", ie.Text);
+            Assert.Null(nota.InscEstSt);
+            Assert.Null(nota.Receituario.Numero);
+            ie.Text = "123";
+            Assert.Equal("123", nota.InscEstSt);
+        }
+
         /// <summary>A form reads its bindings again on a write (RelerBindings): an empty field bound to a null value raises no change, which marked the form as edited.</summary>
         [Fact]
         public void ReleituraDeValorNuloNaoAlteraCampoVazio()

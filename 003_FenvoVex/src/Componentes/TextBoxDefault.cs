@@ -616,15 +616,27 @@ namespace FenvoVex.Componentes
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
-            if (!this._validando)
+            // Mono's Binding writes back what an empty value it pushes becomes here (ValorPadrao_User); .NET does not
+            // while pushing, so an empty source stays empty (an NF-e's IE ST and prescription number became "0").
+            Binding binding = Text.Length == 0 && !_validando ? DataBindings["Text"] : null;
+            object fonte = binding?.BindingManagerBase?.Position >= 0 ? binding.BindingManagerBase.Current : null;
+            if (fonte == null || !string.IsNullOrEmpty(Convert.ToString(TypeDescriptor.GetProperties(fonte).Find(binding.BindingMemberInfo.BindingField, true)?.GetValue(fonte))))
+                binding = null;
+            DataSourceUpdateMode modo = binding?.DataSourceUpdateMode ?? DataSourceUpdateMode.Never;
+            if (binding != null) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            try
             {
-                this._validando = true;
-                try { this.ValidaValorAtual(); }
-                finally { this._validando = false; }
+                if (!this._validando)
+                {
+                    this._validando = true;
+                    try { this.ValidaValorAtual(); }
+                    finally { this._validando = false; }
+                }
+                if(this._valueChanged_User != null)
+                    this._valueChanged_User(this, null);
+                base.OnTextChanged(e);
             }
-            if(this._valueChanged_User != null)
-                this._valueChanged_User(this, null);
-            base.OnTextChanged(e);
+            finally { if (binding != null) binding.DataSourceUpdateMode = modo; }
         }
 
         protected override void OnGotFocus(EventArgs e)
