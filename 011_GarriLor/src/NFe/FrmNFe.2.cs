@@ -350,7 +350,8 @@ namespace GarriLor.NFe
                     // left to the close/exit handlers wired above, or to the catch block if Show
                     // fails.
                     this.Enabled = false;
-                    this._frmTransmitir.Show();
+                    // Opened from the till this form is itself a dialog, and Mono gives no other window input meanwhile.
+                    if (this.MdiParent == null && this.Modal) this._frmTransmitir.ShowDialog(this); else this._frmTransmitir.Show();
                 }
                 catch (Exception exc)
                 {

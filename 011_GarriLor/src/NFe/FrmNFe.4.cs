@@ -300,7 +300,7 @@ namespace GarriLor.NFe
                         // blocking.
                         FrmDanfe frmDanfe = new FrmDanfe((INFe)bdsNFe.Current);
                         frmDanfe.MdiParent = this.MdiParent;
-                        frmDanfe.Show();
+                        if (this.MdiParent == null && this.Modal) frmDanfe.ShowDialog(this); else frmDanfe.Show(); // as the transmission's window
                     }
                     else if (((ClsNFeFull)bdsNFe.Current).Modelo == EnumModeloNF.NFCe)
                     {
