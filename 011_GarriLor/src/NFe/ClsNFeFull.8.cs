@@ -192,22 +192,22 @@ namespace GarriLor.NFe
 				cmd.Parameters.Add("@xml_contingencia", NpgsqlTypes.NpgsqlDbType.Text);
 			else
 				cmd.Parameters.Add("@xml_contingencia", NpgsqlTypes.NpgsqlDbType.Text).Value = pNFe._xmlContingencia;
-			cmd.Parameters.Add("@tipo_operacao", NpgsqlTypes.NpgsqlDbType.Integer).Value = pNFe.TipoOperacao;
+			cmd.Parameters.Add("@tipo_operacao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.TipoOperacao;
 			if (string.IsNullOrWhiteSpace(pNFe.InscEstSt))
 				cmd.Parameters.Add("@insc_est_st", NpgsqlTypes.NpgsqlDbType.Text);
 			else
 				cmd.Parameters.Add("@insc_est_st", NpgsqlTypes.NpgsqlDbType.Text).Value = pNFe.InscEstSt.Trim();
-			cmd.Parameters.Add("@indicador_presenca", NpgsqlTypes.NpgsqlDbType.Integer).Value = pNFe.IndicadorPresenca;
-			cmd.Parameters.Add("@destino_operacao", NpgsqlTypes.NpgsqlDbType.Integer).Value = pNFe.DestinoOperacao;
-			cmd.Parameters.Add("@finalidade_emissao", NpgsqlTypes.NpgsqlDbType.Integer).Value = pNFe.FinalidadeEmissao;
+			cmd.Parameters.Add("@indicador_presenca", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.IndicadorPresenca;
+			cmd.Parameters.Add("@destino_operacao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.DestinoOperacao;
+			cmd.Parameters.Add("@finalidade_emissao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.FinalidadeEmissao;
 			// The model is stored as text holding the enum's number, for example a value of 55 is
 			// written as "55".
 			cmd.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Text).Value = ((int)pNFe.Modelo).ToString();
 			cmd.Parameters.Add("@tipo_emissao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.TipoEmissao;
 			cmd.Parameters.Add("@incidencia_tributaria", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.GetNotaFiscal().IncidenciaTributaria;
 			cmd.Parameters.Add("@is_pendencia_arquivada", NpgsqlTypes.NpgsqlDbType.Boolean).Value = pNFe.IsPendenciaArquivada;
-			cmd.Parameters.Add("@situacao_documento_fiscal", NpgsqlTypes.NpgsqlDbType.Integer).Value = pNFe.SituacaoDocumento;
-			cmd.Parameters.Add("@indicador_finalizacao", NpgsqlTypes.NpgsqlDbType.Integer).Value = pNFe.IndicadorFinalizacao;
+			cmd.Parameters.Add("@situacao_documento_fiscal", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.SituacaoDocumento;
+			cmd.Parameters.Add("@indicador_finalizacao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pNFe.IndicadorFinalizacao;
 			cmd.Parameters.Add("@tem_icms_uf_dest", NpgsqlTypes.NpgsqlDbType.Boolean).Value = pNFe.TemIcmsUfDest;
 			cmd.Parameters.Add("@id_nfe", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pNFe.GetId();
 			cmd.Parameters.Add("@cpf_responsavel_tecnico_prod_agricola", NpgsqlTypes.NpgsqlDbType.Text).Value = pNFe.ReceituarioDefensivoAgricola?.CPFResponsavelTecnico;
