@@ -21,7 +21,7 @@ namespace JalneRo.Relatorios.Fiscal.NotaDeEntrada
         private void InitializeComponent()
         {
             ClsRelatorioTabela.Montar(this, "Totais de notas de entrada por CST e natureza da operação", @"SELECT COALESCE(nota_entrada_item.sit_trib_icms::text, nota_entrada_item.sit_trib_icms_simples::text) AS cst, nota_entrada.natureza_operacao,
-    SUM(nota_entrada_item.qtd_produto * nota_entrada_item.valor_bruto_unitario) AS valor_total, SUM(nota_entrada_item.valor_icms) AS valor_icms,
+    SUM(nota_entrada_item.qtd_nf * nota_entrada_item.valor_bruto_unitario) AS valor_total, SUM(nota_entrada_item.valor_icms) AS valor_icms,
     SUM(nota_entrada_item.valor_icms_st) AS valor_icms_st
 FROM nota_entrada_item
 INNER JOIN nota_entrada ON nota_entrada.id_nota_entrada = nota_entrada_item.id_nota_entrada
