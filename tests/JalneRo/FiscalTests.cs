@@ -84,6 +84,28 @@ namespace Tests.JalneRo
 			Assert.Contains("|0110|1||", arquivo);
 		}
 
+		/// <summary>Totals of entry notes by CST (Relatórios > Fiscal): an item of 20 units of 18,50 counts 370, its note quantity
+		/// times its unit price, in the XtraReport that ClsRelatorioTabela.Montar builds, whose query runs on the database.</summary>
+		[Fact]
+		public void TotaisDeNotasDeEntradaSomamQuantidadeDaNotaVezesUnitario()
+		{
+			var dia = new DateTime(2034, 3, 1).AddDays(new Random().Next(300));
+			long nota = Convert.ToInt64(_banco.Consultar("INSERT INTO nota_entrada (numero, serie, data_emissao, natureza_operacao) VALUES (4321, 1, '"
+				+ dia.ToString("yyyy-MM-dd") + "', 'COMPRA T21') RETURNING id_nota_entrada"));
+			_banco.Consultar("INSERT INTO nota_entrada_item (id_nota_entrada, sit_trib_icms_simples, qtd_nf, qtd_produto, valor_bruto_unitario) VALUES ("
+				+ nota + ", '102', 20, 1, 18.5) RETURNING 0");
+
+			var xtra = new global::JalneRo.Relatorios.Fiscal.NotaDeEntrada.XtraTotaisNotasDeEntradaPorCstCfop();
+			xtra.Parameters["paramDataInicial"].Value = dia;
+			xtra.Parameters["paramDataFinal"].Value = dia;
+			var fonte = (global::DevExpress.DataAccess.Sql.SqlDataSource)xtra.DataSource;
+			var conexao = new global::Npgsql.NpgsqlConnectionStringBuilder(_banco.ConnectionString);
+			fonte.ConnectionParameters = global::QuaroTo.BancoDados.ClsBDPostgreSQL.GetParametersWithConnection(conexao.Host, conexao.Port.ToString(), conexao.Database, conexao.Username, conexao.Password);
+			fonte.Fill(nome => xtra.Parameters[nome].Value);
+			System.Data.DataRow linha = fonte.Result[xtra.DataMember].Table.Select("natureza_operacao = 'COMPRA T21'").Single();
+			Assert.Equal(370m, Convert.ToDecimal(linha["valor_total"]));
+		}
+
 		/// <summary>An NF-e as the screen stores it comes back from its search with its access key and payment, and a second
 		/// read finds it again (each reader of the first one closed on the shared connection).</summary>
 		[Fact]
