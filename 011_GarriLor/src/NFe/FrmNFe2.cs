@@ -181,7 +181,7 @@ namespace GarriLor.NFe
             this.txtNumeroReceituarioDefensivoAgricola.Size = new System.Drawing.Size(172, 20);
             this.txtNumeroReceituarioDefensivoAgricola.TabIndex = 75;
             this.txtNumeroReceituarioDefensivoAgricola.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
-            this.txtNumeroReceituarioDefensivoAgricola.ValorPadrao_User = "";
+            this.txtNumeroReceituarioDefensivoAgricola.ValorPadrao_User = "0";
             // 
             // mskCPFResponsavelTecnico
             // 
@@ -491,7 +491,7 @@ namespace GarriLor.NFe
             this.txtInscEstSt.Size = new System.Drawing.Size(90, 20);
             this.txtInscEstSt.TabIndex = 12;
             this.txtInscEstSt.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
-            this.txtInscEstSt.ValorPadrao_User = "";
+            this.txtInscEstSt.ValorPadrao_User = "0";
             // 
             // cmbAplicacaoMaterial
             // 
