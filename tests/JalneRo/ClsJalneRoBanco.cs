@@ -37,9 +37,10 @@ namespace Tests.JalneRo
 				ClsBDPostgreSQL.Destruct();
 				ClsConfig.SetConfigInk(new global::LinkConfig.ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta)) { BDDatabase = pBanco, BDDatabaseLocal = pBanco + "_local" });
 				ClsStateManager.GetInstancia().AtualizarEstado(ClsBDPostgreSQL.GetInstancia().Conexao);
-				// The demo's own licence, as the first-access wizard registers it: the licence control ClsDados starts then passes.
-				ClsLicenca.RegistraLicencaDadosFicticios();
 			}
+			// The demo's own licence, as the first-access wizard registers it, for every test (one that takes it away may have failed
+			// to give it back): the licence control ClsDados starts then passes instead of opening the licence window.
+			ClsLicenca.RegistraLicencaDadosFicticios();
 			ClsDadosEmpresa.GetInstancia();
 		}
 	}
