@@ -91,7 +91,7 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>A product of its own, built and saved as the program builds its own financial products (ClsProduto.CriarProdutoFinanceiro).</summary>
-		private ClsProduto Produto(decimal pPreco, decimal pPercDesconto = 0m)
+		private ClsProduto Produto(decimal pPreco, decimal pPercDesconto = 0m, global::JalneRo.Administrativo.Parametrizacoes.PontoImpressao.ClsPontoImpressao pPontoImpressao = null)
 		{
 			string codigo = "T2" + Guid.NewGuid().ToString("N").Substring(0, 8);
 			var empresa = ClsDadosEmpresa.GetInstancia();
@@ -116,6 +116,7 @@ namespace Tests.JalneRo
 				SitTribPis = ClsSitTribPis.Get("08", empresa.IncidenciaTributaria),
 				InformarCofins = true,
 				SitTribCofins = ClsSitTribCofins.Get("08", empresa.IncidenciaTributaria),
+				PontoImpressao = pPontoImpressao,
 			};
 			produto.Save();
 			// into the program's product cache, as a product saved on a return is (ClsNegociacaoItemDevolvido)
@@ -336,6 +337,88 @@ namespace Tests.JalneRo
 			Assert.Equal(antes + 15m, lido.Dinheiro);
 			Assert.Equal(caixaTotal.ValorDinheiro + 1m, lido.DinheiroInformado);
 			Assert.Null(CaixaAberto().DataFechamento);
+		}
+
+		/// <summary>The till totals' previous period ("<" of Caixa - Totais, whose options print the closing): from the open period it is the
+		/// last closed one (the lookup took the open period itself and answered that there was no closing).</summary>
+		[Fact]
+		public void CaixaTotais_PeriodoAnterior_EOUltimoFechamento()
+		{
+			CaixaAberto();
+			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
+			var totais = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+			var fechamento = totais.GetCaixaFechamento();
+			fechamento.SetTotais(totais);
+			fechamento.Fechar();
+			CaixaAberto();
+
+			var atual = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+			var anterior = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal(atual.DataInicio, estacao, true);
+			Assert.Equal(fechamento.GetId(), anterior.GetCaixaFechamento().GetId());
+		}
+
+		/// <summary>A delivery to the customer's address saved as the service screen saves it and sent out with its courier, as the
+		/// delivery list does: read back with its address, courier and status; it cannot be finished before it is paid at the till.</summary>
+		[Fact]
+		public void Delivery_SaiuComEntregador_LidoDeVoltaENaoFinalizaSemPagamento()
+		{
+			var entregador = new global::JalneRo.Cadastros.Entregador.ClsEntregador { Nome = "T2 Entregador" };
+			entregador.Save();
+			var atendimento = new ClsAtendimentoFull(true) { DataHoraAbertura = DateTime.Now };
+			atendimento.Delivery = new global::JalneRo.Comercial.Delivery.ClsAtendimentoDeliveryFull(atendimento)
+			{
+				TipoEntrega = global::JalneRo.Comercial.Delivery.EnumTipoEntrega.EntregarNoEndereco,
+				EnderecoDelivery = new global::JalneRo.Comercial.Delivery.ClsAtendimentoDeliveryEndereco(null, "Principal",
+					new global::FenvoVex.Componentes.Controles.Endereco.ClsEndereco("Rua T2", "10", "", "Centro", global::JalneRo.Cadastros.Cidade.ClsCidade.Get(4314902), "90010000", "", "", "")),
+			};
+			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(12m), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
+			atendimento.Save();
+
+			var lido = ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single();
+			lido.Delivery.Entregador = entregador;
+			lido.Status = global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega;
+			lido.Delivery.Update(lido.Delivery);
+			lido.Status = global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.Finalizado;
+			Assert.Contains("ainda não foi pago", Assert.Throws<Exception>(() => lido.Delivery.Update(lido.Delivery)).Message);
+
+			lido = ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single();
+			Assert.Equal("Rua T2", lido.Delivery.EnderecoDeliveryLogradouro);
+			Assert.Equal(entregador.GetId(), lido.Delivery.Entregador.GetId());
+			Assert.Equal(global::JalneRo.Comercial.Delivery.EnumStatusAtendimentoDelivery.SaiuParaEntrega, lido.Status);
+			Assert.Equal(24m, lido.ValorTotalItens);
+		}
+
+		/// <summary>The print server of this station (ClsServidorImpressaoPedidoPolling) prints an order's kitchen slip to
+		/// the ESC/POS printer its product's print point names, with the items of the cache's products, and marks it printed.</summary>
+		[Fact]
+		public void Atendimento_PedidoDaCozinha_ImpressoNoPontoDeImpressaoDoProduto()
+		{
+			string saida = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cozinha_" + Guid.NewGuid().ToString("N"));
+			var impressora = new ImpressoraEscPos.ClsImpressoraEscPos(System.IO.Path.Combine(Environment.CurrentDirectory, "COM24"), saida);
+			impressora.Iniciar();
+			try
+			{
+				var ponto = new global::JalneRo.Administrativo.Parametrizacoes.PontoImpressao.ClsPontoImpressao(0, "Cozinha T2", global::ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.EscPosGenerica,
+					null, "COM24", 115200, 48, 64, 40, ClsStatica.GetLocalIpAddresses().First(), global::ZalteLix.Config.EnumTamanhoFonte.Pequeno, true, false, null);
+				ponto.Save();
+				var atendimento = new ClsAtendimentoFull(true) { DataHoraAbertura = DateTime.Now };
+				atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(7m, pPontoImpressao: ponto), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, null));
+				atendimento.Save();
+
+				using (var conexao = ClsBDPostgreSQL.GetNewConnectionEmRede(pPooling: false).OpenAndReturn())
+					ClsAtendimentoFull.GetFull(habilitarSubSelects: false, connection: conexao, idsAtendimentos: new List<long> { atendimento.GetId() })
+						.Single().ImprimirAtendimento(conexao, ClsStatica.GetLocalIpAddresses());
+
+				string texto = System.IO.File.Exists(impressora.ArquivoTexto) ? System.IO.File.ReadAllText(impressora.ArquivoTexto) : "";
+				for (int i = 0; i < 30 && !texto.Contains("-----\n"); i++) { System.Threading.Thread.Sleep(100); texto = System.IO.File.Exists(impressora.ArquivoTexto) ? System.IO.File.ReadAllText(impressora.ArquivoTexto) : ""; }
+				Assert.Contains("Cozinha T2", texto);
+				Assert.Contains(atendimento.Itens.Single().Produto.Descricao, texto);
+				Assert.True(ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single().Itens.Single().Impresso == true);
+			}
+			finally
+			{
+				impressora.Parar();
+			}
 		}
 
 		[Fact]
