@@ -397,6 +397,7 @@ namespace GarriLor.NFe
                     ImprimeDanfeNFCeTexto(impressora, pDanfeNFCeResumido);
                     return;
                 case ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.Diebold:
+                case ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.Windows:
                     ImprimeDanfeNFCeImpressoraWindows(impressora, pDanfeNFCeResumido);
                     return;
             }
