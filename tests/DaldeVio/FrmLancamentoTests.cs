@@ -10,12 +10,9 @@ using Xunit;
 
 namespace Tests.DaldeVio
 {
-    [Collection("BancoDados")]
+    [Collection("WinForms")]
     public class FrmLancamentoTests
     {
-        // the screen's source asks the main program for its financial product, on the program's own connection
-        public FrmLancamentoTests(Tests.Schema.ClsBancoDadosFixture banco) { Tests.JalneRo.ClsJalneRoBanco.Apontar(banco); }
-
         /// <summary>The full entry screen shows a source's value as money and keeps it: 300 stays 300, not the digits of "300,00".</summary>
         [Fact]
         public void ValorDaFonteMostradoComoDinheiroENaoMuda()
@@ -23,6 +20,9 @@ namespace Tests.DaldeVio
             CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             GetFrmBusca buscaAnterior = ClsDaldeVio.frmClienteBusca;
+            // the host's module-access check (the main program's, on its own database) is not this library's: none here
+            Action<bool> acessoAnterior = ClsDaldeVio.OnValidarAcessoLancamento;
+            ClsDaldeVio.OnValidarAcessoLancamento = null;
             try
             {
                 GetFrmBusca busca = () => null;
@@ -44,6 +44,7 @@ namespace Tests.DaldeVio
             finally
             {
                 ClsDaldeVio.frmClienteBusca = buscaAnterior;
+                ClsDaldeVio.OnValidarAcessoLancamento = acessoAnterior;
                 Thread.CurrentThread.CurrentCulture = cultura;
             }
         }
