@@ -200,6 +200,35 @@ namespace Tests.JalneRo
 			Assert.True(ClsCompraFull.Get(compra.GetId()).EntradaConcluida);
 		}
 
+		/// <summary>Relatórios > Estoque > Compras: a purchase of 10 at 12,50 shows in "Por produto" as 10 worth 125 in its period
+		/// and in "Últimas compras" with its supplier and unit price (both read the purchases, not the entry notes).</summary>
+		[Fact]
+		public void CompraApareceNosRelatoriosDeCompras()
+		{
+			var produto = Produto(_banco, "Arroz compra T25 " + Guid.NewGuid().ToString("N").Substring(0, 6), 0m);
+			var dia = new DateTime(2035, 1, 1).AddDays(new Random().Next(300));
+			var compra = new ClsCompraFull { DataCompra = dia, DataPrevisaoRecebimento = dia };
+			compra.SetFornecedor(Fornecedor(_banco));
+			compra.AddItem(new ClsCompraItem(0, compra, produto, 12.5m, 10m, null, 0m, 0m, 0m, false, 0m, 0m, 0m, 0m, 0m, 0m, null, null, 0m, 0m));
+			compra.Save();
+
+			System.Data.DataRow Linha(global::DevExpress.XtraReports.UI.XtraReport pXtra)
+			{
+				var fonte = (global::DevExpress.DataAccess.Sql.SqlDataSource)pXtra.DataSource;
+				var conexao = new NpgsqlConnectionStringBuilder(_banco.ConnectionString);
+				fonte.ConnectionParameters = global::QuaroTo.BancoDados.ClsBDPostgreSQL.GetParametersWithConnection(conexao.Host, conexao.Port.ToString(), conexao.Database, conexao.Username, conexao.Password);
+				fonte.Fill(nome => pXtra.Parameters[nome].Value);
+				return fonte.Result[pXtra.DataMember].Table.Select("descricao = '" + produto.Descricao + "'").Single();
+			}
+			var porProduto = new global::JalneRo.Relatorios.Comercial.CompraPorProduto.XtraComprasPorProduto();
+			porProduto.Parameters["paramDataInicial"].Value = dia;
+			porProduto.Parameters["paramDataFinal"].Value = dia;
+			var linha = Linha(porProduto);
+			Assert.Equal((10m, 125m), (Convert.ToDecimal(linha["qtd"]), Convert.ToDecimal(linha["valor_total"])));
+			linha = Linha(new global::JalneRo.Relatorios.Estoque.UltimaCompraPorProduto.XtraUltimaCompra());
+			Assert.Equal((compra.GetFornecedor().RazaoSocial, 12.5m), ((string)linha["fornecedor"], Convert.ToDecimal(linha["valor_unitario"])));
+		}
+
 		[Fact]
 		public void NotaEntradaDoXmlRelacionaProdutoDoFornecedorENaoDeixaLeitorAberto()
 		{

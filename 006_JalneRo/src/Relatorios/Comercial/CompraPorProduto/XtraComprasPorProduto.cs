@@ -20,12 +20,12 @@ namespace JalneRo.Relatorios.Comercial.CompraPorProduto
 
         private void InitializeComponent()
         {
-            ClsRelatorioTabela.Montar(this, "Compras por produto", @"SELECT produto.produto_codigo AS codigo, produto.descricao, SUM(nota_entrada_item.qtd_produto) AS qtd,
-    SUM(nota_entrada_item.qtd_produto * nota_entrada_item.valor_bruto_unitario) AS valor_total
-FROM nota_entrada_item
-INNER JOIN nota_entrada ON nota_entrada.id_nota_entrada = nota_entrada_item.id_nota_entrada
-INNER JOIN produto ON produto.id_produto = nota_entrada_item.id_produto
-WHERE nota_entrada.data_emissao BETWEEN @paramDataInicial AND @paramDataFinal
+            ClsRelatorioTabela.Montar(this, "Compras por produto", @"SELECT produto.produto_codigo AS codigo, produto.descricao, SUM(compra_item.qtd) AS qtd,
+    SUM(compra_item.qtd * compra_item.preco_compra_unit) AS valor_total
+FROM compra_item
+INNER JOIN compra ON compra.id_compra = compra_item.id_compra
+INNER JOIN produto ON produto.id_produto = compra_item.id_produto
+WHERE compra.data_compra BETWEEN @paramDataInicial AND @paramDataFinal
 GROUP BY produto.produto_codigo, produto.descricao
 ORDER BY produto.descricao", true,
                 ("codigo", "Código", 80F),

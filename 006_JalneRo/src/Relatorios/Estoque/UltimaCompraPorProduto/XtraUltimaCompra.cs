@@ -22,12 +22,12 @@ namespace JalneRo.Relatorios.Estoque.UltimaCompraPorProduto
         {
             ClsRelatorioTabela.Montar(this, "Últimas compras por produto", @"SELECT * FROM (
     SELECT DISTINCT ON (produto.id_produto) produto.produto_codigo AS codigo, produto.descricao, fornecedor.razao_social AS fornecedor,
-        nota_entrada.data_emissao, nota_entrada_item.qtd_produto AS qtd, nota_entrada_item.valor_bruto_unitario AS valor_unitario
-    FROM nota_entrada_item
-    INNER JOIN nota_entrada ON nota_entrada.id_nota_entrada = nota_entrada_item.id_nota_entrada
-    INNER JOIN produto ON produto.id_produto = nota_entrada_item.id_produto
-    LEFT JOIN fornecedor ON fornecedor.id_fornecedor = nota_entrada.id_fornecedor
-    ORDER BY produto.id_produto, nota_entrada.data_emissao DESC, nota_entrada.id_nota_entrada DESC) ultima
+        compra.data_compra AS data_emissao, compra_item.qtd, compra_item.preco_compra_unit AS valor_unitario
+    FROM compra_item
+    INNER JOIN compra ON compra.id_compra = compra_item.id_compra
+    INNER JOIN produto ON produto.id_produto = compra_item.id_produto
+    LEFT JOIN fornecedor ON fornecedor.id_fornecedor = compra.id_fornecedor
+    ORDER BY produto.id_produto, compra.data_compra DESC, compra.id_compra DESC) ultima
 ORDER BY descricao", false,
                 ("codigo", "Código", 60F),
                 ("descricao", "Produto", 200F),
