@@ -69,12 +69,16 @@ namespace Tests.LinkConfig
             Timer lTimer = new Timer { Interval = 200 };
             lTimer.Tick += (s, e) =>
             {
-                Form lJanela = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f.Text ?? "").StartsWith("Certificado(s)")); // earlier tests' forms may be open
+                Form lJanela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Text ?? "").StartsWith("Certificado(s)")); // earlier tests' forms may be open
                 ListView lLista = lJanela?.Controls.OfType<ListView>().FirstOrDefault();
-                if (lLista == null)
+                ListViewItem lItem = lLista != null && lLista.IsHandleCreated ? lLista.Items.Cast<ListViewItem>().FirstOrDefault(i => ((X509Certificate2)i.Tag).Thumbprint == _certificado.Thumbprint) : null;
+                if (lItem == null)
+                    return;
+                lItem.Selected = true;
+                // OK only once the list holds the choice (a window not yet drawn kept none, and the picker's refusal message then waited for good)
+                if (lLista.SelectedItems.Count != 1)
                     return;
                 lTimer.Stop();
-                lLista.Items.Cast<ListViewItem>().First(i => ((X509Certificate2)i.Tag).Thumbprint == _certificado.Thumbprint).Selected = true;
                 lJanela.DialogResult = DialogResult.OK;
             };
             lTimer.Start();
