@@ -11,7 +11,16 @@ WORK="$(mktemp -d)"
 trap 'rm -rf "$WORK"' EXIT
 cd "$WORK"
 openssl req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out ca.crt -days 3650 -subj "/CN=Servicos locais (stubs) CA $(date +%s)" 2>/dev/null
-openssl req -newkey rsa:2048 -nodes -keyout srv.key -out srv.csr -subj "/CN=${HOSTS%% *}" 2>/dev/null
+# a key whose private exponent or CRT parts are a byte short fails in Mono's TLS (its PVK key is read at fixed lengths): draw again
+completa() { openssl rsa -in srv.key -text -noout | python3 -c '
+import re, sys
+texto = sys.stdin.read()
+def bytes_de(nome):
+    partes = [b for b in re.sub(r"\s", "", re.search(nome + r":((?:\s+[0-9a-f:]+)+)", texto).group(1)).split(":") if b]
+    return len(partes) - (partes[0] == "00")
+sys.exit(any(bytes_de(n) != t for n, t in [("privateExponent", 256), ("prime1", 128), ("prime2", 128), ("exponent1", 128), ("exponent2", 128), ("coefficient", 128)]))'; }
+until openssl genrsa -out srv.key 2048 2>/dev/null && completa; do :; done
+openssl req -new -key srv.key -out srv.csr -subj "/CN=${HOSTS%% *}" 2>/dev/null
 printf 'subjectAltName=%s\nextendedKeyUsage=serverAuth\n' "$(echo $HOSTS | sed 's/\([^ ]*\)/DNS:\1/g; s/ /,/g')" > ext.cnf
 openssl x509 -req -in srv.csr -CA ca.crt -CAkey ca.key -CAcreateserial -out srv.crt -days 3650 -extfile ext.cnf 2>/dev/null
 mkdir -p "$DIR"
