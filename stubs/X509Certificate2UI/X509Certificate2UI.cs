@@ -52,9 +52,14 @@ public static class X509Certificate2UI
             janela.AcceptButton = btnOk;
             janela.CancelButton = btnCancelar;
 
-            if (janela.ShowDialog() == DialogResult.OK)
-                foreach (ListViewItem item in lvwCertificados.SelectedItems)
-                    selecionados.Add((X509Certificate2)item.Tag);
+            // the choice is read while the window still stands (Mono's list reports no selection once its window is gone)
+            janela.FormClosing += (s, e) =>
+            {
+                if (janela.DialogResult == DialogResult.OK)
+                    foreach (ListViewItem item in lvwCertificados.SelectedItems)
+                        selecionados.Add((X509Certificate2)item.Tag);
+            };
+            janela.ShowDialog();
         }
         return selecionados;
     }
