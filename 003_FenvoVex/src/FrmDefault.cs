@@ -437,6 +437,9 @@ namespace FenvoVex {
 				}
 			}
 
+			// A control whose Visible is bound takes its source's value back at once under Mono; its
+			// children, read through it as hidden, would be restored hidden for good.
+			if(pControl.Visible)
 			foreach(Control item in pControl.Controls) {
 				this.VisibleHack(item);
 			}

@@ -45,5 +45,30 @@ namespace Tests.FenvoVex
                 Assert.True(botao.Enabled);
             }
         }
+
+        private class Passo { public bool Cliente { get; set; } }
+
+        /// <summary>The sale finalization's steps: a step panel hidden by its Visible binding when the screen loads shows its
+        /// fields once its step comes (Mono put the bound panel back at once, and its fields were restored hidden).</summary>
+        [Fact]
+        public void PainelAmarradoAoPassoMostraOsCamposQuandoOPassoChega()
+        {
+            using (var tela = new Tela())
+            {
+                var passo = new Passo();
+                var bds = new BindingSource { DataSource = passo };
+                var painel = new PanelDefault();
+                var cliente = new GroupBoxDefault();
+                painel.Controls.Add(cliente);
+                tela.Controls.Add(painel);
+                painel.DataBindings.Add(new Binding("Visible", bds, "Cliente", true, DataSourceUpdateMode.Never));
+                tela.Show();
+
+                passo.Cliente = true;
+                bds.ResetBindings(false);
+
+                Assert.True(cliente.Visible);
+            }
+        }
     }
 }
