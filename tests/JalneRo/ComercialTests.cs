@@ -259,6 +259,31 @@ namespace Tests.JalneRo
 			Assert.Equal(20m, Assert.Single(contas).Valor);
 		}
 
+		/// <summary>Entrega futura: a customer's future-delivery sale paid at the till, part of it delivered from the till's Entrega futura
+		/// (its check screen saves the delivery), leaves the rest pending for that customer.</summary>
+		[Fact]
+		public void VendaEntregaFutura_EntregaParcial_DeixaOSaldoPendente()
+		{
+			CaixaAberto();
+			var cliente = new global::JalneRo.Cadastros.Cliente.ClsClienteFull { Nome = "T2 Entrega " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = global::JalneRo.Cadastros.Cidade.ClsCidade.Get(4314902) };
+			cliente.Save();
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(10m), 3);
+			venda.Cliente = cliente;
+			venda.VendaEntregaFutura = true;
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			var pendente = Assert.Single(global::JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm.ClsAdmEntregaEfetivaItem.Get(cliente));
+			Assert.Equal(3m, pendente.Saldo);
+			var entrega = new global::JalneRo.Comercial.Negociacao.EntregaEfetiva.ClsEntregaEfetiva { Cliente = pendente.Cliente, Data = DateTime.Now, ValorTotal = 20m };
+			entrega.ItensEntrega = new List<global::JalneRo.Comercial.Negociacao.EntregaEfetivaItem.ClsEntregaEfetivaItem> {
+				new global::JalneRo.Comercial.Negociacao.EntregaEfetivaItem.ClsEntregaEfetivaItem(entrega, pendente.Produto.GetId(), 2m, pendente.IdNegociacaoItemVendido, 10m, pendente.idNFeOrigem) };
+			entrega.Save();
+
+			Assert.Equal(1m, Assert.Single(global::JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm.ClsAdmEntregaEfetivaItem.Get(cliente)).Saldo);
+		}
+
 		/// <summary>A conditional order sent to a customer and partly returned: its settlement screen lists what the customer still holds
 		/// (the items' reader met the order lookup on the shared connection, and the order view had no 'finalizado').</summary>
 		[Fact]

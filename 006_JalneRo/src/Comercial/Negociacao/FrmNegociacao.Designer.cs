@@ -34,6 +34,7 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmBuscar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmPreVendas = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmPedidosCondicionais = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmEntregaFutura = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmAbrirCaixa = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmSangria = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmSuprimento = new FenvoVex.Componentes.ToolStripMenuItemDefault();
@@ -118,7 +119,7 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // mnsNegociacao
             // 
-            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmMenuFiscal });
+            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmEntregaFutura, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmMenuFiscal });
             this.mnsNegociacao.Name = "mnsNegociacao";
             // 
             // tsmFinalizar
@@ -154,6 +155,12 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmPedidosCondicionais.Text = "Pedidos condicionais";
             this.tsmPedidosCondicionais.ShortcutKeys = System.Windows.Forms.Keys.F4;
             this.tsmPedidosCondicionais.Click += new System.EventHandler(this.tsmPedidosCondicionais_Click);
+            // 
+            // tsmEntregaFutura
+            // 
+            this.tsmEntregaFutura.Name = "tsmEntregaFutura";
+            this.tsmEntregaFutura.Text = "Entrega futura";
+            this.tsmEntregaFutura.Click += new System.EventHandler(this.tsmEntregaFutura_Click);
             // 
             // tsmAbrirCaixa
             // 
@@ -272,6 +279,7 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmBuscar;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmPreVendas;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmPedidosCondicionais;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEntregaFutura;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmAbrirCaixa;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSangria;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmSuprimento;

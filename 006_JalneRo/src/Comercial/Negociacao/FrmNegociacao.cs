@@ -76,6 +76,7 @@ namespace JalneRo.Comercial.Negociacao
                 item.Visible = caixa;
             tsmMenuFiscal.Visible = _display.ExibirMenuFiscal;
             tsmPedidosCondicionais.Visible = !ClsConfigNegociacao.GetInstancia().DesabilitarPedidoCondicional;
+            tsmEntregaFutura.Visible = _display.ExibirEntregaEfetiva;
         }
 
         /// <summary>
@@ -278,6 +279,9 @@ namespace JalneRo.Comercial.Negociacao
         private void tsmBuscar_Click(object sender, EventArgs e) => Executar(() => _display.Buscar());
         private void tsmPreVendas_Click(object sender, EventArgs e) => Executar(ShowPreVendasPendentes);
         private void tsmPedidosCondicionais_Click(object sender, EventArgs e) => Executar(() => new FrmAdmPedidosCondicionais(this).ShowDialog(this));
+
+        // the deliveries of the future-delivery sales (the till's display opens them)
+        private void tsmEntregaFutura_Click(object sender, EventArgs e) => Executar(() => _display.VendasComEntregaFutura());
 
         /// <summary>
         /// The quantities the customer keeps from the conditional orders (their settlement screen)
