@@ -19,10 +19,10 @@ namespace JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm
         {
             this.components = new System.ComponentModel.Container();
             this.bdsItens = new FenvoVex.Componentes.BindingSourceDefault(this.components);
-            this.dtgItens = new System.Windows.Forms.DataGridView();
-            this.colData = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colCliente = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colValor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dtgItens = new FenvoVex.Componentes.DataGridViewChange();
+            this.colData = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colCliente = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colValor = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
 
             ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
@@ -81,10 +81,10 @@ namespace JalneRo.Comercial.Negociacao.EntregaEfetiva.Adm
         #endregion
 
         private FenvoVex.Componentes.BindingSourceDefault bdsItens;
-        private System.Windows.Forms.DataGridView dtgItens;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colData;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colCliente;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colValor;
+        private FenvoVex.Componentes.DataGridViewChange dtgItens;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colData;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colCliente;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colValor;
 
     }
 }
