@@ -35,7 +35,7 @@ namespace Tests.JalneRo
 	/// the till, payments at the till, service orders and table service; on the scratch database, rows of its own (codes "T2-...").
 	/// </summary>
 	[Collection("BancoDados")]
-	public class ComercialTests
+	public partial class ComercialTests
 	{
 		private readonly ClsBancoDadosFixture _banco;
 
@@ -43,6 +43,7 @@ namespace Tests.JalneRo
 		{
 			_banco = banco;
 			ClsJalneRoBanco.Apontar(banco);
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
 			// as the program does at start-up (MDI.13 Main) and in its database update (ClsBDPostgreSQL.AtualizaBDNFSe): the NFS-e tables a sale reads
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<INFSeMigrationService>().AtualizarBD();

@@ -5666,16 +5666,14 @@ CREATE VIEW vw_produtos_vendidos_devolvidos AS
 CREATE VIEW vw_produtos_vendidos_devolvidos_com_desconto AS
 	SELECT * FROM vw_produtos_vendidos_devolvidos;
 
--- Service fees charged on finished table/tab attendances, per sale and fee.
+-- Service fees charged on finished table/tab attendances, per sale and fee: the fee's item in the sale.
 CREATE VIEW vw_taxas AS
-	SELECT n.venda_codigo, c.data_hora AS data_hora_finalizacao, t.nome, SUM(pt.valor) AS valor_total
-	FROM pagamento_taxa pt
-	JOIN config_taxa_servico t ON t.id_config_taxa_servico = pt.id_config_taxa_servico
-	JOIN pagamento p ON p.id_pagamento = pt.id_pagamento AND NOT COALESCE(p.inativo, false)
-	JOIN atendimento a ON a.id_atendimento = p.id_atendimento
-	JOIN caixa c ON c.id_caixa = a.id_caixa AND NOT COALESCE(c.inativo, false)
-	JOIN negociacao n ON n.id_negociacao = c.id_negociacao
-	WHERE NOT COALESCE(pt.cancelado, false)
+	SELECT n.venda_codigo, c.data_hora AS data_hora_finalizacao, t.nome, SUM(i.qtd * i.preco_bruto_unitario) AS valor_total
+	FROM negociacao_item_vendido i
+	JOIN config_taxa_servico t ON t.id_produto = i.id_produto
+	JOIN negociacao n ON n.id_negociacao = i.id_negociacao
+	JOIN caixa c ON c.id_negociacao = n.id_negociacao AND NOT COALESCE(c.inativo, false)
+	WHERE EXISTS (SELECT 1 FROM atendimento a WHERE a.id_caixa = c.id_caixa)
 	GROUP BY n.venda_codigo, c.data_hora, t.nome;
 
 -- Items of finished attendances with their net value and attendant.

@@ -124,6 +124,9 @@ namespace JalneRo.Comercial.Atendimento
             if (isNovo)
                 _delivery = new ClsAtendimentoDeliveryFull(this);
             _pagamento = new ClsPagamento(this);
+            // A table, tab or counter service starts with the active service fees, as the payment screen lists them.
+            if (!isNovo)
+                _pagamento.Taxas.AddRange(Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServico.Get(false).Select(taxa => new ClsPagamentoTaxa(_pagamento, taxa)));
         }
 
         private ClsAtendimentoFull(ClsAtendimento pAtendimento)
@@ -243,7 +246,7 @@ namespace JalneRo.Comercial.Atendimento
         #endregion
 
         #region IPagamentoOwner
-        decimal IPagamentoOwner.ValorTotalAPagar => ValorTotalItens;
+        decimal IPagamentoOwner.ValorTotalAPagar => ValorTotal;
         IEnumerable<IPagamentoOwnerItem> IPagamentoOwner.Itens => ItensAtivos.Where(it => it.ItemMisto == null).Cast<IPagamentoOwnerItem>()
             .Union(_itensMisto.Where(it => !it.Cancelado));
         string IPagamentoOwner.NomeColunaId => "id_atendimento";

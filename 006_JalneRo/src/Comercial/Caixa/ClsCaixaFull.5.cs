@@ -182,7 +182,7 @@ namespace JalneRo.Comercial.Caixa
                             EstoqueNegativoAutorizado = true,
                         };
 
-                        GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false);
+                        GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false, pValidarProdutoInativo: false);
                     });
                 }
                 else
@@ -193,7 +193,7 @@ namespace JalneRo.Comercial.Caixa
                         TemTaxaServicoVinculada = true,
                         EstoqueNegativoAutorizado = true
                     };
-                    GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false);
+                    GetNegociacao().AddNewItemVendido(itemVendido, pValidarEstoqueNegativo: false, pValidarProdutoInativo: false);
                 }
             }
 
