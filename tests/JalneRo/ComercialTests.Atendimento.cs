@@ -39,6 +39,7 @@ namespace Tests.JalneRo
 			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(20m), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, ClsConfig.Usuario));
 			atendimento.Pagamento.SincronizarProdutos();
 			Assert.Equal(4m, atendimento.Pagamento.Taxas.Single(t => t.NomeTaxa == nomeTaxa).ValorTotalTaxaNoPagamento);
+			Assert.Equal(atendimento.Pagamento.ValorTotalAPagar, atendimento.ValorTotalPagamento); // the service screen's total, fee included
 			atendimento.Pagamento.AddParcela(new ClsPagamentoParcela(atendimento.Pagamento) { FormaPagamento = EnumFormasPagamento.Dinheiro, Valor = atendimento.Pagamento.ValorTotalAPagar });
 			atendimento.Save();
 

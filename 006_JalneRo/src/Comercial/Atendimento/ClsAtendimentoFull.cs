@@ -94,7 +94,7 @@ namespace JalneRo.Comercial.Atendimento
         public decimal ValorTotalAcrescimos => ItensAtivos.Sum(it => it.AcrescimoReaisTotal);
         public decimal ValorTotalAcrescimosUnitarioItens => ItensAtivos.Sum(it => it.AcrescimoReaisUnitario * it.Qtd);
         public decimal DescontoReaisPagamento => _pagamento?.DescontoReais ?? 0m;
-        public decimal ValorTotalPagamento => _pagamento?.ValorTotalParcelas ?? 0m;
+        public decimal ValorTotalPagamento => _pagamento?.ValorTotalAPagar ?? ValorTotal;
 
         public string ClienteDeliveryDisplay => Cliente?.Display ?? "";
         public string ClienteDeliveryFonesDisplay => (Cliente as ClsClienteNaoCadastrado)?.FonesDisplay ?? (Cliente as ClsClienteFull)?.FonesDisplay ?? "";
