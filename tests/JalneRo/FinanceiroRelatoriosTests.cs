@@ -223,6 +223,43 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// The settlement screen's Buscar: a settlement picked in its search list opens on the screen (the list offered
+		/// several picks with ticks that could not be set, so "Nenhum item selecionado" came back).
+		/// </summary>
+		[Fact]
+		public void AcertoDeComissaoEncontradoPelaBusca()
+		{
+			ClsUsuarioFull vendedor = NovoUsuario("ComBusca");
+			var dia = DateTime.Today;
+			long venda = Inserir("INSERT INTO negociacao (data, id_usuario, nome_usuario, valor_total_venda, venda) VALUES (@d, @u, @n, 200, true) RETURNING id_negociacao",
+				("d", dia), ("u", vendedor.GetId()), ("n", vendedor.Nome));
+			Inserir("INSERT INTO negociacao_item_vendido (id_negociacao, preco_bruto_unitario, qtd, desconto_percentual, valor_acrescimo_padrao, comissao_vendedor, venda) VALUES (@id, 100, 2, 0, 0, 5, true) RETURNING id_negociacao",
+				("id", venda));
+			long caixa = Inserir("INSERT INTO caixa (data_hora, id_negociacao, id_usuario, venda) VALUES (@d, @id, @u, true) RETURNING id_caixa", ("d", dia), ("id", venda), ("u", vendedor.GetId()));
+			LancarVenda(vendedor, dia, 200m, TiposLancamentoFonte.outros, 0, "id_caixa", caixa.ToString());
+			Assert.Single(ClsComissaoNaoGerada.Get(dia, dia, vendedor.GetId(), true)).Gerar(true);
+			long acerto = Inserir("INSERT INTO pc_comissao_acerto (id_usuario, valor_total, obs, data_hora_inicial, data_hora_final) VALUES (@u, 10, @o, @d, @d) RETURNING id_pc_comissao_acerto",
+				("u", vendedor.GetId()), ("o", "Acerto " + _sufixo), ("d", dia));
+			Inserir("INSERT INTO pc_comissao_acerto_item (id_pc_comissao_acerto, id_pc_comissao_gerada, valor) SELECT @a, g.id_pc_comissao_gerada, 10 FROM pc_comissao_gerada g JOIN pc_lancamento_parcela p USING (id_pc_lancamento_parcela) JOIN pc_lancamento l USING (id_pc_lancamento) WHERE l.id_caixa = @c RETURNING id_pc_comissao_acerto",
+				("a", acerto), ("c", caixa));
+
+			using (var frm = new FrmComissaoAcerto())
+			{
+				frm.Show();
+				frm.btnBuscar_Click(null, EventArgs.Empty);
+				System.Windows.Forms.Application.DoEvents();
+				var busca = (FrmComissaoAcertoBusca)frm.FrmModeloBusca;
+				Assert.False(busca.MultiSelect_User);
+				busca.btnFiltrar_Click(null, EventArgs.Empty);
+				busca.GetBindingSource().Position = busca.GetBindingSource().List.Cast<ClsComissaoAcerto>().ToList().FindIndex(a => a.GetId() == acerto);
+				busca.btnInAlt_Click(null, EventArgs.Empty);
+				System.Windows.Forms.Application.DoEvents();
+				Assert.Equal("Acerto " + _sufixo, frm.Controls.Find("txtObs", true).Single().Text);
+				frm.EstadoInativo();
+			}
+		}
+
+		/// <summary>
 		/// A sale on credit to a customer in two promissory-note parcels (the account set as "Nota Prom. a Receber", made here when
 		/// none is set) posted for its cash row: the store-credit booklet screen lists that sale with both parcels for that customer.
 		/// </summary>

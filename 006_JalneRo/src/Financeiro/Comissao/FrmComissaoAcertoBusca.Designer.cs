@@ -52,6 +52,7 @@ namespace JalneRo.Financeiro.Comissao
             this.dtgResultados.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.colData, this.colNomeVendedor, this.colValorAcertado});
             this.dtgResultados.DataSource = this.bdsAcertos;
             this.dtgResultados.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dtgResultados.MultiSelect = false;
             this.dtgResultados.Name = "dtgResultados";
             this.dtgResultados.ReadOnly = true;
             this.dtgResultados.TabIndex = 0;
