@@ -115,8 +115,11 @@ namespace Tests.JalneRo
 		{
 			Entrar(pUsuario);
 			string origem = "8.5." + _sufixo, destino = RaizBalanco + ".6";
-			new ClsPlanoDeContasItem(origem, null, "Vendas T5", true, new List<ClsPlanoDeContasItem>(), true).Save();
-			new ClsPlanoDeContasItem(destino, null, "Caixa T5", false, new List<ClsPlanoDeContasItem>(), true).Save();
+			if (Inserir("SELECT COUNT(*) FROM pc_itens WHERE pc_codigo = @c", ("c", origem)) == 0)
+			{
+				new ClsPlanoDeContasItem(origem, null, "Vendas T5", true, new List<ClsPlanoDeContasItem>(), true).Save();
+				new ClsPlanoDeContasItem(destino, null, "Caixa T5", false, new List<ClsPlanoDeContasItem>(), true).Save();
+			}
 			var lanc = new ClsLancamentoFull(new ClsLancamento(0, pData, 0m, null, null), null, null, null, false);
 			lanc.Fonte.Add(new ClsLancamentoFonte(0, pOrigem?.Invoke() ?? ClsPlanoDeContasItem.GetByCodigo(origem, false), "", pValor, pTipo, pIdTipo, null, lanc));
 			ClsPlanoDeContasItem caixa = pDestino?.Invoke() ?? ClsPlanoDeContasItem.GetByCodigo(destino, false);
@@ -176,8 +179,9 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
-		/// The settlement screen: a commission of a sale not yet settled (a cash sale's parcel) shows once "Incluir lançamentos
-		/// não liquidados" is ticked (the list stayed as first read).
+		/// The settlement screen: a cash sale's commission is listed at once (its parcel is settled when posted; it showed only
+		/// with the tick), one of a sale on a receivable not yet settled shows once "Incluir lançamentos não liquidados" is
+		/// ticked (the list stayed as first read).
 		/// </summary>
 		[Fact]
 		public void AcertoDeComissaoTelaListaPendentes()
@@ -190,7 +194,10 @@ namespace Tests.JalneRo
 				("id", venda));
 			long caixa = Inserir("INSERT INTO caixa (data_hora, id_negociacao, id_usuario, venda) VALUES (@d, @id, @u, true) RETURNING id_caixa", ("d", dia), ("id", venda), ("u", vendedor.GetId()));
 			LancarVenda(vendedor, dia, 200m, TiposLancamentoFonte.outros, 0, "id_caixa", caixa.ToString());
-			Assert.Single(ClsComissaoNaoGerada.Get(dia, dia, vendedor.GetId(), true)).Gerar(true);
+			long caixaPrazo = Inserir("INSERT INTO caixa (data_hora, id_negociacao, id_usuario, venda) VALUES (@d, @id, @u, true) RETURNING id_caixa", ("d", dia), ("id", venda), ("u", vendedor.GetId()));
+			new ClsPlanoDeContasItem(RaizBalanco + ".8", null, "A receber T5", false, new List<ClsPlanoDeContasItem>(), true, true).Save();
+			LancarVenda(vendedor, dia, 200m, TiposLancamentoFonte.outros, 0, "id_caixa", caixaPrazo.ToString(), () => ClsPlanoDeContasItem.GetByCodigo(RaizBalanco + ".8", false));
+			Assert.All(ClsComissaoNaoGerada.Get(dia, dia, vendedor.GetId(), true), c => c.Gerar(true));
 
 			using (var frm = new FrmComissaoAcerto())
 			{
@@ -199,10 +206,10 @@ namespace Tests.JalneRo
 				typeof(FrmComissaoAcerto).GetMethod("frmVendedorFinanceiroBusca_btnInAltClick_user", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { vendedor, EventArgs.Empty });
 				System.Windows.Forms.Application.DoEvents();
 				var grade = (System.Windows.Forms.DataGridView)frm.Controls.Find("dtgItens", true).Single();
-				Assert.Equal(0, grade.Rows.Count);
+				Assert.Equal(1, grade.Rows.Count);
 				((System.Windows.Forms.CheckBox)frm.Controls.Find("chkIncluirNaoLiquidados", true).Single()).CheckState = System.Windows.Forms.CheckState.Checked;
 				System.Windows.Forms.Application.DoEvents();
-				Assert.Equal(1, grade.Rows.Count);
+				Assert.Equal(2, grade.Rows.Count);
 				frm.EstadoInativo();
 			}
 		}

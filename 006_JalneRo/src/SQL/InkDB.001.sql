@@ -5172,12 +5172,16 @@ CREATE TRIGGER boleto_retorno_item_finalizado BEFORE INSERT OR UPDATE OF codigo_
 -- The code writes neither sign nor settlement of an entry's rows (016 ClsLancamentoParcela/ClsLancamentoFonte leave them out).
 -- A positive entry (pc_lancamento.orientacao) takes value from its sources to its parcels, a negative one the other way, and
 -- the sign says whether that raises the account: a destination of a positive entry rises when it is an asset (BP, credito_ou_debito)
--- or an expense (DRE, not credito_ou_debito), a source when it is a liability or a revenue. A parcel named by a source is settled.
+-- or an expense (DRE, not credito_ou_debito), a source when it is a liability or a revenue. A parcel named by a source is settled;
+-- so is a parcel on a non-floating balance-sheet account (cash, bank: the money is there when posted, as the Navi import writes it).
 CREATE OR REPLACE FUNCTION fnc_pc_positiva_parcela() RETURNS trigger AS $$
 BEGIN
 	IF NEW.destino_positiva IS NULL THEN
 		SELECT COALESCE(l.orientacao, true) = (COALESCE(i.credito_ou_debito, false) <> COALESCE(i.dre_ou_bp, false)) INTO NEW.destino_positiva
 		FROM pc_lancamento l, pc_itens i WHERE l.id_pc_lancamento = NEW.id_pc_lancamento AND i.pc_codigo = NEW.pc_codigo_destino;
+	END IF;
+	IF NOT COALESCE(NEW.flutuante_destino, false) THEN
+		NEW.liquidada := COALESCE(NEW.liquidada, false) OR EXISTS (SELECT 1 FROM pc_itens i WHERE i.pc_codigo = NEW.pc_codigo_destino AND NOT COALESCE(i.dre_ou_bp, false));
 	END IF;
 	RETURN NEW;
 END;
