@@ -23,6 +23,7 @@ namespace Tests.JalneRo
 		[Fact]
 		public void Atendimento_ComTaxaDeServico_FinalizadoNoCaixa_NosRelatoriosDeTaxaEComissao()
 		{
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
 			string nomeTaxa = "T20 taxa " + Guid.NewGuid().ToString("N").Substring(0, 6);
 			int numero = 70000 + new Random().Next(20000);
 			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))

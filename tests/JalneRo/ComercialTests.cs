@@ -43,7 +43,6 @@ namespace Tests.JalneRo
 		{
 			_banco = banco;
 			ClsJalneRoBanco.Apontar(banco);
-			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
 			// as the program does at start-up (MDI.13 Main) and in its database update (ClsBDPostgreSQL.AtualizaBDNFSe): the NFS-e tables a sale reads
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<INFSeMigrationService>().AtualizarBD();
@@ -450,6 +449,7 @@ namespace Tests.JalneRo
 		[Fact]
 		public void Atendimento_MesaAbertaComItem_SalvoEFechadoParaConta()
 		{
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
 			int numero = 70000 + new Random().Next(20000);
 			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
 			{
