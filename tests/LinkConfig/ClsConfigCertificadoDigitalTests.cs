@@ -65,26 +65,42 @@ namespace Tests.LinkConfig
         [Fact]
         public void CertificadoEscolhidoNaJanelaTemOSujeitoGravadoEAchadoDeNovo()
         {
-            // Picks this test's certificate in the picker window as a user would, then OK.
+            // Picks this test's certificate in the picker window as a user would, then OK. Bounded: a picker still open after
+            // 30 s is cancelled and the program's refusal message closed, so a lost choice fails the test rather than hanging it.
             Timer lTimer = new Timer { Interval = 200 };
+            bool lRespondido = false;
+            int lTiques = 0;
             lTimer.Tick += (s, e) =>
             {
+                Form lAviso = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == "Advertência");
+                if (lAviso != null)
+                    lAviso.DialogResult = DialogResult.Cancel;
                 Form lJanela = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Text ?? "").StartsWith("Certificado(s)")); // earlier tests' forms may be open
-                ListView lLista = lJanela?.Controls.OfType<ListView>().FirstOrDefault();
+                if (lRespondido || lJanela == null)
+                    return;
+                if (++lTiques > 150)
+                {
+                    lRespondido = true;
+                    lJanela.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                ListView lLista = lJanela.Controls.OfType<ListView>().FirstOrDefault();
                 ListViewItem lItem = lLista != null && lLista.IsHandleCreated ? lLista.Items.Cast<ListViewItem>().FirstOrDefault(i => ((X509Certificate2)i.Tag).Thumbprint == _certificado.Thumbprint) : null;
                 if (lItem == null)
                     return;
                 lItem.Selected = true;
-                // OK only once the list holds the choice (a window not yet drawn kept none, and the picker's refusal message then waited for good)
+                // OK only once the list holds the choice (a window not yet drawn kept none, and the picker's refusal message then waited)
                 if (lLista.SelectedItems.Count != 1)
                     return;
-                lTimer.Stop();
+                lRespondido = true;
                 lJanela.DialogResult = DialogResult.OK;
             };
             lTimer.Start();
 
             ClsConfigCertificadoDigital lConfig = new ClsConfigCertificadoDigital();
-            Assert.True(lConfig.SelecionarCertificado());
+            bool lSelecionado;
+            try { lSelecionado = lConfig.SelecionarCertificado(); } finally { lTimer.Dispose(); }
+            Assert.True(lSelecionado);
             Assert.Equal(_certificado.Subject, lConfig.Sujeito);
 
             // The saved subject finds the same certificate again when the settings are read back.
