@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Administrativo.Atendimento.ConfigMesa;
+using JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaDelivery;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
@@ -53,6 +54,46 @@ namespace Tests.JalneRo
 			var periodo = new global::FenvoVex.ClsPeriodo(inicio, DateTime.Now.AddMinutes(1));
 			Assert.Contains(ClsTaxaAtendimento.GetTaxasAtendimentos(periodo), t => t.NomeTaxa == nomeTaxa.ToUpper() && t.ValorTotal == 4m);
 			Assert.Equal(40m, ClsRelAtendimentoPorAtendenteItem.Get(periodo, ClsConfig.Usuario, true, true).Single().ValorTotal);
+		}
+
+		/// <summary>
+		/// A delivery order with an active delivery fee of 7,50 (Administrativo > Taxas > Taxa Delivery), its fee chosen as the service
+		/// screen's fee box chooses it, paid in cash and finished at the till: the delivery keeps its fee and the till's sale charges it.
+		/// </summary>
+		[Fact]
+		public void Delivery_ComTaxaDeDelivery_CobradaNoCaixa()
+		{
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
+			var taxa = new ClsTaxaDelivery { Nome = "T35 entrega " + Guid.NewGuid().ToString("N").Substring(0, 6), Valor = 7.50m, PercentualOuValor = false, IsDelivery = true };
+			taxa.Save();
+			var atendimento = new ClsAtendimentoFull(true) { DataHoraAbertura = DateTime.Now };
+			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(10m), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, ClsConfig.Usuario));
+			atendimento.Delivery.TaxaDelivery = ClsTaxaDelivery.Get(false).Single(t => t.GetId() == taxa.GetId());
+			Assert.Equal(27.50m, atendimento.Pagamento.ValorTotalAPagar);
+			atendimento.Pagamento.AddParcela(new ClsPagamentoParcela(atendimento.Pagamento) { FormaPagamento = EnumFormasPagamento.Dinheiro, Valor = atendimento.Pagamento.ValorTotalAPagar });
+			atendimento.Save();
+
+			var negociacao = new ClsNegociacaoFull(TipoCaixa.Atendimento);
+			var caixa = new ClsCaixaFull(negociacao);
+			negociacao.SetUsuario(ClsConfig.Usuario);
+			caixa.AddAtendimento(ClsAtendimentoFull.GetFull(idAtendimento: atendimento.GetId()).Single(), true);
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				var cmd = new NpgsqlCommand("SELECT (SELECT id_config_taxa_servico FROM atendimento_delivery WHERE id_atendimento_delivery = @a), "
+					+ "(SELECT SUM(qtd * preco_bruto_unitario) FROM negociacao_item_vendido WHERE id_negociacao = @n AND id_produto = @p)", conexao);
+				cmd.Parameters.AddWithValue("a", atendimento.Delivery.GetId());
+				cmd.Parameters.AddWithValue("n", negociacao.GetId());
+				cmd.Parameters.AddWithValue("p", taxa.Produto.GetId());
+				using (var dr = cmd.ExecuteReader())
+				{
+					dr.Read();
+					Assert.Equal(taxa.GetId(), dr.GetInt64(0));
+					Assert.Equal(7.50m, dr.GetDecimal(1));
+				}
+			}
 		}
 	}
 }

@@ -124,9 +124,10 @@ namespace JalneRo.Comercial.Atendimento
             if (isNovo)
                 _delivery = new ClsAtendimentoDeliveryFull(this);
             _pagamento = new ClsPagamento(this);
-            // A table, tab or counter service starts with the active service fees, as the payment screen lists them.
-            if (!isNovo)
-                _pagamento.Taxas.AddRange(Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServico.Get(false).Select(taxa => new ClsPagamentoTaxa(_pagamento, taxa)));
+            // A table, tab or counter service starts with the active service fees, a delivery order with the active delivery fees, as the payment screen lists them
+            // (the delivery fees cancelled until the delivery's fee is chosen).
+            _pagamento.Taxas.AddRange((isNovo ? Administrativo.Parametrizacoes.ConfigTaxa.TaxaDelivery.ClsTaxaDelivery.Get(false).Cast<Administrativo.Parametrizacoes.ConfigTaxa.IClsTaxa>()
+                : Administrativo.Parametrizacoes.ConfigTaxa.TaxaServico.ClsTaxaServico.Get(false)).Select(taxa => new ClsPagamentoTaxa(_pagamento, taxa) { Cancelado = isNovo }));
         }
 
         private ClsAtendimentoFull(ClsAtendimento pAtendimento)

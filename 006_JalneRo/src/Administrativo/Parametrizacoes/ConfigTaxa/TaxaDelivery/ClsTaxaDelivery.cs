@@ -106,7 +106,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaDelivery
                     id_config_taxa_servico = @id_config_taxa_servico;
             ", pConnection);
             // If no delivery row matches the id, the method returns null instead of throwing.
-            cmd.Parameters.AddWithValue("@id_config_taxa_servico", pId);
+            cmd.Parameters.AddWithValue("@id_config_taxa_servico", Convert.ToInt64(pId));
             ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, (NpgsqlDataReader dr) =>
             {
                 taxaDelivery = new ClsTaxaDelivery(
