@@ -5163,6 +5163,12 @@ CREATE TRIGGER boleto_numeracao BEFORE INSERT ON boleto FOR EACH ROW EXECUTE FUN
 CREATE OR REPLACE FUNCTION fnc_boleto_retorno_item_finalizado() RETURNS trigger AS $$
 BEGIN
 	NEW.finalizado := COALESCE(fnc_is_ocorrencia_finalizacao(btrim(NEW.codigo_ocorrencia)), false);
+	-- A settling occurrence is the slip's settlement (read by the slip screen and by the posting of its payment).
+	IF NEW.finalizado THEN
+		UPDATE boleto SET data_liquidacao = COALESCE(NEW.data_credito, NEW.data_ocorrencia), valor_liquidacao = NEW.valor_efetivamente_pago, valor_mora_liquidacao = NEW.valor_juros_mora,
+			valor_multa_liquidacao = NEW.valor_multa, valor_abatimento_liquidacao = NEW.valor_abatimento_concedido, valor_desconto_liquidacao = NEW.valor_desconto_concedido
+		WHERE id_boleto = NEW.id_boleto;
+	END IF;
 	RETURN NEW;
 END;
 $$ LANGUAGE plpgsql;

@@ -346,9 +346,9 @@ namespace QualaRio.Boleto.Retorno
             ");
             command.Parameters.AddWithValue("@id_boleto", boleto.GetId());
             command.Parameters.AddWithValue("@codigo_ocorrencia", ocorrencia.Codigo);
-            // A null reason is sent as a null parameter, and "= null" matches no row in SQL, so a
+            // A null reason is sent as SQL NULL, and "= null" matches no row in SQL, so a
             // search without a reason always ends in the not-found exception.
-            command.Parameters.AddWithValue("@codigo_motivo", motivo?.Codigo);
+            command.Parameters.AddWithValue("@codigo_motivo", (object)motivo?.Codigo ?? DBNull.Value);
             DataTable resultado = ClsQualaRio.GetInstancia().GetBDPostgreSQL().PreencheDataTable(command);
             if (resultado.Rows.Count == 0)
                 throw new ExcRetornoBoletoNaoEncontrado();
