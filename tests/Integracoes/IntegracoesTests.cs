@@ -1,4 +1,5 @@
 using System;
+using Npgsql;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -121,6 +122,37 @@ namespace Tests.Integracoes
 				}
 				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery WHERE id_ifood = '{idPedido}'"));
 				Assert.Contains(ifood.Recebidas, r => r.StartsWith("POST /order/v1.0/orders/" + idPedido + "/confirm"));
+			}
+		}
+
+		/// <summary>The iFood settings saved after linking on a database with no financial institution for iFood (as the demo's), then
+		/// the id iFood gave a product written back as the catalogue sync writes it (the product's id comes as text).</summary>
+		[Fact]
+		public void IFood_ConfiguracaoSemInstituicaoFinanceiraEIdDoProdutoNoCatalogo()
+		{
+			ClsBancoDadosFixture.Executar(_banco.Database, "INSERT INTO config_ifood (id_config_ifood, aviso_sonoro, aviso_sonoro_continuo) VALUES (1, 'false', 'false') ON CONFLICT DO NOTHING");
+			var config = ClsConfigIfood.Get();
+			Assert.Null(config.InstituicaoFinanceira);
+			config.Upsert();
+
+			long idProduto;
+			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				var cmd = new NpgsqlCommand("INSERT INTO produto (descricao) VALUES (@d) RETURNING id_produto", conexao);
+				cmd.Parameters.AddWithValue("d", "Produto iFood T35");
+				idProduto = (long)cmd.ExecuteScalar();
+			}
+			var idIfood = Guid.NewGuid().ToString();
+			using (var repositorio = new global::JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository.ClsIFoodProdutoRepository())
+				repositorio.UpdateIdIFood("produto", idIfood, idProduto.ToString(), "id_produto_ifood", "id_produto");
+
+			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				conexao.Open();
+				var cmd = new NpgsqlCommand("SELECT id_produto_ifood FROM produto WHERE id_produto = @id", conexao);
+				cmd.Parameters.AddWithValue("id", idProduto);
+				Assert.Equal(idIfood, cmd.ExecuteScalar());
 			}
 		}
 

@@ -122,8 +122,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Config
             NpgsqlCommand cmd = new NpgsqlCommand(query);
 
             cmd.Parameters.AddWithValue("@id_config_ifood", 1);
-            cmd.Parameters.AddWithValue("@id_instituicao_financeira", InstituicaoFinanceira.Id);
-            cmd.Parameters.AddWithValue("@id_intermediador", Intermediador.Id);
+            cmd.Parameters.AddWithNullableValue("@id_instituicao_financeira", InstituicaoFinanceira?.Id);
+            cmd.Parameters.AddWithNullableValue("@id_intermediador", Intermediador?.Id);
             cmd.Parameters.AddWithValue("@aviso_sonoro", AvisoSonoro);
             cmd.Parameters.AddWithValue("@aviso_sonoro_continuo", AvisoSonoroContinuo);
 

@@ -397,10 +397,10 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
                 return;
             NpgsqlCommand oCommand = new NpgsqlCommand("UPDATE " + tabela + " SET " + colunaIfood + "= @idIfood WHERE " + colunaLink + " = @idLink;");
 
-            oCommand.Parameters.Add("@idIfood", NpgsqlDbType.Text).Value = idIfood;
+            oCommand.Parameters.Add("@idIfood", NpgsqlDbType.Text).Value = (object)idIfood ?? DBNull.Value;
             // idLink is a string but is bound as Bigint, so it must hold a numeric id. A "P"- or
             // "C"-prefixed id would not fit this parameter.
-            oCommand.Parameters.Add("@idLink", NpgsqlDbType.Bigint).Value = idLink;
+            oCommand.Parameters.Add("@idLink", NpgsqlDbType.Bigint).Value = ClsStatica.Converter.ToInt64(idLink, nameof(idLink));
 
             oCommand.Connection = _connection;
             _banco.ExecutaQuery(oCommand, true);
