@@ -658,7 +658,7 @@ namespace JalneRo.Padroes
                 }
             }
 
-            if (folderPadrao != null) ClsBDPostgreSQL.BackupDatabasePrincipal(caminhoArquivo, true, pStatusBackupUser);
+            ClsBDPostgreSQL.BackupDatabasePrincipal(caminhoArquivo, true, pStatusBackupUser);
         }
         private static readonly string _applicationId = Guid.NewGuid().ToString("N").Substring(0, 12);
 
