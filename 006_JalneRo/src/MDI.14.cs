@@ -29,7 +29,8 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FrmMensagem.ShowMsg(ex);
+                // Uma tela criada por reflexão (ClsAcessoRapido) traz o motivo da recusa como exceção interna.
+                FrmMensagem.ShowMsg((ex as System.Reflection.TargetInvocationException)?.InnerException ?? ex);
             }
             finally
             {
