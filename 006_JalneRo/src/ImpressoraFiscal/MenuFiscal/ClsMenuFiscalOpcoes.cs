@@ -45,7 +45,8 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal
         /// </summary>
         public bool IsTipoArquivoHabilitado => IsTipoSaidaArquivo;
 
-        public EnumTipoArquivoMenuFiscal TipoArquivo { get; set; }
+        // Nulo enquanto a caixa nao tem tipo escolhido (o Mono grava na origem o valor nulo da caixa).
+        public EnumTipoArquivoMenuFiscal? TipoArquivo { get; set; }
         #endregion
     }
 }

@@ -586,7 +586,7 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal
       // 
       this.cmbTipoArquivo.AutoState_User = true;
       this.cmbTipoArquivo.BackColor = Color.AliceBlue;
-      this.cmbTipoArquivo.DataBindings.Add(new Binding("SelectedValue", this.bdsOpcoes, "TipoArquivo", true, DataSourceUpdateMode.OnPropertyChanged));
+      this.cmbTipoArquivo.DataBindings.Add(new Binding("SelectedValue", this.bdsOpcoes, "TipoArquivo", true, DataSourceUpdateMode.OnPropertyChanged) { DataSourceNullValue = null });
       this.cmbTipoArquivo.DataBindings.Add(new Binding("Enabled", this.bdsOpcoes, "IsTipoArquivoHabilitado", true));
       this.cmbTipoArquivo.DropDownStyle = ComboBoxStyle.DropDownList;
       this.cmbTipoArquivo.DropDownStyleDefault = ComboBoxStyle.DropDownList;
