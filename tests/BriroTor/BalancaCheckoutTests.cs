@@ -1,6 +1,4 @@
-using System.Globalization;
 using System.Text;
-using System.Threading;
 using BriroTor;
 using FenvoVex;
 using Xunit;
@@ -11,10 +9,7 @@ namespace Tests.BriroTor
     {
         private static decimal Ler(EnumMarcaBalancaCheckout pMarca, params byte[] pResposta)
         {
-            CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            try { return ClsBalancaCheckout.GetByMarca(pMarca).ExtrairPeso(Encoding.ASCII.GetString(pResposta)); }
-            finally { Thread.CurrentThread.CurrentCulture = anterior; }
+            using (new CulturaPtBR()) return ClsBalancaCheckout.GetByMarca(pMarca).ExtrairPeso(Encoding.ASCII.GetString(pResposta));
         }
 
         private static byte[] Quadro(string pTexto, byte pFim)

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using DaldeVio;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
@@ -17,8 +15,7 @@ namespace Tests.DaldeVio
         [Fact]
         public void ValorDaFonteMostradoComoDinheiroENaoMuda()
         {
-            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            var cultura = new CulturaPtBR();
             GetFrmBusca buscaAnterior = ClsDaldeVio.frmClienteBusca;
             // the host's module-access check (the main program's, on its own database) is not this library's: none here
             Action<bool> acessoAnterior = ClsDaldeVio.OnValidarAcessoLancamento;
@@ -45,7 +42,7 @@ namespace Tests.DaldeVio
             {
                 ClsDaldeVio.frmClienteBusca = buscaAnterior;
                 ClsDaldeVio.OnValidarAcessoLancamento = acessoAnterior;
-                Thread.CurrentThread.CurrentCulture = cultura;
+                cultura.Dispose();
             }
         }
     }

@@ -1,7 +1,5 @@
 using System.Drawing;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Xml.Linq;
 using EtiquetasFramework;
 using Xunit;
@@ -15,13 +13,8 @@ namespace Tests.EtiquetasFramework
         // Sheet of 3 columns of 6.5 x 4 cm labels, 0.2 cm between columns and 0.5 cm between rows.
         private static XDocument Gerar(EnumEtiquetaDisplay pDisplay, decimal pAlturaImagem, Color pCorFundo)
         {
-            CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            try
-            {
+            using (new CulturaPtBR())
                 return XDocument.Parse(new ClsEtiquetaConfig(3, 6.5m, 4, 0.2m, 0.5m, 1.5m, 1, 0.8m, 0.7m, 21, 29.7m, pAlturaImagem, 0.25m, pCorFundo, pDisplay).GerarXMLRelatorio());
-            }
-            finally { Thread.CurrentThread.CurrentCulture = anterior; }
         }
 
         private static string Valor(XContainer pPai, string pNome)

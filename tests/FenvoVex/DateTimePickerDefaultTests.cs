@@ -1,6 +1,4 @@
 using System;
-using System.Globalization;
-using System.Threading;
 using FenvoVex.Componentes;
 using Xunit;
 
@@ -13,17 +11,12 @@ namespace Tests.FenvoVex
         [Fact]
         public void TextoNaDataDaCulturaViraOValor()
         {
-            CultureInfo anterior = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            try
+            using (new CulturaPtBR())
+            using (var dtp = new DateTimePickerDefault())
             {
-                using (var dtp = new DateTimePickerDefault())
-                {
-                    dtp.Text = new DateTime(2026, 12, 13, 20, 55, 0).ToString();
-                    Assert.Equal(new DateTime(2026, 12, 13), dtp.Value.Date);
-                }
+                dtp.Text = new DateTime(2026, 12, 13, 20, 55, 0).ToString();
+                Assert.Equal(new DateTime(2026, 12, 13), dtp.Value.Date);
             }
-            finally { Thread.CurrentThread.CurrentCulture = anterior; }
         }
     }
 }

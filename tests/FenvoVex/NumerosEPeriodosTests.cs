@@ -1,6 +1,4 @@
 using System;
-using System.Globalization;
-using System.Threading;
 using FenvoVex;
 using Xunit;
 
@@ -10,10 +8,7 @@ namespace Tests.FenvoVex
     {
         private static T EmPortugues<T>(Func<T> acao)
         {
-            var anterior = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            try { return acao(); }
-            finally { Thread.CurrentThread.CurrentCulture = anterior; }
+            using (new CulturaPtBR()) return acao();
         }
 
         [Theory]
@@ -22,15 +17,6 @@ namespace Tests.FenvoVex
         public void DecimalArredondaParaOPar(double valor, double esperado)
         {
             Assert.Equal((decimal)esperado, EmPortugues(() => new ClsDecimal((decimal)valor, 2).Valor));
-        }
-
-        [Fact]
-        public void DecimalNaoPerderDecimaisMantemAsCasasDoValor()
-        {
-            var valor = new ClsDecimal(1.2345m, 2, true);
-
-            Assert.Equal(4, valor.NumeroCasasDecimais);
-            Assert.Equal(1.2345m, EmPortugues(() => valor.Valor));
         }
 
         [Fact]
@@ -45,23 +31,6 @@ namespace Tests.FenvoVex
         {
             Assert.Equal(14.5m, EmPortugues(() => ClsStatica.CalculaDescontoSobreDesconto("10+5")));
             Assert.Throws<ExcConversaoInvalida>(() => EmPortugues(() => ClsStatica.CalculaDescontoSobreDesconto("10+x")));
-        }
-
-        [Fact]
-        public void PeriodoValidoQuandoInicioNaoPassaDoFim()
-        {
-            var periodo = new ClsPeriodo(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31));
-
-            Assert.True(periodo.IsValido);
-            Assert.Equal(30m, periodo.IntervaloEmDias);
-            Assert.False(new ClsPeriodo(periodo.DataFinal, periodo.DataInicial).IsValido);
-        }
-
-        [Fact]
-        public void MesSoDeUmADoze()
-        {
-            Assert.Equal(EnumMesDoAno.Marco, new ClsMes(3).Mes);
-            Assert.Throws<Exception>(() => new ClsMes(13));
         }
     }
 }

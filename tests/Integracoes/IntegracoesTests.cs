@@ -109,7 +109,7 @@ namespace Tests.Integracoes
 
 				new ClsMonitorPolling(config).ExecutarPolling();
 
-				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery_ifood_order WHERE id_order = '{idPedido}' AND metadata LIKE '%Maria Souza%'"));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM atendimento_delivery_ifood_order WHERE id_order = @id AND metadata LIKE '%Maria Souza%'", ("id", idPedido)));
 				Assert.All(ifood.Eventos, evento => Assert.True((bool)evento["acknowledged"]));
 				Assert.Contains(ifood.Recebidas, r => r.StartsWith("GET /order/v1.0/orders/" + idPedido));
 
@@ -119,7 +119,7 @@ namespace Tests.Integracoes
 					importacao.CarregarPedidos();
 					importacao.Pedidos.Single(p => p.IdPedido == idPedido).Confirmar();
 				}
-				Assert.Equal(1L, _banco.Consultar($"SELECT count(*) FROM atendimento_delivery WHERE id_ifood = '{idPedido}'"));
+				Assert.Equal(1L, _banco.Consultar("SELECT count(*) FROM atendimento_delivery WHERE id_ifood = @id", ("id", idPedido)));
 				Assert.Contains(ifood.Recebidas, r => r.StartsWith("POST /order/v1.0/orders/" + idPedido + "/confirm"));
 			}
 		}
@@ -211,7 +211,7 @@ namespace Tests.Integracoes
 				vinculacao.Vincular(code, "Terminal 1");
 
 				var guardada = servico.Vinculacoes[code];
-				Assert.Equal((string)guardada["idVinculacaoAplicativo"], _banco.Consultar($"SELECT id_vinculacao::text FROM config_busca_preco_vinculacao WHERE id_config_busca_preco_vinculacao = {vinculacao.Id}"));
+				Assert.Equal((string)guardada["idVinculacaoAplicativo"], _banco.Consultar("SELECT id_vinculacao::text FROM config_busca_preco_vinculacao WHERE id_config_busca_preco_vinculacao = @id", ("id", vinculacao.Id)));
 				Assert.Equal("Terminal 1", (string)guardada["Detalhes"]["nomeAplicativo"]);
 				// a code is paired once
 				Assert.Contains("não encontrado", Assert.ThrowsAny<Exception>(() => new ClsConfigBuscaPrecoVinculacao(0, null, "Terminal 2").Vincular(code, "Terminal 2")).Message);
@@ -265,7 +265,7 @@ namespace Tests.Integracoes
 				var consultas = servico.Recebidas.Count;
 				Assert.Equal(-46.6559, geo.Get(paulista).Longitude.Value);
 				Assert.Equal(consultas, servico.Recebidas.Count);
-				Assert.Equal("ROOFTOP", _banco.Consultar($"SELECT location_type FROM geolocalizacao_endereco WHERE bairro = '{paulista.Bairro.ToLower()}'"));
+				Assert.Equal("ROOFTOP", _banco.Consultar("SELECT location_type FROM geolocalizacao_endereco WHERE bairro = @bairro", ("bairro", paulista.Bairro.ToLower())));
 
 				Assert.Null(geo.Get(new ClsEndereco("Rua Inexistente", "9", null, "Centro", ClsCidade.Get(3550308), null, null, null, null)).Latitude);
 				Assert.Contains("REQUEST_DENIED", Assert.ThrowsAny<Exception>(() => new ClsGeoLocalizacaoHttpClient("outra").ValidateApiKey()).Message);

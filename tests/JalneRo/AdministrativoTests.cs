@@ -299,8 +299,8 @@ namespace Tests.JalneRo
 		{
 			var configGeral = global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia();
 			var ambientes = configGeral.AmbientesCustomizaveisHabilitados;
-			object id = _banco.Consultar("INSERT INTO config_taxa_servico (nome, valor, percentual_ou_valor, habilitar_configuracao_taxa_semanal) VALUES ('Taxa " + _sufixo + "', 10, true, true) RETURNING id_config_taxa_servico");
-			_banco.Consultar("INSERT INTO config_taxa_servico_semanal (id_config_taxa_servico, dia_da_semana, habilitado, hora_inicial, hora_final) VALUES (" + id + ", EXTRACT(DOW FROM CURRENT_DATE), true, '00:00', '23:59') RETURNING 0");
+			object id = _banco.Consultar("INSERT INTO config_taxa_servico (nome, valor, percentual_ou_valor, habilitar_configuracao_taxa_semanal) VALUES (@nome, 10, true, true) RETURNING id_config_taxa_servico", ("nome", "Taxa " + _sufixo));
+			_banco.Consultar("INSERT INTO config_taxa_servico_semanal (id_config_taxa_servico, dia_da_semana, habilitado, hora_inicial, hora_final) VALUES (@id, EXTRACT(DOW FROM CURRENT_DATE), true, '00:00', '23:59') RETURNING 0", ("id", id));
 			try
 			{
 				global::JalneRo.Padroes.ClsDados.GetInstancia(); // loaded at login, before the panel
@@ -311,8 +311,8 @@ namespace Tests.JalneRo
 			finally
 			{
 				configGeral.AmbientesCustomizaveisHabilitados = ambientes;
-				_banco.Consultar("DELETE FROM config_taxa_servico_semanal WHERE id_config_taxa_servico = " + id + " RETURNING 0");
-				_banco.Consultar("DELETE FROM config_taxa_servico WHERE id_config_taxa_servico = " + id + " RETURNING 0");
+				_banco.Consultar("DELETE FROM config_taxa_servico_semanal WHERE id_config_taxa_servico = @id RETURNING 0", ("id", id));
+				_banco.Consultar("DELETE FROM config_taxa_servico WHERE id_config_taxa_servico = @id RETURNING 0", ("id", id));
 			}
 		}
 
@@ -323,11 +323,14 @@ namespace Tests.JalneRo
 		[Fact]
 		public void Perfis_TelasDoTecnicoEDoAtendenteAbremComSeusPadroes()
 		{
-			_banco.Consultar("INSERT INTO os_situacao (situacao, aprovada) VALUES ('Aberta " + _sufixo + "', false), ('Encerrada " + _sufixo + "', true) RETURNING 0");
-			_banco.Consultar("INSERT INTO os_tipo_atendimento (tipo_atendimento) VALUES ('Balcão " + _sufixo + "') RETURNING 0");
-			_banco.Consultar("UPDATE config_os SET id_os_situacao_padrao = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Aberta " + _sufixo + "'), " +
-				"id_os_situacao_aprovada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada " + _sufixo + "'), id_os_situacao_encerrada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = 'Encerrada " + _sufixo + "'), " +
-				"id_os_tipo_atendimento_padrao = (SELECT id_os_tipo_atendimento FROM os_tipo_atendimento WHERE tipo_atendimento = 'Balcão " + _sufixo + "') RETURNING 0");
+			var aberta = ("aberta", (object)("Aberta " + _sufixo));
+			var encerrada = ("encerrada", (object)("Encerrada " + _sufixo));
+			var balcao = ("balcao", (object)("Balcão " + _sufixo));
+			_banco.Consultar("INSERT INTO os_situacao (situacao, aprovada) VALUES (@aberta, false), (@encerrada, true) RETURNING 0", aberta, encerrada);
+			_banco.Consultar("INSERT INTO os_tipo_atendimento (tipo_atendimento) VALUES (@balcao) RETURNING 0", balcao);
+			_banco.Consultar("UPDATE config_os SET id_os_situacao_padrao = (SELECT id_os_situacao FROM os_situacao WHERE situacao = @aberta), " +
+				"id_os_situacao_aprovada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = @encerrada), id_os_situacao_encerrada = (SELECT id_os_situacao FROM os_situacao WHERE situacao = @encerrada), " +
+				"id_os_tipo_atendimento_padrao = (SELECT id_os_tipo_atendimento FROM os_tipo_atendimento WHERE tipo_atendimento = @balcao) RETURNING 0", aberta, encerrada, balcao);
 			ClsJalneRoBanco.Apontar(_banco);
 			global::JalneRo.Padroes.ClsDados.GetInstancia();
 			global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia().AmbientesCustomizaveisHabilitados = Enum.GetValues(typeof(global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis)).Cast<global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis>().ToList();
@@ -455,7 +458,7 @@ namespace Tests.JalneRo
 		public void ConfigCatalogo_TelaAbreELeAsFormasGravadasComoNumeros()
 		{
 			var formas = new List<global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.EnumCatalogoFormaPagamento> { global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.EnumCatalogoFormaPagamento.Pix };
-			_banco.Consultar("UPDATE config_catalogo SET formas_pagamento_entrega_retirada = '" + Newtonsoft.Json.JsonConvert.SerializeObject(formas) + "'");
+			_banco.Consultar("UPDATE config_catalogo SET formas_pagamento_entrega_retirada = @formas", ("formas", Newtonsoft.Json.JsonConvert.SerializeObject(formas)));
 			try
 			{
 				Assert.Equal(formas, global::JalneRo.Administrativo.Atendimento.ConfigCatalogo.ClsConfigCatalogo.Get().FormasPagamentoEntregaRetirada);

@@ -43,7 +43,7 @@ namespace Tests.JalneRo
 
 		private static ClsCidade PortoAlegre => ClsCidade.Get(CodigoPortoAlegre);
 
-		private object Valor(string sql) => _banco.Consultar(sql);
+		private object Valor(string sql, params (string Nome, object Valor)[] parametros) => _banco.Consultar(sql, parametros);
 
 		private ClsFornecedorFull Fornecedor()
 		{
@@ -115,7 +115,7 @@ namespace Tests.JalneRo
 
 			grupo.Save();
 
-			Assert.Equal(grupo.GetId(), Convert.ToInt64(Valor($"SELECT id_prod_grupo FROM prod_subgrupo WHERE descricao = 'Refrigerantes {_u}'")));
+			Assert.Equal(grupo.GetId(), Convert.ToInt64(Valor("SELECT id_prod_grupo FROM prod_subgrupo WHERE descricao = @d", ("d", "Refrigerantes " + _u))));
 		}
 
 		[Fact]
@@ -133,8 +133,8 @@ namespace Tests.JalneRo
 			Assert.Equal(9.90m, lido.PrecoVenda);
 			Assert.Equal(5m, lido.QtdEstoque);
 			Assert.Equal(salvo.CodBarras[0].CodigoBarras, Assert.Single(lido.CodBarras).CodigoBarras);
-			Assert.Equal(5m, Convert.ToDecimal(Valor($"SELECT qtd_estoque_novo FROM log_produto_qtd_estoque WHERE id_produto = {salvo.GetId()} AND qtd_estoque_antigo = 0")));
-			Assert.Equal(5m, Convert.ToDecimal(Valor($"SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = {salvo.GetId()}")));
+			Assert.Equal(5m, Convert.ToDecimal(Valor("SELECT qtd_estoque_novo FROM log_produto_qtd_estoque WHERE id_produto = @id AND qtd_estoque_antigo = 0", ("id", salvo.GetId()))));
+			Assert.Equal(5m, Convert.ToDecimal(Valor("SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = @id", ("id", salvo.GetId()))));
 		}
 
 		/// <summary>Sincronizar produtos (Multiloja) sends a product's new price to a store: the store here is this same database
@@ -161,13 +161,13 @@ namespace Tests.JalneRo
 				sincronizacao.Sincronizar();
 
 				Assert.Equal("", string.Join("; ", item.Erros.Select(it => it.DisplayErro)));
-				Assert.Equal(11.40m, Convert.ToDecimal(Valor($"SELECT preco_venda FROM produto WHERE id_produto = {produto.GetId()}")));
-				Assert.Equal(9.90m, Convert.ToDecimal(Valor($"SELECT preco_venda_antigo FROM log_produto_preco_venda WHERE id_produto = {produto.GetId()} AND nome_usuario LIKE 'Sinc {_u}%'")));
+				Assert.Equal(11.40m, Convert.ToDecimal(Valor("SELECT preco_venda FROM produto WHERE id_produto = @id", ("id", produto.GetId()))));
+				Assert.Equal(9.90m, Convert.ToDecimal(Valor("SELECT preco_venda_antigo FROM log_produto_preco_venda WHERE id_produto = @id AND nome_usuario LIKE @nome", ("id", produto.GetId()), ("nome", "Sinc " + _u + "%"))));
 			}
 			finally
 			{
 				global::JalneRo.Padroes.ClsConfig.Usuario = usuarioAnterior;
-				Valor($"DROP SCHEMA IF EXISTS loja_{loja.GetId()} CASCADE; DROP SERVER IF EXISTS srv_loja_{loja.GetId()} CASCADE; DELETE FROM fdw_loja WHERE id_dados_empresa_loja = {loja.GetId()}; DELETE FROM dados_empresa_loja WHERE id_dados_empresa_loja = {loja.GetId()}; SELECT 1");
+				Valor($"DROP SCHEMA IF EXISTS loja_{loja.GetId()} CASCADE; DROP SERVER IF EXISTS srv_loja_{loja.GetId()} CASCADE; DELETE FROM fdw_loja WHERE id_dados_empresa_loja = @id; DELETE FROM dados_empresa_loja WHERE id_dados_empresa_loja = @id; SELECT 1", ("id", loja.GetId()));
 			}
 		}
 
@@ -177,7 +177,7 @@ namespace Tests.JalneRo
 			var dados = ClsDados.GetInstancia();
 			var produto = Produto("M" + _u, 1m);
 			produto.CodBarras.Clear();
-			Valor($"DELETE FROM prod_cod_barras WHERE id_produto = {produto.GetId()}; UPDATE produto SET preco_venda = 8.25 WHERE id_produto = {produto.GetId()}; SELECT 1");
+			Valor("DELETE FROM prod_cod_barras WHERE id_produto = @id; UPDATE produto SET preco_venda = 8.25 WHERE id_produto = @id; SELECT 1", ("id", produto.GetId()));
 
 			dados.ExecutaUpdateByMovimentacaoProduto();
 			Assert.Equal(8.25m, ((ClsProduto)dados.Produtos.Rows.Find(produto.GetId())["Produto"]).PrecoVenda);
@@ -205,7 +205,7 @@ namespace Tests.JalneRo
 			unidadeNaoCadastrada.Unidade = new ClsUnidade(0, "N" + _u.Substring(0, 5), 0, null);
 			Assert.Equal("Unidade não informada.", Assert.Throws<Exception>(() => unidadeNaoCadastrada.Save()).Message);
 
-			Assert.Equal(0L, Convert.ToInt64(Valor($"SELECT count(*) FROM produto WHERE descricao = 'Regra {_u}'")));
+			Assert.Equal(0L, Convert.ToInt64(Valor("SELECT count(*) FROM produto WHERE descricao = @d", ("d", "Regra " + _u))));
 		}
 
 		[Fact]
@@ -219,7 +219,7 @@ namespace Tests.JalneRo
 			ajuste.Ajustar(motivo);
 
 			Assert.Equal(12m, ClsProdutoFull.GetByCodigo("A" + _u).QtdEstoque);
-			Assert.Equal(motivo.GetId(), Convert.ToInt64(Valor($"SELECT id_ajuste_estoque_motivo FROM log_produto_qtd_estoque WHERE id_produto = {produto.GetId()} AND qtd_estoque_antigo = 5 AND qtd_estoque_novo = 12")));
+			Assert.Equal(motivo.GetId(), Convert.ToInt64(Valor("SELECT id_ajuste_estoque_motivo FROM log_produto_qtd_estoque WHERE id_produto = @id AND qtd_estoque_antigo = 5 AND qtd_estoque_novo = 12", ("id", produto.GetId()))));
 		}
 
 		[Fact]
@@ -313,7 +313,7 @@ namespace Tests.JalneRo
 			var juridica = new ClsClienteFull { Nome = "Cnpj " + _u, PessoaFisica = false, Cnpj = "52998224725", Cidade = PortoAlegre };
 			Assert.Equal("Valor inválido para o campo CNPJ.", Assert.Throws<Exception>(() => juridica.Save()).Message);
 
-			Assert.Equal(0L, Convert.ToInt64(Valor($"SELECT count(*) FROM cliente WHERE nome IN ('Cpf {_u}', 'Cnpj {_u}')")));
+			Assert.Equal(0L, Convert.ToInt64(Valor("SELECT count(*) FROM cliente WHERE nome IN (@cpf, @cnpj)", ("cpf", "Cpf " + _u), ("cnpj", "Cnpj " + _u))));
 		}
 
 		[Fact]
@@ -395,7 +395,7 @@ namespace Tests.JalneRo
 			Assert.Single(global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco.Get("Varejo " + _u, null)).Delete();
 
 			Assert.Empty(global::JalneRo.Cadastros.Produto.TabelaPreco.ClsTabelaPreco.Get(_u, null));
-			Assert.Equal(0L, Convert.ToInt64(Valor($"SELECT count(*) FROM tabela_preco_produto WHERE id_tabela_preco = {achada.GetId()}")));
+			Assert.Equal(0L, Convert.ToInt64(Valor("SELECT count(*) FROM tabela_preco_produto WHERE id_tabela_preco = @id", ("id", achada.GetId()))));
 		}
 
 		/// <summary>A tare saved and changed (Cadastros > Produto > Balança > Tara) goes with its scale product to the scale's files
@@ -506,7 +506,7 @@ namespace Tests.JalneRo
 			File.Delete(arquivo);
 			System.Threading.Thread.Sleep(6000); // Import's analytics thread reads through the shared main connection
 
-			Assert.Equal("07133399|000001", _banco.Consultar("SELECT concat_ws('|', cod_ncm, cod_class_trib_ibs_cbs) FROM produto WHERE produto_codigo = 'F" + _u + "'"));
+			Assert.Equal("07133399|000001", _banco.Consultar("SELECT concat_ws('|', cod_ncm, cod_class_trib_ibs_cbs) FROM produto WHERE produto_codigo = @c", ("c", "F" + _u)));
 		}
 	}
 }

@@ -42,17 +42,8 @@ namespace Tests.JalneRo
 		}
 
 		#region Dados
-		internal static object Escalar(ClsBancoDadosFixture pBanco, string pSql, params (string Nome, object Valor)[] pParametros)
-		{
-			using (var conexao = new NpgsqlConnection(pBanco.ConnectionString))
-			{
-				conexao.Open();
-				var cmd = new NpgsqlCommand(pSql, conexao);
-				foreach (var p in pParametros)
-					cmd.Parameters.AddWithValue(p.Nome, p.Valor);
-				return cmd.ExecuteScalar();
-			}
-		}
+		internal static object Escalar(ClsBancoDadosFixture pBanco, string pSql, params (string Nome, object Valor)[] pParametros) =>
+			pBanco.Consultar(pSql, pParametros);
 
 		/// <summary>A product with its stock, inserted and then taken into ClsDados' product cache as the program does on a change.</summary>
 		/// <summary>A product saved by ClsProdutoFull as the program's own internal products are (unit, group, supplier for internal use),

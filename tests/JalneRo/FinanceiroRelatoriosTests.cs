@@ -138,8 +138,8 @@ namespace Tests.JalneRo
 
 			ClsLancamentoFull lanc = LancarVenda(operador, DateTime.Today, 42m, TiposLancamentoFonte.cliente, idCliente);
 
-			Assert.Equal(operador.GetId(), Convert.ToInt64(_banco.Consultar("SELECT id_usuario FROM pc_lancamento WHERE id_pc_lancamento = " + lanc.GetId())));
-			Assert.Equal(idCliente, Convert.ToInt64(_banco.Consultar("SELECT id_cliente FROM pc_lancamento_fonte WHERE id_pc_lancamento = " + lanc.GetId())));
+			Assert.Equal(operador.GetId(), Convert.ToInt64(_banco.Consultar("SELECT id_usuario FROM pc_lancamento WHERE id_pc_lancamento = @id", ("id", lanc.GetId()))));
+			Assert.Equal(idCliente, Convert.ToInt64(_banco.Consultar("SELECT id_cliente FROM pc_lancamento_fonte WHERE id_pc_lancamento = @id", ("id", lanc.GetId()))));
 		}
 
 		/// <summary>

@@ -120,8 +120,8 @@ namespace Tests.JalneRo
 				+ "forma_pagamento, destino_operacao, id_dados_empresa, modalidade_frete, tem_icms_uf_dest, tipo_nota_debito, tipo_nota_credito, aplicacao_material, "
 				+ "finalidade_emissao, indicador_presenca, id_natureza_operacao, incidencia_tributaria, indicador_finalizacao, is_pendencia_arquivada, indicador_intermediador, "
 				+ "situacao_documento_fiscal, ambiente) VALUES (85097980, 1, '55', 'EmDigitacao', '2026-12-13 10:00', '2026-12-13 10:00', 7, 24.9, 1, 1, 0, 1, "
-				+ "(SELECT min(id_dados_empresa) FROM dados_empresa), 9, false, 0, 0, 'CONSUMO', 1, 9, " + natureza + ", 1, 1, false, 0, 0, 2) RETURNING id_nfe"));
-			_banco.Consultar("INSERT INTO nfe_forma_pagamento (id_nfe, forma_pagamento, valor) VALUES (" + id + ", '01', 24.9) RETURNING 0");
+				+ "(SELECT min(id_dados_empresa) FROM dados_empresa), 9, false, 0, 0, 'CONSUMO', 1, 9, @natureza, 1, 1, false, 0, 0, 2) RETURNING id_nfe", ("natureza", natureza)));
+			_banco.Consultar("INSERT INTO nfe_forma_pagamento (id_nfe, forma_pagamento, valor) VALUES (@id, '01', 24.9) RETURNING 0", ("id", id));
 
 			global::GarriLor.NFe.ClsNFeFull nfe = global::GarriLor.NFe.ClsNFeFull.Get(null, id);
 			Assert.Equal("31261211222333000181550010000000071850979800".Substring(0, 43), nfe.ChaveAcesso.Substring(0, 43));

@@ -56,8 +56,8 @@ namespace Tests.LinkRotinasCliente
 
         private long IdUsuario(string pLogin, string pPerfil)
         {
-            ClsBancoDadosFixture.Executar(_banco.Database, $"INSERT INTO usuario (login_usuario, senha, perfil, nome) VALUES ('{pLogin}', 'segredo', '{pPerfil}', '{pLogin}') ON CONFLICT DO NOTHING;");
-            return Convert.ToInt64(_banco.Consultar($"SELECT id_usuario FROM usuario WHERE login_usuario = '{pLogin}';"));
+            _banco.Consultar("INSERT INTO usuario (login_usuario, senha, perfil, nome) VALUES (@login, 'segredo', @perfil, @login) ON CONFLICT DO NOTHING", ("login", pLogin), ("perfil", pPerfil));
+            return Convert.ToInt64(_banco.Consultar("SELECT id_usuario FROM usuario WHERE login_usuario = @login", ("login", pLogin)));
         }
 
         [Fact]

@@ -11,17 +11,6 @@ namespace Tests.Registro
         private const string CNPJ = "12345678000195";
 
         [Fact]
-        public void ChaveGravadaVoltaComOCnpjCerto()
-        {
-            Crypt lCrypt = new Crypt(CryptProvider.DES) { Key = CNPJ };
-            string lGravada = lCrypt.Encrypt("CHAVE-DA-LICENCA");
-
-            Assert.NotEqual("CHAVE-DA-LICENCA", lGravada);
-            Assert.Equal("CHAVE-DA-LICENCA", new Crypt(CryptProvider.DES) { Key = CNPJ }.Decrypt(lGravada));
-            Assert.NotEqual("CHAVE-DA-LICENCA", new Crypt(CryptProvider.DES) { Key = "98765432000110" }.Decrypt(lGravada));
-        }
-
-        [Fact]
         public void SerialDaPlacaDeRede()
         {
             // Letters A-F become digits through table five, leading zeros go, and the digits

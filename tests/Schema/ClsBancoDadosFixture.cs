@@ -30,12 +30,15 @@ namespace Tests.Schema
 		private static string ConnectionStringDe(string database) =>
 			"Host=localhost;Port=5432;Username=postgres;Pooling=false;CommandTimeout=300;Password=" + Senha + ";Database=" + database;
 
-		public object Consultar(string sql)
+		public object Consultar(string sql, params (string Nome, object Valor)[] parametros)
 		{
 			using (var connection = new NpgsqlConnection(ConnectionString))
 			{
 				connection.Open();
-				return new NpgsqlCommand(sql, connection).ExecuteScalar();
+				var command = new NpgsqlCommand(sql, connection);
+				foreach (var parametro in parametros)
+					command.Parameters.AddWithValue(parametro.Nome, parametro.Valor);
+				return command.ExecuteScalar();
 			}
 		}
 

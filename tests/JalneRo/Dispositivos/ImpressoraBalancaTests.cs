@@ -94,8 +94,7 @@ namespace Tests.JalneRo.Dispositivos
 			var balanca = new ClsBalanca(Path.Combine(pasta, "balanca"), prato, "Toledo");
 			balanca.Iniciar();
 			var config = ClsConfig.GetConfigInk();
-			var cultura = Thread.CurrentThread.CurrentCulture;
-			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR"); // the program's culture (MDI's Main)
+			var cultura = new CulturaPtBR();
 			string porta = config.BalancaPorta;
 			int tempo = config.BalancaTempoLimite;
 			try
@@ -113,7 +112,7 @@ namespace Tests.JalneRo.Dispositivos
 			{
 				config.BalancaPorta = porta;
 				config.BalancaTempoLimite = tempo;
-				Thread.CurrentThread.CurrentCulture = cultura;
+				cultura.Dispose();
 				balanca.Parar();
 				Directory.Delete(pasta, true);
 			}

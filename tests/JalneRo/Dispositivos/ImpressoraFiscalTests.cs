@@ -74,9 +74,9 @@ namespace Tests.JalneRo.Dispositivos
 					new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, produto.GetId()));
 				ecf.CancelaCupom();
 
-				string onde = " FROM ecf_movimentacao_cupom_fiscal_item WHERE id_ecf_movimentacao_cupom_fiscal_item = " + item.GetId();
-				Assert.Equal("|500", Convert.ToString(_banco.Consultar("SELECT coalesce(sit_trib_icms, '') || '|' || sit_trib_icms_simples" + onde)));
-				Assert.Equal(8.5m, Convert.ToDecimal(_banco.Consultar("SELECT valor_total_liquido" + onde)));
+				const string onde = " FROM ecf_movimentacao_cupom_fiscal_item WHERE id_ecf_movimentacao_cupom_fiscal_item = @id";
+				Assert.Equal("|500", Convert.ToString(_banco.Consultar("SELECT coalesce(sit_trib_icms, '') || '|' || sit_trib_icms_simples" + onde, ("id", item.GetId()))));
+				Assert.Equal(8.5m, Convert.ToDecimal(_banco.Consultar("SELECT valor_total_liquido" + onde, ("id", item.GetId()))));
 			}
 			finally
 			{

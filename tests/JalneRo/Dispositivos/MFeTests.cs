@@ -178,7 +178,7 @@ namespace Tests.JalneRo.Dispositivos
 			try
 			{
 				Thread.Sleep(1500);
-				Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+				new CulturaPtBR();
 				config.CFeMFECodigoAtivacao = "t23ativa";
 				config.CFeMFESignAC = "assinatura do AC T23";
 				config.CFeMFEEquipamento = EnumEquipamentoMFE.Tanca;
@@ -228,7 +228,7 @@ namespace Tests.JalneRo.Dispositivos
 			try
 			{
 				Thread.Sleep(1500);
-				Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+				new CulturaPtBR();
 				config.CFeSATEquipamento = global::LinkConfig.EnumEquipamentoSAT.Emulador;
 				config.CFeSATCodigoAtivacao = "t23sat";
 				config.CFeSATSignAC = "assinatura do AC T23";

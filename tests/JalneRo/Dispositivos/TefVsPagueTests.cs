@@ -64,19 +64,11 @@ namespace Tests.JalneRo.Dispositivos
 		private static Exception Vender(ClsVSPague tef, Parcela parcela)
 		{
 			// the worker thread runs in the station's culture (pt-BR, as the program's amounts expect)
-			var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
-			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
 			Exception erro = null;
-			try
-			{
+			using (new CulturaPtBR())
 			typeof(ClsVSPague).GetMethod("VenderThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tef, new object[] {
 				(EventMetodoThreadStatusChanged)(s => { }), (EventMetodoThreadErroOcorrido)(e => erro = e), (EventMetodoThreadConcluido)(() => { }),
 				new object[] { parcela.Venda, new List<ITEFParcela> { parcela } } });
-			}
-			finally
-			{
-				System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
-			}
 			return erro;
 		}
 
