@@ -39,7 +39,7 @@ namespace Cloud
 
             Rota("POST", "/Ativacoes", r => DaLoja(r, () =>
             {
-                var ativacao = Corpo(r);
+                var ativacao = r.Json;
                 var arquivo = (string)ativacao?["Filename"];
                 if (string.IsNullOrWhiteSpace(arquivo) || (string)ativacao["Document"] != r.Cabecalho("CpfCnpj"))
                     return ClsResposta.Erro(400, "Informe o arquivo e o documento da loja.");
@@ -63,8 +63,8 @@ namespace Cloud
                 }
                 return ClsResposta.Json(ativacao);
             }));
-            Rota("POST", "/commands", r => DaLoja(r, () => Receber(new JArray(Corpo(r)))));
-            Rota("POST", "/commands/transaction", r => DaLoja(r, () => Receber(Corpo(r) as JArray)));
+            Rota("POST", "/commands", r => DaLoja(r, () => Receber(new JArray(r.Json))));
+            Rota("POST", "/commands/transaction", r => DaLoja(r, () => Receber(r.Json as JArray)));
         }
 
         private ClsResposta Receber(JArray comandos)
@@ -73,12 +73,6 @@ namespace Cloud
                 return ClsResposta.Json(new { title = "Comando inválido.", status = 400, errors = new { messages = new[] { "Nenhum comando SQL informado." } } }, 400);
             Comandos.AddRange(comandos.Cast<JObject>());
             return ClsResposta.Json(new { Result = comandos.Count });
-        }
-
-        private static JToken Corpo(ClsRequisicao r)
-        {
-            var corpo = r.Json;
-            return corpo?.Type == JTokenType.String ? JToken.Parse((string)corpo) : corpo;
         }
 
         private static ClsResposta DaLoja(ClsRequisicao r, Func<ClsResposta> acao) =>

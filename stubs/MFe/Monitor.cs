@@ -215,10 +215,7 @@ namespace MFe
 			int nCFe = Memoria.Length + 1;
 			string cNF = new Random().Next(0, 999999).ToString("000000");
 			string semDv = _cfg["cUF"].PadLeft(2, '0') + agora.ToString("yyMM") + cnpj.PadLeft(14, '0') + "59" + _cfg["NumeroSerie"].PadLeft(9, '0') + nCFe.ToString("000000") + cNF;
-			int soma = 0, peso = 2;
-			for (int i = semDv.Length - 1; i >= 0; i--) { soma += (semDv[i] - '0') * peso; peso = peso == 9 ? 2 : peso + 1; }
-			int dv = 11 - soma % 11;
-			if (dv >= 10) dv = 0;
+			int dv = ServidorHttpLocal.ClsModulo11.Digito(semDv);
 			XmlNode antes = null;
 			foreach (var kv in new[] { ("cUF", _cfg["cUF"]), ("cNF", cNF), ("mod", "59"), ("nserieSAT", _cfg["NumeroSerie"]), ("nCFe", nCFe.ToString("000000")),
 				("dEmi", agora.ToString("yyyyMMdd")), ("hEmi", agora.ToString("HHmmss")), ("cDV", dv.ToString()), ("tpAmb", "2") })

@@ -34,7 +34,7 @@ namespace Plug4Market
             Rota("GET", "/sales-channels", autorizado(r => ClsResposta.Json(new JObject { ["data"] = CanaisVenda })));
             Rota("POST", "/products", autorizado(r =>
             {
-                var produto = Corpo(r) as JObject;
+                var produto = r.Json as JObject;
                 var sku = (string)produto?["sku"];
                 if (string.IsNullOrWhiteSpace(sku) || string.IsNullOrWhiteSpace((string)produto["name"]))
                     return ClsResposta.Json(new { message = "sku e name são obrigatórios" }, 400);
@@ -47,13 +47,13 @@ namespace Plug4Market
             {
                 if (!Produtos.TryGetValue(r["sku"], out var produto))
                     return ClsResposta.Json(new { message = "Produto não encontrado: " + r["sku"] }, 404);
-                produto.Merge(Corpo(r), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+                produto.Merge(r.Json, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
                 return ClsResposta.Json(produto);
             }));
             Func<ClsRequisicao, ClsResposta> anunciar = r =>
             {
                 // a batch {"saleChannel", "announcements": [...]} or the product's announcements to update
-                var corpo = Corpo(r);
+                var corpo = r.Json;
                 var anuncios = corpo as JArray ?? corpo?["announcements"] as JArray ?? new JArray(corpo);
                 var respostas = new JArray();
                 foreach (JObject anuncio in anuncios) {
@@ -73,7 +73,7 @@ namespace Plug4Market
 
             Rota("POST", "/loja/pedidos", r =>
             {
-                var pedido = Corpo(r) as JObject;
+                var pedido = r.Json as JObject;
                 if (pedido == null || !(pedido["orderItems"] is JArray))
                     return ClsResposta.Json(new { message = "Pedido sem itens." }, 400);
                 pedido["id"] = Guid.NewGuid().ToString();
@@ -96,7 +96,7 @@ namespace Plug4Market
             Rota("GET", "/orders/{id}", autorizado(r => Pedido(r, pedido => ClsResposta.Json(pedido))));
             Rota("POST", "/orders/{id}/confirm", autorizado(r => Pedido(r, pedido =>
             {
-                var loja = (string)Corpo(r)?["orderIdStore"];
+                var loja = (string)r.Json?["orderIdStore"];
                 if (string.IsNullOrWhiteSpace(loja))
                     return ClsResposta.Json(new { message = "orderIdStore é obrigatório" }, 400);
                 pedido["storeOrderId"] = loja;
@@ -105,7 +105,7 @@ namespace Plug4Market
             })));
             Rota("POST", "/orders/{id}/invoice", autorizado(r => Pedido(r, pedido =>
             {
-                pedido["invoice"] = Corpo(r);
+                pedido["invoice"] = r.Json;
                 pedido["status"] = "INVOICED";
                 return ClsResposta.Vazio(204);
             })));
@@ -120,12 +120,6 @@ namespace Plug4Market
         {
             var pedido = Pedidos.FirstOrDefault(p => (string)p["id"] == r["id"]);
             return pedido == null ? ClsResposta.Json(new { message = "Pedido não encontrado: " + r["id"] }, 404) : acao(pedido);
-        }
-
-        private static JToken Corpo(ClsRequisicao r)
-        {
-            var corpo = r.Json;
-            return corpo?.Type == JTokenType.String ? JToken.Parse((string)corpo) : corpo;
         }
 
         public static void Main(string[] args)

@@ -8,7 +8,6 @@
 // Start (README): dotnet stubs/Portal/bin/Debug/Portal.dll   (https://127.0.22.6:443; --urls to change it)
 using System.Collections.Concurrent;
 using System.Security.Cryptography.X509Certificates;
-using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -45,13 +44,8 @@ app.MapPost("/teste/cobranca/{id:long}/status", async (long id, HttpRequest req)
 
 string tokenPlug4Market = builder.Configuration["tokenPlug4Market"] ?? "token-plug4market";
 var refreshTokens = new ConcurrentDictionary<string, string>();
-// the program sends its JSON as a JSON string (RestSharp's AddJsonBody of a serialized object)
-async Task<string> Campo(HttpRequest req, string nome)
-{
-    var corpo = (await JsonDocument.ParseAsync(req.Body)).RootElement;
-    if (corpo.ValueKind == JsonValueKind.String) corpo = JsonDocument.Parse(corpo.GetString()!).RootElement;
-    return corpo.ValueKind == JsonValueKind.Object && corpo.TryGetProperty(nome, out var valor) ? valor.GetString() ?? "" : "";
-}
+async Task<string> Campo(HttpRequest req, string nome) =>
+    (string?)(ServidorHttpLocal.ClsCorpoJson.Ler(await new StreamReader(req.Body).ReadToEndAsync()) as Newtonsoft.Json.Linq.JObject)?[nome] ?? "";
 IResult ParTokens(string cpfCnpj)
 {
     string refresh = Guid.NewGuid().ToString("N");

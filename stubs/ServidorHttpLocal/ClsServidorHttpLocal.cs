@@ -23,7 +23,7 @@ namespace ServidorHttpLocal
 
         public string this[string parametro] => Parametros.TryGetValue(parametro, out var valor) ? valor : null;
 
-        public JToken Json => string.IsNullOrWhiteSpace(Corpo) ? null : JToken.Parse(Corpo);
+        public JToken Json => ClsCorpoJson.Ler(Corpo);
 
         /// <summary>Campos de um formulario (application/x-www-form-urlencoded).</summary>
         public Dictionary<string, string> Formulario =>

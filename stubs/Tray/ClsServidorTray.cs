@@ -79,7 +79,7 @@ namespace Tray
 
             Rota("POST", "/loja/pedidos", r =>
             {
-                var pedido = Corpo(r);
+                var pedido = r.Json as JObject;
                 if (pedido == null)
                     return Falha(400, "Invalid order.");
                 pedido = pedido["Order"] as JObject ?? pedido;
@@ -95,7 +95,7 @@ namespace Tray
             {
                 if (!Registros("orders").TryGetValue(Id(r), out var pedido))
                     return Falha(404, "Invalid parameter id.");
-                pedido["OrderInvoice"] = new JArray(new JObject { ["OrderInvoice"] = Corpo(r) });
+                pedido["OrderInvoice"] = new JArray(new JObject { ["OrderInvoice"] = r.Json as JObject });
                 return ClsResposta.Json(new JObject { ["message"] = "Created", ["id"] = pedido["id"], ["code"] = 201 }, 201);
             }));
 
@@ -124,7 +124,7 @@ namespace Tray
         {
             Rota("POST", caminho, r => Autorizado(r, () =>
             {
-                var registro = Corpo(r);
+                var registro = r.Json as JObject;
                 if (registro == null)
                     return Falha(400, "Invalid data.");
                 registro = registro[elemento] as JObject ?? registro;
@@ -139,7 +139,7 @@ namespace Tray
             {
                 if (!Registros(recurso).TryGetValue(Id(r), out var registro))
                     return Falha(404, "Invalid parameter id.");
-                var alteracao = Corpo(r);
+                var alteracao = r.Json as JObject;
                 registro.Merge(alteracao?[elemento] as JObject ?? alteracao);
                 registro["id"] = Id(r);
                 return ClsResposta.Json(new JObject { ["message"] = "Saved", ["id"] = Id(r), ["code"] = 200 });
@@ -186,7 +186,7 @@ namespace Tray
         {
             if (!Registros(recurso).TryGetValue(Id(r), out var registro))
                 return Falha(404, "Invalid parameter id.");
-            var imagens = Corpo(r);
+            var imagens = r.Json as JObject;
             foreach (var imagem in imagens?.Properties().Where(p => p.Name.StartsWith("picture_source_")) ?? Enumerable.Empty<JProperty>())
                 registro[imagem.Name] = imagem.Value;
             return ClsResposta.Json(new JObject { ["message"] = "Created", ["id"] = Id(r), ["code"] = 201 }, 201);
@@ -215,15 +215,6 @@ namespace Tray
         }
 
         private static long Id(ClsRequisicao r) => long.TryParse(r["id"], out var id) ? id : 0;
-
-        /// <summary>Corpo JSON da requisicao; aceita tambem o JSON enviado como texto JSON.</summary>
-        private static JObject Corpo(ClsRequisicao r)
-        {
-            var corpo = r.Json;
-            if (corpo?.Type == JTokenType.String)
-                corpo = JToken.Parse((string)corpo);
-            return corpo as JObject;
-        }
 
         private static ClsResposta Falha(int codigo, string causa) =>
             ClsResposta.Json(new JObject { ["message"] = causa, ["code"] = codigo, ["causes"] = new JArray(causa) }, codigo);
