@@ -84,8 +84,19 @@ namespace ServidorHttpLocal
             if (uri.Scheme == "https") {
                 var pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener");
                 Directory.CreateDirectory(pasta);
-                foreach (var extensao in new[] { ".cer", ".pvk" })
-                    File.Copy(Path.Combine("/etc/ssl/servicos-locais-stubs", "443" + extensao), Path.Combine(pasta, uri.Port + extensao), true);
+                // replacements started together read these files while others copy them: copied only when they differ, and renamed into place whole
+                foreach (var extensao in new[] { ".cer", ".pvk" }) {
+                    string origem = Path.Combine("/etc/ssl/servicos-locais-stubs", "443" + extensao), destino = Path.Combine(pasta, uri.Port + extensao);
+                    if (File.Exists(destino) && File.ReadAllBytes(destino).SequenceEqual(File.ReadAllBytes(origem)))
+                        continue;
+                    string temporario = destino + "." + Guid.NewGuid().ToString("N");
+                    File.Copy(origem, temporario);
+                    try {
+                        File.Move(temporario, destino);
+                    } catch (IOException) {
+                        File.Replace(temporario, destino, null);
+                    }
+                }
             }
             _listener.Start();
             _thread = new Thread(Atender) { IsBackground = true, Name = GetType().Name };
