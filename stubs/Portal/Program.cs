@@ -1,7 +1,7 @@
 // Local replacement of the partner portal that JalneRo's ClsPortalHttpClient calls (https://api.partner.example):
 // the licence portal always refuses (activation, registration details, licence checks and notices), so the demo's own
-// trial stays the only way in; billing answers that the client's charge is unpaid ("Aguardando Pagamento"), and only a
-// test's own call (POST /teste/cobranca/{id}/status) sets a charge's status otherwise. The online stores' login
+// trial stays the only way in; billing answers that the client's charge is unpaid ("Aguardando Pagamento"), and only
+// who started it (a test) sets a charge's status otherwise, by a line "<id> <status>" on its standard input (a pipe). The online stores' login
 // (/lojasOnline/autenticar) gives a company, by its CPF/CNPJ, the store's token of stubs/Plug4Market (--tokenPlug4Market,
 // default token-plug4market) and a refresh token it keeps; a kept refresh token is swapped once for a new pair.
 // Not the real service.
@@ -36,10 +36,10 @@ app.MapGet("/consulta/gestaoCobranca/cobranca/cliente/{idCliente:long}", (long i
     valorCobranca = 0m
 }));
 app.MapGet("/consulta/gestaoCobranca/cobranca/{id:long}/status", (long id) => Results.Json(new { status = statusCobranca.GetValueOrDefault(id, AGUARDANDO_PAGAMENTO) }));
-app.MapPost("/teste/cobranca/{id:long}/status", async (long id, HttpRequest req) =>
+if (Console.IsInputRedirected) _ = Task.Run(() =>
 {
-    statusCobranca[id] = int.Parse(await new StreamReader(req.Body).ReadToEndAsync());
-    return Results.NoContent();
+    for (string? linha; (linha = Console.ReadLine()) != null;)
+        if (linha.Split(' ') is [var id, var status]) statusCobranca[long.Parse(id)] = int.Parse(status);
 });
 
 string tokenPlug4Market = builder.Configuration["tokenPlug4Market"] ?? "token-plug4market";

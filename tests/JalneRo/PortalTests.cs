@@ -1,37 +1,49 @@
 using System;
-using JalneRo.Administrativo.Portal.Enums;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using JalneRo.Administrativo.Licenca.GestaoCobranca;
 using JalneRo.Administrativo.Portal.Http;
-using JalneRo.Administrativo.Portal.Resources;
 using RestSharp;
+using Tests.Schema;
 using Tests.Stubs;
 using Xunit;
 
 namespace Tests.JalneRo
 {
     /// <summary>
-    /// The portal resources against the portal's replacement (stubs/Portal): licence registration is refused, the
-    /// billing status is unpaid until the test itself sets it paid.
+    /// The billing window over the portal's replacement (stubs/Portal): the client's charge shows unpaid, and the window's
+    /// polling shows it paid once the test that started the replacement sets it so.
     /// </summary>
+    [Collection("BancoDados")]
     public class PortalTests
     {
         private const int PORTA = 22461;
+        private readonly ClsBancoDadosFixture _banco;
+
+        public PortalTests(ClsBancoDadosFixture banco) { _banco = banco; }
 
         [Fact]
-        public void LicencaRecusadaECobrancaEmAbertoAteOTesteMudar()
+        public void CobrancaAguardandoPagamentoAteOPortalDarPorPaga()
         {
-            using (new ServidorLocal("Portal", PORTA))
+            ClsJalneRoBanco.Apontar(_banco);
+            using (var portal = new ServidorLocal("Portal", PORTA))
             {
-                string endereco = $"https://localhost:{PORTA}";
-                ClsPortalHttpClient.GetInstancia().SetClient(new RestClient(endereco) { Timeout = 6000 });
+                ClsPortalHttpClient.GetInstancia().SetClient(new RestClient($"https://localhost:{PORTA}") { Timeout = 6000 });
                 try
                 {
-                    var recusa = Assert.Throws<Exception>(() => ClsPortalLicencaResource.Registrar("11444777000161", "REG-1234", "sessao"));
-                    Assert.Contains("não autorizada", recusa.Message);
+                    var cobranca = ClsGestaoCobranca.GetInstancia().Get();
+                    using (var tela = new FrmGestaoCobrancas(cobranca))
+                    {
+                        tela.Show();
+                        Control status = tela.Controls.Find("lblStatus", true).Single();
+                        Assert.Equal("Aguardando Pagamento", status.Text);
 
-                    Assert.Equal(EnumStatusCobrancaGestaoCobrancas.AguardandoPagamento, ClsPortalGestaoCobrancaResource.Get(7).StatusPagamento);
-                    Assert.Equal(EnumStatusCobrancaGestaoCobrancas.AguardandoPagamento, ClsPortalGestaoCobrancaResource.GetStatus(7));
-                    new RestClient(endereco).Execute(new RestRequest("/teste/cobranca/7/status", Method.POST).AddParameter("text/plain", "1", ParameterType.RequestBody));
-                    Assert.Equal(EnumStatusCobrancaGestaoCobrancas.Pago, ClsPortalGestaoCobrancaResource.GetStatus(7));
+                        portal.Escrever(cobranca.Id + " 1");
+                        for (DateTime fim = DateTime.Now.AddSeconds(20); status.Text != "Pago" && DateTime.Now < fim; Thread.Sleep(100))
+                            Application.DoEvents();
+                        Assert.Equal("Pago", status.Text);
+                    }
                 }
                 finally
                 {

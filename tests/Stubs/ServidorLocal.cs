@@ -20,7 +20,7 @@ namespace Tests.Stubs
             while (!File.Exists(Path.Combine(raiz, "Enterprise.sln"))) raiz = Path.GetDirectoryName(raiz.TrimEnd('/'));
             Dados = Path.Combine(Path.GetTempPath(), pStub + "-" + Guid.NewGuid().ToString("N"));
             var info = new ProcessStartInfo("dotnet", $"\"{Path.Combine(raiz, "stubs", pStub, "bin", "Debug", pStub + ".dll")}\" --urls {pEndereco.GetLeftPart(UriPartial.Authority)} --dados \"{Dados}\"")
-            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, RedirectStandardInput = true };
             string openssl = Path.Combine(raiz, "stubs", pStub, "openssl.cnf");
             if (File.Exists(openssl)) info.EnvironmentVariables["OPENSSL_CONF"] = openssl;
             _processo = Process.Start(info);
@@ -32,6 +32,13 @@ namespace Tests.Stubs
                 catch (SocketException) { if (_processo.HasExited) break; Thread.Sleep(200); }
             }
             throw new Exception(pStub + " não iniciou: " + _processo.StandardError.ReadToEnd());
+        }
+
+        /// <summary>A line on the replacement's standard input: what only who started it may tell it (stubs/Portal's billing).</summary>
+        public void Escrever(string pLinha)
+        {
+            _processo.StandardInput.WriteLine(pLinha);
+            _processo.StandardInput.Flush();
         }
 
         public void Dispose()
