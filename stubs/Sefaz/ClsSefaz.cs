@@ -25,7 +25,8 @@ namespace Sefaz
                 Directory.CreateDirectory(Path.Combine(_dados, pasta));
         }
 
-        public string Atender(string pServico, string pOperacao, XmlNode pConteudo)
+        /// <param name="pCUF">The caller's state, from the SOAP header (cabecMsg), when it sends one.</param>
+        public string Atender(string pServico, string pOperacao, XmlNode pConteudo, string? pCUF = null)
         {
             lock (_trava)
             {
@@ -39,7 +40,7 @@ namespace Sefaz
                     "NFeRecepcaoEvento4" => RegistrarEventos(Elemento(pConteudo), pConteudo),
                     "NFeDistribuicaoDFe" => Distribuir(Elemento(pConteudo)),
                     "CadConsultaCadastro4" or "CadConsultaCadastro2" => ConsultarCadastro(Elemento(pConteudo)),
-                    _ => AtenderMDFe(pServico, pConteudo)
+                    _ => AtenderMDFe(pServico, pConteudo, pCUF)
                 };
                 return retorno.ToString(SaveOptions.DisableFormatting);
             }
@@ -69,16 +70,7 @@ namespace Sefaz
         /// <summary>Modulo 11 check digit of the first 43 digits of an access key.</summary>
         public static bool ChaveConfere(string pChave)
         {
-            if (pChave.Length != 44 || !pChave.All(char.IsDigit)) return false;
-            int soma = 0, peso = 2;
-            for (int i = 42; i >= 0; i--)
-            {
-                soma += (pChave[i] - '0') * peso;
-                peso = peso == 9 ? 2 : peso + 1;
-            }
-            int dv = 11 - soma % 11;
-            if (dv >= 10) dv = 0;
-            return pChave[43] - '0' == dv;
+            return pChave.Length == 44 && pChave.All(char.IsDigit) && pChave[43] - '0' == ServidorHttpLocal.ClsModulo11.Digito(pChave.Substring(0, 43));
         }
 
         /// <summary>Protocol and receipt numbers: type digit, state, year and a sequence kept in the data folder.</summary>
@@ -380,7 +372,12 @@ namespace Sefaz
             XElement cons = pCons.Element(ns + "infCons")!;
             string uf = cons.Element(ns + "UF")!.Value;
             string? cnpj = (string?)cons.Element(ns + "CNPJ"), cpf = (string?)cons.Element(ns + "CPF"), ie = (string?)cons.Element(ns + "IE");
+            // the taxpayers' data first (its situation and credentials); then the issuers and recipients of the NF-e it
+            // authorised, enabled as their authorisation shows
             var achados = new List<XElement>();
+            if (File.Exists(_contribuintes))
+                foreach (XElement cad in XElement.Load(_contribuintes).Elements(NFE + "infCad"))
+                    if ((string?)cad.Element(NFE + "UF") == uf && Confere(cad, cnpj, cpf, ie)) achados.Add(cad);
             foreach (XElement proc in NFesAutorizadas())
             {
                 XElement infNFe = proc.Element(NFE + "NFe")!.Element(NFE + "infNFe")!;
@@ -399,9 +396,6 @@ namespace Sefaz
                             end.Element(NFE + "cMun"), end.Element(NFE + "xMun"), end.Element(NFE + "CEP"))));
                 }
             }
-            if (File.Exists(_contribuintes))
-                foreach (XElement cad in XElement.Load(_contribuintes).Elements(NFE + "infCad"))
-                    if ((string?)cad.Element(NFE + "UF") == uf && Confere(cad, cnpj, cpf, ie) && !achados.Any(a => Chave(a) == Chave(cad))) achados.Add(cad);
             var inf = new XElement(NFE + "infCons", new XElement(NFE + "verAplic", VER_APLIC));
             if (achados.Count == 0)
                 inf.Add(new XElement(NFE + "cStat", "259"), new XElement(NFE + "xMotivo", "Rejeição: CNPJ da consulta não cadastrado como contribuinte na UF"));

@@ -9,7 +9,7 @@ namespace Sefaz
     {
         public static readonly XNamespace MDFE = "http://www.portalfiscal.inf.br/mdfe";
 
-        private XElement AtenderMDFe(string pServico, XmlNode pConteudo)
+        private XElement AtenderMDFe(string pServico, XmlNode pConteudo, string? pCUF)
         {
             XmlNode no = pConteudo;
             if (pServico == "MDFeRecepcaoSinc")
@@ -28,7 +28,7 @@ namespace Sefaz
                 "MDFeConsulta" => ConsultarMDFe(msg),
                 "MDFeStatusServico" => new XElement(MDFE + "retConsStatServMDFe", new XAttribute("versao", "3.00"),
                     new XElement(MDFE + "tpAmb", msg.Element(MDFE + "tpAmb")!.Value), new XElement(MDFE + "verAplic", VER_APLIC),
-                    new XElement(MDFE + "cStat", "107"), new XElement(MDFE + "xMotivo", "Serviço em Operação"), new XElement(MDFE + "cUF", "43"),
+                    new XElement(MDFE + "cStat", "107"), new XElement(MDFE + "xMotivo", "Serviço em Operação"), new XElement(MDFE + "cUF", pCUF),
                     new XElement(MDFE + "dhRecbto", Agora()), new XElement(MDFE + "tMed", "1")),
                 _ => throw new InvalidOperationException("Serviço não atendido: " + pServico)
             };

@@ -43,7 +43,8 @@ app.MapPost("/{**caminho}", async (HttpContext ctx) =>
     XmlElement dadosMsg = embrulhado ? pedido.ChildNodes.OfType<XmlElement>().First() : pedido;
     XmlNode conteudo = (XmlNode?)dadosMsg.ChildNodes.OfType<XmlElement>().FirstOrDefault() ?? dadosMsg;
 
-    string resposta = sefaz.Atender(servico, operacao, conteudo);
+    XmlElement? cabecalho = envelope.DocumentElement.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.LocalName == "Header");
+    string resposta = sefaz.Atender(servico, operacao, conteudo, cabecalho?.GetElementsByTagName("cUF", "*").OfType<XmlElement>().FirstOrDefault()?.InnerText);
 
     string nomeRetorno = servico.EndsWith("4") && operacao != "nfeRecepcaoEventoNF" ? "nfeResultMsg" : operacao + "Result";
     string corpoRetorno = "<" + nomeRetorno + " xmlns=\"" + pedido.NamespaceURI + "\">" + resposta + "</" + nomeRetorno + ">";

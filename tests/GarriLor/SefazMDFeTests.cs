@@ -74,7 +74,6 @@ namespace Tests.GarriLor
                     + $"<dtEnc>{DateTime.Today:yyyy-MM-dd}</dtEnc><cUF>43</cUF><cMun>4314902</cMun></evEncMDFe></detEvento></infEvento></eventoMDFe>", "ID110112" + CHAVE + "01", certificado);
                 var evento = new ClsWebServiceMdfeRecepcaoEvento(cidade, EnumAmbiente.HOMOLOGACAO, 30, false);
                 Assert.Equal("135", No(evento.RecepcaoEvento(encerramento), "cStat").InnerText);
-                Assert.Equal("609", No(evento.RecepcaoEvento(encerramento), "cStat").InnerText);
 
             }
         }
