@@ -170,7 +170,16 @@ app.MapGet("/nfse/consultar/{id}", (HttpRequest req, string id) =>
 });
 app.MapPost("/nfse/resolve/{id}", (string id) =>
 {
-    lock (estado) return Nota(id) == null ? Erro(404, "Nota não encontrada") : Results.Json(new JsonObject { ["message"] = "Nota reprocessada" });
+    lock (estado)
+    {
+        // only a note still waiting on the city is reprocessed; an authorised or cancelled one has nothing to resolve
+        var nota = Nota(id);
+        if (nota == null) return Erro(404, "Nota não encontrada");
+        if ((string?)nota["situacao"] is not ("PROCESSANDO" or "INTERROMPIDO")) return Erro(400, "NFS-e na situação " + nota["situacao"] + ": nada a reprocessar");
+        nota["situacao"] = "CONCLUIDO";
+        Salvar();
+        return Results.Json(new JsonObject { ["message"] = "Nota reprocessada" });
+    }
 });
 app.MapPost("/nfse/cancelar/{id}", async (HttpRequest req, string id) =>
 {
@@ -196,7 +205,9 @@ app.MapGet("/nfse/cancelar/status/{protocolo}", (string protocolo) =>
     {
         var nota = Notas().Select(n => n!.AsObject()).FirstOrDefault(n => (string?)n["protocoloCancelamento"] == protocolo);
         return nota == null ? Erro(404, "Protocolo de cancelamento não encontrado")
-            : Results.Json(new JsonObject { ["message"] = "Cancelamento concluído", ["data"] = new JsonObject { ["status"] = "CONCLUIDO", ["response"] = (string?)nota["motivoCancelamento"] } });
+            : (string?)nota["situacao"] == "CANCELADO"
+            ? Results.Json(new JsonObject { ["message"] = "Cancelamento concluído", ["data"] = new JsonObject { ["status"] = "CONCLUIDO", ["response"] = (string?)nota["motivoCancelamento"] } })
+            : Results.Json(new JsonObject { ["message"] = "Cancelamento em processamento", ["data"] = new JsonObject { ["status"] = "PROCESSANDO" } });
     }
 });
 app.MapGet("/nfse/xml/{id}", (string id) =>
