@@ -55,10 +55,18 @@ namespace IFood
                 detalhes["createdAt"] = DateTime.UtcNow;
                 return ClsResposta.Json(detalhes);
             }));
-            Rota("GET", "/merchant/v1.0/merchants/{merchantId}/status", r => DaLoja(r, () => ClsResposta.Json(new[]
+            Rota("GET", "/merchant/v1.0/merchants/{merchantId}/status", r => DaLoja(r, () =>
             {
-                new JObject { ["operation"] = "DELIVERY", ["salesChannel"] = "IFOOD", ["available"] = true, ["state"] = "OK", ["message"] = new JObject { ["title"] = "Loja aberta", ["subtitle"] = (string)Loja["name"] }, ["validations"] = new JArray() }
-            })));
+                // fechada enquanto corre uma interrupcao registrada pelo programa
+                var interrupcao = Colecao("interruptions").FirstOrDefault(i => (DateTime?)i["start"] <= DateTime.Now && DateTime.Now < (DateTime?)i["end"]);
+                return ClsResposta.Json(new[]
+                {
+                    new JObject { ["operation"] = "DELIVERY", ["salesChannel"] = "IFOOD", ["available"] = interrupcao == null, ["state"] = interrupcao == null ? "OK" : "CLOSED",
+                        ["message"] = interrupcao == null ? new JObject { ["title"] = "Loja aberta", ["subtitle"] = (string)Loja["name"] }
+                            : new JObject { ["title"] = "Loja fechada", ["subtitle"] = $"{interrupcao["description"]} (até {(DateTime)interrupcao["end"]:dd/MM/yyyy HH:mm})" },
+                        ["validations"] = new JArray() }
+                });
+            }));
             Rota("GET", "/merchant/v1.0/merchants/{merchantId}/interruptions", r => DaLoja(r, () => ClsResposta.Json(Colecao("interruptions"))));
             Rota("POST", "/merchant/v1.0/merchants/{merchantId}/interruptions", r => DaLoja(r, () => Criar("interruptions", r)));
             Rota("DELETE", "/merchant/v1.0/merchants/{merchantId}/interruptions/{id}", r => DaLoja(r, () => Remover("interruptions", r["id"])));
@@ -120,11 +128,11 @@ namespace IFood
                 return ClsResposta.Json(new JObject { ["page"] = 1, ["count"] = produtos.Count, ["limit"] = produtos.Count, ["elements"] = new JArray(produtos) });
             }));
             Rota("POST", CATALOGO + "/products", r => DaLoja(r, () => Criar("products", r)));
+            Rota("PATCH", CATALOGO + "/products/status", r => DaLoja(r, () => AlterarProdutos(r)));
+            Rota("PATCH", CATALOGO + "/products/price", r => DaLoja(r, () => AlterarProdutos(r)));
             Rota("PUT", CATALOGO + "/products/{id}", r => DaLoja(r, () => Alterar("products", r["id"], r)));
             Rota("PATCH", CATALOGO + "/products/{id}", r => DaLoja(r, () => Alterar("products", r["id"], r)));
             Rota("DELETE", CATALOGO + "/products/{id}", r => DaLoja(r, () => Remover("products", r["id"])));
-            Rota("PATCH", CATALOGO + "/products/status", r => DaLoja(r, () => ClsResposta.Json(r.Json)));
-            Rota("PATCH", CATALOGO + "/products/price", r => DaLoja(r, () => ClsResposta.Json(r.Json)));
 
             // Vinculo produto-categoria (item): a chave e o par.
             Rota("PUT", CATALOGO + "/categories/{categoryId}/products/{productId}", r => DaLoja(r, () => Vincular("items", r, "categoryId", "productId")));
@@ -306,6 +314,21 @@ namespace IFood
                 item.Merge(alteracao, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
             item["id"] = id;
             return ClsResposta.Json(item);
+        }
+
+        /// <summary>Precos ou situacoes de produtos (uma lista, cada item com o productId): ficam no produto e voltam na leitura.</summary>
+        private ClsResposta AlterarProdutos(ClsRequisicao r)
+        {
+            var alteracoes = (r.Json is JArray lista ? lista : new JArray(r.Json)).OfType<JObject>().ToList();
+            var produtos = alteracoes.Select(a => Colecao("products").FirstOrDefault(p => (string)p["id"] == (string)a["productId"])).ToList();
+            if (alteracoes.Count == 0 || produtos.Contains(null))
+                return ClsResposta.Erro(404, "Produto não encontrado.");
+            for (int i = 0; i < produtos.Count; i++) {
+                var alteracao = (JObject)alteracoes[i].DeepClone();
+                alteracao.Remove("productId");
+                produtos[i].Merge(alteracao, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+            }
+            return ClsResposta.Json(new JArray(produtos));
         }
 
         private ClsResposta Vincular(string colecao, ClsRequisicao r, string chave1, string chave2)
