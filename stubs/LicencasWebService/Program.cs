@@ -1,8 +1,9 @@
 // Stand-in for the licensing server's maintenance SOAP service (wsLicenca/server10/server.php), the part that hands
 // remote maintenance routines to LinkRotinasCliente: a plain HTTP listener answering the one call the client makes,
 // GetRotinas(pIdClienteLicenca, pIdsExecutadas) (SOAP 1.1, RPC/encoded), with the routines of its Rotinas folder that
-// are not among those the client has already run. Each routine is a file "<id>_<name>.sql": header comment lines
-// "-- Titulo:", "-- Descricao:", "-- VersaoMinimaSistemaLink:" (0 for none), "-- DataCriacao:" (yyyy-MM-dd), then
+// are meant for the client the call names and that it has not already run. Each routine is a file "<id>_<name>.sql":
+// header comment lines "-- Titulo:", "-- Descricao:", "-- VersaoMinimaSistemaLink:" (0 for none), "-- DataCriacao:"
+// (yyyy-MM-dd), "-- Clientes:" (the licence client ids it is meant for, separated by commas; none: every client), then
 // the script. Arguments: [prefix, default http://localhost:80/wsLicenca/server10/] [folder, default Rotinas beside
 // the exe]. Each request is logged on the console.
 using System;
@@ -46,7 +47,7 @@ namespace LicencasWebService
                     HashSet<long> lIdsExecutadas = new HashSet<long>(lExecutadas.Elements().Select(e => long.Parse(e.Value)));
 
                     List<string> lRotinas = Directory.GetFiles(lPasta, "*.sql").OrderBy(f => f)
-                        .Select(f => Rotina(f)).Where(r => r != null && !lIdsExecutadas.Contains(r.Item1)).Select(r => r.Item2).ToList();
+                        .Select(f => Rotina(f, lIdCliente)).Where(r => r != null && !lIdsExecutadas.Contains(r.Item1)).Select(r => r.Item2).ToList();
                     Console.WriteLine($"GetRotinas cliente {lIdCliente}, executadas [{string.Join(",", lIdsExecutadas)}]: {lRotinas.Count} rotina(s)");
                     lResposta = Envelope($@"<tns:GetRotinasResponse xmlns:tns=""http://localhost/wsNFe""><return xsi:type=""SOAP-ENC:Array"" SOAP-ENC:arrayType=""q1:Rotina[{lRotinas.Count}]"" xmlns:q1=""http://rentevo.com.br/soap/LicencasWebService"">{string.Join("", lRotinas)}</return></tns:GetRotinasResponse>");
                     lContexto.Response.StatusCode = 200;
@@ -70,8 +71,9 @@ namespace LicencasWebService
                 + pCorpo + "</SOAP-ENV:Body></SOAP-ENV:Envelope>";
         }
 
-        /// <summary>The routine of a file as an encoded Rotina element, with its id; null when the name has no id.</summary>
-        private static Tuple<long, string> Rotina(string pArquivo)
+        /// <summary>The routine of a file as an encoded Rotina element, with its id; null when the name has no id or the
+        /// routine is meant for other clients.</summary>
+        private static Tuple<long, string> Rotina(string pArquivo, long pIdCliente)
         {
             if (!long.TryParse(Path.GetFileName(pArquivo).Split('_', '.')[0], out long lId))
                 return null;
@@ -86,6 +88,8 @@ namespace LicencasWebService
                     lScript.AppendLine(lLinha);
             }
             string Valor(string pChave, string pPadrao) => SecurityElement.Escape(lCabecalho.TryGetValue(pChave, out string v) ? v : pPadrao);
+            if (lCabecalho.TryGetValue("Clientes", out string lClientes) && !lClientes.Split(',').Any(c => c.Trim() == pIdCliente.ToString()))
+                return null;
             DateTime lData = DateTime.ParseExact(Valor("DataCriacao", File.GetLastWriteTime(pArquivo).ToString("yyyy-MM-dd")), "yyyy-MM-dd", CultureInfo.InvariantCulture);
             return Tuple.Create(lId, "<item xsi:type=\"q1:Rotina\">"
                 + $"<Id xsi:type=\"xsd:long\">{lId}</Id>"

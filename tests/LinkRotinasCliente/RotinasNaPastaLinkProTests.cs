@@ -90,6 +90,45 @@ namespace Tests.LinkRotinasCliente
         private object Consultar(string pSql) => _banco.Consultar(pSql);
 
         [Fact]
+        public void ListaAsRotinasDoClienteQueAindaNaoRodaram()
+        {
+            // The maintenance service's stand-in on a free port over routines of its own: for every client, for this
+            // database's licence client (0), for another client, and one this database already ran.
+            string lRotinas = Path.Combine(Path.GetTempPath(), "rotinas_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(lRotinas);
+            File.WriteAllText(Path.Combine(lRotinas, "26001_todos.sql"), "-- Titulo: Analisar <produtos> & mais\n-- DataCriacao: 2024-03-05\nANALYZE produto;\n");
+            File.WriteAllText(Path.Combine(lRotinas, "26002_deste.sql"), "-- Titulo: Deste\n-- Clientes: 7, 0\n-- VersaoMinimaSistemaLink: 450\nSELECT 2;\n");
+            File.WriteAllText(Path.Combine(lRotinas, "26003_outro.sql"), "-- Titulo: Outro\n-- Clientes: 12\nSELECT 3;\n");
+            File.WriteAllText(Path.Combine(lRotinas, "26004_feita.sql"), "-- Titulo: Feita\nSELECT 4;\n");
+            _banco.Consultar("INSERT INTO log_link_rotinas (data, id_link_rotina) VALUES (now(), 26004)");
+            var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            lPorta.Start();
+            string lEndereco = $"http://127.0.0.1:{((System.Net.IPEndPoint)lPorta.LocalEndpoint).Port}/wsLicenca/server10/";
+            lPorta.Stop();
+            using (Process lServico = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicencasWebService.exe")}\" {lEndereco} \"{lRotinas}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    lServico.StandardOutput.ReadLine();
+                    // the service's address as the station's settings give it; the list as the window loads it
+                    string lSaida = Rodar($@"LoadAssembly(""System.Configuration"");
+                        var ajustes = (System.Configuration.ApplicationSettingsBase)typeof(ClsRotinasService).Assembly.GetType(""LinkRotinasCliente.Properties.Settings"").GetProperty(""Default"", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+                        ajustes[""LinkRotinasCliente_wsRotinas_LicencasWebService""] = ""{lEndereco}server.php"";
+                        foreach (var r in ClsRotinasService.Get()) Console.WriteLine(r.Id + ""|"" + r.Titulo + ""|"" + r.VersaoMinimaSistemaLink + ""|"" + r.DataCriacao.ToString(""yyyy-MM-dd"") + ""|"" + r.Script);");
+
+                    Assert.Equal(new[] { "26001|Analisar <produtos> & mais||2024-03-05|ANALYZE produto;", $"26002|Deste|450|{DateTime.Today:yyyy-MM-dd}|SELECT 2;" },
+                        lSaida.Split('\n').Where(l => l.StartsWith("2600")).ToArray());
+                }
+                finally
+                {
+                    lServico.Kill();
+                    Directory.Delete(lRotinas, true);
+                }
+            }
+        }
+
+        [Fact]
         public void RotinaQueRodaFicaNoLogAQueFalhaOuPedeVersaoNovaNao()
         {
             long lAdmin = IdUsuario("rotinas_admin", "Administrador");
