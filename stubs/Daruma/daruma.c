@@ -2,7 +2,7 @@
  * ClsImpressoraFiscalDarumaDLL binds. It answers as a printer with its memory would: keeps the counters (COO, CCF, GNF,
  * GRG, CDC, CRZ, grand total), the day's totals by rate and payment, the programmed tables (rates, payments,
  * managerial reports, non-fiscal items), refuses a command out of its document state (error read back through
- * rStatusUltimoCmdInt_ECF_Daruma, 88 when a Z reduction is pending), and "prints" each document on the paper tape
+ * rStatusUltimoCmdInt_ECF_Daruma, 88 when a Z reduction is pending, 89 for a coupon after the day's Z), and "prints" each document on the paper tape
  * FITA_DARUMA.TXT. State (ECF_DARUMA.DAT), tape and files live in the folder set under START\LocalArquivos.
  * Build as the file the program loads: gcc -shared -fPIC -o <JalneRo folder>/DarumaFrameWork.dll daruma.c */
 #include <stdio.h>
@@ -20,6 +20,8 @@ typedef struct {
 	char serie[21], cnpj[21], ie[21];
 	/* last Z record, as rRetornarDadosReducaoZ_ECF_Daruma hands it */
 	char dadosZ[1200];
+	/* date of the last Z: no coupon until the next day */
+	char dataZ[9];
 } Memoria;
 
 static Memoria m;
@@ -131,7 +133,7 @@ int rStatusUltimoCmdInt_ECF_Daruma(int *piErro, int *piAviso) { *piErro = erro; 
 
 int eInterpretarErro_ECF_Daruma(int iErro, char *desc)
 {
-	const char *t = iErro == 88 ? "Reducao Z pendente" : iErro == 78 ? "Documento aberto" : iErro == 79 ? "Nenhum documento aberto"
+	const char *t = iErro == 88 ? "Reducao Z pendente" : iErro == 89 ? "Reducao Z ja emitida: nao e permitido mais movimentacoes neste dia" : iErro == 78 ? "Documento aberto" : iErro == 79 ? "Nenhum documento aberto"
 		: iErro == 80 ? "Valor invalido" : iErro == 81 ? "Indice nao programado" : "Erro";
 	strcpy(desc, t);
 	return 1;
@@ -207,6 +209,9 @@ int confCadastrar_ECF_Daruma(const char *tipo, const char *valor, const char *se
 
 int iCFAbrir_ECF_Daruma(const char *cpf, const char *nome, const char *endereco)
 {
+	char hoje[9]; agora(hoje, "%d%m%Y");
+	if (!carregada) carregar();
+	if (!strcmp(m.dataZ, hoje)) return falha(89);
 	if (podeAbrir() < 0) return -1;
 	m.ccf++; abrir(1, "CUPOM FISCAL");
 	fita("CCF:%06lld", m.ccf);
@@ -303,7 +308,7 @@ int iReducaoZ_ECF_Daruma(const char *data, const char *hora)
 		m.cro, m.crz, m.coo + 1, m.gt, m.bruta, m.can, m.desc, m.acr, m.f1, m.i1, m.n1, m.opnf);
 	for (int i = 0; i < 16; i++) z += sprintf(z, ";%lld", m.aliq[i]);
 	for (int i = 0; i < NTAB; i++) z += sprintf(z, ";%lld", m.pagto[i]);
-	abrir(3, "REDUCAO Z"); doc = 0;
+	abrir(3, "REDUCAO Z"); doc = 0; strcpy(m.dataZ, hoje);
 	fita("CRZ %04lld  MOVIMENTO %s  %s", m.crz, m.movimento[0] ? m.movimento : hoje, m.dadosZ);
 	m.bruta = m.can = m.desc = m.acr = m.f1 = m.i1 = m.n1 = m.opnf = 0;
 	memset(m.aliq, 0, sizeof m.aliq); memset(m.pagto, 0, sizeof m.pagto);
