@@ -509,6 +509,11 @@ namespace FenvoVex
             {
                 return new KeysConverter().ConvertToString(pKeys);
             }
+
+            /// <summary>
+            /// O caractere digitado como texto, como o KeysConverter o dá no .NET (o do Mono recusa um char).
+            /// </summary>
+            public static string KeyCharToString(char pKeyChar) => pKeyChar.ToString();
         }
 
         public class ClsString

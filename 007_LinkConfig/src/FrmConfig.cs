@@ -18,8 +18,8 @@ using static FenvoVex.ClsStatica;
 namespace LinkConfig
 {
     /// <summary>
-    /// Configurações da estação: lê e grava o arquivo de configuração do sistema (Link Pro.exe.config
-    /// ou Link Paf.exe.config, na pasta de instalação) pela ClsConfig.
+    /// Configurações da estação: lê e grava o arquivo de configuração do sistema (ARQUIVO_CONFIG_LINK_PRO
+    /// ou ARQUIVO_CONFIG_LINK_PAF, na pasta de instalação) pela ClsConfig.
     /// </summary>
     public partial class FrmConfig : FrmModeloSimple
     {
@@ -70,8 +70,8 @@ namespace LinkConfig
         #region Métodos
 
         /// <summary>
-        /// Abre o arquivo de configuração do sistema na pasta informada: o do Link Paf quando só ele
-        /// existe, senão o do Link Pro.
+        /// Abre o arquivo de configuração do sistema na pasta informada: ARQUIVO_CONFIG_LINK_PAF quando
+        /// só ele existe, senão ARQUIVO_CONFIG_LINK_PRO.
         /// </summary>
         public static Configuration AbrirArquivoConfig(string pPasta)
         {

@@ -219,6 +219,14 @@ namespace FenvoVex.Componentes
             VerticalScrollBar.Visible = pVisible;
         }
 
+        /// <summary>
+        /// Depois de grid[coluna, linha] = novaCelula: o Mono insere a nova célula antes da antiga em vez de substituí-la.
+        /// </summary>
+        public void RemoverCelulaSubstituida(DataGridViewRow pLinha, DataGridViewCell pCelulaAntiga)
+        {
+            if (pLinha.Cells.Count > Columns.Count) pLinha.Cells.Remove(pCelulaAntiga);
+        }
+
         protected virtual void ValidaColunas()
         {
             foreach (DataGridViewColumn column in Columns)

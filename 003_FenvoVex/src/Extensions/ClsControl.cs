@@ -49,6 +49,13 @@ namespace FenvoVex.Extensions
             }
         }
 
+        public static void InvokeIfRequired(this Control control, Action action)
+        {
+            // Mono refuses Invoke before the control has its window, as in a form's constructor.
+            if (control.InvokeRequired) control.Invoke(action);
+            else action();
+        }
+
         public static void SetReadOnly(this Control parent, bool value = true)
         {
             foreach (Control control in parent.Controls)

@@ -4,7 +4,7 @@ using QuaroTo;
 
 namespace JalneRo.GeradorRelatorios {
     /// <summary>
-    /// Report generator bound to the station's configuration file (Link Pro.exe.config), opened
+    /// Report generator bound to the station's configuration file, opened
     /// through LinkConfig like the rest of the application's settings.
     /// </summary>
     public class ClsQuaroTo : ClsQuaroToBase {

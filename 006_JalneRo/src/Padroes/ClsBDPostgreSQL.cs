@@ -140,7 +140,7 @@ namespace JalneRo.Padroes
         private const int VERSAO_CONTROLE_ATUALIZACAO_GERADOR_RELATORIOS = 499;
         /// <summary>
         /// The offline database's step that holds log_produto_codigo_descricao's successor; its steps ship as one script
-        /// (LinkPaf.SQL.LinkCaixa.001.sql), so only a new offline database gets the table copied before it.
+        /// (LinkCaixa.001.sql), so only a new offline database gets the table copied before it.
         /// </summary>
         public const int VERSAO_ID_PRODUTO_CUPOM_FISCAL_STAND_ALONE = 1;
         public const int VERSAO_SINC_USUARIOS_POSTGRES = 285;

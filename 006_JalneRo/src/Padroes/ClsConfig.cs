@@ -12,7 +12,7 @@ namespace JalneRo.Padroes
 {
     /// <summary>
     /// Configurações do sistema: as da estação vêm do arquivo de configuração compartilhado com o
-    /// LinkConfig (Link Pro.exe.config, lido pela LinkConfig.ClsConfig); o usuário e a loja da
+    /// LinkConfig (lido pela LinkConfig.ClsConfig); o usuário e a loja da
     /// sessão, as pastas de trabalho e as cores vêm daqui.
     /// </summary>
     public class ClsConfig : FenvoVex.ClsConfig
@@ -68,8 +68,8 @@ namespace JalneRo.Padroes
         private static bool? _modoHom;
 
         /// <summary>
-        /// Edição Link Pro (true) ou Link Paf (false), pelo arquivo de configuração instalado, como o
-        /// LinkConfig escolhe o arquivo que abre: o do Link Paf só quando não há o do Link Pro.
+        /// Qual das duas edições (true: a de ARQUIVO_CONFIG_LINK_PRO), pelo arquivo de configuração
+        /// instalado, como o LinkConfig escolhe o arquivo que abre: o da outra só quando não há esse.
         /// </summary>
         public static bool ModoHom
         {

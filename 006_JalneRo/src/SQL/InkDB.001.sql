@@ -1,4 +1,4 @@
--- LinkPaf.SQL.InkDB.001.sql: the schema of the main database ("InkDB"), step 001.
+-- InkDB.001.sql: the schema of the main database ("InkDB"), step 001.
 --
 -- How a database gets here, read from the code (Padroes/ClsBDPostgreSQL.cs, ClsStatica.cs,
 -- PrimeirosPassos/, DadosFicticios/): no path of the program creates the main database from
@@ -6,14 +6,14 @@
 -- opens the wizard, whose routes all restore a backup through LinkConfig's FrmConfig.RestoreDB
 -- (a user backup, or the demo database ClsConfig.PathBancoDadosFicticios) and then call
 -- AtualizarBD, which reads dados_empresa.versao_sistema ('1.0.0.N') and runs
--- LinkPaf.SQL.InkDB.NNN.sql for every N above it up to the executable's own N, then
+-- InkDB.NNN.sql for every N above it up to the executable's own N, then
 -- InkDB.Audit.sql, LinkConfig.SQL.Cloud.sql, fnc_limpar_movimentacoes.sql and
 -- fnc_valida_estrutura_banco_dados.sql. So the first database is that demo database, shipped at
 -- version 1.0.0.0 (Resources/DadosFicticios/dados_ficticios.backup). This step 001 creates the whole
 -- schema and writes the first dados_empresa row at version 1.0.0.1; the executable's
 -- AssemblyVersion is 1.0.0.1 and this is the last InkDB step (later schema changes are 002,
 -- 003, ... with the version raised to match). The offline (stand-alone) cashier database has its
--- own chain, LinkPaf.SQL.LinkCaixa.NNN.sql from 001 (AtualizarBDStandAlone creates that
+-- own chain, LinkCaixa.NNN.sql from 001 (AtualizarBDStandAlone creates that
 -- database, configuracoes.versao_link_caixa holds its version); the cashier runs the same SQL on
 -- it, so its step 001 is this same file, embedded under both names (JalneRo.csproj). Its
 -- before-hook creates log_produto_codigo_descricao first, hence IF NOT EXISTS there.

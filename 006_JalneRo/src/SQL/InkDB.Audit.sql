@@ -1,7 +1,7 @@
--- LinkPaf.SQL.InkDB.Audit.sql: the audit trail read by Administrativo/Audit/ClsAuditConsulta
+-- InkDB.Audit.sql: the audit trail read by Administrativo/Audit/ClsAuditConsulta
 -- (audit.logged_actions, row_data and changed_fields as hstore). AtualizarBD re-runs it after
 -- every upgrade, so it is rerunnable: it attaches the trigger to every table of public that
--- lacks it. Also embedded as LinkPaf.SQL.LinkCaixa.Audit.sql: AtualizarBDStandAlone runs the
+-- lacks it. Also embedded as LinkCaixa.Audit.sql: AtualizarBDStandAlone runs the
 -- same trail on the offline database.
 
 CREATE EXTENSION IF NOT EXISTS hstore;

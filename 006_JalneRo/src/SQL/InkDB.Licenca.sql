@@ -1,4 +1,4 @@
--- LinkPaf.SQL.InkDB.Licenca.sql: the licence objects of the database, recreated at every start
+-- InkDB.Licenca.sql: the licence objects of the database, recreated at every start
 -- (ClsLicenca.RecriaFuncaoConfereRegistroGarnoRio). fnc_dispositivo_ativo records the heartbeat
 -- of this session's device (ClsLicenca.RegistraConexaoDispositivo, every 20 s); the trigger
 -- refuses a new device past the licence's limit with ERRCODE Z0000, which the code turns into

@@ -1,4 +1,4 @@
--- LinkPaf.SQL.fnc_limpar_movimentacoes.sql: fnc_limpar_movimentacoes() empties the movement
+-- fnc_limpar_movimentacoes.sql: fnc_limpar_movimentacoes() empties the movement
 -- tables (sales, cashier, service, purchases, stock entries and transfers, finance entries,
 -- fiscal documents) and keeps the registers and settings. AtualizarBD recreates it after every
 -- upgrade.

@@ -1,4 +1,4 @@
--- LinkPaf.SQL.fnc_valida_estrutura_banco_dados.sql: ClsStatica.ValidarRequisitosDoSistema calls
+-- fnc_valida_estrutura_banco_dados.sql: ClsStatica.ValidarRequisitosDoSistema calls
 -- fnc_valida_estrutura_banco_dados() at every start and stops on its error. It raises an
 -- exception when a table the start-up and login read is missing, or when dados_empresa does not
 -- hold exactly one row; otherwise it returns true. AtualizarBD recreates it after every upgrade.

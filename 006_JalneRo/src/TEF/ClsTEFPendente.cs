@@ -1,21 +1,20 @@
-using Npgsql;
-using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using JalneRo.Padroes;
+using Npgsql;
+using NpgsqlTypes;
 
 namespace JalneRo.TEF
 {
 	/// <summary>
-	/// Transacao TEF aprovada e ainda nao confirmada nem desfeita (tabela tef_pendente). Gravada
-	/// logo apos a aprovacao, para que a administracao de pendencias a resolva se o sistema cair.
+	/// Wraps one unfinished card transaction, stored in tef_pendente by the id of its return
+	/// record.
 	/// </summary>
 	public class ClsTEFPendente
 	{
 		#region Fields
 
-		private long _id;
-		private readonly long _idTefRetorno;
 		private ClsTEFRetorno _retornoTef;
 
 		#endregion Fields
@@ -24,67 +23,140 @@ namespace JalneRo.TEF
 
 		public ClsTEFPendente(ClsTEFRetorno pRetornoTef)
 		{
-			_retornoTef = pRetornoTef;
-			_idTefRetorno = pRetornoTef.GetId();
-		}
+			if (pRetornoTef == null) throw new Exception("Retorno do TEF não informado.");
 
-		private ClsTEFPendente(long pId, long pIdTefRetorno)
-		{
-			_id = pId;
-			_idTefRetorno = pIdTefRetorno;
+			_retornoTef = pRetornoTef;
 		}
 
 		#endregion Constructors
 
 		#region Methods
 
-		public long GetId() => _id;
-
-		/// <summary>
-		/// O retorno vinculado; carregado do banco na primeira leitura quando veio de Get().
-		/// </summary>
 		public ClsTEFRetorno GetRetornoTef()
 		{
-			if (_retornoTef == null)
-				_retornoTef = ClsTEFRetorno.Get(_idTefRetorno);
 			return _retornoTef;
 		}
 
 		/// <summary>
-		/// Grava a pendencia; o retorno precisa ja estar gravado. Com conexao informada, usa a
-		/// conexao (e a transacao) dela.
+		/// Uses the caller's connection and never opens or closes it, so the insert can join the
+		/// caller's transaction.
 		/// </summary>
 		public void Save(NpgsqlConnection pConnection)
 		{
-			if (_idTefRetorno <= 0) throw new Exception("Retorno do TEF não gravado.");
+			if (pConnection == null) throw new Exception("Conexão não informada.");
 
-			NpgsqlCommand comando = new NpgsqlCommand(@"INSERT INTO tef_pendente(id_tef_retorno) VALUES (@id_tef_retorno) RETURNING id_tef_pendente;");
-			comando.Parameters.AddWithValue("@id_tef_retorno", _idTefRetorno);
+			var sql = new NpgsqlCommand("INSERT INTO tef_pendente(id_tef_retorno) VALUES (@id_tef_retorno);");
 
-			if (pConnection == null) _id = Convert.ToInt64(ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(comando, true));
-			else
+			sql.Parameters.Add("@id_tef_retorno", NpgsqlDbType.Integer).Value = _retornoTef.GetId();
+
+			sql.Connection = pConnection;
+			sql.ExecuteNonQuery();
+		}
+
+		/// <summary>
+		/// Opens its own connection, so the delete commits apart from any transaction the caller
+		/// holds open.
+		/// </summary>
+		public void Delete()
+		{
+			var conexao = ClsBDPostgreSQL.GetNewConnectionStandAlone(true, false);
+			conexao.Open();
+
+			try
 			{
-				comando.Connection = pConnection;
-				_id = Convert.ToInt64(comando.ExecuteScalar());
+				const string sql = "DELETE FROM tef_pendente WHERE id_tef_retorno = @id_tef_retorno;";
+				var command = new NpgsqlCommand(sql);
+				command.Parameters.Add("@id_tef_retorno", NpgsqlDbType.Integer).Value = _retornoTef.GetId();
+
+				command.Connection = conexao;
+				command.ExecuteNonQuery();
+			}
+			catch
+			{
+				throw;
+			}
+			finally
+			{
+				try { conexao.Close(); } catch { }
 			}
 		}
 
-		public void Delete()
-		{
-			NpgsqlCommand comando = new NpgsqlCommand(@"DELETE FROM tef_pendente WHERE id_tef_pendente = @id_tef_pendente;", ClsBDPostgreSQL.GetNewConnectionStandAlone());
-			comando.Parameters.AddWithValue("@id_tef_pendente", _id);
-			ClsBDPostgreSQL.GetInstancia().ExecutaQuery(comando, true);
-		}
+		#endregion Methods
+
+		#region Static Methods
 
 		public static List<ClsTEFPendente> Get()
 		{
-			List<ClsTEFPendente> itens = new List<ClsTEFPendente>();
-			NpgsqlCommand comando = new NpgsqlCommand(@"SELECT id_tef_pendente, id_tef_retorno FROM tef_pendente ORDER BY id_tef_pendente;", ClsBDPostgreSQL.GetNewConnectionStandAlone());
-			ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(comando,
-				dr => itens.Add(new ClsTEFPendente(dr.Get<long>("id_tef_pendente"), dr.Get<long>("id_tef_retorno"))), true);
-			return itens;
+			var tefsPendentes = new List<ClsTEFPendente>();
+
+			var conexao = ClsBDPostgreSQL.GetNewConnectionStandAlone(true, false);
+			conexao.Open();
+
+			try
+			{
+				const string sql = "SELECT id_tef_retorno FROM tef_pendente;";
+				var command = new NpgsqlCommand(sql);
+
+				command.Connection = conexao;
+				// All ids are read first, and the full records are loaded after the loop, so no
+				// second query runs while this reader is still reading.
+				var reader = command.ExecuteReader();
+
+				while (reader.Read())
+				{
+					tefsPendentes.Add(new ClsTEFPendente(new ClsTEFRetorno(reader.GetInt64(0))));
+				}
+				reader.Close();
+
+				foreach (var retornoTef in tefsPendentes)
+				{
+					// Swaps each id-only return for the full record fetched with the same
+					// connection.
+					retornoTef._retornoTef = ClsTEFRetorno.Get(retornoTef._retornoTef.GetId(), conexao);
+				}
+			}
+			catch
+			{
+				throw;
+			}
+			finally
+			{
+				try { conexao.Close(); } catch { }
+			}
+
+			return tefsPendentes;
 		}
 
-		#endregion Methods
+		/// <summary>
+		/// Returns true and a cashier message when anything is pending, otherwise false with a null
+		/// message. One pending entry shows its NSU, or its SiTef code when it is a correspondent
+		/// bank, and its value with two decimals; two or more give a generic message.
+		/// </summary>
+		public static bool VerificarTEFPendentes(out string pMensagem)
+		{
+			var tefPendentes = Get();
+			if (tefPendentes.Count > 0)
+			{
+				pMensagem = null;
+
+				if (tefPendentes.Count == 1)
+					pMensagem =
+						string.Format(
+							"A seguinte transação pendente deve ser resolvida para continuar:\n{0}: {1}\nValor: R$ {2}",
+							tefPendentes.First().GetRetornoTef().IsCorrespondenteBancario ? "NSU SiTef" : "NSU",
+							tefPendentes.First().GetRetornoTef().IsCorrespondenteBancario
+								? tefPendentes.First().GetRetornoTef().CodigoCorrespondenteBancario.ToString()
+								: tefPendentes.First().GetRetornoTef().TransacaoNsu, tefPendentes.First().GetRetornoTef().TransacaoValor.ToString("0.00"));
+				else
+					pMensagem = "As transações pendentes devem ser resolvidas para continuar.";
+
+				return true;
+			}
+
+			pMensagem = null;
+			return false;
+		}
+
+		#endregion Static Methods
 	}
 }

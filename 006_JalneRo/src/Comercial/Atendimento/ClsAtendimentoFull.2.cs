@@ -377,7 +377,8 @@ namespace JalneRo.Comercial.Atendimento
                     LEFT JOIN mesa USING (id_mesa)"
                 + (where.Count > 0 ? " WHERE " + string.Join(" AND ", where) : "")
                 + " ORDER BY atendimento.numero_atendimento DESC"
-                + (maxRegistros != null ? " LIMIT " + maxRegistros.Value : "") + ";";
+                + (maxRegistros != null ? " LIMIT @max_registros" : "") + ";";
+            if (maxRegistros != null) cmd.Parameters.AddWithValue("@max_registros", maxRegistros.Value);
 
             var lista = new List<ClsAtendimentoFull>();
             var linhas = ClsBDPostgreSQL.GetInstancia().PreencheDataTable(cmd, new DataTable());

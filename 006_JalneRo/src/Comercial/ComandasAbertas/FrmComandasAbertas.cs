@@ -142,17 +142,12 @@ namespace JalneRo.Comercial.ComandasAbertas
             atendimentos = atendimentos.FindAll(it => string.IsNullOrWhiteSpace(_localizacao) || it.Localizacao == _localizacao).OrderBy(it => it.Comanda == null).ThenBy(it => it.Comanda != null ? it.Comanda.Numero : 0).ThenBy(it => it.DataHoraAbertura).ToList();
 
             // This method also runs on the polling thread, so the list is only touched through
-            // Invoke there; on the UI thread it runs directly (Mono refuses Invoke before the list
-            // has its window, as in the constructor).
-            Action atualizar = () =>
+            // Invoke there; on the UI thread it runs directly.
+            olvComandasAbertas.InvokeIfRequired((Action)(() =>
             {
                 olvComandasAbertas.SetObjects(atendimentos);
                 olvComandasAbertas.Invalidate();
-            };
-            if (olvComandasAbertas.InvokeRequired)
-                olvComandasAbertas.Invoke(atualizar);
-            else
-                atualizar();
+            }));
         }
 
         /// <summary>
@@ -326,7 +321,7 @@ namespace JalneRo.Comercial.ComandasAbertas
                 {
                     if (lblAbrirComanda.Text == HINT) lblAbrirComanda.Text = "";
                     lblAbrirComanda.ForeColor = FenvoVex.ClsConfig.ColorDarkBlueListItemDefault;
-                    lblAbrirComanda.Text += e.KeyChar.ToString(); // the character itself, as KeysConverter gives for a char on .NET (Mono's cast refuses it)
+                    lblAbrirComanda.Text += Converter.KeyCharToString(e.KeyChar);
                 }
                 else if (e.KeyChar == '\r')
                 {

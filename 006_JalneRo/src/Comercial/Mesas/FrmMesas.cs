@@ -183,17 +183,12 @@ namespace JalneRo.Comercial.Mesas
             }
 
             // Invoke is needed because the polling thread also calls this method. When the caller
-            // is already on the UI thread the delegate runs directly (Mono refuses Invoke before
-            // the list has its window, as in the constructor).
-            Action atualizar = delegate
+            // is already on the UI thread, Invoke runs the delegate directly.
+            olvMesas.InvokeIfRequired(new Action(delegate
             {
                 olvMesas.SetObjects(lista);
                 olvMesas.Invalidate();
-            };
-            if (olvMesas.InvokeRequired)
-                olvMesas.Invoke(atualizar);
-            else
-                atualizar();
+            }));
         }
 
         /// <summary>
@@ -342,7 +337,7 @@ namespace JalneRo.Comercial.Mesas
                         lblAbrirMesa.Text = "";
 
                     lblAbrirMesa.ForeColor = FenvoVex.ClsConfig.ColorDarkBlueListItemDefault;
-                    lblAbrirMesa.Text += e.KeyChar.ToString(); // the character itself, as KeysConverter gives for a char on .NET (Mono's cast refuses it)
+                    lblAbrirMesa.Text += ClsStatica.Converter.KeyCharToString(e.KeyChar);
                 }
                 else if (e.KeyChar == (char)Keys.Return)
                 {

@@ -3,7 +3,7 @@
 -- The database a new installation starts from: the first-access wizard restores it through
 -- LinkConfig's FrmConfig.RestoreDB (ClsDadosFicticios.PrepararDadosFicticios) and then runs
 -- ClsBDPostgreSQL.AtualizarBD, which brings it from version 1.0.0.0 to the executable's with the
--- LinkPaf.SQL.InkDB.NNN.sql steps (step 001 drops these tables and makes the whole schema).
+-- InkDB.NNN.sql steps (step 001 drops these tables and makes the whole schema).
 -- It holds only what AtualizarBD reads before step 001 (and sync.config_sync, read before
 -- Cloud.sql): the version row and licence client id, fnc_lock_table_all, and what its
 -- BeforeUpdateBD hook reads (ClsPerfilRequisitos.GetPerfilRequisitosByUfEmpresa loads

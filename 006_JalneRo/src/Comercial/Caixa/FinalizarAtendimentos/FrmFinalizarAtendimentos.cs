@@ -313,7 +313,7 @@ namespace JalneRo.Comercial.Caixa.FinalizarAtendimentos {
                     this.dtgAtendimentos.Focus();
 
                     this.lblAdicionarAtendimento.ForeColor = FenvoVex.ClsConfig.ColorDarkBlueListItemDefault;
-                    this.lblAdicionarAtendimento.Text += e.KeyChar.ToString(); // the character itself, as KeysConverter gives for a char on .NET (Mono's cast refuses it)
+                    this.lblAdicionarAtendimento.Text += FenvoVex.ClsStatica.Converter.KeyCharToString(e.KeyChar);
                 }
                 // Enter
                 else if (e.KeyChar == 13) {

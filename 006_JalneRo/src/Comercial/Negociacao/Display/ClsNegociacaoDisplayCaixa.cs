@@ -170,7 +170,7 @@ namespace JalneRo.Comercial.Negociacao.Display
                 // Loops until no pending TEF transaction remains. An operator cancel or any other
                 // error just shows the pending message again. Declining to resolve throws, so the
                 // checkout never opens with pending TEF.
-                while (VerificarTEFPendentes(out vMsg))
+                while (ClsTEFPendente.VerificarTEFPendentes(out vMsg))
                 {
                     if (FrmNegociacaoMsgTEFPendente.Show(vMsg) == EnumFrmNegociacaoMsgTEFPendenteResult.Ok)
                     {

@@ -87,8 +87,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.PendenciasSincronizarLojas
                     newCell.Style = dgvCellStatus.Style; //This assigns the default style for the cell from the originalCell
                     dtgItens[StatusColumn.Index, dgvRow.Index] = newCell;
                 }
-                // Mono's cell collection inserts the new cell before the old one instead of replacing it.
-                if (dgvRow.Cells.Count > dtgItens.Columns.Count) dgvRow.Cells.Remove(dgvCellStatus);
+                dtgItens.RemoverCelulaSubstituida(dgvRow, dgvCellStatus);
             }
         }
 

@@ -150,8 +150,7 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                     newCell.Style.ForeColor = colorSituacao;
                     dtgLojas[situacaoDisplayColumn.Index, row.Index] = newCell;
                 }
-                // Mono's cell collection inserts the new cell before the old one instead of replacing it.
-                if (row.Cells.Count > dtgLojas.Columns.Count) row.Cells.Remove(oldCell);
+                dtgLojas.RemoverCelulaSubstituida(row, oldCell);
             }
         }
 
