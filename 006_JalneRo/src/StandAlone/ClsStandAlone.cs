@@ -181,10 +181,10 @@ namespace JalneRo.StandAlone
 			try
 			{
 				List<ClsUsuario> usuariosServidor = ClsUsuario.Get(true, pConnectionServidor, null, null, false);
-				List<ClsUsuario> usuariosLocal = ClsUsuario.Get(true, _connection, null, null, false);
 				// The local user table is emptied on its own connection before users are copied
 				// from the server.
 				DeleteAllUsers();
+				List<ClsUsuario> usuariosLocal = ClsUsuario.Get(true, _connection, null, null, false);
 				foreach (ClsUsuario userServidor in usuariosServidor)
 				{
 					if (!usuariosLocal.Exists(delegate (ClsUsuario us) { return us.GetId() == userServidor.GetId(); }))
