@@ -1,28 +1,28 @@
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace JalneRo.TEF.Scope
 {
     /// <summary>
-    /// STAND-IN: funcoes do cliente do TEF Scope (biblioteca do fabricante, nao distribuida com
-    /// o projeto). Nenhuma chamada chega a um servidor: todas devolvem ERRO_BIBLIOTECA_AUSENTE
-    /// (ou um identificador invalido), e o ClsScope reporta o erro ao operador como faria com
-    /// um servidor de TEF fora do ar.
+    /// Declaracoes das funcoes e estruturas da biblioteca cliente do TEF Scope (ScopeAPI.dll), instalada com o cliente
+    /// do Scope ao lado do programa. O nome so e resolvido na primeira chamada.
     /// </summary>
     public static class ScopeAPI
     {
-        /// <summary>
-        /// Codigo devolvido por todas as funcoes: biblioteca do Scope ausente.
-        /// </summary>
-        public const int ERRO_BIBLIOTECA_AUSENTE = 0xFFFE;
+        private const string BIBLIOTECA = "ScopeAPI.dll";
 
         #region Estruturas
 
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct stCOLETA_MSG
         {
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
             public string Op1;
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 64)]
             public string Op2;
         }
 
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct stPARAM_COLETA
         {
             public ushort FormatoDado;
@@ -45,6 +45,7 @@ namespace JalneRo.TEF.Scope
             public stBandRede[] Produto;
         }
 
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public class LPABECS_PPFILE_INFO
         {
             public int Version;
@@ -58,47 +59,47 @@ namespace JalneRo.TEF.Scope
 
         #region Sessao
 
-        public static int ScopeOpen(StringBuilder tipoIntegracao, StringBuilder empresa, StringBuilder filial, StringBuilder pdv) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeClose() => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeAbreSessaoTEF() => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeFechaSessaoTEF(int confirma, ref byte transacaoDesfeita) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeSetAplColeta() => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeConfigura(int parametro, int valor) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeStatus() => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeGetParam(int tipoParametro, ref stPARAM_COLETA coleta) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeResumeParam(int codigoColeta, StringBuilder dados, short tamanhoDados, EnumScopeAcaoFluxo acao) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeGetLastMsg(ref stCOLETA_MSG mensagem) => ERRO_BIBLIOTECA_AUSENTE;
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeOpen(StringBuilder tipoIntegracao, StringBuilder empresa, StringBuilder filial, StringBuilder pdv);
+        [DllImport(BIBLIOTECA)] public static extern int ScopeClose();
+        [DllImport(BIBLIOTECA)] public static extern int ScopeAbreSessaoTEF();
+        [DllImport(BIBLIOTECA)] public static extern int ScopeFechaSessaoTEF(int confirma, ref byte transacaoDesfeita);
+        [DllImport(BIBLIOTECA)] public static extern int ScopeSetAplColeta();
+        [DllImport(BIBLIOTECA)] public static extern int ScopeConfigura(int parametro, int valor);
+        [DllImport(BIBLIOTECA)] public static extern int ScopeStatus();
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeGetParam(int tipoParametro, ref stPARAM_COLETA coleta);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeResumeParam(int codigoColeta, StringBuilder dados, short tamanhoDados, EnumScopeAcaoFluxo acao);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeGetLastMsg(ref stCOLETA_MSG mensagem);
 
         #endregion
 
         #region Transacoes
 
-        public static int ScopeCompraCartaoCredito(StringBuilder valor, StringBuilder taxaServico) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeCompraCartaoDebito(StringBuilder valor) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeCarteiraVirtualEx(short codigoBandeira, int parametros) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeObtemListaCarteiraVirtualEx(string versao, byte emissor, StringBuilder retorno, int tamanhoRetorno) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeCancelamento(string valor, string taxaServico) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeReimpressaoComprovante() => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeGetCupomEx(ushort tamanhoCabecalho, StringBuilder cabecalho, ushort tamanhoCupomCliente, StringBuilder cupomCliente, ushort tamanhoCupomLoja, StringBuilder cupomLoja, ushort tamanhoCupomReduzido, StringBuilder cupomReduzido, ref byte numeroLinhasReduzido) => ERRO_BIBLIOTECA_AUSENTE;
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeCompraCartaoCredito(StringBuilder valor, StringBuilder taxaServico);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeCompraCartaoDebito(StringBuilder valor);
+        [DllImport(BIBLIOTECA)] public static extern int ScopeCarteiraVirtualEx(short codigoBandeira, int parametros);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeObtemListaCarteiraVirtualEx(string versao, byte emissor, StringBuilder retorno, int tamanhoRetorno);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeCancelamento(string valor, string taxaServico);
+        [DllImport(BIBLIOTECA)] public static extern int ScopeReimpressaoComprovante();
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeGetCupomEx(ushort tamanhoCabecalho, StringBuilder cabecalho, ushort tamanhoCupomCliente, StringBuilder cupomCliente, ushort tamanhoCupomLoja, StringBuilder cupomLoja, ushort tamanhoCupomReduzido, StringBuilder cupomReduzido, ref byte numeroLinhasReduzido);
         /// <summary>
         /// Identificadores validos sao maiores que 0xFFFF; 0 indica falha.
         /// </summary>
-        public static int ScopeObtemHandle(int desloc) => 0;
-        public static int ScopeObtemCampoExt2(int handle, int mascara1, int mascara2, int mascara3, char separador, StringBuilder buffer) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopeObtemCampoExt3(int handle, int mascara1, int mascara2, int mascara3, int mascara4, char separador, StringBuilder buffer) => ERRO_BIBLIOTECA_AUSENTE;
+        [DllImport(BIBLIOTECA)] public static extern int ScopeObtemHandle(int desloc);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeObtemCampoExt2(int handle, int mascara1, int mascara2, int mascara3, char separador, StringBuilder buffer);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopeObtemCampoExt3(int handle, int mascara1, int mascara2, int mascara3, int mascara4, char separador, StringBuilder buffer);
 
         #endregion
 
         #region PIN-pad
 
-        public static int ScopePPGetCOMPort(StringBuilder porta) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPOpenSecure(int tipoConexao, string porta) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPClose(string mensagem) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPDisplay(string mensagem) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPDisplayEx(string mensagem) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPMMFileLoad(LPABECS_PPFILE_INFO arquivo) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPMMDisplayImage(StringBuilder nomeArquivo) => ERRO_BIBLIOTECA_AUSENTE;
-        public static int ScopePPMMFileDelete(StringBuilder nomeArquivo) => ERRO_BIBLIOTECA_AUSENTE;
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPGetCOMPort(StringBuilder porta);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPOpenSecure(int tipoConexao, string porta);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPClose(string mensagem);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPDisplay(string mensagem);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPDisplayEx(string mensagem);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPMMFileLoad(LPABECS_PPFILE_INFO arquivo);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPMMDisplayImage(StringBuilder nomeArquivo);
+        [DllImport(BIBLIOTECA, CharSet = CharSet.Ansi)] public static extern int ScopePPMMFileDelete(StringBuilder nomeArquivo);
 
         #endregion
     }
