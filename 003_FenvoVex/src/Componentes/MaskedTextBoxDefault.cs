@@ -662,11 +662,12 @@ namespace FenvoVex.Componentes
         /// <summary>
         /// Runs only when there is a parent form, that form is not inactive, and it is not a
         /// subclass of FrmModeloBusca. A plain FrmModeloBusca is still checked. An empty value is
-        /// never checked here.
+        /// never checked here, nor a box its containers have not left: Mono validates the active control again when the main
+        /// window is activated (after this box's own message), which showed the message again for good.
         /// </summary>
         protected override void OnValidated(EventArgs e)
         {
-            if (_formParent != null)
+            if (_formParent != null && Deixado())
             {
                 bool formParentAtivo = true;
                 // The type test includes subclasses only; a plain FrmModeloFull is not treated as
@@ -754,6 +755,14 @@ namespace FenvoVex.Componentes
                 }
             }
             base.OnValidated(e);
+        }
+
+        private bool Deixado()
+        {
+            for (Control pai = Parent; pai != null; pai = pai.Parent)
+                if (pai is ContainerControl container && container.ActiveControl != null && container.ActiveControl != this && !container.ActiveControl.Contains(this))
+                    return true;
+            return false;
         }
 
         #endregion
