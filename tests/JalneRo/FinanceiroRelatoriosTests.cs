@@ -215,6 +215,25 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// The settlement grid made editable by Novo takes the tick and the amount to pay, its figures stay read-only (under Mono
+		/// every column kept the designer's read-only flag).
+		/// </summary>
+		[Fact]
+		public void AcertoDeComissaoNovoMarcaEInformaValor()
+		{
+			ClsConfig.Usuario = new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Administrador };
+			using (var frm = new FrmComissaoAcerto())
+			{
+				frm.Show();
+				frm.btnNovo_Click(null, EventArgs.Empty);
+				var grade = (System.Windows.Forms.DataGridView)frm.Controls.Find("dtgItens", true).Single();
+				Assert.Equal(new[] { "Selecionado", "ValorAcertar" },
+					grade.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => !c.ReadOnly).Select(c => c.DataPropertyName));
+				frm.EstadoInativo();
+			}
+		}
+
+		/// <summary>
 		/// The settlement screen's Obs takes text (it kept only the digits typed in it).
 		/// </summary>
 		[Fact]

@@ -601,6 +601,21 @@ namespace FenvoVex.Componentes
             }
         }
 
+        /// <summary>
+        /// .NET drops the columns' own read-only flags (the designer's too) while the grid is read-only; Mono keeps them, so a
+        /// grid the program made editable kept its cells read-only. A column of a read-only property stays so.
+        /// </summary>
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            if (!ReadOnly)
+            {
+                PropertyDescriptorCollection propriedades = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(DataSource, DataMember));
+                foreach (DataGridViewColumn coluna in Columns)
+                    coluna.ReadOnly = propriedades.Find(coluna.DataPropertyName, true)?.IsReadOnly == true;
+            }
+            base.OnReadOnlyChanged(e);
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             // Mono parses a cell's text with its value type's converter alone, also when no edit is in progress; Windows
