@@ -1338,7 +1338,8 @@ namespace JalneRo.Comercial.NFe
                 throw new ArgumentNullException("Natureza de Operação");
             if (!pNaturezaOperacao.TemCfop)
                 throw new ArgumentException("Natureza de Operação não possui CFOP.");
-            ClsSpedTabela spedTabela = ClsSpedTabelas.GetInstancia().GetTabela(EnumSpedTipoTabela.TabelaCfopOperacoesGeradorasCredito);
+            ClsSpedTabela spedTabela = ClsSpedTabelas.GetInstancia().GetTabela(EnumSpedTipoTabela.TabelaCfopOperacoesGeradorasCredito)
+                ?? throw new Exception("Tabela do Sped \"" + ClsEnums.GetXmlEnumAttributeValueFromEnum(EnumSpedTipoTabela.TabelaCfopOperacoesGeradorasCredito) + "\" não importada.\nAtualize as tabelas do Sped nos dados da empresa.");
 
             ClsSpedTabelaRegistro regCfopGeradorCredito = spedTabela.GetNaturezaBaseCalculoCreditoByCfop(pNaturezaOperacao.Cfop.ToString());
 

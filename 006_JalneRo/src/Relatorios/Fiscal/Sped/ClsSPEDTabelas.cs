@@ -501,6 +501,9 @@ namespace JalneRo.Relatorios.Fiscal.Sped
 
         public void BaixarArquivoTabelas(bool pImportarAposCompletarDownload)
         {
+            // The list is read again, so tables registered since the first read are updated too.
+            _tabelas.Clear();
+            _tabelas.AddRange(ClsSpedTabela.Get());
             _tabelas.ForEach(tabela => tabela.BaixarArquivo(pImportarAposCompletarDownload));
         }
 
@@ -605,7 +608,7 @@ namespace JalneRo.Relatorios.Fiscal.Sped
         #region "Singleton"
 
         /// <summary>
-        /// The first call reads every table from the database. Later calls reuse that list.
+        /// The first call reads every table from the database. Later calls reuse that list, which BaixarArquivoTabelas reads again.
         /// </summary>
         public static ClsSpedTabelas GetInstancia()
         {
