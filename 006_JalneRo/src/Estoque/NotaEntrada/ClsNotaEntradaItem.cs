@@ -593,6 +593,8 @@ namespace JalneRo.Estoque.NotaEntrada
                 string.Join(", ", COLUNAS.Split(',').Select(it => "@" + it.Trim())) + ") RETURNING id_nota_entrada_item;");
             AdicionarParametros(cmd);
             SetId((long)ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd));
+            // O vínculo do código do fornecedor com o produto (RelacionarProdutoFornecedor) é gravado com o item.
+            _produtoFornecedor?.Save();
 
             if (Lotes != null)
                 foreach (ClsNotaEntradaItemLote lote in Lotes)
@@ -609,6 +611,7 @@ namespace JalneRo.Estoque.NotaEntrada
             Param(cmd, "id_nota_entrada_item", NpgsqlDbType.Bigint, GetId());
             ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
             novo.SetId(GetId());
+            novo._produtoFornecedor?.Save();
 
             List<ClsNotaEntradaItemLote> lotes = novo.Lotes == null ? new List<ClsNotaEntradaItemLote>() : novo.Lotes.Cast<ClsNotaEntradaItemLote>().ToList();
             ClsNotaEntradaItemLote.DeleteSeNaoTiverNaLista(lotes, novo);
