@@ -119,7 +119,7 @@ namespace JalneRo
 
         private void rbbAtualizarClientes_Click(object sender, EventArgs e) => Executar(() => ClsDados.GetInstancia().ExecutaUpdateByMovimentacaoClienteAsync());
 
-        private void rbbAtualizarProduto_Click(object sender, EventArgs e) => Executar(() => ClsDados.GetInstancia().ExecutaUpdateByMovimentacaoProdutoAsync());
+        private void rbbAtualizarProduto_Click(object sender, EventArgs e) => Executar(() => new Cadastros.Produto.Atualizacao.FrmProdutoAtualizacao { MdiParent = this }.Show());
 
         /// <summary>
         /// Código de acesso rápido digitado no rodapé: Enter abre o módulo do código.

@@ -14,11 +14,13 @@ using JalneRo.Cadastros.Fornecedor;
 using JalneRo.Cadastros.Funcionario;
 using JalneRo.Cadastros.Produto;
 using JalneRo.Cadastros.Produto.AjusteEstoque;
+using JalneRo.Cadastros.Produto.Atualizacao;
 using JalneRo.Cadastros.Produto.GrupoSubGrupo;
 using JalneRo.Cadastros.Produto.Unidade;
 using JalneRo.Cadastros.Transportadora;
 using JalneRo.Padroes;
 using JalneRo.Padroes.Importador;
+using Npgsql;
 using Tests.Schema;
 using Xunit;
 
@@ -507,6 +509,24 @@ namespace Tests.JalneRo
 			System.Threading.Thread.Sleep(6000); // Import's analytics thread reads through the shared main connection
 
 			Assert.Equal("07133399|000001", _banco.Consultar("SELECT concat_ws('|', cod_ncm, cod_class_trib_ibs_cbs) FROM produto WHERE produto_codigo = 'F" + _u + "'"));
+		}
+
+		/// <summary>Cadastros > Produto > Atualizar: the screen's request reaches every station listening for the products' reload.</summary>
+		[Fact]
+		public void AtualizacaoProdutos_AvisaOsComputadores()
+		{
+			using (var escuta = new NpgsqlConnection(_banco.ConnectionString))
+			{
+				escuta.Open();
+				new NpgsqlCommand("LISTEN prod_manual;", escuta).ExecuteNonQuery();
+				string canal = null;
+				escuta.Notification += (s, e) => canal = e.Channel;
+
+				new ClsProdutoAtualizacao().Notificar();
+
+				escuta.Wait(10000);
+				Assert.Equal("prod_manual", canal);
+			}
 		}
 	}
 }
