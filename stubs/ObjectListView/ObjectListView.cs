@@ -271,8 +271,10 @@ namespace BrightIdeasSoftware
             set
             {
                 if (value < 0 || value >= Items.Count) return;
-                if (View == View.Details || View == View.List) TopItem = Items[value];
-                else Items[value].EnsureVisible();
+                // Mono's TopItem scrolls past the list's end, out of a list with room for its rows: the view goes to the last
+                // rows, then up to the item, as a list view stops at its end
+                Items[Items.Count - 1].EnsureVisible();
+                Items[value].EnsureVisible();
             }
         }
 
@@ -459,13 +461,13 @@ namespace BrightIdeasSoftware
         {
             base.OnMouseUp(e);
             if (e.Button != MouseButtons.Right) return;
-            var item = HitTest(e.Location).Item as OLVListItem;
+            var item = ItemEm(e.Location) as OLVListItem;
             CellRightClick?.Invoke(this, new CellRightClickEventArgs { Model = item?.RowObject, Item = item, ClickCount = 1, Location = e.Location });
         }
 
         private void Clicar(MouseEventArgs e, int cliques)
         {
-            ListViewItem alvo = HitTest(e.Location).Item;
+            ListViewItem alvo = ItemEm(e.Location);
             if (alvo is ItemTarefa tarefa)
             {
                 if (cliques == 1) GroupTaskClicked?.Invoke(this, new GroupTaskClickedEventArgs(tarefa.Grupo));
@@ -473,6 +475,26 @@ namespace BrightIdeasSoftware
             }
             var item = alvo as OLVListItem;
             CellClick?.Invoke(this, new CellClickEventArgs { Model = item?.RowObject, Item = item, ClickCount = cliques, Location = e.Location });
+        }
+
+        /// <summary>Mono lays out a tile as large as its text, .NET as TileSize: in Tile view an item is drawn and hit in its whole tile.</summary>
+        private Rectangle Area(ListViewItem item)
+        {
+            return View == View.Tile ? new Rectangle(item.Bounds.Location, TileSize) : item.Bounds;
+        }
+
+        /// <summary>The renderer gets the item's area at the origin of a moved Graphics: Mono's BufferedGraphics draws at the buffer's origin whatever its target.</summary>
+        private bool Desenhar(DrawListViewItemEventArgs e, OLVListItem item)
+        {
+            Rectangle area = Area(item);
+            e.Graphics.TranslateTransform(area.X, area.Y);
+            try { return ItemRenderer.RenderItem(e, e.Graphics, new Rectangle(Point.Empty, area.Size), item.RowObject); }
+            finally { e.Graphics.TranslateTransform(-area.X, -area.Y); }
+        }
+
+        private ListViewItem ItemEm(Point ponto)
+        {
+            return View == View.Tile ? Items.Cast<ListViewItem>().FirstOrDefault(it => Area(it).Contains(ponto)) : HitTest(ponto).Item;
         }
 
         protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
@@ -485,7 +507,7 @@ namespace BrightIdeasSoftware
         {
             base.OnDrawItem(e);
             var item = e.Item as OLVListItem;
-            if (item != null && ItemRenderer != null && ItemRenderer.RenderItem(e, e.Graphics, e.Bounds, item.RowObject)) return;
+            if (item != null && ItemRenderer != null && Desenhar(e, item)) return;
             // In Details view the cells are drawn one by one in OnDrawSubItem.
             e.DrawDefault = View != View.Details;
         }
