@@ -76,6 +76,13 @@ namespace FenvoVex.Componentes
         /// </summary>
         public BindingSourceDefault(IContainer pIContainer) : base(pIContainer)
         {
+            // An Enabled shows its source, no user sets it: Mono's ShowDialog disables the form under the dialog (.NET only its
+            // window), and its controls wrote their Enabled into the source (a setting's Habilitado turned off).
+            CurrencyManager.Bindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding binding && binding.PropertyName == nameof(Control.Enabled))
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            };
         }
 
         private string _dataMember;
@@ -191,8 +198,9 @@ namespace FenvoVex.Componentes
         /// .NET reads every binding of the current item again after one of its properties is written through its descriptor
         /// (a binding or a grid: the property tells its manager, which pushes the item to all its bindings); Mono does not,
         /// so a value worked out from others (an Enabled bound to a calculated property) kept its first state. The current
-        /// item's properties are watched (an item that tells its own changes needs none) and, on a write, the bindings of
-        /// the other properties are read again, with Mono's write-back off.
+        /// item's properties are watched (an item that tells its own changes needs none) and, on a write, the bindings are
+        /// read again, with Mono's write-back off, but for the focused control of the property written (the one typed in;
+        /// another control bound to that property, an Enabled bound to a setting's tick, follows it).
         /// </summary>
         private void ObservarItem()
         {
@@ -220,7 +228,7 @@ namespace FenvoVex.Componentes
             try
             {
                 foreach (Binding binding in CurrencyManager.Bindings)
-                    if (binding.BindingMemberInfo.BindingField != pPropriedadeEscrita)
+                    if (binding.BindingMemberInfo.BindingField != pPropriedadeEscrita || binding.Control?.Focused != true)
                     {
                         modos.Add(new KeyValuePair<Binding, DataSourceUpdateMode>(binding, binding.DataSourceUpdateMode));
                         binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
