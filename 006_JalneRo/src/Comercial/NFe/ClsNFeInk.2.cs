@@ -85,7 +85,7 @@ namespace JalneRo.Comercial.NFe
         /// throws OperationCanceledException when the user cancels the offline NFC-e prompt.
         /// </summary>
         public ClsNFeInk(ClsCaixaFull pCaixa, bool pUsarPrecoCustoItens, EnumModeloNF pModelo, EnumIndicadorPresenca pIndicadorPresenca, Form formOwner, bool pNFCeSemCliente = false, ClsNFeInk nfeBase = null)
-            : this(pCaixa, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, 0, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia()?.SeriePadraoNFe ?? 0, ClsDadosEmpresa.GetInstancia(), pModelo, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
+            : this(pCaixa, null, new ClsNotaFiscalFull(EnumTipoOperacaoNF.Saida, new List<ClsNotaFiscalItem>(), null, null, new List<ClsNotaFiscalObsContribuinte>(), new List<ClsNotaFiscalProcessoReferenciado>(), null, 0, null, null, null, DateTime.Now, DateTime.Now, true, ClsConfigNFe.GetInstancia().SeriePadraoNFe, ClsDadosEmpresa.GetInstancia(), pModelo, null, null, EnumIndicadorEmitente.EmissaoPropria, EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), null, pUsarPrecoCustoItens)
         {
             ClsDadosEmpresa dadosEmpresa = ClsDadosEmpresa.GetInstancia();
             ClsConfigFiscal configFiscal = ClsConfigFiscal.GetInstancia();
