@@ -164,7 +164,7 @@ namespace LinkConfig
             cmd.Connection = pConnection;
             object ret = cmd.ExecuteScalar();
             if (ret != null)
-                serialLicenca = (string)ret;
+                serialLicenca = ret as string;
             return valorRetorno;
         }
 

@@ -54,5 +54,17 @@ namespace Tests.LinkConfig
             Assert.True(ClsPcUsers.GetBySerial(_conexao, new ClsLanAddress("001A2B3C4D5E", "").Serial).IsServer);
             Assert.False(ClsPcUsers.GetBySerial(_conexao, new ClsLanAddress("00AABBCCDDEE", "").Serial).IsServer);
         }
+
+        [Fact]
+        public void LicencaSemSerialDoHdNaoImpedeORegistro()
+        {
+            // The demo's licence row has no serial_number_hd.
+            new NpgsqlCommand("INSERT INTO registro (serial_number_hd, vencimento) VALUES (NULL, current_date);", _conexao).ExecuteNonQuery();
+            ClsRegistro.lanAddSelected = new ClsLanAddress("001A2B3C4D5E", "");
+
+            Assert.Null(ClsPcUsers.GetBySerial(_conexao, ClsRegistro.lanAddSelected.Serial));
+            ClsPcUsers.CriarEstacao(_conexao);
+            Assert.False(ClsPcUsers.GetBySerial(_conexao, ClsRegistro.lanAddSelected.Serial).IsServer);
+        }
     }
 }
