@@ -320,7 +320,7 @@ namespace JalneRo.Cadastros.Produto
             vCommand.Parameters.Add("@valor_tributos_municipal", NpgsqlTypes.NpgsqlDbType.Numeric).Value = pProduto.ValorTributosMunicipal;
             vCommand.Parameters.Add("@perc_desconto", NpgsqlTypes.NpgsqlDbType.Numeric).Value = pProduto.PercDesconto;
             vCommand.Parameters.Add("@perc_red_bc_icms", NpgsqlTypes.NpgsqlDbType.Numeric).Value = pProduto.PercentualReducaoBCICMS;
-            vCommand.Parameters.Add("@tipo_produto_composicao", NpgsqlTypes.NpgsqlDbType.Integer).Value = pProduto.TipoProdutoComposicao;
+            vCommand.Parameters.Add("@tipo_produto_composicao", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pProduto.TipoProdutoComposicao;
             vCommand.ExecuteNonQuery();
 
             // The sync deletes all barcodes of every updated product before any update runs. These
@@ -827,6 +827,7 @@ namespace JalneRo.Cadastros.Produto
                                 }
                             }
                         }
+                        vReader.Close();
 
                         // All old barcodes of updated products are deleted first, in a pass of
                         // their own, before any product writes its barcodes again.

@@ -778,7 +778,7 @@ namespace JalneRo.Comercial.Caixa
                     else
                     {
                         comm1.Connection = pConnection;
-                        reader = comm1.ExecuteReader();
+                        reader = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(comm1);
                     }
                     // The RETURNING clause produces exactly one row, which holds the new id and
                     // the server timestamp. The id is needed before instalments and accounting

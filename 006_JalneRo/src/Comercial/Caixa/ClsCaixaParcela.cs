@@ -827,7 +827,7 @@ namespace JalneRo.Comercial.Caixa
                 else
                 {
                     com.Connection = pConnection;
-                    _id = (long)com.ExecuteScalar();
+                    _id = (long)Padroes.ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(com);
                     _hashController.Update(pConnection);
                 }
                 //Evita um erro de FK que estava ocorrendo em GetBoleto de que a parcela não existia no banco

@@ -313,7 +313,7 @@ namespace JalneRo.Comercial.Negociacao
                 else
                 {
                     cmd.Connection = pConnection;
-                    dr = cmd.ExecuteReader();
+                    dr = ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd);
                 }
                 // The INSERT ... RETURNING yields exactly one row. The reader is closed in the
                 // finally block, before the child saves reuse the connection.

@@ -919,7 +919,7 @@ namespace JalneRo.Comercial.Negociacao
             else
             {
                 lNpgsqlCommand.Connection = pConnection;
-                _id = (long)lNpgsqlCommand.ExecuteScalar();
+                _id = (long)ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(lNpgsqlCommand);
                 _hashController.Update(pConnection);
             }
         }

@@ -105,6 +105,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFormaPagamento
                 vCmd.Connection = _connection;
                 vDr = vCmd.ExecuteReader();
                 vRetorno = LerDataReader(vDr);
+                vDr.Close();
             }
 
             return vRetorno;

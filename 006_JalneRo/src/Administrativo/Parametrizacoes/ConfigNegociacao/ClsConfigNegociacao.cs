@@ -761,6 +761,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
                 cmd.Connection = _connection;
                 dr = cmd.ExecuteReader();
                 retorno = LerDataReader(dr);
+                dr.Close();
                 _valorProximoNumeroAtendimento = GetNumeroAtendimentoAtual(_connection) + 1;
             }
             return retorno;
@@ -1215,7 +1216,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
                     cmd.Connection = pConnection;
                     // With a caller's connection, the command runs on that connection. Receipt
                     // updates below get the same connection.
-                    int queryVal = cmd.ExecuteNonQuery();
+                    ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
                 }
 
                 foreach (var cfg in _configComprovantes)
@@ -1415,7 +1416,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
                 else
                 {
                     cmd.Connection = pConnection;
-                    int queryVal = cmd.ExecuteNonQuery();
+                    ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
                 }
 
                 foreach (var cfg in pConfigNegociacao._configComprovantes)

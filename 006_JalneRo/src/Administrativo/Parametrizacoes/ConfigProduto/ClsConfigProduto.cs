@@ -477,6 +477,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
                 dr = cmd.ExecuteReader();
 
                 result = LerDataReader(dr);
+                dr.Close();
             }
             return result;
         }
@@ -661,7 +662,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
             else
             {
                 cmd.Connection = pConnection;
-                int value = cmd.ExecuteNonQuery();
+                ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
             }
 
             // The base save runs after the insert succeeds. The shared instance is then refreshed
@@ -756,7 +757,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
             else
             {
                 cmd.Connection = pConnection;
-                int value = cmd.ExecuteNonQuery();
+                ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
             }
 
             AtualizarInstancia(pConfigProduto);

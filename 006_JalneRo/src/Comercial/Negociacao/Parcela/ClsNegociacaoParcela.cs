@@ -385,6 +385,7 @@ namespace JalneRo.Comercial.Negociacao.Parcela
                                                            (FormaPagamentoVenda)FormaPagamento,
                                                            pNegociacaoStandAlone));
             }
+            rd.Close();
 
             return _lista;
         }
