@@ -587,6 +587,7 @@ namespace JalneRo.Comercial.Caixa
 
                 listaRetorno.Add(novoCaixa);
             }
+            dadosLidos.Close();
 
             if (connLoja != null)
                 connLoja.Close();
