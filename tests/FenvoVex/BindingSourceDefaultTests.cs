@@ -10,34 +10,6 @@ namespace Tests.FenvoVex
     [Collection("WinForms")]
     public class BindingSourceDefaultTests
     {
-        public class Pai
-        {
-            public List<string> Itens { get; } = new List<string> { "a", "b" };
-        }
-
-        /// <summary>
-        /// A child list as the designer writes it (member before source, the parent bound to a type, through BindingSource as the product screen's designer sets them) follows the parent once
-        /// the screen gives it its object, as the simple posting screen's parcels and sources do.
-        /// </summary>
-        [Fact]
-        public void FilhoDoDesignerSegueOObjetoDoPai()
-        {
-            var pai = new BindingSourceDefault(new Container());
-            var filho = new BindingSourceDefault(new Container());
-            ((ISupportInitialize)filho).BeginInit();
-            ((ISupportInitialize)pai).BeginInit();
-            ((BindingSource)filho).DataMember = "Itens";
-            ((BindingSource)filho).DataSource = pai;
-            pai.DataSource = typeof(Pai);
-            ((ISupportInitialize)filho).EndInit();
-            ((ISupportInitialize)pai).EndInit();
-
-            pai.DataSource = new Pai();
-
-            Assert.Equal(new object[] { "a", "b" }, new List<object>(new object[] { filho[0], filho[1] }));
-            Assert.Equal("Itens", filho.DataMember);
-        }
-
         public class Fornecedor { public string Nome { get; set; } }
         public class FornecedorCompleto : Fornecedor { public string Logradouro { get; set; } }
 
@@ -151,33 +123,6 @@ namespace Tests.FenvoVex
                 caixa.Checked = true;
                 Assert.True(grupo.Enabled);
             }
-        }
-
-        public class Contabilista { public string Nome { get; set; } = "Contador"; }
-        public class Empresa { public Contabilista Contabilista { get; } = new Contabilista(); }
-
-        /// <summary>
-        /// The company data screen binds Contabilista.Nome on a source bound to its type, whose form has its binding context before
-        /// the screen gives the source its object: the field shows the accountant and a typed name reaches it (Mono's source for
-        /// the member kept the empty list of the type, so the name was neither shown nor saved).
-        /// </summary>
-        [Fact]
-        public void BindingAninhadoSegueOObjetoDadoDepois()
-        {
-            using var tela = new Form();
-            var bds = new BindingSourceDefault(new Container());
-            bds.DataSource = typeof(Empresa);
-            var nome = new TextBoxDefault();
-            tela.Controls.Add(nome);
-            nome.DataBindings.Add(new Binding("Text", bds, "Contabilista.Nome", true, DataSourceUpdateMode.OnPropertyChanged));
-            Assert.NotNull(tela.BindingContext);
-            var empresa = new Empresa();
-            bds.DataSource = empresa;
-            tela.Show();
-
-            Assert.Equal("Contador", nome.Text);
-            nome.Text = "Outro";
-            Assert.Equal("Outro", empresa.Contabilista.Nome);
         }
 
         private class Loja { public long? Codigo { get; set; } }

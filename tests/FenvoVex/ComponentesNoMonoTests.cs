@@ -58,31 +58,6 @@ namespace Tests.FenvoVex
             }
         }
 
-        private class Acerto
-        {
-            public string NomeVendedor { get; set; }
-        }
-
-        /// <summary>The commission settlement's seller: a whole-number search box bound to the seller's name shows the name instead of
-        /// stripping it and having it put back until the stack overflows.</summary>
-        [Fact]
-        public void BuscaInteiraAmarradaAoNomeMostraONome()
-        {
-            using (var tela = new Form())
-            {
-                var bds = new BindingSourceDefault(new Container());
-                var vendedor = new UserControlBusca { TipoValor_User = TextBoxDefault.TiposValor.Inteiro };
-                tela.Controls.Add(vendedor);
-                vendedor.DataBindings.Add(new Binding("Text", bds, "NomeVendedor", true));
-                bds.DataSource = typeof(Acerto);
-                tela.Show();
-
-                bds.DataSource = new Acerto { NomeVendedor = "Sistema" };
-
-                Assert.Equal("Sistema", vendedor.Text);
-            }
-        }
-
         /// <summary>The product settings' scale code size: the number picked in a drop-down list bound by its text is what they save.</summary>
         [Fact]
         public void TextoEscolhidoNaListaChegaAoObjeto()
@@ -138,25 +113,6 @@ namespace Tests.FenvoVex
             }
         }
     
-
-        /// <summary>The company data screen shows every page to create its fields, then selects one: that page alone shows (under
-        /// Mono the Fiscal page stayed over the Contabilista, Lojas and Cloud pages).</summary>
-        [Fact]
-        public void SoAPaginaEscolhidaAparece()
-        {
-            using (var tela = new Form())
-            {
-                var abas = new TabControlDefault();
-                for (int i = 0; i < 3; i++)
-                    abas.TabPages.Add(new TabPageDefault { Text = "p" + i });
-                tela.Controls.Add(abas);
-                tela.Show();
-                foreach (TabPage pagina in abas.TabPages)
-                    pagina.Show();
-                abas.SelectedIndex = 2;
-                Assert.Equal(new[] { false, false, true }, abas.TabPages.Cast<TabPage>().Select(p => p.Visible).ToArray());
-            }
-        }
 
         /// <summary>A row's check box clicked in a grid that commits check boxes at once (the DF-e list's selection): the value
         /// turns and stays, without the commit raising its own commit again (under Mono it did until the stack overflowed).</summary>

@@ -452,6 +452,42 @@ namespace Tests.JalneRo
 			config.Update(editada);
 		}
 
+		/// <summary>
+		/// The company data screen: it shows every page to create its fields, then only the page chosen shows (the Contabilista
+		/// page, not the first one over it), with the accountant's name, and a name typed there reaches the company's data.
+		/// </summary>
+		[Fact]
+		public void DadosEmpresa_SoAPaginaEscolhidaComOContabilista()
+		{
+			// the company's accountant is the table's first row (the schema makes one)
+			object anterior = _banco.Consultar("SELECT nome FROM dados_empresa_contabilista ORDER BY id_dados_empresa_contabilista LIMIT 1");
+			const string primeira = "(SELECT min(id_dados_empresa_contabilista) FROM dados_empresa_contabilista)";
+			_banco.Consultar("UPDATE dados_empresa_contabilista SET nome = @nome WHERE id_dados_empresa_contabilista = " + primeira + " RETURNING 0", ("nome", "Contador " + _sufixo));
+			ClsDadosEmpresa.Destruct();
+			try
+			{
+				using (var tela = new FrmDadosEmpresa())
+				{
+					tela.Show();
+					System.Windows.Forms.Application.DoEvents();
+					var abas = (System.Windows.Forms.TabControl)tela.Controls.Find("tbcDadosEmpresa", true).Single();
+					abas.SelectedTab = abas.TabPages["tbpContabilista"];
+					System.Windows.Forms.Application.DoEvents();
+					Assert.Equal(new[] { "tbpContabilista" }, abas.TabPages.Cast<System.Windows.Forms.TabPage>().Where(p => p.Visible).Select(p => p.Name));
+
+					var nome = tela.Controls.Find("txtNomeContabilista", true).Single();
+					Assert.Equal("Contador " + _sufixo, nome.Text);
+					nome.Text = "Outro " + _sufixo;
+					Assert.Equal("Outro " + _sufixo, ((ClsDadosEmpresa)tela.bdsDadosEmpresa.Current).Contabilista.Nome);
+				}
+			}
+			finally
+			{
+				_banco.Consultar("UPDATE dados_empresa_contabilista SET nome = @nome WHERE id_dados_empresa_contabilista = " + primeira + " RETURNING 0", ("nome", anterior));
+				ClsDadosEmpresa.Destruct();
+			}
+		}
+
 		/// <summary>The online catalogue's settings screen opens (its lock image list has its picture) and reads the payment
 		/// ways and delivery options as its save writes them (the enum values as numbers).</summary>
 		[Fact]

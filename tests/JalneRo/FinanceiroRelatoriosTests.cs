@@ -230,7 +230,7 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
-		/// The settlement screen's Buscar: a settlement picked in its search list opens on the screen (the list offered
+		/// The settlement screen's Buscar: a settlement picked in its search list opens on the screen with its seller (the list offered
 		/// several picks with ticks that could not be set, so "Nenhum item selecionado" came back).
 		/// </summary>
 		[Fact]
@@ -262,6 +262,8 @@ namespace Tests.JalneRo
 				busca.btnInAlt_Click(null, EventArgs.Empty);
 				System.Windows.Forms.Application.DoEvents();
 				Assert.Equal("Acerto " + _sufixo, frm.Controls.Find("txtObs", true).Single().Text);
+				// the seller's search box takes whole numbers: the seller's name it is bound to still shows
+				Assert.Equal(vendedor.Nome, frm.Controls.Find("uscVendedor", true).Single().Text);
 				frm.EstadoInativo();
 			}
 		}
