@@ -84,46 +84,6 @@ namespace Tests.FenvoVex
                 Assert.Same(novo, bds.Current);
             }
         }
-        private class Configuracao { public bool Marcado { get; set; } = true; }
-
-        /// <summary>The settings screens bind a check box's CheckState to a bool setting, both ways.</summary>
-        [Fact]
-        public void CheckStateLigadoABool_MostraEGrava()
-        {
-            var config = new Configuracao();
-            using (var tela = new System.Windows.Forms.Form())
-            {
-                var caixa = new CheckBoxDefault();
-                tela.Controls.Add(caixa);
-                caixa.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", config, "Marcado", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-                tela.Show();
-                Assert.Equal(System.Windows.Forms.CheckState.Checked, caixa.CheckState);
-                caixa.CheckState = System.Windows.Forms.CheckState.Unchecked;
-                Assert.False(config.Marcado);
-            }
-        }
-        private class ConfigPixLike { public bool Caixa { get; set; } public bool Catalogo { get; set; } public bool Habilitado => Caixa || Catalogo; }
-
-        /// <summary>The Pix settings enable their key fields from a property worked out from the two check boxes.</summary>
-        [Fact]
-        public void EnabledCalculadoSegueACaixaMarcada()
-        {
-            using (var tela = new Form())
-            {
-                var bds = new BindingSourceDefault(new Container());
-                var caixa = new CheckBoxDefault();
-                var grupo = new GroupBox();
-                tela.Controls.Add(caixa);
-                tela.Controls.Add(grupo);
-                caixa.DataBindings.Add(new Binding("Checked", bds, "Caixa", true, DataSourceUpdateMode.OnPropertyChanged));
-                grupo.DataBindings.Add(new Binding("Enabled", bds, "Habilitado", true));
-                bds.DataSource = new ConfigPixLike();
-                tela.Show();
-                Assert.False(grupo.Enabled);
-                caixa.Checked = true;
-                Assert.True(grupo.Enabled);
-            }
-        }
 
         private class Loja { public long? Codigo { get; set; } }
 

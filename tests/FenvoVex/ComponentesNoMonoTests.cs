@@ -58,24 +58,6 @@ namespace Tests.FenvoVex
             }
         }
 
-        /// <summary>The product settings' scale code size: the number picked in a drop-down list bound by its text is what they save.</summary>
-        [Fact]
-        public void TextoEscolhidoNaListaChegaAoObjeto()
-        {
-            var boleto = new Boleto();
-            using (var tela = new Form())
-            {
-                var combo = new ComboBoxDefault { DropDownStyle = ComboBoxStyle.DropDownList };
-                combo.Items.AddRange(new object[] { "4", "5", "6" });
-                tela.Controls.Add(combo);
-                combo.DataBindings.Add(new Binding("Text", boleto, "Digitos", true, DataSourceUpdateMode.OnPropertyChanged));
-                tela.Show();
-                combo.SelectedIndex = 1;
-                tela.ValidateChildren();
-                Assert.Equal(5, boleto.Digitos);
-            }
-        }
-
         /// <summary>A row removed from a bound grid (a register's Remover, as Produtos de fornecedor and Complementos save their lists) leaves
         /// the list it shows.</summary>
         [Fact]

@@ -488,6 +488,43 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>The Pix settings screen: its key fields are off while Pix is ticked neither for the till nor for the catalogue,
+		/// and on once it is ticked for the till.</summary>
+		[Fact]
+		public void ConfigPix_CamposDaChaveSeguemACaixaMarcada()
+		{
+			using (var tela = new global::JalneRo.Administrativo.Parametrizacoes.ConfigPix.FrmConfigPix())
+			{
+				tela.Show();
+				System.Windows.Forms.Application.DoEvents();
+				var chave = tela.Controls.Find("gbxQrCodePix", true).Single();
+				var caixa = (System.Windows.Forms.CheckBox)tela.Controls.Find("chkHabilitarCaixa", true).Single();
+				((System.Windows.Forms.CheckBox)tela.Controls.Find("chkHabilitarCatalogo", true).Single()).Checked = false;
+				caixa.Checked = false;
+				Assert.False(chave.Enabled);
+				caixa.Checked = true;
+				Assert.True(chave.Enabled);
+			}
+		}
+
+		/// <summary>The product settings screen: the scale code size picked in its drop-down list is the one its save takes.</summary>
+		[Fact]
+		public void ConfigProduto_TamanhoDoCodigoDaBalancaEscolhidoNaLista()
+		{
+			using (var tela = new FrmConfigProduto())
+			{
+				tela.Show();
+				System.Windows.Forms.Application.DoEvents();
+				var tamanho = (System.Windows.Forms.ComboBox)tela.Controls.Find("cmbTamanhoCodProdutoBalanca", true).Single();
+				var configuracao = (ClsConfigProduto)((System.Windows.Forms.BindingSource)typeof(FrmConfigProduto).GetField("bdsConfigProduto",
+					System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela)).Current;
+				int escolhido = configuracao.TamanhoCodProdutoBalanca == 6 ? 5 : 6;
+				tamanho.SelectedItem = escolhido.ToString();
+				tela.ValidateChildren();
+				Assert.Equal(escolhido, configuracao.TamanhoCodProdutoBalanca);
+			}
+		}
+
 		/// <summary>The online catalogue's settings screen opens (its lock image list has its picture) and reads the payment
 		/// ways and delivery options as its save writes them (the enum values as numbers).</summary>
 		[Fact]
