@@ -7,6 +7,7 @@
  * Build as the file the program loads: gcc -shared -fPIC -o <JalneRo folder>/DarumaFrameWork.dll daruma.c */
 #include <stdio.h>
 #include <stdlib.h>
+#include <stddef.h>
 #include <string.h>
 #include <time.h>
 #include <sys/stat.h>
@@ -42,7 +43,9 @@ static void carregar(void)
 {
 	char c[700]; caminho(c, "ECF_DARUMA.DAT");
 	FILE *f = fopen(c, "rb");
-	if (f && fread(&m, sizeof m, 1, f) == 1) { fclose(f); carregada = 1; return; }
+	memset(&m, 0, sizeof m);
+	/* a memory saved before the date of the last Z was kept reads without it */
+	if (f && fread(&m, 1, sizeof m, f) >= offsetof(Memoria, dataZ)) { fclose(f); carregada = 1; return; }
 	if (f) fclose(f);
 	memset(&m, 0, sizeof m);
 	m.cro = 1;

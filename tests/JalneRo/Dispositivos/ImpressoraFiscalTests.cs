@@ -91,11 +91,16 @@ namespace Tests.JalneRo.Dispositivos
 		{
 			var config = ClsConfig.GetConfigInk();
 			int marca = config.ECFMarca;
+			string memoria = null;
+			byte[] antes = null;
 			try
 			{
 				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
 				ClsImpressoraFiscal.Destruct();
 				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
+				// after the day's Z the printer takes no coupon until the next day: its memory is put back for the other tests
+				memoria = Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "ECF_DARUMA.DAT");
+				antes = File.ReadAllBytes(memoria);
 				long coo = ecf.COOImpressora;
 				long reducoes = Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM ecf_rz"));
 
@@ -122,6 +127,7 @@ namespace Tests.JalneRo.Dispositivos
 				config.ECFMarca = marca;
 				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
 				ClsImpressoraFiscal.Destruct();
+				if (antes != null) File.WriteAllBytes(memoria, antes);
 			}
 		}
 
