@@ -30,8 +30,8 @@ namespace Tests.JalneRo.Dispositivos
 	/// <summary>
 	/// A sale as CF-e MF-e and as CF-e SAT: the program's builders make the CF-e of a sale and ClsMFe/ClsSat send it
 	/// through mfe.dll/dllsat.dll to the device stand-in (stubs/MFe: the library and its monitor, for the MF-e started here
-	/// as a process named Monitor from the driver's folder), which numbers, totals and signs it; a sale whose payments fall
-	/// short, and one sent with another activation code, are refused.
+	/// as a process named Monitor from the driver's folder); the program takes back the sale's key, and a sale whose payments
+	/// fall short, and one sent with another activation code, come back refused.
 	/// </summary>
 	[Collection("BancoDados")]
 	public class MFeTests
@@ -155,7 +155,7 @@ namespace Tests.JalneRo.Dispositivos
 		}
 
 		[Fact]
-		public void VendaMFe_NumeradaTotalizadaEAssinada_PagamentoInsuficienteRecusado()
+		public void VendaMFe_VoltaComAChave_PagamentoInsuficienteRecusado()
 		{
 			string pasta = "/SEFAZ-CE/Driver MFE";
 			Directory.CreateDirectory(pasta);
@@ -199,7 +199,7 @@ namespace Tests.JalneRo.Dispositivos
 		}
 	
 		[Fact]
-		public void VendaSat_NumeradaETotalizadaPeloEquipamento_CodigoDeAtivacaoErradoRecusado()
+		public void VendaSat_VoltaComAChave_CodigoDeAtivacaoErradoRecusado()
 		{
 			string pasta = Path.Combine(Path.GetTempPath(), "sat_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(pasta);
