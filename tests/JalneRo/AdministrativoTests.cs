@@ -452,6 +452,79 @@ namespace Tests.JalneRo
 			config.Update(editada);
 		}
 
+		/// <summary>
+		/// The company data screen: it shows every page to create its fields, then only the page chosen shows (the Contabilista
+		/// page, not the first one over it), with the accountant's name, and a name typed there reaches the company's data.
+		/// </summary>
+		[Fact]
+		public void DadosEmpresa_SoAPaginaEscolhidaComOContabilista()
+		{
+			// the company's accountant is the table's first row (the schema makes one)
+			object anterior = _banco.Consultar("SELECT nome FROM dados_empresa_contabilista ORDER BY id_dados_empresa_contabilista LIMIT 1");
+			const string primeira = "(SELECT min(id_dados_empresa_contabilista) FROM dados_empresa_contabilista)";
+			_banco.Consultar("UPDATE dados_empresa_contabilista SET nome = @nome WHERE id_dados_empresa_contabilista = " + primeira + " RETURNING 0", ("nome", "Contador " + _sufixo));
+			ClsDadosEmpresa.Destruct();
+			try
+			{
+				using (var tela = new FrmDadosEmpresa())
+				{
+					tela.Show();
+					System.Windows.Forms.Application.DoEvents();
+					var abas = (System.Windows.Forms.TabControl)tela.Controls.Find("tbcDadosEmpresa", true).Single();
+					abas.SelectedTab = abas.TabPages["tbpContabilista"];
+					System.Windows.Forms.Application.DoEvents();
+					Assert.Equal(new[] { "tbpContabilista" }, abas.TabPages.Cast<System.Windows.Forms.TabPage>().Where(p => p.Visible).Select(p => p.Name));
+
+					var nome = tela.Controls.Find("txtNomeContabilista", true).Single();
+					Assert.Equal("Contador " + _sufixo, nome.Text);
+					nome.Text = "Outro " + _sufixo;
+					Assert.Equal("Outro " + _sufixo, ((ClsDadosEmpresa)tela.bdsDadosEmpresa.Current).Contabilista.Nome);
+				}
+			}
+			finally
+			{
+				_banco.Consultar("UPDATE dados_empresa_contabilista SET nome = @nome WHERE id_dados_empresa_contabilista = " + primeira + " RETURNING 0", ("nome", anterior));
+				ClsDadosEmpresa.Destruct();
+			}
+		}
+
+		/// <summary>The Pix settings screen: its key fields are off while Pix is ticked neither for the till nor for the catalogue,
+		/// and on once it is ticked for the till.</summary>
+		[Fact]
+		public void ConfigPix_CamposDaChaveSeguemACaixaMarcada()
+		{
+			using (var tela = new global::JalneRo.Administrativo.Parametrizacoes.ConfigPix.FrmConfigPix())
+			{
+				tela.Show();
+				System.Windows.Forms.Application.DoEvents();
+				var chave = tela.Controls.Find("gbxQrCodePix", true).Single();
+				var caixa = (System.Windows.Forms.CheckBox)tela.Controls.Find("chkHabilitarCaixa", true).Single();
+				((System.Windows.Forms.CheckBox)tela.Controls.Find("chkHabilitarCatalogo", true).Single()).Checked = false;
+				caixa.Checked = false;
+				Assert.False(chave.Enabled);
+				caixa.Checked = true;
+				Assert.True(chave.Enabled);
+			}
+		}
+
+		/// <summary>The product settings screen: the scale code size picked in its drop-down list is the one its save takes.</summary>
+		[Fact]
+		public void ConfigProduto_TamanhoDoCodigoDaBalancaEscolhidoNaLista()
+		{
+			using (var tela = new FrmConfigProduto())
+			{
+				tela.Show();
+				System.Windows.Forms.Application.DoEvents();
+				var tamanho = (System.Windows.Forms.ComboBox)tela.Controls.Find("cmbTamanhoCodProdutoBalanca", true).Single();
+				var configuracao = (ClsConfigProduto)((System.Windows.Forms.BindingSource)typeof(FrmConfigProduto).GetField("bdsConfigProduto",
+					System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela)).Current;
+				int escolhido = configuracao.TamanhoCodProdutoBalanca == 6 ? 5 : 6;
+				tamanho.SelectedItem = escolhido.ToString();
+				tela.ValidateChildren();
+				Assert.Equal(escolhido, configuracao.TamanhoCodProdutoBalanca);
+			}
+		}
+
 		/// <summary>The online catalogue's settings screen opens (its lock image list has its picture) and reads the payment
 		/// ways and delivery options as its save writes them (the enum values as numbers).</summary>
 		[Fact]
