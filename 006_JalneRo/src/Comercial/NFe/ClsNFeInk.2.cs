@@ -109,7 +109,7 @@ namespace JalneRo.Comercial.NFe
                 throw new Exception("Indicador de presença inválido pra NFC-e");
             if (pModelo == EnumModeloNF.NFe && pIndicadorPresenca == EnumIndicadorPresenca.OperacaoPresencialForaEstabelecimento)
                 throw new Exception("Indicador de presença inválido pra NF-e");
-            if (pConfigNFe == null)
+            if (pConfigNFe == null || !pConfigNFe.IsCadastrada)
                 throw new Exception("Configurações da NF-e não cadastradas.\nFaça este procedimento para continuar.");
 
             // The recipient is taken from the original cashier, before the clone below. When
