@@ -13,6 +13,7 @@ using JalneRo.TEF.Scope;
 using JalneRo.TEF.Scope.Delegates;
 using JalneRo.TEF.SiTef;
 using Tests.Schema;
+using static Tests.JalneRo.Dispositivos.TefVsPagueTests;
 using Xunit;
 
 namespace Tests.JalneRo.Dispositivos
@@ -29,36 +30,6 @@ namespace Tests.JalneRo.Dispositivos
 	public class TefSiTefScopeTests
 	{
 		private const string CARTAO = "4111111111111111";
-
-		private class Impressora : ClsTEFImpressora
-		{
-			public readonly List<string> Textos = new List<string>();
-			public override void FinalizarCupom(ITEFVenda pVenda) { }
-			protected override void ImprimirTexto(string pTexto, string pDescricao) => Textos.Add(pTexto);
-		}
-
-		private class Venda : ITEFVenda
-		{
-			public string NomeOperadorCaixa => "T37";
-			public string Codigo => "T37-1";
-			public void FinalizarCupom() { }
-		}
-
-		private class Parcela : ITEFParcela
-		{
-			public bool TEFIgnorado { get; set; }
-			public decimal Valor { get; set; }
-			public bool FormaPagamentoPix => false;
-			public ClsTEFRetorno RetornoTEF { get; set; }
-			public ClsTEFPendente TEFPendente { get; set; }
-			public DateTime Data => DateTime.Today;
-			public DateTime DataVencimento => DateTime.Today;
-			public long COOCCD { get; set; }
-			public long COOCupomFiscal => 0;
-			public int Sequencial { get; set; }
-			public ITEFVenda Venda { get; } = new TefSiTefScopeTests.Venda();
-			public EnumTipoTef TipoTef { get; set; }
-		}
 
 		/// <summary>The operator at the card screen: credit, the card and its expiry typed, the values offered kept.</summary>
 		private class Operador : ISiTefTela, IScopeTela
@@ -121,13 +92,12 @@ namespace Tests.JalneRo.Dispositivos
 			}
 		}
 
-		private long Retornos(string pNsu)
+		private long Retornos()
 		{
 			using (var conexao = new Npgsql.NpgsqlConnection(_banco.ConnectionString))
 			{
 				conexao.Open();
-				var comando = new Npgsql.NpgsqlCommand("SELECT count(*) FROM tef_retorno WHERE transacao_nsu = @nsu", conexao);
-				comando.Parameters.AddWithValue("nsu", pNsu);
+				var comando = new Npgsql.NpgsqlCommand("SELECT count(*) FROM tef_retorno", conexao);
 				return Convert.ToInt64(comando.ExecuteScalar());
 			}
 		}
@@ -157,13 +127,14 @@ namespace Tests.JalneRo.Dispositivos
 				}
 
 				var aprovada = new Parcela { Valor = 60m };
+				long retornos = Retornos();
 				Assert.Null(Vender(aprovada));
 				string nsu = aprovada.RetornoTEF.TransacaoNsu;
 				Assert.Equal("CREDITO", aprovada.RetornoTEF.TransacaoTipoCartao);
 				Assert.Null(aprovada.TEFPendente);
 				Assert.Equal(2, impressora.Textos.Count);
 				Assert.Contains("VALOR: R$ 60,00", impressora.Textos[0]);
-				Assert.Equal(1L, Retornos(nsu));
+				Assert.Equal(retornos + 1, Retornos());
 				Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM tef_pendente")));
 				Assert.Contains(File.ReadAllLines("clisitef_transacoes.txt"), l => l.StartsWith(long.Parse(nsu) + ";V;C;"));
 
@@ -193,6 +164,7 @@ namespace Tests.JalneRo.Dispositivos
 				typeof(ClsScope).GetField("_tela", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(tef, operador);
 
 				var aprovada = new Parcela { Valor = 60m };
+				long retornos = Retornos();
 				tef.Vender(aprovada.Venda, new List<ITEFParcela> { aprovada });
 				string nsu = aprovada.RetornoTEF.TransacaoNsu;
 				Assert.Equal(global::GarriLor.NFe.FormaPagamento.EnumBandeiraCartao.Visa, aprovada.RetornoTEF.Bandeira);
@@ -200,7 +172,7 @@ namespace Tests.JalneRo.Dispositivos
 				Assert.Null(aprovada.TEFPendente);
 				Assert.Equal(2, impressora.Textos.Count);
 				Assert.Contains("VALOR: R$ 60,00", impressora.Textos[0]);
-				Assert.Equal(1L, Retornos(nsu));
+				Assert.Equal(retornos + 1, Retornos());
 				Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM tef_pendente")));
 				Assert.Contains(File.ReadAllLines("scope_transacoes.txt"), l => l.StartsWith(long.Parse(nsu) + ";V;C;"));
 

@@ -22,7 +22,7 @@ namespace Tests.JalneRo.Dispositivos
 	[Collection("BancoDados")]
 	public class TefVsPagueTests
 	{
-		private class Impressora : ClsTEFImpressora
+		internal class Impressora : ClsTEFImpressora
 		{
 			public readonly List<string> Textos = new List<string>();
 			public int CuponsFinalizados;
@@ -30,14 +30,14 @@ namespace Tests.JalneRo.Dispositivos
 			protected override void ImprimirTexto(string pTexto, string pDescricao) => Textos.Add(pTexto);
 		}
 
-		private class Venda : ITEFVenda
+		internal class Venda : ITEFVenda
 		{
 			public string NomeOperadorCaixa => "T23";
 			public string Codigo => "T23-1";
 			public void FinalizarCupom() { }
 		}
 
-		private class Parcela : ITEFParcela
+		internal class Parcela : ITEFParcela
 		{
 			public bool TEFIgnorado { get; set; }
 			public decimal Valor { get; set; }
