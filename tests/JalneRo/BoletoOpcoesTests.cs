@@ -45,7 +45,7 @@ namespace Tests.JalneRo
 			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))
 			{
 				conexao.Open();
-				var cmd = new NpgsqlCommand(@"WITH c AS (INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, limite_credito) VALUES (@doc, 'Cliente T35', true, false, 0) RETURNING id_cliente)
+				var cmd = new NpgsqlCommand(@"WITH c AS (INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, limite_credito, id_cidade) VALUES (@doc, 'Cliente T35', true, false, 0, (SELECT min(id_cidade) FROM cidade)) RETURNING id_cliente)
 					INSERT INTO boleto (numero_documento, id_cliente, nosso_numero_ano, nosso_numero_sequencial, data_emissao, valor_documento)
 					SELECT @doc, id_cliente, '24', @seq, current_date, 150.75 FROM c", conexao);
 				cmd.Parameters.AddWithValue("doc", "T35" + sequencial);

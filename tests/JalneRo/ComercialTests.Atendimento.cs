@@ -66,6 +66,9 @@ namespace Tests.JalneRo
 			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
 			var taxa = new ClsTaxaDelivery { Nome = "T35 entrega " + Guid.NewGuid().ToString("N").Substring(0, 6), Valor = 7.50m, PercentualOuValor = false, IsDelivery = true };
 			taxa.Save();
+			// its product into the program's product cache, as Produto() does
+			if (global::JalneRo.Padroes.ClsDados.GetInstancia().Produtos.Rows.Find(taxa.Produto.GetId()) == null)
+				global::JalneRo.Padroes.ClsDados.GetInstancia().AdicionarProduto(taxa.Produto);
 			var atendimento = new ClsAtendimentoFull(true) { DataHoraAbertura = DateTime.Now };
 			atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(10m), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, ClsConfig.Usuario));
 			atendimento.Delivery.TaxaDelivery = ClsTaxaDelivery.Get(false).Single(t => t.GetId() == taxa.GetId());

@@ -132,7 +132,7 @@ namespace Tests.JalneRo
 		[Fact]
 		public void LancamentoPeloFinanceiroGuardaClienteEUsuario()
 		{
-			long idCliente = Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, limite_credito) VALUES (@c, @n, true, false, 0) RETURNING id_cliente",
+			long idCliente = Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, limite_credito, id_cidade) VALUES (@c, @n, true, false, 0, (SELECT min(id_cidade) FROM cidade)) RETURNING id_cliente",
 				("c", "T5F" + _sufixo), ("n", "Cliente T5"));
 			ClsUsuarioFull operador = NovoUsuario("Operador");
 
@@ -295,7 +295,7 @@ namespace Tests.JalneRo
 		public void CarneListaAsParcelasAReceberDaVendaDoCliente()
 		{
 			ClsUsuarioFull vendedor = NovoUsuario("Carne");
-			long idCliente = Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, limite_credito) VALUES (@c, 'Cliente Carne T5', true, false, 0) RETURNING id_cliente", ("c", "T5K" + _sufixo));
+			long idCliente = Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, limite_credito, id_cidade) VALUES (@c, 'Cliente Carne T5', true, false, 0, (SELECT min(id_cidade) FROM cidade)) RETURNING id_cliente", ("c", "T5K" + _sufixo));
 			long venda = Inserir("INSERT INTO negociacao (data, id_usuario, id_cliente, valor_total_venda, venda, venda_codigo) VALUES (@d, @u, @cli, 90, true, @cod) RETURNING id_negociacao",
 				("d", DateTime.Today), ("u", vendedor.GetId()), ("cli", idCliente), ("cod", 9000000L + new Random().Next(999999)));
 			long caixa = Inserir("INSERT INTO caixa (id_negociacao, id_usuario, venda) VALUES (@id, @u, true) RETURNING id_caixa", ("id", venda), ("u", vendedor.GetId()));
@@ -424,7 +424,7 @@ namespace Tests.JalneRo
 		[Fact]
 		public void RelatorioClientesDoMenuMostraOsTelefones()
 		{
-			Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, fone, limite_credito) VALUES (@c, 'Fone T5', true, false, @f, 0) RETURNING id_cliente",
+			Inserir("INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, inativo, fone, limite_credito, id_cidade) VALUES (@c, 'Fone T5', true, false, @f, 0, (SELECT min(id_cidade) FROM cidade)) RETURNING id_cliente",
 				("c", "F" + _sufixo), ("f", new[] { "(31) 1111-2222", "(31) 3333-4444" }));
 			var xtra = new XtraCliente();
 			var fonte = (SqlDataSource)xtra.DataSource;
