@@ -81,7 +81,9 @@ namespace Tests.JalneRo
 				{
 					string codigo = "8.2." + i;
 					bool flutuante = colunas[i].Contains("receber") || colunas[i].Contains("pagar") || colunas[i].EndsWith("boleto") || colunas[i].EndsWith("cartao");
-					new ClsPlanoDeContasItem(codigo, "8.2", "Automática T2 " + i, i == 0, new List<ClsPlanoDeContasItem>(), true, flutuante).Save();
+					// the discount given and the returns are results on the debit side, as a sale's discount or return posts them
+					bool debito = colunas[i] == "pc_item_desconto_concedido" || colunas[i] == "pc_item_devolucao";
+					new ClsPlanoDeContasItem(codigo, "8.2", "Automática T2 " + i, i == 0 || debito, new List<ClsPlanoDeContasItem>(), !debito, flutuante).Save();
 					var cmd = new NpgsqlCommand("UPDATE dados_empresa SET " + colunas[i] + " = COALESCE(" + colunas[i] + ", @c)", conexao);
 					cmd.Parameters.AddWithValue("c", codigo);
 					cmd.ExecuteNonQuery();

@@ -588,6 +588,8 @@ namespace JalneRo.Comercial.Caixa
                 listaRetorno.Add(novoCaixa);
             }
 
+            // closed so the shared connection takes the next command (Npgsql 4 refuses one while a reader is open)
+            dadosLidos.Close();
             if (connLoja != null)
                 connLoja.Close();
 

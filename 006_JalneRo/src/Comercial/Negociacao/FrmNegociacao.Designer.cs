@@ -23,6 +23,13 @@ namespace JalneRo.Comercial.Negociacao
             this.pnlProduto = new FenvoVex.Componentes.PanelDefault();
             this.uscBuscaProduto = new JalneRo.Padroes.Componentes.PDV.UserControlBuscaPDV();
             this.dtgItens = new System.Windows.Forms.DataGridView();
+            this.colCodigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDescricao = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colQtd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colUnidade = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colPrecoUnitario = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDesconto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTotal = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlRodape = new FenvoVex.Componentes.PanelDefault();
             this.lblCliente = new FenvoVex.Componentes.LabelDefault();
             this.lblOffline = new FenvoVex.Componentes.LabelDefault();
@@ -47,6 +54,41 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmEspelhoMFD = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmArqMFD = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmEstoque = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmNegociarValor = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmDevolucao = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmValePresente = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmAcertos = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmTransmitir = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmCliente = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmClienteNaoCadastrado = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmEnderecoEntrega = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmResgatarPontos = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmNotaConsumidor = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmNFeNFCe = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmDanfe = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmDanfeSimplificado = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmExportarAutorizada = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmCFeSAT = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmImprimirCFeSAT = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmImprimirCFeSATSimplificado = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmCFeSatComplementar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmCFeMFe = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmImprimirCFeMFe = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmImprimirCFeMFeSimplificado = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmTEF = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmTEFAdministracaoPendente = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmOpcoes = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmObs = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmCopiarOutraNegociacao = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmMesclarNegociacoes = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmFinalizarOrcamento = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmAtendimentos = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmNFSe = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmTotaisCaixa = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmExcluir = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmExportarEstoque = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmExportarRZ = new FenvoVex.Componentes.ToolStripMenuItemDefault();
+            this.tsmVendasPorCpfCnpj = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             ((System.ComponentModel.ISupportInitialize)(this.bdsNegociacao)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
@@ -80,10 +122,74 @@ namespace JalneRo.Comercial.Negociacao
             // dtgItens
             // 
             this.dtgItens.AllowUserToAddRows = false;
+            this.dtgItens.AutoGenerateColumns = false;
+            this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colCodigo, this.colDescricao, this.colQtd, this.colUnidade, this.colPrecoUnitario, this.colDesconto, this.colTotal });
             this.dtgItens.DataSource = this.bdsItens;
             this.dtgItens.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgItens.Name = "dtgItens";
             this.dtgItens.TabIndex = 1;
+            // 
+            // colCodigo
+            // 
+            this.colCodigo.DataPropertyName = "CodigoItem";
+            this.colCodigo.HeaderText = "Código";
+            this.colCodigo.Name = "colCodigo";
+            this.colCodigo.Width = 80;
+            this.colCodigo.ReadOnly = true;
+            // 
+            // colDescricao
+            // 
+            this.colDescricao.DataPropertyName = "DescricaoItem";
+            this.colDescricao.HeaderText = "Descrição";
+            this.colDescricao.Name = "colDescricao";
+            this.colDescricao.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colDescricao.ReadOnly = true;
+            // 
+            // colQtd
+            // 
+            this.colQtd.DataPropertyName = "Qtd";
+            this.colQtd.HeaderText = "Qtd";
+            this.colQtd.Name = "colQtd";
+            this.colQtd.DefaultCellStyle.Format = "N3";
+            this.colQtd.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.colQtd.Width = 70;
+            // 
+            // colUnidade
+            // 
+            this.colUnidade.DataPropertyName = "DescricaoUnidade";
+            this.colUnidade.HeaderText = "UN";
+            this.colUnidade.Name = "colUnidade";
+            this.colUnidade.Width = 50;
+            this.colUnidade.ReadOnly = true;
+            // 
+            // colPrecoUnitario
+            // 
+            this.colPrecoUnitario.DataPropertyName = "PrecoBrutoUnitario";
+            this.colPrecoUnitario.HeaderText = "Unit. R$";
+            this.colPrecoUnitario.Name = "colPrecoUnitario";
+            this.colPrecoUnitario.DefaultCellStyle.Format = "N2";
+            this.colPrecoUnitario.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.colPrecoUnitario.Width = 80;
+            this.colPrecoUnitario.ReadOnly = true;
+            // 
+            // colDesconto
+            // 
+            this.colDesconto.DataPropertyName = "DescontoPercentual";
+            this.colDesconto.HeaderText = "Desc. %";
+            this.colDesconto.Name = "colDesconto";
+            this.colDesconto.DefaultCellStyle.Format = "N2";
+            this.colDesconto.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.colDesconto.Width = 70;
+            // 
+            // colTotal
+            // 
+            this.colTotal.DataPropertyName = "PrecoLiquidoTotal";
+            this.colTotal.HeaderText = "Total R$";
+            this.colTotal.Name = "colTotal";
+            this.colTotal.DefaultCellStyle.Format = "N2";
+            this.colTotal.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.colTotal.Width = 90;
+            this.colTotal.ReadOnly = true;
             // 
             // pnlRodape
             // 
@@ -119,7 +225,8 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // mnsNegociacao
             // 
-            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmEntregaFutura, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmMenuFiscal });
+            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmEntregaFutura, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmNegociarValor, this.tsmDevolucao, this.tsmValePresente, this.tsmAcertos, this.tsmTransmitir, this.tsmOpcoes, this.tsmNFeNFCe, this.tsmCFeSAT, this.tsmCFeMFe, this.tsmTEF, this.tsmMenuFiscal });
+            this.mnsNegociacao.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.mnsNegociacao.Name = "mnsNegociacao";
             // 
             // tsmFinalizar
@@ -188,7 +295,7 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // tsmMenuFiscal
             // 
-            this.tsmMenuFiscal.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmLeituraX, this.tsmReducaoZ, this.tsmLMFC, this.tsmLMFS, this.tsmEspelhoMFD, this.tsmArqMFD, this.tsmEstoque });
+            this.tsmMenuFiscal.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmLeituraX, this.tsmReducaoZ, this.tsmLMFC, this.tsmLMFS, this.tsmEspelhoMFD, this.tsmArqMFD, this.tsmEstoque, this.tsmExportarEstoque, this.tsmExportarRZ, this.tsmVendasPorCpfCnpj });
             this.tsmMenuFiscal.Name = "tsmMenuFiscal";
             this.tsmMenuFiscal.Text = "Menu fiscal";
             // 
@@ -234,6 +341,219 @@ namespace JalneRo.Comercial.Negociacao
             this.tsmEstoque.Text = "Estoque";
             this.tsmEstoque.Click += new System.EventHandler(this.tsmEstoque_Click);
             // 
+            // tsmNegociarValor
+            // 
+            this.tsmNegociarValor.Name = "tsmNegociarValor";
+            this.tsmNegociarValor.Text = "F6 - Desconto";
+            this.tsmNegociarValor.ShortcutKeys = System.Windows.Forms.Keys.F6;
+            this.tsmNegociarValor.Click += new System.EventHandler(this.tsmNegociarValor_Click);
+            // 
+            // tsmDevolucao
+            // 
+            this.tsmDevolucao.Name = "tsmDevolucao";
+            this.tsmDevolucao.Text = "F7 - Devolução";
+            this.tsmDevolucao.ShortcutKeys = System.Windows.Forms.Keys.F7;
+            this.tsmDevolucao.Click += new System.EventHandler(this.tsmDevolucao_Click);
+            // 
+            // tsmValePresente
+            // 
+            this.tsmValePresente.Name = "tsmValePresente";
+            this.tsmValePresente.Text = "F8 - Vale-presente";
+            this.tsmValePresente.ShortcutKeys = System.Windows.Forms.Keys.F8;
+            this.tsmValePresente.Click += new System.EventHandler(this.tsmValePresente_Click);
+            // 
+            // tsmAcertos
+            // 
+            this.tsmAcertos.Name = "tsmAcertos";
+            this.tsmAcertos.Text = "Recebimentos e pagamentos";
+            this.tsmAcertos.Click += new System.EventHandler(this.tsmAcertos_Click);
+            // 
+            // tsmTransmitir
+            // 
+            this.tsmTransmitir.Name = "tsmTransmitir";
+            this.tsmTransmitir.Text = "Transmitir";
+            this.tsmTransmitir.Click += new System.EventHandler(this.tsmTransmitir_Click);
+            // 
+            // tsmCliente
+            // 
+            this.tsmCliente.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmClienteNaoCadastrado, this.tsmEnderecoEntrega, this.tsmResgatarPontos, this.tsmNotaConsumidor });
+            this.tsmCliente.Name = "tsmCliente";
+            this.tsmCliente.Text = "Cliente";
+            // 
+            // tsmClienteNaoCadastrado
+            // 
+            this.tsmClienteNaoCadastrado.Name = "tsmClienteNaoCadastrado";
+            this.tsmClienteNaoCadastrado.Text = "Cliente não cadastrado";
+            this.tsmClienteNaoCadastrado.Click += new System.EventHandler(this.tsmClienteNaoCadastrado_Click);
+            // 
+            // tsmEnderecoEntrega
+            // 
+            this.tsmEnderecoEntrega.Name = "tsmEnderecoEntrega";
+            this.tsmEnderecoEntrega.Text = "Endereço de entrega";
+            this.tsmEnderecoEntrega.Click += new System.EventHandler(this.tsmEnderecoEntrega_Click);
+            // 
+            // tsmResgatarPontos
+            // 
+            this.tsmResgatarPontos.Name = "tsmResgatarPontos";
+            this.tsmResgatarPontos.Text = "Resgatar pontos";
+            this.tsmResgatarPontos.Click += new System.EventHandler(this.tsmResgatarPontos_Click);
+            // 
+            // tsmNotaConsumidor
+            // 
+            this.tsmNotaConsumidor.Name = "tsmNotaConsumidor";
+            this.tsmNotaConsumidor.Text = "Nota do consumidor";
+            this.tsmNotaConsumidor.Click += new System.EventHandler(this.tsmNotaConsumidor_Click);
+            // 
+            // tsmNFeNFCe
+            // 
+            this.tsmNFeNFCe.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmDanfe, this.tsmDanfeSimplificado, this.tsmExportarAutorizada });
+            this.tsmNFeNFCe.Name = "tsmNFeNFCe";
+            this.tsmNFeNFCe.Text = "NF-e/NFC-e";
+            // 
+            // tsmDanfe
+            // 
+            this.tsmDanfe.Name = "tsmDanfe";
+            this.tsmDanfe.Text = "DANFE";
+            this.tsmDanfe.Click += new System.EventHandler(this.tsmDanfe_Click);
+            // 
+            // tsmDanfeSimplificado
+            // 
+            this.tsmDanfeSimplificado.Name = "tsmDanfeSimplificado";
+            this.tsmDanfeSimplificado.Text = "DANFE simplificado";
+            this.tsmDanfeSimplificado.Click += new System.EventHandler(this.tsmDanfeSimplificado_Click);
+            // 
+            // tsmExportarAutorizada
+            // 
+            this.tsmExportarAutorizada.Name = "tsmExportarAutorizada";
+            this.tsmExportarAutorizada.Text = "Exportar XML autorizado";
+            this.tsmExportarAutorizada.Click += new System.EventHandler(this.tsmExportarAutorizada_Click);
+            // 
+            // tsmCFeSAT
+            // 
+            this.tsmCFeSAT.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmImprimirCFeSAT, this.tsmImprimirCFeSATSimplificado, this.tsmCFeSatComplementar });
+            this.tsmCFeSAT.Name = "tsmCFeSAT";
+            this.tsmCFeSAT.Text = "CF-e/SAT";
+            // 
+            // tsmImprimirCFeSAT
+            // 
+            this.tsmImprimirCFeSAT.Name = "tsmImprimirCFeSAT";
+            this.tsmImprimirCFeSAT.Text = "Imprimir extrato";
+            this.tsmImprimirCFeSAT.Click += new System.EventHandler(this.tsmImprimirCFeSAT_Click);
+            // 
+            // tsmImprimirCFeSATSimplificado
+            // 
+            this.tsmImprimirCFeSATSimplificado.Name = "tsmImprimirCFeSATSimplificado";
+            this.tsmImprimirCFeSATSimplificado.Text = "Imprimir extrato simplificado";
+            this.tsmImprimirCFeSATSimplificado.Click += new System.EventHandler(this.tsmImprimirCFeSATSimplificado_Click);
+            // 
+            // tsmCFeSatComplementar
+            // 
+            this.tsmCFeSatComplementar.Name = "tsmCFeSatComplementar";
+            this.tsmCFeSatComplementar.Text = "CF-e complementar";
+            this.tsmCFeSatComplementar.Click += new System.EventHandler(this.tsmCFeSatComplementar_Click);
+            // 
+            // tsmCFeMFe
+            // 
+            this.tsmCFeMFe.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmImprimirCFeMFe, this.tsmImprimirCFeMFeSimplificado });
+            this.tsmCFeMFe.Name = "tsmCFeMFe";
+            this.tsmCFeMFe.Text = "CF-e/MFE";
+            // 
+            // tsmImprimirCFeMFe
+            // 
+            this.tsmImprimirCFeMFe.Name = "tsmImprimirCFeMFe";
+            this.tsmImprimirCFeMFe.Text = "Imprimir extrato";
+            this.tsmImprimirCFeMFe.Click += new System.EventHandler(this.tsmImprimirCFeMFe_Click);
+            // 
+            // tsmImprimirCFeMFeSimplificado
+            // 
+            this.tsmImprimirCFeMFeSimplificado.Name = "tsmImprimirCFeMFeSimplificado";
+            this.tsmImprimirCFeMFeSimplificado.Text = "Imprimir extrato simplificado";
+            this.tsmImprimirCFeMFeSimplificado.Click += new System.EventHandler(this.tsmImprimirCFeMFeSimplificado_Click);
+            // 
+            // tsmTEF
+            // 
+            this.tsmTEF.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmTEFAdministracaoPendente });
+            this.tsmTEF.Name = "tsmTEF";
+            this.tsmTEF.Text = "TEF";
+            // 
+            // tsmTEFAdministracaoPendente
+            // 
+            this.tsmTEFAdministracaoPendente.Name = "tsmTEFAdministracaoPendente";
+            this.tsmTEFAdministracaoPendente.Text = "Transações pendentes";
+            this.tsmTEFAdministracaoPendente.Click += new System.EventHandler(this.tsmTEFAdministracaoPendente_Click);
+            // 
+            // tsmOpcoes
+            // 
+            this.tsmOpcoes.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmCliente, this.tsmObs, this.tsmCopiarOutraNegociacao, this.tsmMesclarNegociacoes, this.tsmFinalizarOrcamento, this.tsmAtendimentos, this.tsmNFSe, this.tsmTotaisCaixa, this.tsmExcluir });
+            this.tsmOpcoes.Name = "tsmOpcoes";
+            this.tsmOpcoes.Text = "Opções";
+            // 
+            // tsmObs
+            // 
+            this.tsmObs.Name = "tsmObs";
+            this.tsmObs.Text = "Observação";
+            this.tsmObs.Click += new System.EventHandler(this.tsmObs_Click);
+            // 
+            // tsmCopiarOutraNegociacao
+            // 
+            this.tsmCopiarOutraNegociacao.Name = "tsmCopiarOutraNegociacao";
+            this.tsmCopiarOutraNegociacao.Text = "Copiar outra negociação";
+            this.tsmCopiarOutraNegociacao.Click += new System.EventHandler(this.tsmCopiarOutraNegociacao_Click);
+            // 
+            // tsmMesclarNegociacoes
+            // 
+            this.tsmMesclarNegociacoes.Name = "tsmMesclarNegociacoes";
+            this.tsmMesclarNegociacoes.Text = "Mesclar negociações";
+            this.tsmMesclarNegociacoes.Click += new System.EventHandler(this.tsmMesclarNegociacoes_Click);
+            // 
+            // tsmFinalizarOrcamento
+            // 
+            this.tsmFinalizarOrcamento.Name = "tsmFinalizarOrcamento";
+            this.tsmFinalizarOrcamento.Text = "Finalizar orçamento";
+            this.tsmFinalizarOrcamento.Click += new System.EventHandler(this.tsmFinalizarOrcamento_Click);
+            // 
+            // tsmAtendimentos
+            // 
+            this.tsmAtendimentos.Name = "tsmAtendimentos";
+            this.tsmAtendimentos.Text = "Atendimentos";
+            this.tsmAtendimentos.Click += new System.EventHandler(this.tsmAtendimentos_Click);
+            // 
+            // tsmNFSe
+            // 
+            this.tsmNFSe.Name = "tsmNFSe";
+            this.tsmNFSe.Text = "NFS-e";
+            this.tsmNFSe.Click += new System.EventHandler(this.tsmNFSe_Click);
+            // 
+            // tsmTotaisCaixa
+            // 
+            this.tsmTotaisCaixa.Name = "tsmTotaisCaixa";
+            this.tsmTotaisCaixa.Text = "Totais do caixa";
+            this.tsmTotaisCaixa.Click += new System.EventHandler(this.tsmTotaisCaixa_Click);
+            // 
+            // tsmExcluir
+            // 
+            this.tsmExcluir.Name = "tsmExcluir";
+            this.tsmExcluir.Text = "Excluir";
+            this.tsmExcluir.Click += new System.EventHandler(this.tsmExcluir_Click);
+            // 
+            // tsmExportarEstoque
+            // 
+            this.tsmExportarEstoque.Name = "tsmExportarEstoque";
+            this.tsmExportarEstoque.Text = "Exportar XML estoque";
+            this.tsmExportarEstoque.Click += new System.EventHandler(this.tsmExportarEstoque_Click);
+            // 
+            // tsmExportarRZ
+            // 
+            this.tsmExportarRZ.Name = "tsmExportarRZ";
+            this.tsmExportarRZ.Text = "Exportar Redução Z";
+            this.tsmExportarRZ.Click += new System.EventHandler(this.tsmExportarRZ_Click);
+            // 
+            // tsmVendasPorCpfCnpj
+            // 
+            this.tsmVendasPorCpfCnpj.Name = "tsmVendasPorCpfCnpj";
+            this.tsmVendasPorCpfCnpj.Text = "Vendas por CPF/CNPJ";
+            this.tsmVendasPorCpfCnpj.Click += new System.EventHandler(this.tsmVendasPorCpfCnpj_Click);
+            // 
             // frmProdutoBusca
             // 
             this.frmProdutoBusca.Name = "frmProdutoBusca";
@@ -269,6 +589,13 @@ namespace JalneRo.Comercial.Negociacao
         public JalneRo.Padroes.Componentes.PDV.UserControlBuscaPDV uscBuscaProduto;
         private System.Windows.Forms.DataGridView dtgItens;
         private FenvoVex.Componentes.PanelDefault pnlRodape;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCodigo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDescricao;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colQtd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colUnidade;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrecoUnitario;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDesconto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTotal;
         private FenvoVex.Componentes.LabelDefault lblCliente;
         private FenvoVex.Componentes.LabelDefault lblOffline;
         private FenvoVex.Componentes.LabelDefault lblTotal;
@@ -292,5 +619,40 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEspelhoMFD;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmArqMFD;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEstoque;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmNegociarValor;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmDevolucao;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmValePresente;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmAcertos;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmTransmitir;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCliente;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmClienteNaoCadastrado;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmEnderecoEntrega;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmResgatarPontos;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmNotaConsumidor;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmNFeNFCe;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmDanfe;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmDanfeSimplificado;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExportarAutorizada;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCFeSAT;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmImprimirCFeSAT;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmImprimirCFeSATSimplificado;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCFeSatComplementar;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCFeMFe;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmImprimirCFeMFe;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmImprimirCFeMFeSimplificado;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmTEF;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmTEFAdministracaoPendente;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmOpcoes;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmObs;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCopiarOutraNegociacao;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmMesclarNegociacoes;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmFinalizarOrcamento;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmAtendimentos;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmNFSe;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmTotaisCaixa;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExcluir;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExportarEstoque;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmExportarRZ;
+        private FenvoVex.Componentes.ToolStripMenuItemDefault tsmVendasPorCpfCnpj;
     }
 }

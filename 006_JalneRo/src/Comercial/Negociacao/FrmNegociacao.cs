@@ -16,6 +16,15 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Padroes.Componentes.PDV;
 using JalneRo.Comercial.PedidoCondicional.Adm;
 using FenvoVex.Mensagem;
+using System.Linq;
+using DaldeVio.Financeiro.Contas;
+using DaldeVio.Financeiro.Lancamento;
+using JalneRo.Comercial.Caixa.CaixaTotal;
+using JalneRo.Comercial.Negociacao.Acerto;
+using JalneRo.Comercial.Negociacao.Devolucao;
+using JalneRo.Comercial.Negociacao.EnderecoEntrega;
+using JalneRo.Comercial.Negociacao.NotaConsumidor;
+using JalneRo.Comercial.Negociacao.ValePresente;
 
 namespace JalneRo.Comercial.Negociacao
 {
@@ -77,6 +86,7 @@ namespace JalneRo.Comercial.Negociacao
             tsmMenuFiscal.Visible = _display.ExibirMenuFiscal;
             tsmPedidosCondicionais.Visible = !ClsConfigNegociacao.GetInstancia().DesabilitarPedidoCondicional;
             tsmEntregaFutura.Visible = _display.ExibirEntregaEfetiva;
+            AtualizarMenus();
         }
 
         /// <summary>
@@ -204,6 +214,37 @@ namespace JalneRo.Comercial.Negociacao
             bdsItens.DataSource = (object)_negociacaoAtual?.ItensVendidos ?? typeof(ClsNegociacaoItemVendido);
             lblTotal.Text = (_negociacaoAtual?.ValorTotalNegociacao ?? 0m).ToString("C2");
             AtualizarClienteDisplay();
+            AtualizarMenus();
+        }
+
+        /// <summary>
+        /// Shows the options the display allows in the screen's state (its Exibir* flags).
+        /// </summary>
+        private void AtualizarMenus()
+        {
+            if (_display == null)
+                return;
+            bool aberta = _negociacaoAtual != null && _estadoAtual != EstadoNegociacaoForm.Inativo;
+            bool caixa = _display.Display == TipoNegociacaoDisplay.Caixa;
+            tsmPreVendas.Visible = caixa && _display.ExibirPreVenda;
+            tsmNegociarValor.Visible = _display.UsuarioPodeNegociar;
+            tsmAcertos.Visible = _display.PodeAcessarAcertos;
+            tsmTransmitir.Visible = _display.ExibirMenuTransmitir;
+            tsmCliente.Visible = _display.ExibirMenuCliente;
+            tsmNotaConsumidor.Visible = _display.ExibirNFConsumidor;
+            tsmNFeNFCe.Visible = _display.ExibirMenuNFeNFCe;
+            tsmNFeNFCe.Text = _display.NFeOuNFCeDisplay;
+            tsmDanfeSimplificado.Visible = _display.ExibirMenuDanfeSimplificado;
+            tsmCFeSAT.Visible = _display.ExibirMenuCFeSAT;
+            tsmCFeMFe.Visible = _display.ExibirMenuCFeMFe;
+            tsmTEF.Visible = _display.ExibirMenuTEF;
+            tsmCopiarOutraNegociacao.Visible = _display.ExibirCopiarOutraNegociacao;
+            tsmMesclarNegociacoes.Visible = _display.ExibirMesclarNegociacoes;
+            tsmFinalizarOrcamento.Visible = _display.ExibirFinalizarOrcamento;
+            tsmAtendimentos.Visible = caixa && aberta;
+            tsmNFSe.Visible = caixa && aberta;
+            tsmTotaisCaixa.Visible = _display.ExibirTotaisEmCaixa;
+            tsmExcluir.Visible = _display.ExibirExcluir;
         }
 
         public void AtualizarClienteDisplay()
@@ -251,6 +292,9 @@ namespace JalneRo.Comercial.Negociacao
                 var item = new ClsNegociacaoItemVendido(_negociacaoAtual, pProduto);
                 if (pIsCodBarrasBalanca)
                     item.Qtd = _qtdCodBarrasBalanca;
+                // a product weighed at the till takes its quantity from the checkout scale, as the attendance screen reads it
+                else if (pProduto.ProdutoPesadoCaixa && Padroes.ClsConfig.GetConfigInk().BalancaHabilitarBalancaCheckout)
+                    item.Qtd = Padroes.ClsStatica.LerPesoBalancaSerial();
                 _display.AddNewItemVendido(item);
                 AtualizaAposInsertItem();
             }
@@ -316,6 +360,161 @@ namespace JalneRo.Comercial.Negociacao
         });
         #endregion
 
+
+        #region Negociação aberta
+        /// <summary>
+        /// The negotiation the option works on: with none open, a new one is started (as a product typed on the idle screen starts it).
+        /// </summary>
+        private ClsNegociacaoFull NegociacaoParaEditar()
+        {
+            if (_estadoAtual == EstadoNegociacaoForm.Inativo)
+            {
+                _display.IniciarNegociacao();
+                EstadoNovo();
+            }
+            return _negociacaoAtual;
+        }
+
+        /// <summary>
+        /// Opens a screen of the open negotiation; its confirmation (pConfirmado, with the value the screen hands back) changes the negotiation.
+        /// </summary>
+        private void AbrirTela(FenvoVex.FrmModeloSimple pFrm, Action<object> pConfirmado)
+        {
+            using (pFrm)
+            {
+                if (pConfirmado != null)
+                    pFrm.btnConfirmarClick_User += (s, e) => pConfirmado(s);
+                pFrm.ShowDialog(this);
+            }
+            NegociacaoAlterada = true;
+            bdsItens.ResetBindings(false);
+            AtualizaTela();
+        }
+
+        /// <summary>
+        /// The sale's discount and surcharge, as the user's profile lets them be given (NegociarValor); closed without confirming, the
+        /// values it had come back.
+        /// </summary>
+        private void tsmNegociarValor_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            if (_display.ReadOnly)
+                return;
+            decimal acrescimo = negociacao.AcrescimoPercentual, desconto = negociacao.DescontoPercentual;
+            bool confirmado = false;
+            var frm = new FrmNegociacaoNegociarValor(negociacao, ClsConfigNegociacao.GetInstancia().CalcularDescontoGlobalSomenteEmItensSemDesconto);
+            AbrirTela(frm, s => confirmado = true);
+            // the items with a discount of their own, left out while the global value was given, come back to the sale
+            frm.ConsiderarSomenteProdutosSemDesconto = false;
+            if (!confirmado)
+            {
+                negociacao.AcrescimoPercentual = acrescimo;
+                negociacao.DescontoPercentual = desconto;
+            }
+            AtualizaTela();
+        });
+
+        private void tsmDevolucao_Click(object sender, EventArgs e) => Executar(() => AbrirTela(new FrmDevolucao(NegociacaoParaEditar(), _display.ReadOnly), null));
+
+        private void tsmAcertos_Click(object sender, EventArgs e) => Executar(() => AbrirTela(new FrmAcerto(NegociacaoParaEditar(), _display.ReadOnly), null));
+
+        /// <summary>The vouchers sold in this sale (the screen edits a copy of it).</summary>
+        private void tsmValePresente_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            AbrirTela(new FrmValePresente(negociacao, _display.ReadOnly), s => negociacao.ValesPresente = ((List<ClsValePresenteItem>)s).Select(it => it.Clone(negociacao)).ToList());
+        });
+
+        private void tsmObs_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            AbrirTela(new FrmNegociacaoObs(negociacao.Obs, _display.ReadOnly), s => negociacao.Obs = (string)s);
+        });
+
+        private void tsmClienteNaoCadastrado_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            var cliente = negociacao.Cliente as ClsNegociacaoClienteNaoCadastrado ?? new ClsNegociacaoClienteNaoCadastrado(negociacao, "", "", "", "");
+            AbrirTela(new FrmNegociacaoClienteNaoCadastrado(cliente, _display.ReadOnly), s => negociacao.Cliente = (ClsNegociacaoClienteNaoCadastrado)s);
+        });
+
+        private void tsmEnderecoEntrega_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            AbrirTela(new FrmNegociacaoEnderecoEntrega(negociacao), s => negociacao.EnderecoEntrega = (FenvoVex.Componentes.Controles.Endereco.ClsEnderecoListaItem)s);
+        });
+
+        /// <summary>
+        /// The customer's points redeemed: the redemption's payable to the customer is settled in this sale.
+        /// </summary>
+        private void tsmResgatarPontos_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            var cliente = negociacao.GetClienteCadastradoCompleto() ?? throw new Exception("Cliente não informado.");
+            AbrirTela(new FrmNegociacaoResgatarPontos(cliente), s =>
+            {
+                foreach (ClsLancamentoParcela parcela in ((ClsLancamentoFull)((object[])s)[1]).Parcelas)
+                    negociacao.AddNewAcerto(ClsContasPagarOuReceber.Get(parcela.GetId()));
+            });
+        });
+
+        private void tsmNotaConsumidor_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            var negociacao = NegociacaoParaEditar();
+            AbrirTela(new FrmNotaConsumidor(negociacao.NotaConsumidor ?? new ClsNotaConsumidor(negociacao), _display.ReadOnly), s => negociacao.NotaConsumidor = (ClsNotaConsumidor)s);
+        });
+
+        private void tsmCopiarOutraNegociacao_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            if (_display.CopiarOutraNegociacao())
+                EstadoNovo();
+        });
+
+        private void tsmMesclarNegociacoes_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            if (_display.MesclarNegociacao())
+                EstadoNovo();
+        });
+
+        private void tsmFinalizarOrcamento_Click(object sender, EventArgs e) => Executar(() => _display.FinalizarOrcamento());
+        private void tsmAtendimentos_Click(object sender, EventArgs e) => Executar(_display.VisualizarAtendimentos);
+        private void tsmNFSe_Click(object sender, EventArgs e) => Executar(_display.NFSe);
+        private void tsmTotaisCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmCaixaTotal().ShowDialog(this));
+
+        private void tsmExcluir_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            if (!FrmMensagem.ShowMsgSimNao("Excluir a negociação?"))
+                return;
+            _display.Deletar();
+            NegociacaoAtual = null;
+            EstadoInativo();
+        });
+        #endregion
+
+        #region Documentos fiscais
+        /// <summary>The sale's fiscal document sent again, of the kind the station issues.</summary>
+        private void tsmTransmitir_Click(object sender, EventArgs e) => Executar(() =>
+        {
+            if (Padroes.ClsConfig.HabilitarNFCe)
+                _display.TransmitirNFeNFCe();
+            else if (Padroes.ClsConfig.HabilitarCFeSAT)
+                _display.TransmitirCFeSAT();
+            else
+                _display.TransmitirCFeMFE();
+            AtualizaTela();
+        });
+
+        private void tsmDanfe_Click(object sender, EventArgs e) => Executar(_display.Danfe);
+        private void tsmDanfeSimplificado_Click(object sender, EventArgs e) => Executar(_display.DanfeSimplificado);
+        private void tsmExportarAutorizada_Click(object sender, EventArgs e) => Executar(_display.ExportarAutorizada);
+        private void tsmImprimirCFeSAT_Click(object sender, EventArgs e) => Executar(() => _display.ImprimirCFeSAT(false));
+        private void tsmImprimirCFeSATSimplificado_Click(object sender, EventArgs e) => Executar(() => _display.ImprimirCFeSAT(true));
+        private void tsmCFeSatComplementar_Click(object sender, EventArgs e) => Executar(_display.CFeSatComplementar);
+        private void tsmImprimirCFeMFe_Click(object sender, EventArgs e) => Executar(() => _display.ImprimirCFeMFe(false));
+        private void tsmImprimirCFeMFeSimplificado_Click(object sender, EventArgs e) => Executar(() => _display.ImprimirCFeMFe(true));
+        private void tsmTEFAdministracaoPendente_Click(object sender, EventArgs e) => Executar(() => JalneRo.TEF.ClsTEF.GetInstancia().Get(JalneRo.TEF.EnumTipoTef.Tef).AdministracaoPendente());
+        #endregion
+
         #region Menu fiscal
         /// <summary>
         /// Each option of the fiscal menu (PAF-ECF station) passes the profile's fiscal-menu permission first.
@@ -362,6 +561,10 @@ namespace JalneRo.Comercial.Negociacao
 
         private void tsmArqMFD_Click(object sender, EventArgs e) => MenuFiscalOpcoes(tsmArqMFD.Text, false, true, false, frm => frm.HabilitarArquivoAtoCotepeIcms = true,
             opcoes => ClsMenuFiscal.GetInstancia().ArquivoMFD(opcoes));
+
+        private void tsmExportarEstoque_Click(object sender, EventArgs e) => MenuFiscal(() => new FrmEnvioFiscoExportarEstoque().ShowDialog(this));
+        private void tsmExportarRZ_Click(object sender, EventArgs e) => MenuFiscal(() => new FrmEnvioFiscoExportarRZ().ShowDialog(this));
+        private void tsmVendasPorCpfCnpj_Click(object sender, EventArgs e) => MenuFiscal(() => new FrmMenuFiscalVendasPorCpfCnpj().ShowDialog(this));
 
         /// <summary>Stock file of every good (total) or of the goods chosen (partial).</summary>
         private void tsmEstoque_Click(object sender, EventArgs e) => MenuFiscal(() =>

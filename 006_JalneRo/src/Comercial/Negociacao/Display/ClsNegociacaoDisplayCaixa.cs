@@ -1256,9 +1256,9 @@ namespace JalneRo.Comercial.Negociacao.Display
         {
             if (this._caixa != null)
             {
-                // Fiscal documents are cancelled only for sales past data entry, or in the change
-                // state.
-                if (this.GetFrmNegociacao().EstadoAtual != EstadoNegociacaoForm.Novo
+                // Fiscal documents are cancelled for sales past data entry, in the change state, or
+                // when the sale's first item opened the coupon.
+                if (_cupomAberto || this.GetFrmNegociacao().EstadoAtual != EstadoNegociacaoForm.Novo
                     && this.GetFrmNegociacao().EstadoAtual != EstadoNegociacaoForm.PreVenda
                         && this.GetFrmNegociacao().EstadoAtual != EstadoNegociacaoForm.Atendimento
                         && this.GetFrmNegociacao().EstadoAtual != EstadoNegociacaoForm.AlterarPreVenda

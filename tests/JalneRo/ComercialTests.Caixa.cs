@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using JalneRo.Administrativo.Usuario;
+using JalneRo.Administrativo.Usuario.Perfil;
+using JalneRo.Comercial.Caixa;
+using JalneRo.Comercial.Negociacao;
+using JalneRo.Exceptions;
+using JalneRo.Padroes;
+using Xunit;
+
+namespace Tests.JalneRo
+{
+	public partial class ComercialTests
+	{
+		/// <summary>
+		/// The till's discount (F6, FrmNegociacaoNegociarValor sets the sale's global discount): a user of the standard profile gives one
+		/// within the products' maximum discount; one above it is refused when no supervisor authorises it (FrmDeny cancelled), and the sale
+		/// is saved at the till with the discount given.
+		/// </summary>
+		[Fact]
+		public void Caixa_DescontoNoLimiteDoUsuario_AcimaDeleRecusado()
+		{
+			CaixaAberto();
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(100m, 10m), 1);
+			var administrador = ClsConfig.Usuario;
+			string login = "t2p" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Padrao, Nome = "T2 Padrao " + login, Login = login, Senha = "t2", ConfirmarSenha = "t2", LoginHabilitado = true }.Save();
+			Logar(ClsUsuarioFull.Get(login, "t2", false));
+			string negado = null;
+			Action<ClsDeny> recusar = deny => { negado = deny.Mensagem; throw new ExcAcessoNegado(); };
+			ClsDeny._onAtualizarComportamento += recusar;
+			try
+			{
+				venda.DescontoReais = 5m;
+				Assert.Null(negado);
+				venda.DescontoReais = 20m;
+			}
+			finally
+			{
+				ClsDeny._onAtualizarComportamento -= recusar;
+				Logar(administrador);
+			}
+			Assert.Equal("Usuário não tem permissão para aplicar este desconto", negado);
+			Assert.Equal(5m, venda.DescontoReais);
+
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			Assert.Equal(95m, ClsCaixaFull.Get(null, null, venda.GetId()).Parcelas.Single().Valor);
+		}
+
+		/// <summary>Another user logged in, as the constructor logs its own (the finance's connection follows the user's).</summary>
+		private static void Logar(ClsUsuarioFull pUsuario)
+		{
+			global::JalneRo.Financeiro.ClsFinanceiro.Destruct();
+			ClsConfig.Usuario = pUsuario;
+			global::JalneRo.Financeiro.ClsFinanceiro.GetInstancia();
+		}
+
+		/// <summary>
+		/// A return at the till (F7, FrmDevolucao in a new sale, "Devolver de outra venda"): an item of a finished sale comes back into
+		/// the new sale, whose total is lowered by its value, and a second return of that sale finds nothing left to return.
+		/// </summary>
+		[Fact]
+		public void Caixa_DevolucaoDeOutraVenda_CreditaOValorNaNovaVenda()
+		{
+			CaixaAberto();
+			var vendida = VenderEmDinheiro(30m, 1);
+			var troca = Negociacao(TipoCaixa.AutoServico, Produto(50m), 1);
+
+			// as FrmDevolucao's "Devolver de outra venda" takes the sale picked in its search, with the parcels it left open
+			var devolvida = ClsNegociacaoFull.GetById(vendida.GetId());
+			troca.DevolverItensDaNegociacao(devolvida);
+			Assert.Empty(ClsCaixa.GetByNegociacao(devolvida.GetId()).GetLancamentoFinanceiro().Parcelas.FindAll(parcela => !parcela.Liquidada));
+			Assert.Equal(30m, Assert.Single(troca.ItensDevolvidos).ValorTotal);
+			var caixa = new ClsCaixaFull(troca);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			var lido = ClsCaixaFull.Get(null, null, troca.GetId());
+			Assert.Equal(30m, lido.GetNegociacao().ValorTotalDevolucao);
+			Assert.Equal(20m, lido.Parcelas.Single().Valor);
+			var outra = Negociacao(TipoCaixa.AutoServico, Produto(10m), 1);
+			Assert.Throws<Exception>(() => outra.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId())));
+		}
+	}
+}
