@@ -382,11 +382,31 @@ namespace JalneRo.Comercial.Negociacao
         {
             using (pFrm)
             {
-                if (pConfirmado != null)
-                    pFrm.btnConfirmarClick_User += (s, e) => pConfirmado(s);
+                pFrm.btnConfirmarClick_User += (s, e) => pConfirmado(s);
                 pFrm.ShowDialog(this);
             }
-            NegociacaoAlterada = true;
+            AtualizaAposTela();
+        }
+
+        /// <summary>
+        /// A screen that hides itself on closing, to be shown again (returns, settlements, the till's totals): under Mono a hidden dialog
+        /// does not end ShowDialog, so it is shown modeless and the sale is refreshed when it hides.
+        /// </summary>
+        private void AbrirTelaOculta(Form pFrm)
+        {
+            pFrm.VisibleChanged += (s, e) =>
+            {
+                if (pFrm.Visible)
+                    return;
+                AtualizaAposTela();
+                BeginInvoke(new Action(pFrm.Dispose));
+            };
+            pFrm.Show(this);
+        }
+
+        private void AtualizaAposTela()
+        {
+            NegociacaoAlterada = _negociacaoAtual != null;
             bdsItens.ResetBindings(false);
             AtualizaTela();
         }
@@ -414,9 +434,9 @@ namespace JalneRo.Comercial.Negociacao
             AtualizaTela();
         });
 
-        private void tsmDevolucao_Click(object sender, EventArgs e) => Executar(() => AbrirTela(new FrmDevolucao(NegociacaoParaEditar(), _display.ReadOnly), null));
+        private void tsmDevolucao_Click(object sender, EventArgs e) => Executar(() => AbrirTelaOculta(new FrmDevolucao(NegociacaoParaEditar(), _display.ReadOnly)));
 
-        private void tsmAcertos_Click(object sender, EventArgs e) => Executar(() => AbrirTela(new FrmAcerto(NegociacaoParaEditar(), _display.ReadOnly), null));
+        private void tsmAcertos_Click(object sender, EventArgs e) => Executar(() => AbrirTelaOculta(new FrmAcerto(NegociacaoParaEditar(), _display.ReadOnly)));
 
         /// <summary>The vouchers sold in this sale (the screen edits a copy of it).</summary>
         private void tsmValePresente_Click(object sender, EventArgs e) => Executar(() =>
@@ -479,7 +499,7 @@ namespace JalneRo.Comercial.Negociacao
         private void tsmFinalizarOrcamento_Click(object sender, EventArgs e) => Executar(() => _display.FinalizarOrcamento());
         private void tsmAtendimentos_Click(object sender, EventArgs e) => Executar(_display.VisualizarAtendimentos);
         private void tsmNFSe_Click(object sender, EventArgs e) => Executar(_display.NFSe);
-        private void tsmTotaisCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmCaixaTotal().ShowDialog(this));
+        private void tsmTotaisCaixa_Click(object sender, EventArgs e) => Executar(() => AbrirTelaOculta(new FrmCaixaTotal()));
 
         private void tsmExcluir_Click(object sender, EventArgs e) => Executar(() =>
         {
