@@ -20,11 +20,11 @@ namespace JalneRo.Comercial.Negociacao
             this.components = new System.ComponentModel.Container();
             this.bdsBusca = new FenvoVex.Componentes.BindingSourceDefault(this.components);
             this.dtgBusca = new FenvoVex.Componentes.DataGridViewBusca();
-            this.colCodigo = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colData = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colTipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colCliente = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colValor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCodigo = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colData = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colTipo = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colCliente = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
+            this.colValor = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
             this.lblCodigo = new FenvoVex.Componentes.LabelDefault();
             this.txtCodigo = new FenvoVex.Componentes.TextBoxDefault();
             this.uscPeriodo = new FenvoVex.Componentes.UserControlPeriodo();
@@ -51,7 +51,11 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // dtgBusca
             // 
+            this.dtgBusca.AllowUserToAddRows = false;
+            this.dtgBusca.AllowUserToDeleteRows = false;
             this.dtgBusca.AutoGenerateColumns = false;
+            this.dtgBusca.MultiSelect = false;
+            this.dtgBusca.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgBusca.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colCodigo, this.colData, this.colTipo, this.colCliente, this.colValor });
             this.dtgBusca.DataSource = this.bdsBusca;
             this.dtgBusca.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -131,11 +135,11 @@ namespace JalneRo.Comercial.Negociacao
 
         private FenvoVex.Componentes.BindingSourceDefault bdsBusca;
         private FenvoVex.Componentes.DataGridViewBusca dtgBusca;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colCodigo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colData;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colTipo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colCliente;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colValor;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colCodigo;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colData;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colTipo;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colCliente;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colValor;
         private FenvoVex.Componentes.LabelDefault lblCodigo;
         private FenvoVex.Componentes.TextBoxDefault txtCodigo;
         private FenvoVex.Componentes.UserControlPeriodo uscPeriodo;
