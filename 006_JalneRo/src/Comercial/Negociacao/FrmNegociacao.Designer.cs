@@ -35,6 +35,7 @@ namespace JalneRo.Comercial.Negociacao
             this.lblOffline = new FenvoVex.Componentes.LabelDefault();
             this.lblTotal = new FenvoVex.Componentes.LabelDefault();
             this.mnsNegociacao = new FenvoVex.Componentes.MenuStripDefault();
+            this.mnsNegociacaoOpcoes = new FenvoVex.Componentes.MenuStripDefault();
             this.frmProdutoBusca = new JalneRo.Cadastros.Produto.FrmProdutoBusca();
             this.tsmFinalizar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
             this.tsmCancelar = new FenvoVex.Componentes.ToolStripMenuItemDefault();
@@ -225,9 +226,13 @@ namespace JalneRo.Comercial.Negociacao
             // 
             // mnsNegociacao
             // 
-            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmEntregaFutura, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa, this.tsmNegociarValor, this.tsmDevolucao, this.tsmValePresente, this.tsmAcertos, this.tsmTransmitir, this.tsmOpcoes, this.tsmNFeNFCe, this.tsmCFeSAT, this.tsmCFeMFe, this.tsmTEF, this.tsmMenuFiscal });
-            this.mnsNegociacao.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
+            this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmEntregaFutura, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa });
             this.mnsNegociacao.Name = "mnsNegociacao";
+            // 
+            // mnsNegociacaoOpcoes
+            // 
+            this.mnsNegociacaoOpcoes.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmNegociarValor, this.tsmDevolucao, this.tsmValePresente, this.tsmAcertos, this.tsmTransmitir, this.tsmOpcoes, this.tsmNFeNFCe, this.tsmCFeSAT, this.tsmCFeMFe, this.tsmTEF, this.tsmMenuFiscal });
+            this.mnsNegociacaoOpcoes.Name = "mnsNegociacaoOpcoes";
             // 
             // tsmFinalizar
             // 
@@ -567,6 +572,7 @@ namespace JalneRo.Comercial.Negociacao
             this.Controls.Add(this.dtgItens);
             this.Controls.Add(this.pnlRodape);
             this.Controls.Add(this.pnlProduto);
+            this.Controls.Add(this.mnsNegociacaoOpcoes);
             this.Controls.Add(this.mnsNegociacao);
             this.MainMenuStrip = this.mnsNegociacao;
             this.KeyPreview = true;
@@ -600,6 +606,7 @@ namespace JalneRo.Comercial.Negociacao
         private FenvoVex.Componentes.LabelDefault lblOffline;
         private FenvoVex.Componentes.LabelDefault lblTotal;
         private FenvoVex.Componentes.MenuStripDefault mnsNegociacao;
+        private FenvoVex.Componentes.MenuStripDefault mnsNegociacaoOpcoes;
         private JalneRo.Cadastros.Produto.FrmProdutoBusca frmProdutoBusca;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmFinalizar;
         private FenvoVex.Componentes.ToolStripMenuItemDefault tsmCancelar;
