@@ -686,6 +686,10 @@ namespace FenvoVex {
 			// Set before the controls' load hooks run, so they see the form as open.
 			_estaAberto_User = true;
 
+			// Mono keeps the active dialog above a window opened from it without owner, where it takes no input: the dialog owns it.
+			if(!Modal && Owner == null && MdiParent == null && ActiveForm?.Modal == true)
+				Owner = ActiveForm;
+
 			if(Controls != null) {
 				foreach(Control item in Controls) {
 					ExecutaLoadNosControles(item);
