@@ -589,8 +589,6 @@ namespace JalneRo.Comercial.Caixa
             }
             dadosLidos.Close();
 
-            // closed so the shared connection takes the next command (Npgsql 4 refuses one while a reader is open)
-            dadosLidos.Close();
             if (connLoja != null)
                 connLoja.Close();
 
