@@ -11,7 +11,7 @@ using GarriLor.NotaFiscal;
 using GarriLor.WebService.Config;
 using GarriLor.WebService.NfeAutorizacao;
 using GarriLor.WebService.NfeConsulta;
-using GarriLor.WebService.CadConsultaCadastro;
+using GarriLor.NFe.XML.CadConsultaCadastro.retConsCad;
 using GarriLor.WebService.NfeDistribuicaoDFe;
 using System.Xml;
 using GarriLor.WebService.RecepcaoEvento;
@@ -99,31 +99,31 @@ namespace Tests.GarriLor
             }
         }
     
-        private static XmlNode ConsultarCadastro(ICidade pCidade, string pCnpj)
-        {
-            var doc = new XmlDocument();
-            doc.LoadXml("<ConsCad xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"2.00\"><infCons><xServ>CONS-CAD</xServ><UF>" + pCidade.SiglaEstado
-                        + "</UF><CNPJ>" + pCnpj + "</CNPJ></infCons></ConsCad>");
-            XmlNode ret = ClsWebServiceCadConsultaCadastro.Get(pCidade, "4.00", 30, Config(), EnumModeloNF.NFe).CadConsultaCadastro(doc);
-            var ns = new XmlNamespaceManager(new NameTable());
-            ns.AddNamespace("n", "http://www.portalfiscal.inf.br/nfe");
-            return ret.SelectSingleNode("//n:infCons", ns);
-        }
-
+        /// <summary>The taxpayer lookup (Consulta CNPJ): the situation the program's model reads, from the state's address in the database.</summary>
         [Fact]
-        public void ConsultaCadastroRespondeOsContribuintesEOEmitenteAutorizado()
+        public void ConsultaCadastroLeASituacaoDoContribuinte()
         {
             using (new ServidorLocal("Sefaz", PORTA))
             {
                 NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
                 ICidade cidade = nfe.GetDadosEmpresa().Cidade;
-                // a taxpayer the state's data marks not enabled comes back so
-                Assert.Equal("0", ConsultarCadastro(cidade, "33444555000181")["infCad"]["cSit"].InnerText);
-
                 Transmitir(cidade, nfe.MontarXmlATransmitir());
-                XmlNode emitente = ConsultarCadastro(cidade, "12345678000195");
-                Assert.Equal("111", emitente["cStat"].InnerText);
-                Assert.Equal("EMPRESA TESTE LTDA", emitente["infCad"]["xNome"].InnerText);
+
+                Tests.JalneRo.ClsJalneRoBanco.Apontar(_banco);
+                _banco.Consultar("UPDATE fisc_config_web_service_endereco SET url = regexp_replace(url, '^https?://[^/]+', @servidor) WHERE servico = @servico",
+                    ("@servidor", $"https://localhost:{PORTA}"), ("@servico", EnumServicoWebService.NfeConsultaCadastro.ToString()));
+                Falsos.Banco(global::JalneRo.Padroes.ClsBDPostgreSQL.GetInstancia());
+                try
+                {
+                    var consulta = new global::LinkConsultaCadastro.ClsConsultaCadastro();
+                    // a taxpayer the state's data marks not enabled comes back so
+                    Assert.Equal(TRetConsCadInfConsInfCadCSit.Item0, consulta.BuscarInformacoesWebService("33.444.555/0001-81", "", "", cidade).CSit);
+                    var emitente = consulta.BuscarInformacoesWebService("12.345.678/0001-95", "", "", cidade);
+                    Assert.Equal("111", emitente.CStat);
+                    Assert.Equal("EMPRESA TESTE LTDA", emitente.XNome);
+                    Assert.Equal(TRetConsCadInfConsInfCadCSit.Item1, emitente.CSit);
+                }
+                finally { Falsos.Banco(null); }
             }
         }
     
