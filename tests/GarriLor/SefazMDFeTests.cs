@@ -1,80 +1,86 @@
 using System;
-using System.Xml;
+using System.Collections.Generic;
+using System.IO;
+using GarriLor;
+using GarriLor.Cadastros.Condutor;
+using GarriLor.Cadastros.Veiculo;
+using GarriLor.DadosEmpresa;
 using GarriLor.MDFe;
-using GarriLor.MDFe.StatusService;
+using GarriLor.MDFe.LocalCarregamento;
+using GarriLor.MDFe.LocalDescarregamento;
+using GarriLor.MDFe.LocalDescarregamento.DocumentoFiscalReferenciado;
+using GarriLor.MDFe.VeiculoTracao;
 using GarriLor.NFe;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.Cryptography.Xml;
-using global::GarriLor;
-using GarriLor.WebService.MdfeRecepcaoEvento;
-using GarriLor.WebService.MdfeRecepcaoSinc;
+using GarriLor.Padroes;
+using GarriLor.Parametrizacoes;
 using Tests.Stubs;
 using Xunit;
 
 namespace Tests.GarriLor
 {
     /// <summary>
-    /// The MDF-e clients against the SEFAZ replacement at the hard-coded SVRS homologation host (mapped to this machine by
-    /// .ci/stubs-setup): service status, synchronous reception of a signed manifest, closing event, refused a second time.
+    /// A manifest saved, sent and closed by the program's own MDF-e (ClsMDFeFull, as FrmMDFe and FrmMDFeTransmitir do it) against the
+    /// SEFAZ replacement at the hard-coded SVRS host (mapped to this machine by .ci/stubs-setup).
     /// </summary>
     [Collection("BancoDados")]
     public class SefazMDFeTests
     {
-        private const string CHAVE = "43240512345678000195580010000000071000000427";
-        private const string NS = "http://www.portalfiscal.inf.br/mdfe";
+        private readonly Tests.Schema.ClsBancoDadosFixture _banco;
 
-        private static XmlNode No(string pXml, string pNome)
-        {
-            var doc = new XmlDocument();
-            doc.LoadXml(pXml);
-            var ns = new XmlNamespaceManager(doc.NameTable);
-            ns.AddNamespace("m", NS);
-            return doc.SelectSingleNode("//m:" + pNome, ns);
-        }
+        public SefazMDFeTests(Tests.Schema.ClsBancoDadosFixture banco) { _banco = banco; }
 
-        /// <summary>Enveloped signature of the element with the given Id, as the program signs the MDF-e and its events.</summary>
-        private static string Assinar(string pXml, string pId, X509Certificate2 pCertificado)
-        {
-            var doc = new XmlDocument();
-            doc.LoadXml(pXml);
-            var assinatura = new SignedXml(doc) { SigningKey = pCertificado.PrivateKey };
-            var referencia = new Reference("#" + pId);
-            referencia.AddTransform(new XmlDsigEnvelopedSignatureTransform());
-            referencia.AddTransform(new XmlDsigC14NTransform());
-            assinatura.AddReference(referencia);
-            assinatura.KeyInfo = new KeyInfo();
-            assinatura.KeyInfo.AddClause(new KeyInfoX509Data(pCertificado));
-            assinatura.ComputeSignature();
-            doc.DocumentElement.AppendChild(doc.ImportNode(assinatura.GetXml(), true));
-            return doc.OuterXml;
-        }
+        /// <summary>The manifest's situation as the MDF-e search lists it.</summary>
+        private static EnumSituacaoMDFe Situacao(ClsMDFe pMDFe) => ClsMDFe.Get(null, pMDFe.NumeroMDFe, pMDFe.Serie).Find(m => m.GetId() == pMDFe.GetId()).Situacao;
 
         [Fact]
-        public void RecebeEncerraEConsultaMDFe()
+        public void TransmitidaEEncerradaFicamGravadas()
         {
             using (new ServidorLocal("Sefaz", new Uri("https://127.0.0.22:443")))
             {
-                NFeXmlTests.NovaNFe();
-                var framework = ClsNFeFramework.GetInstancia();
-                var cidade = framework.GetDadosEmpresa().Cidade;
-                var certificado = framework.GetParametrizacoesNFe().CertificadoDigital;
-                ClsMDFeStatusService.VerificarStatus();
+                NFeXmlTests.NFe nfe = NFeXmlTests.NovaNFe();
+                IDadosEmpresa empresa = nfe.GetDadosEmpresa();
+                var parametrizacoes = ClsNFeFramework.GetInstancia().GetParametrizacoesNFe();
+                Tests.JalneRo.ClsJalneRoBanco.Apontar(_banco);
+                long idEmpresa = Convert.ToInt64(_banco.Consultar("SELECT min(id_dados_empresa) FROM dados_empresa"));
+                Falsos.Framework(Falsos.Interface<IParametrizacoes>(new Dictionary<string, object>
+                {
+                    { "Ambiente", EnumAmbiente.HOMOLOGACAO }, { "IsContingenciaNFe", false }, { "CertificadoDigital", parametrizacoes.CertificadoDigital },
+                    { "LocalArquivosXsdMdfe", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Arquivos", "MDFe", "Schemas") }
+                }), Falsos.Interface<IDadosEmpresa>(new Dictionary<string, object>
+                {
+                    { "GetId", idEmpresa }, { "RazaoSocial", empresa.RazaoSocial }, { "NomeFantasia", "EMPRESA TESTE" }, { "CNPJ", empresa.CNPJ },
+                    { "InscEstadual", empresa.InscEstadual }, { "Logradouro", empresa.Logradouro }, { "Numero", empresa.Numero }, { "Bairro", empresa.Bairro },
+                    { "Complemento", null }, { "CEP", "90020000" }, { "Fone", "5130000000" }, { "Email", null }, { "Cidade", empresa.Cidade }, { "GetCidade", empresa.Cidade }
+                }));
+                Falsos.Banco(global::JalneRo.Padroes.ClsBDPostgreSQL.GetInstancia());
+                try
+                {
+                    var veiculo = new ClsVeiculo(0, "", ClsUF.Get(43, "")[0], EnumTipoCarroceria.Fechada, EnumTipoRodado.Truck, "ABC1D23", "",
+                        8000, 14000, 40, false, false, null);
+                    veiculo.Save();
+                    var condutor = new ClsCondutor(0, "123.456.789-09", "Motorista Teste", "", false);
+                    condutor.Save();
 
-                string mdfe = Assinar($"<MDFe xmlns=\"{NS}\"><infMDFe versao=\"3.00\" Id=\"MDFe{CHAVE}\"><ide><cUF>43</cUF><tpAmb>2</tpAmb>"
-                    + "<tpEmit>2</tpEmit><mod>58</mod><serie>1</serie><nMDF>7</nMDF><cMDF>00000042</cMDF><cDV>7</cDV><modal>1</modal></ide>"
-                    + "<emit><CNPJ>12345678000195</CNPJ><xNome>EMPRESA TESTE LTDA</xNome></emit></infMDFe></MDFe>", "MDFe" + CHAVE, certificado);
-                string ret = new ClsWebServiceMdfeRecepcaoSinc(cidade, EnumAmbiente.HOMOLOGACAO, 30, false).Recepcao(mdfe);
-                Assert.Equal("100", No(ret, "retMDFe/m:cStat").InnerText);
-                XmlNode prot = No(ret, "infProt");
-                Assert.Equal("100", prot["cStat"].InnerText);
+                    var mdfe = new ClsMDFeFull { Serie = 1, UfCarregamento = "RS", UfDescarregamento = "RS", ValorTotalCarga = 1021m, QtdCarga = 50m };
+                    mdfe.VeiculoTracao = new ClsMDFeVeiculoTracao(0, veiculo, new List<ClsMDFeVeiculoTracaoCondutor>(), "", EnumInfContratante.Emitente, mdfe);
+                    mdfe.VeiculoTracao.Condutores.Add(new ClsMDFeVeiculoTracaoCondutor(0, condutor, mdfe.VeiculoTracao));
+                    mdfe.LocaisCarregamento.Add(new ClsMDFeLocalCarregamento(0, empresa.Cidade, mdfe));
+                    var descarga = new ClsMDFeLocalDescarregamento(0, empresa.Cidade, new List<ClsMDFeDocumentoFiscalReferenciado>(), mdfe);
+                    descarga.DocumentosReferenciados.Add(new ClsMDFeDocumentoFiscalReferenciado(0, EnumTipoDocumentoFiscalReferenciadoMDFe.NFe, nfe.ChaveAcesso, descarga));
+                    mdfe.LocaisDescarregamento.Add(descarga);
+                    mdfe.Save();
 
-                string encerramento = Assinar($"<eventoMDFe xmlns=\"{NS}\" versao=\"3.00\"><infEvento Id=\"ID110112{CHAVE}01\"><cOrgao>43</cOrgao>"
-                    + $"<tpAmb>2</tpAmb><CNPJ>12345678000195</CNPJ><chMDFe>{CHAVE}</chMDFe><dhEvento>{DateTime.Now:yyyy-MM-ddTHH:mm:sszzz}</dhEvento><tpEvento>110112</tpEvento>"
-                    + $"<nSeqEvento>1</nSeqEvento><detEvento versaoEvento=\"3.00\"><evEncMDFe><descEvento>Encerramento</descEvento><nProt>{prot["nProt"].InnerText}</nProt>"
-                    + $"<dtEnc>{DateTime.Today:yyyy-MM-dd}</dtEnc><cUF>43</cUF><cMun>4314902</cMun></evEncMDFe></detEvento></infEvento></eventoMDFe>", "ID110112" + CHAVE + "01", certificado);
-                var evento = new ClsWebServiceMdfeRecepcaoEvento(cidade, EnumAmbiente.HOMOLOGACAO, 30, false);
-                Assert.Equal("135", No(evento.RecepcaoEvento(encerramento), "cStat").InnerText);
+                    using (var conexao = ClsNFeFramework.GetInstancia().GetBD().GetNewConnection(false))
+                    {
+                        conexao.Open();
+                        mdfe.Transmitir(conexao);
+                        Assert.Equal(EnumSituacaoMDFe.Autorizada, Situacao(mdfe));
 
+                        mdfe.Encerrar(conexao);
+                        Assert.Equal(EnumSituacaoMDFe.Encerrada, Situacao(mdfe));
+                    }
+                }
+                finally { Falsos.Banco(null); }
             }
         }
     }
