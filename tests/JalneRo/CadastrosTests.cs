@@ -7,6 +7,7 @@ using System.Reflection;
 using FenvoVex.Componentes.Fone;
 using JalneRo.Administrativo.Parametrizacoes.ConfigProduto;
 using JalneRo.Administrativo.Usuario;
+using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.DescontoCondicional;
@@ -104,6 +105,18 @@ namespace Tests.JalneRo
 			var lida = global::JalneRo.Cadastros.Produto.DescricaoVariacao.ClsDescricaoFull.Get(descricao.GetProdutos()[0].Produto);
 			Assert.Equal(new[] { "Tamanho:P,M", "Cor:Azul" }, lida.Variacoes.Select(v => v.Descricao + ":" + string.Join(",", v.Itens.Select(i => i.Descricao))));
 			Assert.Equal(new[] { "Camiseta " + _u + " M Azul", "Camiseta " + _u + " P Azul" }, lida.GetProdutos().Select(p => p.Produto.Descricao).OrderBy(d => d));
+			// the variations screen opens on it, its product fields bound through the products' list (Produto.Descricao)
+			ClsUsuarioFull usuario = ClsConfig.Usuario;
+			ClsConfig.Usuario = new ClsUsuarioFull { Perfil = EnumPerfilUsuario.Administrador };
+			try
+			{
+				using (var tela = new global::JalneRo.Cadastros.Produto.DescricaoVariacao.FrmDescricaoVariacao(lida, true))
+				{
+					tela.Show();
+					Assert.StartsWith("Camiseta " + _u, tela.Controls.Find("txtDescricaoProduto", true).Single().Text);
+				}
+			}
+			finally { ClsConfig.Usuario = usuario; }
 		}
 
 		/// <summary>A new group saved with the subgroup its screen's add dialog made (against a copy of the group, with no id yet) keeps it
