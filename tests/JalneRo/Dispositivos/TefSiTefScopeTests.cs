@@ -80,14 +80,19 @@ namespace Tests.JalneRo.Dispositivos
 		private void NaEstacao(Action pAcao)
 		{
 			var config = ClsConfig.GetConfigInk();
-			var cultura = Thread.CurrentThread.CurrentCulture;
 			string local = config.BDDatabaseLocal;
-			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
 			config.BDDatabaseLocal = _banco.Database; // the offline database has the same tef_* tables
-			try { pAcao(); }
+			// no user logged in: the card screens' module check is the till's login's (it starts the data cache, whose licence window waits)
+			var usuario = ClsConfig.Usuario;
+			ClsConfig.Usuario = null;
+			try
+			{
+				using (new CulturaPtBR())
+					pAcao();
+			}
 			finally
 			{
-				Thread.CurrentThread.CurrentCulture = cultura;
+				ClsConfig.Usuario = usuario;
 				config.BDDatabaseLocal = local;
 			}
 		}
