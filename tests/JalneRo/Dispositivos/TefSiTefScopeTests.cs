@@ -82,9 +82,11 @@ namespace Tests.JalneRo.Dispositivos
 			var config = ClsConfig.GetConfigInk();
 			string local = config.BDDatabaseLocal;
 			config.BDDatabaseLocal = _banco.Database; // the offline database has the same tef_* tables
-			// no user logged in: the card screens' module check is the till's login's (it starts the data cache, whose licence window waits)
-			var usuario = ClsConfig.Usuario;
-			ClsConfig.Usuario = null;
+			// no user logged in: the card screens' module check is the till's login's (it starts the data cache, whose licence window waits);
+			// set without the login's reconnection, which would meet the data cache's threads on the shared connection
+			var usuario = typeof(ClsConfig).GetField("_usuario", BindingFlags.NonPublic | BindingFlags.Static);
+			object logado = usuario.GetValue(null);
+			usuario.SetValue(null, null);
 			try
 			{
 				using (new CulturaPtBR())
@@ -92,7 +94,7 @@ namespace Tests.JalneRo.Dispositivos
 			}
 			finally
 			{
-				ClsConfig.Usuario = usuario;
+				usuario.SetValue(null, logado);
 				config.BDDatabaseLocal = local;
 			}
 		}
