@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using DaldeVio.Financeiro.Contas;
+using DaldeVio.Financeiro.PlanoDeContas;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
+using JalneRo.Comercial.Negociacao.ValePresente;
 using JalneRo.Exceptions;
+using JalneRo.Financeiro.Adm;
 using JalneRo.Padroes;
 using Xunit;
 
@@ -82,6 +87,44 @@ namespace Tests.JalneRo
 			Assert.Equal(20m, lido.Parcelas.Single().Valor);
 			var outra = Negociacao(TipoCaixa.AutoServico, Produto(10m), 1);
 			Assert.Throws<Exception>(() => outra.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId())));
+		}
+
+		/// <summary>
+		/// A gift voucher sold at the till (F8, FrmValePresente) and used in a later sale (its "Usar vale presente": FrmAcerto takes the
+		/// voucher's parcel by its code): the voucher is paid out in the later sale, whose cash is lowered by its value, and its parcel is
+		/// settled, so its code finds nothing afterwards.
+		/// </summary>
+		[Fact]
+		public void Caixa_ValePresenteVendidoEUsadoEmOutraVenda()
+		{
+			CaixaAberto();
+			var produto = Produto(50m);
+			// the voucher's automatic accounts of the kinds Contas automáticas asks (ClsFinanceiroAdm): its sale a revenue, its issue an expense, the voucher a floating liability
+			string[] colunas = { "pc_item_venda_vale_presente", "pc_item_emissao_vale_presente", "pc_item_vale_presente" };
+			if (ClsFinanceiroAdm.GetInstancia().GetValePresente() == null)
+				for (int i = 0; i < colunas.Length; i++)
+				{
+					new ClsPlanoDeContasItem("8.2.9" + i, "8.2", "Vale presente T2 " + i, i < 2, new List<ClsPlanoDeContasItem>(), i == 0, i == 2).Save();
+					_banco.Consultar("UPDATE dados_empresa SET " + colunas[i] + " = @c", ("c", "8.2.9" + i));
+				}
+			ClsFinanceiroAdm.GetInstancia().Atualizar();
+
+			var presente = new ClsNegociacaoFull(TipoCaixa.AutoServico);
+			presente.SetUsuario((ClsUsuario)ClsConfig.Usuario);
+			presente.ValesPresente = new List<ClsValePresenteItem> { new ClsValePresenteItem(presente, 0, "T2", 40m, null) };
+			var caixa = new ClsCaixaFull(presente);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			long parcela = presente.ValesPresente.Single().ParcelaLancamento.GetId();
+
+			var compra = Negociacao(TipoCaixa.AutoServico, produto, 1);
+			compra.AddNewAcerto(ClsContasPagarOuReceber.Get(parcela));
+			caixa = new ClsCaixaFull(compra);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			Assert.Equal(10m, ClsCaixaFull.Get(null, null, compra.GetId()).Parcelas.Single().Valor);
+			Assert.Null(ClsContasPagarOuReceber.Get(parcela));
 		}
 	}
 }

@@ -2211,7 +2211,7 @@ CREATE TABLE caixa (
 	valor_entrada numeric,
 	valor_recebido numeric,
 	vencimento_troco timestamp,
-	venda boolean DEFAULT false,
+	venda boolean DEFAULT true,
 	hash text
 );
 
@@ -5179,7 +5179,8 @@ CREATE TRIGGER boleto_retorno_item_finalizado BEFORE INSERT OR UPDATE OF codigo_
 -- A positive entry (pc_lancamento.orientacao) takes value from its sources to its parcels, a negative one the other way, and
 -- the sign says whether that raises the account: a destination of a positive entry rises when it is an asset (BP, credito_ou_debito)
 -- or an expense (DRE, not credito_ou_debito), a source when it is a liability or a revenue. A parcel named by a source is settled;
--- so is a parcel on a non-floating balance-sheet account (cash, bank: the money is there when posted, as the Navi import writes it).
+-- so is a parcel on a non-floating balance-sheet account (cash, bank: the money is there when posted, as the Navi import writes it),
+-- and a parcel named as owner by another, which pays it (a payable at the till, a cheque withdrawn) and is settled itself as the Navi import writes it.
 CREATE OR REPLACE FUNCTION fnc_pc_positiva_parcela() RETURNS trigger AS $$
 BEGIN
 	IF NEW.destino_positiva IS NULL THEN
@@ -5188,6 +5189,10 @@ BEGIN
 	END IF;
 	IF NOT COALESCE(NEW.flutuante_destino, false) THEN
 		NEW.liquidada := COALESCE(NEW.liquidada, false) OR EXISTS (SELECT 1 FROM pc_itens i WHERE i.pc_codigo = NEW.pc_codigo_destino AND NOT COALESCE(i.dre_ou_bp, false));
+	END IF;
+	IF NEW.id_pc_lancamento_parcela_owner IS NOT NULL THEN
+		NEW.liquidada := true;
+		UPDATE pc_lancamento_parcela SET liquidada = true WHERE id_pc_lancamento_parcela = NEW.id_pc_lancamento_parcela_owner;
 	END IF;
 	RETURN NEW;
 END;

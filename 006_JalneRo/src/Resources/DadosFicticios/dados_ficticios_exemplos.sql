@@ -56,16 +56,17 @@ UPDATE config_os SET id_os_situacao_padrao = (SELECT id_os_situacao FROM os_situ
 	id_os_tipo_atendimento_padrao = (SELECT id_os_tipo_atendimento FROM os_tipo_atendimento);
 -- A chart of accounts and the automatic accounts (Administrativo > Contas automáticas, ClsFinanceiroAdm.Save) the
 -- cashier's opening, sales and closing post to (ClsCaixaTotal refuses the till without card, cash and cheque accounts); the floating ones
--- (flutuante) are the term receivables and payables, whose payments need a customer and a due date.
+-- (flutuante) are the term receivables and payables, whose payments need a customer and a due date, and the gift vouchers
+-- still to be used (the automatic accounts' rules: voucher BP negative floating, its issue DRE negative).
 INSERT INTO pc_itens (pc_codigo, descricao, pc_codigo_pai, dre_ou_bp, credito_ou_debito, flutuante) VALUES
  ('1', 'Ativo', NULL, false, true, false), ('1.1', 'Disponível', '1', false, true, false), ('1.2', 'Valores a receber', '1', false, true, false),
  ('1.1.01', 'Caixa', '1.1', false, true, false), ('1.1.02', 'Pix', '1.1', false, true, false), ('1.1.03', 'Cofre', '1.1', false, true, false),
  ('1.2.01', 'Cartões a receber', '1.2', false, true, false), ('1.2.02', 'Cheques a receber', '1.2', false, true, true),
  ('1.2.03', 'Cheques em custódia', '1.2', false, true, false), ('1.2.04', 'Boletos a receber', '1.2', false, true, true),
- ('1.2.05', 'Notas promissórias a receber', '1.2', false, true, true), ('1.2.06', 'Vales-presente a receber', '1.2', false, true, false),
+ ('1.2.05', 'Notas promissórias a receber', '1.2', false, true, true),
  ('2', 'Passivo', NULL, false, false, false), ('2.1', 'Obrigações', '2', false, false, false),
  ('2.1.01', 'Cheques a pagar', '2.1', false, false, true), ('2.1.02', 'Boletos a pagar', '2.1', false, false, true),
- ('2.1.03', 'Notas promissórias a pagar', '2.1', false, false, true), ('2.1.04', 'Vales-presente emitidos', '2.1', false, false, false),
+ ('2.1.03', 'Notas promissórias a pagar', '2.1', false, false, true), ('2.1.04', 'Vales-presente emitidos', '2.1', false, false, true),
  ('3', 'Receitas', NULL, true, true, false), ('3.1', 'Receitas operacionais', '3', true, true, false),
  ('3.1.01', 'Vendas', '3.1', true, true, false), ('3.1.02', 'Descontos recebidos', '3.1', true, true, false),
  ('3.1.03', 'Juros recebidos', '3.1', true, true, false), ('3.1.04', 'Multas recebidas', '3.1', true, true, false),
@@ -74,11 +75,12 @@ INSERT INTO pc_itens (pc_codigo, descricao, pc_codigo_pai, dre_ou_bp, credito_ou
  ('4.1.01', 'Compras', '4.1', true, false, false), ('4.1.02', 'Descontos concedidos', '4.1', true, false, false),
  ('4.1.03', 'Acréscimos concedidos', '4.1', true, false, false), ('4.1.04', 'Devoluções', '4.1', true, false, false),
  ('4.1.05', 'Custo das mercadorias vendidas', '4.1', true, false, false), ('4.1.06', 'Custo das mercadorias devolvidas', '4.1', true, false, false),
- ('4.1.07', 'Tarifas de boleto', '4.1', true, false, false), ('4.1.08', 'Resgate de pontos', '4.1', true, false, false);
+ ('4.1.07', 'Tarifas de boleto', '4.1', true, false, false), ('4.1.08', 'Resgate de pontos', '4.1', true, false, false),
+ ('4.1.09', 'Emissão de vales-presente', '4.1', true, false, false);
 UPDATE dados_empresa SET pc_item_dinheiro = '1.1.01', pc_item_pix = '1.1.02', pc_item_sangria = '1.1.03', pc_item_suprimento = '1.1.03',
  pc_item_cartao = '1.2.01', pc_item_cheque_receber = '1.2.02', pc_item_cheque = '1.2.03', pc_item_boleto = '1.2.04',
- pc_item_nota_promissoria_receber = '1.2.05', pc_item_vale_presente = '1.2.06', pc_item_cheque_pagar = '2.1.01', pc_item_boleto_pagar = '2.1.02',
- pc_item_nota_promissoria_pagar = '2.1.03', pc_item_emissao_vale_presente = '2.1.04', pc_item_venda_origem = '3.1.01',
+ pc_item_nota_promissoria_receber = '1.2.05', pc_item_vale_presente = '2.1.04', pc_item_cheque_pagar = '2.1.01', pc_item_boleto_pagar = '2.1.02',
+ pc_item_nota_promissoria_pagar = '2.1.03', pc_item_emissao_vale_presente = '4.1.09', pc_item_venda_origem = '3.1.01',
  pc_item_venda_vale_presente = '3.1.01', pc_item_desconto_recebido = '3.1.02', pc_juro_recebido = '3.1.03', pc_multa_recebida = '3.1.04',
  pc_item_acrescimo_recebido = '3.1.05', pc_item_outros = '3.1.06', pc_item_compra_origem = '4.1.01', pc_item_desconto_concedido = '4.1.02',
  pc_item_acrescimo_concedido = '4.1.03', pc_item_devolucao = '4.1.04', pc_item_custo_mercadoria_vendida = '4.1.05',
