@@ -390,7 +390,7 @@ namespace JalneRo.Comercial.Negociacao
 
         /// <summary>
         /// A screen that hides itself on closing, to be shown again (returns, settlements, the till's totals): under Mono a hidden dialog
-        /// does not end ShowDialog, so it is shown modeless and the sale is refreshed when it hides.
+        /// ends ShowDialog but leaves disabled the forms it disabled, so it is shown modeless and the sale is refreshed when it hides.
         /// </summary>
         private void AbrirTelaOculta(Form pFrm)
         {

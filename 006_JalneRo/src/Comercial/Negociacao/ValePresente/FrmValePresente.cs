@@ -182,12 +182,17 @@ namespace JalneRo.Comercial.Negociacao.ValePresente
 
                 // Confirming checkout also closes this dialog; cancelling it leaves this dialog
                 // open.
+                bool confirmado = false;
                 f.btnConfirmarClick_User += (s1, e1) =>
                     {
-                        Close();                        
+                        confirmado = true;
                     };
 
                 f.ShowDialog();
+                // Under Mono the checkout, which hides itself, ends ShowDialog but leaves this dialog
+                // disabled, and the Close asked while it was shown is refused.
+                Enabled = true;
+                if (confirmado) Close();
             }
             catch (Exception ex)
             {
