@@ -125,6 +125,8 @@ namespace Tests.JalneRo
 
 			Assert.Equal(10m, ClsCaixaFull.Get(null, null, compra.GetId()).Parcelas.Single().Valor);
 			Assert.Null(ClsContasPagarOuReceber.Get(parcela));
+			// the till's totals read the later sale with its settlement
+			new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
 		}
 	}
 }
