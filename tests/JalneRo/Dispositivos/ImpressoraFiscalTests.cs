@@ -144,5 +144,23 @@ namespace Tests.JalneRo.Dispositivos
 			Assert.Equal("E2" + linhas[0].Substring(2, 14) + produto.Codigo.PadRight(14), linhas[1].Substring(0, 30));
 			Assert.EndsWith("+000007000", linhas[1]);
 		}
+
+		/// <summary>The options screen of the LMFS as the till opens it: file output, the file type box with no type and then
+		/// the type picked, which reaches the options (Mono pushed the empty box into the type as DBNull and failed).</summary>
+		[Fact]
+		public void MenuFiscal_LMFSComTipoDeArquivoEscolhidoNaCaixa()
+		{
+			using (var tela = new FrmMenuFiscalOpcoes { HabilitarCRZ = true, HabilitarCOO = false, HabilitarArquivoAtoCotepeIcms = true })
+			{
+				tela.Show();
+				System.Windows.Forms.Application.DoEvents();
+				var tipo = (System.Windows.Forms.ComboBox)tela.Controls.Find("cmbTipoArquivo", true)[0];
+				((System.Windows.Forms.RadioButton)tela.Controls.Find("rdbArquivo", true)[0]).PerformClick();
+				tipo.SelectedIndex = -1;
+				tipo.SelectedIndex = 0;
+				tela.ValidateChildren();
+				Assert.Equal(EnumTipoArquivoMenuFiscal.Cotepe_ICMS, tela.Opcoes.TipoArquivo);
+			}
+		}
 	}
 }
