@@ -83,5 +83,19 @@ namespace Tests.JalneRo
 			var outra = Negociacao(TipoCaixa.AutoServico, Produto(10m), 1);
 			Assert.Throws<Exception>(() => outra.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId())));
 		}
+
+		/// <summary>
+		/// The till's "Transmitir CF-e/SAT" (ClsNegociacaoDisplayCaixa): a sale of more than 500 items is refused before the device is called.
+		/// </summary>
+		[Fact]
+		public void Caixa_CFeSatComMaisDe500Itens_Recusado()
+		{
+			var produto = Produto(1m);
+			var venda = Negociacao(TipoCaixa.AutoServico, produto, 1);
+			for (int i = 0; i < 500; i++)
+				venda.AddNewItemVendido(new ClsNegociacaoItemVendido(venda, produto) { Qtd = 1 }, false);
+			var exc = Assert.Throws<Exception>(() => new ClsCaixaFull(venda).TransmitirCFeSat());
+			Assert.Contains("ultrapassa o limite", exc.Message);
+		}
 	}
 }

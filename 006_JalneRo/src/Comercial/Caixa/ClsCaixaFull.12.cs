@@ -410,6 +410,12 @@ namespace JalneRo.Comercial.Caixa
         #region CFe-SAT
         public void TransmitirCFeSat(bool isCFeComplementar = false, ClsCFeSat cfeSatOrigem = null)
         {
+            // A CF-e-SAT document accepts at most 500 items, so larger sales are refused before
+            // the device is called.
+            if (ItensVendidos.Count > 500)
+                throw new Exception(string.Format("Quantidade de itens vendidos ultrapassa o limite definido por documento CF-e-SAT que é de {0}",
+                                                  500));
+
             ClsAndamentoThread.GetInstancia().Executar((pStatusChanged, pErroOcorrido, pMetodoConcluido, pParams) =>
             {
                 try

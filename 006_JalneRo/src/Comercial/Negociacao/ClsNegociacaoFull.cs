@@ -8,6 +8,7 @@ using JalneRo.Comercial.Negociacao.Acerto;
 using JalneRo.Comercial.Negociacao.Parcela;
 using JalneRo.Administrativo.Parametrizacoes.ConfigCondicaoPagamento;
 using JalneRo.Comercial.Negociacao.Devolucao;
+using Funcionario = JalneRo.Cadastros.Funcionario.ClsFuncionario;
 using JalneRo.Comercial.Negociacao.ValePresente;
 using JalneRo.Padroes.Preco;
 using JalneRo.Administrativo.Usuario;
