@@ -197,12 +197,15 @@ namespace MFe
 			string cpfCnpj = vendaInf["dest"]?["CPF"]?.InnerText ?? vendaInf["dest"]?["CNPJ"]?.InnerText ?? "";
 			DateTime agora = DateTime.Now;
 			string chaveCanc = Numerar(inf["ide"], agora, vendaInf["emit"]["CNPJ"].InnerText);
-			inf["ide"].PrependChild(venda.DocumentElement["infCFe"]["ide"]["dEmi"] is XmlElement d ? doc.ImportNode(d, true) : doc.CreateElement("dEmi"));
-			XmlElement emit = inf["emit"] ?? (XmlElement)inf.InsertAfter(doc.ImportNode(vendaInf["emit"], true), inf["ide"]);
+			// the cancelled sale's date and time ahead of ide, and its issuer in place of the empty one the AC sends
+			foreach (string k in new[] { "hEmi", "dEmi" }) inf.PrependChild(doc.ImportNode(vendaInf["ide"][k], true));
+			if (inf["emit"] != null) inf.RemoveChild(inf["emit"]);
+			inf.InsertAfter(doc.ImportNode(vendaInf["emit"], true), inf["ide"]);
 			if (inf["total"] == null) Novo(inf, "total", "");
 			Novo(inf["total"], "vCFe", vCFe);
 			inf.SetAttribute("Id", "CFe" + chaveCanc);
 			string qr = AssinarQrCode(chaveCanc, agora, vCFe, cpfCnpj, inf["ide"]["signAC"]?.InnerText ?? "");
+			Novo(inf["ide"], "assinaturaQRCODE", qr, inf["ide"]["signAC"]);
 			Assinar(doc, "CFe" + chaveCanc);
 			File.WriteAllText(Path.Combine(_pasta, "Memoria", "CFe" + chaveCanc + ".xml"), doc.OuterXml);
 			return string.Join("|", sessao, "07000", "0000", "Cupom cancelado com sucesso + conteudo CF-e-SAT cancelado.", "", "", B64(doc.OuterXml),
