@@ -27,7 +27,9 @@ namespace Tests.JalneRo
 			{
 				_pasta = Path.Combine(Path.GetTempPath(), "jalnero_" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(_pasta);
-				File.Copy(Path.Combine(ClsConfig.LocalInstalacaoSistema, FrmConfig.ARQUIVO_CONFIG_LINK_PRO), Path.Combine(_pasta, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
+				// with the installation's appPaf.config, which the settings read beside them (the developer's CNPJ of a CF-e)
+				foreach (string arquivo in new[] { FrmConfig.ARQUIVO_CONFIG_LINK_PRO, "appPaf.config" })
+					File.Copy(Path.Combine(ClsConfig.LocalInstalacaoSistema, arquivo), Path.Combine(_pasta, arquivo));
 			}
 			// The listeners, pollings and licence control a test's ClsDados started end before the next test, and the company
 			// is loaded again first, as at each login (FrmLogin.RealizaLogin, ClsStatica.IniciarClassesSingleton).

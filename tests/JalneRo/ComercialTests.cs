@@ -211,7 +211,7 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>The till of this station opened (FrmAberturaCaixa's job) unless it is open already.</summary>
-		private static ClsCaixaFechamento CaixaAberto()
+		internal static ClsCaixaFechamento CaixaAberto()
 		{
 			var estacao = ClsConfigNegociacao.GetInstancia().GetCaixaAtual();
 			var ultimo = ClsCaixaFechamento.GetLast(estacao);

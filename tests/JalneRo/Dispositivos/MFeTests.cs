@@ -198,15 +198,18 @@ namespace Tests.JalneRo.Dispositivos
 			}
 		}
 	
-		[Fact]
-		public void VendaSat_VoltaComAChave_CodigoDeAtivacaoErradoRecusado()
+		/// <summary>
+		/// The SAT device's stand-in on a folder and port of its own and the station set to it while pAcao runs (dllsat.dll reads the
+		/// port from SAT_PORTA).
+		/// </summary>
+		private static void ComSat(int pPorta, Action pAcao)
 		{
 			string pasta = Path.Combine(Path.GetTempPath(), "sat_" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(pasta);
 			string saida = Path.GetDirectoryName(typeof(MFe.ClsMonitorMFe).Assembly.Location);
 			File.WriteAllLines(Path.Combine(pasta, "mfe.txt"), new[] { "CodigoAtivacao=t23sat", "cUF=35", "NumeroSerie=900001234", "xNome=EMPRESA SAT T23" });
-			Environment.SetEnvironmentVariable("SAT_PORTA", "23521");
-			Process sat = Process.Start(new ProcessStartInfo(new FileInfo("/proc/self/exe").FullName, "\"" + Path.Combine(saida, "Monitor.exe") + "\" 23521 \"" + pasta + "\"") { UseShellExecute = false });
+			Environment.SetEnvironmentVariable("SAT_PORTA", pPorta.ToString());
+			Process sat = Process.Start(new ProcessStartInfo(new FileInfo("/proc/self/exe").FullName, "\"" + Path.Combine(saida, "Monitor.exe") + "\" " + pPorta + " \"" + pasta + "\"") { UseShellExecute = false });
 			var config = ClsConfig.GetConfigInk();
 			var equipamento = config.CFeSATEquipamento;
 			string codigo = config.CFeSATCodigoAtivacao, signAC = config.CFeSATSignAC;
@@ -219,20 +222,7 @@ namespace Tests.JalneRo.Dispositivos
 				config.CFeSATCodigoAtivacao = "t23sat";
 				config.CFeSATSignAC = "assinatura do AC T23";
 				config.HabilitarCFeSAT = true;
-
-				var retorno = global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 2, 20m));
-				retorno.Validar();
-				Assert.StartsWith("CFe35", retorno.ChaveConsulta);
-
-				// a sale the device rejects comes back without the CF-e: the till asks for that session's reply
-				var dispositivo = global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia();
-				var recusada = dispositivo.EnviarDadosVenda(CupomSat(7.25m, 2, 10m));
-				Assert.True(string.IsNullOrWhiteSpace(recusada.ArquivoCFe));
-				var excSessao = Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => dispositivo.ConsultarNumeroSessao(recusada.NumeroSessao).Validar());
-				Assert.Contains("pagamentos menor", excSessao.Message);
-
-				config.CFeSATCodigoAtivacao = "outro";
-				Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 1, 20m)).Validar());
+				pAcao();
 			}
 			finally
 			{
@@ -245,5 +235,76 @@ namespace Tests.JalneRo.Dispositivos
 				Directory.Delete(pasta, true);
 			}
 		}
+
+		[Fact]
+		public void VendaSat_VoltaComAChave_CodigoDeAtivacaoErradoRecusado() => ComSat(23521, () =>
+		{
+			var retorno = global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 2, 20m));
+			retorno.Validar();
+			Assert.StartsWith("CFe35", retorno.ChaveConsulta);
+
+			// a sale the device rejects comes back without the CF-e: the till asks for that session's reply
+			var dispositivo = global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia();
+			var recusada = dispositivo.EnviarDadosVenda(CupomSat(7.25m, 2, 10m));
+			Assert.True(string.IsNullOrWhiteSpace(recusada.ArquivoCFe));
+			var excSessao = Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => dispositivo.ConsultarNumeroSessao(recusada.NumeroSessao).Validar());
+			Assert.Contains("pagamentos menor", excSessao.Message);
+
+			ClsConfig.GetConfigInk().CFeSATCodigoAtivacao = "outro";
+			Assert.Throws<global::JalneRo.Padroes.Componentes.SAT.ExcSAT>(() => global::JalneRo.Padroes.Componentes.SAT.ClsSat.GetInstancia().EnviarDadosVenda(CupomSat(7.25m, 1, 20m)).Validar());
+		});
+
+		/// <summary>
+		/// A finished SAT sale deleted at the till (Opções > Excluir, the display's Deletar: ClsCaixaFull.Desativar): the device cancels
+		/// its CF-e, whose cancellation is kept with the sale, now inactive; the receipts go to the Windows printer "PDF".
+		/// </summary>
+		[Fact]
+		public void VendaSatExcluida_CFeCanceladoNoDispositivo() => ComSat(23522, () =>
+		{
+			var impressora = ClsConfig.GetConfigInk();
+			var tipo = impressora.Tipo;
+			var largura = impressora.LarguraImpressaoSpooler;
+			string nome = impressora.NomeImpressora, nomeTexto = impressora.NomeImpressoraSomenteTexto;
+			try
+			{
+				impressora.Tipo = global::ZalteLix.ImpressoraNaoFiscal.EnumTipoImpressora.Windows;
+				impressora.NomeImpressora = impressora.NomeImpressoraSomenteTexto = "PDF";
+				impressora.LarguraImpressaoSpooler = global::ZalteLix.Config.EnumLarguraImpressaoSpooler.mm80;
+				global::JalneRo.ImpressoraNaoFiscal.ClsImpressoraNaoFiscalFrameworkInk.GetInstancia().CarregaImpressoraNaoFiscal(impressora);
+				// the station as a till, its user and the finance's accounts as the till's tests set them, and the till opened
+				new ComercialTests(_banco);
+				ComercialTests.CaixaAberto();
+				// the NF-e framework the program starts with, which the deletion asks for the sale's note
+				global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+				// the company's address and state registration, which a fiscal sale asks for (ClsCaixaFull.ValidarEmissaoFical)
+				_banco.Consultar("UPDATE dados_empresa SET insc_est = @ie, cep = @cep, logradouro = @rua, numero = @nro, bairro = @bairro RETURNING 0",
+					("ie", "0623079040081"), ("cep", "01001000"), ("rua", "Praça da Sé"), ("nro", "1"), ("bairro", "Sé"));
+				ClsDadosEmpresa.Destruct();
+				var negociacao = Negociacao(7.25m, 2);
+				negociacao.SetUsuario((ClsUsuario)ClsConfig.Usuario);
+				var caixa = new ClsCaixaFull(negociacao);
+				caixa.SetOpcaoFinalizacao(OpcaoFinalizacaoCaixa.SAT);
+				caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+				caixa.SaveOrUpdate(false, false, null, null, null);
+
+				var vendida = ClsCaixaFull.Get(null, null, negociacao.GetId());
+				string chave = vendida.GetCFeSat().ChaveAcessoCFe;
+				Assert.StartsWith("CFe35", chave);
+				vendida.Desativar();
+
+				var excluida = ClsCaixaFull.Get(null, null, negociacao.GetId());
+				Assert.True(excluida.Inativo);
+				Assert.Equal(chave, excluida.GetCFeSat().ChaveAcessoCFe);
+				Assert.StartsWith("CFe35", excluida.GetCFeSat().ChaveAcessoCanceladoCFe);
+				Assert.Contains("chCanc=\"" + chave + "\"", excluida.GetCFeSat().XmlCanceladoCFe);
+			}
+			finally
+			{
+				impressora.Tipo = tipo;
+				impressora.LarguraImpressaoSpooler = largura;
+				impressora.NomeImpressora = nome;
+				impressora.NomeImpressoraSomenteTexto = nomeTexto;
+			}
+		});
 	}
 }
