@@ -110,6 +110,9 @@ namespace Tests.JalneRo
 
 			Assert.True(entrada.GetId() > 0);
 			Assert.Equal(8m, Estoque(produto));
+			// and the entry's sector, as the stock count's zeroing (ClsEntradaFull.ZeraEstoque) expects of the items' save
+			Assert.Equal(5m, Convert.ToDecimal(Escalar(_banco, "SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = @p AND id_setor_estoque = @s",
+				("p", produto.GetId()), ("s", entrada.SetorEstoque.GetId()))));
 			var conexao = ClsBDPostgreSQL.GetInstancia().Conexao;
 			var lida = ClsEntradaFull.Get(ClsEntrada.Get(entrada.Data, entrada.Data, entrada.GetFornecedor(), conexao).Single(), conexao);
 			var item = Assert.Single(lida.ItensEntrada);

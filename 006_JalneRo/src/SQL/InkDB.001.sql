@@ -5379,15 +5379,19 @@ END;
 $$ LANGUAGE plpgsql;
 CREATE TRIGGER pc_lancamento_fonte_delete AFTER DELETE ON pc_lancamento_fonte FOR EACH ROW EXECUTE FUNCTION fnc_pc_lancamento_fonte_delete();
 
--- Stock follows the received entry items (ClsEntradaFull switches this off while it turns old
--- purchases into entries, so that they do not change stock again).
+-- Stock, the product's and its entry sector's, follows the received entry items (ClsEntradaFull switches this off
+-- while it turns old purchases into entries, so that they do not change stock again).
 CREATE OR REPLACE FUNCTION fnc_update_estoque_entrada_item() RETURNS trigger AS $$
 BEGIN
 	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
 		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(OLD.qtd_recebida, 0) WHERE id_produto = OLD.id_produto;
+		UPDATE produto_setor_estoque pse SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) - COALESCE(OLD.qtd_recebida, 0)
+		FROM entrada e WHERE e.id_entrada = OLD.id_entrada AND pse.id_produto = OLD.id_produto AND pse.id_setor_estoque = e.id_setor_estoque;
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
 		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(NEW.qtd_recebida, 0) WHERE id_produto = NEW.id_produto;
+		UPDATE produto_setor_estoque pse SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) + COALESCE(NEW.qtd_recebida, 0)
+		FROM entrada e WHERE e.id_entrada = NEW.id_entrada AND pse.id_produto = NEW.id_produto AND pse.id_setor_estoque = e.id_setor_estoque;
 	END IF;
 	RETURN NULL;
 END;
