@@ -393,6 +393,13 @@ namespace JalneRo.Padroes
             }
         }      
 
+        private static void CarregaFormFindUpdate()
+        {
+            VerificaAtualizacoesLocal(out List<ClsLinkAtualizacao> atualizacoes, out _);
+            FrmFindUpdate frm = new FrmFindUpdate(atualizacoes);
+            frm.ShowDialog();
+        }
+
         private static void VerificaAtualizacoesLocal(out List<ClsLinkAtualizacao> atualizacoes, out ClsLinkAtualizacao versaoAtualizar)
         {
             DirectoryInfo diretorio = new DirectoryInfo(ClsConfig.LocalAtualizacoes);
