@@ -49,6 +49,21 @@ namespace Tests.JalneRo
 			Assert.Equal(95m, ClsCaixaFull.Get(null, null, venda.GetId()).Parcelas.Single().Valor);
 		}
 
+		/// <summary>
+		/// "Cancelar" on the sale screen (FrmNegociacao, here a new pre-sale as the pending list opens it) leaves it idle with no sale, so
+		/// its item grid no longer shows the cancelled sale's items.
+		/// </summary>
+		[Fact]
+		public void Negociacao_Cancelada_TelaSemAVenda()
+		{
+			using (var frm = new FrmNegociacao(Negociacao(TipoCaixa.PreVenda, Produto(10m), 1), true))
+			{
+				Assert.True(frm.CancelarNegociacao());
+				Assert.Equal(EstadoNegociacaoForm.Inativo, frm.EstadoAtual);
+				Assert.Null(frm.NegociacaoAtual);
+			}
+		}
+
 		/// <summary>Another user logged in, as the constructor logs its own (the finance's connection follows the user's).</summary>
 		private static void Logar(ClsUsuarioFull pUsuario)
 		{

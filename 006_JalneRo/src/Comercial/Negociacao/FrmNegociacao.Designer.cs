@@ -227,11 +227,13 @@ namespace JalneRo.Comercial.Negociacao
             // mnsNegociacao
             // 
             this.mnsNegociacao.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmFinalizar, this.tsmCancelar, this.tsmBuscar, this.tsmPreVendas, this.tsmPedidosCondicionais, this.tsmEntregaFutura, this.tsmAbrirCaixa, this.tsmSangria, this.tsmSuprimento, this.tsmFecharCaixa });
+            this.mnsNegociacao.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.mnsNegociacao.Name = "mnsNegociacao";
             // 
             // mnsNegociacaoOpcoes
             // 
             this.mnsNegociacaoOpcoes.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.tsmNegociarValor, this.tsmDevolucao, this.tsmValePresente, this.tsmAcertos, this.tsmTransmitir, this.tsmOpcoes, this.tsmNFeNFCe, this.tsmCFeSAT, this.tsmCFeMFe, this.tsmTEF, this.tsmMenuFiscal });
+            this.mnsNegociacaoOpcoes.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.mnsNegociacaoOpcoes.Name = "mnsNegociacaoOpcoes";
             // 
             // tsmFinalizar

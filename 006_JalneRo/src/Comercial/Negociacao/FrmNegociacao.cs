@@ -162,7 +162,10 @@ namespace JalneRo.Comercial.Negociacao
         {
             bool cancelada = _display.CancelarNegociacao();
             if (cancelada)
+            {
+                NegociacaoAtual = null;
                 EstadoInativo();
+            }
             return cancelada;
         }
 
