@@ -76,8 +76,10 @@ namespace ZalteLix.Utils
 
                 pd.PrintPage += (s, e) =>
                 {
-                    float larguraPagina = e.PageSettings.PrintableArea.Width;
-                    float alturaPagina = e.PageSettings.PrintableArea.Height;
+                    // Mono leaves PrintableArea empty (0 x 0): the page's bounds stand in for it.
+                    RectangleF area = e.PageSettings.PrintableArea.IsEmpty ? e.PageBounds : e.PageSettings.PrintableArea;
+                    float larguraPagina = area.Width;
+                    float alturaPagina = area.Height;
 
                     while (_indiceItemAtual < _itens.Count)
                     {
