@@ -4,6 +4,7 @@ using FenvoVex;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Mensagem = FenvoVex.Mensagem;
 
 namespace JalneRo
 {
@@ -188,9 +189,9 @@ namespace JalneRo
                         }
                         else if (informacoes.TipoCadastro == typeof(Cadastros.Credor.ClsCredorFull))
                         {
-                            // The creditor lookup matches on CPF/CNPJ and includes inactive
-                            // creditors, so an inactive creditor with the same number also
-                            // blocks the save.
+                            // The creditor lookup uses an exact-string match on CPF/CNPJ and
+                            // ignores the inactive flag, so an inactive creditor with the same
+                            // number also blocks the save.
                             if (Cadastros.Credor.ClsCredor.GetByFiltro(
                                 0,
                                 string.Empty,
@@ -233,7 +234,7 @@ namespace JalneRo
                         }
 
 
-                        FenvoVex.Mensagem.FrmMensagem.ShowMsg("Contribuinte salvo com sucesso.", "Salvo");
+                        Mensagem.FrmMensagem.ShowMsg("Contribuinte salvo com sucesso.", "Salvo");
 
                     };
 
@@ -246,7 +247,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
 
             Cursor.Current = Cursors.Default;
@@ -262,7 +263,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
 
             Cursor.Current = Cursors.Default;
@@ -284,7 +285,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
 
             Cursor.Current = Cursors.Default;
@@ -410,7 +411,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
             finally
             {
@@ -451,7 +452,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -471,7 +472,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -489,7 +490,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -507,7 +508,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -526,7 +527,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -546,7 +547,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -564,7 +565,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -582,7 +583,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -600,7 +601,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -617,7 +618,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -643,7 +644,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
 
             Cursor.Current = Cursors.Default;
@@ -667,7 +668,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -689,7 +690,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -711,7 +712,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -733,7 +734,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -759,7 +760,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {

@@ -27,6 +27,7 @@ using GarriLor.Transportadora;
 using GarriLor.Parametrizacoes;
 using GarriLor.Produto;
 using GarriLor.NFe.ProdutosAgricolas;
+using FrmModeloBusca = FenvoVex.FrmModeloBusca;
 
 namespace GarriLor
 {
@@ -241,11 +242,11 @@ namespace GarriLor
 
         public abstract void VisualizarDocumentoReferenciado(ClsNFeDocumentoFiscalReferenciado pDocRef, FrmNFeDocumentoFiscalReferenciado pFrmDocRef);
 
-        public abstract FenvoVex.FrmModeloBusca FrmProdutoBusca();
+        public abstract FrmModeloBusca FrmProdutoBusca();
 
-        public abstract FenvoVex.FrmModeloBusca FrmCidadeBusca(string pUF = null, bool pAbrirFiltrado = false);
+        public abstract FrmModeloBusca FrmCidadeBusca(string pUF = null, bool pAbrirFiltrado = false);
 
-        public abstract FenvoVex.FrmModeloBusca FrmTransportadoraBusca();
+        public abstract FrmModeloBusca FrmTransportadoraBusca();
 
         public abstract bool VerificarCfopGeradorCredito(ClsNaturezaOperacao pNaturezaOperacao);
 
@@ -274,7 +275,7 @@ namespace GarriLor
 
             // A new handler is attached to each dialog instance that is created. The dialogs are
             // not reused, so handlers do not pile up on one form.
-            FenvoVex.FrmModeloBusca frmProdutoBusca = FrmProdutoBusca();
+            FrmModeloBusca frmProdutoBusca = FrmProdutoBusca();
             frmProdutoBusca.btnConfirmarClick_User += new System.EventHandler(frmProdutoBusca_btnConfirmarClick_User);
             frmProdutoBusca.ShowDialog();
 

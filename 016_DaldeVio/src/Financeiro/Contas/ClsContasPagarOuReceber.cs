@@ -381,6 +381,30 @@ namespace DaldeVio.Financeiro.Contas
 
         #region Static
         /// <summary>
+        /// The same search by one kind of period (issue or due date). The query above has no
+        /// switch for installments without due date: a due-date filter leaves them out, so they
+        /// are fetched apart and appended (last, as PostgreSQL orders them); without the switch
+        /// they are removed.
+        /// </summary>
+        public static List<ClsContasPagarOuReceber> Get(NpgsqlConnection pConnection, tipoConta pTipoConta, int pLimit, List<ClsPlanoDeContasItem> pDestino, TipoPeriodo pTipoPeriodo, DateTime pInicio, DateTime pFim, bool pSomenteAtivos, bool pConsiderarFonte, Financeiro.Lancamento.TiposLancamentoFonte pFonte, long pIdFonte, string pDocumento, bool pSomenteLiquidados, bool pExibirSemVencimento)
+        {
+            bool emissao = pTipoPeriodo == TipoPeriodo.emissao;
+            bool vencimento = pTipoPeriodo == TipoPeriodo.vencimento;
+
+            List<ClsContasPagarOuReceber> contas = Get(pConnection, pTipoConta, pLimit, 0M, pDestino, emissao, pInicio, pFim, vencimento, pInicio, pFim,
+                pSomenteAtivos, pConsiderarFonte, pFonte, pIdFonte, pDocumento, pSomenteLiquidados);
+
+            if (!pExibirSemVencimento)
+                contas.RemoveAll(c => c.Vencimento == DateTime.MinValue);
+            else if (vencimento)
+                contas.AddRange(Get(pConnection, pTipoConta, pLimit, 0M, pDestino, false, DateTime.MinValue, DateTime.MinValue, false, DateTime.MinValue, DateTime.MinValue,
+                    pSomenteAtivos, pConsiderarFonte, pFonte, pIdFonte, pDocumento, pSomenteLiquidados)
+                    .FindAll(c => c.Vencimento == DateTime.MinValue));
+
+            return contas;
+        }
+
+        /// <summary>
         /// Filtered search over installments on floating destinations, ordered by due date, then
         /// entry, then installment. A limit of 0 or less returns every row, and a value of 0 skips
         /// the value filter.

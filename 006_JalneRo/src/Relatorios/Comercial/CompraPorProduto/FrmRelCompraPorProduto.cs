@@ -12,6 +12,8 @@ using FenvoVex.Componentes;
 
 namespace JalneRo.Relatorios.Comercial.CompraPorProduto
 {
+    using Cadastros = JalneRo.Cadastros;
+
     public class FrmRelCompraPorProduto : FrmModeloRelatorioComFiltro
     {
         #region Private Fields
@@ -38,8 +40,8 @@ namespace JalneRo.Relatorios.Comercial.CompraPorProduto
         private BindingSource bdsFornecedorRelatorio;
         private BindingSource bdsCompraPorProduto;
         private Padroes.Componentes.BuscaProdutos.UserControlButtonProdutosSelecionados uscProdutosSelecionados;
-        private JalneRo.Cadastros.Produto.GrupoSubGrupo.UscSubgrupo uscSubgrupo;
-        private JalneRo.Cadastros.Produto.GrupoSubGrupo.UscGrupo uscGrupo;
+        private Cadastros.Produto.GrupoSubGrupo.UscSubgrupo uscSubgrupo;
+        private Cadastros.Produto.GrupoSubGrupo.UscGrupo uscGrupo;
         private System.ComponentModel.IContainer components = null;
 
         #endregion
@@ -60,7 +62,7 @@ namespace JalneRo.Relatorios.Comercial.CompraPorProduto
             // Index 0 is "A a Z", ascending; Filtrar calls ToString on the selected item, so a
             // selection must always exist.
             this.cmbOrdenacaoTipo.SelectedIndex = 0;
-            bdsProdutoGrupo.DataSource = JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsGrupoFull.Get();
+            bdsProdutoGrupo.DataSource = Cadastros.Produto.GrupoSubGrupo.ClsGrupoFull.Get();
         }
 
         #endregion
@@ -109,7 +111,7 @@ namespace JalneRo.Relatorios.Comercial.CompraPorProduto
                 // the check above only guarantees the text parses to a positive integer when the
                 // flag is set. A three-state chkMarcador becomes two flags: Indeterminate means no
                 // tag filter, and otherwise Checked picks the tag value to match.
-                List<ClsRelCompraPorProduto> lstCompraPorProduto = ClsRelCompraPorProduto.GetByFiltros(uscPeriodo.DataInicial_User, uscPeriodo.DataFinal_User, (this.bdsFornecedor.Current == null ? null : (JalneRo.Cadastros.Fornecedor.ClsFornecedor)this.bdsFornecedor.Current),
+                List<ClsRelCompraPorProduto> lstCompraPorProduto = ClsRelCompraPorProduto.GetByFiltros(uscPeriodo.DataInicial_User, uscPeriodo.DataFinal_User, (this.bdsFornecedor.Current == null ? null : (Cadastros.Fornecedor.ClsFornecedor)this.bdsFornecedor.Current),
                                                                                                        uscGrupo.Grupo, uscSubgrupo.SubGrupo,
                                                                                                        cmbOrdenacaoCampo.SelectedItem.ToString(), this.cmbOrdenacaoTipo.SelectedItem.ToString(),
                                                                                                        chkQtdRegistro.Checked, udnQtdRegistro.Text, this.chkVerInativos.Checked,

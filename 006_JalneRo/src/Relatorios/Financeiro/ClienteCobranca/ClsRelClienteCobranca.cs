@@ -5,13 +5,15 @@ using System.Collections.Generic;
 
 namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
 {
+    using Cadastros = JalneRo.Cadastros;
+
     /// <summary>
     /// Report model: loads the open receivables once, then one item per customer that owns at least
     /// one of them. Items filter the shared account list by customer id on demand.
     /// </summary>
     public class ClsRelClienteCobranca : IRelClienteCobranca
     {
-        private JalneRo.Cadastros.Cliente.ClsCliente _clienteFiltro;
+        private Cadastros.Cliente.ClsCliente _clienteFiltro;
         private List<ClsContasPagarOuReceber> _ctaAtivas = new List<ClsContasPagarOuReceber>();
         private DateTime? _dataFinalFiltroVencidosAte = null;
         private FenvoVex.ClsPeriodo _periodoFiltro = null;
@@ -35,7 +37,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
         }
         public bool ExibirValorComJuros { get => _exibirValorComJuros; set => _exibirValorComJuros = value; }
 
-        public ClsRelClienteCobranca(JalneRo.Cadastros.Cliente.ClsCliente pClienteFiltro, FenvoVex.ClsPeriodo pPeriodoFiltro, List<ClsRelClienteCobrancaItem> pClientes, bool pExibirValorComJuros)
+        public ClsRelClienteCobranca(Cadastros.Cliente.ClsCliente pClienteFiltro, FenvoVex.ClsPeriodo pPeriodoFiltro, List<ClsRelClienteCobrancaItem> pClientes, bool pExibirValorComJuros)
         {
             _clienteFiltro = pClienteFiltro;
             _clientes = pClientes;
@@ -44,38 +46,11 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
         }
 
         /// <summary>
-        /// Open receivables of customers (pIdCliente 0 = every customer) filtered by issue or due
-        /// date. The current DaldeVio query has no "show installments without due date" switch:
-        /// a due-date filter leaves them out, so they are fetched separately and appended (the
-        /// query orders by due date, where PostgreSQL puts the missing ones last); without the
-        /// switch they are removed.
-        /// </summary>
-        private static List<ClsContasPagarOuReceber> GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo pTipoPeriodo, DateTime pInicio, DateTime pFim, long pIdCliente, bool pExibirSemVencimento)
-        {
-            bool emissao = pTipoPeriodo == ClsContasPagarOuReceber.TipoPeriodo.emissao;
-            bool vencimento = pTipoPeriodo == ClsContasPagarOuReceber.TipoPeriodo.vencimento;
-
-            List<ClsContasPagarOuReceber> contas = ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber, 0, 0M, null,
-                emissao, pInicio, pFim, vencimento, pInicio, pFim,
-                true, true, DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pIdCliente, null, false);
-
-            if (!pExibirSemVencimento)
-                contas.RemoveAll(c => c.Vencimento == DateTime.MinValue);
-            else if (vencimento)
-                contas.AddRange(ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber, 0, 0M, null,
-                    false, DateTime.MinValue, DateTime.MinValue, false, DateTime.MinValue, DateTime.MinValue,
-                    true, true, DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pIdCliente, null, false)
-                    .FindAll(c => c.Vencimento == DateTime.MinValue));
-
-            return contas;
-        }
-
-        /// <summary>
         /// An explicit due-date period takes precedence over pFiltroVencimento. A null pCliente
         /// queries every customer by passing 0 as the source id. Any other filter value falls
         /// through to an issue-date query limited to the current instant.
         /// </summary>
-        public static ClsRelClienteCobranca Get(JalneRo.Cadastros.Cliente.ClsCliente pCliente, TipoVencimentoFiltro pFiltroVencimento, bool pHasVencimentoPeriodo, DateTime pDataInicial, DateTime pDataFinal, bool pExibirValorComJuros, bool pExibirSemVencimento)
+        public static ClsRelClienteCobranca Get(Cadastros.Cliente.ClsCliente pCliente, TipoVencimentoFiltro pFiltroVencimento, bool pHasVencimentoPeriodo, DateTime pDataInicial, DateTime pDataFinal, bool pExibirValorComJuros, bool pExibirSemVencimento)
         {
             // The return value is ignored; the call only ensures the financial singleton exists
             // before the account queries below.
@@ -92,13 +67,23 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                 {
                     // Due-date period for a single customer. _dataFinalFiltroVencidosAte stays
                     // null, so the display text shows the period.
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.vencimento, pDataInicial, pDataFinal, pCliente.GetId(), pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber, 
+                                                                              0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento, 
+                                                                              pDataInicial, pDataFinal,
+                                                                              true, true,
+                                                                              DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                                                                              null, false, pExibirSemVencimento);
                 }
                 else if (pFiltroVencimento == TipoVencimentoFiltro.VencidosDataAtual)
                 {
                     // DateTime.Now keeps the time of day, so installments due later today are
                     // included when the query compares full timestamps.
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.vencimento, DateTime.MinValue, DateTime.Now, pCliente.GetId(), pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                        0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
+                        DateTime.MinValue, DateTime.Now,
+                        true, true,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                        null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = DateTime.Now;
                 }
                 else if (pFiltroVencimento == TipoVencimentoFiltro.VencidosMesAtual)
@@ -110,13 +95,23 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                     DateTime primeiroDiaMesAsseguir = primeiroDiaDoMesAtual.AddMonths(1); // Somar 1 mês
                     DateTime ultimoDiaDoMesAtual = primeiroDiaMesAsseguir.AddDays(-1); // Subtrai 1 dia que dá o ultimo dia do mês atual
 
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.vencimento, DateTime.MinValue, ultimoDiaDoMesAtual, pCliente.GetId(), pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                        0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
+                        DateTime.MinValue, ultimoDiaDoMesAtual,
+                        true, true,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                        null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = ultimoDiaDoMesAtual;
                 }
                 else
                 {
                     // Fallback when no due-date filter applies: issue date from now to now.
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.emissao, DateTime.Now, DateTime.Now, pCliente.GetId(), pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                        0, null, ClsContasPagarOuReceber.TipoPeriodo.emissao,
+                        DateTime.Now, DateTime.Now,
+                        true, true,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                        null, false, pExibirSemVencimento);
                 }
             }
             else
@@ -125,11 +120,21 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                 {
                     // Same as the per-customer branches, but 0 as the source id selects
                     // receivables from every customer.
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.vencimento, pDataInicial, pDataFinal, 0, pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                                                                              0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
+                                                                              pDataInicial, pDataFinal,
+                                                                              true, true,
+                                                                              DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                                                                              null, false, pExibirSemVencimento);
                 }
                 else if (pFiltroVencimento == TipoVencimentoFiltro.VencidosDataAtual)
                 {
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.vencimento, DateTime.MinValue, DateTime.Now, 0, pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                        0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
+                        DateTime.MinValue, DateTime.Now,
+                        true, true,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                        null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = DateTime.Now;
                 }
                 else if (pFiltroVencimento == TipoVencimentoFiltro.VencidosMesAtual)
@@ -138,12 +143,22 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                     DateTime primeiroDiaMesAsseguir = primeiroDiaDoMesAtual.AddMonths(1); // Somar 1 mês
                     DateTime ultimoDiaDoMesAtual = primeiroDiaMesAsseguir.AddDays(-1); // Subtrai 1 dia que dá o ultimo dia do mês atual
 
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.vencimento, DateTime.MinValue, ultimoDiaDoMesAtual, 0, pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                        0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
+                        DateTime.MinValue, ultimoDiaDoMesAtual,
+                        true, true,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                        null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = ultimoDiaDoMesAtual;
                 }
                 else
                 {
-                    retorno._ctaAtivas = GetContasReceberCliente(ClsContasPagarOuReceber.TipoPeriodo.emissao, DateTime.Now, DateTime.Now, 0, pExibirSemVencimento);
+                    retorno._ctaAtivas = DaldeVio.Financeiro.Contas.ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber,
+                        0, null, ClsContasPagarOuReceber.TipoPeriodo.emissao,
+                        DateTime.Now, DateTime.Now,
+                        true, true,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                        null, false, pExibirSemVencimento);
                 }
             }
 

@@ -14,13 +14,16 @@ using System.Windows.Forms;
 
 namespace JalneRo.Relatorios.Fiscal.Sintegra
 {
+    using Cadastros = JalneRo.Cadastros;
+    using Comercial = JalneRo.Comercial;
+
     public class ClsSintegra
     {
         private StringBuilder _arquivo;
         public string INSC_ESTADUAL_ISENTO = "ISENTO";
         private int _qtdLinhas = 0;
         private List<ClsSintegraRegistro> _registros = null;
-        private List<JalneRo.Cadastros.IProdutoOuServico> produtosComCodInvalido = new List<JalneRo.Cadastros.IProdutoOuServico>();
+        private List<Cadastros.IProdutoOuServico> produtosComCodInvalido = new List<Cadastros.IProdutoOuServico>();
 
         public ClsSintegra()
         { }
@@ -29,7 +32,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
         /// The period runs from the first day of the month to its last second. For example,
         /// starting from the 1st at 00:00:00, the end is the last day of the month at 23:59:59.
         /// </summary>
-        public string GeraArquivoSintegra(Int32 pMes, Int32 pAno, bool pGerarInventario, DateTime? pDataInventario, List<JalneRo.Cadastros.Produto.ClsProduto> pListaProdutosInventario)
+        public string GeraArquivoSintegra(Int32 pMes, Int32 pAno, bool pGerarInventario, DateTime? pDataInventario, List<Cadastros.Produto.ClsProduto> pListaProdutosInventario)
         {
             var dataInicial = new DateTime(pAno, pMes, 1);
             var dataFinal = dataInicial.AddMonths(1).AddSeconds(-1);
@@ -37,7 +40,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             return GeraArquivoSintegra(dataInicial, dataFinal, pGerarInventario, pDataInventario, pListaProdutosInventario);
         }
 
-        public string GeraArquivoSintegra(DateTime pDataInicial, DateTime pDataFinal, bool pGerarInventario, DateTime? pDataInventario, List<JalneRo.Cadastros.Produto.ClsProduto> pListaProdutosInventario)
+        public string GeraArquivoSintegra(DateTime pDataInicial, DateTime pDataFinal, bool pGerarInventario, DateTime? pDataInventario, List<Cadastros.Produto.ClsProduto> pListaProdutosInventario)
         {
             // All state is reset on each call, so the line and record-type counters start from
             // zero.
@@ -46,7 +49,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             _registros = new List<ClsSintegraRegistro>();
 
             var periodo = new ClsPeriodo(pDataInicial, pDataFinal);
-            List<JalneRo.Cadastros.IProdutoOuServico> produtosServicos = new List<JalneRo.Cadastros.IProdutoOuServico>();
+            List<Cadastros.IProdutoOuServico> produtosServicos = new List<Cadastros.IProdutoOuServico>();
             var dadosEmpresa = Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia();
 
             #region Validações pré geração do TXT
@@ -109,7 +112,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 });            
 
             //Notas de consumidor, apuradas no registro 61
-            var notasNFC = JalneRo.Comercial.Negociacao.NotaConsumidor.ClsNotaConsumidor.Get(periodo);
+            var notasNFC = Comercial.Negociacao.NotaConsumidor.ClsNotaConsumidor.Get(periodo);
 
             //União das notas de entrada com as notas de saída exceto de modelo 65 (NFC-e)
             var notasEntradaSaida = notasEntrada.Cast<ISintegraNotaFiscal>().Union(notasSaida.FindAll((it) => it.Modelo != EnumModeloNF.NFCe).Cast<ISintegraNotaFiscal>()).ToList();
@@ -155,7 +158,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                     throw new ArgumentNullException("pDataInventario");
 
                 // An empty list means all products of the Normal and Composto kinds.
-                var listaProdutos = pListaProdutosInventario.Any() ? pListaProdutosInventario : JalneRo.Cadastros.Produto.ClsProduto.Get(true, JalneRo.Cadastros.Produto.EnumTipoProdutoComposicao.Normal, JalneRo.Cadastros.Produto.EnumTipoProdutoComposicao.Composto);
+                var listaProdutos = pListaProdutosInventario.Any() ? pListaProdutosInventario : Cadastros.Produto.ClsProduto.Get(true, Cadastros.Produto.EnumTipoProdutoComposicao.Normal, Cadastros.Produto.EnumTipoProdutoComposicao.Composto);
                 // Stock is taken at 23:59:59 of the inventory day, and only products with positive
                 // quantity are kept.
                 listaPosicaoEstoque = Relatorios.Estoque.ProdutoEstoqueRetroativo.ClsRelProdutoEstoqueRetroativoItem.Get(new DateTime(pDataInventario.Value.Year, pDataInventario.Value.Month, pDataInventario.Value.Day, 23, 59, 59), listaProdutos, true, true).FindAll((it) => it.QtdEstoqueRetroativo > decimal.Zero);
@@ -300,7 +303,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                         // Every product used in a type 54 line must later get a type 75 line, so
                         // it is collected here once per code.
                         if (!produtosServicos.Exists(it => it.Codigo == item.GetProduto().GetCodigo()))
-                            produtosServicos.Add(JalneRo.Cadastros.Produto.ClsProdutoFull.Get(item.GetProduto().GetId()));
+                            produtosServicos.Add(Cadastros.Produto.ClsProdutoFull.Get(item.GetProduto().GetId()));
 
                         AdicionarRegistro("54");
                         AdicionarValor(ClsStatica.RemoverMascaraCpfCnpj(notasMesmoNumero.First().GetParticipante()?.CpfCnpj), 14, true);
@@ -373,21 +376,21 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
 
             foreach (var produtoServico in produtosServicos)
             {
-                JalneRo.Cadastros.Produto.ClsProdutoFull prod = null;
+                Cadastros.Produto.ClsProdutoFull prod = null;
 
                 // prod is set only for products. For services it stays null, and every use of it
                 // below is guarded by IsProdutoOuServico.
                 if (produtoServico.IsProdutoOuServico)
                 {
-                    if (produtoServico.GetType() == typeof(JalneRo.Cadastros.Produto.ClsProduto))
+                    if (produtoServico.GetType() == typeof(Cadastros.Produto.ClsProduto))
                     {
-                        prod = JalneRo.Cadastros.Produto.ClsProdutoFull.Get(produtoServico.GetId());
+                        prod = Cadastros.Produto.ClsProdutoFull.Get(produtoServico.GetId());
                     }
                     else
                     {
-                        if (produtoServico.GetType() == typeof(JalneRo.Cadastros.Produto.ClsProdutoFull))
+                        if (produtoServico.GetType() == typeof(Cadastros.Produto.ClsProdutoFull))
                         {
-                            prod = (JalneRo.Cadastros.Produto.ClsProdutoFull)produtoServico;
+                            prod = (Cadastros.Produto.ClsProdutoFull)produtoServico;
                         }
                     }
                 }
@@ -520,7 +523,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             return valor;
         }
 
-        private void GeraRegistrosTipo61(List<ISintegraNotaFiscal> notasfiscais, ref List<JalneRo.Cadastros.IProdutoOuServico> produtosServicos)
+        private void GeraRegistrosTipo61(List<ISintegraNotaFiscal> notasfiscais, ref List<Cadastros.IProdutoOuServico> produtosServicos)
         {
             // The notes are already split per rate, so the first item's rate represents the whole
             // note. Cancelled notes still widen the number range, but only notes counted toward
@@ -558,7 +561,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             {
                 // Products first seen on consumer notes are added so they also get a type 75 line.
                 if (!produtosServicos.Exists(it => it.Codigo == itensPorMes.Key.Codigo))
-                    produtosServicos.Add((JalneRo.Cadastros.IProdutoOuServico)itensPorMes.First().Item.GetProduto());
+                    produtosServicos.Add((Cadastros.IProdutoOuServico)itensPorMes.First().Item.GetProduto());
 
                 AdicionarRegistro("61");
                 AdicionarValor("R", 1, false);
@@ -573,7 +576,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             }
         }
 
-        private List<JalneRo.Cadastros.IProdutoOuServico> GeraRegistrosTipo60(ClsPeriodo pPeriodo)
+        private List<Cadastros.IProdutoOuServico> GeraRegistrosTipo60(ClsPeriodo pPeriodo)
         {
             List<ImpressoraFiscalFramework.ECF.ReducaoZ.ClsECFReducaoZ> listaReducoesZ = new List<ImpressoraFiscalFramework.ECF.ReducaoZ.ClsECFReducaoZ>();
 
@@ -604,15 +607,15 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                                                                         .ThenBy(it => ((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)it.GetOwner()).COO)
                                                                         .ThenBy(it => it.NumeroItem).ToList();
 
-                List<JalneRo.Cadastros.IProdutoOuServico> produtosServicos = new List<JalneRo.Cadastros.IProdutoOuServico>();
+                List<Cadastros.IProdutoOuServico> produtosServicos = new List<Cadastros.IProdutoOuServico>();
                 foreach (ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItem itemCupomFiscal in itensCuponsFiscaisReducaoZ)
                 {
-                    JalneRo.Cadastros.IProdutoOuServico produtoServico = null;
+                    Cadastros.IProdutoOuServico produtoServico = null;
                     
                     if (itemCupomFiscal.IsProdutoOuServico)
-                        produtoServico = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                        produtoServico = Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
                     else
-                        produtoServico = JalneRo.Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                        produtoServico = Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
 
                     if (!produtosServicos.Exists(it => it.Codigo == produtoServico.Codigo))
                         produtosServicos.Add(produtoServico);
@@ -659,7 +662,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             }
             else
             {
-                return new List<JalneRo.Cadastros.IProdutoOuServico>();
+                return new List<Cadastros.IProdutoOuServico>();
             }
         }
 
@@ -733,12 +736,12 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)produtoServico.First().GetOwner()).DataMovimento);
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)produtoServico.First().GetOwner()).ECF.NumSerieFabricacao.ToString(), 20, false);
 
-                JalneRo.Cadastros.IProdutoOuServico prodOuServ = null;
+                Cadastros.IProdutoOuServico prodOuServ = null;
                 var itemConsiderar = produtoServico.First();
                 if (itemConsiderar.IsProdutoOuServico)
-                    prodOuServ = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
                 else
-                    prodOuServ = JalneRo.Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
                 
                 AdicionarValor(prodOuServ.Codigo, 14, false);
                 AdicionarValor(produtoServico.Sum(it => it.Qtd), 13, 3);
@@ -788,12 +791,12 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor("2D", 2, false);
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)itemCupomFiscal.GetOwner()).COO, 6);
                 AdicionarValor((Int64)itemCupomFiscal.NumeroItem, 3);
-                JalneRo.Cadastros.IProdutoOuServico prodOuServ = null;
+                Cadastros.IProdutoOuServico prodOuServ = null;
 
                 if (itemCupomFiscal.IsProdutoOuServico)
-                    prodOuServ = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                    prodOuServ = Cadastros.Produto.ClsProduto.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
                 else
-                    prodOuServ = JalneRo.Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
+                    prodOuServ = Cadastros.Servico.ClsServico.GetById(itemCupomFiscal.GetProdutoOuServico().GetId());
 
                 AdicionarValor(prodOuServ.Codigo, 14, false);
                 AdicionarValor(itemCupomFiscal.Qtd, 13, 3);
@@ -851,12 +854,12 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
                 AdicionarValor("R", 1, false);
                 AdicionarValor(((ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacao)anoMesProdutoServico.First().GetOwner()).DataMovimento.ToString("MMyyyy"), 6, false);
 
-                JalneRo.Cadastros.IProdutoOuServico prodOuServ = null;
+                Cadastros.IProdutoOuServico prodOuServ = null;
                 var itemConsiderar = anoMesProdutoServico.First();
                 if (itemConsiderar.IsProdutoOuServico)
-                    prodOuServ = JalneRo.Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = Cadastros.Produto.ClsProduto.GetById(itemConsiderar.GetProdutoOuServico().GetId());
                 else
-                    prodOuServ = JalneRo.Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
+                    prodOuServ = Cadastros.Servico.ClsServico.GetById(itemConsiderar.GetProdutoOuServico().GetId());
 
                 AdicionarValor(prodOuServ.Codigo, 14, false);
                 AdicionarValor(anoMesProdutoServico.Sum(it => it.Qtd), 13, 3);
@@ -1071,7 +1074,7 @@ namespace JalneRo.Relatorios.Fiscal.Sintegra
             return saida.ToString();
         }
 
-        private void ValidaFormatoCodProdutos(JalneRo.Cadastros.IProdutoOuServico produto)
+        private void ValidaFormatoCodProdutos(Cadastros.IProdutoOuServico produto)
         {
             if(produto.Codigo.Length > 14)
             {

@@ -7,6 +7,8 @@ using System.Text;
 
 namespace JalneRo.Relatorios.Comercial.OS.Equipamento
 {
+    using Cadastros = JalneRo.Cadastros;
+
     /// <summary>
     /// Report row for one equipment item: its services and its products across every service order
     /// that used it.
@@ -17,7 +19,7 @@ namespace JalneRo.Relatorios.Comercial.OS.Equipamento
 
         private List<IRelOSEquipamentoItemProduto> _produtos;
         private List<IRelOSEquipamentoItemServico> _servicos;
-        private JalneRo.Cadastros.Equipamento.ClsEquipamentoItem _equipamentoItem;
+        private Cadastros.Equipamento.ClsEquipamentoItem _equipamentoItem;
 
         #endregion
         #region Propriedades
@@ -73,7 +75,7 @@ namespace JalneRo.Relatorios.Comercial.OS.Equipamento
 
         #region Contrutores
 
-        public ClsRelOSEquipamentoItem(JalneRo.Cadastros.Equipamento.ClsEquipamentoItem pEquipamentoItem, List<IRelOSEquipamentoItemProduto> pProdutos, List<IRelOSEquipamentoItemServico> pServicos)
+        public ClsRelOSEquipamentoItem(Cadastros.Equipamento.ClsEquipamentoItem pEquipamentoItem, List<IRelOSEquipamentoItemProduto> pProdutos, List<IRelOSEquipamentoItemServico> pServicos)
         {
             _equipamentoItem = pEquipamentoItem;
             _produtos = pProdutos;
@@ -88,7 +90,7 @@ namespace JalneRo.Relatorios.Comercial.OS.Equipamento
         /// Runs two separate queries, services first and then products. Both are ordered newest
         /// order first. An item with no orders gets two empty lists, never null.
         /// </summary>
-        public static ClsRelOSEquipamentoItem Get(JalneRo.Cadastros.Equipamento.ClsEquipamentoItem pEquipamentoItem)
+        public static ClsRelOSEquipamentoItem Get(Cadastros.Equipamento.ClsEquipamentoItem pEquipamentoItem)
         {
             // Descobre os servicos
             List<IRelOSEquipamentoItemServico> listaServicos = new List<IRelOSEquipamentoItemServico>();

@@ -1,5 +1,8 @@
 namespace JalneRo.Relatorios.Comercial.Venda.Cliente
 {
+    using Cadastros = JalneRo.Cadastros;
+    using Financeiro = JalneRo.Financeiro;
+
     partial class FrmRelVendaPorCliente
     {
         /// <summary>
@@ -11,7 +14,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Cliente
         private FenvoVex.Componentes.BindingSourceDefault bdsVendaPorClienteItem;
         private FenvoVex.Componentes.LabelDefault labelDefault1;
         private FenvoVex.Componentes.UserControlBusca uscCliente;
-        private JalneRo.Cadastros.Cliente.FrmClienteBusca frmClienteBusca;
+        private Cadastros.Cliente.FrmClienteBusca frmClienteBusca;
         private FenvoVex.Componentes.BindingSourceDefault bdsCliente;
         private FenvoVex.Componentes.UserControlPeriodo uscPeriodo;
         private FenvoVex.Componentes.LabelDefault labelDefault2;
@@ -23,7 +26,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Cliente
         private FenvoVex.Componentes.ToolTipDefault toolTipDefault1;
         private Padroes.Componentes.BuscaProdutos.UserControlButtonProdutosSelecionados userControlButtonProdutosSelecionados;
         private FenvoVex.Componentes.CheckBoxDefault chkSomenteUltimaVenda;
-        private JalneRo.Financeiro.Comissao.FrmComissaoAcertoBusca frmComissaoAcertoBusca1;
+        private Financeiro.Comissao.FrmComissaoAcertoBusca frmComissaoAcertoBusca1;
 
         /// <summary>
         /// Limpar os recursos que estão sendo usados.
@@ -57,7 +60,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Cliente
             this.labelDefault1 = new FenvoVex.Componentes.LabelDefault();
             this.uscCliente = new FenvoVex.Componentes.UserControlBusca();
             this.bdsCliente = new FenvoVex.Componentes.BindingSourceDefault(this.components);
-            this.frmClienteBusca = new JalneRo.Cadastros.Cliente.FrmClienteBusca();
+            this.frmClienteBusca = new Cadastros.Cliente.FrmClienteBusca();
             this.uscPeriodo = new FenvoVex.Componentes.UserControlPeriodo();
             this.uscVendedorBusca = new FenvoVex.Componentes.UserControlBusca();
             this.bdsVendedor = new FenvoVex.Componentes.BindingSourceDefault(this.components);
@@ -68,7 +71,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Cliente
             this.toolTipDefault1 = new FenvoVex.Componentes.ToolTipDefault(this.components);
             this.userControlButtonProdutosSelecionados = new Padroes.Componentes.BuscaProdutos.UserControlButtonProdutosSelecionados();
             this.chkSomenteUltimaVenda = new FenvoVex.Componentes.CheckBoxDefault();
-            this.frmComissaoAcertoBusca1 = new JalneRo.Financeiro.Comissao.FrmComissaoAcertoBusca();
+            this.frmComissaoAcertoBusca1 = new Financeiro.Comissao.FrmComissaoAcertoBusca();
             this.gbxFiltros.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bdsModeloCabecalho)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bdsVendaPorCliente)).BeginInit();
@@ -184,7 +187,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.Cliente
             // 
             // bdsCliente
             // 
-            this.bdsCliente.DataSource = typeof(JalneRo.Cadastros.Cliente.ClsClienteFull);
+            this.bdsCliente.DataSource = typeof(Cadastros.Cliente.ClsClienteFull);
             this.bdsCliente.SupportsSorting_User = true;
             // 
             // frmClienteBusca

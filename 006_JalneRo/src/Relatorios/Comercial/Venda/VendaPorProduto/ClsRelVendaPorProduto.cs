@@ -16,6 +16,9 @@ using ClsStatica = JalneRo.Padroes.ClsStatica;
 
 namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
 {
+    using Cadastros = JalneRo.Cadastros;
+    using Comercial = JalneRo.Comercial;
+
     /// <summary>
     /// One report row per product, optionally split further by customer or by sale. It is built
     /// only by GetByFiltros, which reads each column by name, so the SELECT list and the reader
@@ -212,23 +215,23 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
         }
 
         long _idCliente;
-        public JalneRo.Cadastros.Cliente.ClsCliente Cliente
+        public Cadastros.Cliente.ClsCliente Cliente
         {
             get
             {
                 // Looks the customer up in the shared in-memory client list on every access. An id
                 // of 0, or one not in the list, yields null.
-                JalneRo.Cadastros.Cliente.ClsCliente cliente = Padroes.ClsDados.GetInstancia().Clientes.Find(c => c.GetId() == this._idCliente);
+                Cadastros.Cliente.ClsCliente cliente = Padroes.ClsDados.GetInstancia().Clientes.Find(c => c.GetId() == this._idCliente);
                 return cliente != null ? cliente : null;
             }
         }
 
         long _idClienteParticipante;
-        public JalneRo.Cadastros.Cliente.ClsClienteParticipante ClienteParticipante
+        public Cadastros.Cliente.ClsClienteParticipante ClienteParticipante
         {
             get
             {
-                JalneRo.Cadastros.Cliente.ClsClienteParticipante participante = null;
+                Cadastros.Cliente.ClsClienteParticipante participante = null;
 
                 // An id of 0 means the sale had no participant, so no lookup is made.
                 if (this._idClienteParticipante > 0)
@@ -310,7 +313,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
 
                     return this.Cliente.Nome + (string.IsNullOrWhiteSpace(_cpfCnpj) ? string.Empty : " - CPF/CNPJ: " + ClsStatica.FormatarCPFCNPJ(_cpfCnpj)) +
                         fone +
-                        " - Endereço: " + JalneRo.Cadastros.Cliente.ClsClienteFull.GetByCliente(this.Cliente).EnderecoCompleto;
+                        " - Endereço: " + Cadastros.Cliente.ClsClienteFull.GetByCliente(this.Cliente).EnderecoCompleto;
                 }
                 else
                 {
@@ -475,9 +478,9 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
         // *****************************************************************************************
 
         public static List<ClsRelVendaPorProduto> GetByFiltros(ClsPeriodo pPeriodo,
-            List<JalneRo.Cadastros.Fornecedor.ClsFornecedor> pFornecedores,
-            JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsGrupo pGrupo,
-            JalneRo.Cadastros.Produto.GrupoSubGrupo.ClsSubGrupo pSubGrupo,
+            List<Cadastros.Fornecedor.ClsFornecedor> pFornecedores,
+            Cadastros.Produto.GrupoSubGrupo.ClsGrupo pGrupo,
+            Cadastros.Produto.GrupoSubGrupo.ClsSubGrupo pSubGrupo,
             string pOrdenacaoCampo, string pOrdenacaoTipo,
             bool pByQtdRegitros, string pNumeroRegistros,
             bool pVerInativos,
@@ -487,10 +490,10 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
             Relatorios.Financeiro.TipoValorFiltro pValorFiltro,
             bool pConsiderarDevolucao, TipoAgrupamento pTipoAgrupamento,
             bool pLayout,
-            List<JalneRo.Cadastros.Produto.ClsProduto> pProdutos,
+            List<Cadastros.Produto.ClsProduto> pProdutos,
             bool pUsarMarcador,
-            bool pMarcador, List<JalneRo.Comercial.Caixa.ClsCaixa> pVendas,
-            List<JalneRo.Cadastros.Cliente.ClsCliente> pClientes)
+            bool pMarcador, List<Comercial.Caixa.ClsCaixa> pVendas,
+            List<Cadastros.Cliente.ClsCliente> pClientes)
         {
             // This flag is static, so the most recent GetByFiltros call decides QtdSaldo and
             // SaldoValor for every instance, including rows returned by earlier calls. It must be
@@ -749,7 +752,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 sqlSoma += viewUtilizar + ".id_produto IN (";
 
                 string sep = "";
-                foreach (JalneRo.Cadastros.Produto.ClsProduto item in pProdutos)
+                foreach (Cadastros.Produto.ClsProduto item in pProdutos)
                 {
                     sqlSoma += sep + item.GetId().ToString();
                     sep = ", ";
@@ -767,7 +770,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 sqlSoma += "caixa.id_caixa IN (";
 
                 string sep = "";
-                foreach (JalneRo.Comercial.Caixa.ClsCaixa item in pVendas)
+                foreach (Comercial.Caixa.ClsCaixa item in pVendas)
                 {
                     sqlSoma += sep + item.GetId().ToString();
                     sep = ", ";
@@ -787,7 +790,7 @@ namespace JalneRo.Relatorios.Comercial.Venda.VendaPorProduto
                 sqlSoma += " negociacao.id_cliente IN (";
 
                 string sep = "";
-                foreach (JalneRo.Cadastros.Cliente.ClsCliente item in pClientes)
+                foreach (Cadastros.Cliente.ClsCliente item in pClientes)
                 {
                     sqlSoma += sep + item.GetId().ToString();
                     sep = ", ";
