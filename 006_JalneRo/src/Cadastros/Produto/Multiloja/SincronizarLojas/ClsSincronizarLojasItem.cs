@@ -19,9 +19,14 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
     public class ClsSincronizarLojasItem
     {
         /// <summary>
+        /// Delegate responsável por notificar a alteração da situação do produto no processo de sincronização.
+        /// </summary>
+        /// <param name="pProdutoSincronizacao"></param>
+        public delegate void EventStatusSincronizacaoChanged(ClsSincronizarLojasItem pProdutoSincronizacao);
+        /// <summary>
         /// Evento responsável por ser executado caso a situção do produto seja alterada.
         /// </summary>
-        public event EventStatusSincronizacaoChanged SituacaoSincronizacaoChanged;
+        public event SincronizarLojas.EventStatusSincronizacaoChanged SituacaoSincronizacaoChanged;
         /// <summary>
         /// Retorna o lote de sincronização onde a loja no qual esse item do gerenciador de loja está inserido.
         /// </summary>
@@ -31,13 +36,22 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
         //Situação da sincronização do produto
         private StatusSincronizacao _situacaoSincronizacao = StatusSincronizacao.NaoIniciada;
         /// <summary>
+        /// Delegate responsável por verificar o cancelamento da sincronização.
+        /// </summary>
+        /// <returns></returns>
+        public delegate bool EventVerificarCancelamentoSincronizacao();
+        /// <summary>
         /// Evento responsável por ser executado para que se verifique o cancelamento da sincronização.
         /// </summary>
-        public event EventVerificarCancelamentoSincronizacao VerificarCancelamentoSincronizacao;
+        public event SincronizarLojas.EventVerificarCancelamentoSincronizacao VerificarCancelamentoSincronizacao;
+        /// <summary>
+        /// Delegate responsável por cancelar a sincronização.
+        /// </summary>
+        public delegate void EventCancelarSincronizacao();
         /// <summary>
         /// Evento responsável por cancelar a sincronização.
         /// </summary>
-        public event EventCancelarSincronizacao CancelarSincronizacao;
+        public event SincronizarLojas.EventCancelarSincronizacao CancelarSincronizacao;
         //Remessa de itens sincronizados/não sincronizados
         private List<ClsSincronizarLojasItemErro> _erros = new List<ClsSincronizarLojasItemErro>();
 
