@@ -60,7 +60,7 @@ namespace LinkConfig
             this.txtLogin.Name = "txtLogin";
             this.txtLogin.Size = new System.Drawing.Size(146, 20);
             this.txtLogin.TabIndex = 0;
-            this.txtLogin.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtLogin.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtLogin.ValorPadrao_User = "0";
             // 
             // txtSenha
@@ -73,7 +73,7 @@ namespace LinkConfig
             this.txtSenha.Name = "txtSenha";
             this.txtSenha.Size = new System.Drawing.Size(146, 20);
             this.txtSenha.TabIndex = 1;
-            this.txtSenha.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtSenha.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtSenha.UseSystemPasswordChar = true;
             this.txtSenha.ValorPadrao_User = "0";
             this.txtSenha.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSenha_KeyDown);

@@ -7,14 +7,14 @@ namespace EtiquetasFramework
 {
     public partial class FrmEtiquetaConfig : FrmModeloSimple
     {
-        public FrmEtiquetaConfig() : base(Eoperacao.Alterar)
+        public FrmEtiquetaConfig() : base(Eoperacao.Alterando)
         {
             InitializeComponent();
             cmbDisplayEtiqueta.CarregarEnum(typeof(EnumEtiquetaDisplay));
             bdsConfigEtiqueta.DataSource = new ClsEtiquetaConfig();
         }
 
-        public FrmEtiquetaConfig(ClsEtiquetaConfig pConfig) : base(Eoperacao.Alterar)
+        public FrmEtiquetaConfig(ClsEtiquetaConfig pConfig) : base(Eoperacao.Alterando)
         {
             if (pConfig == null)
             {

@@ -457,7 +457,7 @@ namespace LinkRotinasCliente
             this.txtDescricao.Size = new System.Drawing.Size(581, 88);
             this.txtDescricao.TabIndex = 5;
             this.txtDescricao.TabStop = false;
-            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Nenhum;
             this.txtDescricao.ValorPadrao_User = "0";
             // 
             // btnCancelar

@@ -22,7 +22,7 @@ namespace GarvoTro.Config
         //Constructors
         /////////////
 
-        public FrmConfigNFSe() : base(Eoperacao.Alterar)
+        public FrmConfigNFSe() : base(Eoperacao.Alteracao)
         {
             // InitializeComponent must run first. cmsOpcoesCertificado and cmbRTC are created
             // there.

@@ -29,7 +29,7 @@ namespace GarvoTro.Config
 
         private ClsNFSeConfigController NFSeConfigController { get; set; }
 
-        public FrmConfigNFeSelecionarCertificado(ClsNFSeConfigController nfseConfigController) : base(FrmModeloSimple.Eoperacao.Inserir)
+        public FrmConfigNFeSelecionarCertificado(ClsNFSeConfigController nfseConfigController) : base(FrmModeloSimple.Eoperacao.incluir)
         {
             this.InitializeComponent();
             this.NFSeConfigController = nfseConfigController;
@@ -204,7 +204,7 @@ namespace GarvoTro.Config
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(415, 20);
             this.txtEmail.TabIndex = 3;
-            this.txtEmail.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtEmail.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Nenhum;
             this.txtEmail.ValorPadrao_User = "0";
             // 
             // txtSenha
@@ -217,7 +217,7 @@ namespace GarvoTro.Config
             this.txtSenha.PasswordChar = '*';
             this.txtSenha.Size = new System.Drawing.Size(108, 20);
             this.txtSenha.TabIndex = 2;
-            this.txtSenha.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtSenha.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Nenhum;
             this.txtSenha.ValorPadrao_User = "0";
             // 
             // txtCaminhoCertificado
@@ -231,7 +231,7 @@ namespace GarvoTro.Config
             this.txtCaminhoCertificado.Name = "txtCaminhoCertificado";
             this.txtCaminhoCertificado.Size = new System.Drawing.Size(388, 20);
             this.txtCaminhoCertificado.TabIndex = 0;
-            this.txtCaminhoCertificado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtCaminhoCertificado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Nenhum;
             this.txtCaminhoCertificado.ValorPadrao_User = "0";
             // 
             // labelDefault3

@@ -113,7 +113,7 @@ namespace GarvoTro.NFSe
             this.txtData.Size = new System.Drawing.Size(118, 20);
             this.txtData.TabIndex = 10;
             this.txtData.TabStop = false;
-            this.txtData.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtData.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtData.ValorPadrao_User = "0";
             // 
             // bdsNfse
@@ -150,7 +150,7 @@ namespace GarvoTro.NFSe
             this.txtIdentificador.Size = new System.Drawing.Size(253, 20);
             this.txtIdentificador.TabIndex = 8;
             this.txtIdentificador.TabStop = false;
-            this.txtIdentificador.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtIdentificador.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtIdentificador.ValorPadrao_User = "0";
             // 
             // lblIdentificados
@@ -193,7 +193,7 @@ namespace GarvoTro.NFSe
             this.txtNumero.Size = new System.Drawing.Size(57, 20);
             this.txtNumero.TabIndex = 4;
             this.txtNumero.TabStop = false;
-            this.txtNumero.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtNumero.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtNumero.ValorPadrao_User = "0";
             // 
             // txtSituacao
@@ -209,7 +209,7 @@ namespace GarvoTro.NFSe
             this.txtSituacao.TabIndex = 1;
             this.txtSituacao.TabStop = false;
             this.txtSituacao.Text = " ";
-            this.txtSituacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtSituacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtSituacao.ValorPadrao_User = "0";
             // 
             // lblNumero
@@ -251,7 +251,7 @@ namespace GarvoTro.NFSe
             this.txtSerie.TabIndex = 6;
             this.txtSerie.TabStop = false;
             this.txtSerie.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtSerie.ValorPadrao_User = "0";
             // 
             // lblSerie
@@ -298,7 +298,7 @@ namespace GarvoTro.NFSe
             this.uscBuscaIntermediario.ReadOnly_User = true;
             this.uscBuscaIntermediario.Size = new System.Drawing.Size(305, 22);
             this.uscBuscaIntermediario.TabIndex = 1;
-            this.uscBuscaIntermediario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaIntermediario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             // 
             // labelDefault3
             // 
@@ -338,7 +338,7 @@ namespace GarvoTro.NFSe
             this.uscBuscaCliente.ReadOnly_User = true;
             this.uscBuscaCliente.Size = new System.Drawing.Size(307, 22);
             this.uscBuscaCliente.TabIndex = 0;
-            this.uscBuscaCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             // 
             // groupBoxDefault2
             // 
@@ -571,7 +571,7 @@ namespace GarvoTro.NFSe
             this.txtInformacoesComplementares.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtInformacoesComplementares.Size = new System.Drawing.Size(618, 52);
             this.txtInformacoesComplementares.TabIndex = 0;
-            this.txtInformacoesComplementares.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtInformacoesComplementares.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtInformacoesComplementares.ValorPadrao_User = "0";
             // 
             // FrmNFSe

@@ -331,7 +331,7 @@ namespace GarvoTro.NFSe
             this.txtCodigoContribuinte.Name = "txtCodigoContribuinte";
             this.txtCodigoContribuinte.Size = new Size(74, 20);
             this.txtCodigoContribuinte.TabIndex = 7;
-            this.txtCodigoContribuinte.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
+            this.txtCodigoContribuinte.TipoValor_User = TextBoxDefault.TiposValor.Texto;
             this.txtCodigoContribuinte.ValorPadrao_User = "0";
             // 
             // labelDefault15
@@ -357,7 +357,7 @@ namespace GarvoTro.NFSe
             this.txtNBS.Name = "txtNBS";
             this.txtNBS.Size = new Size(78, 20);
             this.txtNBS.TabIndex = 5;
-            this.txtNBS.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
+            this.txtNBS.TipoValor_User = TextBoxDefault.TiposValor.Texto;
             this.txtNBS.ValorPadrao_User = "0";
             // 
             // labelDefault12
@@ -399,7 +399,7 @@ namespace GarvoTro.NFSe
             this.txtDiscriminacao.ScrollBars = ScrollBars.Vertical;
             this.txtDiscriminacao.Size = new Size(266, 104);
             this.txtDiscriminacao.TabIndex = 11;
-            this.txtDiscriminacao.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
+            this.txtDiscriminacao.TipoValor_User = TextBoxDefault.TiposValor.Texto;
             this.txtDiscriminacao.ValorPadrao_User = "0";
             // 
             // txtValor
@@ -441,7 +441,7 @@ namespace GarvoTro.NFSe
             this.txtCodigoTributacao.Name = "txtCodigoTributacao";
             this.txtCodigoTributacao.Size = new Size(74, 20);
             this.txtCodigoTributacao.TabIndex = 3;
-            this.txtCodigoTributacao.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
+            this.txtCodigoTributacao.TipoValor_User = TextBoxDefault.TiposValor.Texto;
             this.txtCodigoTributacao.ValorPadrao_User = "0";
             // 
             // txtCodigoFiscal
@@ -455,7 +455,7 @@ namespace GarvoTro.NFSe
             this.txtCodigoFiscal.Name = "txtCodigoFiscal";
             this.txtCodigoFiscal.Size = new Size(78, 20);
             this.txtCodigoFiscal.TabIndex = 1;
-            this.txtCodigoFiscal.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
+            this.txtCodigoFiscal.TipoValor_User = TextBoxDefault.TiposValor.Texto;
             this.txtCodigoFiscal.ValorPadrao_User = "0";
             // 
             // labelDefault4
@@ -850,7 +850,7 @@ namespace GarvoTro.NFSe
             this.txtCnae.ReadOnly = true;
             this.txtCnae.Size = new Size(63, 20);
             this.txtCnae.TabIndex = 7;
-            this.txtCnae.TipoValor_User = TextBoxDefault.TiposValor.Indefinido;
+            this.txtCnae.TipoValor_User = TextBoxDefault.TiposValor.Texto;
             this.txtCnae.ValorPadrao_User = "0";
             // 
             // labelDefault16

@@ -43,7 +43,7 @@ namespace GarvoTro.Padroes
             this.txtMotivoCancelamento.Name = "txtMotivoCancelamento";
             this.txtMotivoCancelamento.Size = new System.Drawing.Size(461, 188);
             this.txtMotivoCancelamento.TabIndex = 0;
-            this.txtMotivoCancelamento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtMotivoCancelamento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtMotivoCancelamento.ValorPadrao_User = "0";
             this.txtMotivoCancelamento.TextChanged += new System.EventHandler(this.txtMotivoCancelamento_TextChanged);
             // 

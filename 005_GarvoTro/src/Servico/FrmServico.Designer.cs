@@ -279,7 +279,7 @@ namespace GarvoTro.Servico
             this.txtPercDesconto.TabIndex = 13;
             this.txtPercDesconto.Text = "0";
             this.txtPercDesconto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPercDesconto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtPercDesconto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtPercDesconto.ValorMaximo = new decimal(new int[] {
             100,
             0,
@@ -320,7 +320,7 @@ namespace GarvoTro.Servico
             this.txtPrecoVenda.TabIndex = 9;
             this.txtPrecoVenda.Text = "0";
             this.txtPrecoVenda.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPrecoVenda.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtPrecoVenda.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtPrecoVenda.ValorPadrao_User = "0";
             // 
             // labelDefault4
@@ -627,7 +627,7 @@ namespace GarvoTro.Servico
             this.txtISS.TabIndex = 5;
             this.txtISS.Text = "0";
             this.txtISS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtISS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtISS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtISS.ValorPadrao_User = "0";
             // 
             // labelDefault9
@@ -775,7 +775,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaPis.TabIndex = 3;
             this.txtAliquotaPis.Text = "0";
             this.txtAliquotaPis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaPis.ValorPadrao_User = "0";
             // 
             // labelDefault22
@@ -806,7 +806,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaCofins.TabIndex = 5;
             this.txtAliquotaCofins.Text = "0";
             this.txtAliquotaCofins.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaCofins.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaCofins.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaCofins.ValorPadrao_User = "0";
             // 
             // labelDefault23
@@ -882,7 +882,7 @@ namespace GarvoTro.Servico
             this.txtValorOutrasRetencoes.TabIndex = 1;
             this.txtValorOutrasRetencoes.Text = "0";
             this.txtValorOutrasRetencoes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValorOutrasRetencoes.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtValorOutrasRetencoes.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtValorOutrasRetencoes.ValorPadrao_User = "0";
             // 
             // labelDefault25
@@ -962,7 +962,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCOFINS.TabIndex = 5;
             this.txtAliquotaRetencaoCOFINS.Text = "0";
             this.txtAliquotaRetencaoCOFINS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoCOFINS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaRetencaoCOFINS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaRetencaoCOFINS.ValorPadrao_User = "0";
             // 
             // labelDefault11
@@ -991,7 +991,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoPis.TabIndex = 3;
             this.txtAliquotaRetencaoPis.Text = "0";
             this.txtAliquotaRetencaoPis.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaRetencaoPis.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaRetencaoPis.ValorPadrao_User = "0";
             // 
             // labelDefault10
@@ -1041,7 +1041,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCPP.TabIndex = 7;
             this.txtAliquotaRetencaoCPP.Text = "0";
             this.txtAliquotaRetencaoCPP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoCPP.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaRetencaoCPP.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaRetencaoCPP.ValorPadrao_User = "0";
             // 
             // labelDefault24
@@ -1070,7 +1070,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoIRRF.TabIndex = 5;
             this.txtAliquotaRetencaoIRRF.Text = "0";
             this.txtAliquotaRetencaoIRRF.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoIRRF.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaRetencaoIRRF.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaRetencaoIRRF.ValorPadrao_User = "0";
             // 
             // labelDefault14
@@ -1099,7 +1099,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoINSS.TabIndex = 1;
             this.txtAliquotaRetencaoINSS.Text = "0";
             this.txtAliquotaRetencaoINSS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoINSS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaRetencaoINSS.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaRetencaoINSS.ValorPadrao_User = "0";
             // 
             // labelDefault13
@@ -1130,7 +1130,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCsll.TabIndex = 3;
             this.txtAliquotaRetencaoCsll.Text = "0";
             this.txtAliquotaRetencaoCsll.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaRetencaoCsll.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtAliquotaRetencaoCsll.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.NumeroDecimal;
             this.txtAliquotaRetencaoCsll.ValorPadrao_User = "0";
             // 
             // lblAliquotaRetencaoCSLL

@@ -675,7 +675,7 @@ namespace DaldeVio.PlanoDeContasOrigem
             this.uscBuscaContaCliente.ReadOnly_User = false;
             this.uscBuscaContaCliente.Size = new System.Drawing.Size(443, 22);
             this.uscBuscaContaCliente.TabIndex = 0;
-            this.uscBuscaContaCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaContaCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaContaCliente.Limpar_User += new System.EventHandler(this.uscBuscaContaCliente_Limpar_User);
             // 
             // frmPcItemBuscaCliente
@@ -837,7 +837,7 @@ namespace DaldeVio.PlanoDeContasOrigem
             this.uscBuscaContaCredores.ReadOnly_User = false;
             this.uscBuscaContaCredores.Size = new System.Drawing.Size(443, 22);
             this.uscBuscaContaCredores.TabIndex = 5;
-            this.uscBuscaContaCredores.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaContaCredores.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaContaCredores.Limpar_User += new System.EventHandler(this.uscBuscaContaCredores_Limpar_User);
             // 
             // frmPcItemBuscaCredores
@@ -999,7 +999,7 @@ namespace DaldeVio.PlanoDeContasOrigem
             this.uscBuscaContaFornecedor.ReadOnly_User = false;
             this.uscBuscaContaFornecedor.Size = new System.Drawing.Size(443, 22);
             this.uscBuscaContaFornecedor.TabIndex = 5;
-            this.uscBuscaContaFornecedor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaContaFornecedor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaContaFornecedor.Limpar_User += new System.EventHandler(this.uscBuscaContaFornecedor_Limpar_User);
             // 
             // frmPcItemBuscaFornecedor
@@ -1161,7 +1161,7 @@ namespace DaldeVio.PlanoDeContasOrigem
             this.uscBuscaContaFuncionario.ReadOnly_User = false;
             this.uscBuscaContaFuncionario.Size = new System.Drawing.Size(443, 22);
             this.uscBuscaContaFuncionario.TabIndex = 5;
-            this.uscBuscaContaFuncionario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaContaFuncionario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaContaFuncionario.Limpar_User += new System.EventHandler(this.uscBuscaContaFuncionario_Limpar_User);
             // 
             // frmPcItemBuscaFuncionario

@@ -101,7 +101,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
             this.txtCRZ.BackColor = System.Drawing.SystemColors.Window;
             this.txtCRZ.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsReducaoZ, "Crz", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtCRZ.EnabledAnteriorBusca = false;
-            this.txtCRZ.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtCRZ.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.SomenteNumeros;
             this.txtCRZ.Location = new System.Drawing.Point(258, 44);
             this.txtCRZ.MaxLength = 18;
             this.txtCRZ.Name = "txtCRZ";
@@ -109,7 +109,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
             this.txtCRZ.TabIndex = 3;
             this.txtCRZ.Text = "0";
             this.txtCRZ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCRZ.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtCRZ.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Int;
             this.txtCRZ.ValorPadrao_User = "0";
             // 
             // bdsReducaoZ
@@ -123,7 +123,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
             this.txtCRO.BackColor = System.Drawing.SystemColors.Window;
             this.txtCRO.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsReducaoZ, "Cro", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtCRO.EnabledAnteriorBusca = false;
-            this.txtCRO.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtCRO.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.SomenteNumeros;
             this.txtCRO.Location = new System.Drawing.Point(258, 18);
             this.txtCRO.MaxLength = 18;
             this.txtCRO.Name = "txtCRO";
@@ -131,7 +131,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
             this.txtCRO.TabIndex = 2;
             this.txtCRO.Text = "0";
             this.txtCRO.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCRO.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtCRO.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Int;
             this.txtCRO.ValorPadrao_User = "0";
             // 
             // txtCOO
@@ -140,7 +140,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
             this.txtCOO.BackColor = System.Drawing.SystemColors.Window;
             this.txtCOO.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsReducaoZ, "Coo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtCOO.EnabledAnteriorBusca = false;
-            this.txtCOO.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtCOO.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.SomenteNumeros;
             this.txtCOO.Location = new System.Drawing.Point(113, 45);
             this.txtCOO.MaxLength = 18;
             this.txtCOO.Name = "txtCOO";
@@ -148,7 +148,7 @@ namespace ImpressoraFiscalFramework.ECF.ReducaoZ
             this.txtCOO.TabIndex = 1;
             this.txtCOO.Text = "0";
             this.txtCOO.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCOO.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtCOO.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Int;
             this.txtCOO.ValorPadrao_User = "0";
             // 
             // txtVendaBruta

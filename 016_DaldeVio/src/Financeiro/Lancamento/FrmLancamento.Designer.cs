@@ -367,7 +367,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtDescricaoFonte.Size = new System.Drawing.Size(282, 20);
             this.txtDescricaoFonte.TabIndex = 0;
             this.txtDescricaoFonte.TabStop = false;
-            this.txtDescricaoFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtDescricaoFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricaoFonte.ValorPadrao_User = "0";
             // 
             // bdsFonte
@@ -397,7 +397,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtValorFonte.CampoObrigatorio = true;
             this.txtValorFonte.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsFonte, "ValorRequerido", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
             this.txtValorFonte.EnabledAnteriorBusca = false;
-            this.txtValorFonte.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
+            this.txtValorFonte.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Moeda;
             this.txtValorFonte.Location = new System.Drawing.Point(65, 67);
             this.txtValorFonte.Name = "txtValorFonte";
             this.txtValorFonte.ReadOnly = true;
@@ -461,7 +461,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscOrigem.ReadOnly_User = true;
             this.uscOrigem.Size = new System.Drawing.Size(282, 22);
             this.uscOrigem.TabIndex = 1;
-            this.uscOrigem.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscOrigem.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscOrigem.Limpar_User += new global::System.EventHandler(this.uscOrigem_Limpar_User);
             // 
             // frmItemPlanoDeContasBusca
@@ -646,7 +646,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtObsGeral.ReadOnly = true;
             this.txtObsGeral.Size = new System.Drawing.Size(358, 75);
             this.txtObsGeral.TabIndex = 5;
-            this.txtObsGeral.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtObsGeral.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtObsGeral.ValorPadrao_User = "0";
             // 
             // labelDefault2
@@ -807,7 +807,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtRequerido.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsLancamento, "ValorRequerido", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "N2"));
             this.txtRequerido.EnabledAnteriorBusca = false;
             this.txtRequerido.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtRequerido.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
+            this.txtRequerido.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Moeda;
             this.txtRequerido.Location = new System.Drawing.Point(302, 23);
             this.txtRequerido.Name = "txtRequerido";
             this.txtRequerido.ReadOnly = true;
@@ -842,7 +842,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtDiferenca.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsLancamento, "DiferencaRequeridoETotal", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "N2"));
             this.txtDiferenca.EnabledAnteriorBusca = false;
             this.txtDiferenca.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtDiferenca.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
+            this.txtDiferenca.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Moeda;
             this.txtDiferenca.Location = new System.Drawing.Point(672, 23);
             this.txtDiferenca.Name = "txtDiferenca";
             this.txtDiferenca.ReadOnly = true;
@@ -877,7 +877,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtTotal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsLancamento, "ValorTotal", true, System.Windows.Forms.DataSourceUpdateMode.Never, null, "N2"));
             this.txtTotal.EnabledAnteriorBusca = false;
             this.txtTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtTotal.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
+            this.txtTotal.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Moeda;
             this.txtTotal.Location = new System.Drawing.Point(487, 22);
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.ReadOnly = true;
@@ -1128,7 +1128,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.userControlBusca1.ReadOnly_User = true;
             this.userControlBusca1.Size = new System.Drawing.Size(275, 22);
             this.userControlBusca1.TabIndex = 4;
-            this.userControlBusca1.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.userControlBusca1.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.userControlBusca1.Limpar_User += new global::System.EventHandler(this.uscOrigem_Limpar_User);
             // 
             // textBoxDefault1
@@ -1174,7 +1174,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.textBoxDefault2.AutoState_User = true;
             this.textBoxDefault2.BackColor = System.Drawing.SystemColors.Control;
             this.textBoxDefault2.EnabledAnteriorBusca = false;
-            this.textBoxDefault2.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
+            this.textBoxDefault2.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Moeda;
             this.textBoxDefault2.Location = new System.Drawing.Point(264, 48);
             this.textBoxDefault2.Name = "textBoxDefault2";
             this.textBoxDefault2.ReadOnly = true;

@@ -287,7 +287,7 @@ namespace DaldeVio.Financeiro.Lancamento
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                if (this.EstadoAtual == FrmModeloFull.Estados.Novo)
+                if (this.EstadoAtual == FrmModeloFull.Estados.Inserir)
                 {
                     try
                     {

@@ -72,7 +72,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtValor.TabIndex = 1;
             this.txtValor.Text = "0";
             this.txtValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.ValorMonetario;
             // 
             // bdsLancamentoAdicional
             // 

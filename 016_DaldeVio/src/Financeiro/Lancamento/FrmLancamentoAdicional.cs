@@ -19,7 +19,7 @@ namespace DaldeVio.Financeiro.Lancamento
         }
 
         public FrmLancamentoAdicional()
-            : base(FrmModeloSimple.Eoperacao.Inserir)
+            : base(FrmModeloSimple.Eoperacao.Incluir)
         {
             InitializeComponent();
             // With no original, _lancAdd stays null, which selects the insert path on

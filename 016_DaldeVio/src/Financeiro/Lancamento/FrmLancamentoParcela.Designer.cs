@@ -91,7 +91,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscBuscaEntrada.ReadOnly_User = false;
             this.uscBuscaEntrada.Size = new System.Drawing.Size(285, 22);
             this.uscBuscaEntrada.TabIndex = 0;
-            this.uscBuscaEntrada.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaEntrada.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscBuscaEntrada.Limpar_User += new System.EventHandler(this.uscBuscaEntrada_Limpar_User);
             // 
             // bdsParcela
@@ -126,7 +126,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtSerie.Name = "txtSerie";
             this.txtSerie.Size = new System.Drawing.Size(104, 20);
             this.txtSerie.TabIndex = 4;
-            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             // 
             // txtDocumento
             // 
@@ -138,7 +138,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtDocumento.Name = "txtDocumento";
             this.txtDocumento.Size = new System.Drawing.Size(133, 20);
             this.txtDocumento.TabIndex = 3;
-            this.txtDocumento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtDocumento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             // 
             // label11
             // 
@@ -181,14 +181,14 @@ namespace DaldeVio.Financeiro.Lancamento
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtValor.AutoState_User = true;
             this.txtValor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsParcela, "Valor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
-            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
             this.txtValor.Location = new System.Drawing.Point(52, 47);
             this.txtValor.Name = "txtValor";
             this.txtValor.Size = new System.Drawing.Size(133, 20);
             this.txtValor.TabIndex = 1;
             this.txtValor.Text = "0";
             this.txtValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Moeda;
             // 
             // dtpPVencimento
             // 

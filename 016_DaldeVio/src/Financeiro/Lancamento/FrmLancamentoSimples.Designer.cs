@@ -112,7 +112,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscBuscaEntrada.ReadOnly_User = false;
             this.uscBuscaEntrada.Size = new System.Drawing.Size(333, 22);
             this.uscBuscaEntrada.TabIndex = 0;
-            this.uscBuscaEntrada.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscBuscaEntrada.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Normal;
             this.uscBuscaEntrada.Limpar_User += new System.EventHandler(this.uscBuscaEntrada_Limpar_User);
             // 
             // bdsParcela
@@ -162,7 +162,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtSerie.Name = "txtSerie";
             this.txtSerie.Size = new System.Drawing.Size(104, 20);
             this.txtSerie.TabIndex = 4;
-            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtSerie.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Normal;
             this.txtSerie.ValorPadrao_User = "0";
             // 
             // txtDocumento
@@ -177,7 +177,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtDocumento.Name = "txtDocumento";
             this.txtDocumento.Size = new System.Drawing.Size(181, 20);
             this.txtDocumento.TabIndex = 3;
-            this.txtDocumento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtDocumento.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Normal;
             this.txtDocumento.ValorPadrao_User = "0";
             // 
             // label11
@@ -219,7 +219,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtObs.Name = "txtObs";
             this.txtObs.Size = new System.Drawing.Size(334, 60);
             this.txtObs.TabIndex = 5;
-            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtObs.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Normal;
             this.txtObs.ValorPadrao_User = "0";
             this.txtObs.TextChanged += new System.EventHandler(this.txtObs_TextChanged);
             // 
@@ -232,14 +232,14 @@ namespace DaldeVio.Financeiro.Lancamento
             this.txtValor.CampoObrigatorio = true;
             this.txtValor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsParcela, "Valor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValor.EnabledAnteriorBusca = false;
-            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Money;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Monetario;
             this.txtValor.Location = new System.Drawing.Point(58, 47);
             this.txtValor.Name = "txtValor";
             this.txtValor.Size = new System.Drawing.Size(181, 20);
             this.txtValor.TabIndex = 1;
             this.txtValor.Text = "0";
             this.txtValor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtValor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Moeda;
             this.txtValor.ValorPadrao_User = "0";
             // 
             // dtpPVencimento
@@ -392,7 +392,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscOrigem.ReadOnly_User = false;
             this.uscOrigem.Size = new System.Drawing.Size(333, 22);
             this.uscOrigem.TabIndex = 6;
-            this.uscOrigem.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscOrigem.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Normal;
             this.uscOrigem.Limpar_User += new System.EventHandler(this.uscOrigem_Limpar_User);
             // 
             // bdsFonte
@@ -442,7 +442,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.uscFonte.ReadOnly_User = false;
             this.uscFonte.Size = new System.Drawing.Size(245, 22);
             this.uscFonte.TabIndex = 4;
-            this.uscFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Normal;
             this.uscFonte.Visualizar_User += new System.EventHandler(this.uscFonte_Visualizar_User);
             this.uscFonte.Limpar_User += new System.EventHandler(this.uscCliente_Limpar_User);
             // 

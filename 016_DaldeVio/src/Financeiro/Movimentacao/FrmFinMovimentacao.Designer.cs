@@ -332,7 +332,7 @@ namespace DaldeVio.Financeiro.Movimentacao
             this.txtValor.BackColor = System.Drawing.SystemColors.Window;
             this.txtValor.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsFinMovimentacao, "Valor", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValor.EnabledAnteriorBusca = false;
-            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Indefinido;
+            this.txtValor.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Nenhum;
             this.txtValor.Location = new System.Drawing.Point(456, 72);
             this.txtValor.MaxLength = 18;
             this.txtValor.Name = "txtValor";
@@ -503,7 +503,7 @@ namespace DaldeVio.Financeiro.Movimentacao
             this.uscContaPrincipal.ReadOnly_User = false;
             this.uscContaPrincipal.Size = new System.Drawing.Size(220, 22);
             this.uscContaPrincipal.TabIndex = 6;
-            this.uscContaPrincipal.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscContaPrincipal.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscContaPrincipal.Limpar_User += new System.EventHandler(this.uscContaPrincipal_Limpar_User);
             // 
             // dtgItensAgrupador

@@ -173,7 +173,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.Size = new System.Drawing.Size(97, 20);
             this.txtCodigo.TabIndex = 0;
-            this.txtCodigo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtCodigo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtCodigo.ValorPadrao_User = "0";
             // 
             // txtDescricao
@@ -186,7 +186,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             this.txtDescricao.Name = "txtDescricao";
             this.txtDescricao.Size = new System.Drawing.Size(133, 20);
             this.txtDescricao.TabIndex = 0;
-            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.txtDescricao.ValorPadrao_User = "0";
             // 
             // FrmPlanoDeContasInsertClasse

@@ -186,10 +186,10 @@ namespace FenvoVex.Componentes.Controles.Endereco
 
         public override void AtualizaEstado(object sender, EventArgs e)
         {
-            // The sender must be a FrmModeloFull. In the Buscar or Inativo state editing is always
+            // The sender must be a FrmModeloFull. In the Buscar or Nenhum state editing is always
             // off, whatever the list holds.
             if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Buscar ||
-                ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
+                ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Nenhum)
             {
                 this.gbxEnderecos.Enabled = false;
             }

@@ -44,7 +44,7 @@ namespace JalneRo.Cadastros.Produto.AjusteEstoque
         private DataGridViewTextBoxColumnDefault qtdEstoqueDataGridViewTextBoxColumn;
         private IContainer components = null;
 
-        public FrmAjusteEstoque() : base(Eoperacao.Alterar, EnumModulo.estoque_ajuste_estoque)
+        public FrmAjusteEstoque() : base(Eoperacao.Update, EnumModulo.estoque_ajuste_estoque)
         {
             InitializeComponent();
 

@@ -383,7 +383,7 @@ namespace DaldeVio.Padroes.Componentes.Controles
             this.uscFonte.ReadOnly_User = false;
             this.uscFonte.Size = new System.Drawing.Size(339, 22);
             this.uscFonte.TabIndex = 5;
-            this.uscFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.uscFonte.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.uscFonte.Visualizar_User += new System.EventHandler(this.uscFonte_Visualizar_User);
             this.uscFonte.Limpar_User += new System.EventHandler(this.uscFonte_Limpar_User);
             // 
