@@ -300,6 +300,9 @@ namespace GarriLor.Tributacao.SitTrib.Cofins
         }
         #endregion
 
+        // The base of the value alone, with no freight, insurance, other expenses or ICMS to deduct.
+        public static decimal GetValorBCCofins(decimal valorLiquidoTotal) => GetValorBCCofins(valorLiquidoTotal, 0, 0, 0, 0);
+
         public static decimal GetValorBCCofins(decimal valorLiquidoTotal, decimal valorFrete, decimal valorSeguro,
             decimal valorOutrasDespesas, decimal valorICMSAbater)
         {

@@ -278,6 +278,9 @@ namespace GarriLor.Tributacao.SitTrib.Pis
             return (VerificarCreditoBasico(pSitTribPis) || VerificarCreditoPresumido(pSitTribPis)) ? true : false;
         }
 
+        // The base of the value alone, with no freight, insurance, other expenses or ICMS to deduct.
+        public static decimal GetValorBCPis(decimal valorLiquidoTotal) => GetValorBCPis(valorLiquidoTotal, 0, 0, 0, 0);
+
         public static decimal GetValorBCPis(decimal valorLiquidoTotal,
                                             decimal valorFrete,
                                             decimal valorSeguro,

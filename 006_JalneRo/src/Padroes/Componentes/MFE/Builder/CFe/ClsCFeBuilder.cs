@@ -141,9 +141,9 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
         /// <summary>
         /// Forces a dot separator whatever the current culture; 3.5 with 2 decimals gives "3.50".
         /// </summary>
-        protected static string FormatarDecimalCFe(decimal valor, int decimais)
+        protected static string FormatarDecimalCFe(decimal valor, int quantidadeCasasDecimais)
         {
-            var formato = "0." + new string('0', decimais);
+            var formato = "0." + new string('0', quantidadeCasasDecimais);
             return valor.ToString(formato).Replace(",", ".");
         }
 

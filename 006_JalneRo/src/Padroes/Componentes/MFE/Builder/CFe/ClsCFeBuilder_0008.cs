@@ -115,12 +115,12 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                             CFOP = itemVendido.CFOP.ToString(),
                             CEST = !String.IsNullOrWhiteSpace(itemVendido.Produto.CEST) ? itemVendido.Produto.CEST : null,
                             uCom = SubStringInfoCFe(itemVendido.Unidade, 6),
-                            qCom = !iSComplementar ? FormatarDecimalCFe(itemVendido.Quantidade, decimais: 4) : FormatarDecimalCFe(0, decimais: 4),
-                            vUnCom = !iSComplementar ? FormatarDecimalCFe(itemVendido.PrecoBrutoUnitario, decimais: 3) : FormatarDecimalCFe(0, decimais: 3),
+                            qCom = !iSComplementar ? FormatarDecimalCFe(itemVendido.Quantidade, quantidadeCasasDecimais: 4) : FormatarDecimalCFe(0, quantidadeCasasDecimais: 4),
+                            vUnCom = !iSComplementar ? FormatarDecimalCFe(itemVendido.PrecoBrutoUnitario, quantidadeCasasDecimais: 3) : FormatarDecimalCFe(0, quantidadeCasasDecimais: 3),
                             indRegra = itemVendido.Produto.IAT == EnumIAT.Arredondamento ? "A" : "T", // A = Arredondamento; T = Truncamento
-                            vDesc = !iSComplementar ? FormatarDecimalCFe(itemVendido.ValorDesconto, decimais: 2) : FormatarDecimalCFe(0, decimais: 2),
+                            vDesc = !iSComplementar ? FormatarDecimalCFe(itemVendido.ValorDesconto, quantidadeCasasDecimais: 2) : FormatarDecimalCFe(0, quantidadeCasasDecimais: 2),
                             vOutro = !iSComplementar
-                                ? FormatarDecimalCFe(itemVendido.ValorAcrescimo, decimais: 2)
+                                ? FormatarDecimalCFe(itemVendido.ValorAcrescimo, quantidadeCasasDecimais: 2)
                                 : CalculaValorvOutros(cfeOrigem?.Itens.Find(it => it.Codigo == itemVendido.Produto.Codigo), itemVendido)
                         },
                         imposto = new envCFeCFeInfCFeDetImposto()
@@ -128,7 +128,7 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                             vItem12741 = iSComplementar
                                 ? null
                                 : (itemVendido.Produto.ValorTotalTributos > 0
-                                    ? FormatarDecimalCFe(itemVendido.ValorLiquidoTotal * itemVendido.Produto.ValorTotalTributos / 100, decimais: 2)
+                                    ? FormatarDecimalCFe(itemVendido.ValorLiquidoTotal * itemVendido.Produto.ValorTotalTributos / 100, quantidadeCasasDecimais: 2)
                                     : null),
                             Item = new envCFeCFeInfCFeDetImpostoICMS(),
                             PIS = new envCFeCFeInfCFeDetImpostoPIS(),
@@ -146,7 +146,7 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                             {
                                 Orig = itemVendido.Produto.OrigemMercadoria.Codigo.ToString(),
                                 CST = itemVendido.Produto.ICMS.SitTrib.Codigo,
-                                pICMS = FormatarDecimalCFe(itemVendido.Produto.AliquotaIcmsEfetiva, decimais: 2)
+                                pICMS = FormatarDecimalCFe(itemVendido.Produto.AliquotaIcmsEfetiva, quantidadeCasasDecimais: 2)
                             };
                             break;
 
@@ -176,7 +176,7 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                             {
                                 Orig = itemVendido.Produto.OrigemMercadoria.Codigo.ToString(),
                                 CSOSN = itemVendido.Produto.ICMS.SitTrib.Codigo,
-                                pICMS = FormatarDecimalCFe(itemVendido.Produto.AliquotaIcmsEfetiva, decimais: 2)
+                                pICMS = FormatarDecimalCFe(itemVendido.Produto.AliquotaIcmsEfetiva, quantidadeCasasDecimais: 2)
                             };
                             break;
 
@@ -196,8 +196,8 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                                 item.imposto.PIS.Item = new envCFeCFeInfCFeDetImpostoPISPISAliq()
                                 {
                                     CST = itemVendido.Produto.SitTribPis.Codigo,
-                                    vBC = FormatarDecimalCFe(ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0), decimais: 2),
-                                    pPIS = FormatarDecimalCFe(itemVendido.Produto.AliquotaPis / 100, decimais: 4)
+                                    vBC = FormatarDecimalCFe(ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal), quantidadeCasasDecimais: 2),
+                                    pPIS = FormatarDecimalCFe(itemVendido.Produto.AliquotaPis / 100, quantidadeCasasDecimais: 4)
                                 };
                                 break;
 
@@ -206,13 +206,13 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                                 // rate, and then expressed per unit. For example, a base of 100 at
                                 // 1.65% gives 1.65; for 3 units, vAliqProd is 0.5500. A zero
                                 // quantity would throw a DivideByZeroException here.
-                                decimal vPIS = ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0) * itemVendido.Produto.AliquotaPis / 100;
+                                decimal vPIS = ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal) * itemVendido.Produto.AliquotaPis / 100;
                                 item.imposto.PIS.Item = new envCFeCFeInfCFeDetImpostoPISPISQtde()
                                 {
                                     CST = itemVendido.Produto.SitTribPis.Codigo,
-                                    qBCProd = FormatarDecimalCFe(itemVendido.Quantidade, decimais: 4),
-                                    vAliqProd = FormatarDecimalCFe(vPIS / itemVendido.Quantidade, decimais: 4),
-                                    vPIS = FormatarDecimalCFe(vPIS, decimais: 2)
+                                    qBCProd = FormatarDecimalCFe(itemVendido.Quantidade, quantidadeCasasDecimais: 4),
+                                    vAliqProd = FormatarDecimalCFe(vPIS / itemVendido.Quantidade, quantidadeCasasDecimais: 4),
+                                    vPIS = FormatarDecimalCFe(vPIS, quantidadeCasasDecimais: 2)
                                 };
                                 break;
 
@@ -235,13 +235,13 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                                 break;
 
                             case "99":
-                                decimal vPIS99 = ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0) * itemVendido.Produto.AliquotaPis / 100;
+                                decimal vPIS99 = ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal) * itemVendido.Produto.AliquotaPis / 100;
                                 item.imposto.PIS.Item = new envCFeCFeInfCFeDetImpostoPISPISOutr()
                                 {
                                     CST = itemVendido.Produto.SitTribPis.Codigo,
                                     ItemsElementName = new ItemsChoiceType[] { ItemsChoiceType.vBC, ItemsChoiceType.pPIS },
-                                    Items = new String[] { FormatarDecimalCFe(ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0), decimais: 2), FormatarDecimalCFe(itemVendido.Produto.AliquotaPis, decimais: 4) },
-                                    vPIS = vPIS99 > 0 ? FormatarDecimalCFe(vPIS99, decimais: 2) : null
+                                    Items = new String[] { FormatarDecimalCFe(ClsSitTribPis.GetValorBCPis(itemVendido.ValorLiquidoTotal), quantidadeCasasDecimais: 2), FormatarDecimalCFe(itemVendido.Produto.AliquotaPis, quantidadeCasasDecimais: 4) },
+                                    vPIS = vPIS99 > 0 ? FormatarDecimalCFe(vPIS99, quantidadeCasasDecimais: 2) : null
                                 };
                                 break;
 
@@ -263,8 +263,8 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                                 item.imposto.COFINS.Item = new envCFeCFeInfCFeDetImpostoCOFINSCOFINSAliq()
                                 {
                                     CST = itemVendido.Produto.SitTribCofins.Codigo,
-                                    vBC = FormatarDecimalCFe(ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0), decimais: 2),
-                                    pCOFINS = FormatarDecimalCFe(itemVendido.Produto.AliquotaCofins / 100, decimais: 4)
+                                    vBC = FormatarDecimalCFe(ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal), quantidadeCasasDecimais: 2),
+                                    pCOFINS = FormatarDecimalCFe(itemVendido.Produto.AliquotaCofins / 100, quantidadeCasasDecimais: 4)
                                 };
                                 break;
 
@@ -272,13 +272,13 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                                 // Same as the PIS CST 03 case: the amount is derived from the
                                 // value base and then divided by the quantity, so a zero quantity
                                 // throws.
-                                decimal vCOFINS = ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0) * itemVendido.Produto.AliquotaCofins / 100;
+                                decimal vCOFINS = ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal) * itemVendido.Produto.AliquotaCofins / 100;
                                 item.imposto.COFINS.Item = new envCFeCFeInfCFeDetImpostoCOFINSCOFINSQtde()
                                 {
                                     CST = itemVendido.Produto.SitTribCofins.Codigo,
-                                    qBCProd = FormatarDecimalCFe(itemVendido.Quantidade, decimais: 4),
-                                    vAliqProd = FormatarDecimalCFe(vCOFINS / itemVendido.Quantidade, decimais: 4),
-                                    vCOFINS = FormatarDecimalCFe(vCOFINS, decimais: 2)
+                                    qBCProd = FormatarDecimalCFe(itemVendido.Quantidade, quantidadeCasasDecimais: 4),
+                                    vAliqProd = FormatarDecimalCFe(vCOFINS / itemVendido.Quantidade, quantidadeCasasDecimais: 4),
+                                    vCOFINS = FormatarDecimalCFe(vCOFINS, quantidadeCasasDecimais: 2)
                                 };
                                 break;
 
@@ -301,13 +301,13 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                                 break;
 
                             case "99":
-                                decimal vCOFINS99 = ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0) * itemVendido.Produto.AliquotaCofins / 100;
+                                decimal vCOFINS99 = ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal) * itemVendido.Produto.AliquotaCofins / 100;
                                 item.imposto.COFINS.Item = new envCFeCFeInfCFeDetImpostoCOFINSCOFINSOutr()
                                 {
                                     CST = itemVendido.Produto.SitTribCofins.Codigo,
                                     ItemsElementName = new ItemsChoiceType2[] { ItemsChoiceType2.vBC, ItemsChoiceType2.pCOFINS },
-                                    Items = new String[] { FormatarDecimalCFe(ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal, 0, 0, 0, 0), decimais: 2), FormatarDecimalCFe(itemVendido.Produto.AliquotaCofins, decimais: 4) },
-                                    vCOFINS = vCOFINS99 > 0 ? FormatarDecimalCFe(vCOFINS99, decimais: 2) : null
+                                    Items = new String[] { FormatarDecimalCFe(ClsSitTribCofins.GetValorBCCofins(itemVendido.ValorLiquidoTotal), quantidadeCasasDecimais: 2), FormatarDecimalCFe(itemVendido.Produto.AliquotaCofins, quantidadeCasasDecimais: 4) },
+                                    vCOFINS = vCOFINS99 > 0 ? FormatarDecimalCFe(vCOFINS99, quantidadeCasasDecimais: 2) : null
                                 };
                                 break;
 
@@ -328,14 +328,14 @@ namespace JalneRo.Padroes.Componentes.MFE.Builder.CFe
                         item.imposto.PIS.Item = new envCFeCFeInfCFeDetImpostoPISPISAliq()
                         {
                             CST = "01",
-                            vBC = FormatarDecimalCFe(ClsSitTribPis.GetValorBCPis(0, 0, 0, 0, 0), decimais: 2),
-                            pPIS = FormatarDecimalCFe(0, decimais: 4)
+                            vBC = FormatarDecimalCFe(ClsSitTribPis.GetValorBCPis(0), quantidadeCasasDecimais: 2),
+                            pPIS = FormatarDecimalCFe(0, quantidadeCasasDecimais: 4)
                         };
                         item.imposto.COFINS.Item = new envCFeCFeInfCFeDetImpostoCOFINSCOFINSAliq()
                         {
                             CST = "01",
-                            vBC = FormatarDecimalCFe(ClsSitTribCofins.GetValorBCCofins(0, 0, 0, 0, 0), decimais: 2),
-                            pCOFINS = FormatarDecimalCFe(0, decimais: 4)
+                            vBC = FormatarDecimalCFe(ClsSitTribCofins.GetValorBCCofins(0), quantidadeCasasDecimais: 2),
+                            pCOFINS = FormatarDecimalCFe(0, quantidadeCasasDecimais: 4)
                         };
                     }
 
