@@ -568,8 +568,9 @@ namespace FenvoVex.Componentes
                     if (cell != null && !cell.ReadOnly && cell.GetType() == typeof(DataGridViewCheckBoxCell) && !_encerrandoEdicaoCheckBox)
                     {
                         // The edit is committed right away so a checkbox change reaches the data
-                        // without leaving the cell. Mono's commit sets the value again, which
-                        // raises this event once more: that one is not committed again.
+                        // without leaving the cell.
+                        // Mono's commit sets the value again, which raises this event once
+                        // more: that one is not committed again.
                         _encerrandoEdicaoCheckBox = true;
                         try
                         {

@@ -893,9 +893,9 @@ namespace JalneRo.Padroes
                 {
                     // The password and user id are cut out of the connection string by locating
                     // the key, skipping past '=' and stopping at the next ';'. Both values are
-                    // upper-cased because the comparison below is case-insensitive. The keys are
-                    // looked up in the upper-cased string: Npgsql 4 writes them as "Username" and
-                    // "Password" once open, as GetNewConnection does before.
+                    // upper-cased because the comparison below is case-insensitive.
+                    // The keys are looked up in the upper-cased string: Npgsql 4 writes them as
+                    // "Username" and "Password" once open, as GetNewConnection does before.
                     curr_pass = this.Conexao.ConnectionString.ToUpper()
                         .Remove(0, this.Conexao.ConnectionString.ToUpper().IndexOf("PASSWORD"));
 

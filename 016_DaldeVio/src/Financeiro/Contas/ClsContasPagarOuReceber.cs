@@ -130,7 +130,8 @@ namespace DaldeVio.Financeiro.Contas
                 }
 
                 // Compound growth: 1000 at 2% for 1.5 months gives 1000 × 1.02^1.5 ≈ 1030.15, so
-                // interest is 30.15. Simple interest gives 1000 × (1 + 0.02 × 1.5) = 1030.
+                // interest is 30.15.
+                // Simple interest gives 1000 × (1 + 0.02 × 1.5) = 1030.
                 montantetotal = JurosSimplesOuComposto ? valor * (1 + txJuros * nmeses) : valor * Math.Pow((1 + txJuros), nmeses);
                 return Math.Round(Convert.ToDecimal(montantetotal - valor), 2, MidpointRounding.ToEven);
             }

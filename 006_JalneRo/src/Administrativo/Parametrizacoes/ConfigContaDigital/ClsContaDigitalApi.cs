@@ -200,8 +200,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigContaDigital
             });
 
             // The output is a compact JWE string encrypted with the service's RSA public key, so
-            // only the service can read the charge data. The library writes the alg and enc
-            // headers itself (jose-jwt 5 refuses them again as extra headers).
+            // only the service can read the charge data.
+            // The library writes the alg and enc headers itself (jose-jwt 5 refuses them
+            // again as extra headers).
             return Jose.JWT.Encode(payload, rsa, Jose.JweAlgorithm.RSA_OAEP, Jose.JweEncryption.A128CBC_HS256);
         }
 

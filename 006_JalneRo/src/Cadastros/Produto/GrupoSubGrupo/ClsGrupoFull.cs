@@ -93,8 +93,9 @@ namespace JalneRo.Cadastros.Produto.GrupoSubGrupo
                 });
 
                 // Subgroups are saved only after the reader has set this group's id, and they run
-                // on the same connection, so they join the same transaction. A subgroup added on
-                // the screen was made against a copy of the group, which has no id yet.
+                // on the same connection, so they join the same transaction.
+                // A subgroup added on the screen was made against a copy of the group, which has
+                // no id yet.
                 this.SubGrupos.ForEach((it) => { it.Grupo = this; it.Save(lNpgsqlCommand.Connection); });
             },
             delegate ()
