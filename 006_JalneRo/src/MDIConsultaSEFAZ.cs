@@ -115,14 +115,16 @@ namespace JalneRo
                         }
                         else if (informacoes.TipoCadastro == typeof(Cadastros.Fornecedor.ClsFornecedorFull))
                         {
-                            // Suppliers and carriers are looked up directly by CPF/CNPJ. Any
-                            // result means the record already exists.
-                            if (Cadastros.Fornecedor.ClsFornecedor.Get(pCpfCnpj: informacoes.CpfCnpj).Count > 0)
+                            // Suppliers and carriers are looked up directly by CPF/CNPJ. A
+                            // non-null result means the record already exists.
+                            Cadastros.Fornecedor.ClsFornecedorFull cadastroSalvar = Cadastros.Fornecedor.ClsFornecedorFull.Get(informacoes.CpfCnpj);
+
+                            if (cadastroSalvar != null)
                             {
                                 throw new Exception("Fornecedor já cadastrado");
                             }
 
-                            Cadastros.Fornecedor.ClsFornecedorFull cadastroSalvar = new Cadastros.Fornecedor.ClsFornecedorFull();
+                            cadastroSalvar = new Cadastros.Fornecedor.ClsFornecedorFull();
 
                             cadastroSalvar.CpfCnpj = informacoes.CpfCnpj;
                             cadastroSalvar.InscEstadual = informacoes.IE;

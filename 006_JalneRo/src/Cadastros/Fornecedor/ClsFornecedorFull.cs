@@ -253,6 +253,15 @@ namespace JalneRo.Cadastros.Fornecedor
         }
 
         /// <summary>
+        /// O fornecedor deste CPF/CNPJ, ou null quando não há.
+        /// </summary>
+        public static ClsFornecedorFull Get(string pCpfCnpj)
+        {
+            List<ClsFornecedor> lLista = ClsFornecedor.Get(pCpfCnpj: pCpfCnpj);
+            return lLista.Count == 0 ? null : Get(lLista[0]);
+        }
+
+        /// <summary>
         /// Todos os fornecedores, ativos e inativos, pelo nome fantasia.
         /// </summary>
         public static List<ClsFornecedorFull> Get()
