@@ -8,6 +8,7 @@ using JalneRo.Administrativo.Parametrizacoes.ConfigFinanceiro;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNFe;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Padroes;
+using JalneRo.Relatorios.Estoque.ProdutoQuebraEstoque;
 using JalneRo.Relatorios.Fiscal.ExportarXML;
 using Newtonsoft.Json;
 using NpgsqlTypes;
@@ -593,7 +594,7 @@ namespace JalneRo
                 Cursor.Current = Cursors.WaitCursor;
                 // The report is shown through a static helper with this window as the owner, not
                 // as an MDI child.
-                Relatorios.Estoque.ProdutoQuebraEstoque.XtraProdutoQuebraEstoque.Show(this);
+                XtraProdutoQuebraEstoque.Show(this);
             }
             catch (Exception ede)
             {
