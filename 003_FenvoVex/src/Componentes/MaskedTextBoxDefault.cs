@@ -662,7 +662,8 @@ namespace FenvoVex.Componentes
         /// <summary>
         /// Runs only when there is a parent form, that form is not inactive, and it is not a
         /// subclass of FrmModeloBusca. A plain FrmModeloBusca is still checked. An empty value is
-        /// never checked here, nor a box its containers have not left: Mono validates the active control again when the main
+        /// never checked here.
+        /// Nor is a box its containers have not left: Mono validates the active control again when the main
         /// window is activated (after this box's own message), which showed the message again for good.
         /// </summary>
         protected override void OnValidated(EventArgs e)

@@ -610,8 +610,8 @@ namespace FenvoVex.Componentes
 
         /// <summary>
         /// Cleaning runs before ValueChanged_User, so the callback sees the cleaned text.
-        /// Reassigning Text inside cleaning fires the callback for that inner change as well,
-        /// but does not clean again: a TextChanged handler that puts a bound name back into an
+        /// Reassigning Text inside cleaning fires the callback for that inner change as well.
+        /// It does not clean again: a TextChanged handler that puts a bound name back into an
         /// Inteiro box (UserControlBusca) would otherwise loop until the stack overflows.
         /// </summary>
         protected override void OnTextChanged(EventArgs e)

@@ -608,7 +608,8 @@ namespace JalneRo.Relatorios.Fiscal.Sped
         #region "Singleton"
 
         /// <summary>
-        /// The first call reads every table from the database. Later calls reuse that list, which BaixarArquivoTabelas reads again.
+        /// The first call reads every table from the database. Later calls reuse that list.
+        /// BaixarArquivoTabelas reads it again.
         /// </summary>
         public static ClsSpedTabelas GetInstancia()
         {
