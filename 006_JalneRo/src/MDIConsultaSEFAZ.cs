@@ -4,6 +4,7 @@ using FenvoVex;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Mensagem = FenvoVex.Mensagem;
 
 namespace JalneRo
 {
@@ -114,14 +115,16 @@ namespace JalneRo
                         }
                         else if (informacoes.TipoCadastro == typeof(Cadastros.Fornecedor.ClsFornecedorFull))
                         {
-                            // Suppliers and carriers are looked up directly by CPF/CNPJ. Any
-                            // result means the record already exists.
-                            if (Cadastros.Fornecedor.ClsFornecedor.Get(pCpfCnpj: informacoes.CpfCnpj).Count > 0)
+                            // Suppliers and carriers are looked up directly by CPF/CNPJ. A
+                            // non-null result means the record already exists.
+                            Cadastros.Fornecedor.ClsFornecedorFull cadastroSalvar = Cadastros.Fornecedor.ClsFornecedorFull.Get(informacoes.CpfCnpj);
+
+                            if (cadastroSalvar != null)
                             {
                                 throw new Exception("Fornecedor já cadastrado");
                             }
 
-                            Cadastros.Fornecedor.ClsFornecedorFull cadastroSalvar = new Cadastros.Fornecedor.ClsFornecedorFull();
+                            cadastroSalvar = new Cadastros.Fornecedor.ClsFornecedorFull();
 
                             cadastroSalvar.CpfCnpj = informacoes.CpfCnpj;
                             cadastroSalvar.InscEstadual = informacoes.IE;
@@ -188,9 +191,9 @@ namespace JalneRo
                         }
                         else if (informacoes.TipoCadastro == typeof(Cadastros.Credor.ClsCredorFull))
                         {
-                            // The creditor lookup matches on CPF/CNPJ and includes inactive
-                            // creditors, so an inactive creditor with the same number also
-                            // blocks the save.
+                            // The creditor lookup uses an exact-string match on CPF/CNPJ and
+                            // ignores the inactive flag, so an inactive creditor with the same
+                            // number also blocks the save.
                             if (Cadastros.Credor.ClsCredor.GetByFiltro(
                                 0,
                                 string.Empty,
@@ -233,7 +236,7 @@ namespace JalneRo
                         }
 
 
-                        FenvoVex.Mensagem.FrmMensagem.ShowMsg("Contribuinte salvo com sucesso.", "Salvo");
+                        Mensagem.FrmMensagem.ShowMsg("Contribuinte salvo com sucesso.", "Salvo");
 
                     };
 
@@ -246,7 +249,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
 
             Cursor.Current = Cursors.Default;
@@ -262,7 +265,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
 
             Cursor.Current = Cursors.Default;
@@ -284,7 +287,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
 
             Cursor.Current = Cursors.Default;
@@ -410,7 +413,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
+                Mensagem.FrmMensagem.ShowMsg(ex.Message, "Atenção");
             }
             finally
             {
@@ -451,7 +454,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -471,7 +474,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -489,7 +492,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -507,7 +510,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -526,7 +529,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -546,7 +549,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -564,7 +567,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -582,7 +585,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -600,7 +603,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -617,7 +620,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -643,7 +646,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
 
             Cursor.Current = Cursors.Default;
@@ -667,7 +670,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -689,7 +692,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -711,7 +714,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -733,7 +736,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
@@ -759,7 +762,7 @@ namespace JalneRo
             }
             catch (Exception ex)
             {
-                FenvoVex.Mensagem.FrmMensagem.ShowMsg(ex);
+                Mensagem.FrmMensagem.ShowMsg(ex);
             }
             finally
             {
