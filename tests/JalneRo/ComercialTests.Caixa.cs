@@ -2,6 +2,9 @@ using System;
 using System.Linq;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
+using JalneRo.Cadastros.Cidade;
+using JalneRo.Cadastros.Cliente;
+using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Exceptions;
@@ -82,6 +85,26 @@ namespace Tests.JalneRo
 			Assert.Equal(20m, lido.Parcelas.Single().Valor);
 			var outra = Negociacao(TipoCaixa.AutoServico, Produto(10m), 1);
 			Assert.Throws<Exception>(() => outra.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId())));
+		}
+
+		/// <summary>
+		/// The customer's points redeemed at the till (Cliente > Resgatar pontos, FrmNegociacaoResgatarPontos): a customer saved on a plan with
+		/// points, as the customer screen saves them, redeems whole units of the plan and keeps the rest.
+		/// </summary>
+		[Fact]
+		public void Caixa_PontosDoClienteResgatadosEmUnidadesDoPlano()
+		{
+			var plano = new ClsPlanoFidelidade(0, "T2 Plano " + Guid.NewGuid().ToString("N").Substring(0, 6), 10m, 0m, 10, 5m, false, false);
+			plano.Save();
+			var cliente = new ClsClienteFull { Nome = "T2 Pontos " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = ClsCidade.Get(4314902), PontosFidelidade = 25 };
+			cliente.SetPlanoFidelidade(plano);
+			cliente.Save();
+
+			var resgate = new ClsClienteResgatePontos(cliente);
+			resgate.SetUsuario(ClsConfig.Usuario);
+			resgate.Save();
+			Assert.Equal(10m, resgate.ValorResgatado);
+			Assert.Equal(5, Convert.ToInt32(_banco.Consultar("SELECT pontos_fidelidade FROM cliente WHERE id_cliente = @id", ("id", cliente.GetId()))));
 		}
 	}
 }

@@ -179,6 +179,8 @@ namespace FenvoVex.Componentes
                 object item = Rows[e.RowIndex].DataBoundItem;
                 e.Value = item != null && _selecionados.Contains(item);
                 e.FormattingApplied = true;
+                // Mono paints a check box cell from the cell's own value, not from the formatted one
+                if (!Equals(Rows[e.RowIndex].Cells[e.ColumnIndex].Value, e.Value)) Rows[e.RowIndex].Cells[e.ColumnIndex].Value = e.Value;
             }
             base.OnCellFormatting(e);
         }

@@ -1381,7 +1381,7 @@ CREATE TABLE cliente (
 	obs text,
 	pessoa_fisica boolean DEFAULT false,
 	ponto_referencia text,
-	pontos_fidelidade integer,
+	pontos_fidelidade integer DEFAULT 0,
 	razao_social text,
 	rg text,
 	site text,
