@@ -1,5 +1,9 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using DaldeVio.Financeiro.Contas;
+using DaldeVio.Financeiro.Lancamento;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Cadastros.Cidade;
@@ -89,11 +93,13 @@ namespace Tests.JalneRo
 
 		/// <summary>
 		/// The customer's points redeemed at the till (Cliente > Resgatar pontos, FrmNegociacaoResgatarPontos): a customer saved on a plan with
-		/// points, as the customer screen saves them, redeems whole units of the plan and keeps the rest.
+		/// points, as the customer screen saves them, redeems whole units of the plan and keeps the rest; the redemption's payable, settled in
+		/// the sale as the till screen adds it, lowers the sale and is paid.
 		/// </summary>
 		[Fact]
-		public void Caixa_PontosDoClienteResgatadosEmUnidadesDoPlano()
+		public void Caixa_PontosDoClienteResgatadosNaVenda()
 		{
+			CaixaAberto();
 			var plano = new ClsPlanoFidelidade(0, "T2 Plano " + Guid.NewGuid().ToString("N").Substring(0, 6), 10m, 0m, 10, 5m, false, false);
 			plano.Save();
 			var cliente = new ClsClienteFull { Nome = "T2 Pontos " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = ClsCidade.Get(4314902), PontosFidelidade = 25 };
@@ -102,9 +108,24 @@ namespace Tests.JalneRo
 
 			var resgate = new ClsClienteResgatePontos(cliente);
 			resgate.SetUsuario(ClsConfig.Usuario);
+			// saved with its entry in one work, as the screen's confirmation does
+			ClsBDPostgreSQL.GetInstancia().BeginWork();
 			resgate.Save();
+			var lancamento = (ClsLancamentoFull)typeof(FrmNegociacaoResgatarPontos).GetMethod("SalvarLancamento", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(FormatterServices.GetUninitializedObject(typeof(FrmNegociacaoResgatarPontos)), new object[] { resgate });
+			ClsBDPostgreSQL.GetInstancia().CommitWork();
 			Assert.Equal(10m, resgate.ValorResgatado);
 			Assert.Equal(5, Convert.ToInt32(_banco.Consultar("SELECT pontos_fidelidade FROM cliente WHERE id_cliente = @id", ("id", cliente.GetId()))));
+
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(30m), 1);
+			venda.Cliente = cliente;
+			long pagar = lancamento.Parcelas.Single().GetId();
+			venda.AddNewAcerto(ClsContasPagarOuReceber.Get(pagar));
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			Assert.Equal(20m, caixa.Parcelas.Single().Valor);
+			Assert.True((bool)_banco.Consultar("SELECT liquidada FROM pc_lancamento_parcela WHERE id_pc_lancamento_parcela = @id", ("id", pagar)));
 		}
 	}
 }

@@ -69,7 +69,7 @@ namespace Tests.JalneRo
 			string[] colunas = { "pc_item_venda_origem", "pc_item_dinheiro", "pc_item_cheque_receber", "pc_item_cheque_pagar", "pc_item_boleto", "pc_item_boleto_pagar",
 				"pc_item_nota_promissoria_receber", "pc_item_nota_promissoria_pagar", "pc_item_cartao", "pc_item_cheque", "pc_item_desconto_recebido",
 				"pc_item_desconto_concedido", "pc_item_devolucao", "pc_item_sangria", "pc_item_suprimento", "pc_juro_recebido", "pc_item_acrescimo_recebido",
-				"pc_multa_recebida", "pc_item_acrescimo_concedido", "pc_item_pix", "pc_item_outros", "pc_item_liquidacao_boleto" };
+				"pc_multa_recebida", "pc_item_acrescimo_concedido", "pc_item_pix", "pc_item_outros", "pc_item_liquidacao_boleto", "pc_item_resgate_pontos" };
 			if (Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM pc_itens WHERE pc_codigo = '8.2'")) > 0)
 				return;
 			// under a result-side root: the balance sheet takes the only two balance-side roots as assets and liabilities
@@ -83,7 +83,8 @@ namespace Tests.JalneRo
 					bool flutuante = colunas[i].Contains("receber") || colunas[i].Contains("pagar") || colunas[i].EndsWith("boleto") || colunas[i].EndsWith("cartao");
 					// the discount given and the returns are results on the debit side, as a sale's discount or return posts them
 					bool debito = colunas[i] == "pc_item_desconto_concedido" || colunas[i] == "pc_item_devolucao";
-					new ClsPlanoDeContasItem(codigo, "8.2", "Automática T2 " + i, i == 0 || debito, new List<ClsPlanoDeContasItem>(), !debito, flutuante).Save();
+					// payables are liabilities (debit side), as a till's payment of one reads them
+					new ClsPlanoDeContasItem(codigo, "8.2", "Automática T2 " + i, i == 0 || debito, new List<ClsPlanoDeContasItem>(), !debito && !colunas[i].Contains("pagar"), flutuante).Save();
 					var cmd = new NpgsqlCommand("UPDATE dados_empresa SET " + colunas[i] + " = COALESCE(" + colunas[i] + ", @c)", conexao);
 					cmd.Parameters.AddWithValue("c", codigo);
 					cmd.ExecuteNonQuery();

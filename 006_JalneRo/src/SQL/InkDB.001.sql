@@ -5189,6 +5189,9 @@ BEGIN
 	IF NOT COALESCE(NEW.flutuante_destino, false) THEN
 		NEW.liquidada := COALESCE(NEW.liquidada, false) OR EXISTS (SELECT 1 FROM pc_itens i WHERE i.pc_codigo = NEW.pc_codigo_destino AND NOT COALESCE(i.dre_ou_bp, false));
 	END IF;
+	-- parcels that take another one's place (its owner: a payable paid at the till) settle it when they reach its value
+	UPDATE pc_lancamento_parcela p SET liquidada = true WHERE p.id_pc_lancamento_parcela = NEW.id_pc_lancamento_parcela_owner
+		AND p.valor <= NEW.valor + (SELECT COALESCE(SUM(o.valor), 0) FROM pc_lancamento_parcela o WHERE o.id_pc_lancamento_parcela_owner = p.id_pc_lancamento_parcela);
 	RETURN NEW;
 END;
 $$ LANGUAGE plpgsql;
@@ -5378,6 +5381,16 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql;
 CREATE TRIGGER pc_lancamento_fonte_delete AFTER DELETE ON pc_lancamento_fonte FOR EACH ROW EXECUTE FUNCTION fnc_pc_lancamento_fonte_delete();
+
+-- Likewise a deleted parcel reopens the parcel whose place it took.
+CREATE OR REPLACE FUNCTION fnc_pc_lancamento_parcela_delete() RETURNS trigger AS $$
+BEGIN
+	UPDATE pc_lancamento_parcela SET liquidada = false WHERE id_pc_lancamento_parcela = OLD.id_pc_lancamento_parcela_owner;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER pc_lancamento_parcela_delete AFTER DELETE ON pc_lancamento_parcela FOR EACH ROW WHEN (OLD.id_pc_lancamento_parcela_owner IS NOT NULL)
+	EXECUTE FUNCTION fnc_pc_lancamento_parcela_delete();
 
 -- Stock follows the received entry items (ClsEntradaFull switches this off while it turns old
 -- purchases into entries, so that they do not change stock again).
