@@ -1,10 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using DaldeVio.Financeiro.Contas;
+using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
+using JalneRo.Cadastros.Cidade;
+using JalneRo.Cadastros.Cliente;
+using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.ValePresente;
@@ -52,6 +58,21 @@ namespace Tests.JalneRo
 			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
 			caixa.SaveOrUpdate(false, false, null, null, null);
 			Assert.Equal(95m, ClsCaixaFull.Get(null, null, venda.GetId()).Parcelas.Single().Valor);
+		}
+
+		/// <summary>
+		/// "Cancelar" on the sale screen (FrmNegociacao, here a new pre-sale as the pending list opens it) leaves it idle with no sale, so
+		/// its item grid no longer shows the cancelled sale's items.
+		/// </summary>
+		[Fact]
+		public void Negociacao_Cancelada_TelaSemAVenda()
+		{
+			using (var frm = new FrmNegociacao(Negociacao(TipoCaixa.PreVenda, Produto(10m), 1), true))
+			{
+				Assert.True(frm.CancelarNegociacao());
+				Assert.Equal(EstadoNegociacaoForm.Inativo, frm.EstadoAtual);
+				Assert.Null(frm.NegociacaoAtual);
+			}
 		}
 
 		/// <summary>Another user logged in, as the constructor logs its own (the finance's connection follows the user's).</summary>
@@ -125,8 +146,61 @@ namespace Tests.JalneRo
 
 			Assert.Equal(10m, ClsCaixaFull.Get(null, null, compra.GetId()).Parcelas.Single().Valor);
 			Assert.Null(ClsContasPagarOuReceber.Get(parcela));
+			// nor is the payment that settled it left open on the voucher's account
+			Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM pc_lancamento_parcela WHERE pc_codigo_destino = @c AND NOT liquidada", ("c", "8.2.92"))));
 			// the till's totals read the later sale with its settlement
 			new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+		}
+
+		/// <summary>
+		/// The till's "Transmitir CF-e/SAT" (ClsNegociacaoDisplayCaixa): a sale of more than 500 items is refused before the device is called.
+		/// </summary>
+		[Fact]
+		public void Caixa_CFeSatComMaisDe500Itens_Recusado()
+		{
+			var produto = Produto(1m);
+			var venda = Negociacao(TipoCaixa.AutoServico, produto, 1);
+			for (int i = 0; i < 500; i++)
+				venda.AddNewItemVendido(new ClsNegociacaoItemVendido(venda, produto) { Qtd = 1 }, false);
+			var exc = Assert.Throws<Exception>(() => new ClsCaixaFull(venda).TransmitirCFeSat());
+			Assert.Contains("ultrapassa o limite", exc.Message);
+		}
+
+		/// <summary>
+		/// The customer's points redeemed at the till (Cliente > Resgatar pontos, FrmNegociacaoResgatarPontos): a customer saved on a plan with
+		/// points, as the customer screen saves them, redeems whole units of the plan and keeps the rest; the redemption's payable, settled in
+		/// the sale as the till screen adds it, lowers the sale and is paid.
+		/// </summary>
+		[Fact]
+		public void Caixa_PontosDoClienteResgatadosNaVenda()
+		{
+			CaixaAberto();
+			var plano = new ClsPlanoFidelidade(0, "T2 Plano " + Guid.NewGuid().ToString("N").Substring(0, 6), 10m, 0m, 10, 5m, false, false);
+			plano.Save();
+			var cliente = new ClsClienteFull { Nome = "T2 Pontos " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = ClsCidade.Get(4314902), PontosFidelidade = 25 };
+			cliente.SetPlanoFidelidade(plano);
+			cliente.Save();
+
+			var resgate = new ClsClienteResgatePontos(cliente);
+			resgate.SetUsuario(ClsConfig.Usuario);
+			// saved with its entry in one work, as the screen's confirmation does
+			ClsBDPostgreSQL.GetInstancia().BeginWork();
+			resgate.Save();
+			var lancamento = (ClsLancamentoFull)typeof(FrmNegociacaoResgatarPontos).GetMethod("SalvarLancamento", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(FormatterServices.GetUninitializedObject(typeof(FrmNegociacaoResgatarPontos)), new object[] { resgate });
+			ClsBDPostgreSQL.GetInstancia().CommitWork();
+			Assert.Equal(10m, resgate.ValorResgatado);
+			Assert.Equal(5, Convert.ToInt32(_banco.Consultar("SELECT pontos_fidelidade FROM cliente WHERE id_cliente = @id", ("id", cliente.GetId()))));
+
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(30m), 1);
+			venda.Cliente = cliente;
+			long pagar = lancamento.Parcelas.Single().GetId();
+			venda.AddNewAcerto(ClsContasPagarOuReceber.Get(pagar));
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			Assert.Equal(20m, caixa.Parcelas.Single().Valor);
+			Assert.True((bool)_banco.Consultar("SELECT liquidada FROM pc_lancamento_parcela WHERE id_pc_lancamento_parcela = @id", ("id", pagar)));
 		}
 	}
 }

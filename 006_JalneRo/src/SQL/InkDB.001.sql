@@ -1381,7 +1381,7 @@ CREATE TABLE cliente (
 	obs text,
 	pessoa_fisica boolean DEFAULT false,
 	ponto_referencia text,
-	pontos_fidelidade integer,
+	pontos_fidelidade integer DEFAULT 0,
 	razao_social text,
 	rg text,
 	site text,
@@ -5179,8 +5179,7 @@ CREATE TRIGGER boleto_retorno_item_finalizado BEFORE INSERT OR UPDATE OF codigo_
 -- A positive entry (pc_lancamento.orientacao) takes value from its sources to its parcels, a negative one the other way, and
 -- the sign says whether that raises the account: a destination of a positive entry rises when it is an asset (BP, credito_ou_debito)
 -- or an expense (DRE, not credito_ou_debito), a source when it is a liability or a revenue. A parcel named by a source is settled;
--- so is a parcel on a non-floating balance-sheet account (cash, bank: the money is there when posted, as the Navi import writes it),
--- and a parcel named as owner by another, which pays it (a payable at the till, a cheque withdrawn) and is settled itself as the Navi import writes it.
+-- so is a parcel on a non-floating balance-sheet account (cash, bank: the money is there when posted, as the Navi import writes it).
 CREATE OR REPLACE FUNCTION fnc_pc_positiva_parcela() RETURNS trigger AS $$
 BEGIN
 	IF NEW.destino_positiva IS NULL THEN
@@ -5190,9 +5189,12 @@ BEGIN
 	IF NOT COALESCE(NEW.flutuante_destino, false) THEN
 		NEW.liquidada := COALESCE(NEW.liquidada, false) OR EXISTS (SELECT 1 FROM pc_itens i WHERE i.pc_codigo = NEW.pc_codigo_destino AND NOT COALESCE(i.dre_ou_bp, false));
 	END IF;
+	-- parcels that take another one's place (its owner: a payable paid at the till) settle it when they reach its value,
+	-- and are settled themselves, as the Navi import writes them (else the payment stood as a payable of its own)
+	UPDATE pc_lancamento_parcela p SET liquidada = true WHERE p.id_pc_lancamento_parcela = NEW.id_pc_lancamento_parcela_owner
+		AND p.valor <= NEW.valor + (SELECT COALESCE(SUM(o.valor), 0) FROM pc_lancamento_parcela o WHERE o.id_pc_lancamento_parcela_owner = p.id_pc_lancamento_parcela);
 	IF NEW.id_pc_lancamento_parcela_owner IS NOT NULL THEN
 		NEW.liquidada := true;
-		UPDATE pc_lancamento_parcela SET liquidada = true WHERE id_pc_lancamento_parcela = NEW.id_pc_lancamento_parcela_owner;
 	END IF;
 	RETURN NEW;
 END;
@@ -5384,15 +5386,29 @@ END;
 $$ LANGUAGE plpgsql;
 CREATE TRIGGER pc_lancamento_fonte_delete AFTER DELETE ON pc_lancamento_fonte FOR EACH ROW EXECUTE FUNCTION fnc_pc_lancamento_fonte_delete();
 
--- Stock follows the received entry items (ClsEntradaFull switches this off while it turns old
--- purchases into entries, so that they do not change stock again).
+-- Likewise a deleted parcel reopens the parcel whose place it took.
+CREATE OR REPLACE FUNCTION fnc_pc_lancamento_parcela_delete() RETURNS trigger AS $$
+BEGIN
+	UPDATE pc_lancamento_parcela SET liquidada = false WHERE id_pc_lancamento_parcela = OLD.id_pc_lancamento_parcela_owner;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+CREATE TRIGGER pc_lancamento_parcela_delete AFTER DELETE ON pc_lancamento_parcela FOR EACH ROW WHEN (OLD.id_pc_lancamento_parcela_owner IS NOT NULL)
+	EXECUTE FUNCTION fnc_pc_lancamento_parcela_delete();
+
+-- Stock, the product's and its entry sector's, follows the received entry items (ClsEntradaFull switches this off
+-- while it turns old purchases into entries, so that they do not change stock again).
 CREATE OR REPLACE FUNCTION fnc_update_estoque_entrada_item() RETURNS trigger AS $$
 BEGIN
 	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
 		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(OLD.qtd_recebida, 0) WHERE id_produto = OLD.id_produto;
+		UPDATE produto_setor_estoque pse SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) - COALESCE(OLD.qtd_recebida, 0)
+		FROM entrada e WHERE e.id_entrada = OLD.id_entrada AND pse.id_produto = OLD.id_produto AND pse.id_setor_estoque = e.id_setor_estoque;
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
 		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(NEW.qtd_recebida, 0) WHERE id_produto = NEW.id_produto;
+		UPDATE produto_setor_estoque pse SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) + COALESCE(NEW.qtd_recebida, 0)
+		FROM entrada e WHERE e.id_entrada = NEW.id_entrada AND pse.id_produto = NEW.id_produto AND pse.id_setor_estoque = e.id_setor_estoque;
 	END IF;
 	RETURN NULL;
 END;
