@@ -252,6 +252,45 @@ namespace Tests.JalneRo
 			Assert.Null(global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada.Get(chave));
 		}
 
+		/// <summary>An item's CFOP typed in the entry note's grid and committed (Enter): the note is bound again once, after the
+		/// commit (under Mono the rebinding inside the commit committed the same cell again until the stack overflowed).</summary>
+		[Fact]
+		public void NotaEntrada_CelulaEditadaNaGradeNaoReentraNoCommit()
+		{
+			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			Escalar(_banco, "INSERT INTO natureza_operacao (cfop, descricao) VALUES (@c, 'Compra T4') RETURNING id_natureza_operacao", ("c", 1102));
+			var nota = new global::JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull();
+			nota.LerXmlNFe(@"<nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe""><NFe><infNFe Id=""NFe3126121122233300018155001000004321100004321" + (DateTime.Now.Ticks % 10) + @""">
+				<ide><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>4321</nNF><dhEmi>2026-12-13T10:00:00-03:00</dhEmi></ide>
+				<emit><CNPJ>11444777000161</CNPJ><xNome>Atacado T4</xNome></emit>
+				<det nItem=""1""><prod><cProd>B200</cProd><cEAN>SEM GTIN</cEAN><xProd>FEIJAO</xProd><NCM>07133319</NCM><CFOP>5102</CFOP><uCom>UN</uCom>
+				<qCom>12</qCom><vUnCom>8.5</vUnCom><vProd>102.00</vProd></prod><imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST></ICMS00></ICMS></imposto></det>
+				</infNFe></NFe></nfeProc>");
+			try
+			{
+				using (var tela = new global::JalneRo.Estoque.NotaEntrada.FrmNotaEntrada(nota, true))
+				{
+					tela.Show();
+					var grade = (System.Windows.Forms.DataGridView)tela.GetType().GetField("dtgProdutos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+					grade.CurrentCell = grade.Rows[0].Cells["cFOPDescricaoDataGridViewTextBoxColumn"];
+					Assert.True(grade.BeginEdit(true));
+					grade.EditingControl.Text = "1102";
+
+					Assert.True(grade.EndEdit());
+					System.Windows.Forms.Application.DoEvents();
+
+					Assert.Equal("1102", nota.Itens.Single().CFOP);
+				}
+			}
+			finally
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
+			}
+		}
+
 		[Fact]
 		public void DevolucaoFornecedorSalvaTiraDoEstoque()
 		{
