@@ -525,6 +525,16 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>The entry note settings screen: the button that saves its conversions reads "Alterar" (it read "Buscar").</summary>
+		[Fact]
+		public void ConfigNotaEntrada_BotaoQueSalvaEAlterar()
+		{
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			using (var tela = new global::JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada.FrmConfigNotaEntrada())
+				Assert.Equal("Alterar", tela.GetBtnInAlt().Text);
+		}
+
 		/// <summary>The online catalogue's settings screen opens (its lock image list has its picture) and reads the payment
 		/// ways and delivery options as its save writes them (the enum values as numbers).</summary>
 		[Fact]

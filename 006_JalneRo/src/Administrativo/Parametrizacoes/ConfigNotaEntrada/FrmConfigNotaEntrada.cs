@@ -143,7 +143,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNotaEntrada {
         /// configuration, so grid edits touch the shared instance only when btnInAlt_Click saves
         /// them.
         /// </summary>
-        public FrmConfigNotaEntrada() : base(Eoperacao.Consultar, EnumModulo.adm_nota_fiscal) {
+        public FrmConfigNotaEntrada() : base(Eoperacao.Alterar, EnumModulo.adm_nota_fiscal) {
             this.InitializeComponent();
 
             // Binding a clone keeps unsaved changes out of ClsConfigNotaEntrada.GetInstancia()
