@@ -291,8 +291,8 @@ namespace Tests.JalneRo
 			}
 		}
 
-		/// <summary>An imported item's dialog (F4) opened on the note's clone, as the entry note opens it: the price 8,1234 stays in the
-		/// item (its whole-number box showed 81234, and Mono wrote that back; the price format's 8,12 was written back too).</summary>
+		/// <summary>An imported item's dialog (F4) opened on the note's clone, as the entry note opens it: the price 8,1234 and the total
+		/// 81,23 stay in the item (Mono wrote back what the whole-number boxes showed, 81234 and 8123, and the price format's 8,12).</summary>
 		[Fact]
 		public void NotaEntrada_DialogoDoItemMantemPrecoUnitario()
 		{
@@ -316,6 +316,7 @@ namespace Tests.JalneRo
 					System.Windows.Forms.Application.DoEvents();
 
 					Assert.Equal(8.1234m, item.ValorBrutoUnitario);
+					Assert.Equal(81.23m, item.ValorBrutoTotal);
 				}
 			}
 			finally
