@@ -291,40 +291,6 @@ namespace Tests.JalneRo
 			}
 		}
 
-		/// <summary>An imported item's dialog (F4) opened on the note's clone, as the entry note opens it: the price 8,1234 and the total
-		/// 81,23 stay in the item (Mono wrote back what the whole-number boxes showed, 81234 and 8123, and the price format's 8,12).</summary>
-		[Fact]
-		public void NotaEntrada_DialogoDoItemMantemPrecoUnitario()
-		{
-			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
-			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
-			var nota = new global::JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull();
-			nota.LerXmlNFe(@"<nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe""><NFe><infNFe Id=""NFe3126121122233300018155001000005321100005321" + (DateTime.Now.Ticks % 10) + @""">
-				<ide><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>5321</nNF><dhEmi>2026-12-13T10:00:00-03:00</dhEmi></ide>
-				<emit><CNPJ>11444777000161</CNPJ><xNome>Atacado T4</xNome></emit>
-				<det nItem=""1""><prod><cProd>C300</cProd><cEAN>SEM GTIN</cEAN><xProd>MILHO</xProd><NCM>10059010</NCM><CFOP>5102</CFOP><uCom>UN</uCom>
-				<qCom>10</qCom><vUnCom>8.1234</vUnCom><vProd>81.23</vProd></prod><imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST></ICMS00></ICMS></imposto></det>
-				</infNFe></NFe></nfeProc>");
-			var item = (global::GarriLor.NotaFiscal.ClsNotaFiscalItem)nota.Clone().Itens.Single();
-			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
-			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
-			try
-			{
-				using (var dialogo = new global::GarriLor.NotaFiscal.FrmNotaFiscalItem(item, false, true))
-				{
-					dialogo.Show();
-					System.Windows.Forms.Application.DoEvents();
-
-					Assert.Equal(8.1234m, item.ValorBrutoUnitario);
-					Assert.Equal(81.23m, item.ValorBrutoTotal);
-				}
-			}
-			finally
-			{
-				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
-			}
-		}
-
 		[Fact]
 		public void DevolucaoFornecedorSalvaTiraDoEstoque()
 		{

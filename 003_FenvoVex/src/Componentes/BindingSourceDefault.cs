@@ -82,16 +82,6 @@ namespace FenvoVex.Componentes
             {
                 if (e.Action == CollectionChangeAction.Add && e.Element is Binding binding && binding.PropertyName == nameof(Control.Enabled))
                     binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-                // .NET binds a control once it is created and writes back nothing of the value it then pushes; Mono wrote back what the
-                // control made of it (an entry note item's total 49,38, shown by a whole-number box as 4938, was saved as 4938).
-                else if (e.Action == CollectionChangeAction.Add && e.Element is Binding criando && criando.Control is Control controle
-                    && !controle.IsHandleCreated && criando.DataSourceUpdateMode == DataSourceUpdateMode.OnPropertyChanged)
-                {
-                    criando.DataSourceUpdateMode = DataSourceUpdateMode.Never;
-                    EventHandler criado = null;
-                    criado = (o, a) => { controle.HandleCreated -= criado; criando.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged; };
-                    controle.HandleCreated += criado;
-                }
             };
         }
 

@@ -387,7 +387,7 @@ namespace GarriLor.NotaFiscal
             this.txtValorUnitario.Name = "txtValorUnitario";
             this.txtValorUnitario.Size = new System.Drawing.Size(135, 20);
             this.txtValorUnitario.TabIndex = 3;
-            this.txtValorUnitario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
+            this.txtValorUnitario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
             this.txtValorUnitario.ValorPadrao_User = "0";
             //
             // txtDescontoReais
