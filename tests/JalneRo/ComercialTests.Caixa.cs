@@ -110,6 +110,23 @@ namespace Tests.JalneRo
 			Assert.Throws<Exception>(() => outra.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId())));
 		}
 
+		/// <summary>A returned item (F7, "Devolver de outra venda") goes back to stock: its product's stock rises by what its sale took.</summary>
+		[Fact]
+		public void Caixa_DevolucaoDeOutraVenda_VoltaAoEstoque()
+		{
+			CaixaAberto();
+			var vendida = VenderEmDinheiro(30m, 2);
+			long produto = vendida.ItensVendidos.Single().GetProdutoOuServico().GetId();
+			Func<decimal> estoque = () => Convert.ToDecimal(_banco.Consultar("SELECT qtd_estoque FROM produto WHERE id_produto = @id", ("id", produto)));
+			Assert.Equal(-2m, estoque());
+			var troca = Negociacao(TipoCaixa.AutoServico, Produto(100m), 1);
+			troca.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId()));
+			var caixa = new ClsCaixaFull(troca);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			Assert.Equal(0m, estoque());
+		}
+
 		/// <summary>
 		/// A gift voucher sold at the till (F8, FrmValePresente) and used in a later sale (its "Usar vale presente": FrmAcerto takes the
 		/// voucher's parcel by its code): the voucher is paid out in the later sale, whose cash is lowered by its value, and its parcel is

@@ -5108,6 +5108,22 @@ $$ LANGUAGE plpgsql;
 CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto, venda OR DELETE ON negociacao_item_vendido
 	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_negociacao_item_vendido();
 
+-- ... and the items a customer returns (only sales have returns) put theirs back (movement 10 of vw_movimentacao_estoque_item).
+CREATE OR REPLACE FUNCTION fnc_update_estoque_negociacao_item_devolvido() RETURNS trigger AS $$
+BEGIN
+	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(OLD.qtd, 0) WHERE id_produto = OLD.id_produto;
+	END IF;
+	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
+		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(NEW.qtd, 0) WHERE id_produto = NEW.id_produto;
+	END IF;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON negociacao_item_devolvido
+	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_negociacao_item_devolvido();
+
 -- compra_item.entrada_concluida follows the entries of the item (entrada_fonte, saved by ClsEntradaFull): NULL while it has
 -- none, true once one of them completed it; the purchase lists and reports read it.
 CREATE OR REPLACE FUNCTION fnc_compra_item_entrada_concluida() RETURNS trigger AS $$
