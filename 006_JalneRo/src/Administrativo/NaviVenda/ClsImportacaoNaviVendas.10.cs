@@ -272,6 +272,8 @@ namespace JalneRo.Administrativo.NaviVenda
             ");
 
             ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmdDisableTrigger);
+            // and the returned items' stock trigger: the imported stock already holds them
+            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(new Npgsql.NpgsqlCommand("ALTER TABLE public.negociacao_item_devolvido DISABLE TRIGGER update_estoque;"));
         }
 
         private static void HabilitaTriggers()
@@ -285,6 +287,7 @@ namespace JalneRo.Administrativo.NaviVenda
             ");
 
             ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmdEnableTrigger);
+            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(new Npgsql.NpgsqlCommand("ALTER TABLE public.negociacao_item_devolvido ENABLE TRIGGER update_estoque;"));
         }
 
         /// <summary>
