@@ -458,7 +458,7 @@ namespace JalneRo.Comercial.Negociacao
         {
             var negociacao = NegociacaoParaEditar();
             var cliente = negociacao.Cliente as ClsNegociacaoClienteNaoCadastrado ?? new ClsNegociacaoClienteNaoCadastrado(negociacao, "", "", "", "");
-            AbrirTela(new FrmNegociacaoClienteNaoCadastrado(cliente, _display.ReadOnly), s => negociacao.Cliente = (ClsNegociacaoClienteNaoCadastrado)s);
+            AbrirTela(new FrmNegociacaoClienteNaoCadastrado(cliente, _display.ReadOnly), s => negociacao.Cliente = negociacao.ConverteCliente((ICliente)s));
         });
 
         private void tsmEnderecoEntrega_Click(object sender, EventArgs e) => Executar(() =>
