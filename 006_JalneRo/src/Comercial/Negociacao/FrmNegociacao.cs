@@ -464,6 +464,8 @@ namespace JalneRo.Comercial.Negociacao
         private void tsmEnderecoEntrega_Click(object sender, EventArgs e) => Executar(() =>
         {
             var negociacao = NegociacaoParaEditar();
+            if (negociacao.GetClienteCadastrado() == null)
+                throw new Exception("Cliente não informado.");
             AbrirTela(new FrmNegociacaoEnderecoEntrega(negociacao), s => negociacao.EnderecoEntrega = (FenvoVex.Componentes.Controles.Endereco.ClsEnderecoListaItem)s);
         });
 

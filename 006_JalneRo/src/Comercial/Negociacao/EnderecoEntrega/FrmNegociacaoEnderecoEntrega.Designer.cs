@@ -19,8 +19,8 @@ namespace JalneRo.Comercial.Negociacao.EnderecoEntrega
         {
             this.components = new System.ComponentModel.Container();
             this.bdsItens = new FenvoVex.Componentes.BindingSourceDefault(this.components);
-            this.dtgItens = new System.Windows.Forms.DataGridView();
-            this.colEndereco = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dtgItens = new FenvoVex.Componentes.DataGridViewChange();
+            this.colEndereco = new FenvoVex.Componentes.DataGridViewTextBoxColumnDefault();
 
             ((System.ComponentModel.ISupportInitialize)(this.bdsItens)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtgItens)).BeginInit();
@@ -39,11 +39,13 @@ namespace JalneRo.Comercial.Negociacao.EnderecoEntrega
             this.dtgItens.DataSource = this.bdsItens;
             this.dtgItens.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgItens.Name = "dtgItens";
+            this.dtgItens.ReadOnly = true;
             this.dtgItens.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dtgItens.TabIndex = 0;
             // 
             // colEndereco
             // 
+            this.colEndereco.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.colEndereco.DataPropertyName = "EnderecoCompleto";
             this.colEndereco.HeaderText = "Endereço";
             this.colEndereco.Name = "colEndereco";
@@ -66,8 +68,8 @@ namespace JalneRo.Comercial.Negociacao.EnderecoEntrega
         #endregion
 
         private FenvoVex.Componentes.BindingSourceDefault bdsItens;
-        private System.Windows.Forms.DataGridView dtgItens;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colEndereco;
+        private FenvoVex.Componentes.DataGridViewChange dtgItens;
+        private FenvoVex.Componentes.DataGridViewTextBoxColumnDefault colEndereco;
 
     }
 }
