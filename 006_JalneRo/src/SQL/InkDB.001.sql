@@ -5782,7 +5782,7 @@ CREATE VIEW vw_tabelas_hash_md5_columns AS
 	GROUP BY h.table_name;
 
 -- ImpressoraFiscal/EnvioFisco/ClsEnvioFiscoDocReducaoZ.cs (Bloco X Z-reduction): the coupon
--- items of a day and ECF grouped per product, tax type and rate.
+-- items of a day and ECF grouped per product, tax type and rate (a coupon cancelled whole sold none).
 CREATE VIEW vw_itens_cupom_fiscal_agrupados AS
 	SELECT
 		i.id_produto,
@@ -5807,7 +5807,7 @@ CREATE VIEW vw_itens_cupom_fiscal_agrupados AS
 	FROM ecf_movimentacao_cupom_fiscal_item i
 	JOIN ecf_movimentacao_cupom_fiscal c ON c.id_ecf_movimentacao = i.id_ecf_movimentacao
 	LEFT JOIN produto p ON p.id_produto = i.id_produto
-	WHERE i.id_produto IS NOT NULL
+	WHERE i.id_produto IS NOT NULL AND c.coo_cancelamento IS NULL
 	GROUP BY i.id_produto, i.tipo_tributacao, i.aliquota, c.data_movimento, c.id_ecf;
 
 -- ======================================================================
