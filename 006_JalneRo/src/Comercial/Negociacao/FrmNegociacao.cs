@@ -587,7 +587,16 @@ namespace JalneRo.Comercial.Negociacao
 
         private void tsmExportarEstoque_Click(object sender, EventArgs e) => MenuFiscal(() => new FrmEnvioFiscoExportarEstoque().ShowDialog(this));
         private void tsmExportarRZ_Click(object sender, EventArgs e) => MenuFiscal(() => new FrmEnvioFiscoExportarRZ().ShowDialog(this));
-        private void tsmVendasPorCpfCnpj_Click(object sender, EventArgs e) => MenuFiscal(() => new FrmMenuFiscalVendasPorCpfCnpj().ShowDialog(this));
+
+        /// <summary>Sales identified by CPF/CNPJ in the month chosen, of one CPF/CNPJ or of all.</summary>
+        private void tsmVendasPorCpfCnpj_Click(object sender, EventArgs e) => MenuFiscal(() =>
+        {
+            using (var frm = new FrmMenuFiscalVendasPorCpfCnpj())
+            {
+                frm.btnInAltClick_user += (s, a) => ClsMenuFiscal.GetInstancia().GerarArquivoVendasPorCpfCnpj(frm.Periodo, frm.CpfCnpj);
+                frm.ShowDialog(this);
+            }
+        });
 
         /// <summary>Stock file of every good (total) or of the goods chosen (partial).</summary>
         private void tsmEstoque_Click(object sender, EventArgs e) => MenuFiscal(() =>

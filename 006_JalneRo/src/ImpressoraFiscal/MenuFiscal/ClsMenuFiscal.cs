@@ -13,7 +13,7 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal
 {
     /// <summary>
     /// Menu Fiscal do PAF-ECF: leituras e arquivos da memória do ECF pelo driver da marca configurada (na pasta dos
-    /// arquivos da impressora fiscal) e o arquivo de estoque (na pasta dos registros do PAF-ECF).
+    /// arquivos da impressora fiscal), o arquivo de estoque (na pasta dos registros do PAF-ECF) e o das vendas por CPF/CNPJ.
     /// </summary>
     public class ClsMenuFiscal
     {
@@ -69,10 +69,8 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal
         /// </summary>
         public string GerarArquivoEstoque(List<IProdutoOuServico> pProdutosEServicos)
         {
-            ClsDadosEmpresa empresa = ClsDadosEmpresa.GetInstancia();
-            string cnpj = Campo(empresa.CPFCNPJSemFormatacao, 14);
-            StringBuilder arquivo = new StringBuilder();
-            arquivo.Append("E1").Append(cnpj).Append(Campo(empresa.InscEstadual, 14)).Append(Campo(empresa.InscMunicipal, 14)).Append(Campo(empresa.RazaoSocial, 50)).Append("\r\n");
+            string cnpj = Campo(ClsDadosEmpresa.GetInstancia().CPFCNPJSemFormatacao, 14);
+            StringBuilder arquivo = new StringBuilder(RegistroEstabelecimento("E1"));
             foreach (IProdutoOuServico item in pProdutosEServicos)
             {
                 decimal qtd = item.IsProdutoOuServico ? item.QtdEstoque : 0m;
@@ -83,6 +81,37 @@ namespace JalneRo.ImpressoraFiscal.MenuFiscal
             string caminho = Path.Combine(ClsConfig.LocalArquivosRegistrosPAFECF, "ESTOQUE_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".TXT");
             File.WriteAllText(caminho, arquivo.ToString(), Encoding.GetEncoding("ISO-8859-1"));
             return caminho;
+        }
+
+        /// <summary>
+        /// Vendas identificadas pelo CPF/CNPJ no mês: registro Z1 do estabelecimento e um Z4 por CPF/CNPJ (o informado ou todos)
+        /// com o total dos cupons do mês não cancelados (duas casas, sem separador), o primeiro e o último dia do mês e a geração.
+        /// </summary>
+        public string GerarArquivoVendasPorCpfCnpj(DateTime pPeriodo, string pCpfCnpj)
+        {
+            DateTime inicio = new DateTime(pPeriodo.Year, pPeriodo.Month, 1), fim = inicio.AddMonths(1).AddDays(-1), agora = DateTime.Now;
+            StringBuilder arquivo = new StringBuilder(RegistroEstabelecimento("Z1"));
+            NpgsqlCommand cmd = new NpgsqlCommand(@"SELECT cpf_cnpj_cliente, SUM(total_liquido) AS total FROM ecf_movimentacao_cupom_fiscal
+                WHERE data_movimento BETWEEN @inicio AND @fim AND coo_cancelamento IS NULL AND data_hora_final_emissao IS NOT NULL
+                    AND COALESCE(cpf_cnpj_cliente, '') <> '' AND (@cpf_cnpj IS NULL OR cpf_cnpj_cliente = @cpf_cnpj)
+                GROUP BY cpf_cnpj_cliente ORDER BY cpf_cnpj_cliente");
+            cmd.Parameters.Add("@inicio", NpgsqlTypes.NpgsqlDbType.Date).Value = inicio;
+            cmd.Parameters.Add("@fim", NpgsqlTypes.NpgsqlDbType.Date).Value = fim;
+            cmd.Parameters.Add("@cpf_cnpj", NpgsqlTypes.NpgsqlDbType.Text).Value = (object)pCpfCnpj ?? DBNull.Value;
+            ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, dr => arquivo.Append("Z4").Append(dr.GetString(0).PadLeft(14, '0'))
+                .Append(Math.Round(dr.GetDecimal(1) * 100m).ToString("00000000000000", CultureInfo.InvariantCulture)).Append(inicio.ToString("yyyyMMdd"))
+                .Append(fim.ToString("yyyyMMdd")).Append(agora.ToString("yyyyMMddHHmmss")).Append("\r\n"));
+
+            string caminho = Path.Combine(ClsConfig.LocalArquivosVendasPorCpfCnpj, "VENDAS_CPF_CNPJ_" + agora.ToString("yyyyMMddHHmmss") + ".TXT");
+            File.WriteAllText(caminho, arquivo.ToString(), Encoding.GetEncoding("ISO-8859-1"));
+            return caminho;
+        }
+
+        /// <summary>Registro do estabelecimento (CNPJ, IE, IM, razão social) que abre os arquivos do menu fiscal.</summary>
+        private static string RegistroEstabelecimento(string pTipo)
+        {
+            ClsDadosEmpresa empresa = ClsDadosEmpresa.GetInstancia();
+            return pTipo + Campo(empresa.CPFCNPJSemFormatacao, 14) + Campo(empresa.InscEstadual, 14) + Campo(empresa.InscMunicipal, 14) + Campo(empresa.RazaoSocial, 50) + "\r\n";
         }
 
         /// <summary>Texto alinhado à esquerda e completado com espaços até o tamanho do campo.</summary>
