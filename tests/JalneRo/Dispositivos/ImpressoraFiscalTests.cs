@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using ImpressoraFiscalFramework;
+using ImpressoraFiscalFramework.ECF.ReducaoZ;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Cadastros;
+using JalneRo.Cadastros.Produto;
 using JalneRo.ImpressoraFiscal;
+using JalneRo.ImpressoraFiscal.EnvioFisco;
 using JalneRo.ImpressoraFiscal.MenuFiscal;
 using JalneRo.Padroes;
 using Tests.Schema;
@@ -15,7 +19,8 @@ namespace Tests.JalneRo.Dispositivos
 	/// The station's fiscal printer through the program's ClsImpressoraFiscal: the brand set in the settings (Daruma) is
 	/// activated over the store's database and its library stand-in (stubs/Daruma, DarumaFrameWork.dll); an X reading and a
 	/// managerial report move the printer's COO, are printed on its tape and the report is recorded as the printer's document.
-	/// The fiscal menu's stock file carries the establishment and each good with its stock.
+	/// The fiscal menu's stock file carries the establishment and each good with its stock, its sales file a CPF's coupons;
+	/// the Z file lists the day's items sold.
 	/// </summary>
 	[Collection("BancoDados")]
 	public class ImpressoraFiscalTests
@@ -143,6 +148,96 @@ namespace Tests.JalneRo.Dispositivos
 			Assert.StartsWith("E1", linhas[0]);
 			Assert.Equal("E2" + linhas[0].Substring(2, 14) + produto.Codigo.PadRight(14), linhas[1].Substring(0, 30));
 			Assert.EndsWith("+000007000", linhas[1]);
+		}
+
+		/// <summary>Menu fiscal > Vendas por CPF/CNPJ: a coupon closed with the customer's CPF gives its Z4 with the coupon's total
+		/// and the month.</summary>
+		[Fact]
+		public void MenuFiscal_VendasPorCpfCnpjComOCupomDoCpf()
+		{
+			var produto = EstoqueTests.Produto(_banco, "Venda CPF", 3m);
+			Daruma(ecf =>
+			{
+				Cupom(ecf, produto, "86644151027").FechaCupom("", 48);
+
+				string[] linhas = File.ReadAllLines(ClsMenuFiscal.GetInstancia().GerarArquivoVendasPorCpfCnpj(DateTime.Today, "86644151027"));
+				Assert.Equal(2, linhas.Length);
+				Assert.StartsWith("Z1", linhas[0]);
+				Assert.Equal("Z40008664415102700000000000850" + DateTime.Today.ToString("yyyyMM") + "01", linhas[1].Substring(0, 38));
+			});
+		}
+
+		/// <summary>The Z file (Envio ao FISCO) after a coupon cancelled whole lists only the items sold.</summary>
+		[Fact]
+		public void EnvioFisco_ArquivoDaReducaoZSemOsItensDoCupomCancelado()
+		{
+			var vendido = EstoqueTests.Produto(_banco, "RZ vendido", 3m);
+			var cancelado = EstoqueTests.Produto(_banco, "RZ cancelado", 3m);
+			var config = ClsConfig.GetConfigInk();
+			string appPaf = Path.Combine(Path.GetDirectoryName(config.GetConfigFile().FilePath), "appPaf.config");
+			if (!File.Exists(appPaf)) File.WriteAllText(appPaf, "<configuracao><NumerosCredenciamento /></configuracao>");
+			string certificado = config.NFeCertificadoDigital, credenciamentos = config.ConfigPaf.PafNumerosCredenciamento;
+			string memoria = Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "ECF_DARUMA.DAT");
+			byte[] antes = null;
+			try
+			{
+				config.NFeCertificadoDigital = "CN=EMPRESA DE TESTE LTDA:11222333000181, OU=Certificado de teste A1, O=ICP-Brasil, C=BR";
+				config.ConfigPaf.PafNumerosCredenciamento = ClsDadosEmpresa.GetInstancia().CidadeUF + ":0042";
+				Daruma(ecf =>
+				{
+					// after the day's Z the printer takes no coupon until the next day: its memory is put back for the other tests
+					antes = File.ReadAllBytes(memoria);
+					Cupom(ecf, vendido, null).FechaCupom("", 48);
+					Cupom(ecf, cancelado, null);
+					ecf.CancelaCupom();
+					ClsMenuFiscal.GetInstancia().ReducaoZ();
+
+					using (var conexao = ClsBDPostgreSQL.GetNewConnectionByState())
+					{
+						conexao.Open();
+						string xml = new ClsEnvioFiscoDocReducaoZ(ClsECFReducaoZ.GetById(conexao, Convert.ToInt64(_banco.Consultar("SELECT max(id_ecf_rz) FROM ecf_rz")))).MontarXmlTransmitir(conexao);
+						Assert.Matches("<CodigoProprio>" + vendido.Codigo + "</CodigoProprio><Quantidade>2[.,]00</Quantidade>", xml);
+						Assert.DoesNotContain(cancelado.Codigo, xml);
+					}
+				});
+			}
+			finally
+			{
+				config.NFeCertificadoDigital = certificado;
+				config.ConfigPaf.PafNumerosCredenciamento = credenciamentos;
+				if (antes != null) File.WriteAllBytes(memoria, antes);
+			}
+		}
+
+		/// <summary>A coupon on the station's Daruma with two of the product, paid in cash, the customer's CPF given; left to close.</summary>
+		private static ClsImpressoraFiscalFramework Cupom(ClsImpressoraFiscalFramework pEcf, ClsProduto pProduto, string pCpf)
+		{
+			pEcf.AbreCupom();
+			pEcf.VendeItem(pProduto.Codigo, pProduto.Descricao, "UN", EnumTributacao.SubstituicaoTributaria, 0m, 2m, 4.25m, 0m, false, null, "500", 0,
+				new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, pProduto.GetId()));
+			pEcf.SubtotalizaCupom(0m, false);
+			if (pCpf != null) pEcf.IdentificaConsumidor(pCpf, "Consumidor", null);
+			pEcf.EfetuaPagamento(EnumFormaPagamento.Dinheiro, 8.5m);
+			return pEcf;
+		}
+
+		/// <summary>The station's printer set to Daruma for pAcao, as the program activates it.</summary>
+		private static void Daruma(Action<ClsImpressoraFiscalFramework> pAcao)
+		{
+			var config = ClsConfig.GetConfigInk();
+			int marca = config.ECFMarca;
+			try
+			{
+				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
+				ClsImpressoraFiscal.Destruct();
+				pAcao(ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal());
+			}
+			finally
+			{
+				config.ECFMarca = marca;
+				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
+				ClsImpressoraFiscal.Destruct();
+			}
 		}
 
 		/// <summary>The options screen of the LMFS as the till opens it: file output, the file type box with no type and then
