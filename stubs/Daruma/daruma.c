@@ -27,6 +27,8 @@ typedef struct {
 
 static Memoria m;
 static int carregada, erro, doc; /* doc: 0 none, 1 CF, 2 CNF, 3 RG, 4 CCD */
+/* ECF\ArredondarTruncar: "T" truncates the item's total, "A" (the printer's default) rounds it */
+static int truncar;
 static long long subtotal, pago, itens[500];
 static int nitens, aliqItem[500];
 static char pasta[512] = ".", inicio[15], fim[15];
@@ -126,6 +128,7 @@ int regAlterarValor_Daruma(const char *chave, const char *valor)
 		mkdir(pasta, 0777);
 		carregada = 0;
 	}
+	if (!strcmp(chave, "ECF\\ArredondarTruncar") && valor) truncar = valor[0] == 'T';
 	if (!carregada) carregar();
 	return 1;
 }
@@ -226,7 +229,7 @@ int iCFVender_ECF_Daruma(const char *carga, const char *qtd, const char *preco, 
 {
 	if (doc != 1 || pago) return falha(79);
 	long long q = centavos(qtd, 3), p = centavos(preco, 2), d = centavos(valorDesc, 2);
-	long long total = (q * p + 500) / 1000, liquido = total + (tipoDesc[0] == 'D' ? -d : d);
+	long long total = (q * p + (truncar ? 0 : 500)) / 1000, liquido = total + (tipoDesc[0] == 'D' ? -d : d);
 	if (q <= 0 || liquido < 0) return falha(80);
 	int a = -1;
 	if (carga[0] == 'T' || carga[0] == 'S') { for (int i = 0; i < NTAB; i++) if (!strcmp(m.aliquotas[i], carga)) a = i; if (a < 0) return falha(81); }

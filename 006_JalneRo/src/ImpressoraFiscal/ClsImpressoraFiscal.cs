@@ -57,7 +57,7 @@ namespace JalneRo.ImpressoraFiscal
                 throw new ExcECFIndisponivel("Impressora fiscal (ECF) não configurada no Link Config.");
 
             Desativar();
-            ClsImpressoraFiscalFramework impressora = ClsImpressoraFiscalFramework.Get((EnumImpressoraFiscal)config.ECFMarca, true, config.ECFCortarPapel,
+            ClsImpressoraFiscalFramework impressora = ClsImpressoraFiscalFramework.Get((EnumImpressoraFiscal)config.ECFMarca, Administrativo.Parametrizacoes.ConfigProduto.ClsConfigProduto.GetInstancia().ArredondamentoOuTruncamento, config.ECFCortarPapel,
                 config.ECFProtocoloUnicoBematech, config.ECFSetComandosUnicos, config.ECFStatusFuncaoBematech, config.ECFInformarConsumidorEmMensagemPromocionalEpson);
             impressora.Porta = config.ECFPorta;
             impressora.Velocidade = config.ECFVelocidade;

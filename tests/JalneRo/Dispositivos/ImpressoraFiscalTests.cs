@@ -86,6 +86,38 @@ namespace Tests.JalneRo.Dispositivos
 			}
 		}
 
+		/// <summary>The company truncating (as the till computes): the printer is set to truncate too, 1,235 x 39,90 is 49,27 on its tape.</summary>
+		[Fact]
+		public void Daruma_ItemTruncadoComoAEmpresaConfigura()
+		{
+			var produto = EstoqueTests.Produto(_banco, "Pesado ECF", 39.90m);
+			var configProduto = global::JalneRo.Administrativo.Parametrizacoes.ConfigProduto.ClsConfigProduto.GetInstancia();
+			var config = ClsConfig.GetConfigInk();
+			int marca = config.ECFMarca;
+			try
+			{
+				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
+				configProduto.ArredondamentoOuTruncamento = false;
+				ClsImpressoraFiscal.Destruct();
+				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
+				ecf.AbreCupom();
+				long coo = ecf.COOImpressora;
+				ecf.VendeItem(produto.Codigo, "Pesado ECF", "KG", EnumTributacao.SubstituicaoTributaria, 0m, 1.235m, 39.90m, 0m, false, null, "500", 0,
+					new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, produto.GetId()));
+				ecf.CancelaCupom();
+
+				string fita = File.ReadAllText(Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "FITA_DARUMA.TXT"));
+				Assert.Contains("x 39,90 F1  49,27", fita.Substring(fita.LastIndexOf("CUPOM FISCAL  COO:" + coo.ToString("000000"))));
+			}
+			finally
+			{
+				configProduto.ArredondamentoOuTruncamento = true;
+				config.ECFMarca = marca;
+				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
+				ClsImpressoraFiscal.Destruct();
+			}
+		}
+
 		[Fact]
 		public void MenuFiscal_ReducaoZGravadaNoBancoELeituraX()
 		{
