@@ -27,6 +27,19 @@ namespace VisualStudioTabControl
             set { SelectedTab = value; }
         }
 
+        // Mono lays the pages out at the control's scaled size before it scales their controls, so the anchored ones
+        // stretched twice (past the page): the pages keep their layout until their own scaling (VisualStudioTabPage)
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            foreach (Control page in Controls)
+                if (page is VisualStudioTabPage p && !p._aguardandoEscala)
+                {
+                    p._aguardandoEscala = true;
+                    p.SuspendLayout();
+                }
+            base.ScaleControl(factor, specified);
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
@@ -66,6 +79,18 @@ namespace VisualStudioTabControl
 
         public class VisualStudioTabPage : TabPage
         {
+            internal bool _aguardandoEscala;
+
+            // its controls are scaled next, with the layout still suspended by Control.Scale
+            protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+            {
+                base.ScaleControl(factor, specified);
+                if (_aguardandoEscala)
+                {
+                    _aguardandoEscala = false;
+                    ResumeLayout(false);
+                }
+            }
         }
 
         public class VisualStudioTabControlSkin
