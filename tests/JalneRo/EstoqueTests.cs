@@ -194,6 +194,33 @@ namespace Tests.JalneRo
 			Assert.True(ClsCompraFull.Get(compra.GetId()).EntradaConcluida);
 		}
 
+		/// <summary>Estoque > Compra: a product picked in the search becomes the item to insert, its typed quantity goes in with Inserir
+		/// (the quantity box, bound to an empty item source and given no text, was empty: 'Valor inválido para o campo Quantidade').</summary>
+		[Fact]
+		public void Compra_ProdutoEscolhidoEntraComAQuantidadeDigitada()
+		{
+			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
+			var produto = Produto(_banco, "Parafuso tela compra T4", 0m);
+			var compra = new ClsCompraFull();
+			try
+			{
+				using (var tela = new FrmCompra(compra))
+				{
+					tela.Show();
+					object Membro(string pNome) => typeof(FrmCompra).GetField(pNome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+					typeof(FrmCompra).GetMethod("frmProdutoBusca_btnInAltClick_user", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, new object[] { produto, EventArgs.Empty });
+					((System.Windows.Forms.Control)Membro("dupQtdAInserir")).Text = "3";
+					((System.Windows.Forms.Button)Membro("btnInserir")).PerformClick();
+				}
+				Assert.Equal((produto.GetId(), 3m), (compra.Itens.Single().GetProduto().GetId(), compra.Itens.Single().Qtd));
+			}
+			finally
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
+			}
+		}
+
 		/// <summary>Relatórios > Estoque > Compras: a purchase of 10 at 12,50 shows in "Por produto" as 10 worth 125 in its period
 		/// and in "Últimas compras" with its supplier and unit price (both read the purchases, not the entry notes).</summary>
 		[Fact]

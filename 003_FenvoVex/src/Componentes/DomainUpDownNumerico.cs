@@ -66,6 +66,8 @@ namespace FenvoVex.Componentes
             set
             {
                 this._valorPadrao = value;
+                // Caixa ainda vazia (sem Text no designer, ligada a uma fonte sem item) já mostra o valor padrão
+                if (string.IsNullOrWhiteSpace(this.Text)) this.Text = value;
             }
         }
 
