@@ -91,6 +91,8 @@ namespace FenvoVex.Componentes
             // Runs on every focus gain, mouse or keyboard, when AlwaysSelectAll_User is set.
             if (this.AlwaysSelectAll_User)
             {
+                // O texto selecionado é trocado pelo que se digita (o Mono, com UserEdit ainda ligado de uma digitação anterior, acrescentava ao texto)
+                this.UserEdit = false;
                 this.SelectAll();
             }
             base.OnGotFocus(e);
