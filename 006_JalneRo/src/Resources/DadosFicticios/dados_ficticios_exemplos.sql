@@ -38,6 +38,9 @@ INSERT INTO prod_cod_barras (codigo_barra, id_produto)
 SELECT v.codigo_barra, p.id_produto FROM (VALUES ('1', '7891000000014'), ('2', '7891000000021'), ('3', '7891000000038')) AS v(codigo, codigo_barra)
 	JOIN produto p ON p.produto_codigo = v.codigo;
 INSERT INTO log_produto_qtd_estoque (data_hora, id_produto, qtd_estoque_antigo, qtd_estoque_novo) SELECT now(), id_produto, 0, qtd_estoque FROM produto;
+-- their stock held in the default deposit sector, as ClsProdutoFull.QtdEstoque puts it there (the product's row alone left the sectors at 0)
+UPDATE produto_setor_estoque pse SET qtd_estoque = p.qtd_estoque FROM produto p, config_produto c
+WHERE p.id_produto = pse.id_produto AND pse.id_setor_estoque = c.id_setor_estoque_padrao_deposito;
 
 INSERT INTO cliente (cliente_codigo, nome, pessoa_fisica, cpf, id_cidade, logradouro, numero, bairro, cep, fone, limite_credito, tipo_contribuinte)
 VALUES ('00000001', 'Cliente Demonstração', true, '52998224725', (SELECT id_cidade FROM cidade WHERE cod_cidade = 3106200), 'Rua da Bahia', '500',
