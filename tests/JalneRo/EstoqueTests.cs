@@ -291,6 +291,39 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>An imported item's dialog (F4) opened on the note's clone, as the entry note opens it: its price and total stay
+		/// (the whole-number boxes showed 8,2345 as 82345 and 49,41 as 4941, and Mono wrote that back; the price format's 8,23 too).</summary>
+		[Fact]
+		public void NotaEntrada_DialogoDoItemMantemValores()
+		{
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			var nota = new global::JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull();
+			nota.LerXmlNFe(@"<nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe""><NFe><infNFe Id=""NFe3126121122233300018155001000005321100005321" + (DateTime.Now.Ticks % 10) + @""">
+				<ide><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>5321</nNF><dhEmi>2026-12-13T10:00:00-03:00</dhEmi></ide>
+				<emit><CNPJ>11444777000161</CNPJ><xNome>Atacado T4</xNome></emit>
+				<det nItem=""1""><prod><cProd>C300</cProd><cEAN>SEM GTIN</cEAN><xProd>MILHO</xProd><NCM>10059010</NCM><CFOP>5102</CFOP><uCom>UN</uCom>
+				<qCom>6</qCom><vUnCom>8.2345</vUnCom><vProd>49.41</vProd></prod><imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST></ICMS00></ICMS></imposto></det>
+				</infNFe></NFe></nfeProc>");
+			var item = (global::GarriLor.NotaFiscal.ClsNotaFiscalItem)nota.Clone().Itens.Single();
+			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
+			try
+			{
+				using (var dialogo = new global::GarriLor.NotaFiscal.FrmNotaFiscalItem(item, false, true))
+				{
+					dialogo.Show();
+					System.Windows.Forms.Application.DoEvents();
+
+					Assert.Equal((8.2345m, 49.41m), (item.ValorBrutoUnitario, item.ValorBrutoTotal));
+				}
+			}
+			finally
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
+			}
+		}
+
 		[Fact]
 		public void DevolucaoFornecedorSalvaTiraDoEstoque()
 		{

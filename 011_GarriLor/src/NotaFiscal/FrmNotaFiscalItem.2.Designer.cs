@@ -216,7 +216,7 @@ namespace GarriLor.NotaFiscal
             this.txtValorTotalLiquidoInformado.Name = "txtValorTotalLiquidoInformado";
             this.txtValorTotalLiquidoInformado.Size = new System.Drawing.Size(135, 20);
             this.txtValorTotalLiquidoInformado.TabIndex = 19;
-            this.txtValorTotalLiquidoInformado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtValorTotalLiquidoInformado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorTotalLiquidoInformado.ValorPadrao_User = "0";
             //
             // chkInformarValorTotalLiquido
@@ -248,7 +248,7 @@ namespace GarriLor.NotaFiscal
             this.txtValorTotalBrutoInformado.Name = "txtValorTotalBrutoInformado";
             this.txtValorTotalBrutoInformado.Size = new System.Drawing.Size(135, 20);
             this.txtValorTotalBrutoInformado.TabIndex = 17;
-            this.txtValorTotalBrutoInformado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtValorTotalBrutoInformado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorTotalBrutoInformado.ValorPadrao_User = "0";
             //
             // chkInformarValorTotalBruto
@@ -387,7 +387,7 @@ namespace GarriLor.NotaFiscal
             this.txtValorUnitario.Name = "txtValorUnitario";
             this.txtValorUnitario.Size = new System.Drawing.Size(135, 20);
             this.txtValorUnitario.TabIndex = 3;
-            this.txtValorUnitario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtValorUnitario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorUnitario.ValorPadrao_User = "0";
             //
             // txtDescontoReais

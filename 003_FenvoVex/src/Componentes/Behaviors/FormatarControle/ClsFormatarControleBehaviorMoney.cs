@@ -12,8 +12,15 @@ namespace FenvoVex.Componentes.Behaviors.FormatarControle
             // "1,234.50" in en-US.
             pControl.SetTextAlign(HorizontalAlignment.Right);
 
-            if (pControl.DataBindings["Text"] != null)
-                pControl.DataBindings["Text"].FormatString = "N2";
+            Binding binding = pControl.DataBindings["Text"];
+            if (binding != null)
+            {
+                // Mono writes back the value this format pushes (a price 8,1234 shown as 8,12 became 8.12); .NET does not
+                DataSourceUpdateMode modo = binding.DataSourceUpdateMode;
+                binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                binding.FormatString = "N2";
+                binding.DataSourceUpdateMode = modo;
+            }
         }
     }
 }
