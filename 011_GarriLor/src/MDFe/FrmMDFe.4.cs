@@ -335,7 +335,7 @@ namespace GarriLor.MDFe
             txtSituacao.Size = new System.Drawing.Size(84, 20);
             txtSituacao.TabIndex = 1;
             txtSituacao.TabStop = false;
-            txtSituacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            txtSituacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             txtSituacao.ValorPadrao_User = "0";
             // 
             // labelDefault4

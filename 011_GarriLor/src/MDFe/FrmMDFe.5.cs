@@ -183,7 +183,7 @@ namespace GarriLor.MDFe
             this.txtQtdCarga.ReadOnly = true;
             this.txtQtdCarga.Size = new System.Drawing.Size(97, 20);
             this.txtQtdCarga.TabIndex = 5;
-            this.txtQtdCarga.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtQtdCarga.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtQtdCarga.ValorPadrao_User = "0";
             // 
             // txtValorTotalCarga
@@ -200,7 +200,7 @@ namespace GarriLor.MDFe
             this.txtValorTotalCarga.ReadOnly = true;
             this.txtValorTotalCarga.Size = new System.Drawing.Size(136, 20);
             this.txtValorTotalCarga.TabIndex = 9;
-            this.txtValorTotalCarga.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtValorTotalCarga.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorTotalCarga.ValorPadrao_User = "0";
             // 
             // labelDefault11
