@@ -661,7 +661,7 @@ namespace JalneRo.Administrativo.Usuario
 			this.txtComissao.TabIndex = 6;
 			this.txtComissao.Text = "0";
 			this.txtComissao.TextAlign = HorizontalAlignment.Right;
-			this.txtComissao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.txtNumeroNatural;
+			this.txtComissao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
 			this.txtComissao.ValorPadrao_User = "0";
 			this.labelDefault3.AutoSize = true;
 			this.labelDefault3.AutoState_User = true;
