@@ -584,8 +584,15 @@ namespace FenvoVex.Componentes
                 }
             }
 
-            base.OnCellValueChanged(e);
+            // Mono's grid, rebound by a handler of this event (a source's ResetBindings), ends the edit still open and commits the
+            // same cell again, which raised this event again without end (.NET does not commit it again): that commit raises nothing.
+            bool commit = IsCurrentCellInEditMode && e.ColumnIndex == CurrentCellAddress.X && e.RowIndex == CurrentCellAddress.Y;
+            if (commit && _commitEmCurso) return;
+            _commitEmCurso |= commit;
+            try { base.OnCellValueChanged(e); }
+            finally { if (commit) _commitEmCurso = false; }
         }
+        private bool _commitEmCurso;
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {

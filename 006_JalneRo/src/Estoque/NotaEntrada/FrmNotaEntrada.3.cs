@@ -442,8 +442,9 @@ namespace JalneRo.Estoque.NotaEntrada
         {
             if (bdsNotaEntrada.Current != null)
             {
-                // Once the edit is committed (Mono's grid, rebound inside its commit, commits the same cell again without end).
-                BeginInvoke(new Action(() => { ResetBindingsNotaEntrada(); AtualizarCoresItens(); }));
+                ResetBindingsNotaEntrada();
+
+                AtualizarCoresItens();
 
                 // Only editable checkbox cells change the selection. EndEdit commits the value so
                 // the next toggle starts from the stored state.
