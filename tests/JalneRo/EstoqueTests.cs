@@ -252,8 +252,8 @@ namespace Tests.JalneRo
 			Assert.Null(global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada.Get(chave));
 		}
 
-		/// <summary>An item's CFOP typed in the entry note's grid and committed (Enter): the note is bound again once, after the
-		/// commit (under Mono the rebinding inside the commit committed the same cell again until the stack overflowed).</summary>
+		/// <summary>An item's CFOP typed in the entry note's grid and committed (Enter): the note is bound again inside the commit,
+		/// which does not commit the cell again (under Mono that rebinding committed the same cell again until the stack overflowed).</summary>
 		[Fact]
 		public void NotaEntrada_CelulaEditadaNaGradeNaoReentraNoCommit()
 		{
