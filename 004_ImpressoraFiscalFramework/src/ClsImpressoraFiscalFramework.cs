@@ -1296,8 +1296,8 @@ namespace ImpressoraFiscalFramework
 
             // The net item total is unit price times quantity, adjusted by the item discount or
             // surcharge. For example, 2.5 units at 4.00 with a 1.00 discount give 10.00 - 1.00 =
-            // 9.00.
-            decimal valorTotalLiquidoItem = valorUnitario * qtd;
+            // 9.00. The printer set to truncate truncates the gross total to cents, and so does this one.
+            decimal valorTotalLiquidoItem = ArredondamentoOuTruncamento ? valorUnitario * qtd : FenvoVex.ClsStatica.Truncate(valorUnitario * qtd, 2);
             if (valorDescontoAcrescimo != 0)
             {
                 if (descontoOuAcrescimo)//Desconto
