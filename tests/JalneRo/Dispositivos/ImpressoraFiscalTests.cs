@@ -91,7 +91,7 @@ namespace Tests.JalneRo.Dispositivos
 			}
 		}
 
-		/// <summary>The company truncating (as the till computes): the printer is set to truncate too, 1,235 x 39,90 is 49,27 on its tape.</summary>
+		/// <summary>The company truncating (as the till computes): the printer is set to truncate too, 1,235 x 39,90 is 49,27 on its tape and in the coupon's item.</summary>
 		[Fact]
 		public void Daruma_ItemTruncadoComoAEmpresaConfigura()
 		{
@@ -107,8 +107,9 @@ namespace Tests.JalneRo.Dispositivos
 				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
 				ecf.AbreCupom();
 				long coo = ecf.COOImpressora;
-				ecf.VendeItem(produto.Codigo, "Pesado ECF", "KG", EnumTributacao.SubstituicaoTributaria, 0m, 1.235m, 39.90m, 0m, false, null, "500", 0,
+				var item = ecf.VendeItem(produto.Codigo, "Pesado ECF", "KG", EnumTributacao.SubstituicaoTributaria, 0m, 1.235m, 39.90m, 0m, false, null, "500", 0,
 					new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, produto.GetId()));
+				Assert.Equal(49.27m, item.GetValorTotalLiquido(false));
 				ecf.CancelaCupom();
 
 				string fita = File.ReadAllText(Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "FITA_DARUMA.TXT"));
