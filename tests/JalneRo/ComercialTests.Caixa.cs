@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
@@ -155,6 +154,7 @@ namespace Tests.JalneRo
 			caixa.SaveOrUpdate(false, false, null, null, null);
 			long parcela = presente.ValesPresente.Single().ParcelaLancamento.GetId();
 
+			decimal dinheiro = new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal().ValorDinheiro;
 			var compra = Negociacao(TipoCaixa.AutoServico, produto, 1);
 			compra.AddNewAcerto(ClsContasPagarOuReceber.Get(parcela));
 			caixa = new ClsCaixaFull(compra);
@@ -165,8 +165,8 @@ namespace Tests.JalneRo
 			Assert.Null(ClsContasPagarOuReceber.Get(parcela));
 			// nor is the payment that settled it left open on the voucher's account
 			Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM pc_lancamento_parcela WHERE pc_codigo_destino = @c AND NOT liquidada", ("c", "8.2.92"))));
-			// the till's totals read the later sale with its settlement
-			new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal();
+			// the till's totals read the later sale with its settlement: the cash it took
+			Assert.Equal(dinheiro + 10m, new global::JalneRo.Comercial.Caixa.CaixaTotal.ClsCaixaTotal().ValorDinheiro);
 		}
 
 		/// <summary>
@@ -198,26 +198,52 @@ namespace Tests.JalneRo
 			cliente.SetPlanoFidelidade(plano);
 			cliente.Save();
 
-			var resgate = new ClsClienteResgatePontos(cliente);
-			resgate.SetUsuario(ClsConfig.Usuario);
-			// saved with its entry in one work, as the screen's confirmation does
-			ClsBDPostgreSQL.GetInstancia().BeginWork();
-			resgate.Save();
-			var lancamento = (ClsLancamentoFull)typeof(FrmNegociacaoResgatarPontos).GetMethod("SalvarLancamento", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(FormatterServices.GetUninitializedObject(typeof(FrmNegociacaoResgatarPontos)), new object[] { resgate });
-			ClsBDPostgreSQL.GetInstancia().CommitWork();
-			Assert.Equal(10m, resgate.ValorResgatado);
-			Assert.Equal(5, Convert.ToInt32(_banco.Consultar("SELECT pontos_fidelidade FROM cliente WHERE id_cliente = @id", ("id", cliente.GetId()))));
-
 			var venda = Negociacao(TipoCaixa.AutoServico, Produto(30m), 1);
 			venda.Cliente = cliente;
-			long pagar = lancamento.Parcelas.Single().GetId();
-			venda.AddNewAcerto(ClsContasPagarOuReceber.Get(pagar));
+			// the sale's screen: Cliente > Resgatar pontos, the screen's Ok and Sim to its question
+			using (var frm = new FrmNegociacao(venda, true))
+			{
+				var item = (System.Windows.Forms.ToolStripItem)typeof(FrmNegociacao).GetField("tsmResgatarPontos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+				Assert.Null(ConfirmarTelas(item.PerformClick));
+			}
+			Assert.Equal(5, Convert.ToInt32(_banco.Consultar("SELECT pontos_fidelidade FROM cliente WHERE id_cliente = @id", ("id", cliente.GetId()))));
+			long pagar = venda.Acertos.Single().GetContaPagarReceber().GetId();
+			Assert.Equal(10m, ClsContasPagarOuReceber.Get(pagar).Valor);
 			var caixa = new ClsCaixaFull(venda);
 			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
 			caixa.SaveOrUpdate(false, false, null, null, null);
 			Assert.Equal(20m, caixa.Parcelas.Single().Valor);
 			Assert.True((bool)_banco.Consultar("SELECT liquidada FROM pc_lancamento_parcela WHERE id_pc_lancamento_parcela = @id", ("id", pagar)));
+		}
+
+		/// <summary>
+		/// Runs pAcao while a screen it opens is confirmed (its Ok), and a question it asks answered Sim; returns the program's
+		/// message, if one is shown.
+		/// </summary>
+		private static string ConfirmarTelas(Action pAcao)
+		{
+			IEnumerable<System.Windows.Forms.Control> Controles(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(f => new[] { f }.Concat(Controles(f)));
+			string mensagem = null;
+			var confirmados = new HashSet<System.Windows.Forms.Form>();
+			var responder = new System.Threading.Timer(_ =>
+			{
+				foreach (var tela in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible && f.IsHandleCreated).ToList())
+					tela.BeginInvoke((Action)(() =>
+					{
+						if (!tela.Visible || !confirmados.Add(tela)) return;
+						if (tela is global::FenvoVex.Mensagem.FrmMensagem)
+						{
+							mensagem = string.Join(" ", Controles(tela).OfType<System.Windows.Forms.Label>().Select(l => l.Text));
+							tela.Close();
+						}
+						else if (tela is global::FenvoVex.FrmModeloSimple)
+							Controles(tela).OfType<System.Windows.Forms.Button>().First(b => b.Name == "btnInAlt").PerformClick();
+						else // a message box's Yes (Mono's names it and sets no DialogResult on it)
+							Controles(tela).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.DialogResult == System.Windows.Forms.DialogResult.Yes || b.Text == "Yes")?.PerformClick();
+					}));
+			}, null, 300, 300);
+			try { pAcao(); } finally { responder.Dispose(); }
+			return mensagem;
 		}
 	}
 }

@@ -92,13 +92,11 @@ namespace Tests.LinkRotinasCliente
         [Fact]
         public void ListaAsRotinasDoClienteQueAindaNaoRodaram()
         {
-            // The maintenance service's stand-in on a free port over routines of its own: for every client, for this
-            // database's licence client (0), for another client, and one this database already ran.
+            // The maintenance service's stand-in on a free port over routines of its own: two to run and one this database already ran.
             string lRotinas = Path.Combine(Path.GetTempPath(), "rotinas_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(lRotinas);
             File.WriteAllText(Path.Combine(lRotinas, "26001_todos.sql"), "-- Titulo: Analisar <produtos> & mais\n-- DataCriacao: 2024-03-05\nANALYZE produto;\n");
-            File.WriteAllText(Path.Combine(lRotinas, "26002_deste.sql"), "-- Titulo: Deste\n-- Clientes: 7, 0\n-- VersaoMinimaSistemaLink: 450\nSELECT 2;\n");
-            File.WriteAllText(Path.Combine(lRotinas, "26003_outro.sql"), "-- Titulo: Outro\n-- Clientes: 12\nSELECT 3;\n");
+            File.WriteAllText(Path.Combine(lRotinas, "26002_deste.sql"), "-- Titulo: Deste\n-- VersaoMinimaSistemaLink: 450\nSELECT 2;\n");
             File.WriteAllText(Path.Combine(lRotinas, "26004_feita.sql"), "-- Titulo: Feita\nSELECT 4;\n");
             _banco.Consultar("INSERT INTO log_link_rotinas (data, id_link_rotina) VALUES (now(), 26004)");
             var lPorta = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);

@@ -271,7 +271,7 @@ namespace GarvoTro.Servico
             this.txtPercDesconto.BackColor = System.Drawing.SystemColors.Control;
             this.txtPercDesconto.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "PercDesconto", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "N2"));
             this.txtPercDesconto.EnabledAnteriorBusca = false;
-            this.txtPercDesconto.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtPercDesconto.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtPercDesconto.Location = new System.Drawing.Point(98, 92);
             this.txtPercDesconto.Name = "txtPercDesconto";
             this.txtPercDesconto.ReadOnly = true;
@@ -312,7 +312,7 @@ namespace GarvoTro.Servico
             this.txtPrecoVenda.BackColor = System.Drawing.SystemColors.Control;
             this.txtPrecoVenda.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "PrecoVenda", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtPrecoVenda.EnabledAnteriorBusca = false;
-            this.txtPrecoVenda.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtPrecoVenda.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtPrecoVenda.Location = new System.Drawing.Point(98, 66);
             this.txtPrecoVenda.Name = "txtPrecoVenda";
             this.txtPrecoVenda.ReadOnly = true;
@@ -619,7 +619,7 @@ namespace GarvoTro.Servico
             this.txtISS.BackColor = System.Drawing.SystemColors.Control;
             this.txtISS.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaIssqn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtISS.EnabledAnteriorBusca = false;
-            this.txtISS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtISS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtISS.Location = new System.Drawing.Point(81, 67);
             this.txtISS.Name = "txtISS";
             this.txtISS.ReadOnly = true;
@@ -767,7 +767,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaPis.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaPis.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaPis", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaPis.EnabledAnteriorBusca = false;
-            this.txtAliquotaPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaPis.Location = new System.Drawing.Point(58, 47);
             this.txtAliquotaPis.Name = "txtAliquotaPis";
             this.txtAliquotaPis.ReadOnly = true;
@@ -798,7 +798,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaCofins.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaCofins.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaCofins", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaCofins.EnabledAnteriorBusca = false;
-            this.txtAliquotaCofins.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaCofins.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaCofins.Location = new System.Drawing.Point(290, 47);
             this.txtAliquotaCofins.Name = "txtAliquotaCofins";
             this.txtAliquotaCofins.ReadOnly = true;
@@ -874,7 +874,7 @@ namespace GarvoTro.Servico
             this.txtValorOutrasRetencoes.BackColor = System.Drawing.SystemColors.Control;
             this.txtValorOutrasRetencoes.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "ValorOutrasRetencoes", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtValorOutrasRetencoes.EnabledAnteriorBusca = false;
-            this.txtValorOutrasRetencoes.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtValorOutrasRetencoes.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtValorOutrasRetencoes.Location = new System.Drawing.Point(58, 15);
             this.txtValorOutrasRetencoes.Name = "txtValorOutrasRetencoes";
             this.txtValorOutrasRetencoes.ReadOnly = true;
@@ -954,7 +954,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCOFINS.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoCOFINS.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoCofins", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCOFINS.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCOFINS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaRetencaoCOFINS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaRetencaoCOFINS.Location = new System.Drawing.Point(290, 42);
             this.txtAliquotaRetencaoCOFINS.Name = "txtAliquotaRetencaoCOFINS";
             this.txtAliquotaRetencaoCOFINS.ReadOnly = true;
@@ -983,7 +983,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoPis.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoPis.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoPis", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoPis.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaRetencaoPis.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaRetencaoPis.Location = new System.Drawing.Point(58, 42);
             this.txtAliquotaRetencaoPis.Name = "txtAliquotaRetencaoPis";
             this.txtAliquotaRetencaoPis.ReadOnly = true;
@@ -1033,7 +1033,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCPP.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoCPP.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoCpp", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCPP.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCPP.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaRetencaoCPP.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaRetencaoCPP.Location = new System.Drawing.Point(290, 41);
             this.txtAliquotaRetencaoCPP.Name = "txtAliquotaRetencaoCPP";
             this.txtAliquotaRetencaoCPP.ReadOnly = true;
@@ -1062,7 +1062,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoIRRF.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoIRRF.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoIrrf", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoIRRF.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoIRRF.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaRetencaoIRRF.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaRetencaoIRRF.Location = new System.Drawing.Point(58, 41);
             this.txtAliquotaRetencaoIRRF.Name = "txtAliquotaRetencaoIRRF";
             this.txtAliquotaRetencaoIRRF.ReadOnly = true;
@@ -1091,7 +1091,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoINSS.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoINSS.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoInss", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoINSS.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoINSS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaRetencaoINSS.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaRetencaoINSS.Location = new System.Drawing.Point(58, 15);
             this.txtAliquotaRetencaoINSS.Name = "txtAliquotaRetencaoINSS";
             this.txtAliquotaRetencaoINSS.ReadOnly = true;
@@ -1122,7 +1122,7 @@ namespace GarvoTro.Servico
             this.txtAliquotaRetencaoCsll.BackColor = System.Drawing.SystemColors.Control;
             this.txtAliquotaRetencaoCsll.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsServico, "AliquotaRetencaoCsll", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, null, "N2"));
             this.txtAliquotaRetencaoCsll.EnabledAnteriorBusca = false;
-            this.txtAliquotaRetencaoCsll.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.Numero;
+            this.txtAliquotaRetencaoCsll.Format_User = FenvoVex.Componentes.Behaviors.FormatarControle.TiposFormatacaoControle.NumeroDecimal;
             this.txtAliquotaRetencaoCsll.Location = new System.Drawing.Point(290, 15);
             this.txtAliquotaRetencaoCsll.Name = "txtAliquotaRetencaoCsll";
             this.txtAliquotaRetencaoCsll.ReadOnly = true;

@@ -395,8 +395,7 @@ namespace JalneRo.Padroes
 
         private static void CarregaFormFindUpdate()
         {
-            VerificaAtualizacoesLocal(out List<ClsLinkAtualizacao> atualizacoes, out _);
-            FrmFindUpdate frm = new FrmFindUpdate(atualizacoes);
+            FrmFindUpdate frm = new FrmFindUpdate();
             frm.ShowDialog();
         }
 

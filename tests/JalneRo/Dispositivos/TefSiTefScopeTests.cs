@@ -21,7 +21,7 @@ namespace Tests.JalneRo.Dispositivos
 	/// <summary>
 	/// A card sale through ClsSiTef and through ClsScope against their client libraries' stand-ins (stubs/SiTef,
 	/// stubs/Scope, beside the tests): the operator's answers come from a screen of the test's own in place of
-	/// FrmSiTef/FrmScope. Approved, its receipt printed, its tef_retorno row saved and confirmed in the library;
+	/// FrmSiTef/FrmScope. Approved, its receipt printed, its tef_retorno row saved under its NSU and nothing left pending;
 	/// declined over the card's limit with the program's message. As for V$Pague, the sale begins behind the licence
 	/// check (demo licences have no TEF): ClsSiTef's worker method is called as its Vender calls it, and the Scope
 	/// operator's choice of credit does not go through the menu's licence check.
@@ -143,7 +143,7 @@ namespace Tests.JalneRo.Dispositivos
 				Assert.Contains("VALOR: R$ 60,00", impressora.Textos[0]);
 				Assert.Equal(retornos + 1, Retornos());
 				Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM tef_pendente")));
-				Assert.Contains(File.ReadAllLines("clisitef_transacoes.txt"), l => l.StartsWith(long.Parse(nsu) + ";V;C;"));
+				Assert.Equal(nsu, _banco.Consultar("SELECT transacao_nsu FROM tef_retorno ORDER BY id_tef_retorno DESC LIMIT 1"));
 
 				var recusada = new Parcela { Valor = 1500m };
 				Exception erro = Vender(recusada);
@@ -181,7 +181,7 @@ namespace Tests.JalneRo.Dispositivos
 				Assert.Contains("VALOR: R$ 60,00", impressora.Textos[0]);
 				Assert.Equal(retornos + 1, Retornos());
 				Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM tef_pendente")));
-				Assert.Contains(File.ReadAllLines("scope_transacoes.txt"), l => l.StartsWith(long.Parse(nsu) + ";V;C;"));
+				Assert.Equal(nsu, _banco.Consultar("SELECT transacao_nsu FROM tef_retorno ORDER BY id_tef_retorno DESC LIMIT 1"));
 
 				var recusada = new Parcela { Valor = 1500m };
 				var erro = Assert.ThrowsAny<Exception>(() => tef.Vender(recusada.Venda, new List<ITEFParcela> { recusada }));

@@ -21,4 +21,15 @@ namespace DaldeVio.Financeiro.Lancamento
   /// Sign of an entry's effect, with indefinido when it is neither.
   /// </summary>
   public enum OrientacaoLancamentoFonte { positivo, negativo, indefinido }
+
+  /// <summary>
+  /// Other name of cliente, as the customer billing report calls it: not a value of the enum, so its text stays "cliente" (tipo_fonte).
+  /// </summary>
+  public static class TiposLancamentoFonteNomes
+  {
+    extension(TiposLancamentoFonte)
+    {
+      public static TiposLancamentoFonte clientes => TiposLancamentoFonte.cliente;
+    }
+  }
 }

@@ -1142,7 +1142,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.textBoxDefault1.Size = new System.Drawing.Size(275, 20);
             this.textBoxDefault1.TabIndex = 0;
             this.textBoxDefault1.TabStop = false;
-            this.textBoxDefault1.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.textBoxDefault1.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.textBoxDefault1.ValorPadrao_User = "0";
             // 
             // labelDefault13
@@ -1432,7 +1432,7 @@ namespace DaldeVio.Financeiro.Lancamento
             this.textBoxDefault3.ReadOnly = true;
             this.textBoxDefault3.Size = new System.Drawing.Size(357, 90);
             this.textBoxDefault3.TabIndex = 5;
-            this.textBoxDefault3.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
+            this.textBoxDefault3.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Texto;
             this.textBoxDefault3.ValorPadrao_User = "0";
             // 
             // labelDefault20

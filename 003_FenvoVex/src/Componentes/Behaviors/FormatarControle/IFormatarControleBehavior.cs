@@ -11,7 +11,7 @@ namespace FenvoVex.Componentes.Behaviors.FormatarControle
         SemFormatacao = Indefinido, Sem_Formatacao = Indefinido, SemFormato = Indefinido, NaoFormatar = Indefinido, Texto = Indefinido, texto = Indefinido, Text = Indefinido, Somente_Letras = Indefinido,
         Maiusculo = Indefinido, Maiusculas = Indefinido, CaixaAlta = Indefinido, Upper = Indefinido, LetrasMaiusculas = Indefinido,
         Moeda = Money, Monetario = Money, Monetário = Money, Dinheiro = Money, Financeiro = Money, Valor = Money, Decimal = Money, DECIMAL = Money, N2 = Money, DuasCasasDecimais = Money, DuasCasasDecimaisPTBR = Money, Formato_2_Dec = Money, CASAS_DECIMAIS = Money,
-        numero = Numero, Numerico = Numero, Numerica = Numero, NumeroEmCasasDecimais = Numero, Percentual = Numero, Quantidade = Numero, Inteiro = Numero, Integer = Numero, INTEIROS = Numero, NumeroInteiro = Numero, NumerosInteiros = Numero, ApenasNumerosInteiros = Numero,
+        numero = Numero, Numerico = Numero, Numerica = Numero, NumeroEmCasasDecimais = Numero, NumeroDecimal = Numero, Percentual = Numero, Quantidade = Numero, Inteiro = Numero, Integer = Numero, INTEIROS = Numero, NumeroInteiro = Numero, NumerosInteiros = Numero, ApenasNumerosInteiros = Numero,
         SoNumeros = Numero, SomenteNumeros = Numero, somenteNumeros = Numero, apenasNumeros = Numero, Digitos = Numero, AlinharDireita = Numero,
         Telefone = Indefinido,
         #endregion

@@ -63,33 +63,7 @@ namespace JalneRo.Comercial.Negociacao.Display
         private FrmCaixa frmCaixa;
 
 
-        /// <summary>
-        /// True while tef_pendente still holds approved transactions that were neither confirmed
-        /// nor undone; the message lists them for the operator.
-        /// </summary>
-        private static bool VerificarTEFPendentes(out string pMensagem)
-        {
-            var pendentes = ClsTEFPendente.Get();
-            if (pendentes.Count == 0)
-            {
-                pMensagem = null;
-                return false;
-            }
-            var sb = new System.Text.StringBuilder();
-            sb.AppendLine("Existem transações TEF pendentes que precisam ser resolvidas antes de continuar:");
-            foreach (var pendente in pendentes)
-            {
-                var retorno = pendente.GetRetornoTef();
-                if (retorno == null)
-                    continue;
-                sb.AppendLine(string.Format("NSU {0} - {1:C2}", retorno.TransacaoNsu, retorno.TransacaoValor));
-            }
-            pMensagem = sb.ToString().TrimEnd();
-            return true;
-        }
-
         // Construtores
-
         public ClsNegociacaoDisplayCaixa(FrmNegociacao pFrmNegociacao)
             : base(pFrmNegociacao)
         {

@@ -1,5 +1,6 @@
 using Npgsql;
 using DaldeVio.Financeiro.Contas;
+using DaldeVio.Financeiro.Lancamento;
 using System;
 using System.Collections.Generic;
 
@@ -71,7 +72,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                                                                               0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento, 
                                                                               pDataInicial, pDataFinal,
                                                                               true, true,
-                                                                              DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                                                                              DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, pCliente.GetId(),
                                                                               null, false, pExibirSemVencimento);
                 }
                 else if (pFiltroVencimento == TipoVencimentoFiltro.VencidosDataAtual)
@@ -82,7 +83,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                         0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
                         DateTime.MinValue, DateTime.Now,
                         true, true,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, pCliente.GetId(),
                         null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = DateTime.Now;
                 }
@@ -99,7 +100,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                         0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
                         DateTime.MinValue, ultimoDiaDoMesAtual,
                         true, true,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, pCliente.GetId(),
                         null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = ultimoDiaDoMesAtual;
                 }
@@ -110,7 +111,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                         0, null, ClsContasPagarOuReceber.TipoPeriodo.emissao,
                         DateTime.Now, DateTime.Now,
                         true, true,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, pCliente.GetId(),
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, pCliente.GetId(),
                         null, false, pExibirSemVencimento);
                 }
             }
@@ -124,7 +125,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                                                                               0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
                                                                               pDataInicial, pDataFinal,
                                                                               true, true,
-                                                                              DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                                                                              DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, 0,
                                                                               null, false, pExibirSemVencimento);
                 }
                 else if (pFiltroVencimento == TipoVencimentoFiltro.VencidosDataAtual)
@@ -133,7 +134,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                         0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
                         DateTime.MinValue, DateTime.Now,
                         true, true,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, 0,
                         null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = DateTime.Now;
                 }
@@ -147,7 +148,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                         0, null, ClsContasPagarOuReceber.TipoPeriodo.vencimento,
                         DateTime.MinValue, ultimoDiaDoMesAtual,
                         true, true,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, 0,
                         null, false, pExibirSemVencimento);
                     retorno._dataFinalFiltroVencidosAte = ultimoDiaDoMesAtual;
                 }
@@ -157,7 +158,7 @@ namespace JalneRo.Relatorios.Financeiro.ClienteCobranca
                         0, null, ClsContasPagarOuReceber.TipoPeriodo.emissao,
                         DateTime.Now, DateTime.Now,
                         true, true,
-                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.cliente, 0,
+                        DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.clientes, 0,
                         null, false, pExibirSemVencimento);
                 }
             }
