@@ -87,7 +87,6 @@ namespace DevExpress.XtraGrid.Views.Tile
 	public class TileView : ColumnView
 	{
 		readonly TilePanel _panel;
-		TileViewItem _pressed;
 
 		public TileView() { _panel = new TilePanel(this); }
 

@@ -104,7 +104,6 @@ namespace MFe
 			}
 		}
 
-		private static XmlElement Filho(XmlNode pai, string nome) => pai[nome];
 		private static decimal Dec(XmlNode pai, string nome) => pai?[nome] == null ? 0m : decimal.Parse(pai[nome].InnerText, Inv);
 		private static string F2(decimal v) => Math.Round(v, 2, MidpointRounding.AwayFromZero).ToString("0.00", Inv);
 

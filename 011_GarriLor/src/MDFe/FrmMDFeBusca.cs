@@ -26,11 +26,6 @@ namespace GarriLor.MDFe
             base.btnFiltrar_Click(sender, e);
         }
 
-        private static string Vazio(string pTexto)
-        {
-            return string.IsNullOrWhiteSpace(pTexto) ? null : pTexto.Trim();
-        }
-
         private static int? Inteiro(string pTexto)
         {
             return int.TryParse(pTexto, out int valor) ? valor : (int?)null;
