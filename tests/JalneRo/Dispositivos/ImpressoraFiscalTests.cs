@@ -97,30 +97,25 @@ namespace Tests.JalneRo.Dispositivos
 		{
 			var produto = EstoqueTests.Produto(_banco, "Pesado ECF", 39.90m);
 			var configProduto = global::JalneRo.Administrativo.Parametrizacoes.ConfigProduto.ClsConfigProduto.GetInstancia();
-			var config = ClsConfig.GetConfigInk();
-			int marca = config.ECFMarca;
+			configProduto.ArredondamentoOuTruncamento = false;
 			try
 			{
-				config.ECFMarca = (int)EnumImpressoraFiscal.Daruma;
-				configProduto.ArredondamentoOuTruncamento = false;
-				ClsImpressoraFiscal.Destruct();
-				ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscal.GetInstancia().GetImpressoraFiscal();
-				ecf.AbreCupom();
-				long coo = ecf.COOImpressora;
-				var item = ecf.VendeItem(produto.Codigo, "Pesado ECF", "KG", EnumTributacao.SubstituicaoTributaria, 0m, 1.235m, 39.90m, 0m, false, null, "500", 0,
-					new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, produto.GetId()));
-				Assert.Equal(49.27m, item.GetValorTotalLiquido(false));
-				ecf.CancelaCupom();
+				Daruma(ecf =>
+				{
+					ecf.AbreCupom();
+					long coo = ecf.COOImpressora;
+					var item = ecf.VendeItem(produto.Codigo, "Pesado ECF", "KG", EnumTributacao.SubstituicaoTributaria, 0m, 1.235m, 39.90m, 0m, false, null, "500", 0,
+						new ImpressoraFiscalFramework.ECF.Movimentacao.ClsECFMovimentacaoCupomFiscalItemProdutoOuServico(true, produto.GetId()));
+					Assert.Equal(49.27m, item.GetValorTotalLiquido(false));
+					ecf.CancelaCupom();
 
-				string fita = File.ReadAllText(Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "FITA_DARUMA.TXT"));
-				Assert.Contains("x 39,90 F1  49,27", fita.Substring(fita.LastIndexOf("CUPOM FISCAL  COO:" + coo.ToString("000000"))));
+					string fita = File.ReadAllText(Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "FITA_DARUMA.TXT"));
+					Assert.Contains("x 39,90 F1  49,27", fita.Substring(fita.LastIndexOf("CUPOM FISCAL  COO:" + coo.ToString("000000"))));
+				});
 			}
 			finally
 			{
 				configProduto.ArredondamentoOuTruncamento = true;
-				config.ECFMarca = marca;
-				if (ClsImpressoraFiscal.TemInstancia) ClsImpressoraFiscal.GetInstancia().Desativar();
-				ClsImpressoraFiscal.Destruct();
 			}
 		}
 
