@@ -61,6 +61,7 @@ namespace Tests.GarriLor
             _framework["GetParametrizacoesNFe"] = parametrizacoes;
             _framework["GetDadosEmpresa"] = dadosEmpresa;
             _framework["GetPossiveisOrigensNFe"] = new List<ClsNFeFrameworkColumnDB>();  // a host with no documents of its own to issue NF-e from
+            _framework["GetCidade"] = dadosEmpresa.Cidade;  // a host whose only city is the company's (the MDF-e's places read back by id)
             if (ClsNFeFramework.GetInstancia()?.GetType() == _tipo.Value) return;
             // SetInstancia registra a instância e só depois lê a versão do banco (GetBD), que o
             // framework de teste não tem.

@@ -460,6 +460,7 @@ namespace JalneRo.Padroes
         /// </summary>
         public void RollBack()
         {
+            FechaLeituraAberta();
             new NpgsqlCommand("ROLLBACK WORK;", this.Conexao).ExecuteNonQuery();
             _ignorarValidacaoTransacaoPendente = false;
             _countBeginWork = 0;
@@ -547,6 +548,7 @@ namespace JalneRo.Padroes
         public void ExecutaQuery(string sql)
         {
             NpgsqlCommand cmd = new NpgsqlCommand(sql, Conexao);
+            FechaLeituraAberta();
             try
             {
                 cmd.ExecuteNonQuery();
@@ -595,6 +597,16 @@ namespace JalneRo.Padroes
         }
 
         /// <summary>
+        /// A reader left open on the main connection is closed before its next command (Npgsql 2
+        /// did so; Npgsql 4 refuses the command: "A command is already in progress").
+        /// </summary>
+        private void FechaLeituraAberta()
+        {
+            if (_dataReader != null && !_dataReader.IsClosed)
+                _dataReader.Close();
+        }
+
+        /// <summary>
         /// Commands without a connection run on the shared main connection, with the
         /// reset-and-retry and rollback handling. Commands that carry their own connection get none
         /// of that. pAbrirFecharConexao requires such a connection and opens and closes it around
@@ -609,6 +621,7 @@ namespace JalneRo.Padroes
             if (pCommand.Connection == null)
             {
                 pCommand.Connection = this.Conexao;
+                FechaLeituraAberta();
                 
                 try
                 {
@@ -664,9 +677,9 @@ namespace JalneRo.Padroes
         }
 
         /// <summary>
-        /// Returns the reader kept in _dataReader for commands on the main connection. The caller
-        /// must close it before the main connection runs another command, and the error paths of
-        /// later calls close it too. Commands with their own connection return an untracked reader.
+        /// Returns the reader kept in _dataReader for commands on the main connection. A reader the
+        /// caller leaves open is closed by the main connection's next command. Commands with their own
+        /// connection return an untracked reader.
         /// </summary>
         public NpgsqlDataReader ExecutaQueryComLeitura(NpgsqlCommand pCommand)
         {
@@ -674,6 +687,7 @@ namespace JalneRo.Padroes
             if (pCommand.Connection == null)
             {
                 pCommand.Connection = this.Conexao;
+                FechaLeituraAberta();
 
                 try
                 {
@@ -735,6 +749,7 @@ namespace JalneRo.Padroes
             if (pCommand.Connection == null)
             {
                 pCommand.Connection = this.Conexao;
+                FechaLeituraAberta();
 
                 Object ret = null;
 
@@ -801,6 +816,7 @@ namespace JalneRo.Padroes
             if (pCommand.Connection == null)
             {
                 pCommand.Connection = this.Conexao;
+                FechaLeituraAberta();
 
                 NpgsqlDataAdapter myDataAdapter = new NpgsqlDataAdapter(pCommand);
                 if (pDataTable == null)

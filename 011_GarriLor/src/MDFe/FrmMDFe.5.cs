@@ -135,7 +135,7 @@ namespace GarriLor.MDFe
             this.txtVeiculoPlaca.Size = new System.Drawing.Size(97, 20);
             this.txtVeiculoPlaca.TabIndex = 3;
             this.txtVeiculoPlaca.TabStop = false;
-            this.txtVeiculoPlaca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtVeiculoPlaca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtVeiculoPlaca.ValorPadrao_User = "0";
             // 
             // groupBoxDefault4

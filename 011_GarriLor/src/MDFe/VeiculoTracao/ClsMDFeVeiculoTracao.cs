@@ -195,7 +195,7 @@ namespace GarriLor.MDFe.VeiculoTracao
             cmd.Parameters.Add("@id_fisc_mdfe_veiculo_tracao", NpgsqlTypes.NpgsqlDbType.Bigint).Value = GetId();
             cmd.Parameters.Add("id_veiculo", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pVeiculoTracao.Veiculo.GetId();
             cmd.Parameters.Add("id_fisc_mdfe", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pVeiculoTracao.GetOwner().GetId();
-            cmd.Parameters.Add("@inf_contratante", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pVeiculoTracao.InfContratante;
+            cmd.Parameters.Add("@inf_contratante", NpgsqlTypes.NpgsqlDbType.Bigint).Value = (long)pVeiculoTracao.InfContratante;
             cmd.Parameters.Add("@doc_inf_contratante", NpgsqlTypes.NpgsqlDbType.Text).Value = pVeiculoTracao.DocInfContratante;
 
             try
