@@ -5,6 +5,7 @@ using System.Reflection;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Cadastros.Cidade;
@@ -116,7 +117,7 @@ namespace Tests.JalneRo
 			CaixaAberto();
 			var vendida = VenderEmDinheiro(30m, 2);
 			long produto = vendida.ItensVendidos.Single().GetProdutoOuServico().GetId();
-			Func<decimal> estoque = () => Convert.ToDecimal(_banco.Consultar("SELECT qtd_estoque FROM produto WHERE id_produto = @id", ("id", produto)));
+			Func<decimal> estoque = () => Estoque(produto);
 			Assert.Equal(-2m, estoque());
 			var troca = Negociacao(TipoCaixa.AutoServico, Produto(100m), 1);
 			troca.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId()));
@@ -124,6 +125,33 @@ namespace Tests.JalneRo
 			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
 			caixa.SaveOrUpdate(false, false, null, null, null);
 			Assert.Equal(0m, estoque());
+		}
+
+		/// <summary>
+		/// A finished sale cancelled (Buscar > the sale > Opções > Excluir, ClsCaixaFull.Desativar): its sold item gives back its stock
+		/// and its returned item takes its own out again.
+		/// </summary>
+		[Fact]
+		public void Caixa_VendaExcluida_DevolveOEstoque()
+		{
+			CaixaAberto();
+			var vendida = VenderEmDinheiro(30m, 2);
+			var troca = Negociacao(TipoCaixa.AutoServico, Produto(100m), 1);
+			troca.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId()));
+			var caixa = new ClsCaixaFull(troca);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+
+			// a station that prints no cancellation receipt (Configurações de negociação > Comprovantes)
+			var comprovante = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.Cancelamento);
+			bool habilitado = comprovante.HabilitarComprovante;
+			comprovante.HabilitarComprovante = false;
+			// the NF-e framework the program starts with, which the deletion asks for the sale's note
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			try { ClsCaixaFull.Get(null, null, troca.GetId()).Desativar(); }
+			finally { comprovante.HabilitarComprovante = habilitado; }
+			Assert.Equal(-2m, Estoque(vendida.ItensVendidos.Single().GetProdutoOuServico().GetId()));
+			Assert.Equal(0m, Estoque(troca.ItensVendidos.Single().GetProdutoOuServico().GetId()));
 		}
 
 		/// <summary>

@@ -180,6 +180,24 @@ namespace Tests.JalneRo
 			Assert.DoesNotContain(ClsNegociacaoFull.GetPreVendasPendentes(DateTime.Now.AddDays(1)), n => n.GetId() == preVenda.GetId());
 		}
 
+		/// <summary>
+		/// Two pre-sales merged (Opções > Mesclar negociações, the merged sale saved): the stock is moved by the merged sale alone, the
+		/// merged ones' items going with them.
+		/// </summary>
+		[Fact]
+		public void PreVendas_Mescladas_EstoqueSoDaVendaMesclada()
+		{
+			var produto = Produto(10m);
+			var preVendas = new List<ClsNegociacaoFull> { Negociacao(TipoCaixa.PreVenda, produto, 1), Negociacao(TipoCaixa.PreVenda, produto, 1) };
+			preVendas.ForEach(p => p.Save(true));
+
+			ClsNegociacaoFull.MesclarNegociacoes(preVendas.Select(p => ClsNegociacaoFull.GetById(p.GetId())).ToList()).Save(true);
+			Assert.Equal(-2m, Estoque(produto.GetId()));
+		}
+
+		/// <summary>The product's stock as the schema keeps it.</summary>
+		private decimal Estoque(long pIdProduto) => Convert.ToDecimal(_banco.Consultar("SELECT qtd_estoque FROM produto WHERE id_produto = @id", ("id", pIdProduto)));
+
 		private bool PendenteNoCaixa(long pId)
 		{
 			using (var conexao = new NpgsqlConnection(_banco.ConnectionString))

@@ -2457,7 +2457,7 @@ CREATE TABLE negociacao_acerto (
 CREATE TABLE negociacao_item_devolvido (
 	id_negociacao_item_devolvido bigserial PRIMARY KEY,
 	comissao_produto numeric,
-	id_negociacao bigint,
+	id_negociacao bigint REFERENCES negociacao (id_negociacao) ON DELETE CASCADE,
 	id_negociacao_item_vendido bigint,
 	id_produto bigint,
 	outros_custos_produto numeric,
@@ -2485,7 +2485,7 @@ CREATE TABLE negociacao_item_vendido (
 	descricao_unidade text,
 	id_atendimento_item bigint,
 	id_ecf_movimentacao_cupom_fiscal_item bigint,
-	id_negociacao bigint,
+	id_negociacao bigint REFERENCES negociacao (id_negociacao) ON DELETE CASCADE,
 	id_os_produto bigint,
 	id_os_servico bigint,
 	id_pedido_condicional_item bigint,
@@ -5123,6 +5123,24 @@ $$ LANGUAGE plpgsql;
 
 CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELETE ON negociacao_item_devolvido
 	FOR EACH ROW EXECUTE FUNCTION fnc_update_estoque_negociacao_item_devolvido();
+
+-- ... and a sale cancelled at the till (caixa.inativo, ClsCaixaFull.Desativar), which the views read as not sold, gives back
+-- what its sold items took and takes out again what its returned items gave (the other way round if made active again).
+CREATE OR REPLACE FUNCTION fnc_update_estoque_caixa() RETURNS trigger AS $$
+BEGIN
+	UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) + CASE WHEN NEW.inativo THEN i.qtd ELSE -i.qtd END
+	FROM (SELECT id_produto, SUM(qtd) AS qtd FROM (
+			SELECT id_produto, COALESCE(qtd, 0) AS qtd FROM negociacao_item_vendido WHERE id_negociacao = NEW.id_negociacao AND venda
+			UNION ALL
+			SELECT id_produto, -COALESCE(qtd, 0) FROM negociacao_item_devolvido WHERE id_negociacao = NEW.id_negociacao) m
+		GROUP BY id_produto) i
+	WHERE p.id_produto = i.id_produto;
+	RETURN NULL;
+END;
+$$ LANGUAGE plpgsql;
+
+CREATE TRIGGER update_estoque AFTER UPDATE OF inativo ON caixa
+	FOR EACH ROW WHEN (COALESCE(OLD.inativo, false) <> COALESCE(NEW.inativo, false)) EXECUTE FUNCTION fnc_update_estoque_caixa();
 
 -- compra_item.entrada_concluida follows the entries of the item (entrada_fonte, saved by ClsEntradaFull): NULL while it has
 -- none, true once one of them completed it; the purchase lists and reports read it.
