@@ -163,6 +163,13 @@ namespace FenvoVex.Componentes
             AtualizarColunaSelect();
         }
 
+        protected override void MontarMenuHeader()
+        {
+            // O layout salvo é o mesmo das buscas com e sem MultiSelect: a coluna de seleção segue o MultiSelect.
+            AtualizarColunaSelect();
+            base.MontarMenuHeader();
+        }
+
         protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
         {
             base.OnColumnAdded(e);

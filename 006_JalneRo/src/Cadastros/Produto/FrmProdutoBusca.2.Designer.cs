@@ -1273,7 +1273,7 @@ namespace JalneRo.Cadastros.Produto
             this.dataGridViewCheckBoxColumnSelect17.Frozen = true;
             this.dataGridViewCheckBoxColumnSelect17.HeaderText = "";
             this.dataGridViewCheckBoxColumnSelect17.Name = "dataGridViewCheckBoxColumnSelect17";
-            this.dataGridViewCheckBoxColumnSelect17.ReadOnly = true;
+            this.dataGridViewCheckBoxColumnSelect17.ReadOnly = false;
             this.dataGridViewCheckBoxColumnSelect17.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGridViewCheckBoxColumnSelect17.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.dataGridViewCheckBoxColumnSelect17.ToolTipText = "Selecionado";

@@ -556,7 +556,7 @@ namespace JalneRo.Cadastros.Produto
             for (int index = 0; index < pDtgItens.Rows.Count; index++)
             {
                 int indexOf = _produtosSelecionados.BinarySearch((ClsProduto)((DataRowView)bdsProdutos.List[pDtgItens.Rows[index].Index]).Row["Produto"], new JalneRo.Padroes.Comparers.ClsProdutoComparer());
-                ((DataGridViewCheckBoxCell)pDtgItens.Rows[index].Cells["colSelect"]).Value = indexOf >= 0;
+                ((DataGridViewCheckBoxCell)pDtgItens.Rows[index].Cells[pDtgItens.GetColunaSelect().Index]).Value = indexOf >= 0;
             }
         }
 
