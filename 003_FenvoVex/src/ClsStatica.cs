@@ -182,7 +182,8 @@ namespace FenvoVex
 
         /// <summary>
         /// Percentual total de descontos aplicados um sobre o outro: "10+5" é 10% e depois 5% sobre o
-        /// que sobrou, ou seja 14,5. Cada termo vai de 0 a 100; texto inválido gera exceção.
+        /// que sobrou, ou seja 14,5. Cada termo vai de 0 a 100; texto inválido gera exceção. Um "+" sem
+        /// termo depois dele (o "10+" de quem ainda digita "10+5") não conta.
         /// </summary>
         public static decimal CalculaDescontoSobreDesconto(string pDescontos)
         {
@@ -190,7 +191,7 @@ namespace FenvoVex
                 return 0;
 
             decimal restante = 1;
-            foreach (string termo in pDescontos.Split('+'))
+            foreach (string termo in pDescontos.TrimEnd().TrimEnd('+').Split('+'))
             {
                 decimal percentual = Converter.ToDecimal(termo.Trim(), "Desconto");
                 if (percentual < 0 || percentual > 100)

@@ -3989,6 +3989,9 @@ CREATE TABLE envio_fisco_doc (
 	xml_temp_gerado boolean DEFAULT false,
 	xml_transmissao text
 );
+-- One stock document a year (no id_ecf_rz, dated 31/12 of the year): a second one is a unique
+-- violation (23505), reported by FrmEnvioFisco as already generated.
+CREATE UNIQUE INDEX envio_fisco_doc_estoque ON envio_fisco_doc (data_movimento) WHERE id_ecf_rz IS NULL;
 
 CREATE TABLE fisc_config_contingencia (
 	id_fisc_config_contingencia bigserial PRIMARY KEY,

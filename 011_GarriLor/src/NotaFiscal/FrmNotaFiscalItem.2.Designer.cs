@@ -403,7 +403,7 @@ namespace GarriLor.NotaFiscal
             this.txtDescontoReais.Size = new System.Drawing.Size(135, 20);
             this.txtDescontoReais.TabIndex = 9;
             this.txtDescontoReais.TabStop = false;
-            this.txtDescontoReais.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtDescontoReais.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtDescontoReais.ValorPadrao_User = "0";
             //
             // labelDefault7
@@ -433,7 +433,7 @@ namespace GarriLor.NotaFiscal
             this.txtDescontoPercentual.Size = new System.Drawing.Size(135, 20);
             this.txtDescontoPercentual.TabIndex = 7;
             this.txtDescontoPercentual.TabStop = false;
-            this.txtDescontoPercentual.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtDescontoPercentual.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtDescontoPercentual.ValorPadrao_User = "0";
             //
             // txtDesconto
@@ -447,7 +447,7 @@ namespace GarriLor.NotaFiscal
             this.txtDesconto.Name = "txtDesconto";
             this.txtDesconto.Size = new System.Drawing.Size(135, 20);
             this.txtDesconto.TabIndex = 5;
-            this.txtDesconto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtDesconto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Desconto;
             this.txtDesconto.ValorPadrao_User = "0";
             //
             // labelDefault10
