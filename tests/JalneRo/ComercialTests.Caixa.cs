@@ -5,7 +5,9 @@ using System.Reflection;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
 using DaldeVio.Financeiro.PlanoDeContas;
+using GarriLor.Tributacao.SitTrib.Icms;
 using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using JalneRo.Administrativo.Parametrizacoes.DadosEmpresa;
 using JalneRo.Administrativo.Usuario;
 using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Cadastros.Cidade;
@@ -13,6 +15,7 @@ using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.PlanoFidelidade;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
+using JalneRo.Comercial.Negociacao.Display;
 using JalneRo.Comercial.Negociacao.ValePresente;
 using JalneRo.Exceptions;
 using JalneRo.Financeiro.Adm;
@@ -242,6 +245,57 @@ namespace Tests.JalneRo
 			caixa.SaveOrUpdate(false, false, null, null, null);
 			Assert.Equal(20m, caixa.Parcelas.Single().Valor);
 			Assert.True((bool)_banco.Consultar("SELECT liquidada FROM pc_lancamento_parcela WHERE id_pc_lancamento_parcela = @id", ("id", pagar)));
+		}
+
+		/// <summary>
+		/// An item taken out of a sale at the till of a PAF-ECF station (the display's RemoveItemVendido, which the item grid's Delete
+		/// calls): the user's profile cancels it on the station's Daruma too, so the coupon closes with the sale's total and keeps the
+		/// item as cancelled.
+		/// </summary>
+		[Fact]
+		public void Caixa_ItemRemovidoNaEstacaoPaf_CanceladoNoECF()
+		{
+			CaixaAberto();
+			var produtos = new[] { Produto(8.49m), Produto(15.90m) };
+			// of tax substitution (F1), which the station's printer takes with no rate programmed
+			foreach (var produto in produtos)
+				produto.SitTribICMS = ClsSitTribIcms.GetByCstCsosn(ClsDadosEmpresa.GetInstancia().RegimeTributario.IsRegimeNormal ? "60" : "500");
+			// the company in its state, whose PAF-ECF requirements the till reads; the station's settings file is Link Paf.exe.config
+			_banco.Consultar("UPDATE dados_empresa SET id_cidade = COALESCE(id_cidade, (SELECT min(id_cidade) FROM cidade)) RETURNING 0");
+			ClsDadosEmpresa.Destruct();
+			// the NF-e framework the program starts with, which the till's menus ask for the sale's note
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			var modoHom = typeof(ClsConfig).GetField("_modoHom", BindingFlags.NonPublic | BindingFlags.Static);
+			object antes = modoHom.GetValue(null);
+			modoHom.SetValue(null, false);
+			try
+			{
+				Dispositivos.ImpressoraFiscalTests.Daruma(ecf =>
+				{
+					using (var frm = new FrmNegociacao(TipoNegociacaoDisplay.Caixa))
+					{
+						frm.Display.IniciarNegociacao();
+						frm.EstadoNovo();
+						foreach (var produto in produtos)
+							frm.Display.AddNewItemVendido(new ClsNegociacaoItemVendido(frm.NegociacaoAtual, produto) { Qtd = 1 });
+						// the printer's queue moves on as the screen's message loop lets it
+						while (global::JalneRo.ImpressoraFiscal.ClsImpressoraFiscalThread.threads.Count > 0)
+							System.Windows.Forms.Application.DoEvents();
+						var removido = frm.NegociacaoAtual.ItensVendidos[1];
+						frm.Display.RemoveItemVendido(removido);
+
+						var caixa = new ClsCaixaFull(frm.NegociacaoAtual);
+						caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+						global::JalneRo.ImpressoraFiscal.ClsImpressoraFiscal.GetInstancia().FinalizarCupom(caixa);
+						Assert.Equal(8.49m, caixa.Parcelas.Single().Valor);
+						Assert.True((bool)_banco.Consultar("SELECT cancelado FROM ecf_movimentacao_cupom_fiscal_item WHERE id_ecf_movimentacao_cupom_fiscal_item = @id", ("id", removido.ItemCupomFiscal.GetId())));
+					}
+				});
+			}
+			finally
+			{
+				modoHom.SetValue(null, antes);
+			}
 		}
 
 		/// <summary>

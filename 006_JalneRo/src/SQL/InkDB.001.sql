@@ -5816,7 +5816,8 @@ CREATE VIEW vw_tabelas_hash_md5_columns AS
 	GROUP BY h.table_name;
 
 -- ImpressoraFiscal/EnvioFisco/ClsEnvioFiscoDocReducaoZ.cs (Bloco X Z-reduction): the coupon
--- items of a day and ECF grouped per product, tax type and rate (a coupon cancelled whole sold none).
+-- items of a day and ECF grouped per product, tax type and rate (a coupon cancelled whole sold none;
+-- a product whose items were all cancelled one by one sold a quantity of 0).
 CREATE VIEW vw_itens_cupom_fiscal_agrupados AS
 	SELECT
 		i.id_produto,
@@ -5825,7 +5826,7 @@ CREATE VIEW vw_itens_cupom_fiscal_agrupados AS
 		COALESCE(MAX(p.cest), '') AS cest,
 		COALESCE(MAX(p.cod_ncm), '') AS ncm,
 		MAX(i.codigo) AS produto_codigo,
-		SUM(i.qtd) FILTER (WHERE NOT COALESCE(i.cancelado, false)) AS quantidade,
+		COALESCE(SUM(i.qtd) FILTER (WHERE NOT COALESCE(i.cancelado, false)), 0) AS quantidade,
 		MAX(i.unidade) AS unidade,
 		MAX(i.valor_unitario) AS valor_unitario,
 		SUM(COALESCE(i.desconto_reais, 0)) AS valor_desconto_item,

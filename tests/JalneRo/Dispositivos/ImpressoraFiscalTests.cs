@@ -250,7 +250,7 @@ namespace Tests.JalneRo.Dispositivos
 		}
 
 		/// <summary>The station's printer set to Daruma for pAcao, as the program activates it.</summary>
-		private static void Daruma(Action<ClsImpressoraFiscalFramework> pAcao)
+		internal static void Daruma(Action<ClsImpressoraFiscalFramework> pAcao)
 		{
 			var config = ClsConfig.GetConfigInk();
 			int marca = config.ECFMarca;

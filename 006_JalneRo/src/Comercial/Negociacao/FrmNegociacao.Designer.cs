@@ -123,12 +123,14 @@ namespace JalneRo.Comercial.Negociacao
             // dtgItens
             // 
             this.dtgItens.AllowUserToAddRows = false;
+            this.dtgItens.AllowUserToDeleteRows = false;
             this.dtgItens.AutoGenerateColumns = false;
             this.dtgItens.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colCodigo, this.colDescricao, this.colQtd, this.colUnidade, this.colPrecoUnitario, this.colDesconto, this.colTotal });
             this.dtgItens.DataSource = this.bdsItens;
             this.dtgItens.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dtgItens.Name = "dtgItens";
             this.dtgItens.TabIndex = 1;
+            this.dtgItens.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtgItens_KeyDown);
             // 
             // colCodigo
             // 

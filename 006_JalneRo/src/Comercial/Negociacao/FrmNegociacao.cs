@@ -347,6 +347,19 @@ namespace JalneRo.Comercial.Negociacao
             AtualizaAposInsertItem();
         }
 
+        /// <summary>
+        /// The sold item removed from the grid (Delete) goes through the display, which applies the user's profile (ExcluirItem)
+        /// and, at the till, cancels the item on the fiscal printer.
+        /// </summary>
+        private void dtgItens_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Delete || !(dtgItens.CurrentRow?.DataBoundItem is ClsNegociacaoItemVendido item))
+                return;
+            e.Handled = true;
+            Executar(() => _display.RemoveItemVendido(item));
+            AtualizaAposTela();
+        }
+
         private void tsmAbrirCaixa_Click(object sender, EventArgs e) => Executar(() => new FrmAberturaCaixa().ShowDialog(this));
         private void tsmSangria_Click(object sender, EventArgs e) => Executar(() => new FrmSangria().ShowDialog(this));
         private void tsmSuprimento_Click(object sender, EventArgs e) => Executar(() => new FrmSuprimento().ShowDialog(this));
