@@ -368,6 +368,9 @@ namespace FenvoVex.Componentes
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            // Mono's grid gives the key that opened a cell's edit to the editing control and raises its own key press too (.NET
+            // only the editing control's): the search below then moved the row and committed the cell after its first key.
+            if (EditingControl != null) return;
             // Typing a character moves to the first match for that character in the current
             // column's property. On an editable cell this happens only when the bound property is
             // writable.
