@@ -13,7 +13,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtValorProdutos.TabIndex = 4;
             this.txtValorProdutos.Text = "0";
             this.txtValorProdutos.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValorProdutos.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtValorProdutos.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorProdutos.ValorPadrao_User = "0";
             // 
             // txtValorOutrasDespesas
@@ -32,7 +32,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtValorOutrasDespesas.TabIndex = 3;
             this.txtValorOutrasDespesas.Text = "0";
             this.txtValorOutrasDespesas.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtValorOutrasDespesas.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtValorOutrasDespesas.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtValorOutrasDespesas.ValorPadrao_User = "0";
             this.labelDefault17.AutoSize = true;
             this.labelDefault17.AutoState_User = true;
@@ -577,7 +577,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtTotalFCP.TabStop = false;
             this.txtTotalFCP.Text = "0";
             this.txtTotalFCP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotalFCP.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtTotalFCP.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtTotalFCP.ValorPadrao_User = "0";
             // 
             // txtTotalFCPST
@@ -595,7 +595,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtTotalFCPST.TabStop = false;
             this.txtTotalFCPST.Text = "0";
             this.txtTotalFCPST.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotalFCPST.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtTotalFCPST.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtTotalFCPST.ValorPadrao_User = "0";
             // 
             // labelDefault72
