@@ -697,6 +697,18 @@ namespace FenvoVex.Componentes
         }
         private bool _teclaSolta;
 
+        /// <summary>
+        /// Enter during an edit commits the cell before moving to the next row, as .NET does: Mono's grid takes the next row's
+        /// cell first and commits after, so a commit that rebinds the grid (the entry note's CFOP) left it on a cell of the
+        /// rows it had dropped ('Index was out of range' in OnCellEnter, and the program closed).
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return && IsCurrentCellInEditMode && !EndEdit())
+                return true;
+            return base.ProcessDataGridViewKey(e);
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // F2 during an edit discards the typed value and leaves edit mode.
