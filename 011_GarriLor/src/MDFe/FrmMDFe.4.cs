@@ -609,7 +609,7 @@ namespace GarriLor.MDFe
             txtVeiculoProprietario.Size = new System.Drawing.Size(218, 20);
             txtVeiculoProprietario.TabIndex = 11;
             txtVeiculoProprietario.TabStop = false;
-            txtVeiculoProprietario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            txtVeiculoProprietario.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             txtVeiculoProprietario.ValorPadrao_User = "0";
             // 
             // labelDefault18
@@ -684,7 +684,7 @@ namespace GarriLor.MDFe
             txtVeiculoTipoRodado.Size = new System.Drawing.Size(218, 20);
             txtVeiculoTipoRodado.TabIndex = 9;
             txtVeiculoTipoRodado.TabStop = false;
-            txtVeiculoTipoRodado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numerico;
+            txtVeiculoTipoRodado.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             txtVeiculoTipoRodado.ValorPadrao_User = "0";
             // 
             // uscInAltDelCondutores

@@ -84,7 +84,7 @@ namespace GarriLor.MDFe
             this.txtVeiculoTipoCarroceria.Size = new System.Drawing.Size(218, 20);
             this.txtVeiculoTipoCarroceria.TabIndex = 7;
             this.txtVeiculoTipoCarroceria.TabStop = false;
-            this.txtVeiculoTipoCarroceria.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtVeiculoTipoCarroceria.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtVeiculoTipoCarroceria.ValorPadrao_User = "0";
             // 
             // btnBuscarVeiculo
