@@ -158,6 +158,39 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// A finished sale of a customer on a loyalty plan cancelled (Buscar > the sale > Opções > Excluir, ClsCaixaFull.Desativar): the
+		/// sale is inactive, its stock is back and the points it earned are taken off the customer.
+		/// </summary>
+		[Fact]
+		public void Caixa_VendaComClienteExcluida_RemoveOsPontos()
+		{
+			CaixaAberto();
+			var plano = new ClsPlanoFidelidade(0, "T2 Plano " + Guid.NewGuid().ToString("N").Substring(0, 6), 10m, 0m, 10, 5m, false, false);
+			plano.Save();
+			var cliente = new ClsClienteFull { Nome = "T2 Pontos " + Guid.NewGuid().ToString("N").Substring(0, 6), PessoaFisica = true, Cpf = "52998224725", Cidade = ClsCidade.Get(4314902) };
+			cliente.SetPlanoFidelidade(plano);
+			cliente.Save();
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(30m), 1);
+			venda.Cliente = cliente;
+			var caixa = new ClsCaixaFull(venda);
+			caixa.Parcelas.Single().FormaPagamento = EnumFormaPagCaixaAPrazo.Dinheiro;
+			caixa.SaveOrUpdate(false, false, null, null, null);
+			Func<int> pontos = () => Convert.ToInt32(_banco.Consultar("SELECT pontos_fidelidade FROM cliente WHERE id_cliente = @id", ("id", cliente.GetId())));
+			Assert.Equal(3, pontos());
+
+			// as Caixa_VendaExcluida_DevolveOEstoque: no cancellation receipt, the NF-e framework started
+			var comprovante = ClsConfigNegociacao.GetInstancia().GetConfigComprovante(EnumConfigNegociacaoComprovante.Cancelamento);
+			bool habilitado = comprovante.HabilitarComprovante;
+			comprovante.HabilitarComprovante = false;
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			try { ClsCaixaFull.Get(null, null, venda.GetId()).Desativar(); }
+			finally { comprovante.HabilitarComprovante = habilitado; }
+			Assert.True((bool)_banco.Consultar("SELECT inativo FROM caixa WHERE id_caixa = @id", ("id", caixa.GetId())));
+			Assert.Equal(0m, Estoque(venda.ItensVendidos.Single().GetProdutoOuServico().GetId()));
+			Assert.Equal(0, pontos());
+		}
+
+		/// <summary>
 		/// A gift voucher sold at the till (F8, FrmValePresente) and used in a later sale (its "Usar vale presente": FrmAcerto takes the
 		/// voucher's parcel by its code): the voucher is paid out in the later sale, whose cash is lowered by its value, and its parcel is
 		/// settled, so its code finds nothing afterwards.

@@ -237,13 +237,13 @@ namespace JalneRo.Cadastros.PlanoFidelidade
             NpgsqlCommand aCommand = new NpgsqlCommand(aQuery);
 
             if (pId != null)
-                aCommand.Parameters.AddWithValue("@id_cliente_pontos_fidelidade", string.Format("{0}", pId));
+                aCommand.Parameters.AddWithValue("@id_cliente_pontos_fidelidade", pId);
             else
             {
                 if (pIdCliente != null)
-                    aCommand.Parameters.AddWithValue("@id_cliente", string.Format("{0}", pIdCliente));
+                    aCommand.Parameters.AddWithValue("@id_cliente", pIdCliente);
                 if (pIdCaixa != null)
-                    aCommand.Parameters.AddWithValue("@id_caixa", string.Format("{0}", pIdCaixa));
+                    aCommand.Parameters.AddWithValue("@id_caixa", pIdCaixa);
             }
 
 
@@ -438,7 +438,7 @@ namespace JalneRo.Cadastros.PlanoFidelidade
             NpgsqlCommand aCommand = new NpgsqlCommand(aQuery);
 
             if (pId != null)
-                aCommand.Parameters.AddWithValue("@id_cliente_resgate_pontos", string.Format("{0}", pId));
+                aCommand.Parameters.AddWithValue("@id_cliente_resgate_pontos", pId);
 
             ClsBDPostgreSQL aBd = ClsBDPostgreSQL.GetInstancia();
             // As in the points query, the related objects are not loaded, and the reader is closed
