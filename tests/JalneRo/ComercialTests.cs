@@ -262,6 +262,35 @@ namespace Tests.JalneRo
 			Assert.Equal(30m, lido.Parcelas.Single().Valor);
 		}
 
+		/// <summary>
+		/// The main window's "Vendas do dia" (FrmDashboard): a sale finished at the till counts with its total; a saved pre-sale and a
+		/// return finished at the till (its change paid in cash) do not.
+		/// </summary>
+		[Fact]
+		public void Dashboard_VendasDoDia_SoAsVendasFinalizadas()
+		{
+			CaixaAberto();
+			Func<(decimal, decimal)> vendasDoDia = () =>
+			{
+				using (var tela = new global::JalneRo.Relatorios.Dashboard.FrmDashboard())
+				{
+					tela.CarregarDashboard();
+					var viewer = (DevExpress.DashboardWin.DashboardViewer)typeof(global::JalneRo.Relatorios.Dashboard.FrmDashboard).GetField("DashboardViewer1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
+					var linhas = ((DevExpress.DataAccess.Sql.SqlDataSource)viewer.Dashboard.DataSources.Single()).Result.Tables[0].Table.Rows.Cast<System.Data.DataRow>().ToList();
+					return (linhas.Sum(l => Convert.ToDecimal(l["Vendas"])), linhas.Sum(l => Convert.ToDecimal(l["Total"])));
+				}
+			};
+			var antes = vendasDoDia();
+			var vendida = VenderEmDinheiro(30m, 1);
+			Negociacao(TipoCaixa.PreVenda, Produto(12m), 1).Save(true);
+			var devolucao = new ClsNegociacaoFull(TipoCaixa.AutoServico);
+			devolucao.SetUsuario((ClsUsuario)ClsConfig.Usuario);
+			devolucao.DevolverItensDaNegociacao(ClsNegociacaoFull.GetById(vendida.GetId()));
+			new ClsCaixaFull(devolucao) { OpcaoTrocoSaida = global::JalneRo.Padroes.Componentes.Pagamento.EnumFormaPagamentoTrocoSaida.Dinheiro }.SaveOrUpdate(false, false, null, null, null);
+
+			Assert.Equal((antes.Item1 + 1, antes.Item2 + 30m), vendasDoDia());
+		}
+
 		/// <summary>A customer's sale on credit at the till: its parcel is among the customer's open receivables that Recebimentos e pagamentos lists.</summary>
 		[Fact]
 		public void VendaNoCrediario_ParcelaListadaNoAcertoDoCliente()
