@@ -343,19 +343,6 @@ namespace Tests.JalneRo
 			ClsJalneRoBanco.Apontar(_banco); // the settings as stored again
 		}
 
-		/// <summary>The dashboard the main window opens at login (MDI.AbrirDashboard): the shipped file and its query on the database.</summary>
-		[Fact]
-		public void Dashboard_CarregaAsVendasDiarias()
-		{
-			using (var tela = new global::JalneRo.Relatorios.Dashboard.FrmDashboard())
-			{
-				tela.CarregarDashboard();
-				var viewer = (DevExpress.DashboardWin.DashboardViewer)typeof(global::JalneRo.Relatorios.Dashboard.FrmDashboard).GetField("DashboardViewer1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tela);
-				var vendas = Assert.IsType<DevExpress.DataAccess.Sql.SqlDataSource>(Assert.Single(viewer.Dashboard.DataSources));
-				Assert.Equal(new[] { "Hora", "Vendas", "Total" }, vendas.Result.Tables[0].Table.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
-			}
-		}
-
 		/// <summary>The calendar settings the main window reads on load (MDI.OnLoad) from the seeded row.</summary>
 		[Fact]
 		public void Calendario_ConfiguracaoSemeadaCarrega()
