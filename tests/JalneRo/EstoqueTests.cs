@@ -351,6 +351,71 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>An imported item not yet registered, ticked, registered from the entry note's group ("Cadastrar") with ICMS ticked: a situation
+		/// with base reduction, aliquot 18 and reduction 33,33 typed in the group's boxes (they stayed read-only, and took whole numbers only)
+		/// reach the new product; once the group closes, the items tab leaves the totals in sight (it grew over them).</summary>
+		[Fact]
+		public void NotaEntrada_ProdutoNovoDoGrupoLevaOIcmsInformado()
+		{
+			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			string cnpj = "8" + DateTime.Now.Ticks.ToString().Substring(5, 13);
+			Escalar(_banco, @"INSERT INTO fornecedor (fornecedor_codigo, razao_social, nome_fantasia, cpf_cnpj, inativo, tipo_contribuinte)
+				VALUES ((SELECT COALESCE(MAX(fornecedor_codigo), 0) + 1 FROM fornecedor), 'Atacado T4', 'Atacado T4', @c, false, 9)", ("c", cnpj));
+			ClsUnidade.GetOrCreateUnidadePadrao();
+			var grupo = ClsGrupoFull.GetOrCreateGrupoUsoInterno();
+			var nota = new global::JalneRo.Estoque.NotaEntrada.ClsNotaEntradaFull();
+			nota.LerXmlNFe(@"<nfeProc xmlns=""http://www.portalfiscal.inf.br/nfe""><NFe><infNFe Id=""NFe3126121122233300018155001000006321100006321" + (DateTime.Now.Ticks % 10) + @""">
+				<ide><natOp>VENDA</natOp><mod>55</mod><serie>1</serie><nNF>6321</nNF><dhEmi>2026-12-13T10:00:00-03:00</dhEmi></ide>
+				<emit><CNPJ>" + cnpj + @"</CNPJ><xNome>Atacado T4</xNome></emit>
+				<det nItem=""1""><prod><cProd>D400</cProd><cEAN>SEM GTIN</cEAN><xProd>AZEITE T4 " + Guid.NewGuid().ToString("N").Substring(0, 6) + @"</xProd><NCM>15091000</NCM><CFOP>5102</CFOP><uCom>UN</uCom>
+				<qCom>6</qCom><vUnCom>32</vUnCom><vProd>192.00</vProd></prod><imposto><ICMS><ICMS00><orig>0</orig><CST>00</CST></ICMS00></ICMS></imposto></det>
+				</infNFe></NFe></nfeProc>");
+			try
+			{
+				using (var tela = new global::JalneRo.Estoque.NotaEntrada.FrmNotaEntrada(nota, true))
+				{
+					T Campo<T>(string pNome) => (T)tela.GetType().GetField(pNome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tela);
+					tela.Show();
+					Campo<System.Windows.Forms.TabControl>("tbcCorpo").SelectedTab = Campo<System.Windows.Forms.TabPage>("tbpItens");
+					Campo<System.Windows.Forms.ToolStripMenuItem>("tsmSelecionarSomenteNaoRelacionados").PerformClick();
+					Campo<global::JalneRo.Cadastros.Produto.GrupoSubGrupo.UscGrupo>("uscGrupo").Grupo = grupo;
+					Campo<global::JalneRo.Cadastros.Produto.GrupoSubGrupo.UscSubgrupo>("uscSubgrupo").SubGrupo = grupo.SubGrupos.First();
+					Campo<System.Windows.Forms.CheckBox>("chkInformarIcmsNovoProduto").Checked = true;
+					var situacao = Campo<global::FenvoVex.Componentes.ComboBoxDefault>("cmbSitTribIcmsNovoProduto");
+					Assert.False(situacao.ReadOnly_User);
+					situacao.SelectedItem = situacao.Items.Cast<ClsSitTribIcms>().First(s => s.TemPercentualReducaoBC);
+					var modalidade = Campo<global::FenvoVex.Componentes.ComboBoxDefault>("cmbModalidadeIcmsNovoProduto");
+					Assert.False(modalidade.ReadOnly_User);
+					modalidade.SelectedIndex = 0;
+					// the log of the registration (or a refusal) is closed as the user would
+					var fechar = new System.Windows.Forms.Timer { Interval = 300 };
+					fechar.Tick += (s, e) => { foreach (var dialogo in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != tela && f.Visible && f.Modal).ToList()) dialogo.Close(); };
+					using (new CulturaPtBR()) // the decimals typed and read back as in the program
+					{
+						foreach (var (caixa, valor) in new[] { ("txtAliquotaIcmsNovoProduto", "18"), ("txtReducaoBcIcmsNovoProduto", "33,33") })
+						{
+							Assert.False(Campo<System.Windows.Forms.TextBox>(caixa).ReadOnly);
+							Campo<System.Windows.Forms.TextBox>(caixa).Text = valor;
+						}
+						fechar.Start();
+						Campo<System.Windows.Forms.Button>("btnCadastrarERelacionarNovoProduto").PerformClick();
+						fechar.Dispose();
+					}
+
+					var produto = ClsProdutoFull.Get(nota.Itens.Single().ProdutoFornecedor.GetProduto().GetId());
+					Assert.Equal((((ClsSitTribIcms)situacao.SelectedItem).Codigo, 18m, 33.33m), (produto.SitTribICMS.Codigo, produto.ValorAliquotaICMS, produto.PercentualReducaoBCICMS));
+					Assert.True(Campo<System.Windows.Forms.TabControl>("tbcCorpo").Bottom <= Campo<System.Windows.Forms.GroupBox>("gbxTotais").Top);
+				}
+			}
+			finally
+			{
+				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
+			}
+		}
+
 		[Fact]
 		public void DevolucaoFornecedorSalvaTiraDoEstoque()
 		{

@@ -314,7 +314,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtAliqEfetivaNovoProduto.TabIndex = 11;
             this.txtAliqEfetivaNovoProduto.Text = "0";
             this.txtAliqEfetivaNovoProduto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliqEfetivaNovoProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtAliqEfetivaNovoProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliqEfetivaNovoProduto.ValorPadrao_User = "0";
             this.txtAliqEfetivaNovoProduto.TextChanged += new System.EventHandler(this.txtAliqEfetivaNovoProduto_TextChanged);
             // 
@@ -359,7 +359,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtAliquotaIcmsNovoProduto.TabIndex = 10;
             this.txtAliquotaIcmsNovoProduto.Text = "0";
             this.txtAliquotaIcmsNovoProduto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAliquotaIcmsNovoProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtAliquotaIcmsNovoProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquotaIcmsNovoProduto.ValorPadrao_User = "0";
             this.txtAliquotaIcmsNovoProduto.TextChanged += new System.EventHandler(this.txtAliquotaIcmsNovoProduto_TextChanged);
             // 
@@ -378,7 +378,7 @@ namespace JalneRo.Estoque.NotaEntrada
             this.txtReducaoBcIcmsNovoProduto.TabIndex = 9;
             this.txtReducaoBcIcmsNovoProduto.Text = "0";
             this.txtReducaoBcIcmsNovoProduto.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtReducaoBcIcmsNovoProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.InteiroPositivo;
+            this.txtReducaoBcIcmsNovoProduto.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtReducaoBcIcmsNovoProduto.ValorPadrao_User = "0";
             this.txtReducaoBcIcmsNovoProduto.TextChanged += new System.EventHandler(this.txtReducaoBcIcmsNovoProduto_TextChanged);
             // 

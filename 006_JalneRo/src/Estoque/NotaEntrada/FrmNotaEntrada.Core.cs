@@ -169,8 +169,8 @@ namespace JalneRo.Estoque.NotaEntrada
 
         /// <summary>
         /// O grupo de cadastro rápido aparece abaixo da aba de itens, durante a inclusão ou a
-        /// alteração, quando há itens selecionados sem produto cadastrado. Escondido, a aba ocupa
-        /// o seu lugar.
+        /// alteração, quando há itens selecionados sem produto cadastrado, no lugar dos totais; escondido,
+        /// os totais voltam à vista.
         /// </summary>
         private void TrataGrupoNovoProduto()
         {
@@ -180,7 +180,6 @@ namespace JalneRo.Estoque.NotaEntrada
                 && nota.ItensSelecionadosNaoRelacionados.Count > 0;
 
             gbxNovoProduto.Visible = exibir;
-            tbcCorpo.Height = (exibir ? gbxNovoProduto.Top - 6 : gbxNovoProduto.Bottom) - tbcCorpo.Top;
             if (exibir)
                 TrataGrupoIcmsNovoProduto();
         }
@@ -197,6 +196,12 @@ namespace JalneRo.Estoque.NotaEntrada
             txtReducaoBcIcmsNovoProduto.Enabled = sitTribIcms != null && sitTribIcms.TemPercentualReducaoBC;
             txtAliquotaIcmsNovoProduto.Enabled = sitTribIcms != null && sitTribIcms.TemAliquota;
             txtAliqEfetivaNovoProduto.Enabled = txtReducaoBcIcmsNovoProduto.Enabled && txtAliquotaIcmsNovoProduto.Enabled;
+            // Somente leitura no designer: cada campo é editável quando habilitado.
+            cmbSitTribIcmsNovoProduto.ReadOnly_User = !cmbSitTribIcmsNovoProduto.Enabled;
+            cmbModalidadeIcmsNovoProduto.ReadOnly_User = !cmbModalidadeIcmsNovoProduto.Enabled;
+            txtReducaoBcIcmsNovoProduto.ReadOnly = !txtReducaoBcIcmsNovoProduto.Enabled;
+            txtAliquotaIcmsNovoProduto.ReadOnly = !txtAliquotaIcmsNovoProduto.Enabled;
+            txtAliqEfetivaNovoProduto.ReadOnly = !txtAliqEfetivaNovoProduto.Enabled;
         }
 
         private static decimal ValorCampo(TextBox pCampo)
