@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
 using FenvoVex.Componentes;
@@ -33,6 +34,38 @@ namespace Tests.FenvoVex
             Assert.Equal("R$ 15,90", celula.FormattedValue);
             Assert.Equal(15.9m, celula.ParseFormattedValue("R$ 15,90", celula.InheritedStyle, null, null));
             Assert.Equal(7.25m, celula.ParseFormattedValue("7,25", celula.InheritedStyle, null, null));
+        }
+
+        public class Devolucao
+        {
+            public List<Parcela> Itens { get; } = new List<Parcela> { new Parcela { Valor = 24.9m }, new Parcela { Valor = 8.49m } };
+        }
+
+        /// <summary>
+        /// The till's return grid (F7, FrmDevolucao): its last item removed and the return's source rebound, as its Delete does,
+        /// leaves the grid on the item kept (Mono's grid read the removed item's position: 'Parameter name: y' in a box).
+        /// </summary>
+        [Fact]
+        public void UltimoItemRemovido_FonteReligada_GradeFicaNoItemRestante()
+        {
+            using (var componentes = new Container())
+            using (var form = new Form())
+            {
+                var devolucao = new BindingSourceDefault(componentes) { DataSource = new Devolucao() };
+                var itens = new BindingSourceDefault(componentes) { DataMember = "Itens", DataSource = devolucao };
+                var grid = new DataGridViewChange { AutoGenerateColumns = false, Dock = DockStyle.Fill };
+                grid.Columns.Add(new DataGridViewTextBoxColumnDefault { DataPropertyName = "Valor" });
+                grid.DataSource = itens;
+                form.Controls.Add(grid);
+                form.Show();
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+
+                ((Devolucao)devolucao.Current).Itens.RemoveAt(1);
+                devolucao.ResetBindings(false);
+
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(0, grid.CurrentCellAddress.Y);
+            }
         }
 
         private class GradeParcelas : DataGridViewChange

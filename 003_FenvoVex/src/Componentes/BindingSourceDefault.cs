@@ -101,7 +101,9 @@ namespace FenvoVex.Componentes
         /// <summary>
         /// A change that fills an empty list: Mono's CurrencyManager leaves the position at -1 (.NET moves it to the first
         /// item) and its child lists read Current on the metadata change that comes first, so the bound lists take the
-        /// items (a reset) and the position moves to the first item before that change, or after the reset. Mono's Binding
+        /// items (a reset) and the position moves to the first item before that change, or after the reset. A position past
+        /// the list's end (its last items taken out) .NET brings back to the last item on that change, and Mono's grid read it
+        /// there ('Parameter name: y' in the return's grid): the reset that comes first brings it back. Mono's Binding
         /// also writes a control's new value back to the source while pushing it (.NET does not), so the bindings are filled
         /// with that write-back off.
         /// </summary>
@@ -142,6 +144,8 @@ namespace FenvoVex.Componentes
                 base.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
                 CurrencyManager.Position = 0;
             }
+            else if (Count > 0 && CurrencyManager.Position >= Count && e.ListChangedType >= ListChangedType.PropertyDescriptorAdded)
+                base.OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             base.OnListChanged(e);
             if (Count > 0 && CurrencyManager.Position < 0)
                 CurrencyManager.Position = 0;

@@ -524,7 +524,17 @@ namespace FenvoVex.Componentes
             }
 
             base.OnCellContentClick(e);
+            // Mono's check box cell takes the click without making the cell dirty, where .NET raises CurrentCellDirtyStateChanged
+            // (the screens commit the tick there): the tick was committed only when the edit ended, in the middle of the rebinding
+            // of a row removed after it ('Index was out of range' in the return's grid)
+            if (IsCurrentCellDirty)
+                OnCurrentCellDirtyStateChanged(EventArgs.Empty);
         }
+
+        /// <summary>
+        /// A check box cell ticked and not yet committed is dirty, as in .NET (Mono's grid never marks the current cell dirty).
+        /// </summary>
+        public new bool IsCurrentCellDirty => base.IsCurrentCellDirty || IsCurrentCellInEditMode && CurrentCell is IDataGridViewEditingCell celula && celula.EditingCellValueChanged;
 
         protected override void OnCellContentDoubleClick(DataGridViewCellEventArgs e)
         {
