@@ -383,6 +383,7 @@ namespace Tests.JalneRo
 					Campo<System.Windows.Forms.ToolStripMenuItem>("tsmSelecionarSomenteNaoRelacionados").PerformClick();
 					Campo<global::JalneRo.Cadastros.Produto.GrupoSubGrupo.UscGrupo>("uscGrupo").Grupo = grupo;
 					Campo<global::JalneRo.Cadastros.Produto.GrupoSubGrupo.UscSubgrupo>("uscSubgrupo").SubGrupo = grupo.SubGrupos.First();
+					Campo<System.Windows.Forms.ComboBox>("cmbUnidadeNovoProduto").SelectedIndex = 0; // after other tests' units the item's UN may be none of them
 					Campo<System.Windows.Forms.CheckBox>("chkInformarIcmsNovoProduto").Checked = true;
 					var situacao = Campo<global::FenvoVex.Componentes.ComboBoxDefault>("cmbSitTribIcmsNovoProduto");
 					Assert.False(situacao.ReadOnly_User);
