@@ -358,6 +358,9 @@ namespace Tests.JalneRo
 		public void NotaEntrada_ProdutoNovoDoGrupoLevaOIcmsInformado()
 		{
 			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
+			var empresa = global::JalneRo.Administrativo.Parametrizacoes.DadosEmpresa.ClsDadosEmpresa.GetInstancia();
+			bool admCadastros = empresa.AdmCadastrosLoja;
+			empresa.AdmCadastrosLoja = true; // the store registers its own products, as the demo's (another test may have changed it)
 			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
 			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
 			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
@@ -414,6 +417,7 @@ namespace Tests.JalneRo
 			finally
 			{
 				global::JalneRo.Padroes.ClsConfig.Usuario = anterior;
+				empresa.AdmCadastrosLoja = admCadastros;
 			}
 		}
 
