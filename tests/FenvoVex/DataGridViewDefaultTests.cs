@@ -42,6 +42,20 @@ namespace Tests.FenvoVex
         }
 
         /// <summary>
+        /// The return's items (FrmDevolucao) in a grid bound as the form binds them, on its last row.
+        /// </summary>
+        private static DataGridViewChange GradeNaUltimaLinha(Form pForm, BindingSourceDefault pDevolucao, IContainer pComponentes)
+        {
+            var grid = new DataGridViewChange { AutoGenerateColumns = false, Dock = DockStyle.Fill };
+            grid.Columns.Add(new DataGridViewTextBoxColumnDefault { DataPropertyName = "Valor" });
+            grid.DataSource = new BindingSourceDefault(pComponentes) { DataMember = "Itens", DataSource = pDevolucao };
+            pForm.Controls.Add(grid);
+            pForm.Show();
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            return grid;
+        }
+
+        /// <summary>
         /// The till's return grid (F7, FrmDevolucao): its last item removed and the return's source rebound, as its Delete does,
         /// leaves the grid on the item kept (Mono's grid read the removed item's position: 'Parameter name: y' in a box).
         /// </summary>
@@ -52,19 +66,37 @@ namespace Tests.FenvoVex
             using (var form = new Form())
             {
                 var devolucao = new BindingSourceDefault(componentes) { DataSource = new Devolucao() };
-                var itens = new BindingSourceDefault(componentes) { DataMember = "Itens", DataSource = devolucao };
-                var grid = new DataGridViewChange { AutoGenerateColumns = false, Dock = DockStyle.Fill };
-                grid.Columns.Add(new DataGridViewTextBoxColumnDefault { DataPropertyName = "Valor" });
-                grid.DataSource = itens;
-                form.Controls.Add(grid);
-                form.Show();
-                grid.CurrentCell = grid.Rows[1].Cells[0];
+                DataGridViewChange grid = GradeNaUltimaLinha(form, devolucao, componentes);
 
                 ((Devolucao)devolucao.Current).Itens.RemoveAt(1);
                 devolucao.ResetBindings(false);
 
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal(0, grid.CurrentCellAddress.Y);
+            }
+        }
+
+        /// <summary>
+        /// The return's "Inserir" (FrmDevolucao): an item added to the return's plain list, the position moved to it and the
+        /// return's source rebound shows the new row (Mono's grid moved to a row it did not hold yet: 'Parameter name: y' in a
+        /// box, and the rebinding after it never ran).
+        /// </summary>
+        [Fact]
+        public void ItemInserido_PosicaoMovida_GradeMostraONovoItem()
+        {
+            using (var componentes = new Container())
+            using (var form = new Form())
+            {
+                var devolucao = new BindingSourceDefault(componentes) { DataSource = new Devolucao() };
+                DataGridViewChange grid = GradeNaUltimaLinha(form, devolucao, componentes);
+
+                ((Devolucao)devolucao.Current).Itens.Add(new Parcela { Valor = 5m });
+                ((BindingSource)grid.DataSource).MoveNext();
+                devolucao.ResetBindings(false);
+
+                Assert.Equal(3, grid.RowCount);
+                Assert.Equal(2, grid.CurrentCellAddress.Y);
+                Assert.Equal(5m, grid.Rows[2].Cells[0].Value);
             }
         }
 

@@ -109,6 +109,7 @@ namespace FenvoVex.Componentes
         /// </summary>
         protected override void OnListChanged(ListChangedEventArgs e)
         {
+            _contagemAvisada = Count;
             var bindings = new List<Binding>();
             if (CurrencyManager != null) // null while the base constructor lists its source
                 foreach (Binding binding in CurrencyManager.Bindings)
@@ -149,6 +150,22 @@ namespace FenvoVex.Componentes
             base.OnListChanged(e);
             if (Count > 0 && CurrencyManager.Position < 0)
                 CurrencyManager.Position = 0;
+        }
+
+        private int _contagemAvisada;
+
+        /// <summary>
+        /// A position moved to an item added to a list that tells no change (the return's "Inserir" moves to the item it added
+        /// before rebinding): .NET's grid passes over a row it does not hold yet, Mono's moved to it ('Parameter name: y'), so
+        /// the items the bound lists were not told of are told as added before the position is.
+        /// </summary>
+        protected override void OnPositionChanged(EventArgs e)
+        {
+            int avisados = _contagemAvisada, contagem = Count;
+            if (Position >= avisados)
+                for (int i = avisados; i < contagem; i++)
+                    OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, i));
+            base.OnPositionChanged(e);
         }
 
         /// <summary>
