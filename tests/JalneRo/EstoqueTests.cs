@@ -490,7 +490,32 @@ namespace Tests.JalneRo
 		/// <summary>The product search of the stock screens opens with its filter and result boxes inside its window, above OK/Sair
 		/// (under Mono they kept margins measured against the base search form's smaller window).</summary>
 		[Fact]
-		public void ProdutoBusca_CaixasDentroDaJanela()
+		public void ProdutoBusca_CaixasDentroDaJanela() => ProdutoBuscaAberta(busca =>
+		{
+			System.Windows.Forms.Control resultados = busca.Controls["gbxResultadosBusca"], botoes = busca.Controls["pnlDefault"];
+			Assert.True(resultados.Bottom <= botoes.Top && resultados.Right <= busca.ClientSize.Width && busca.Controls["gbxFiltros"].Right <= busca.ClientSize.Width);
+		});
+
+		/// <summary>A part of a description typed in the till's product box, which hands it to the search's default filter, lists that product alone
+		/// (the search's description boxes kept digits only, and the till's "Feij" listed every product).</summary>
+		[Fact]
+		public void ProdutoBusca_FiltroPadraoComParteDaDescricao_SoOProduto()
+		{
+			var produto = Produto(_banco, "Feijão busca", 5m);
+			ProdutoBuscaAberta(busca =>
+			{
+				// a "not found" box is closed as the user would
+				var fechar = new System.Windows.Forms.Timer { Interval = 300 };
+				fechar.Tick += (s, e) => { foreach (var dialogo in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != busca && f.Visible && f.Modal).ToList()) dialogo.Close(); };
+				fechar.Start();
+				busca.FiltrarDefault(produto.Descricao.Substring(3));
+				fechar.Dispose();
+				Assert.Equal(produto.GetId(), ((ClsProduto)Assert.Single(busca.bdsProdutos.List.Cast<System.Data.DataRowView>())["Produto"]).GetId());
+			});
+		}
+
+		/// <summary>Opens the product search as an administrator, as the stock screens do, and waits for its product list.</summary>
+		private static void ProdutoBuscaAberta(Action<FrmProdutoBusca> pUso)
 		{
 			var anterior = global::JalneRo.Padroes.ClsConfig.Usuario;
 			global::JalneRo.Padroes.ClsConfig.Usuario = new ClsUsuarioFull { Perfil = global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador };
@@ -505,12 +530,11 @@ namespace Tests.JalneRo
 				using (var busca = new FrmProdutoBusca())
 				{
 					busca.Show();
-					System.Windows.Forms.Control resultados = busca.Controls["gbxResultadosBusca"], botoes = busca.Controls["pnlDefault"];
-					Assert.True(resultados.Bottom <= botoes.Top && resultados.Right <= busca.ClientSize.Width && busca.Controls["gbxFiltros"].Right <= busca.ClientSize.Width);
 					// the product list loads on a thread of the form's own: closed before it ends, the form's controls are gone under it
 					var carga = (System.Threading.Thread)typeof(FrmProdutoBusca).GetField("_threadCarregarProdutos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(busca);
 					for (var fim = DateTime.Now.AddSeconds(120); carga != null && carga.IsAlive && DateTime.Now < fim; System.Threading.Thread.Sleep(20))
 						System.Windows.Forms.Application.DoEvents();
+					pUso(busca);
 				}
 			}
 			finally

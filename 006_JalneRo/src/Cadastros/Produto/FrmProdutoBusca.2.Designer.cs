@@ -231,7 +231,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtCodigo.Name = "txtCodigo";
             this.txtCodigo.Size = new System.Drawing.Size(135, 20);
             this.txtCodigo.TabIndex = 1;
-            this.txtCodigo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtCodigo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.txtCodigo.ValorPadrao_User = "0";
             // 
             // txtDescricao
@@ -245,7 +245,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtDescricao.Name = "txtDescricao";
             this.txtDescricao.Size = new System.Drawing.Size(140, 20);
             this.txtDescricao.TabIndex = 3;
-            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtDescricao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.txtDescricao.ValorPadrao_User = "0";
             // 
             // labelDefault2
@@ -675,7 +675,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtDescricaoLivre.Name = "txtDescricaoLivre";
             this.txtDescricaoLivre.Size = new System.Drawing.Size(468, 20);
             this.txtDescricaoLivre.TabIndex = 0;
-            this.txtDescricaoLivre.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtDescricaoLivre.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.ttpProdutoBusca.SetToolTip(this.txtDescricaoLivre, "Refinamento da busca utilizando a descrição do produto");
             this.txtDescricaoLivre.ValorPadrao_User = "0";
             this.txtDescricaoLivre.TextChanged += new System.EventHandler(this.txtDescricaoLivre_TextChanged);
@@ -912,7 +912,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtCodBarras.Name = "txtCodBarras";
             this.txtCodBarras.Size = new System.Drawing.Size(140, 20);
             this.txtCodBarras.TabIndex = 7;
-            this.txtCodBarras.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtCodBarras.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.txtCodBarras.ValorPadrao_User = "0";
             // 
             // folderBrowserDialog
@@ -936,7 +936,7 @@ namespace JalneRo.Cadastros.Produto
             this.uscBuscaFornecedor.ReadOnly_User = false;
             this.uscBuscaFornecedor.Size = new System.Drawing.Size(140, 22);
             this.uscBuscaFornecedor.TabIndex = 15;
-            this.uscBuscaFornecedor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.uscBuscaFornecedor.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.uscBuscaFornecedor.Visualizar_User += new System.EventHandler(this.uscBuscaFornecedor_Visualizar_User);
             this.uscBuscaFornecedor.Limpar_User += new System.EventHandler(this.uscBuscaFornecedor_Limpar_User);
             // 
@@ -1037,7 +1037,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtNCM.Name = "txtNCM";
             this.txtNCM.Size = new System.Drawing.Size(99, 20);
             this.txtNCM.TabIndex = 23;
-            this.txtNCM.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtNCM.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.txtNCM.ValorPadrao_User = "0";
             // 
             // uscBuscaMarca
@@ -1054,7 +1054,7 @@ namespace JalneRo.Cadastros.Produto
             this.uscBuscaMarca.ReadOnly_User = false;
             this.uscBuscaMarca.Size = new System.Drawing.Size(136, 22);
             this.uscBuscaMarca.TabIndex = 13;
-            this.uscBuscaMarca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.uscBuscaMarca.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.uscBuscaMarca.Visualizar_User += new System.EventHandler(this.uscBuscaMarca_Visualizar_User);
             this.uscBuscaMarca.Limpar_User += new System.EventHandler(this.uscBuscaMarca_Limpar_User);
             // 
@@ -1218,7 +1218,7 @@ namespace JalneRo.Cadastros.Produto
             this.txtAplicacao.Name = "txtAplicacao";
             this.txtAplicacao.Size = new System.Drawing.Size(135, 20);
             this.txtAplicacao.TabIndex = 5;
-            this.txtAplicacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtAplicacao.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.txtAplicacao.ValorPadrao_User = "0";
             // 
             // labelDefault4
@@ -1246,7 +1246,7 @@ namespace JalneRo.Cadastros.Produto
             this.uscGrupo.ReadOnly_User = false;
             this.uscGrupo.Size = new System.Drawing.Size(136, 22);
             this.uscGrupo.TabIndex = 9;
-            this.uscGrupo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.uscGrupo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.uscGrupo.UscSubgrupo_User = this.uscSubgrupo;
             // 
             // uscSubgrupo
@@ -1264,7 +1264,7 @@ namespace JalneRo.Cadastros.Produto
             this.uscSubgrupo.ReadOnly_User = false;
             this.uscSubgrupo.Size = new System.Drawing.Size(140, 22);
             this.uscSubgrupo.TabIndex = 11;
-            this.uscSubgrupo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.uscSubgrupo.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.@int;
             this.uscSubgrupo.UscGrupo_User = this.uscGrupo;
             // 
             // dataGridViewCheckBoxColumnSelect17

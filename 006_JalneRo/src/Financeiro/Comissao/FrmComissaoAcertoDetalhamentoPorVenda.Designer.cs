@@ -350,7 +350,7 @@ namespace JalneRo.Financeiro.Comissao
             this.txtDataEntrega.Size = new System.Drawing.Size(80, 20);
             this.txtDataEntrega.TabIndex = 0;
             this.txtDataEntrega.TabStop = false;
-            this.txtDataEntrega.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Monetario;
+            this.txtDataEntrega.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtDataEntrega.ValorPadrao_User = "0";
             // 
             // labelDefault7
@@ -395,7 +395,7 @@ namespace JalneRo.Financeiro.Comissao
             this.txtNomeCliente.Size = new System.Drawing.Size(324, 20);
             this.txtNomeCliente.TabIndex = 3;
             this.txtNomeCliente.TabStop = false;
-            this.txtNomeCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Monetario;
+            this.txtNomeCliente.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.txtNomeCliente.ValorPadrao_User = "0";
             // 
             // labelDefault6
