@@ -13,6 +13,8 @@ using JalneRo.Administrativo.Usuario.Perfil;
 using JalneRo.Cadastros.Cidade;
 using JalneRo.Cadastros.Cliente;
 using JalneRo.Cadastros.PlanoFidelidade;
+using JalneRo.Cadastros.Produto;
+using JalneRo.Cadastros.Produto.AjusteEstoque;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
 using JalneRo.Comercial.Negociacao.Display;
@@ -155,6 +157,25 @@ namespace Tests.JalneRo
 			finally { comprovante.HabilitarComprovante = habilitado; }
 			Assert.Equal(-2m, Estoque(vendida.ItensVendidos.Single().GetProdutoOuServico().GetId()));
 			Assert.Equal(0m, Estoque(troca.ItensVendidos.Single().GetProdutoOuServico().GetId()));
+		}
+
+		/// <summary>
+		/// A till sale takes its units out of the default sales sector too, so that an adjustment of another sector (Ajuste de Estoque com
+		/// Motivo, which makes the total the sum of the sectors) leaves the total at what was counted there with the sold units taken off.
+		/// </summary>
+		[Fact]
+		public void Caixa_VendaEAjusteDeOutroSetor_EstoqueSemAsUnidadesVendidas()
+		{
+			CaixaAberto();
+			var venda = VenderEmDinheiro(30m, 2);
+			long produto = venda.ItensVendidos.Single().GetProdutoOuServico().GetId();
+			var ajuste = new ClsAjusteEstoque(EstoqueTests.Setor(_banco, "Depósito T2"),
+				new ClsAjusteEstoqueMotivo(null, "Avaria T2"), new List<ClsAjusteEstoqueItem>());
+			ajuste.Motivo.Save();
+			var item = new ClsAjusteEstoqueItem(ajuste, ClsProdutoFull.Get(null, null, new List<long> { produto }, null).Single());
+			item.QtdEstoqueSetor = 3m;
+			item.Ajustar();
+			Assert.Equal(1m, Estoque(produto));
 		}
 
 		/// <summary>

@@ -5095,14 +5095,25 @@ BEGIN
 END;
 $$ LANGUAGE plpgsql STABLE;
 
+-- A movement that names no sector changes the product's total and, as ClsProdutoFull.QtdEstoque does, its row in the
+-- default sector of the product settings: the sales one for the till, the deposit one otherwise.
+CREATE OR REPLACE FUNCTION fnc_update_estoque_produto(p_id_produto bigint, p_qtd numeric, p_venda boolean) RETURNS void AS $$
+BEGIN
+	UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + p_qtd WHERE id_produto = p_id_produto;
+	UPDATE produto_setor_estoque pse SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) + p_qtd
+	FROM config_produto c WHERE pse.id_produto = p_id_produto
+		AND pse.id_setor_estoque = CASE WHEN p_venda THEN c.id_setor_estoque_padrao_venda ELSE c.id_setor_estoque_padrao_deposito END;
+END;
+$$ LANGUAGE plpgsql;
+
 -- Stock of a product follows its sold items (orçamento items, venda false, move nothing); the Navi import switches it off.
 CREATE OR REPLACE FUNCTION fnc_update_estoque_negociacao_item_vendido() RETURNS trigger AS $$
 BEGIN
 	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.venda AND OLD.id_produto IS NOT NULL THEN
-		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(OLD.qtd, 0) WHERE id_produto = OLD.id_produto;
+		PERFORM fnc_update_estoque_produto(OLD.id_produto, COALESCE(OLD.qtd, 0), true);
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.venda AND NEW.id_produto IS NOT NULL THEN
-		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(NEW.qtd, 0) WHERE id_produto = NEW.id_produto;
+		PERFORM fnc_update_estoque_produto(NEW.id_produto, -COALESCE(NEW.qtd, 0), true);
 	END IF;
 	RETURN NULL;
 END;
@@ -5115,10 +5126,10 @@ CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto, venda O
 CREATE OR REPLACE FUNCTION fnc_update_estoque_negociacao_item_devolvido() RETURNS trigger AS $$
 BEGIN
 	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
-		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(OLD.qtd, 0) WHERE id_produto = OLD.id_produto;
+		PERFORM fnc_update_estoque_produto(OLD.id_produto, -COALESCE(OLD.qtd, 0), true);
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
-		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(NEW.qtd, 0) WHERE id_produto = NEW.id_produto;
+		PERFORM fnc_update_estoque_produto(NEW.id_produto, COALESCE(NEW.qtd, 0), true);
 	END IF;
 	RETURN NULL;
 END;
@@ -5131,13 +5142,12 @@ CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELET
 -- what its sold items took and takes out again what its returned items gave (the other way round if made active again).
 CREATE OR REPLACE FUNCTION fnc_update_estoque_caixa() RETURNS trigger AS $$
 BEGIN
-	UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) + CASE WHEN NEW.inativo THEN i.qtd ELSE -i.qtd END
+	PERFORM fnc_update_estoque_produto(i.id_produto, CASE WHEN NEW.inativo THEN i.qtd ELSE -i.qtd END, true)
 	FROM (SELECT id_produto, SUM(qtd) AS qtd FROM (
 			SELECT id_produto, COALESCE(qtd, 0) AS qtd FROM negociacao_item_vendido WHERE id_negociacao = NEW.id_negociacao AND venda
 			UNION ALL
 			SELECT id_produto, -COALESCE(qtd, 0) FROM negociacao_item_devolvido WHERE id_negociacao = NEW.id_negociacao) m
-		GROUP BY id_produto) i
-	WHERE p.id_produto = i.id_produto;
+		GROUP BY id_produto) i;
 	RETURN NULL;
 END;
 $$ LANGUAGE plpgsql;
@@ -5457,10 +5467,10 @@ CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd_recebida, id_produto
 CREATE OR REPLACE FUNCTION fnc_update_estoque_devolucao_fornecedor_item() RETURNS trigger AS $$
 BEGIN
 	IF TG_OP IN ('UPDATE', 'DELETE') AND OLD.id_produto IS NOT NULL THEN
-		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) + COALESCE(OLD.qtd_devolvida, 0) WHERE id_produto = OLD.id_produto;
+		PERFORM fnc_update_estoque_produto(OLD.id_produto, COALESCE(OLD.qtd_devolvida, 0), false);
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') AND NEW.id_produto IS NOT NULL THEN
-		UPDATE produto SET qtd_estoque = COALESCE(qtd_estoque, 0) - COALESCE(NEW.qtd_devolvida, 0) WHERE id_produto = NEW.id_produto;
+		PERFORM fnc_update_estoque_produto(NEW.id_produto, -COALESCE(NEW.qtd_devolvida, 0), false);
 	END IF;
 	RETURN NULL;
 END;
@@ -5497,12 +5507,12 @@ CREATE TRIGGER update_estoque AFTER INSERT OR UPDATE OF qtd, id_produto OR DELET
 CREATE OR REPLACE FUNCTION fnc_update_estoque_transferencia_saida_item() RETURNS trigger AS $$
 BEGIN
 	IF TG_OP IN ('UPDATE', 'DELETE') THEN
-		UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) + COALESCE(OLD.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END
-		FROM transferencia_saida t WHERE t.id_transferencia_saida = OLD.id_transferencia_saida AND p.id_produto = OLD.id_produto;
+		PERFORM fnc_update_estoque_produto(OLD.id_produto, COALESCE(OLD.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END, false)
+		FROM transferencia_saida t WHERE t.id_transferencia_saida = OLD.id_transferencia_saida;
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') THEN
-		UPDATE produto p SET qtd_estoque = COALESCE(p.qtd_estoque, 0) - COALESCE(NEW.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END
-		FROM transferencia_saida t WHERE t.id_transferencia_saida = NEW.id_transferencia_saida AND p.id_produto = NEW.id_produto;
+		PERFORM fnc_update_estoque_produto(NEW.id_produto, -COALESCE(NEW.qtd, 0) * CASE WHEN t.id_transferencia_saida_origem IS NULL THEN 1 ELSE -1 END, false)
+		FROM transferencia_saida t WHERE t.id_transferencia_saida = NEW.id_transferencia_saida;
 	END IF;
 	RETURN NULL;
 END;
