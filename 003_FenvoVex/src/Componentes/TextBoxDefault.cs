@@ -146,8 +146,8 @@ namespace FenvoVex.Componentes
             Normal = Indefinido, Padrao = Indefinido, Default = Indefinido, DefaultVazio = Indefinido, Branco = Indefinido, Nenhum = Indefinido, NaoEspecificado = Indefinido, Indeterminado = Indefinido, SemFormatacao = Indefinido, Personalizado = Indefinido, NaoEditavel = Indefinido,
             Livre = Indefinido, LIVRE = Indefinido, DadosLivres = Indefinido, semRestricao = Indefinido, Todos = Indefinido, TODOS = Indefinido, Any = Indefinido,
             Monetario = Decimal, Monetário = Decimal, MonetarioPositivo = Decimal, ValorMonetario = Decimal, ValorMonetarioMaiorZero = Decimal, MonetaryFiveDecimals = Decimal, DuasCasaDecimaisComDescricaoMoedaReais = Decimal, Moeda = Decimal, Moeda1Casa = Decimal, Currency = Decimal, Dinheiro = Decimal, Reais = Decimal, ValorReal = Decimal, Valor = Decimal, Value = Decimal, VALORES = Decimal,
-            ValorDecimal = Decimal, DecimalMaiusculo = Decimal, Decimais = Decimal, Decimais_Positivo = Decimal, Decimal2casas = Decimal, Decimal_2_Casas = Decimal, Decimal3 = Decimal, Decimal3casas = Decimal, NUMERO_DECIMAL = Decimal, NumeroDecimal = Decimal, Numero_Fracionado = Decimal, NumeroInteiroDecimalNegativo = Decimal,
-            TipoFloat = Decimal, Double = Decimal, _double = Decimal, Percentual = Decimal, Percentual3Decimais = Decimal, ValorZero_a_999_Com_2_Decimais = Decimal, Quantidade4Casas = Decimal, ValorQuantidadeEstoque = Decimal,
+            ValorDecimal = Decimal, DecimalMaiusculo = Decimal, Decimais = Decimal, Decimais_Positivo = Decimal, Decimal2casas = Decimal, Decimal_2_Casas = Decimal, Decimal3casas = Decimal, NUMERO_DECIMAL = Decimal, NumeroDecimal = Decimal, Numero_Fracionado = Decimal, NumeroInteiroDecimalNegativo = Decimal,
+            TipoFloat = Decimal, Double = Decimal, _double = Decimal, Percentual = Decimal, ValorZero_a_999_Com_2_Decimais = Decimal, Quantidade4Casas = Decimal, ValorQuantidadeEstoque = Decimal,
             inteiro = Inteiro, Integro = Inteiro, INT = Inteiro, Int = Inteiro, V_INT = Inteiro, Int16 = Inteiro, UInt32 = Inteiro, Byte = Inteiro, InteiroLongo = Inteiro, InteiroPositivo = Inteiro, Inteiro_Com_Sinal = Inteiro, ValorInteiro_Positivo_Negativo = Inteiro,
             NumeroInteiro = Inteiro, Numero_Inteiro = Inteiro, NumeroInt = Inteiro, NumInt = Inteiro, Tipo_Numerico_Inteiro = Inteiro, SOMENTE_INTEIRO = Inteiro, SomenteNumeroInteiroPositivo = Inteiro, txtNumeroNatural = Inteiro, QtdItens = Inteiro,
             numerico = Numerico, Numero = Numerico, tvNUMERO = Numerico, _Numeros = Numerico, NumericoSemSeparadorMilhar = Numerico, NumericoSemVirgula = Numerico, Digito = Numerico, NCM = Numerico, CNPJ_COMPLETO = Numerico,
@@ -159,6 +159,8 @@ namespace FenvoVex.Componentes
             @int = Indefinido, // the product search gives it to descriptions, names and codes such as "CFOP5949"
             Financeiro = Indefinido, // the return gives it to its product search and unit; its prices parse through their binding
             decimalN8 = Indefinido, // the first access gives it to the user's name, login and password
+            Percentual3Decimais = Indefinido, // the supplier return's item picker gives it to the returned item's product and unit
+            Decimal3 = Indefinido, // the entry note's item specification gives it to the item's code, description and unit
             #endregion
         }
         #endregion

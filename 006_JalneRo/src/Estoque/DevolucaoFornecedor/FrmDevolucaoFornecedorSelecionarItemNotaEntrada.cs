@@ -685,7 +685,7 @@ namespace JalneRo.Estoque.DevolucaoFornecedor
             this.txtQtdItemDevolvido.Size = new System.Drawing.Size(97, 20);
             this.txtQtdItemDevolvido.TabIndex = 5;
             this.txtQtdItemDevolvido.TabStop = false;
-            this.txtQtdItemDevolvido.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Percentual3Decimais;
+            this.txtQtdItemDevolvido.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtQtdItemDevolvido.ValorPadrao_User = "0";
             // 
             // txtUnItemDevolvido

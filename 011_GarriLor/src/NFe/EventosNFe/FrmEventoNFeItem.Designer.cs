@@ -406,7 +406,7 @@ namespace GarriLor.NFe.EventosNFe
             this.textBoxDefault2.Name = "textBoxDefault2";
             this.textBoxDefault2.Size = new System.Drawing.Size(121, 20);
             this.textBoxDefault2.TabIndex = 21;
-            this.textBoxDefault2.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Numero_Inteiro;
+            this.textBoxDefault2.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Indefinido;
             this.textBoxDefault2.ValorPadrao_User = "";
             // 
             // labelDefault13

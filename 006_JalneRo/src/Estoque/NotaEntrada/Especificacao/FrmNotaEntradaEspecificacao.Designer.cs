@@ -110,7 +110,7 @@ namespace JalneRo.Estoque.NotaEntrada.Especificacao
             this.textBoxDefault6.Size = new System.Drawing.Size(72, 20);
             this.textBoxDefault6.TabIndex = 3;
             this.textBoxDefault6.TabStop = false;
-            this.textBoxDefault6.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal3;
+            this.textBoxDefault6.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.textBoxDefault6.ValorPadrao_User = "0";
             // 
             // bdsEspecificacao
@@ -131,7 +131,7 @@ namespace JalneRo.Estoque.NotaEntrada.Especificacao
             this.textBoxDefault5.Size = new System.Drawing.Size(60, 20);
             this.textBoxDefault5.TabIndex = 3;
             this.textBoxDefault5.TabStop = false;
-            this.textBoxDefault5.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal3;
+            this.textBoxDefault5.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.textBoxDefault5.ValorPadrao_User = "0";
             // 
             // textBoxDefault3
@@ -147,7 +147,7 @@ namespace JalneRo.Estoque.NotaEntrada.Especificacao
             this.textBoxDefault3.Size = new System.Drawing.Size(45, 20);
             this.textBoxDefault3.TabIndex = 3;
             this.textBoxDefault3.TabStop = false;
-            this.textBoxDefault3.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal3;
+            this.textBoxDefault3.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.textBoxDefault3.ValorPadrao_User = "0";
             // 
             // textBoxDefault2
