@@ -140,6 +140,10 @@ namespace Tests.JalneRo
 			var usuario = new ClsUsuario(1, "t4", "t4", global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador, false, true, "T4", 0m);
 			var transf = new ClsTransferenciaSetorEstoqueFull(0, origem, destino, usuario, new DateTime(2026, 3, 3, 9, 0, 0), "  ", new List<ClsTransferenciaSetorEstoqueItem>());
 			transf.Itens.Add(new ClsTransferenciaSetorEstoqueItem(0, transf, produto, new ClsDecimal(3m, 3)));
+			// the product's row in the origin has a main location, as the product form's "Localização Principal" gives it
+			Escalar(_banco, @"WITH l AS (INSERT INTO setor_estoque_local (descricao, id_setor_estoque) VALUES ('PRATELEIRA T4', @s) RETURNING id_setor_estoque_local)
+				UPDATE produto_setor_estoque SET id_setor_estoque_local = (SELECT id_setor_estoque_local FROM l) WHERE id_produto = @p AND id_setor_estoque = @s",
+				("p", produto.GetId()), ("s", origem.GetId()));
 
 			decimal EstoqueSetor(ClsSetorEstoque pSetor) => Convert.ToDecimal(Escalar(_banco,
 				"SELECT qtd_estoque FROM produto_setor_estoque WHERE id_produto = @p AND id_setor_estoque = @s", ("p", produto.GetId()), ("s", pSetor.GetId())));

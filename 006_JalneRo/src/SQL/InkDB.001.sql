@@ -5487,14 +5487,14 @@ BEGIN
 		SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) - COALESCE(OLD.qtd, 0) * CASE WHEN pse.id_setor_estoque = t.id_setor_estoque_destino THEN 1 ELSE -1 END
 		FROM transferencia_setor_estoque t
 		WHERE t.id_transferencia_setor_estoque = OLD.id_transferencia_setor_estoque AND pse.id_produto = OLD.id_produto
-			AND pse.id_setor_estoque IN (t.id_setor_estoque_origem, t.id_setor_estoque_destino) AND pse.id_setor_estoque_local IS NULL;
+			AND pse.id_setor_estoque IN (t.id_setor_estoque_origem, t.id_setor_estoque_destino);
 	END IF;
 	IF TG_OP IN ('UPDATE', 'INSERT') THEN
 		UPDATE produto_setor_estoque pse
 		SET qtd_estoque = COALESCE(pse.qtd_estoque, 0) + COALESCE(NEW.qtd, 0) * CASE WHEN pse.id_setor_estoque = t.id_setor_estoque_destino THEN 1 ELSE -1 END
 		FROM transferencia_setor_estoque t
 		WHERE t.id_transferencia_setor_estoque = NEW.id_transferencia_setor_estoque AND pse.id_produto = NEW.id_produto
-			AND pse.id_setor_estoque IN (t.id_setor_estoque_origem, t.id_setor_estoque_destino) AND pse.id_setor_estoque_local IS NULL;
+			AND pse.id_setor_estoque IN (t.id_setor_estoque_origem, t.id_setor_estoque_destino);
 	END IF;
 	RETURN NULL;
 END;

@@ -30,7 +30,7 @@ namespace JalneRo.Cadastros.SetorEstoque
         private void lstLocais_AddNewItem_User(object sender, EventArgs e)
         {
             FrmSetorEstoqueLocal lFrm = new FrmSetorEstoqueLocal();
-            lFrm.btnInAltClick_user += (s1, e1) =>
+            lFrm.btnConfirmarClick_User += (s1, e1) =>
             {
                 ClsSetorEstoqueFull lSetor = (ClsSetorEstoqueFull)bdsSetorEstoque.Current;
                 lSetor.Locais.Add(new ClsSetorEstoqueLocal(0, lSetor, ((string)s1).Trim()));
