@@ -279,12 +279,12 @@ namespace LinkConsultaCadastro
                 //Set Posição Final campo:
                 int posicaoFinal = htmlStriped.IndexOf("[/b]", posicao);
                 if (posicaoFinal >= 0) {
-                    var parseado = htmlStriped.Substring(posicao, posicaoFinal - posicao);
-                    property = SafeTags(parseado, true)
-                        .Replace("\"", string.Empty).Replace(campo, string.Empty);
                     // The window can run past the value into the next section. It is cut at the
-                    // earliest other known label.
-                    property = TruncarAntesDoProximoRotulo(property, campo).Trim();
+                    // earliest other known label while the markers still keep labels apart from
+                    // the values glued to them.
+                    var parseado = TruncarAntesDoProximoRotulo(htmlStriped.Substring(posicao + campo.Length, posicaoFinal - posicao - campo.Length), campo);
+                    property = SafeTags(parseado, true)
+                        .Replace("\"", string.Empty).Replace(campo, string.Empty).Trim();
                 }
             }
             return posicao >= 0 ? posicao : i;
@@ -415,7 +415,8 @@ namespace LinkConsultaCadastro
                 if (string.Equals(rotulo, rotuloAtual, StringComparison.OrdinalIgnoreCase))
                     continue;
 
-                var posicao = valor.IndexOf(rotulo, StringComparison.OrdinalIgnoreCase);
+                var achado = Regex.Match(valor, @"(?<!\p{L})" + Regex.Escape(rotulo) + @"(?!\p{L})", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
+                var posicao = achado.Success ? achado.Index : -1;
                 if (posicao >= 0 && posicao < posicaoCorte)
                     posicaoCorte = posicao;
             }
@@ -501,6 +502,8 @@ namespace LinkConsultaCadastro
             // The three date nodes are dropped before deserializing into TRetConsCad, so those
             // fields keep their defaults in the result. DUltSit on the model is then always
             // default(DateTime).
+            // dIniAtiv is kept as text first, one per infCad in the order of the response.
+            var datasIniAtiv = a.SelectNodes("//ns:infCad", nsmgr).Cast<XmlNode>().Select(it => it.SelectSingleNode("ns:dIniAtiv", nsmgr)?.InnerText).ToList();
             a.SelectSingleNode("//ns:dIniAtiv", nsmgr).Delete();
             a.SelectSingleNode("//ns:dUltSit", nsmgr).Delete();
             a.SelectSingleNode("//ns:dBaixa", nsmgr).Delete();
@@ -552,7 +555,7 @@ namespace LinkConsultaCadastro
             model.XFant = infCad.xFant;
             model.XRegApur = infCad.xRegApur;
             model.CNAE = infCad.CNAE;
-            model.DIniAtiv = infCad.xRegApur;
+            model.DIniAtiv = datasIniAtiv[Array.IndexOf(cadRetConsCad.infCons.infCad, infCad)];
             model.DUltSit = infCad.dUltSit;
             if (infCad.ender != null) { 
                 model.CEP = infCad.ender.CEP;
