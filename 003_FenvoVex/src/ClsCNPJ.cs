@@ -37,13 +37,18 @@ namespace FenvoVex
         }
 
         /// <summary>
-        /// Throws for any argument that is not exactly ClsCNPJ, including subclasses, and a null
-        /// argument fails on GetType.
+        /// Returns false for any argument that is not exactly ClsCNPJ, including subclasses, and for
+        /// a null argument.
         /// </summary>
         public override bool Equals(object pCNPJ)
         {
-            if (pCNPJ.GetType() != typeof(ClsCNPJ)) throw new Exception("Parâmetro informado não é um CNPJ");
-            return this.CNPJSemFormatacao.Equals(((ClsCNPJ)pCNPJ).CNPJSemFormatacao);
+            if (pCNPJ == null || pCNPJ.GetType() != typeof(ClsCNPJ)) return false;
+            return String.Equals(this.CNPJSemFormatacao, ((ClsCNPJ)pCNPJ).CNPJSemFormatacao);
+        }
+
+        public override int GetHashCode()
+        {
+            return _cnpjSemFormatacao == null ? 0 : _cnpjSemFormatacao.GetHashCode();
         }
 
         public static String FormatarCNPJ(String pCNPJ)
