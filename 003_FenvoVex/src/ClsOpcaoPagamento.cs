@@ -297,21 +297,19 @@ namespace FenvoVex
         /// </summary>
         public virtual void RemoveLastParcela()
         {
-            // The entry is rebuilt by comparing values, not positions, so every offset equal to
-            // the last one is dropped and "0" entries are matched by value against Prazos[0].
+            // The entry is rebuilt by position, so only the last offset is dropped, even when
+            // other offsets share its value.
             if (NumeroParcelasComEntrada > 0)
             {
                 string vLstPrazos = "";
+                int[] vPrazosAtuais = Prazos;
 
-                foreach (int vPrazo in Prazos)
+                for (int i = 0; i < vPrazosAtuais.Length - 1; i++)
                 {
-                    if (vPrazo != Prazos[NumeroParcelasComEntrada - 1])
-                    {
-                        if (vPrazo == Prazos[0])
-                            vLstPrazos = vPrazo.ToString();
-                        else
-                            vLstPrazos = vLstPrazos + '+' + vPrazo;
-                    }
+                    if (i == 0)
+                        vLstPrazos = vPrazosAtuais[i].ToString();
+                    else
+                        vLstPrazos = vLstPrazos + '+' + vPrazosAtuais[i];
                 }
 
                 // Removing the only instalment leaves an empty string, which turns the payment
