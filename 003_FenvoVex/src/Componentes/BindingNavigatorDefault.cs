@@ -359,7 +359,8 @@ namespace FenvoVex.Componentes
                 {
                     // On Inativo the current Enabled value is saved and the navigator disabled,
                     // whatever AutoState_User is.
-                    _enabledDefault = this.Enabled;
+                    if (this.Enabled)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
