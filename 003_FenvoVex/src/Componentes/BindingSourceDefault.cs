@@ -321,7 +321,8 @@ namespace FenvoVex.Componentes
             // An empty source is left as it is.
             if (Count > 0)
             {
-                if (DataSource.GetType().Equals(typeof(BindingSource))
+                if (DataSource is Type
+                    || DataSource.GetType().Equals(typeof(BindingSource))
                     || DataSource.GetType().IsSubclassOf(typeof(BindingSource)))
                 {
                     base.Clear();
@@ -355,7 +356,8 @@ namespace FenvoVex.Componentes
             _propriedadeUsada = property;
             _direcao = sort;
 
-            if (_usarSortPadrao)
+            // A data table or view sorts itself: its rows cannot be set by position.
+            if (_usarSortPadrao && !(List is System.Data.DataView))
             {
                 _listaOrganizada = new ArrayList();
                 _listaDesorganizada = new ArrayList(Count);
@@ -397,6 +399,8 @@ namespace FenvoVex.Componentes
                         _itensJaOrganizados.Add(this[index]);
                     }
                 }
+
+                _itensJaOrganizados = new List<object>();
             }
             else
             {
@@ -424,15 +428,14 @@ namespace FenvoVex.Componentes
             {
                 if (Count > 0)
                 {
-                    // Outside ApplySort the list still holds the last sort's items, so the scan
-                    // covers only positions from that count on. Matching uses Equals, so a boxed
+                    // Outside ApplySort the list is empty, so the scan covers every position.
+                    // Matching uses Equals, so a boxed
                     // int never equals a long key.
                     for (int i = _itensJaOrganizados.Count; i < Count; i++)
                     {
                         object item = List[i];
-                        // Reads the CLR property by name through reflection, not through the
-                        // descriptor.
-                        object value = prop.ComponentType.GetProperty(prop.Name).GetValue(item, null);
+                        // Reads the value through the descriptor.
+                        object value = prop.GetValue(item);
 
                         if (value != null)
                         {
