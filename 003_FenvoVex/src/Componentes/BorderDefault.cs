@@ -124,9 +124,9 @@ namespace FenvoVex.Componentes
         {
             if (Habilitado)
             {
-                // The border is drawn on the clip rectangle, so a partial repaint draws edges
-                // around only the invalidated area.
-                ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, _cor, _largura, ButtonBorderStyle.Solid, _cor, _largura, ButtonBorderStyle.Solid, _cor, _largura, ButtonBorderStyle.Solid, _cor, _largura, ButtonBorderStyle.Solid);                
+                // The border is drawn on the client rectangle, so a partial repaint keeps the
+                // edges at the control's bounds.
+                ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, _cor, _largura, ButtonBorderStyle.Solid, _cor, _largura, ButtonBorderStyle.Solid, _cor, _largura, ButtonBorderStyle.Solid, _cor, _largura, ButtonBorderStyle.Solid);                
             }
         }
 
