@@ -22,6 +22,7 @@ namespace FenvoVex.Componentes
         private bool _enabledDefault;
         private bool _autoState_User = true;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         private bool _borderVisible_User = true;
 
         private ClsContextMenuStripBehavior _contextMenuStripBehavior;
@@ -210,7 +211,10 @@ namespace FenvoVex.Componentes
                 {
                     // Remembers the enabled value before disabling, so a later manual-state update
                     // can restore it.
-                    this._enabledDefault = this.Enabled;
+                    if (!this._estadoInativo)
+                    {
+                        this._enabledDefault = this.Enabled;
+                    }
                     this.Enabled = false;
                 }
                 else if (!this._autoState_User)
@@ -252,6 +256,8 @@ namespace FenvoVex.Componentes
                             throw new Exception("Estado inválido");
                     }
                 }
+
+                this._estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Set false after any call, so only the very first update records the default.
