@@ -663,7 +663,7 @@ namespace FenvoVex.Componentes
             // The deleting event still precedes the actual removal, so RowRemoved_User is raised
             // while the row is still in the grid.
             base.OnUserDeletingRow(e);
-            if (_rowRemoved_User != null)
+            if (!e.Cancel && _rowRemoved_User != null)
             {
                 _rowRemoved_User(this, new DataGridViewRowEventArgs(_row));
             }
