@@ -257,9 +257,12 @@ namespace FenvoVex.Componentes
                 {
                     var colExcel = new ClsOpcoesExportarExcelColuna(true, column.Name, column.HeaderText);
                     //Tratamento nome repetido
-                    if (exportarExcel.Colunas.Exists(it => it.Display == colExcel.Display))
+                    string displayOriginal = colExcel.Display;
+                    int sufixo = 1;
+                    while (exportarExcel.Colunas.Exists(it => it.Display == colExcel.Display))
                     {
-                        colExcel.Display = colExcel.Display + exportarExcel.Colunas.Where(it => it.Display == colExcel.Display).Count().ToString();
+                        colExcel.Display = displayOriginal + sufixo.ToString();
+                        sufixo++;
                     }
                     exportarExcel.Colunas.Add(colExcel);
                 }
