@@ -261,8 +261,8 @@ namespace FenvoVex.Componentes
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
             // Current is used rather than the clicked row index; it assumes clicking selected that
-            // row and that DataSource is a BindingSourceDefault, since the cast is unconditional.
-            if (DataSource != null)
+            // row. Only a BindingSourceDefault data source raises the link events.
+            if (DataSource is BindingSourceDefault)
             {
                 if (((BindingSourceDefault) DataSource).Current != null)
                 {
