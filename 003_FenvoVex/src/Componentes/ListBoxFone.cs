@@ -89,11 +89,13 @@ namespace FenvoVex.Componentes
         {
             if ((SelectedItem != null) && (!ReadOnly_User) && (DataSource != null))
             {
-                // Any BindingSource is cast to BindingSourceDefault, so a plain BindingSource
-                // throws an InvalidCastException here.
+                // A BindingSourceDefault uses its own Remove; any other BindingSource uses the base one.
                 if (DataSource.GetType().IsSubclassOf(typeof(BindingSource)) || DataSource.GetType().Equals(typeof(BindingSource)))
                 {
-                    ((BindingSourceDefault)DataSource).Remove(SelectedItem);
+                    if (DataSource is BindingSourceDefault)
+                        ((BindingSourceDefault)DataSource).Remove(SelectedItem);
+                    else
+                        ((BindingSource)DataSource).Remove(SelectedItem);
                 }
                 else
                 {
