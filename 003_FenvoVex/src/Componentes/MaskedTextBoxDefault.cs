@@ -168,7 +168,7 @@ namespace FenvoVex.Componentes
                         if (value != null && value.Trim().Length > 0)
                         {
                             string valorSemMascara = RemoverMascara(value);
-                            AtualizarMascaraCpfCnpj(valorSemMascara.Length);
+                            AtualizarMascaraCpfCnpj(valorSemMascara.Length, valorSemMascara);
                             Text = value;
                         }
                         else
@@ -357,6 +357,11 @@ namespace FenvoVex.Componentes
         /// </summary>
         private void AtualizarMascaraCpfCnpj(int pTextLength)
         {
+            AtualizarMascaraCpfCnpj(pTextLength, TextSemMascara_User);
+        }
+
+        private void AtualizarMascaraCpfCnpj(int pTextLength, string pValorSemMascara)
+        {
             if (_maskDefault != MasksDefault.CpfCnpj)
             {
                 throw new Exception("Tipo de máscara inválida.");
@@ -381,7 +386,7 @@ namespace FenvoVex.Componentes
                 return;
             }
 
-            string valorSemMaskara = TextSemMascara_User;
+            string valorSemMaskara = pValorSemMascara;
 
             if (ContemApenasDigitos(valorSemMaskara))
             {
