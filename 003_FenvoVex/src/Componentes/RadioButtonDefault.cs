@@ -16,6 +16,7 @@ namespace FenvoVex.Componentes
         private EventHandler _autoStateChanged_User;
         private EventHandler _valueChanged_User;
         private Boolean _enabledDefault;
+        private Boolean _estadoInativo;
 
         private ClsContextMenuStripBehavior _contextMenuStripBehavior;
 
@@ -148,12 +149,15 @@ namespace FenvoVex.Componentes
                 if (((FrmModeloFull)sender).EstadoAtual.Equals(FrmModeloFull.Estados.Inativo))
                 {
                     //Guardar estados
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
+                    _estadoInativo = true;
 
                 }
                 else if (!_autoState_User)
                 {
+                    _estadoInativo = false;
                     if (_primeiroAtualizaEstado)
                     {
                         _enabledDefault = this.Enabled;
@@ -165,6 +169,7 @@ namespace FenvoVex.Componentes
                 }
                 else
                 {
+                    _estadoInativo = false;
                     switch (((FrmModeloFull)sender).EstadoAtual)
                     {
                         case FrmModeloFull.Estados.Inativo:
