@@ -30,6 +30,7 @@ namespace FenvoVex.Componentes
         /// of overwriting the designer's Enabled and ReadOnly.
         /// </summary>
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo = false;
         public bool EnabledAnteriorBusca { get; set; } = false;
 
         [DisplayName("[CampoObrigatório]"), Description("Se o campo é obrigatório ou não. Valor padrão é não obrigatório"), DefaultValue(false)]
@@ -129,15 +130,20 @@ namespace FenvoVex.Componentes
             {
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    // Each pass into Inativo overwrites the snapshot, so two Inativo updates in a
-                    // row store false and true rather than the designer values.
-                    _enabledDefault = Enabled;
-                    _readOnlyDefault = ReadOnly;
+                    // Only the first pass into Inativo takes the snapshot, so repeated Inativo
+                    // updates keep the values from before the control was disabled.
+                    if (!_estadoInativo)
+                    {
+                        _enabledDefault = Enabled;
+                        _readOnlyDefault = ReadOnly;
+                    }
+                    _estadoInativo = true;
                     Enabled = false;
                     ReadOnly = true;
                 }
                 else
                 {
+                    _estadoInativo = false;
                     if (!_autoState_User)
                     {
                         if (_primeiroAtualizaEstado)
