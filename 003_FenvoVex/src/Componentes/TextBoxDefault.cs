@@ -525,7 +525,7 @@ namespace FenvoVex.Componentes
                     }
                     catch
                     {
-                        string valor = "";
+                        string valor = this.Text.TrimStart().StartsWith("-") ? "-" : "";
                         bool teveVirgula = false;
                         bool teveNumero = false;
                         foreach (char c in this.Text.ToCharArray())
