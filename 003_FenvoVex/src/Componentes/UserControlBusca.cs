@@ -542,10 +542,11 @@ namespace FenvoVex.Componentes
                 }
                 if (!TemValorAmarradoText && txtBusca.Text.Trim().Length > 0)
                 {
-                    // Assumes FrmModeloBusca is set; the null check above only guards the Shown
-                    // subscription.
-                    this.FrmModeloBusca.FiltrarDefault(txtBusca.Text);
-                    if (this.FrmModeloBusca.CountResults > 0)
+                    // Without a lookup form nothing is filtered, and the unmatched text is cleared
+                    // below.
+                    if (this.FrmModeloBusca != null)
+                        this.FrmModeloBusca.FiltrarDefault(txtBusca.Text);
+                    if (this.FrmModeloBusca != null && this.FrmModeloBusca.CountResults > 0)
                     {
                         // Several results open the form for the user to choose from; exactly one
                         // is taken directly through the form's confirm handler.
