@@ -16,6 +16,8 @@ namespace FenvoVex.Extensions
 {
     public static class ClsString
     {
+        private static readonly Random SlugRandom = new Random();
+
         public static string FormatarCPFCNPJ(this string cpfCnpj)
         {
             return ClsStatica.FormatarCPFCNPJ(cpfCnpj);
@@ -247,7 +249,10 @@ namespace FenvoVex.Extensions
             
             // A random non-negative suffix makes repeated calls on the same text give different
             // slugs.
-            @this += string.Format("-{0}", new Random().Next());
+            lock (SlugRandom)
+            {
+                @this += string.Format("-{0}", SlugRandom.Next());
+            }
             return @this;
         }
 
