@@ -521,6 +521,7 @@ namespace FenvoVex {
 			// Stays true until the first failure. After that it marks that focus and tab selection
 			// have already been handled.
 			var primeiroComponenteValido = true;
+			Control? primeiroInvalido = null;
 
 			if(_toolTipError != null) {
 				_toolTipError.RemoveAll();
@@ -552,8 +553,9 @@ namespace FenvoVex {
 						this.errorProviderDefault.SetError(it, resultadoValidacao.Mensagem);
 
 						// Only the first invalid control gets its tab page selected and receives
-						// focus, so ActiveControl below is that control.
+						// focus, and it is remembered for the tooltip below.
 						if(primeiroComponenteValido) {
+							primeiroInvalido = it;
 							var tabPage = it.GetParent<TabPage>();
 							if(tabPage != null) {
 								((TabControl)tabPage.Parent).SelectTab(tabPage);
@@ -578,9 +580,9 @@ namespace FenvoVex {
 				}
 				// The tooltip sits to the right of the icon. For example, width 100 with padding
 				// -20 puts it at x = 90, and it stays for 4000 ms.
-				this._toolTipError.Show(errorProviderDefault.GetError(ActiveControl), this.ActiveControl,
-				this.ActiveControl.Width + errorProviderDefault.GetIconPadding(this.ActiveControl) + 10,
-				this.ActiveControl.Height - 2, 4000);
+				this._toolTipError.Show(errorProviderDefault.GetError(primeiroInvalido), primeiroInvalido,
+				primeiroInvalido!.Width + errorProviderDefault.GetIconPadding(primeiroInvalido) + 10,
+				primeiroInvalido.Height - 2, 4000);
 			}
 			return primeiroComponenteValido;
 		}
@@ -767,8 +769,8 @@ namespace FenvoVex {
 		}
 
 		/// <summary>
-		/// The previously focused control gets focus back afterwards. Exceptions from the action
-		/// are swallowed, and if it throws, drawing is not resumed.
+		/// The previously focused control gets focus back afterwards. If the action throws,
+		/// drawing is resumed and the exception is passed on to the caller.
 		/// </summary>
 		public void SuspendAndResumeDrawing(Action action) {
 			try {
@@ -783,7 +785,10 @@ namespace FenvoVex {
 
 				controleSelecionado?.Focus();
 
-			} catch { }
+			} catch {
+				_drawingUtils.ResumeDrawing(true);
+				throw;
+			}
 
 		}
 
