@@ -53,6 +53,8 @@ namespace FenvoVex
         private FenvoVex.FrmModeloFull.Ebotoes _botoes;
         private FenvoVex.FrmModeloFull.Estados _estadoAtual;
         private bool _habilitarSalvarEstadoNovo;
+        // The record on screen was started by New, so it never came from the search list.
+        private bool _registroNovo;
         private bool _autoSelectFocus_User = true;
         private bool _handled;
 
@@ -162,6 +164,7 @@ namespace FenvoVex
                 btnSair.Enabled = true;
 
                 _estadoAtual = Estados.Novo;
+                _registroNovo = true;
 
                 AtualizaEstadoNavegacao();
                 EstadoChanged(this, null);
@@ -199,6 +202,7 @@ namespace FenvoVex
                 }
 
                 _estadoAtual = Estados.Buscar;
+                _registroNovo = false;
 
                 AtualizaEstadoNavegacao();
                 EstadoChanged(this, null);
@@ -774,8 +778,8 @@ namespace FenvoVex
         {
             // For an edited record taken from a search, the matching entry in the search list is
             // replaced so that browsing shows the saved data. New records are skipped because they
-            // never came from that list.
-            if (this.EstadoAtual != Estados.Novo && this.FrmModeloBusca != null)
+            // never came from that list, nor do they after their first save.
+            if (this.EstadoAtual != Estados.Novo && !_registroNovo && this.FrmModeloBusca != null)
                 this.FrmModeloBusca.SubstituiUltimoSelecionado(sender);
 
             // User save handlers run before EstadoSalvo. If a handler throws, the state stays
