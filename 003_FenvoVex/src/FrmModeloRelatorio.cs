@@ -115,6 +115,8 @@ namespace FenvoVex
             {
                 _printLayout = _rptDisplay.PrintLayout;
                 this.Controls.Remove(_rptDisplay);
+                _rptDisplay.RenderingComplete -= _rptDisplay_RenderingComplete;
+                _rptDisplay.Dispose();
             }
             CarregaReport();
             _rptDisplay.RenderingComplete += _rptDisplay_RenderingComplete;
@@ -190,7 +192,7 @@ namespace FenvoVex
         private void FrmModeloRelatorio_KeyDown(object sender, KeyEventArgs e)
         {
             //Atalho na acionar a impressão.
-            if (e.Control && e.KeyCode == Keys.P)
+            if (e.Control && e.KeyCode == Keys.P && _rptDisplay != null)
             {
                 // Relies on _rptDisplay, which exists only after the first RefreshReport.
                 _rptDisplay.tsbImprimir.PerformClick();
