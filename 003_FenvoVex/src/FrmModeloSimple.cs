@@ -299,10 +299,10 @@ namespace FenvoVex
                 }
                 else if (dlgResult == DialogResult.Yes)
                 {
-                    // This calls the public handler directly, so the validation in
-                    // btnInAlt_Click_Local does not run here. If the button is still enabled
-                    // afterwards, the changes count as unsaved and the close is cancelled.
-                    this.btnInAlt_Click(null, null);
+                    // This goes through btnInAlt_Click_Local, so validation runs first. If the
+                    // button is still enabled afterwards, the changes count as unsaved and the
+                    // close is cancelled.
+                    this.btnInAlt_Click_Local(null, null);
                     if (this.EstadoAtual == Estados.Normal)
                     { e.Cancel = true; }
                 }
