@@ -271,9 +271,9 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
             // _countExecutar is the nesting depth. The first call starts the worker and blocks on
             // the dialog. A call made while a worker exists runs the method at once on the calling
             // thread and reuses the open dialog, so pTela and podeCancelar are ignored there.
-            _countExecutar++;
             if (pMetodo != null)
             {
+                _countExecutar++;
                 // Overwritten by nested calls; ExecutarMetodo always runs the most recent method.
                 _ultimoMetodo = pMetodo;
                 _paramsUltimoMetodo = pParams;
@@ -311,7 +311,14 @@ namespace FenvoVex.ThreadManagement.AndamentoThread
         }
 
         private void _threadMetodos_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
-        { }
+        {
+            if (e.Error != null && sender == _threadMetodos)
+            {
+                _erroOcorrido(e.Error);
+                _countExecutar = 1;
+                _metodoConcluido();
+            }
+        }
 
         private void ExecutarMetodo()
         {
