@@ -188,9 +188,11 @@ namespace ImpressoraFiscalFramework.Bematech
             // The key is matched as plain text, so the first occurrence wins, including one inside
             // a longer key or in another section; "Porta=" would also match "XPorta=".
             lNomeConfig = pNomeConfig + "=";
-            // If the key is absent, IndexOf returns -1 and the start lands on position key length
-            // minus one, so a wrong slice is read instead of an error.
-            lInicio = _arquivo.IndexOf(lNomeConfig) + lNomeConfig.Length;
+            // If the key is absent, IndexOf returns -1 and a KeyNotFoundException is thrown.
+            lInicio = _arquivo.IndexOf(lNomeConfig);
+            if (lInicio < 0)
+                throw new KeyNotFoundException("Configuração não encontrada: " + pNomeConfig);
+            lInicio += lNomeConfig.Length;
             // The value must end with CRLF; a value on the last line with no line break leaves the
             // end at -1 and Substring throws.
             lFim = _arquivo.IndexOf("\r\n", lInicio);
