@@ -56,11 +56,12 @@ namespace ImpressoraFiscalFramework.Bematech
                 //Caso esteja 000000 tenta buscar a data do último documento
                 if (lRetorno.Equals("000000"))
                 {
-                    // This call fills 12 characters ddMMyyHHmmss into a 6-character buffer;
-                    // ParseExact below expects exactly six, so how this path parses depends on
-                    // what the library leaves in the string.
+                    // This call fills 12 characters ddMMyyHHmmss, so the buffer is sized to 12
+                    // and only the six date characters ddMMyy are kept for ParseExact below.
+                    lRetorno = new string(' ', 12);
                     lRetornoFuncao = ClsImpressoraFiscalBematechDLLDeclaracoes.GetInstancia().DataHoraUltimoDocumentoMFD(ref lRetorno);
                     AnalisarRetornoFuncao(lRetornoFuncao, "Ler data/hora último documento");
+                    lRetorno = lRetorno.Substring(0, 6);
                 }
 
                 //Converte o retorno para Datetime
