@@ -729,7 +729,7 @@ namespace ImpressoraFiscalFramework.Bematech
                 retorno.TotaisParciais.Add(new ClsECFReducaoZTotPar(retorno, "FS1", num18));
             }
             // OPNF is the sum of two single fields plus the 28-slot block below. The block must be
-            // exactly 28 × 14 = 392 (0x188) characters, starting at 0x2DB.
+            // exactly 28 × 14 = 392 (0x188) characters, starting at 0x2E3.
             decimal num19 = new decimal(0);
             decimal num20 = decimal.Parse(pDados.Substring(0x46c, 0x0e)) / new decimal(100);
             if (num20 > new decimal(0))
@@ -741,7 +741,7 @@ namespace ImpressoraFiscalFramework.Bematech
             {
                 num19 += num21;
             }
-            string str4 = pDados.Substring(0x2db, 0x188);
+            string str4 = pDados.Substring(0x2e3, 0x188);
             for (int k = 0; k < 0x1c; k++)
             {
                 int num23 = k * 14;
