@@ -308,6 +308,7 @@ namespace ImpressoraFiscalFramework.Bematech.OLD {
             }
 
             AnalisarRetornoFuncao(retorno, "Cancelar cupom fiscal");
+            _dadosConsumidor = null;
 
             pCOOCancelamento = COOImpressora;
             pDataHoraFinalEmissao = DataHoraFinalEmissaoUltimoDocumentoImpressora;
