@@ -69,6 +69,8 @@ namespace ImpressoraFiscalFramework.Bematech.OLD
         /// <param name="pValor">Novo valor da Configuração</param>
         private void AlterarValor(string pNomeConfig, string pValor)
         {
+            if (_arquivo.IndexOf(pNomeConfig + "=") < 0)
+                return;
             string textOriginal = CarregarValor(pNomeConfig);
             // The file is rewritten only when the value actually changes, which avoids touching
             // the ini on every assignment.
