@@ -650,11 +650,12 @@ namespace ImpressoraFiscalFramework.Bematech.OLD
             retorno = dll.VendeItemDepartamento(pCodigo, pDescricao, aliquota, decimal.Round(pValorUnitario, 2, MidpointRounding.ToEven).ToString("0.000"), sQtd, "0", "0", "0", pUnidadeMedida);
             // The discount or surcharge uses the current item count of UltimoCupomFiscal as the
             // item number, so that count must already include the item being sold. Its return code
-            // is not checked, and only the sale result reaches AnalisarRetornoFuncao.
+            // is checked through AnalisarRetornoFuncao, as is the sale result.
             if (pDescontoAcrescimo != 0)
             {
                 string sValorDescontoAcrescimo = decimal.Round(pDescontoAcrescimo, 2, MidpointRounding.ToEven).ToString("0.00");
-                ClsImpressoraFiscalBematechDLL32.Bematech_FI_AcrescimoDescontoItemMFD(UltimoCupomFiscal.Itens.Count.ToString(), pDescontoOuAcrescimo ? "D" : "A", "$", sValorDescontoAcrescimo);
+                int retornoDescontoAcrescimo = ClsImpressoraFiscalBematechDLL32.Bematech_FI_AcrescimoDescontoItemMFD(UltimoCupomFiscal.Itens.Count.ToString(), pDescontoOuAcrescimo ? "D" : "A", "$", sValorDescontoAcrescimo);
+                AnalisarRetornoFuncao(retornoDescontoAcrescimo, "Desconto/Acréscimo item");
             }
 
             AnalisarRetornoFuncao(retorno, "Vender item");
