@@ -603,7 +603,7 @@ namespace ImpressoraFiscalFramework.Elgin
             EscreverLog("VerificaTipoNaoFiscal: " + Ex.Message);
             // If the device query fails, the entry-or-exit attribute declared on the enum value is
             // used instead.
-            recebimentoNaoFiscal = ClsStatica.ClsEnums.GetAttribute<EntradaOuSaidaAttribute>(movimentacao.ComprovanteNaoFiscal.Value).EntradaOuSaida;
+            recebimentoNaoFiscal = !ClsStatica.ClsEnums.GetAttribute<EntradaOuSaidaAttribute>(movimentacao.ComprovanteNaoFiscal.Value).EntradaOuSaida;
           }
         }
       }
@@ -829,7 +829,7 @@ namespace ImpressoraFiscalFramework.Elgin
 
 			#region Meios de Pagamento
 
-			var mp = new StringBuilder(919); // aproximação da 5ª especificação.
+			var mp = new StringBuilder(3016); // aproximação da 5ª especificação.
 
       r = ClsImpressoraFiscalElginDLL.GetInstancia().VerificaFormasPagamentoMFD(mp);
 
@@ -846,8 +846,12 @@ namespace ImpressoraFiscalFramework.Elgin
         decimal mpValor;
 
         // The value field is read as 14 characters starting at offset 16 of each comma-separated
-        // entry. The index into FormasPagamento follows the position in the list, whether or not
-        // the value parses, so the two stay aligned.
+        // entry. The index into FormasPagamento counts only the entries that
+        // GetFormasPagamentoImpressora keeps, whether or not the value parses, so the two stay aligned.
+        string mpNome = szTemp.Substring(0, 16).Trim();
+        if(mpNome.Length == 0 || mpNome.IndexOfAny("123456789".ToCharArray()) >= 0)
+          continue;
+
         if(decimal.TryParse(szTemp.Substring(16, 14), out mpValor)) // tamanho do campo de valor da forma de pagamento na Elgin MFD
         {
           if(mpValor > 0)
