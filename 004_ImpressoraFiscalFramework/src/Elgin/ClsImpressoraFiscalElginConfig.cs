@@ -104,6 +104,12 @@ namespace ImpressoraFiscalFramework.Elgin
             {
                 // Uses the first match of the key anywhere in the text, so a key that also appears
                 // inside an earlier key or value is found there instead.
+                if (_arquivo.IndexOf(pConfiguracao) < 0)
+                {
+                    _arquivo += (_arquivo.Length > 0 && !_arquivo.EndsWith("\r\n") ? "\r\n" : "") + pConfiguracao + "=" + pNovoValor;
+                    SalvarArquivo();
+                    return;
+                }
                 int lPosicao = _arquivo.IndexOf(pConfiguracao) + pConfiguracao.Length + 1;
                 _arquivo = _arquivo.Remove(lPosicao, lValorAtual.Length);
                 _arquivo = _arquivo.Insert(lPosicao, pNovoValor);
@@ -117,6 +123,8 @@ namespace ImpressoraFiscalFramework.Elgin
         /// </summary>
         private string GetValue(string pConfiguracao)
         {
+            if (_arquivo.IndexOf(pConfiguracao) < 0)
+                return "";
             int lInicio = _arquivo.IndexOf(pConfiguracao) + pConfiguracao.Length + 1;
             // Holds the index of the line break, not a length; the substring length is this index
             // minus the start.
