@@ -603,6 +603,7 @@ namespace ImpressoraFiscalFramework.Epson
 				}
 				catch (ExcImpressoraFiscalEpsonRequerAberturaJornada) { }
 				catch (ExcImpressoraFiscalReducaoZEmitidaJornadaFiscalAtual) { }
+				catch (Exceptions.ExcImpressoraFiscalRequerZ) { }
 			}
 		}
 
@@ -878,7 +879,7 @@ namespace ImpressoraFiscalFramework.Epson
 			vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_Obter_Venda_Bruta(vstbVendaBruta, vstbGT);
 			this.AnalisarRetornoFuncao(vintRetorno);
 
-			decimal vdecVB = decimal.Parse(vstbGT.ToString()) / 100;
+			decimal vdecVB = decimal.Parse(vstbVendaBruta.ToString()) / 100;
 
 			#region Totalizadores Parciais
 
@@ -1352,8 +1353,8 @@ namespace ImpressoraFiscalFramework.Epson
 				string aliquota = pszTabAliq.Substring(vintInicioSecao + 2, 4).Trim();
 				if (nome.Length > 0)
 				{
-					// For ISS and Todas, the F, I, N, FS, IS and NS codes are skipped. Only an
-					// ICMS query goes further with them.
+					// For ISS, the F, I, N, FS, IS and NS codes are skipped. For Todas they are
+					// kept under their plain code. Only an ICMS query goes further with them.
 					if ((pTipoAliquota != EnumTipoAliquotaTrib.ICMS) &&
 						(nome.Equals("F") ||
 						 nome.Equals("I") ||
@@ -1363,6 +1364,13 @@ namespace ImpressoraFiscalFramework.Epson
 						 nome.Equals("NS")))
 					{
 						//Não Capturar Alíquotas de ICMS
+						if (pTipoAliquota == EnumTipoAliquotaTrib.Todas)
+						{
+							ClsECFRegistro vobjRG = new ClsECFRegistro();
+							vobjRG.Nome = nome;//Nome
+							vobjRG.Posicao = vlstRetornar.Count;
+							vlstRetornar.Add(vobjRG);
+						}
 					}
 					else
 					{
