@@ -1032,12 +1032,13 @@ namespace ImpressoraFiscalFramework.Epson
 				// 0, complete by date = 1, simplified by CRZ = 2, simplified by date = 3. Example:
 				// printing simplified by CRZ gives 4 + 2 = 6. Reduction numbers are zero-padded to
 				// four digits, for example 7 becomes "0007".
+				int vintTamanhoBuffer = 0;
 				int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_RelatorioFiscal_Leitura_MF(pReducaoInicial.ToString("0000"),
 					pReducaoFinal.ToString("0000"),
 					pSimplificadaOuCompleta ? (int)TipoImpressaoLMF.Imprime + 2 : (int)TipoImpressaoLMF.Imprime,
+					new StringBuilder(),
 					"",
-					"",
-					0,
+					ref vintTamanhoBuffer,
 					0);
 				AnalisarRetornoFuncao(vintRetorno);
 				return null;
@@ -1049,12 +1050,13 @@ namespace ImpressoraFiscalFramework.Epson
 				string vstrNomeArquivoCompleto = "MF_RZ_EPSON_" + DateTime.Now.ToString("yyyyMMdd") + "_" + DateTime.Now.ToString("HHmmss");
 				string vstrArq = Path.Combine(LocalArquivosECF, vstrNomeArquivoCompleto);
 
+				int vintTamanhoBuffer = 0;
 				int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_RelatorioFiscal_Leitura_MF(pReducaoInicial.ToString("0000"),
 					pReducaoFinal.ToString("0000"),
 					pSimplificadaOuCompleta ? (int)TipoImpressaoLMF.Arquivo + 2 : (int)TipoImpressaoLMF.Arquivo,
+					new StringBuilder(),
 					"",
-					"",
-					0,
+					ref vintTamanhoBuffer,
 					0);
 
 				AnalisarRetornoFuncao(vintRetorno);
@@ -1067,12 +1069,13 @@ namespace ImpressoraFiscalFramework.Epson
 		{
 			if (pImpressaOuArquivo)
 			{
+				int vintTamanhoBuffer = 0;
 				int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_RelatorioFiscal_Leitura_MF(pDataInicial.ToString("ddMMyyyy"),
 					pDataFinal.ToString("ddMMyyyy"),
 					pSimplificadaOuCompleta ? (int)TipoImpressaoLMF.Imprime + 3 : (int)TipoImpressaoLMF.Imprime + 1,
+					new StringBuilder(),
 					"",
-					"",
-					0,
+					ref vintTamanhoBuffer,
 					0);
 				AnalisarRetornoFuncao(vintRetorno);
 				return null;
@@ -1539,7 +1542,7 @@ namespace ImpressoraFiscalFramework.Epson
 
 		protected internal override int ProgramaComprovanteNaoFiscalImpressora(string pDescricao, bool pEntradaOuSaida)
 		{
-			short pTotalizador = 0;
+			int pTotalizador = 0;
 			int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_Config_Totalizador_NaoFiscal(pDescricao, ref pTotalizador);
 			this.AnalisarRetornoFuncao(vintRetorno);
 

@@ -269,9 +269,9 @@ namespace ImpressoraFiscalFramework.Epson
             [MarshalAs(UnmanagedType.LPStr)] string pszInicio,
             [MarshalAs(UnmanagedType.LPStr)] string pszFim,
             int dwTipoImpressao,
-            [MarshalAs(UnmanagedType.LPStr)] string pszBuffer,
+            StringBuilder pszBuffer,
             [MarshalAs(UnmanagedType.LPStr)] string pszArquivo,
-            int pdwTamanhoBuffer,
+            ref int pdwTamanhoBuffer,
             int dwTamBuffer
         );
 
@@ -313,13 +313,13 @@ namespace ImpressoraFiscalFramework.Epson
         );
 
         /// <summary>
-        /// The short is passed by reference, so the driver can write a totalizer number back into
+        /// The int is passed by reference, so the driver can write a totalizer number back into
         /// the caller's variable.
         /// </summary>
         [DllImport("InterfaceEpson.dll")]
         public static extern int EPSON_Config_Totalizador_NaoFiscal(
             [MarshalAs(UnmanagedType.LPStr)] string pszDescricao,
-            ref short pdwNumeroTotalizador
+            ref int pdwNumeroTotalizador
         );
 
         [DllImport("InterfaceEpson.dll")]
