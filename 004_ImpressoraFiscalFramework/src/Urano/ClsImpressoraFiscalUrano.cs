@@ -841,7 +841,7 @@ namespace ImpressoraFiscalFramework.Urano
                     catch (Exception e)
                     {
                         this.EscreverLog("VerificaTipoNaoFiscal: " + e.Message);
-                        pularEOperacao = ClsStatica.ClsEnums.GetAttribute<EntradaOuSaidaAttribute>((Enum)comprovante.ComprovanteNaoFiscal).EntradaOuSaida;
+                        pularEOperacao = !ClsStatica.ClsEnums.GetAttribute<EntradaOuSaidaAttribute>((Enum)comprovante.ComprovanteNaoFiscal).EntradaOuSaida;
                     }
                 }
             }
@@ -976,7 +976,7 @@ namespace ImpressoraFiscalFramework.Urano
                     CodAliquota = "-2";
                     break;
                 case EnumTributacao.Tributado:
-                    CodAliquota = this.FindIndexAliquota(true, pAliquota);
+                    CodAliquota = this.FindIndexAliquota(pIsProdutoOuServico, pAliquota);
                     break;
             }
 
@@ -1015,7 +1015,7 @@ namespace ImpressoraFiscalFramework.Urano
 
                 this.LimpaParametros();
                 this.AdicionarParametro("Cancelar", "f", 0);
-                this.AdicionarParametro("ValorAcrescimo", valor, 0);
+                this.AdicionarParametro("ValorAcrescimo", valor, 6);
                 this.ExecutarComando("AcresceItemFiscal");
             }
         }
@@ -1034,6 +1034,9 @@ namespace ImpressoraFiscalFramework.Urano
         protected override void CancelaCupomImpressora(out long pCOOCancelamento, out long pCCF, out DateTime pDataHoraFinalEmissao)
         {
             this.CancelaCupomFiscalOuNaoFiscal();
+            this._cpfCnpj = null;
+            this._nome = null;
+            this._endereco = null;
             pCOOCancelamento = this.COOImpressora;
             pCCF = this.CCFImpressora;
             pDataHoraFinalEmissao = this.DataHoraFinalEmissaoUltimoDocumentoImpressora;
