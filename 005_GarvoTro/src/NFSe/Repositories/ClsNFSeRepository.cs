@@ -219,11 +219,10 @@ namespace GarvoTro.NFSe.Repositories
 
                 if (idNegociacaoItemVendido.HasValue)
                 {
-                    // Only the matching item rows survive this filter, so the returned invoices
-                    // hold just the items tied to that negotiation item and not their full item
-                    // list.
+                    // Invoices having any item tied to that negotiation item are selected, and
+                    // they keep their full item list.
                     cmd.CommandText += $@"{where}
-                        nfse_item.id_negociacao_item_vendido = @id_negociacao_item_vendido ";
+                        id_nfse IN (SELECT ni.id_nfse FROM nfse_item ni WHERE ni.id_negociacao_item_vendido = @id_negociacao_item_vendido) ";
 
                     cmd.Parameters.AddWithValue("@id_negociacao_item_vendido", idNegociacaoItemVendido);
 
@@ -255,9 +254,12 @@ namespace GarvoTro.NFSe.Repositories
                         nfses.Add(FromData(row, b));
                     }
 
-                    // For an invoice without items, the joined item columns are null, yet an item
-                    // is still added, with Id 0 from the defaults.
-                    nfses.Last().Itens.Add(_nfseItemRepository.FromData(row, b, nfses.Last()));
+                    // For an invoice without items, the joined item columns are null, and no item
+                    // is added.
+                    if (row.Get<long?>("id_nfse_item") != null)
+                    {
+                        nfses.Last().Itens.Add(_nfseItemRepository.FromData(row, b, nfses.Last()));
+                    }
                 });
             }, banco);
 
