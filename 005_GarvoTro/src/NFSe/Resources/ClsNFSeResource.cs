@@ -201,7 +201,7 @@ namespace GarvoTro.NFSe.Resources
                 var message = (string)(messageJson ?? retorno.StatusDescription);
                 // Error detail from the service, when present, becomes the inner exception so it
                 // is not lost.
-                var messageData = retorno.Json.error?.data?.ToString();
+                var messageData = retorno.Json?.error?.data?.ToString();
 
                 var innerError = ((string)messageData).ValueOrNull()?.Let((it) =>
                 {
@@ -234,9 +234,7 @@ namespace GarvoTro.NFSe.Resources
                     if (retornoConsulta.Json?.id != null)
                         nfse.IdPlugnotas = (string)retornoConsulta.Json?.id;
 
-                    // The presence test is on "numero" but the value read is "numeroNfse"; if only
-                    // the first is present, Numero becomes null.
-                    if (retornoConsulta.Json?.numero != null)
+                    if (retornoConsulta.Json?.numeroNfse != null)
                         nfse.Numero = (long?)retornoConsulta.Json?.numeroNfse;
 
                     if (retornoConsulta.Json?.xml != null)
