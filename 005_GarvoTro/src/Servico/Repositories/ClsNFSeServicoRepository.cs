@@ -78,7 +78,7 @@ namespace GarvoTro.Servico.Repositories
                 new NpgsqlParameter("@unidade_ou_hora", servico.UnidadeOuHora),
                 new NpgsqlParameter("@preco_venda", servico.PrecoVenda),
                 new NpgsqlParameter("@obs", servico.Obs),
-                new NpgsqlParameter("@valor_tributos", servico.ValorTributos),
+                new NpgsqlParameter("@valor_tributos", !servico.TemValorTributos && servico.ValorTributos == 0m ? (object)System.DBNull.Value : servico.ValorTributos),
                 new NpgsqlParameter("@codigo_fiscal", servico.CodigoFiscal),
                 new NpgsqlParameter("@codigo_tributacao", servico.CodigoTributacao),
                 new NpgsqlParameter("@codigo_contribuinte", servico.CodigoContribuinte),
