@@ -36,7 +36,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigECF
                 // Chooses insert or update from the shared instance's flag, not the copy's.
                 if (!ClsConfigEcf.GetInstancia().IsCadastrada)
                 {
-                    ((ClsConfigEcf)this.bdsConfigEcf.Current).Save();
+                    ((ClsConfigEcf)this.bdsConfigEcf.Current).Save(null);
                 }
                 else
                 {
