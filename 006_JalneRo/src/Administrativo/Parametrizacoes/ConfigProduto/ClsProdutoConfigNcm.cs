@@ -110,8 +110,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
             catch
             {
                 // Any failure in an item save, the base save or the instance refresh undoes the
-                // whole transaction, and the exception is not rethrown, so callers see no error.
+                // whole transaction, and the exception is rethrown to the caller.
                 JalneRo.Padroes.ClsBDPostgreSQL.GetInstancia().RollBack();
+                throw;
             }
         }
 
