@@ -54,10 +54,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
             // InvalidCastException here.
             ClsProdutoConfigNcmItem vObjNovo = (ClsProdutoConfigNcmItem)pNovoObjeto;
 
-            // Only a change in ValorTributos triggers the write; a new CodNcm with the same tax
-            // amount leaves the row untouched, though when a write does happen both columns take
+            // A change in ValorTributos or CodNcm triggers the write; both columns then take
             // the new object's values.
-            if (ValorTributos != vObjNovo.ValorTributos)
+            if (ValorTributos != vObjNovo.ValorTributos || CodNcm != vObjNovo.CodNcm)
             {
                 String vSQL = "UPDATE ncm_config SET cod_ncm=@cod_ncm, valor_tributos=@valor_tributos WHERE id_ncm_config=@id_ncm_config;";
                 NpgsqlCommand vCmd = new NpgsqlCommand(vSQL);  
