@@ -165,10 +165,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigProduto
                         // such as a header or blank line, is skipped without notice.
                         if (colunas[posNCM].Length == 2 || colunas[posNCM].Length == 7 || colunas[posNCM].Length == 8)
                         {
-                            // int.Parse drops leading zeros, so "01012100" is stored as "1012100";
-                            // a non-numeric field of an accepted length throws and aborts the
-                            // whole import.
-                            configAtual.CodNcm = int.Parse(colunas[posNCM]).ToString();
+                            // The field text is kept as read, so leading zeros are preserved;
+                            // int.Parse only checks it, and a non-numeric field of an accepted
+                            // length throws and aborts the whole import.
+                            int.Parse(colunas[posNCM]);
+                            configAtual.CodNcm = colunas[posNCM].Trim();
                             decimal resultado;
                             // An unreadable rate aborts the import with the NCM in the message;
                             // because this happens before the confirmation, the current list is
