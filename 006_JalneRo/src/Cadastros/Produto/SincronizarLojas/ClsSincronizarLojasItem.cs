@@ -314,6 +314,8 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                         _prodExists.CodBarras.Add(new ClsProdutoCodBarras(0, _dr.GetString(_dr.GetOrdinal("codigo_barra")), _prodExists));
                 }
 
+                _dr.Close();
+
                 //Pegando fornecedores apenas da lista do produtos
                 _dr = _cmdForn.ExecuteReader();
                 while (_dr.Read())
@@ -321,6 +323,8 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                     _fornecedoresLocais.Add(new ClsFornecedorFull("", "", "", "", "", new List<FenvoVex.Componentes.Fone.ClsFone>(), null, "", "", "", "", "", "",
                                                                     new ClsFornecedor(_dr.GetInt64(_dr.GetOrdinal("id_fornecedor")), _dr.GetInt64(_dr.GetOrdinal("fornecedor_codigo")), false, "", "", "")));
                 }
+
+                _dr.Close();
 
                 _dr = _cmdUni.ExecuteReader();
                 while (_dr.Read())
@@ -330,6 +334,8 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                                                         0,
                                                         _dr.IsDBNull(_dr.GetOrdinal("descricao_completa")) ? "" : _dr.GetString(_dr.GetOrdinal("descricao_completa"))));
                 }
+
+                _dr.Close();
 
                 _dr = _cmdGrupo.ExecuteReader();
                 while (_dr.Read())
@@ -353,6 +359,8 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                                                                        _grupoFullExists));
                 }
 
+                _dr.Close();
+
                 if (_inMarca)
                 {
                     _dr = _cmdMarca.ExecuteReader();
@@ -363,6 +371,7 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                                                                        _dr.GetString(_dr.GetOrdinal("marca_descricao")),
                                                                        _dr.IsDBNull(_dr.GetOrdinal("marca_obs")) ? "" : _dr.GetString(_dr.GetOrdinal("marca_obs"))));
                     }
+                    _dr.Close();
                 }
             }
             catch (Exception err)
@@ -563,14 +572,18 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
             {
                 i2++;
 
+                NpgsqlTransaction _transComp = null;
                 try
                 {
+                    _transComp = _connection.BeginTransaction();
+
                     #region Deletar composições
 
                     NpgsqlCommand _cmdDeleteComp = new NpgsqlCommand(@"DELETE FROM prod_composicao 
                             WHERE id_produto_composto = (SELECT id_produto FROM produto WHERE produto_codigo = @produto_codigo_composto);");
                     _cmdDeleteComp.Parameters.Add("@produto_codigo_composto", NpgsqlTypes.NpgsqlDbType.Varchar).Value = prodComp.Codigo;
                     _cmdDeleteComp.Connection = _connection;
+                    _cmdDeleteComp.Transaction = _transComp;
                     _cmdDeleteComp.ExecuteNonQuery();
 
                     #endregion
@@ -589,13 +602,15 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                                                 @qtd)
                                             RETURNING id_prod_composicao;";
 
-                        NpgsqlCommand _cmd = new NpgsqlCommand(_commandText, _connection);
+                        NpgsqlCommand _cmd = new NpgsqlCommand(_commandText, _connection, _transComp);
 
                         _cmd.Parameters.Add("@produto_codigo_composto", NpgsqlTypes.NpgsqlDbType.Varchar).Value = prodComp.Codigo;
                         _cmd.Parameters.Add("@produto_codigo_item", NpgsqlTypes.NpgsqlDbType.Varchar).Value = prodCompItem.GetItem().Codigo;
                         _cmd.Parameters.Add("@qtd", NpgsqlTypes.NpgsqlDbType.Numeric).Value = prodCompItem.Qtd;
                         _cmd.ExecuteNonQuery();
                     }
+
+                    _transComp.Commit();
 
                     AtualizarPercentualSincronizado(_produtos.Count + _produtosAtualizados.Count, i2);
                     SetSituacaoSincronizacao(StatusSincronizacao.Sincronizando);
@@ -604,6 +619,8 @@ namespace JalneRo.Cadastros.Produto.SincronizarLojas
                 }
                 catch (NpgsqlException err)
                 {
+                    if (_transComp != null && _transComp.Connection != null)
+                        _transComp.Rollback();
                     this._erros.Add(new ClsSincronizarLojasItemErro(prodComp, err));
                     AtualizarPercentualSincronizado(_produtos.Count + _produtosAtualizados.Count, i2);
                     SetSituacaoSincronizacao(StatusSincronizacao.Sincronizando);
