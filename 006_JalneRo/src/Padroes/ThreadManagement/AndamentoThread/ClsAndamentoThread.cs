@@ -56,7 +56,10 @@ namespace JalneRo.Padroes.ThreadManagement.AndamentoThread
 
         private void ClsAndamentoThread__statusChanged(string pStatus)
         {
-            _frmAndamentoThread.StatusChanged(pStatus);
+            if (_frmAndamentoThread != null)
+            {
+                _frmAndamentoThread.StatusChanged(pStatus);
+            }
         }
 
         private void ClsAndamentoThread__erroOcorrido(Exception pException)
@@ -255,6 +258,16 @@ namespace JalneRo.Padroes.ThreadManagement.AndamentoThread
             if (_connectionMetodos != null && _connectionMetodos.State != System.Data.ConnectionState.Closed)
             {
                 _connectionMetodos.Close();
+            }
+
+            if (e.Error != null && sender == _threadMetodos)
+            {
+                _erroOcorrido(e.Error);
+                _countExecutar = 1;
+                if (_frmAndamentoThread != null)
+                {
+                    _frmAndamentoThread.Finalizar();
+                }
             }
         }
 
