@@ -2182,7 +2182,7 @@ namespace LinkConfig
             try { ECFCasasDecimaisQtd = pConfigOLD.ECFCasasDecimaisQtd; }catch(ExcArquivoConfigInvalido){retorno = true;}
             try { ECFInformarConsumidorEmMensagemPromocionalEpson = pConfigOLD.ECFInformarConsumidorEmMensagemPromocionalEpson; }catch(ExcArquivoConfigInvalido){retorno = true;}
 
-            try { BalancaHabilitarBalancaCheckout = pConfigOLD.BalancaHabilitarBalancaCheckout; } catch (ExcArquivoConfigInvalido) { BalancaHabilitarBalancaCheckout = !string.IsNullOrWhiteSpace(pConfigOLD.BalancaPorta); retorno = true; }
+            try { BalancaHabilitarBalancaCheckout = pConfigOLD.BalancaHabilitarBalancaCheckout; } catch (ExcArquivoConfigInvalido) { try { BalancaHabilitarBalancaCheckout = !string.IsNullOrWhiteSpace(pConfigOLD.BalancaPorta); } catch (ExcArquivoConfigInvalido) { } retorno = true; }
             try { BalancaMarcaBalancaCheckout = pConfigOLD.BalancaMarcaBalancaCheckout; }catch(ExcArquivoConfigInvalido){retorno = true;}
             try { BalancaPorta = pConfigOLD.BalancaPorta; }catch(ExcArquivoConfigInvalido){retorno = true;}
             try { BalancaVelocidade = pConfigOLD.BalancaVelocidade; }catch(ExcArquivoConfigInvalido){retorno = true;}
