@@ -145,6 +145,8 @@ namespace LinkConfig
                 cmd.Parameters.Add("@serial", NpgsqlTypes.NpgsqlDbType.Text).Value = pSerial;
             }
             cmd.CommandText += ";";
+            if (!(pConnection.State == System.Data.ConnectionState.Open))
+                pConnection.Open();
             using (NpgsqlDataReader dr = cmd.ExecuteReader())
             {
                 while (dr.Read())
