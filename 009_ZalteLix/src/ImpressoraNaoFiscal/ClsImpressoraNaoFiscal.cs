@@ -104,6 +104,8 @@ namespace ZalteLix.ImpressoraNaoFiscal
                 }
             }
 
+            int tamanhoBase = pTamanho;
+
             if (pTexto.NotIsNullOrWhiteSpace())
             {
                 // Markup tags take up characters but print nothing, so the width grows by their
@@ -118,7 +120,7 @@ namespace ZalteLix.ImpressoraNaoFiscal
             string novoTexto;
             if (pMultiplasLinhas)
             {
-                novoTexto = QuebrarTexto(pTexto, pTamanho, pAlinhamento, marginEsquesda);
+                novoTexto = QuebrarTexto(pTexto, tamanhoBase, pAlinhamento, marginEsquesda);
             }
             else
             {
@@ -258,10 +260,11 @@ namespace ZalteLix.ImpressoraNaoFiscal
                     do
                     {
                         string linha;
+                        int tamanhoLinha = TamanhoComMarcacao(alinhado, tamanho);
 
-                        if (alinhado.Length > tamanho)
+                        if (alinhado.Length > tamanhoLinha)
                         {
-                            linha = alinhado.Substring(0, tamanho);
+                            linha = alinhado.Substring(0, tamanhoLinha);
                             // The search for a space skips the margin, so the indent is never
                             // chosen as a break point. The break falls just after the space, which
                             // stays at the end of the current line. If no space is found, the line
@@ -289,7 +292,7 @@ namespace ZalteLix.ImpressoraNaoFiscal
                         // lines produce no output line.
                         if (!(string.IsNullOrWhiteSpace(linha)))
                         {
-                            novoTexto.Add(ClsString.FillOrSubstring(linha, tamanho, alinhamento));
+                            novoTexto.Add(ClsString.FillOrSubstring(linha, TamanhoComMarcacao(linha, tamanho), alinhamento));
                         }
 
                     } while (alinhado.Length > 0);
@@ -303,6 +306,20 @@ namespace ZalteLix.ImpressoraNaoFiscal
                 // Null, empty or whitespace-only text is returned as is, without padding.
                 return texto;
             }
+        }
+
+        // Width of a line holding tamanho visible characters, plus the markup tags inside it.
+        private static int TamanhoComMarcacao(string texto, int tamanho)
+        {
+            int largura = tamanho;
+            int anterior;
+            do
+            {
+                anterior = largura;
+                string trecho = texto.Length > largura ? texto.Substring(0, largura) : texto;
+                largura = tamanho + Regex.Matches(trecho, "<b>").Count * 7 + Regex.Matches(trecho, "<da>").Count * 4 + Regex.Matches(trecho, "</da>").Count * 5;
+            } while (largura > anterior);
+            return largura;
         }
 
         // Testar Impressão
