@@ -428,7 +428,10 @@ namespace QualaRio.Boleto
                 return boleto;
             }
             else
+            {
+                dr.Close();
                 throw new Exception("Boleto não encontrado.");
+            }
         }
 
         /// <summary>
@@ -468,7 +471,10 @@ namespace QualaRio.Boleto
                 return boleto;
             }
             else
+            {
+                dr.Close();
                 throw new Exception("Boleto não encontrado.");
+            }
         }
 
         /// <summary>
@@ -551,7 +557,7 @@ namespace QualaRio.Boleto
                 query.Append(filtroAdicionalSQL);
             }
 
-            query.AppendLine("ORDER BY " + pTabelas.boleto + ".id_boleto DESC;");
+            query.AppendLine(" ORDER BY " + pTabelas.boleto + ".id_boleto DESC;");
 
             NpgsqlCommand command = new NpgsqlCommand(query.ToString());
 
