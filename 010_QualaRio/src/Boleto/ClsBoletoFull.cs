@@ -822,7 +822,7 @@ namespace QualaRio.Boleto
             public static ClsBoletoFull CarregarBoleto(ClsBoleto pBoleto, DataRow pRow, ClsTables pTabelas) {
                 // The bank is worked out from the account's code and layout. The species and
                 // wallet codes below are looked up within that bank.
-                ClsBanco banco = ClsBanco.GetBanco((string)pRow["codigo_banco"], (Banco.EnumTipoLayoutBoleto)pRow["tipo_layout"]);
+                ClsBanco banco = ClsBanco.GetBanco((string)pRow["codigo_banco"], (pRow.IsNull("tipo_layout")) ? Banco.EnumTipoLayoutBoleto.CNAB240 : (Banco.EnumTipoLayoutBoleto)pRow["tipo_layout"]);
                 List<ClsBDPostgreSQLColumn> colunasAdicionaisBoleto = new List<ClsBDPostgreSQLColumn>();
                 foreach (ClsBDPostgreSQLColumn colunaAdicionalBoleto in ClsQualaRio.GetInstancia().ColunasAdicionaisBoleto()) {
                     object value = pRow.IsNull(colunaAdicionalBoleto.ColumnName) ? null : pRow[colunaAdicionalBoleto.ColumnName];
@@ -1020,7 +1020,7 @@ namespace QualaRio.Boleto
 
                 // Addresses may be separated by ';' or ','. The first address goes into the
                 // message constructor, and the rest are added without trimming.
-                var recipients = pcliente.Endereco.Email.Split(";,".ToCharArray());
+                var recipients = pcliente.Endereco.Email.Split(";,".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                 MailMessage mail = new MailMessage(de.SmtpUser, recipients[0].Trim());
                 try
                 {
