@@ -102,7 +102,7 @@ namespace QualaRio.Boleto
             sBSQL.Append("@id_boleto) ");
 
             Npgsql.NpgsqlCommand cmd = new Npgsql.NpgsqlCommand(sBSQL.ToString());
-            cmd.Parameters.Add("@data_hora_audit", NpgsqlTypes.NpgsqlDbType.Date).Value = DateTime.Now;
+            cmd.Parameters.Add("@data_hora_audit", NpgsqlTypes.NpgsqlDbType.Timestamp).Value = DateTime.Now;
             cmd.Parameters.Add("@valor_abatimento", NpgsqlTypes.NpgsqlDbType.Numeric).Value = _valorAbatimento;
             cmd.Parameters.Add("@valor_desconto", NpgsqlTypes.NpgsqlDbType.Numeric).Value = _valorDesconto;
             cmd.Parameters.Add("@valor_efetivamente_pago", NpgsqlTypes.NpgsqlDbType.Numeric).Value = _valorLiquidacao;
