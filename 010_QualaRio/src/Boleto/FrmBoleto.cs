@@ -22,6 +22,7 @@ namespace QualaRio.Boleto
         public QualaRio.Padroes.BDPostgreSQL.ClsTables tabelas = new QualaRio.Padroes.BDPostgreSQL.ClsTables();
         private System.ComponentModel.IContainer components = null;
         private ClsBoletoFull _boletoOld;
+        private bool _negativacaoVisivel = true;
 
         private FenvoVex.Componentes.GroupBoxDefault groupBoxDefault1;
         private FenvoVex.Componentes.LabelDefault labelDefault1;
@@ -227,8 +228,9 @@ namespace QualaRio.Boleto
 
             // Layout only moves when the visibility actually changes, so repeated calls never
             // shift the discount box twice.
-            if (this.gbxNegativacao.Visible != vExibir)
+            if (this._negativacaoVisivel != vExibir)
             {
+                this._negativacaoVisivel = vExibir;
                 this.chkNegativar.Visible = vExibir;
                 this.gbxNegativacao.Visible = vExibir;
 
