@@ -222,7 +222,7 @@ namespace QualaRio.Boleto.Impressao {
             // Takes the 43 digits, computes the modulo-11 check digit and places it after the
             // first 4 characters.
             return (GetBoleto().GetContaBancaria().GetBanco().Codigo + COD_MOEDA + QualaRio.Padroes.ClsStatica.FatorVencimento(GetBoleto().DataVencimento) + QualaRio.Padroes.ClsStatica.DecimalToString(GetBoleto().ValorDocumento, 10) + vCampoLivre)
-                .Let(it => $"{it.Substring(0, 5)}{FenvoVex.ClsStatica.CalculaDVModulo11(it, strIgnorar: false)}{it.Remove(0, 5)}");
+                .Let(it => $"{it.Substring(0, 4)}{FenvoVex.ClsStatica.CalculaDVModulo11(it, strIgnorar: false)}{it.Remove(0, 4)}");
         }
 
         /// <summary>
