@@ -68,7 +68,7 @@ namespace QualaRio.Boleto.Impressao
             // least 11 characters and NossoNumero at least 8, or Substring throws.
             string campoLivre = "2" //Versão 2 - OBRIGATORIO
                     + "1" // Carteira 1 - Cobrança Simples e Carteira 2 - Cobrança Vinculada - OBRIGATÓRIO
-                    + GetBoleto().GetContaBancaria().Agencia.PadRight(4, '0') //PREENCHER COM A AGENCIA
+                    + GetBoleto().GetContaBancaria().Agencia.PadLeft(4, '0') //PREENCHER COM A AGENCIA
                     + ((QualaRio.Banco.ClsBancoBanrisul240)GetBoleto().GetContaBancaria().GetBanco()).GetCodigoConvenioBanco(GetBoleto()).Substring(4, 7) // PREENCHER COM CÓDIGO DO CONVÊNIO DE 7 DÍGITOS - INICIANDO COM O NÚMERO 4 E O SEXTO E O SÉTIMO DÍGITO COM O CÓDIGO DA CARTEIRA - 1 OU 2
                     + NossoNumero.Substring(0, 8) // PREENCHER COM O NOSSO NÚMERO QUE AINDA NÃO POSSUI O DIGITO VERIFICADOR
                     + "40"; // VERSÃO DO CÓDIGO DE BARRA COM DOIS DIGITOS OBRIGATÓRIO 
