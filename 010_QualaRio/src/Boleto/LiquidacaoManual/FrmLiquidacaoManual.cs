@@ -36,9 +36,9 @@ namespace QualaRio.Boleto.LiquidacaoManual
         public FrmLiquidacaoManual(ClsTables pTabelas)
             : base(Eoperacao.Salvar)
         {
-            InitializeComponent();
-
             tabelas = pTabelas;
+
+            InitializeComponent();
 
             bdsBoletoLiquidacao.DataSource = new ClsBoletoLiquidacao(tabelas);
         }
@@ -50,6 +50,8 @@ namespace QualaRio.Boleto.LiquidacaoManual
             // open.
             if (pBoleto.GetSituacao() != SituacaoBoleto.EmAberto)
                 throw new Exception("Somente boletos na situação \"Em Aberto\" podem ser liquidados manualmente.");
+
+            tabelas = pTabelas;
 
             InitializeComponent();
 
@@ -100,7 +102,7 @@ namespace QualaRio.Boleto.LiquidacaoManual
 
         private void frmBoletoBusca_btnInAltClick_user(object sender, EventArgs e)
         {
-            frmBoletoBusca.SetSituacao(SituacaoBoleto.EntradaConfirmada);
+            frmBoletoBusca.SetSituacao(SituacaoBoleto.EmAberto);
 
             ((ClsBoletoLiquidacao)bdsBoletoLiquidacao.Current).SetOwner(ClsBoletoFull.Get((ClsBoleto)sender, tabelas));
 
@@ -109,8 +111,9 @@ namespace QualaRio.Boleto.LiquidacaoManual
 
         private void uscBuscaBoleto_Limpar_User(object sender, EventArgs e)
         {
-            // Emptying the binding source blanks every bound field along with the lookup.
+            // Replacing the item with a fresh one blanks every bound field along with the lookup.
             bdsBoletoLiquidacao.Clear();
+            bdsBoletoLiquidacao.Add(new ClsBoletoLiquidacao(tabelas));
         }
 
         protected override void Dispose(bool disposing)
