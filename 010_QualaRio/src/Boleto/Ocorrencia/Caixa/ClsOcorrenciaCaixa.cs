@@ -125,9 +125,11 @@ namespace QualaRio.Boleto.Ocorrencia.Caixa
         /// </summary>
         private string ObterDescricao(Enum pValor)
         {
-            // For a value with no named member, such as 0, GetField returns null and the next line
-            // throws, so Descricao fails for codes not listed in the enum.
+            // For a value with no named member, such as 0, GetField returns null and the value's
+            // text is returned, so Descricao gives the number for codes not listed in the enum.
             FieldInfo field = pValor.GetType().GetField(pValor.ToString());
+            if (field == null)
+                return pValor.ToString();
             DescriptionAttribute[] attribs = (DescriptionAttribute[])field.GetCustomAttributes(typeof(DescriptionAttribute), false);
             return attribs.Length > 0 ? (attribs[0].Description ?? "Nulo") : pValor.ToString();
         }
