@@ -201,17 +201,19 @@ namespace QualaRio.Boleto.Remessa
         }
 
         /// <summary>
-        /// Loads the latest remessa before the try, so an exception while loading it is not caught
-        /// here and the wait cursor stays on.
+        /// Loads the latest remessa inside the try, so an exception while loading it is shown to
+        /// the user and the wait cursor is restored.
         /// </summary>
         private void btnExcluirUltimaRemessa_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;            
            
-            ClsRemessa remessa = ClsRemessa.GetUltimaRemessa();
+            ClsRemessa remessa;
             
             try
             {
+                remessa = ClsRemessa.GetUltimaRemessa();
+
                 if (remessa != null)
                 {
                     if (FrmMensagem.ShowMsg(String.Format("Deseja excluir a remessa número {0} gerada em {1}", remessa.NroRemessa, remessa.DtRemessa),
