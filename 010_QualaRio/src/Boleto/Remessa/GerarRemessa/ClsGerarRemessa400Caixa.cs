@@ -142,9 +142,9 @@ namespace QualaRio.Boleto.Remessa.GerarRemessa
             detalhe += boleto.GetCliente().Nome.RemoverAcentos().PadRight(40, ' ').Substring(0, 40).ToUpper();  // nome beneficiario X
             detalhe += boleto.GetCliente().Endereco.EnderecoCompletoSemCEP.RemoverAcentos().PadRight(40, ' ').Substring(0, 40).ToUpper();  // endereco beneficiario X
             detalhe += boleto.GetCliente().Endereco.Bairro.RemoverAcentos().PadRight(12, ' ').Substring(0, 12).ToUpper();
-            // The postal code is written exactly as stored, with no padding or mask removal. Its
-            // length therefore shifts every field after it.
-            detalhe += boleto.GetCliente().Endereco.CEP;
+            // The postal code is written as eight digits, with the mask removed and zeros padded
+            // on the left.
+            detalhe += boleto.GetCliente().Endereco.CEP.Replace("-", "").Replace(".", "").Trim().PadLeft(8, '0').Substring(0, 8);
             detalhe += boleto.GetCliente().Endereco.Cidade.DescricaoCidade.RemoverAcentos().PadRight(15, ' ').Substring(0, 15).ToUpper();
             detalhe += boleto.GetCliente().Endereco.Cidade.SiglaEstado;
             // The instruction date is fixed at one day after the due date, e.g. due 31/01 gives
