@@ -136,11 +136,18 @@ namespace QualaRio.Boleto.Retorno
 
         /// <summary>
         /// The slip is cloned so edits on the copy do not reach the original, while the event and
-        /// reason objects stay shared. The copy is built by the loading constructor, so it is never
+        /// reason objects stay shared. The copy carries the same id and is never
         /// treated as new even if the source was.
         /// </summary>
         protected override ClsRetornoItem Clone()
         {
+            if (_id == 0)
+            {
+                ClsRetornoItemComBoleto copia = new ClsRetornoItemComBoleto(_boleto.Clone(), GetOcorrencia(), GetMotivo(), DataOcorrencia, ValorOcorrencia, ValorAbatimentoConcedido, ValorDescontoConcedido, ValorEfetivamentePago, ValorJurosMora, ValorMulta, TemDataCredito, DataCredito, ValorDespesaDeCobranca, ValorOutrasDespesas, tabelas);
+                copia._novoRetorno = false;
+                copia._finalizado = _finalizado;
+                return copia;
+            }
             return new ClsRetornoItemComBoleto(_id, _boleto.Clone(), GetOcorrencia(), GetMotivo(), DataOcorrencia, ValorOcorrencia, ValorAbatimentoConcedido, ValorDescontoConcedido, ValorEfetivamentePago, ValorJurosMora, ValorMulta, _finalizado, TemDataCredito, DataCredito, ValorDespesaDeCobranca, ValorOutrasDespesas, tabelas);
         }
 
@@ -206,6 +213,7 @@ namespace QualaRio.Boleto.Retorno
             dr.Read();
             _id = dr.GetInt64(0);
             _finalizado = dr.GetBoolean(1);
+            _novoRetorno = false;
             //Os valores abaixo podem ter sido alterados pelo sistema.
             this.ValorAbatimentoConcedido = dr.IsDBNull(2) ? 0 : dr.GetDecimal(2);
             this.ValorDescontoConcedido = dr.IsDBNull(3) ? 0 : dr.GetDecimal(3);
