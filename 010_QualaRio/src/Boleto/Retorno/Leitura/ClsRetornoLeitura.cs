@@ -229,43 +229,50 @@ namespace QualaRio.Boleto.Retorno.Leitura
         {
             IBDPostgreSQL bd = ClsQualaRio.GetInstancia().GetBDPostgreSQL();
             bd.BeginWork();
-
-            //UPDATE DAS CONFIGURAÇÕES
-            if (_config.GetId() == 0) _config.Save();
-            else _config.Clone().Update(_config);
-
-            //GERA O LOG DE RETORNOS
+            try
             {
-                foreach (ClsRetornoItem retorno in _retornos)
-                {
-                    // Only new items that have a slip are saved. Every other item has its payment
-                    // values set to zero unless its code is a closing occurrence, and this happens
-                    // in memory only.
-                    if (retorno.IsNovoRetorno() && retorno.HasBoleto)
-                    {
-                        retorno.Save();
-                    }
-                    else
-                    {   //VERIFICA SE É UMA OCORRÊNCIA DE FINALIZAÇÃO, CASO NÃO SEJA 
-                        //FORÇA OS VALORES DE PAGAMENTO COMO "ZERO"
-                        NpgsqlCommand cmd = new NpgsqlCommand("SELECT fnc_is_ocorrencia_finalizacao(@codigo_ocorrencia);");
-                        cmd.Parameters.Add("@codigo_ocorrencia", NpgsqlTypes.NpgsqlDbType.Text).Value = retorno.GetOcorrencia().Codigo;
-                        bool ocorrenciaFinalizacao = (bool)bd.ExecutaQueryScalar(cmd);
+                //UPDATE DAS CONFIGURAÇÕES
+                if (_config.GetId() == 0) _config.Save();
+                else _config.Clone().Update(_config);
 
-                        if (!ocorrenciaFinalizacao)
+                //GERA O LOG DE RETORNOS
+                {
+                    foreach (ClsRetornoItem retorno in _retornos)
+                    {
+                        // Only new items that have a slip are saved. Every other item has its payment
+                        // values set to zero unless its code is a closing occurrence, and this happens
+                        // in memory only.
+                        if (retorno.IsNovoRetorno() && retorno.HasBoleto)
                         {
-                            retorno.ValorAbatimentoConcedido = 0;
-                            retorno.ValorDescontoConcedido = 0;
-                            retorno.ValorEfetivamentePago = 0;
-                            retorno.ValorJurosMora = 0;
-                            retorno.ValorMulta = 0;
+                            retorno.Save();
+                        }
+                        else
+                        {   //VERIFICA SE É UMA OCORRÊNCIA DE FINALIZAÇÃO, CASO NÃO SEJA 
+                            //FORÇA OS VALORES DE PAGAMENTO COMO "ZERO"
+                            NpgsqlCommand cmd = new NpgsqlCommand("SELECT fnc_is_ocorrencia_finalizacao(@codigo_ocorrencia);");
+                            cmd.Parameters.Add("@codigo_ocorrencia", NpgsqlTypes.NpgsqlDbType.Text).Value = retorno.GetOcorrencia().Codigo;
+                            bool ocorrenciaFinalizacao = (bool)bd.ExecutaQueryScalar(cmd);
+
+                            if (!ocorrenciaFinalizacao)
+                            {
+                                retorno.ValorAbatimentoConcedido = 0;
+                                retorno.ValorDescontoConcedido = 0;
+                                retorno.ValorEfetivamentePago = 0;
+                                retorno.ValorJurosMora = 0;
+                                retorno.ValorMulta = 0;
+                            }
                         }
                     }
                 }
-            }
 
-            //COMMIT
-            bd.CommitWork();
+                //COMMIT
+                bd.CommitWork();
+            }
+            catch
+            {
+                bd.RollBack();
+                throw;
+            }
         }
 
         /// <summary>
