@@ -232,10 +232,10 @@ namespace QualaRio.Boleto.Retorno.Leitura
 
         private DateTime ExtractDataCredito(String pRegistro)
         {
-            // A blank or partly blank credit date throws ExcDataCreditoNaoInformada, which the
-            // caller turns into no credit date.
+            // A blank, partly blank or zeroed credit date throws ExcDataCreditoNaoInformada, which
+            // the caller turns into no credit date.
             String strDataOcorrencia = pRegistro.Substring(295, 6);
-            if (strDataOcorrencia == null || strDataOcorrencia.Trim().Length != 6)
+            if (strDataOcorrencia == null || strDataOcorrencia.Trim().Length != 6 || strDataOcorrencia == "000000")
                 throw new ExcDataCreditoNaoInformada();
             Int32 diaOcorrencia = Converter.ToInt32(strDataOcorrencia.Substring(0, 2), "Dia da ocorrência");
             Int32 mesOcorrencia = Converter.ToInt32(strDataOcorrencia.Substring(2, 2), "Mês da ocorrência");
