@@ -298,7 +298,7 @@ namespace GarriLor
             add
             {
                 if (_nfeDeleted != null)
-                    _nfeDeleted = value;
+                    _nfeDeleted += value;
                 else
                     _nfeDeleted += value;
             }
