@@ -256,14 +256,14 @@ namespace GarriLor.InformacaoComplementar {
             // The first filter adds WHERE and the next one adds AND. With two filters this gives "
             // WHERE a AND b".
             if(pId != null) {
-                comando += sWhere + " id_fisc_informacao_complementar_sit_trib=@id_fisc_informacao_complementar_sit_trib ";
+                comando += sWhere + " fisc_informacao_complementar_sit_trib.id_fisc_informacao_complementar_sit_trib=@id_fisc_informacao_complementar_sit_trib ";
                 dbComm.Parameters.Add("@id_fisc_informacao_complementar_sit_trib", NpgsqlDbType.Bigint).Value = pId;
                 sWhere = " AND ";
             }
 
             if(pIdInformacaoComplementar != null) {
-                comando += sWhere + " inf_comp_sit_trib.id_fisc_informacao_complementar=@inf_comp_sit_trib.id_fisc_informacao_complementar ";
-                dbComm.Parameters.Add("@inf_comp_sit_trib.id_fisc_informacao_complementar", NpgsqlDbType.Bigint).Value = pIdInformacaoComplementar;
+                comando += sWhere + " inf_comp_sit_trib.id_fisc_informacao_complementar=@inf_comp_sit_trib_id_fisc_informacao_complementar ";
+                dbComm.Parameters.Add("@inf_comp_sit_trib_id_fisc_informacao_complementar", NpgsqlDbType.Bigint).Value = pIdInformacaoComplementar;
                 sWhere = " AND ";
             }
 
