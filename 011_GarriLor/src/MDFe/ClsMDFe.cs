@@ -350,11 +350,16 @@ namespace GarriLor.MDFe {
 
         #region INTERFACE IFRMMODELOBUSCAITEM
         /// <summary>
-        /// This is a shallow copy. The ClsDecimal fields are shared between the original and the
-        /// clone, so setting ValorTotalCarga or QtdCarga on one also changes the other.
+        /// This is a shallow copy, except that the ClsDecimal fields get their own instances, so
+        /// setting ValorTotalCarga or QtdCarga on one does not change the other.
         /// </summary>
         IFrmModeloBuscaItem IFrmModeloBuscaItem.Clone() {
-            return (IFrmModeloBuscaItem)this.MemberwiseClone();
+            ClsMDFe lClone = (ClsMDFe)this.MemberwiseClone();
+            lClone._valorTotalCarga = new ClsDecimal(0, 2);
+            lClone._valorTotalCarga.Valor = ValorTotalCarga;
+            lClone._qtdCarga = new ClsDecimal(0, 4);
+            lClone._qtdCarga.Valor = QtdCarga;
+            return (IFrmModeloBuscaItem)lClone;
         }
         #endregion
     }
