@@ -547,6 +547,7 @@ namespace GarriLor.MDFe
             this.LogMDFe.EscreverLog("\n>> Transmitindo MDF-e");
             
             var xmlATransmitir = "";
+            var enviado = false;
 
             try
             {
@@ -564,6 +565,7 @@ namespace GarriLor.MDFe
                         , ClsNFeFramework.GetInstancia().GetParametrizacoesNFe().Ambiente
                         , null, ClsNFeFramework.GetInstancia().GetParametrizacoesNFe().IsContingenciaNFe);
 
+                enviado = true;
                 var retornoTransmissaoXML = sincModelo65ServiceConsulta.Recepcao(xmlATransmitir);
 
                 this.LogMDFe.EscreverLog("XML Retornado:\n---------------------------------------------------\n" + retornoTransmissaoXML + "\n---------------------------------------------------\n");
@@ -600,8 +602,11 @@ namespace GarriLor.MDFe
             catch (Exception e)
             {
                 this.LogMDFe.EscreverLog("\n!!!!! ERRO !!!!!\n" + e.Message);
-                this.Situacao = EnumSituacaoMDFe.NaoConsultada;
-                this.UpdateSituacao(pConnection);
+                if (enviado)
+                {
+                    this.Situacao = EnumSituacaoMDFe.NaoConsultada;
+                    this.UpdateSituacao(pConnection);
+                }
                 throw;
             }
         }
@@ -624,13 +629,13 @@ namespace GarriLor.MDFe
             mdfe.infMDFe.emit = new XmlMdfe.TMDFeInfMDFeEmit();
 
             // A 14-digit document (after removing the mask) is sent as CNPJ; any other length is
-            // sent as CPF. The value itself is sent as stored, including any mask.
+            // sent as CPF. The value itself is sent without the mask.
             if (ClsString.RemoverMascaraCpfCnpj(emitente.CNPJ.Trim()).Length == 14)
                 mdfe.infMDFe.emit.ItemElementName = XmlMdfe.ItemChoiceType.CNPJ;
             else
                 mdfe.infMDFe.emit.ItemElementName = XmlMdfe.ItemChoiceType.CPF;
 
-            mdfe.infMDFe.emit.Item = emitente.CNPJ;
+            mdfe.infMDFe.emit.Item = ClsString.RemoverMascaraCpfCnpj(emitente.CNPJ.Trim());
 
             mdfe.infMDFe.emit.IE = String.IsNullOrWhiteSpace(emitente.InscEstadual) ? null : emitente.InscEstadual.ExtrairNumeros();
             mdfe.infMDFe.emit.xFant = emitente.NomeFantasia.Truncate(60);
@@ -2040,7 +2045,7 @@ namespace GarriLor.MDFe
                 this.Percursos.SincronizarLista(pMDFe.Percursos, (pList, pObject) => pList.Find(it => it.GetId() == pObject.GetId()), null);
 
                 if (pMDFe.NovoPagamento)
-                    this.Pagamento.Save();
+                    pMDFe.Pagamento.Save();
                 else
                     this.Pagamento.Update(pMDFe.Pagamento);
                 this.InfCiots.SincronizarLista(pMDFe.InfCiots, (pList, pObject) => pList.Find(it => it.Id == pObject.Id), null);
