@@ -321,7 +321,7 @@ public partial class FrmMDFe : GarriLor.Padroes.FrmModeloFull
             // 
             this.txtLatitudeCarrega.AutoState_User = true;
             this.txtLatitudeCarrega.BackColor = System.Drawing.SystemColors.Control;
-            this.txtLatitudeCarrega.DataBindings.Add(new System.Windows.Forms.Binding("Tag", this.bdsMDFe, "ProdutoPredominante.LatitudeCarrega", true));
+            this.txtLatitudeCarrega.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bdsMDFe, "ProdutoPredominante.LatitudeCarrega", true));
             this.txtLatitudeCarrega.EnabledAnteriorBusca = false;
             this.txtLatitudeCarrega.Location = new System.Drawing.Point(156, 36);
             this.txtLatitudeCarrega.Name = "txtLatitudeCarrega";
