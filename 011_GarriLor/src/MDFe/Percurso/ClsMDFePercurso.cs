@@ -98,8 +98,7 @@ namespace GarriLor.MDFe.Percurso
         }
 
         /// <summary>
-        /// Returns the states in whatever order the database yields, since the query has no ORDER
-        /// BY.
+        /// Returns the states in the order they were saved, ordered by the generated id.
         /// </summary>
         public static System.Collections.Generic.List<ClsMDFePercurso> Get(ClsMDFeFull pMdfe)
         {
@@ -114,7 +113,9 @@ namespace GarriLor.MDFe.Percurso
                 FROM 
                     fisc_mdfe_percurso
                 WHERE 
-                    id_fisc_mdfe = @id_fisc_mdfe;"
+                    id_fisc_mdfe = @id_fisc_mdfe
+                ORDER BY 
+                    id_fisc_mdfe_local_percurso;"
             );
             cmd.Parameters.Add("@id_fisc_mdfe", NpgsqlDbType.Bigint).Value = pMdfe.GetId();
 
