@@ -230,8 +230,20 @@ namespace GarriLor.MDFe.VeiculoTracao
 
             cmd.Parameters.Add("@id_fisc_mdfe_veiculo_tracao", NpgsqlTypes.NpgsqlDbType.Bigint).Value = GetId();
 
-            ClsNFeFramework.GetInstancia().GetBD().ExecutaQuery(cmd);
-            ClsNFeFramework.GetInstancia().GetBD().CommitWork();
+            try
+            {
+                ClsNFeFramework.GetInstancia().GetBD().BeginWork();
+
+                ClsNFeFramework.GetInstancia().GetBD().ExecutaQuery(cmd);
+
+                ClsNFeFramework.GetInstancia().GetBD().CommitWork();
+            }
+            catch
+            {
+                ClsNFeFramework.GetInstancia().GetBD().RollBack();
+
+                throw;
+            }
         }
         /// <summary>
         /// Returns null when the manifest has no traction row. If several rows match, only the
