@@ -67,9 +67,9 @@ namespace GarriLor.NFe.Behaviors.Cancelar
                 throw new Exception(retRecepcaoEvento.retEvento[0].infEvento.cStat + " - " + retRecepcaoEvento.retEvento[0].infEvento.xMotivo);
             }
 
-            // The event is rebuilt, not taken from the sent request, so dhEvento gets a new
-            // timestamp and this copy is unsigned until the final signing step.
-            string xmlEvento = MontarXMLEventoCancelamento(pNFe);
+            // The event is taken from the sent request, so dhEvento keeps the registered
+            // timestamp; its signature is left out until the final signing step.
+            string xmlEvento = ExtrairEventoEnviado(xmlEnvioCancelamento);
 
             // Turns the serialised result into a retEvento element: drops the utf-16 declaration
             // and xsd/xsi attributes in either order, and sets the element name and namespace.
@@ -84,7 +84,7 @@ namespace GarriLor.NFe.Behaviors.Cancelar
 
             // Assinar XML de cancelamento após a juntada da resposta com o evento de cancelamento.
             ClsAssinaturaDigital assinatura = new ClsAssinaturaDigital();
-            // Signing after assembly means the infEvento signature is computed over the rebuilt
+            // Signing after assembly means the infEvento signature is computed over the sent
             // event inside procEventoNFe.
             pXmlCancelamento = assinatura.Assinar(pXmlCancelamento, "infEvento", pNFe.GetParametrizacoesNFe().CertificadoDigital);
 
@@ -135,6 +135,17 @@ namespace GarriLor.NFe.Behaviors.Cancelar
             xmlCancelamento = assinatura.Assinar(xmlCancelamento, "infEvento", pNFe.GetParametrizacoesNFe().CertificadoDigital);
 
             return xmlCancelamento;
+        }
+
+        private static string ExtrairEventoEnviado(string pXmlEnvio)
+        {
+            int inicio = pXmlEnvio.IndexOf("<evento");
+            int fim = pXmlEnvio.IndexOf("</evento>") + "</evento>".Length;
+            string evento = pXmlEnvio.Substring(inicio, fim - inicio);
+            int iniAss = evento.IndexOf("<Signature");
+            if (iniAss >= 0)
+                evento = evento.Remove(iniAss, evento.IndexOf("</Signature>", iniAss) + "</Signature>".Length - iniAss);
+            return evento;
         }
 
         public static string MontarXMLCancelamento(string pXmlEventoCancelamento, string pXmlRetornoCanc)
