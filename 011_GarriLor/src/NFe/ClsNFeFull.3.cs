@@ -241,6 +241,13 @@ namespace GarriLor.NFe
                     // while parsing falls back to the original exception.
                     if (lColClNFed.Any())
                     {
+                        if (UltimaTentativaTransmissao != null)
+                        {
+                            UltimaTentativaTransmissao.Erro = erro != null ? erro.Message : exT.Message;
+                            UpdateUltimaTentativaTransmissao(pConnection);
+                        }
+                        infAdicAntesTratamento.ForEach(it => ((ClsNFeItem)it.Key).SetInfAdic(it.Value));
+                        infAdicAntesTratamento.ForEach(it => ((ClsNFeItem)it.Key).UpdateInfoAdic(pConnection));
                         throw ex;
                     }
                     Log.EscreverLog("Transmitir (Tratamento específico de erros) - Erro: " + ex.Message);
