@@ -2090,7 +2090,9 @@ namespace GarriLor.NFe
                         // The carrier address is cut to 59 characters, not 60 like the other text
                         // fields.
                         nfe.infNFe.transp.transporta.xEnder = SubStringInfoNFe(EnderecoTransportadora.Trim(),59);
-                        nfe.infNFe.transp.transporta.xMun = SubStringInfoNFe(Transportadora.GetCidade().DescricaoCidade.Trim(), 60);
+                        nfe.infNFe.transp.transporta.xMun = Transportadora.GetCidade() != null
+                            ? SubStringInfoNFe(Transportadora.GetCidade().DescricaoCidade.Trim(), 60)
+                            : null;
 
                         // This reads the carrier through Transporte, while the lines above read
                         // the Transportadora property.
