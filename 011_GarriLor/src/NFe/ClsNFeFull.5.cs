@@ -176,6 +176,7 @@ namespace GarriLor.NFe
                             // next call retries this block instead of treating it as done.
                             _xmlNFeTransmitido = null;
                             _protocolo = 0;
+                            throw;
                         }
                     }
 
