@@ -60,8 +60,10 @@ namespace GarriLor.NFe
 				else
 					cmd.Parameters.Add("@" + colDb.ColumnFullName, colDb.ColumnType);
 			}
+			foreach (var colDb in (ClsNFeFramework.GetInstancia()).GetPossiveisOrigensNFe())
+				cmd.Parameters.Add("@" + colDb.ColumnFullName, colDb.ColumnType);
 			if (pNFe.GetOrigem() != null)
-				cmd.Parameters.Add("@" + pNFe.GetOrigem().GetColumnDB().ColumnFullName, pNFe.GetOrigem().GetColumnDB().ColumnType).Value =
+				cmd.Parameters["@" + pNFe.GetOrigem().GetColumnDB().ColumnFullName].Value =
 					pNFe.GetOrigem().GetColumnDB().ColumnValue;
 			// Every possible recipient column is bound with no value, and only the current
 			// recipient's column is filled. Switching the recipient type therefore writes null to
