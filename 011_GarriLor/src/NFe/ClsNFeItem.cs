@@ -560,11 +560,11 @@ namespace GarriLor.NFe
 
         /// <summary>
         /// Full difference between the destination rate and the interstate rate, left unrounded.
-        /// The destination part uses ValorBcIcmsUfDest, but the interstate part uses the item's net
-        /// total. Example: base 1000 at 18% gives 180, net total 1000 at 12% gives 120, so the
+        /// Both the destination part and the interstate part use ValorBcIcmsUfDest. Example: base
+        /// 1000 at 18% gives 180, the same base at 12% gives 120, so the
         /// difference is 60.
         /// </summary>
-        public decimal ValorIcmsPartilhaTotal => (ValorBcIcmsUfDest * AliquotaIcmsUfDest) / 100 - ((ValorLiquidoTotal * AliquotaIcmsInterestadual) / 100);
+        public decimal ValorIcmsPartilhaTotal => (ValorBcIcmsUfDest * AliquotaIcmsUfDest) / 100 - ((ValorBcIcmsUfDest * AliquotaIcmsInterestadual) / 100);
 
         /// <summary>
         /// Destination share of the difference, rounded to 2 places. With the 60 from above and an
