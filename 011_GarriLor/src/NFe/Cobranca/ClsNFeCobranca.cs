@@ -102,11 +102,12 @@ namespace GarriLor.NFe.Cobranca
 		public ClsNFeCobranca Clone(ClsNFeFull pOwner)
 		{
 			List<ClsNFeCobrancaDuplicata> list = new List<ClsNFeCobrancaDuplicata>();
-			ClsNFeCobranca result = new ClsNFeCobranca(this.NumeroFatura, this.ValorOriginal, this.ValorDesconto, this.ValorLiquido, base.Duplicatas, pOwner);
+			ClsNFeCobranca result = new ClsNFeCobranca(this.NumeroFatura, this.ValorOriginal, this.ValorDesconto, this.ValorLiquido, new List<ClsNotaFiscalCobrancaDuplicata>(), pOwner);
 			foreach (ClsNFeCobrancaDuplicata item in base.Duplicatas)
 			{
 				list.Add(new ClsNFeCobrancaDuplicata(item.GetId(), item.NroDuplicata, item.DtVenc, item.valor, result));
 			}
+			result.Duplicatas.AddRange(list);
 			return result;
 		}
 
@@ -126,6 +127,11 @@ namespace GarriLor.NFe.Cobranca
 
 		public void AddDuplicata(string pNumeroDuplicata, DateTime pDataVencimento, decimal pValor)
 		{
+			// When the owner is locked, adding is ignored without an error.
+			if (!this._owner.PermiteAlteracao())
+			{
+				return;
+			}
 			// Blank or null numbers skip the check, so several installments may have no number.
 			// Matching uses exact, case-sensitive string equality.
 			if (!string.IsNullOrWhiteSpace(pNumeroDuplicata) && base.Duplicatas.Exists((ClsNotaFiscalCobrancaDuplicata it) => it.NroDuplicata == pNumeroDuplicata))
