@@ -125,10 +125,10 @@ namespace GarriLor.NFe.Cobranca
             {
                 while (pResultado.Read())
                 {
-                    // GetString fails on a null numero_duplicata, although Save and Update can
-                    // store that column empty.
+                    // A null numero_duplicata, which Save and Update store for a blank number, is
+                    // read back as a null number.
                     pDuplicataLs.Add(new ClsNFeCobrancaDuplicata(pResultado.GetInt64(pResultado.GetOrdinal("id_duplicata")),
-                                                                 pResultado.GetString(pResultado.GetOrdinal("numero_duplicata")),
+                                                                 pResultado.IsDBNull(pResultado.GetOrdinal("numero_duplicata")) ? null : pResultado.GetString(pResultado.GetOrdinal("numero_duplicata")),
                                                                  pResultado.GetDateTime(pResultado.GetOrdinal("data_vencimento")),
                                                                  pResultado.GetDecimal(pResultado.GetOrdinal("valor")),
                                                                  pOwner));
