@@ -246,15 +246,19 @@ namespace GarriLor.NFe.DistribuicaoDFe
             // fetched.
             xmlDoc.XmlResolver = null;
             xmlDoc.LoadXml(pXmlDoc);
-            // Each tag is searched anywhere in the document and only its first occurrence is used.
+            // Each tag is searched anywhere in the document and only its first occurrence is used,
+            // except CPF and CNPJ, which are searched inside emit when the document has one.
             // When both CPF and CNPJ appear, CNPJ wins because it is read second, and likewise
             // dhEvento overrides dhEmi.
             if (xmlDoc.DocumentElement.GetElementsByTagName("chNFe").Count > 0)
                 chaveAcesso = xmlDoc.DocumentElement.GetElementsByTagName("chNFe").Item(0).InnerText;
-            if (xmlDoc.DocumentElement.GetElementsByTagName("CPF").Count > 0)
-                cpfCnpjEmitente = xmlDoc.DocumentElement.GetElementsByTagName("CPF").Item(0).InnerText;
-            if (xmlDoc.DocumentElement.GetElementsByTagName("CNPJ").Count > 0)
-                cpfCnpjEmitente = xmlDoc.DocumentElement.GetElementsByTagName("CNPJ").Item(0).InnerText;
+            XmlElement emitente = xmlDoc.DocumentElement.GetElementsByTagName("emit").Count > 0
+                ? (XmlElement)xmlDoc.DocumentElement.GetElementsByTagName("emit").Item(0)
+                : xmlDoc.DocumentElement;
+            if (emitente.GetElementsByTagName("CPF").Count > 0)
+                cpfCnpjEmitente = emitente.GetElementsByTagName("CPF").Item(0).InnerText;
+            if (emitente.GetElementsByTagName("CNPJ").Count > 0)
+                cpfCnpjEmitente = emitente.GetElementsByTagName("CNPJ").Item(0).InnerText;
             if (xmlDoc.DocumentElement.GetElementsByTagName("xNome").Count > 0)
                 nomeEmitente = xmlDoc.DocumentElement.GetElementsByTagName("xNome").Item(0).InnerText;
             if (xmlDoc.DocumentElement.GetElementsByTagName("tpEvento").Count > 0)
