@@ -285,9 +285,8 @@ namespace GarriLor.NFe.DistribuicaoDFe
                 distDFeInt.versao = TVerDistDFe.Item101;
                 distDFeInt.tpAmb = ClsEnums.FindByXmlEnumAttribute<TAmb>(((int)this.Ambiente).ToString());
                 // An 11-digit document is a CPF and any other length a CNPJ. The length is
-                // measured on the value as it is stored, before the mask is removed, so a masked
-                // CPF such as "123.456.789-00" (14 characters) is sent as CNPJ.
-                distDFeInt.ItemElementName = cnpjEmpresa.Length == 11 ? ItemChoiceType.CPF : ItemChoiceType.CNPJ;
+                // measured after the mask is removed.
+                distDFeInt.ItemElementName = RemoverMascaraCpfCnpj(cnpjEmpresa).Length == 11 ? ItemChoiceType.CPF : ItemChoiceType.CNPJ;
                 distDFeInt.Item = RemoverMascaraCpfCnpj(ClsNFeFramework.GetInstancia().GetDadosEmpresa().CNPJ);
                 distDFeInt.Item1 = new distDFeIntDistNSU();
                 ((distDFeIntDistNSU)distDFeInt.Item1).ultNSU = this.UltNSU.PadLeft(15, '0');
