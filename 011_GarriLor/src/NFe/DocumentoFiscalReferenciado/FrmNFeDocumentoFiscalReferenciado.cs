@@ -122,6 +122,7 @@ namespace GarriLor.NFe.DocumentoFiscalReferenciado
 			this.bdsDocumentoFiscalReferenciado.DataSource = pDocumentoFiscalReferenciado;
 
 			// Configura os radioButtons
+			var serieOriginal = pDocumentoFiscalReferenciado.Serie;
 			switch (pDocumentoFiscalReferenciado.TipoDocumento) {
 				// Checking any radio other than rdbNFe unchecks rdbNFe, and both carry
 				// rdbTipoDocumento_CheckedChanged. That handler writes TipoDocumento and Serie
@@ -136,9 +137,13 @@ namespace GarriLor.NFe.DocumentoFiscalReferenciado
 					break;
 				case EnumTipoDocumentoFiscalReferenciado.NF:
 					this.rdbNotaFiscal.Checked = true;
+					pDocumentoFiscalReferenciado.Serie = serieOriginal;
+					this.bdsDocumentoFiscalReferenciado.ResetBindings (false);
 					break;
 				case EnumTipoDocumentoFiscalReferenciado.NFP:
 					this.rdbNFProdutor.Checked = true;
+					pDocumentoFiscalReferenciado.Serie = serieOriginal;
+					this.bdsDocumentoFiscalReferenciado.ResetBindings (false);
 					break;
 				case EnumTipoDocumentoFiscalReferenciado.CTe:
 					this.rdbCTe.Checked = true;
