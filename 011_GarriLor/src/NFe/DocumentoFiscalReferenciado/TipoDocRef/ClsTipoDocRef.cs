@@ -21,7 +21,7 @@ namespace GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef
         public abstract ClsNFeDocumentoFiscalReferenciadoModelo Modelo { get; set; }
         public string ModeloDisplay
         {
-            get { return this.Modelo.Modelo; }
+            get { return this.Modelo == null ? "" : this.Modelo.Modelo; }
         }
 
         public abstract string ChaveAcesso { get; set; }
