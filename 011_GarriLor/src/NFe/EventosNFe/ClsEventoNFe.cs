@@ -365,13 +365,15 @@ namespace GarriLor.NFe.EventosNFe {
                 // the reason returned for this event, and nothing is saved.
                 if (Cstat != "135" && Cstat != "136") throw new Exception(Xmotivo);
 
-                // The protocol and both XML texts are set before Save, so that the inserted row
-                // stores them. Save validates again and assigns a new Id. If it fails, the
+                // The protocol and both XML texts are set before writing, so that the stored row
+                // keeps them. An event already stored is updated under its Id; otherwise Save
+                // validates again and assigns a new Id. If it fails, the
                 // registration returned by the service is not recorded locally.
                 Protocolo = retEvento["nProt"]?.InnerText;
                 XmlTransmitido = xmlTransmitido;
                 XmlRetornado = xmlRetornado;
-                Save();
+                if (this.Id > 0) Update(this);
+                else Save();
             } else {
                 throw new Exception("Retorno do evento inválido.");
             }
