@@ -55,7 +55,8 @@ namespace GarriLor.NFe.EventosNFe
             // Each hidden group frees its height plus 5 of gap, e.g. hidden general and credit
             // groups give (48 + 5) + (98 + 5) = 156. The minimum is lowered first so the new
             // height is not clamped.
-            var heightNotVisibleTabs = controlTabs.FindAll(c => c.Visible == false).Sum(c => c.Height + 5);
+            List<bool> tabsShown = new List<bool>{ Item.Evento.TemNItem, Item.Evento.TemIbsCbsItem, Item.Evento.TemCreditoPresumido, Item.Evento.TemQtdEstoque };
+            var heightNotVisibleTabs = controlTabs.Where((c, i) => !tabsShown[i]).Sum(c => c.Height + 5);
             this.MinimumSize = new Size(this.MinimumSize.Width, this.MinimumSize.Height - heightNotVisibleTabs);
             this.Height = this.Height - heightNotVisibleTabs;
         }
