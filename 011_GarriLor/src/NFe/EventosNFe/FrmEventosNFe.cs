@@ -187,6 +187,7 @@ namespace GarriLor.NFe.EventosNFe
 				if (!evento.Transmitido)
 				{
 					evento.Delete();
+					LoadEconfs();
 					ResetBinding();
 					return;
 				}
