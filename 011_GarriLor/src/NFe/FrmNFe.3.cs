@@ -254,9 +254,8 @@ namespace GarriLor.NFe
                 switch (ex.Code)
                 {
                     case "23505":
-                        // _nfeOld is used only to get the model name for the message. On a first
-                        // save in the new state it may still be null.
-                        FrmMensagem.ShowMsg("Existe uma " + _nfeOld.ModeloNFeOuNFCeDisplay + " já cadastrada com este número e série.",
+                        // The current invoice is used only to get the model name for the message.
+                        FrmMensagem.ShowMsg("Existe uma " + ((ClsNFeFull)bdsNFe.Current).ModeloNFeOuNFCeDisplay + " já cadastrada com este número e série.",
                                             "Atenção", EnumMensagemButtons.OK, EnumMensagemIcon.Atencao, pDetalhes: string.IsNullOrWhiteSpace(ex.Detail) ? "" : ex.Detail);
                         break;
                     case "23503":
