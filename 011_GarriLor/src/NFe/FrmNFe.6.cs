@@ -117,8 +117,8 @@ namespace GarriLor.NFe
                         if (!encontrouChaveNFe)
                             throw new Exception("Chave de acesso não encontrada no XML");
 
-                        ((ClsNFeFull)bdsNFe.Current).UpdateXmlNFeTransmitido(xmlString);
-                        ((ClsNFeFull)bdsNFe.Current).SetXmlNFeTransmitido(xmlString);
+                        ((ClsNFeFull)bdsNFe.Current).UpdateXmlNFeTransmitido(dadosNota);
+                        ((ClsNFeFull)bdsNFe.Current).SetXmlNFeTransmitido(dadosNota);
                         // The export menu stays enabled while any one of its actions is still
                         // available, including a further import.
                         tsdExportar.Enabled = ((ClsNFeFull)bdsNFe.Current).PodeExportarXmlNFe() || ((ClsNFeFull)bdsNFe.Current).PodeExportarXmlCancelamento() || ((ClsNFeFull)bdsNFe.Current).PodeImportarXmlNFe();
