@@ -468,8 +468,9 @@ namespace GarriLor.NFe.Inutilizacao
             if(lNumeracoesNaoutilizadas.Count > 0)
             {
                 //Remove numerações já que foram inutilizadas anteriormente
-                lCommand = new NpgsqlCommand("SELECT numero_inicial, numero_final FROM nfe_inutilizacao WHERE serie = @serie ORDER BY numero_inicial ASC;");
+                lCommand = new NpgsqlCommand("SELECT numero_inicial, numero_final FROM nfe_inutilizacao WHERE serie = @serie AND modelo = @modelo ORDER BY numero_inicial ASC;");
                 lCommand.Parameters.Add("@serie", NpgsqlTypes.NpgsqlDbType.Integer).Value = pSerie;
+                lCommand.Parameters.Add("@modelo", NpgsqlTypes.NpgsqlDbType.Integer).Value = (int)pModelo;
                 dr = lBanco.ExecutaQueryComLeitura(lCommand);
                 while (dr.Read())
                 {
