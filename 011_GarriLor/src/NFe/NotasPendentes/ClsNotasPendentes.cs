@@ -88,6 +88,7 @@ namespace GarriLor.NFe.NotasPendentes
         public void CarregarNotasFiscaisPendentes(bool pMostrarArquivadas, int limiteNotas)
         {
             _notasFiscaisPendentes = new List<ClsNotaPendente>();
+            List<ClsNotaPendente> notas = new List<ClsNotaPendente>();
 
             NpgsqlConnection conn = ClsNFeFramework.GetInstancia().GetBD().GetNewConnection(false);
 
@@ -97,12 +98,12 @@ namespace GarriLor.NFe.NotasPendentes
 
                 foreach (ClsNFe nfe in ClsNFe.GetPendentes(conn, pMostrarArquivadas ? (bool?)null : false, limiteNotas))
                 {
-                    _notasFiscaisPendentes.Add(new ClsNotaPendente(nfe));
+                    notas.Add(new ClsNotaPendente(nfe));
                 }
 
                 // Sorting is by issue date, then model, series and number, so the list order is
                 // stable across reloads.
-                _notasFiscaisPendentes = _notasFiscaisPendentes.OrderBy(it => it.GetNFe().DataEmissao).ThenBy(it => it.GetNFe().Modelo).ThenBy(it => it.GetNFe().Serie).ThenBy(it => it.GetNFe().Numero).ToList();
+                _notasFiscaisPendentes = notas.OrderBy(it => it.GetNFe().DataEmissao).ThenBy(it => it.GetNFe().Modelo).ThenBy(it => it.GetNFe().Serie).ThenBy(it => it.GetNFe().Numero).ToList();
                 TemItensComValoresDiferentesDoCadastroProduto(conn);
             }
             finally
