@@ -76,8 +76,9 @@ namespace GarriLor.NFe.NotasPendentes
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            // Blank text becomes 0 instead of making int.Parse throw.
-            int limit = string.IsNullOrWhiteSpace(txtLimit.Text) ? 0 : int.Parse(txtLimit.Text);
+            // Blank or non-numeric text becomes 0 instead of throwing.
+            int limit;
+            if (!int.TryParse(txtLimit.Text, out limit)) limit = 0;
 
             ((ClsNotasPendentes)this.bdsPendencia.Current).CarregarNotasFiscaisPendentes(chkMostrarArquivadas.Checked, limit);
             // Passing false refreshes the values only. The columns and bindings stay as they are.
