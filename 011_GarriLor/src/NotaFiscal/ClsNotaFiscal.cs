@@ -223,6 +223,8 @@ namespace GarriLor.NotaFiscal
             get
             {
                 // Any regime other than NORMAL is shown as Simples Nacional.
+                if (GetDadosEmpresa() == null)
+                    return "";
                 return (_dadosEmpresa.TipoRegimeTributario == EnumTipoRegimeTributario.NORMAL)?"Tributação Normal":"Simples Nacional";
             }
         }
