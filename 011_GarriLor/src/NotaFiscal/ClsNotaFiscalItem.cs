@@ -422,7 +422,7 @@ namespace GarriLor.NotaFiscal
         {
             // The discount argument is zero because ValorLiquidoTotal already has the discount
             // taken out.
-            get { return CalculaValorOperacao(ValorLiquidoTotal, 0, ICMS.ValorICMSDesonerado, ValorSTICMS, ICMS.ValorFcpSt, ValorFrete, ValorSeguro, ValorOutrasDespesas, ValorIPI); }
+            get { return CalculaValorOperacao(ValorLiquidoTotal, 0, _icms?.ValorICMSDesonerado ?? 0, ValorSTICMS, ValorFcpSt, ValorFrete, ValorSeguro, ValorOutrasDespesas, ValorIPI); }
         }
 
         public string FCI
