@@ -63,9 +63,10 @@ namespace GarriLor.Tributacao.SitTrib.Icms
             foreach (ClsSitTribIcms sitTribIcmsSelecionado in pSituacoesTribIcmsSelecionadas)
             {
                 // Codes outside the chosen regime are not in the list, so Find returns null and
-                // setting Selecionado throws.
+                // they are skipped.
                 ClsSitTribIcmsBuscaItem sitTribIcmsLista = ((List<ClsSitTribIcmsBuscaItem>)this.bdsCstCsosn.DataSource).Find(it => it.SitTribIcms.Codigo.Equals(sitTribIcmsSelecionado.Codigo));
-                sitTribIcmsLista.Selecionado = true;
+                if (sitTribIcmsLista != null)
+                    sitTribIcmsLista.Selecionado = true;
             }
         }
 
