@@ -45,7 +45,7 @@ namespace GarriLor.Tributacao.SitTrib.Pis
 
 		/// <summary>
 		/// Rechecks codes already chosen by matching on Codigo; a code absent from the filtered
-		/// list makes Find return null and the next line throws.
+		/// list is skipped.
 		/// </summary>
 		public FrmSitTribPisBusca(List<ClsSitTribPis> pSituacoesTribPisSelecionadas, EnumIncidenciaTributaria pIncidenciaTributaria) : this(pIncidenciaTributaria)
 		{
@@ -53,7 +53,8 @@ namespace GarriLor.Tributacao.SitTrib.Pis
 			{
 				ClsSitTribPisBuscaItem sitTribPisItem = ((List<ClsSitTribPisBuscaItem>) bdsCstPIS.DataSource).Find(it => it.SitTribPis.Codigo.Equals(sitTribPisSelecionado.Codigo));
 
-				sitTribPisItem.Selecionado = true;
+				if (sitTribPisItem != null)
+					sitTribPisItem.Selecionado = true;
 			}
 		}
 
@@ -63,7 +64,8 @@ namespace GarriLor.Tributacao.SitTrib.Pis
 			{
 				ClsSitTribPisBuscaItem sitTribPisItem = ((List<ClsSitTribPisBuscaItem>) bdsCstPIS.DataSource).Find(it => it.SitTribPis.Codigo.Equals(sitTribPisSelecionado.Codigo));
 
-				sitTribPisItem.Selecionado = true;
+				if (sitTribPisItem != null)
+					sitTribPisItem.Selecionado = true;
 			}
 		}
 
