@@ -290,10 +290,10 @@ namespace EtiquetasFramework
                                 break;
                             case EnumEtiquetaDisplay.TextoEImagem:
                                 // Pushes the image to the bottom of the usable area. E.g. height
-                                // 4, margin 0.25, image 1: usable 3.5, so Top is 2.5cm. When the
+                                // 4, margin 0.25, image 1: usable 3.5, so Top is 2.75cm. When the
                                 // image is as tall as the usable area or taller, Top falls back to
                                 // the margin.
-                                decimal topAlturaDisp = (AlturaColuna - (MargemEtiqueta * 2)) > AlturaImagem ? (AlturaColuna - (MargemEtiqueta * 2)) - AlturaImagem : MargemEtiqueta;
+                                decimal topAlturaDisp = (AlturaColuna - (MargemEtiqueta * 2)) > AlturaImagem ? (AlturaColuna - (MargemEtiqueta * 2)) - AlturaImagem + MargemEtiqueta : MargemEtiqueta;
                                 node.ChildNodes[0].Value = topAlturaDisp.ToString().Replace(",", ".") + "cm";
                                 break;
                             default:

@@ -48,7 +48,7 @@ namespace Tests.EtiquetasFramework
             XElement imagem = layout.Descendants(R + "Image").Single();
             XElement texto = layout.Descendants(R + "Textbox").Single();
 
-            Assert.Equal(new[] { "2.50cm", "0.25cm", "1cm", "6.00cm" }, new[] { "Top", "Left", "Height", "Width" }.Select(it => imagem.Element(R + it).Value));
+            Assert.Equal(new[] { "2.75cm", "0.25cm", "1cm", "6.00cm" }, new[] { "Top", "Left", "Height", "Width" }.Select(it => imagem.Element(R + it).Value));
             Assert.Equal(new[] { "0.25cm", "2.50cm", "6.00cm" }, new[] { "Top", "Height", "Width" }.Select(it => texto.Element(R + it).Value));
             Assert.Equal("Red", layout.Descendants(R + "BackgroundColor").Single().Value);
         }
