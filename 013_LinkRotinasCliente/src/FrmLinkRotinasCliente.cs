@@ -23,6 +23,7 @@ namespace LinkRotinasCliente
         /// </summary>
         public static ClsAutenticacaoResult Result { get; private set; }
         public ClsRotinaDisplay RotinaCurrent => (ClsRotinaDisplay)bdsRotinas.Current;
+        private bool emExecucao;
         #endregion
 
         #region Construtores
@@ -32,9 +33,9 @@ namespace LinkRotinasCliente
             try
             {
                 Result = FrmUsuarioAutenticacao.Show();
-                // Opening continues when either a user is returned or authentication succeeded.
-                // Only when both are missing does it abort.
-                if (Result.Usuario == null && !Result.Autenticado)
+                // Opening continues only when authentication succeeded, by a user or by the
+                // advanced options (no user); otherwise it aborts.
+                if (!Result.Autenticado)
                     throw new OperationCanceledException();
 
                 bdsRotinas.DataSource = ClsRotinasService.Get().Select(it => new ClsRotinaDisplay(it)).ToList();
@@ -95,6 +96,7 @@ namespace LinkRotinasCliente
                 pnlListaRotinas.Enabled = false;
                 btnExecutar.Enabled = false;
                 btnCancelar.Enabled = true;
+                emExecucao = true;
 
                 var timer = new System.Windows.Forms.Timer();
                 // TempoExecucao changes without any notification, so the timer forces the label
@@ -125,6 +127,7 @@ namespace LinkRotinasCliente
                         Invoke(new Action(() =>
                         {
                             timer.Stop();
+                            emExecucao = false;
                             pnlListaRotinas.Enabled = true;
                             btnExecutar.Enabled = true;
                             btnCancelar.Enabled = false;
@@ -166,9 +169,9 @@ namespace LinkRotinasCliente
                 {
                     Invoke(new Action(() =>
                     {
-                        pnlListaRotinas.Enabled = true;
-                        btnExecutar.Enabled = true;
-                        btnCancelar.Enabled = false;
+                        pnlListaRotinas.Enabled = !emExecucao;
+                        btnExecutar.Enabled = !emExecucao;
+                        btnCancelar.Enabled = emExecucao;
                     }));
                 }
             }).Start();
