@@ -140,7 +140,7 @@ namespace QuaroTo.BancoDados
 
         public ClsRelatorioPersonalizadoItem GetById(long id)
         {
-            return Get(id).FirstOrDefault();
+            return Get(id)?.FirstOrDefault();
         }
 
         public long AddOrUpdate(ClsRelatorioPersonalizadoItem relatorioPersonalizado)
