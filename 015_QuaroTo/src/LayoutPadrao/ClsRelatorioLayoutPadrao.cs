@@ -30,7 +30,7 @@ namespace QuaroTo.LayoutPadrao
             report.DataMember = resultSet.Tables.First().TableName;
 
             // Bands are added header first, then detail, then footer; the detail step reads the
-            // page header band, so report must already have one.
+            // page header band and adds one if the report has none.
             CriarLayoutHeaderBand(report, System.Drawing.Color.White, blockComponents);
             CriarLayoutDetailBand(report, resultSet.Tables.First(), System.Drawing.Color.White, true);
             CriarLayoutPageFooterBand(report, blockComponents);
@@ -175,7 +175,9 @@ namespace QuaroTo.LayoutPadrao
                 Font = new Font("Arial", 8, FontStyle.Bold)
             };
             // Indexing Bands by BandKind.PageHeader returns null if the report has no page header
-            // band, and this line then throws.
+            // band, so one is added in that case.
+            if (report.Bands[BandKind.PageHeader] == null)
+                report.Bands.Add(new PageHeaderBand());
             report.Bands[BandKind.PageHeader].Controls.Add(header);
 
             var detail = new XRTable
