@@ -565,8 +565,11 @@ namespace DaldeVio.Financeiro.Contas
             comando.Connection = pConnection;
 
             DataTable result = banco.PreencheDataTable(comando, null);
+            HashSet<long> parcelasLidas = new HashSet<long>();
             foreach (DataRow linha in result.Rows)
             {
+                // The source joins may return one installment in several rows; only the first is kept.
+                if (!parcelasLidas.Add((long)linha["id_pc_lancamento_parcela"])) continue;
                 conta.Add(new ClsContasPagarOuReceber
                 (
                     (long)linha["id_pc_lancamento_parcela"],
