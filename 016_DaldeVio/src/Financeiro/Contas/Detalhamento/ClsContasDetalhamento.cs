@@ -129,6 +129,7 @@ namespace DaldeVio.Financeiro.Contas.Detalhamento
                     this));
 
             }
+            _resultado.Close();
 
             // Extra charges become items with id 0 and no owner, marked as settled. Because
             // GetFowards is later called with id 0 on them, they are expected to match no source
@@ -162,6 +163,7 @@ namespace DaldeVio.Financeiro.Contas.Detalhamento
                         _resultado.GetString(_resultado.GetOrdinal("descricao")),
                         this));
                 }
+                _resultado.Close();
             }
 
             // GetLasts may replace _itens entirely, so it must run before GGG walks the list.
