@@ -134,16 +134,14 @@ namespace DaldeVio.Financeiro.Lancamento {
 
             if (pConsiderarFonte) {//Verifica se deve considerar a fonte dos lançamentos
                 // For nota_saida only the id_nfe of the source is compared with pIdFonte, and the
-                // source type is not checked, so pIdFonte 0 matches sources whose id_nfe is 0.
+                // source type is not checked; pIdFonte 0 matches any source with an id_nfe.
                 if (pFonte == TiposLancamentoFonte.nota_saida) {//Caso seja nota fiscal de saída; devo fazer a busca de duma maneira diferente.
-                    cmd.CommandText = cmd.CommandText + vCondicao + @"pc_lancamento.id_pc_lancamento IN ( SELECT fonte.id_pc_lancamento FROM pc_lancamento_fonte AS fonte WHERE id_nfe = @idFonte ";
+                    cmd.CommandText = cmd.CommandText + vCondicao + @"pc_lancamento.id_pc_lancamento IN ( SELECT fonte.id_pc_lancamento FROM pc_lancamento_fonte AS fonte WHERE " + (pIdFonte != 0 ? "id_nfe = @idFonte " : "id_nfe IS NOT NULL ");
                     cmd.CommandText += ") ";
                     cmd.Parameters.Add("@idFonte", pIdFonte);
                     vCondicao = "AND ";
                 } else {
-                    // The switch appends the comparison for the type; for entrada nothing is
-                    // appended, so the subquery filters on the function's result alone, not on a
-                    // type name.
+                    // The switch appends the comparison for the type.
                     cmd.CommandText = cmd.CommandText + vCondicao + @"pc_lancamento.id_pc_lancamento IN ( SELECT fonte.id_pc_lancamento FROM pc_lancamento_fonte AS fonte WHERE pc_lancamento.id_pc_lancamento = fonte.id_pc_lancamento AND fnc_get_tipo_fonte_by_id_pc_lancamento_fonte(fonte.id_pc_lancamento_fonte) ";
                     switch (pFonte) {
                         case TiposLancamentoFonte.cliente:
@@ -162,6 +160,7 @@ namespace DaldeVio.Financeiro.Lancamento {
                             cmd.CommandText += @"/* outros */  IS NULL ";
                             break;
                         case TiposLancamentoFonte.entrada:
+                            cmd.CommandText += @"/* entrada */  = 'entrada' ";
                             break;
                     }
                     cmd.CommandText += ") ";
