@@ -98,6 +98,7 @@ namespace DaldeVio.Financeiro.Lancamento {
                 throw new Exception("Item do plano de contas do lançamento adicional deve possuir valor.");
             }
 
+            try {
             NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO pc_lancamento_adicional(id_pc_lancamento, pc_codigo, valor) VALUES (@id_pc_lancamento, @pc_codigo, @valor) RETURNING id_pc_lancamento_adicional;");
             // The owner must already be saved, because its id becomes the foreign key of the new
             // row.
@@ -111,6 +112,11 @@ namespace DaldeVio.Financeiro.Lancamento {
                 cmd.Connection = pConnection;
                 // The id comes back from RETURNING, and is cast straight to long.
                 SetId((long)cmd.ExecuteScalar());
+            }
+            } catch {
+                if (pConnection == null)
+                    ClsDaldeVio.Banco.RollBack();
+                throw;
             }
 
             if (pConnection == null)
@@ -139,6 +145,7 @@ namespace DaldeVio.Financeiro.Lancamento {
                 throw new Exception("Item do plano de contas do lançamento adicional deve possuir valor.");
             }
 
+            try {
             NpgsqlCommand cmd = new NpgsqlCommand("UPDATE pc_lancamento_adicional SET id_pc_lancamento = @id_pc_lancamento, pc_codigo = @pc_codigo, valor = @valor WHERE id_pc_lancamento_adicional = @id_pc_lancamento_adicional;");
             cmd.Parameters.Add("@id_pc_lancamento_adicional", ((ClsLancamentoAdicional)pNovoObjeto).GetId());
             // Setting id_pc_lancamento from the new object's owner lets an update move the line to
@@ -148,6 +155,10 @@ namespace DaldeVio.Financeiro.Lancamento {
             cmd.Parameters.Add("@valor", ((ClsLancamentoAdicional)pNovoObjeto).Valor);
 
             banco.ExecutaQuery(cmd);
+            } catch {
+                banco.RollBack();
+                throw;
+            }
 
             banco.CommitWork();
         }
