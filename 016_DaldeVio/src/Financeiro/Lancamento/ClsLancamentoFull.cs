@@ -348,6 +348,7 @@ namespace DaldeVio.Financeiro.Lancamento
 			// An entry that does not exist throws instead of returning null.
 			if (!reader.HasRows)
 			{
+				reader.Close();
 				throw new Exception("Lançamento não encontrado.");
 			}
 			reader.Read();
@@ -460,6 +461,7 @@ namespace DaldeVio.Financeiro.Lancamento
 			NpgsqlDataReader reader = ClsDaldeVio.Banco.ExecutaQueryComLeitura(command);
 			if (!reader.HasRows)
 			{
+				reader.Close();
 				throw new Exception("Lançamento não encontrado.");
 			}
 			reader.Read();
