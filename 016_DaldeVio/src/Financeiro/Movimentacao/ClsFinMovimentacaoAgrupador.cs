@@ -202,16 +202,18 @@ namespace DaldeVio.Financeiro.Movimentacao
                 INNER JOIN pc_movimentacao_agrupador_item USING (id_pc_movimentacao_agrupador)
                 INNER JOIN pc_itens ON pc_itens.pc_codigo = pc_movimentacao_agrupador_item.pc_codigo
                 " + condicaoEmpresa + @"
-                ORDER BY pc_movimentacao_agrupador.descricao ASC;";
+                ORDER BY pc_movimentacao_agrupador.descricao ASC, pc_movimentacao_agrupador.id_pc_movimentacao_agrupador ASC;";
 
             NpgsqlDataReader r = pBD.ExecutaQueryComLeitura(query);
+            try
+            {
 
             ClsFinMovimentacaoAgrupador agrupador = null;
 
             while (r.Read())
             {
-                // A new group starts when the id changes. This works only while rows of one group
-                // come back consecutively, and the query orders by description, not id.
+                // A new group starts when the id changes. The query orders by description and then
+                // id, so rows of one group come back consecutively.
                 if (agrupador == null || agrupador.GetId() != r.GetInt64(r.GetOrdinal("id_pc_movimentacao_agrupador")))
                 {
                     agrupador = new ClsFinMovimentacaoAgrupador(r.GetInt64(r.GetOrdinal("id_pc_movimentacao_agrupador")), r.GetString(r.GetOrdinal("descricao")), new List<ClsFinMovimentacaoAgrupadorItem>());
@@ -225,10 +227,13 @@ namespace DaldeVio.Financeiro.Movimentacao
                 , agrupador));
 
             }
-
-            // The reader is closed before returning so the shared connection can run other
-            // commands.
-            r.Close();
+            }
+            finally
+            {
+                // The reader is closed before returning so the shared connection can run other
+                // commands.
+                r.Close();
+            }
 
             return ListaAgrupador;
         }
