@@ -638,7 +638,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             // sqlPermitidos ends with a space when present. When it is absent, "= :dre_ou_bp "
             // still ends in a space, so the following "AND" stays separated either way.
             sbComando.Append("ORDER BY pc_codigo) AS query WHERE has_children = FALSE AND dre_ou_bp = :dre_ou_bp " + sqlPermitidos);
-            sbComando.Append("AND flutuante = :flutuante;");   
+            sbComando.Append("AND flutuante IS NOT DISTINCT FROM :flutuante;");   
 
             NpgsqlCommand cmd = new NpgsqlCommand
                                         (
@@ -648,7 +648,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             cmd.Parameters.Add(":pc_codigo", NpgsqlTypes.NpgsqlDbType.Varchar).Value = "%" + pCodigo + "%";
             cmd.Parameters.Add(":descricao", NpgsqlTypes.NpgsqlDbType.Varchar).Value = "%" + pDescricao + "%";
             cmd.Parameters.Add(":dre_ou_bp", NpgsqlTypes.NpgsqlDbType.Boolean).Value = pDreOuBp;
-            cmd.Parameters.Add(":flutuante", NpgsqlTypes.NpgsqlDbType.Boolean).Value = pFlutuante;
+            cmd.Parameters.Add(":flutuante", NpgsqlTypes.NpgsqlDbType.Boolean).Value = (pDreOuBp) ? (object)DBNull.Value : pFlutuante;
 
             try
             {
