@@ -374,6 +374,16 @@ namespace DaldeVio.Financeiro.PlanoDeContas
         }
 
         /// <summary>
+        /// Removes a node and all its descendants from _itensAdicionados.
+        /// </summary>
+        private void RemoveNosInListAdicionados(TreeNode pNo)
+        {
+            _itensAdicionados.Remove(pNo);
+            foreach (TreeNode subNo in pNo.Nodes)
+                RemoveNosInListAdicionados(subNo);
+        }
+
+        /// <summary>
         /// Rebuilds the whole tree from _planoDeContas. Each node's key (Name) is the item's Codigo
         /// and its Tag is the item itself. Later lookups compare Name with Codigo, so both must
         /// stay equal.
@@ -637,11 +647,13 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                 }
                 catch (InvalidCastException)
                 {
-                    temp = _itensAdicionados.Find(p => (((List<ClsPlanoDeContasItem>)(p.Tag))[1].Codigo == ((List<ClsPlanoDeContasItem>)((TreeNode)((ToolStripMenuItem)sender).Tag).Tag)[1].Codigo));
+                    temp = _itensAdicionados.Find(p => p.Tag is List<ClsPlanoDeContasItem> && (((List<ClsPlanoDeContasItem>)(p.Tag))[1].Codigo == ((List<ClsPlanoDeContasItem>)((TreeNode)((ToolStripMenuItem)sender).Tag).Tag)[1].Codigo));
                 }
 
                 if (temp != null)
                     _itensAdicionados.Remove(temp);
+                foreach (TreeNode subNo in ((TreeNode)((ToolStripMenuItem)sender).Tag).Nodes)
+                    RemoveNosInListAdicionados(subNo);
 
                 _itensExcluidos.Add((TreeNode)((ToolStripMenuItem)sender).Tag);
                 trvItens.Nodes.Remove(((TreeNode)((ToolStripMenuItem)sender).Tag));
