@@ -40,7 +40,7 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             string[] cod;
             // A class is top-level, so any dot in the code is rejected.
             cod = txtCodigo.Text.Split(".".ToCharArray());
-            if (cod.Length > 1)
+            if (cod.Length > 1 || txtCodigo.Text.Length == 0)
             {
                 MessageBox.Show("Código inválido", "Atenção");
                 Cursor = Cursors.Default;
