@@ -83,18 +83,16 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                 txtDescricao.Text = ((List<ClsPlanoDeContasItem>)pNo.Tag)[1].Descricao;
                 rdbCredito.Checked = ((List<ClsPlanoDeContasItem>)pNo.Tag)[1].CreditoOuDebito;
                 // An account with children cannot have its floating flag changed here; the
-                // checkbox then stays at its designer default.
+                // checkbox then shows the stored value but stays disabled.
                 chbFlutuante.Enabled = !((List<ClsPlanoDeContasItem>)pNo.Tag)[1].GetHasChildren();
-                if (chbFlutuante.Enabled)
-                    chbFlutuante.Checked = ((List<ClsPlanoDeContasItem>)pNo.Tag)[1].Flutuante;
+                chbFlutuante.Checked = ((List<ClsPlanoDeContasItem>)pNo.Tag)[1].Flutuante;
             }
             catch (InvalidCastException)
             {
                 txtDescricao.Text = ((ClsPlanoDeContasItem)pNo.Tag).Descricao;
                 rdbCredito.Checked = ((ClsPlanoDeContasItem)pNo.Tag).CreditoOuDebito;
                 chbFlutuante.Enabled = !((ClsPlanoDeContasItem)pNo.Tag).GetHasChildren();
-                if (chbFlutuante.Enabled)
-                    chbFlutuante.Checked = ((ClsPlanoDeContasItem)pNo.Tag).Flutuante;
+                chbFlutuante.Checked = ((ClsPlanoDeContasItem)pNo.Tag).Flutuante;
             }
             // Both radio buttons are set explicitly so the pair reflects the loaded sign
             // regardless of the designer default, which checks rdbCredito.
@@ -107,6 +105,12 @@ namespace DaldeVio.Financeiro.PlanoDeContas
         #endregion
 
         #region Metodos
+        private static ClsPlanoDeContasItem ItemAtual(TreeNode pNo)
+        {
+            List<ClsPlanoDeContasItem> lista = pNo.Tag as List<ClsPlanoDeContasItem>;
+            return lista != null ? lista[1] : (ClsPlanoDeContasItem)pNo.Tag;
+        }
+
         /// <summary>
         /// Validates and then either adds a child node under the parent (insert) or builds a
         /// replacement node for the edited one (edit). The node is handed to btnFinalPressed; if
@@ -161,11 +165,11 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                 if (btnFinalPressed != null)
                 {
                     // The new item inherits DreOuBp from the parent and starts with an empty
-                    // sub-item list; the parent's Tag must be a single item here, or the cast
-                    // throws.
+                    // sub-item list; the parent's Tag may be a single item or the two-item
+                    // list of an edited node.
                     ClsPlanoDeContasItem novoItem =
                         new ClsPlanoDeContasItem(txtCodigo.Text, codigoPai,
-                                txtDescricao.Text, ((ClsPlanoDeContasItem)_noPai.Tag).DreOuBp,
+                                txtDescricao.Text, ItemAtual(_noPai).DreOuBp,
                                 new List<ClsPlanoDeContasItem>(), rdbCredito.Checked,
                                 chbFlutuante.Checked, false, 0);
                     TreeNode tnParaInserir = null;
@@ -173,11 +177,11 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                     // A marker is added to the node text only when the sign differs from the
                     // parent's: "(-)" under a positive parent, "(+)" under a negative one. Root
                     // nodes, with no Parent, never get a marker.
-                    if (_noPai.Parent != null && ((ClsPlanoDeContasItem)_noPai.Tag).CreditoOuDebito &&
+                    if (_noPai.Parent != null && ItemAtual(_noPai).CreditoOuDebito &&
                        !rdbCredito.Checked)
                         tnParaInserir = _noPai.Nodes.Add(txtCodigo.Text, txtCodigo.Text + " - (-) " +
                                         txtDescricao.Text);
-                    else if (_noPai.Parent != null && !((ClsPlanoDeContasItem)_noPai.Tag).CreditoOuDebito &&
+                    else if (_noPai.Parent != null && !ItemAtual(_noPai).CreditoOuDebito &&
                             rdbCredito.Checked)
                         tnParaInserir = _noPai.Nodes.Add(txtCodigo.Text, txtCodigo.Text + " - (+) " +
                         txtDescricao.Text);
@@ -262,13 +266,13 @@ namespace DaldeVio.Financeiro.PlanoDeContas
                 #region Concatenar caracteres ao texto do item inserido
                 // The sign marker is also prefixed onto txtDescricao so that the line setting
                 // _noPai.Text below shows it.
-                if (_noPai.Parent != null && ((ClsPlanoDeContasItem)_noPai.Parent.Tag).CreditoOuDebito &&
+                if (_noPai.Parent != null && ItemAtual(_noPai.Parent).CreditoOuDebito &&
                    !rdbCredito.Checked)
                 {
                     novoNo.Text = txtCodigo.Text + " - (-) " + txtDescricao.Text;
                     txtDescricao.Text = "(-) " + txtDescricao.Text;
                 }
-                else if (_noPai.Parent != null && !((ClsPlanoDeContasItem)_noPai.Parent.Tag).CreditoOuDebito &&
+                else if (_noPai.Parent != null && !ItemAtual(_noPai.Parent).CreditoOuDebito &&
                         rdbCredito.Checked)
                 {
                     novoNo.Text = txtCodigo.Text + " - (+) " + txtDescricao.Text;
