@@ -16,6 +16,7 @@ namespace DaldeVio.Padroes
 	{
 		private int _countBeginWork = 0;
 		private NpgsqlDataReader _dataReader;
+		private bool _emRollBack = false;
 
 		/// <summary>
 		/// Static, so each new instance replaces the connection used by all existing instances.
@@ -81,7 +82,17 @@ namespace DaldeVio.Padroes
 		{
 			// Rolls back the whole transaction whatever the depth and resets the counter, so later
 			// CommitWork calls from outer levels send a COMMIT with no open transaction.
-			this.ExecutaQuery("ROLLBACK WORK;");
+			if (_emRollBack)
+				return;
+			_emRollBack = true;
+			try
+			{
+				this.ExecutaQuery("ROLLBACK WORK;");
+			}
+			finally
+			{
+				_emRollBack = false;
+			}
 			_countBeginWork = 0;
 		}
 
@@ -99,18 +110,19 @@ namespace DaldeVio.Padroes
 				// reruns the same statement.
 				if ((ex.GetType().Equals(typeof(SocketException)) || ex.GetType().IsSubclassOf(typeof(SocketException))) && ((SocketException)ex).ErrorCode == 10054)
 				{
-					// When reconnection is vetoed or fails, the exception is swallowed and the
-					// method returns without running the statement.
+					// When reconnection is vetoed or fails, the exception is rethrown.
 					if (this.RefazerConexao())
 					{
 						// Recursion has no retry limit; repeated resets keep reconnecting.
 						this.ExecutaQuery(sql);
 					}
+					else
+						throw e;
 				}
 				else
 				{
-					// RollBack itself calls ExecutaQuery, so a failing ROLLBACK can recurse into
-					// another RollBack.
+					// RollBack itself calls ExecutaQuery; a failing ROLLBACK does not start a
+					// nested RollBack.
 					this.RollBack();
 					throw e;
 				}
@@ -198,11 +210,11 @@ namespace DaldeVio.Padroes
 							// requested behavior is lost after a reconnect.
 							return this.ExecutaQueryComLeitura(pCommand);
 						}
+						// When reconnection is vetoed, the original error is rethrown.
+						throw e;
 					}
 					else
 					{
-						// When reconnection is vetoed, control falls through and returns the
-						// reader from an earlier call (or null).
 						this.RollBack();
 						throw e;
 					}
@@ -253,6 +265,7 @@ namespace DaldeVio.Padroes
 						{
 							return this.ExecutaQueryComLeitura(pCommand);
 						}
+						throw e;
 					}
 					else
 					{
@@ -329,6 +342,7 @@ namespace DaldeVio.Padroes
 						{
 							return this.ExecutaQueryScalar(pCommand);
 						}
+						throw e;
 					}
 					else
 					{
@@ -390,6 +404,7 @@ namespace DaldeVio.Padroes
 							// end up duplicated.
 							return this.PreencheDataTable(pCommand, pDataTable);
 						}
+						throw e;
 					}
 					else
 					{
