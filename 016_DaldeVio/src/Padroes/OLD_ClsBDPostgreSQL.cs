@@ -20,7 +20,7 @@ namespace DaldeVio.Padroes
         /// </summary>
         private NpgsqlConnection _connection;
         /// <summary>
-        /// Becomes false after a reset-handling branch sets the connection to null.
+        /// False when the instance was created without a connection.
         /// </summary>
         public bool TemConexao { get { return _connection != null; } }
         public NpgsqlConnection Conexao
@@ -54,7 +54,8 @@ namespace DaldeVio.Padroes
 		}
 		public void RollBack()
 		{
-			this.ExecutaQuery("ROLLBACK WORK;");
+			NpgsqlCommand cmd = new NpgsqlCommand("ROLLBACK WORK;", _connection);
+			cmd.ExecuteNonQuery();
 			_countBeginWork = 0;
 		}
 
@@ -106,13 +107,10 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					// Dropping the connection means the retry below builds a command with a null
-					// connection and fails; the new failure then triggers RollBack, which also has
-					// no connection.
-					this._connection = null;					
-					// Retries through the overload without CommandBehavior, losing the requested
-					// behavior.
-					return this.ExecutaQueryComLeitura(sql);
+					// Reopens the same connection so the retry below runs on it.
+					this._connection.Open();
+					// Retries with the requested behavior.
+					return this.ExecutaQueryComLeitura(sql, pCommand);
 				}
 				// Reached only for non-reset errors, since the reset branch always returns.
 				RollBack();
@@ -142,8 +140,7 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					// From here on this instance has no connection, so every later call fails.
-					this._connection = null;
+					this._connection.Open();
 					return this.ExecutaQueryComLeitura(sql);
 				}
 				RollBack();
@@ -173,7 +170,7 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					this._connection = null;
+					this._connection.Open();
 					return this.ExecutaQueryScalar(pSql);
 				}
 				RollBack();
@@ -204,7 +201,7 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					this._connection = null;
+					this._connection.Open();
 					return this.PreencheDataTable(sql, pDataTable);
 				}
 				RollBack();
@@ -234,10 +231,11 @@ namespace DaldeVio.Padroes
 				Exception ex = e.GetBaseException();
 				if (ex.GetType().IsSubclassOf(typeof(SocketException)) && ((SocketException)ex).ErrorCode == 10054)
 				{
-					// A reset drops the connection without retrying; RollBack then runs with no
-					// connection and the original exception is lost if it throws.
+					// A reset reopens the connection and retries the command.
 					this._connection.Close();
-					this._connection = null;
+					this._connection.Open();
+					this.ExecutaQuery(pCommand);
+					return;
 				}
 				RollBack();
 				throw e;
@@ -265,9 +263,9 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					this._connection = null;
-					// Retries through the overload without CommandBehavior.
-					return this.ExecutaQueryComLeitura(pCommand);
+					this._connection.Open();
+					// Retries with the requested behavior.
+					return this.ExecutaQueryComLeitura(pCommand, pCommandBehavior);
 				}
 				RollBack();
 				throw e;
@@ -294,7 +292,7 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					this._connection = null;
+					this._connection.Open();
 					return this.ExecutaQueryComLeitura(pCommand);
 				}
 				RollBack();
@@ -327,7 +325,7 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					this._connection = null;
+					this._connection.Open();
 					return this.ExecutaQueryScalar(pCommand);
 				}
 				RollBack();
@@ -359,7 +357,7 @@ namespace DaldeVio.Padroes
 				{
 					// Usuario de Timeout, tenta conectar novamente;
 					this._connection.Close();
-					this._connection = null;
+					this._connection.Open();
 					// Fills the same table again; rows read before the reset may be duplicated.
 					return this.PreencheDataTable(pCommand, pDataTable);
 				}
