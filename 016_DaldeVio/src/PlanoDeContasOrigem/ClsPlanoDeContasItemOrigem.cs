@@ -119,11 +119,11 @@ namespace DaldeVio.PlanoDeContasOrigem
                 RETURNING id_pc_itens_origem;");
 
             // An unset id still needs its parameter declared, because the SQL names all four; a
-            // parameter with no value is sent as NULL.
-            if (!IdCliente.HasValue) lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdCliente;
-            if (!IdCredores.HasValue) lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdCredores;
-            if (!IdFornecedor.HasValue) lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdFornecedor;
-            if (!IdFuncionario.HasValue) lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdFuncionario;
+            // parameter set to DBNull.Value is sent as NULL.
+            if (!IdCliente.HasValue) lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdCliente;
+            if (!IdCredores.HasValue) lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdCredores;
+            if (!IdFornecedor.HasValue) lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdFornecedor;
+            if (!IdFuncionario.HasValue) lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint).Value = IdFuncionario;
             // The account is stored by its Codigo, not by id; Get joins on pc_itens.pc_codigo
             // using the same value.
             lCmd.Parameters.Add("@pc_item", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItem.Codigo;
@@ -151,10 +151,10 @@ namespace DaldeVio.PlanoDeContasOrigem
                  WHERE id_pc_itens_origem = @id_pc_itens_origem;
             ");
 
-            if (!pPcItemOrigem.IdCliente.HasValue) lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdCliente;
-            if (!pPcItemOrigem.IdCredores.HasValue) lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdCredores;
-            if (!pPcItemOrigem.IdFornecedor.HasValue) lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdFornecedor;
-            if (!pPcItemOrigem.IdFuncionario.HasValue) lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint); else lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdFuncionario;
+            if (!pPcItemOrigem.IdCliente.HasValue) lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_cliente", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdCliente;
+            if (!pPcItemOrigem.IdCredores.HasValue) lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_credor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdCredores;
+            if (!pPcItemOrigem.IdFornecedor.HasValue) lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_fornecedor", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdFornecedor;
+            if (!pPcItemOrigem.IdFuncionario.HasValue) lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint).Value = DBNull.Value; else lCmd.Parameters.Add("@id_funcionario", NpgsqlTypes.NpgsqlDbType.Bigint).Value = pPcItemOrigem.IdFuncionario;
             lCmd.Parameters.Add("@pc_item", NpgsqlTypes.NpgsqlDbType.Text).Value = pPcItemOrigem.PcItem.Codigo;
 
             // The WHERE id comes from this instance; if GetId is 0 (not yet saved), no row matches
