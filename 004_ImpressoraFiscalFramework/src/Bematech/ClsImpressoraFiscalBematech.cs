@@ -656,6 +656,7 @@ namespace ImpressoraFiscalFramework.Bematech
             pCCF = CCFImpressora;
 
             dll.CancelaCupom(UltimoCupomFiscal);
+            _dadosConsumidor = null;
 
             pCOOCancelamento = COOImpressora;
             pDataHoraFinalEmissao = DataHoraFinalEmissaoUltimoDocumentoImpressora;
