@@ -793,6 +793,7 @@ namespace ImpressoraFiscalFramework.Epson
 
 			int vintRetorno = ClsImpressoraFiscalEpsonDLL.EPSON_Fiscal_Cancelar_CupomEX();
 			this.AnalisarRetornoFuncao(vintRetorno);
+			_dadosConsumidor = null;
 
 			pCOOCancelamento = this.COOImpressora;
 
