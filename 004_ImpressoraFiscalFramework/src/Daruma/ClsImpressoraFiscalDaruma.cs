@@ -353,6 +353,7 @@ namespace ImpressoraFiscalFramework.Daruma
         {
             pCCF = CCFImpressora;
             AnalisarRetornoFuncao(ClsImpressoraFiscalDarumaDLL.iCFCancelar_ECF_Daruma(), "Cancelar cupom");
+            _consumidor = null;
             pCOOCancelamento = COOImpressora;
             pDataHoraFinalEmissao = DataHoraFinalEmissaoUltimoDocumentoImpressora;
         }
