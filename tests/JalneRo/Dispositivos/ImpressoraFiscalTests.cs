@@ -195,6 +195,23 @@ namespace Tests.JalneRo.Dispositivos
 			});
 		}
 
+		/// <summary>The customer's CPF given on a coupon then cancelled is not printed on the next coupon.</summary>
+		[Fact]
+		public void Daruma_CpfDoCupomCanceladoNaoVaiParaOCupomSeguinte()
+		{
+			var produto = EstoqueTests.Produto(_banco, "Cupom sem CPF", 3m);
+			Daruma(ecf =>
+			{
+				Cupom(ecf, produto, "86644151027");
+				ecf.CancelaCupom();
+				long coo = Cupom(ecf, produto, null).COOImpressora;
+				ecf.FechaCupom("", 48);
+
+				string fita = File.ReadAllText(Path.Combine(ClsImpressoraFiscalFramework.LocalArquivosECF, "FITA_DARUMA.TXT"));
+				Assert.DoesNotContain("CPF/CNPJ", fita.Substring(fita.LastIndexOf("CUPOM FISCAL  COO:" + coo.ToString("000000"))));
+			});
+		}
+
 		/// <summary>The Z file (Envio ao FISCO) after a coupon cancelled whole lists only the items sold.</summary>
 		[Fact]
 		public void EnvioFisco_ArquivoDaReducaoZSemOsItensDoCupomCancelado()
