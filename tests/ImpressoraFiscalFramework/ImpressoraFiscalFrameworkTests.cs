@@ -6,7 +6,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using ImpressoraFiscalFramework;
+using ImpressoraFiscalFramework.Bematech;
 using ImpressoraFiscalFramework.ECF;
+using ImpressoraFiscalFramework.Elgin;
 using ImpressoraFiscalFramework.Exceptions;
 using ImpressoraFiscalFramework.Hash;
 using ImpressoraFiscalFramework.ImprimirTexto;
@@ -32,6 +34,36 @@ namespace Tests.ImpressoraFiscal
             ClsImpressoraFiscalFramework ecf = ClsImpressoraFiscalFramework.Get(pMarca, true, EnumOpcaoCorteECF.CorteParcial, false, false, false, false);
 
             Assert.Equal(pMarca, ecf.Impressora);
+        }
+
+        /// <summary>
+        /// A driver's settings file without one of the keys (an older file): setting that key
+        /// leaves the other keys as they were.
+        /// </summary>
+        [Fact]
+        public void ConfigSemAChave_AsOutrasChavesFicamComoEstavam()
+        {
+            string pasta = Path.GetDirectoryName(typeof(ClsImpressoraFiscalFramework).Assembly.Location);
+            string elgin = pasta + "\\Elgin.ini";
+            string bematech = pasta + (Environment.Is64BitProcess ? "\\BemaFI64.ini" : "\\BemaFI32.ini");
+            File.WriteAllText(elgin, "Porta=COM1\r\nBAUD=9600\r\n");
+            File.WriteAllText(bematech, "Porta=COM1\r\nProtocoloUnico=0\r\n");
+            try
+            {
+                new ClsImpressoraFiscalElginConfig().TimeOutRedZ = 30;
+                ClsImpressoraFiscalElginConfig configElgin = new ClsImpressoraFiscalElginConfig();
+                Assert.Equal("COM1", configElgin.Porta);
+                Assert.Equal("9600", configElgin.Velocidade);
+                Assert.Equal(30, configElgin.TimeOutRedZ);
+
+                Record.Exception(() => new ClsImpressoraFiscalBematechConfig().StatusFuncao = true);
+                Assert.Equal("Porta=COM1\r\nProtocoloUnico=0\r\n", File.ReadAllText(bematech));
+            }
+            finally
+            {
+                File.Delete(elgin);
+                File.WriteAllText(bematech, "");
+            }
         }
 
         [Fact]
