@@ -251,10 +251,10 @@ namespace QualaRio.Boleto.Retorno.Leitura
 
         private DateTime ExtractDataCredito(String pRegistro)
         {
-            // The credit date sits at offset 295 in DDMMYY form. A blank field throws
+            // The credit date sits at offset 295 in DDMMYY form. A blank or zeroed field throws
             // ExcDataCreditoNaoInformada, which the caller treats as no credit date.
             String strDataOcorrencia = pRegistro.Substring(295, 6);
-            if (strDataOcorrencia == null || strDataOcorrencia.Trim().Length != 6)
+            if (strDataOcorrencia == null || strDataOcorrencia.Trim().Length != 6 || strDataOcorrencia == "000000")
                 throw new ExcDataCreditoNaoInformada();
             Int32 diaOcorrencia = Converter.ToInt32(strDataOcorrencia.Substring(0, 2), "Dia da ocorrência");
             Int32 mesOcorrencia = Converter.ToInt32(strDataOcorrencia.Substring(2, 2), "Mês da ocorrência");
