@@ -248,14 +248,14 @@ namespace QualaRio.Boleto.Retorno.Leitura
 
         /// <summary>
         /// Positions 328..335 hold the date in YYYYMMDD form. For example, "20240315" gives
-        /// 15/03/2024. If the field is not exactly eight non-blank characters,
+        /// 15/03/2024. If the field is not exactly eight non-blank characters, or is all zeros,
         /// ExcDataCreditoNaoInformada is thrown, and the caller treats that as meaning no credit
         /// date was given.
         /// </summary>
         private DateTime ExtractDataPrevLancCC(String pRegistro)
         {
             String registro = pRegistro.Substring(328, 8);
-            if (registro == null || registro.Trim().Length != 8) throw new ExcDataCreditoNaoInformada();
+            if (registro == null || registro.Trim().Length != 8 || registro == "00000000") throw new ExcDataCreditoNaoInformada();
 
             Int32 ano = FenvoVex.ClsStatica.Converter.ToInt32(registro.Substring(0, 4), "Ano");
             Int32 mes = FenvoVex.ClsStatica.Converter.ToInt32(registro.Substring(4, 2), "Mês");
