@@ -99,7 +99,7 @@ namespace QualaRio.Boleto.Retorno.Leitura
         DateTime ExtractDataCredito(string pRegistro)
         {
             string lDataCreditoTexto = pRegistro.Substring(295, 6);
-            if (lDataCreditoTexto == null || lDataCreditoTexto.Trim().Length != 6) throw new ExcDataCreditoNaoInformada();
+            if (lDataCreditoTexto == null || lDataCreditoTexto.Trim().Length != 6 || lDataCreditoTexto == "000000") throw new ExcDataCreditoNaoInformada();
             int lDataCreditoDia = Converter.ToInt32(lDataCreditoTexto.Substring(0, 2), "Dia da crédito");
             int lDataCreditoMes = Converter.ToInt32(lDataCreditoTexto.Substring(2, 2), "Mês da crédito");
             // Two-digit years are taken as 20xx, so "150324" becomes 15 March 2024.
