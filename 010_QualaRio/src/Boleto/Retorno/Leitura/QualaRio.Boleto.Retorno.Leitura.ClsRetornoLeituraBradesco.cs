@@ -114,7 +114,7 @@ namespace QualaRio.Boleto.Retorno.Leitura
         DateTime ExtractDataCredito(string pRegistro)
         {
             string lDataCreditoTexto = pRegistro.Substring(295, 6);
-            if (lDataCreditoTexto == null || lDataCreditoTexto.Trim().Length != 6) throw new ExcDataCreditoNaoInformada();
+            if (lDataCreditoTexto == null || lDataCreditoTexto.Trim().Length != 6 || lDataCreditoTexto == "000000") throw new ExcDataCreditoNaoInformada();
             int lDataCreditoDia = Converter.ToInt32(lDataCreditoTexto.Substring(0, 2), "Dia da crédito");
             int lDataCreditoMes = Converter.ToInt32(lDataCreditoTexto.Substring(2, 2), "Mês da crédito");
             int lDataCreditoAno = 2000 + Converter.ToInt32(lDataCreditoTexto.Substring(4, 2), "Ano da crédito");
