@@ -534,19 +534,19 @@ namespace QualaRio.Boleto
                 command.Parameters.Add("@tipo_cobranca", NpgsqlDbType.Varchar).Value = _tipoCobranca.ToString();
                 command.Parameters.Add("@codigo_especie_documento", NpgsqlDbType.Varchar).Value = _especieDocumento.Codigo;
                 command.Parameters.Add("@aceite", NpgsqlDbType.Boolean).Value = _aceite;
-                // A parameter added without a value goes out as NULL. Each optional column below
-                // relies on this to store NULL instead of a default.
+                // A parameter given DBNull goes out as NULL. Each optional column below uses this
+                // to store NULL instead of a default.
                 if (HasVencimento)
                     command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date).Value = DataVencimento;
                 else
-                    command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date);
+                    command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date).Value = DBNull.Value;
                 // When protest is off the day count is stored as NULL, even if
                 // _numeroDiasProtestar holds a number. CarregarBoleto reads a NULL back as
                 // Protestar = false.
                 if (_protestar)
                     command.Parameters.Add("@numero_dias_protestar", NpgsqlDbType.Smallint).Value = _numeroDiasProtestar;
                 else
-                    command.Parameters.Add("@numero_dias_protestar", NpgsqlDbType.Smallint);
+                    command.Parameters.Add("@numero_dias_protestar", NpgsqlDbType.Smallint).Value = DBNull.Value;
                 // The discount value and date are both written, or both left NULL, as a pair. On
                 // load, HasDesconto comes only from whether data_desconto is NULL.
                 if (_hasDesconto) {
@@ -554,39 +554,39 @@ namespace QualaRio.Boleto
                     command.Parameters.Add("@data_desconto", NpgsqlDbType.Date).Value = _dataDesconto;
                 }
                 else {
-                    command.Parameters.Add("@valor_desconto", NpgsqlDbType.Numeric);
-                    command.Parameters.Add("@data_desconto", NpgsqlDbType.Date);
+                    command.Parameters.Add("@valor_desconto", NpgsqlDbType.Numeric).Value = DBNull.Value;
+                    command.Parameters.Add("@data_desconto", NpgsqlDbType.Date).Value = DBNull.Value;
                 }
                 if (_cliente != null)
                     command.Parameters.Add("@id_cliente", NpgsqlDbType.Bigint).Value = _cliente.GetId();
                 else
-                    command.Parameters.Add("@id_cliente", NpgsqlDbType.Bigint);
+                    command.Parameters.Add("@id_cliente", NpgsqlDbType.Bigint).Value = DBNull.Value;
                 if (_dadosEmpresa != null)
                     command.Parameters.Add("@id_dados_empresa", NpgsqlDbType.Bigint).Value = _dadosEmpresa.GetId();
                 else
-                    command.Parameters.Add("@id_dados_empresa", NpgsqlDbType.Bigint);
+                    command.Parameters.Add("@id_dados_empresa", NpgsqlDbType.Bigint).Value = DBNull.Value;
                 if (_contaBancaria != null)
                     command.Parameters.Add("@id_conta_bancaria", NpgsqlDbType.Bigint).Value = _contaBancaria.GetId();
                 else
-                    command.Parameters.Add("@id_conta_bancaria", NpgsqlDbType.Bigint);
+                    command.Parameters.Add("@id_conta_bancaria", NpgsqlDbType.Bigint).Value = DBNull.Value;
                 if (_tipoCarteira != null)
                     command.Parameters.Add("@codigo_tipo_carteira", NpgsqlDbType.Integer).Value = _tipoCarteira.Codigo;
                 else
-                    command.Parameters.Add("@codigo_tipo_carteira", NpgsqlDbType.Integer);
+                    command.Parameters.Add("@codigo_tipo_carteira", NpgsqlDbType.Integer).Value = DBNull.Value;
                 if (_mensagem != null && _mensagem.Trim() != "")
                     command.Parameters.Add("@mensagem", NpgsqlDbType.Varchar).Value = _mensagem;
                 else
-                    command.Parameters.Add("@mensagem", NpgsqlDbType.Varchar);
+                    command.Parameters.Add("@mensagem", NpgsqlDbType.Varchar).Value = DBNull.Value;
                 // Same NULL rule as for protest: on load, Negativar is true exactly when
                 // numero_dias_negativar is not NULL.
                 if (_negativar) command.Parameters.AddWithValue("@numero_dias_negativar", _numeroDiasNegativar);
-                else command.Parameters.Add("@numero_dias_negativar", NpgsqlDbType.Integer);
+                else command.Parameters.Add("@numero_dias_negativar", NpgsqlDbType.Integer).Value = DBNull.Value;
                 foreach (ClsBDPostgreSQLColumn coluna in _colunasAdicionais) {
                     string columnName = "@" + coluna.ColumnName;
                     if (coluna.ColumnValue != null)
                         command.Parameters.Add(columnName, coluna.ColumnType).Value = coluna.ColumnValue;
                     else
-                        command.Parameters.Add(columnName, coluna.ColumnType);
+                        command.Parameters.Add(columnName, coluna.ColumnType).Value = DBNull.Value;
                 }
 
                 NpgsqlDataReader reader = null;
@@ -675,48 +675,48 @@ namespace QualaRio.Boleto
                 if (pNovoBoleto.HasVencimento)
                     command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date).Value = pNovoBoleto.DataVencimento;
                 else
-                    command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date);
+                    command.Parameters.Add("@data_vencimento", NpgsqlDbType.Date).Value = DBNull.Value;
                 if (pNovoBoleto._protestar)
                     command.Parameters.Add("@numero_dias_protestar", NpgsqlDbType.Smallint).Value = pNovoBoleto._numeroDiasProtestar;
                 else
-                    command.Parameters.Add("@numero_dias_protestar", NpgsqlDbType.Smallint);
+                    command.Parameters.Add("@numero_dias_protestar", NpgsqlDbType.Smallint).Value = DBNull.Value;
                 if (pNovoBoleto._hasDesconto) {
                     command.Parameters.Add("@valor_desconto", NpgsqlDbType.Numeric).Value = pNovoBoleto._percDesconto;
                     command.Parameters.Add("@data_desconto", NpgsqlDbType.Date).Value = pNovoBoleto._dataDesconto;
                 }
                 else {
-                    command.Parameters.Add("@valor_desconto", NpgsqlDbType.Numeric);
-                    command.Parameters.Add("@data_desconto", NpgsqlDbType.Date);
+                    command.Parameters.Add("@valor_desconto", NpgsqlDbType.Numeric).Value = DBNull.Value;
+                    command.Parameters.Add("@data_desconto", NpgsqlDbType.Date).Value = DBNull.Value;
                 }
                 if (pNovoBoleto._cliente != null)
                     command.Parameters.Add("@id_cliente", NpgsqlDbType.Bigint).Value = pNovoBoleto._cliente.GetId();
                 else
-                    command.Parameters.Add("@id_cliente", NpgsqlDbType.Bigint);
+                    command.Parameters.Add("@id_cliente", NpgsqlDbType.Bigint).Value = DBNull.Value;
                 if (pNovoBoleto._dadosEmpresa != null)
                     command.Parameters.Add("@id_dados_empresa", NpgsqlDbType.Bigint).Value = pNovoBoleto._dadosEmpresa.GetId();
                 else
-                    command.Parameters.Add("@id_dados_empresa", NpgsqlDbType.Bigint);
+                    command.Parameters.Add("@id_dados_empresa", NpgsqlDbType.Bigint).Value = DBNull.Value;
                 if (pNovoBoleto._contaBancaria != null)
                     command.Parameters.Add("@id_conta_bancaria", NpgsqlDbType.Bigint).Value = pNovoBoleto._contaBancaria.GetId();
                 else
-                    command.Parameters.Add("@id_conta_bancaria", NpgsqlDbType.Bigint);
+                    command.Parameters.Add("@id_conta_bancaria", NpgsqlDbType.Bigint).Value = DBNull.Value;
 
                 if (pNovoBoleto._tipoCarteira != null)
                     command.Parameters.Add("@codigo_tipo_carteira", NpgsqlDbType.Integer).Value = pNovoBoleto._tipoCarteira.Codigo;
                 else
-                    command.Parameters.Add("@codigo_tipo_carteira", NpgsqlDbType.Integer);
+                    command.Parameters.Add("@codigo_tipo_carteira", NpgsqlDbType.Integer).Value = DBNull.Value;
                 if (pNovoBoleto._mensagem != null && pNovoBoleto._mensagem.Trim() != "")
                     command.Parameters.Add("@mensagem", NpgsqlDbType.Varchar).Value = pNovoBoleto._mensagem;
                 else
-                    command.Parameters.Add("@mensagem", NpgsqlDbType.Varchar);
+                    command.Parameters.Add("@mensagem", NpgsqlDbType.Varchar).Value = DBNull.Value;
                 if (pNovoBoleto._negativar) command.Parameters.AddWithValue("@numero_dias_negativar", pNovoBoleto._numeroDiasNegativar);
-                else command.Parameters.Add("@numero_dias_negativar", NpgsqlDbType.Integer);
+                else command.Parameters.Add("@numero_dias_negativar", NpgsqlDbType.Integer).Value = DBNull.Value;
                 foreach (ClsBDPostgreSQLColumn coluna in pNovoBoleto._colunasAdicionais) {
                     string columnName = "@" + coluna.ColumnName;
                     if (coluna.ColumnValue != null)
                         command.Parameters.Add(columnName, coluna.ColumnType).Value = coluna.ColumnValue;
                     else
-                        command.Parameters.Add(columnName, coluna.ColumnType);
+                        command.Parameters.Add(columnName, coluna.ColumnType).Value = DBNull.Value;
                 }
                 command.Parameters.Add("@id_boleto", NpgsqlDbType.Bigint).Value = GetId();
 
