@@ -100,8 +100,8 @@ namespace QualaRio.Boleto.Remessa.GerarRemessa
             string alinha348 = 5.FillerZeros();
             string alinha353 = 6.FillerZeros();
             string alinha359 = 1.Filler();
-            // CEP has its dash removed but is not padded, so it must already hold eight digits.
-            string alinha360 = boleto.GetCliente().Endereco.CEP.Replace("-", "");
+            // CEP has its dash removed and is padded with zeros on the left to eight digits.
+            string alinha360 = 8.FillerZeros(boleto.GetCliente().Endereco.CEP.Replace("-", ""));
             string alinha368 = 5.FillerZeros();
             string alinha373 = 14.Filler();
             string alinha387 = 41.Filler();
