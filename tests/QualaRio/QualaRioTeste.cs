@@ -61,12 +61,12 @@ namespace Tests.QualaRio
         /// A saved slip (id 1) of 150.75 due on 01/03/2025, nosso número year "24", byte 2 and
         /// sequence 123, awaiting registration.
         /// </summary>
-        public ClsBoletoFull Boleto(ClsBanco pBanco, string pAgencia, string pConta, string pDigitoConta, long pCodigoEmpresa, string pPosto = "")
+        public ClsBoletoFull Boleto(ClsBanco pBanco, string pAgencia, string pConta, string pDigitoConta, long pCodigoEmpresa, string pPosto = "", string pCep = "90010000")
         {
             var conta = new ClsContaBancaria(1, pBanco, pAgencia, "0", pConta, pDigitoConta, pPosto, "", pCodigoEmpresa, pBanco.TipoLayoutBoleto, Tabelas);
             var boleto = new ClsBoleto(1, "NF1234", SituacaoBoleto.AguardandoConfirmacaoEntrada, new DateTime(2025, 2, 10), new DateTime(2025, 3, 1), true, "CLIENTE TESTE", 150.75m);
             return new ClsBoletoFull(boleto, "24", 2, 123, new DateTime(2025, 2, 10), DateTime.MinValue, false, 0.5m, 2m, 0m, 0m,
-                TipoCobrancaBoleto.Com_Registro, pBanco.EspeciesDocumento[0], false, false, 0, new Cliente(), GetDadosEmpresa(), conta,
+                TipoCobrancaBoleto.Com_Registro, pBanco.EspeciesDocumento[0], false, false, 0, new Cliente(pCep), GetDadosEmpresa(), conta,
                 pBanco.TiposCarteira[0], new List<ClsBDPostgreSQLColumn>(), null, "", false, Tabelas, false, 0);
         }
 
@@ -120,11 +120,13 @@ namespace Tests.QualaRio
 
         private sealed class Cliente : ICliente
         {
+            private readonly string _cep;
+            public Cliente(string pCep = "90010000") { _cep = pCep; }
             public string Codigo => "77";
             public string CpfCnpj => "123.456.789-09";
             public string Nome => "José da Silva";
             public string RgIe => "";
-            public ClsEndereco Endereco => new ClsEndereco("Rua A", "10", "", "Centro", new Cidade(), "90010000", "", "", "");
+            public ClsEndereco Endereco => new ClsEndereco("Rua A", "10", "", "Centro", new Cidade(), _cep, "", "", "");
             public long GetId() { return 77; }
             public TipoPessoa TipoPessoa => TipoPessoa.Fisica;
             public string CpfCnpjFormatado => CpfCnpj;

@@ -60,5 +60,21 @@ namespace Tests.QualaRio
             Assert.Equal("9", trailer.Substring(0, 1));
             Assert.Equal("000003", Campo(trailer, 395, 400));
         }
+
+        /// <summary>
+        /// A postal code kept with its mask still fills the eight CEP columns of the Caixa detail.
+        /// </summary>
+        [Fact]
+        public void Cnab400CaixaCepComMascara()
+        {
+            ClsBoletoFull boleto = _host.Boleto(new ClsBancoCaixa(), "1234", "0012345", "6", 123456, pCep: "01310-100");
+            var remessa = new ClsRemessa(1, DateTime.Today, 7, boleto.GetContaBancaria(), new List<ClsBoleto>(), _host.Tabelas);
+
+            int sequencia = 2;
+            string detalhe = ClsGerarRemessa.GetNewInstance(remessa).GetLinhaDetalhe(boleto, ref sequencia);
+
+            Assert.Equal(400, detalhe.Length);
+            Assert.Equal("01310100", Campo(detalhe, 327, 334));
+        }
     }
 }

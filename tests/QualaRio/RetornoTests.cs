@@ -69,5 +69,23 @@ namespace Tests.QualaRio
             Assert.Equal("B1 - Tarifa de baixa da carteira", item.CodigoDescricaoMotivo);
             Assert.False(item.TemDataCredito);
         }
+
+        /// <summary>
+        /// A Santander entry confirmation carries a zeroed credit date, read as no credit date.
+        /// </summary>
+        [Fact]
+        public void SantanderDataDeCreditoZeradaSemDataDeCredito()
+        {
+            char[] linha = new string('0', 400).ToCharArray();
+            Action<int, string> por = (pos, texto) => texto.CopyTo(0, linha, pos, texto.Length);
+            por(0, "1");
+            por(108, "02030325NF1234    ");
+            por(136, "         ");
+
+            ClsRetornoItem item = new ClsRetornoLeituraSantander(_host.Tabelas).LerDetalheRetorno(new string(linha));
+
+            Assert.Equal(new DateTime(2025, 3, 3), item.DataOcorrencia);
+            Assert.False(item.TemDataCredito);
+        }
     }
 }
