@@ -39,7 +39,11 @@ namespace Tests.QualaRio
                     codigo_especie_documento TEXT, aceite BOOLEAN, valor_mora_diaria NUMERIC, valor_multa NUMERIC, numero_dias_protestar INTEGER,
                     codigo_tipo_carteira INTEGER, local_arquivo_retorno TEXT, local_arquivo_remessa TEXT, url_internet_bank TEXT, msg_protestar TEXT,
                     numero_convenio INTEGER, variacao_carteira INTEGER, email_enviar_auto BOOLEAN, numero_dias_negativar INTEGER, msg_negativar TEXT,
-                    tipo_impressao_boleto INTEGER, ordenacao_boleto INTEGER);");
+                    tipo_impressao_boleto INTEGER, ordenacao_boleto INTEGER);
+                CREATE TABLE IF NOT EXISTS qualario_teste.boleto_retorno_item (id_boleto_retorno_item BIGSERIAL PRIMARY KEY, codigo_motivo TEXT,
+                    codigo_ocorrencia TEXT, data_credito TIMESTAMP, data_ocorrencia TIMESTAMP, finalizado BOOLEAN NOT NULL DEFAULT FALSE, id_boleto BIGINT,
+                    valor_abatimento_concedido NUMERIC, valor_desconto_concedido NUMERIC, valor_despesa_de_cobranca NUMERIC, valor_efetivamente_pago NUMERIC,
+                    valor_juros_mora NUMERIC, valor_multa NUMERIC, valor_ocorrencia NUMERIC, valor_outras_despesas NUMERIC);");
             SetInstancia(this);
         }
 

@@ -1,5 +1,7 @@
 using System;
+using QualaRio.Banco;
 using QualaRio.Boleto;
+using QualaRio.Boleto.Ocorrencia.Sicredi;
 using QualaRio.Boleto.Retorno;
 using QualaRio.Boleto.Retorno.Leitura;
 using Xunit;
@@ -86,6 +88,22 @@ namespace Tests.QualaRio
 
             Assert.Equal(new DateTime(2025, 3, 3), item.DataOcorrencia);
             Assert.False(item.TemDataCredito);
+        }
+
+        /// <summary>
+        /// A new event of a stored slip without credit date or reason is stored once; saving it
+        /// again is refused.
+        /// </summary>
+        [Fact]
+        public void EventoSemDataDeCreditoGravadoUmaVez()
+        {
+            ClsBoletoFull boleto = _host.Boleto(new ClsBancoSicredi(), "0730", "12345", "0", 12345, "02");
+            var item = new ClsRetornoItemComBoleto(boleto, new ClsOcorrenciaSicredi("28"), null, new DateTime(2025, 3, 3), 150.75m, 0m, 0m, 0m, 0m, 0m, false, DateTime.MinValue, 1.90m, 0m, _host.Tabelas);
+
+            item.Save();
+
+            Assert.True(item.GetId() > 0);
+            Assert.Throws<Exception>(() => item.Save());
         }
     }
 }
