@@ -10,8 +10,10 @@ using GarriLor.DadosEmpresa;
 using GarriLor.InformacaoComplementar;
 using GarriLor.NaturezaOperacao;
 using GarriLor.NFe;
+using GarriLor.NFe.Cobranca;
 using GarriLor.NFe.FormaPagamento;
 using GarriLor.NotaFiscal;
+using GarriLor.NotaFiscal.Cobranca;
 using GarriLor.Parametrizacoes;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Icms;
@@ -185,6 +187,40 @@ namespace Tests.GarriLor
             Assert.True(AssinaturaConfere(documento));
             documento.SelectSingleNode("//n:ICMSTot/n:vNF", Ns(documento)).InnerText = "1.00";
             Assert.False(AssinaturaConfere(documento));
+        }
+
+        /// <summary>
+        /// Interstate sale to a non-taxpayer whose destination base includes freight (1000 + 100): both rates
+        /// apply to that base, 1100 x 18% - 1100 x 12% = 66,00.
+        /// </summary>
+        [Fact]
+        public void PartilhaDoIcmsUsaABaseDaUfDeDestino()
+        {
+            NFe nfe = NovaNFe();
+            nfe.TemIcmsUfDest = true;
+            var item = (ClsNFeItem)nfe.Itens[0];
+            item.CodigoAnp = "";
+            item.ValorBcIcmsUfDest = 1100;
+            item.AliquotaIcmsUfDest = 18;
+            item.AliquotaIcmsInterestadual = 12;
+
+            Assert.Equal(66m, item.ValorIcmsPartilhaTotal);
+        }
+
+        /// <summary>
+        /// The screen edits a copy of the billing and saves it against the original: an installment added to the copy
+        /// must not appear in the original, or the save finds nothing new and drops it.
+        /// </summary>
+        [Fact]
+        public void DuplicataIncluidaNaCopiaDaCobrancaNaoMudaAOriginal()
+        {
+            NFe nfe = NovaNFe();
+            var cobranca = new ClsNFeCobranca("1", 1021m, 0, 1021m, new List<ClsNotaFiscalCobrancaDuplicata>(), nfe);
+            ClsNFeCobranca copia = cobranca.Clone(nfe);
+            copia.AddDuplicata("001", new DateTime(2024, 6, 10), 1021m);
+
+            Assert.Empty(cobranca.Duplicatas);
+            Assert.Single(copia.Duplicatas);
         }
     }
 }
