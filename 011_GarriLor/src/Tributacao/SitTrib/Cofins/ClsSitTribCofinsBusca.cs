@@ -180,9 +180,8 @@ public class FrmSitTribCofinsBusca : FenvoVex.FrmModeloSimple
     {
         foreach (ClsSitTribCofins sitTribCofinsSelecionado in pSituacoesTribCofinsSelecionadas)
         {
-            // Find returns null when a preselected code is not in the loaded list, so the next
-            // line then throws; preselections must come from the same incidence regime and, in the
-            // filtered overload, the same direction.
+            // Find returns null when a preselected code is not in the loaded list (another
+            // incidence regime or, in the filtered overload, direction); such a code is skipped.
             ClsSitTribCofinsBuscaItem item = ((List<ClsSitTribCofinsBuscaItem>)(bdsCstCOFINS.DataSource)).
                 Find(delegate(ClsSitTribCofinsBuscaItem it)
             {
@@ -191,7 +190,8 @@ public class FrmSitTribCofinsBusca : FenvoVex.FrmModeloSimple
                 return it.SitTribCofins.Codigo.Equals(sitTribCofinsSelecionado.Codigo);
             });
             // Duplicate preselected codes just set the same flag twice.
-            item.Selecionado = true;
+            if (item != null)
+                item.Selecionado = true;
         }
     }
 
@@ -208,7 +208,8 @@ public class FrmSitTribCofinsBusca : FenvoVex.FrmModeloSimple
                 {
                     return it.SitTribCofins.Codigo.Equals(sitTribCofinsSelecionado.Codigo);
                 });
-            item.Selecionado = true;
+            if (item != null)
+                item.Selecionado = true;
         }
     }
 
