@@ -129,6 +129,21 @@ namespace Tests.JalneRo
 			Assert.Equal(id, global::GarriLor.NFe.ClsNFeFull.Get(null, id).GetId());
 		}
 
+		/// <summary>Numbers to void of an NFC-e series: a range voided under the same series of the NF-e model does not hide the
+		/// NFC-e gaps (2 and 3 were taken as already voided).</summary>
+		[Fact]
+		public void InutilizacaoDeOutroModeloNaoEscondeLacunas()
+		{
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			_banco.Consultar("INSERT INTO nfe (cnf, serie, modelo, situacao, dt_emissao, numero_nfe, tipo_operacao) VALUES "
+				+ "(1234567, 917, '65', 'Autorizada', '2026-10-05 10:00', 1, 1), (1234568, 917, '65', 'Autorizada', '2026-10-05 11:00', 5, 1) RETURNING 0");
+			_banco.Consultar("INSERT INTO nfe_inutilizacao (modelo, serie, numero_inicial, numero_final) VALUES (55, 917, 2, 3) RETURNING 0");
+
+			var lacunas = global::GarriLor.NFe.Inutilizacao.ClsInutilizacaoNumNaoUtilizada.Get(917, global::GarriLor.NotaFiscal.EnumModeloNF.NFCe).NumeracoesNaoUtilizadas;
+			Assert.Equal(new[] { "000000002", "000000003", "000000004" }, lacunas.Select(l => l.Numeracao));
+		}
+
 		/// <summary>Exportar XML of a period: the authorised NFC-e goes into the zip as its nfeProc, a cancelled one with its
 		/// cancellation beside it, and a period without documents refuses to write an empty zip.</summary>
 		[Fact]
