@@ -59,5 +59,15 @@ namespace Tests.GarriLor
             Assert.Equal(1540.00m, item.ValorBCSTICMS);
             Assert.Equal(97.20m, item.ValorSTICMS);
         }
+
+        [Fact]
+        public void ItemDeServicoTemValorDaOperacao()
+        {
+            // Item de ISSQN, sem ICMS: o valor da operação (que soma o total da nota) é 4 x 250,00.
+            Item item = NovoItem(250, 4);
+            item.IsICMS = false;
+
+            Assert.Equal(1000.00m, item.ValorOperacao);
+        }
     }
 }
