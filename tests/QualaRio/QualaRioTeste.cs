@@ -99,6 +99,9 @@ namespace Tests.QualaRio
         public object ExecutaQueryScalar(NpgsqlCommand pCommand) { throw new NotSupportedException(); }
         public NpgsqlDataReader ExecutaQueryComLeitura(NpgsqlCommand pCommand)
         {
+            // A parameter without a value goes as NULL, as the program's ClsBDPostgreSQL sends it.
+            foreach (NpgsqlParameter parametro in pCommand.Parameters)
+                if (parametro.Value == null) parametro.Value = DBNull.Value;
             pCommand.Connection = GetNewConnection(false);
             pCommand.Connection.Open();
             return pCommand.ExecuteReader(CommandBehavior.CloseConnection);
