@@ -1363,6 +1363,8 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
                     // run.
                     try
                     {
+                        ClsBDPostgreSQL.GetInstancia().ExecutaQuery(new NpgsqlCommand("Begin Work;", conexaoLoja));
+
                         NpgsqlCommand cmm = new NpgsqlCommand(@"
                                 DELETE FROM prod_composicao 
                                 WHERE id_produto_composto = (SELECT id_produto FROM produto WHERE codigo_sinc = @codigo_sinc_composto);");
@@ -1393,9 +1395,12 @@ namespace JalneRo.Cadastros.Produto.Multiloja.SincronizarLojas
 
                             cmmInsertComposicao.ExecuteNonQuery();
                         }
+
+                        ClsBDPostgreSQL.GetInstancia().ExecutaQuery(new NpgsqlCommand("Commit Work;", conexaoLoja));
                     }
                     catch (NpgsqlException ex)
                     {
+                        ClsBDPostgreSQL.GetInstancia().ExecutaQuery(new NpgsqlCommand("Rollback;", conexaoLoja));
                         _erros.Add(new ClsSincronizarLojasItemErro(p, ex));
                     }
                 }
