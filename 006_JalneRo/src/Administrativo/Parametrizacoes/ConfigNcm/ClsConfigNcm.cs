@@ -93,6 +93,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNcm
             catch (Exception)
             {
                 ClsBDPostgreSQL.GetInstancia().RollBack();
+                throw;
             }
         }
 
