@@ -85,5 +85,21 @@ namespace Tests.LinkConfig
             Assert.True(lNova.Update(lConfig));
             Assert.Equal("servidor-antigo", new ClsConfig(FrmConfig.AbrirArquivoConfig(lPastaNova)).BDServer);
         }
+
+        [Fact]
+        public void ArquivoAntigoSemAsChavesDaBalancaAindaEMigrado()
+        {
+            XDocument lDoc = XDocument.Load(Path.Combine(_pasta, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
+            lDoc.Descendants("add").Where(it => (string)it.Attribute("key") == "balanca.HabilitarBalancaCheckout" || (string)it.Attribute("key") == "balanca.Porta").Remove();
+            lDoc.Save(Path.Combine(_pasta, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
+            ClsConfig lAntiga = new ClsConfig(FrmConfig.AbrirArquivoConfig(_pasta));
+            lAntiga.BDServer = "servidor-antigo";
+
+            string lPastaNova = Path.Combine(_pasta, "nova");
+            Directory.CreateDirectory(lPastaNova);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FrmConfig.ARQUIVO_CONFIG_LINK_PRO), Path.Combine(lPastaNova, FrmConfig.ARQUIVO_CONFIG_LINK_PRO));
+            Assert.True(new ClsConfig(FrmConfig.AbrirArquivoConfig(lPastaNova)).Update(lAntiga));
+            Assert.Equal("servidor-antigo", new ClsConfig(FrmConfig.AbrirArquivoConfig(lPastaNova)).BDServer);
+        }
     }
 }
