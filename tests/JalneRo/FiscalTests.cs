@@ -39,6 +39,23 @@ namespace Tests.JalneRo
 			Assert.Contains("20261101", linhas[0]);
 		}
 
+		/// <summary>An NFS-e found by one of its sale items comes back with all its items (its update deletes the ones it lacks),
+		/// and one without items comes back with none (no blank item to insert on its next save).</summary>
+		[Fact]
+		public void NFSeBuscadaPorItemDaVendaVoltaComTodosOsItens()
+		{
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
+			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<global::GarvoTro.Migrations.Services.INFSeMigrationService>().AtualizarBD();
+			long itemVenda = 900000 + new Random().Next(90000);
+			long comItens = Convert.ToInt64(_banco.Consultar("INSERT INTO nfse (data_emissao, situacao) VALUES (now(), 'EmDigitacao') RETURNING id_nfse"));
+			_banco.Consultar("INSERT INTO nfse_item (id_nfse, id_negociacao_item_vendido, valor) VALUES (@id, @item, 10), (@id, NULL, 20) RETURNING 0", ("id", comItens), ("item", itemVenda));
+			long semItens = Convert.ToInt64(_banco.Consultar("INSERT INTO nfse (data_emissao, situacao) VALUES (now(), 'EmDigitacao') RETURNING id_nfse"));
+
+			var servico = global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<global::GarvoTro.NFSe.Services.INFSeService>();
+			Assert.Equal(2, servico.GetAll(idNegociacaoItemVendido: itemVenda).Single().Itens.Count);
+			Assert.Empty(servico.GetAll(id: semItens).Single().Itens);
+		}
+
 		/// <summary>The fiscal printer's coupons of a month, as the SPED Fiscal reads them, twice on one connection: the search closes
 		/// its readers (the SPED's next query met one open: 'A command is already in progress').</summary>
 		[Fact]
