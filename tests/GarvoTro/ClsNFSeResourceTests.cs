@@ -137,6 +137,13 @@ namespace Tests.GarvoTro
             Assert.Equal(15L, nfse.Numero);
             Assert.Equal("https://x/pdf", nfse.Pdf);
             Assert.NotNull(nfse.JsonConsultaTransmissao);
+
+            // A reply with the number under numeroNfse alone still sets it.
+            var outra = NFSe(tomadorPessoaFisica: false);
+            outra.Situacao = EnumNFSeSituacao.Processando;
+            api.Resposta = Resposta(HttpStatusCode.OK, "[{\"id\":\"doc-2\",\"situacao\":\"CONCLUIDO\",\"numeroNfse\":16}]", lista: true);
+            new ClsNFSeResource(api).Consultar(outra);
+            Assert.Equal(16L, outra.Numero);
         }
 
         [Fact]
