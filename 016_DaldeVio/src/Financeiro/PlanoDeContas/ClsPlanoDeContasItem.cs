@@ -720,9 +720,9 @@ namespace DaldeVio.Financeiro.PlanoDeContas
             cmd.Parameters.Add(":pc_codigo", NpgsqlTypes.NpgsqlDbType.Varchar).Value = "%" + pCodigo + "%";
             cmd.Parameters.Add(":descricao", NpgsqlTypes.NpgsqlDbType.Varchar).Value = "%" + pDescricao + "%";
             cmd.Parameters.Add(":dre_ou_bp", NpgsqlTypes.NpgsqlDbType.Boolean).Value = pDreOuBp;
-            cmd.Parameters.Add(":flutuante", NpgsqlTypes.NpgsqlDbType.Boolean);
+            cmd.Parameters.Add(":flutuante", NpgsqlTypes.NpgsqlDbType.Boolean).Value = DBNull.Value;
 
-            // For DRE searches the parameter stays unset. Combined with IS NOT DISTINCT FROM, this
+            // For DRE searches the parameter stays NULL. Combined with IS NOT DISTINCT FROM, this
             // matches only rows whose flutuante is NULL, which are the DRE rows Save writes. A
             // plain "=" would match nothing there, because NULL = NULL is not true.
             if (!pDreOuBp)
