@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Npgsql;
 using DaldeVio.Financeiro.PlanoDeContas;
@@ -81,10 +82,10 @@ namespace DaldeVio.PlanoDeContasOrigem
                    RETURNING id_pc_itens_tipo_origem;
             ");
 
-            if (PcItemCliente == null) lCmd.Parameters.Add("@pc_item_cliente", NpgsqlTypes.NpgsqlDbType.Text); else lCmd.Parameters.Add("@pc_item_cliente", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemCliente.Codigo;
-            if (PcItemCredores == null) lCmd.Parameters.Add("@pc_item_credores", NpgsqlTypes.NpgsqlDbType.Text); else lCmd.Parameters.Add("@pc_item_credores", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemCredores.Codigo;
-            if (PcItemFornecedor == null) lCmd.Parameters.Add("@pc_item_fornecedor", NpgsqlTypes.NpgsqlDbType.Text); else lCmd.Parameters.Add("@pc_item_fornecedor", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemFornecedor.Codigo;
-            if (PcItemFuncionario == null) lCmd.Parameters.Add("@pc_item_funcionario", NpgsqlTypes.NpgsqlDbType.Text); else lCmd.Parameters.Add("@pc_item_funcionario", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemFuncionario.Codigo;
+            if (PcItemCliente == null) lCmd.Parameters.Add("@pc_item_cliente", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value; else lCmd.Parameters.Add("@pc_item_cliente", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemCliente.Codigo;
+            if (PcItemCredores == null) lCmd.Parameters.Add("@pc_item_credores", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value; else lCmd.Parameters.Add("@pc_item_credores", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemCredores.Codigo;
+            if (PcItemFornecedor == null) lCmd.Parameters.Add("@pc_item_fornecedor", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value; else lCmd.Parameters.Add("@pc_item_fornecedor", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemFornecedor.Codigo;
+            if (PcItemFuncionario == null) lCmd.Parameters.Add("@pc_item_funcionario", NpgsqlTypes.NpgsqlDbType.Text).Value = DBNull.Value; else lCmd.Parameters.Add("@pc_item_funcionario", NpgsqlTypes.NpgsqlDbType.Text).Value = PcItemFuncionario.Codigo;
 
             // Takes the id from the first row returned by RETURNING.
             _id = (long)ClsDaldeVio.Banco.ExecutaQueryScalar(lCmd);
