@@ -162,6 +162,8 @@ namespace DaldeVio.Padroes
 						{
 							this.ExecutaQuery(pCommand);
 						}
+						else
+							throw e;
 					}
 					else
 					{
