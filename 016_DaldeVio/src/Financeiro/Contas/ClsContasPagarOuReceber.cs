@@ -471,8 +471,8 @@ namespace DaldeVio.Financeiro.Contas
                 WHERE flutuante ");
 
             #region Fonte
-            // Limits results to entries linked to a source of the requested type. "entrada" and
-            // unknown kinds add no type test.
+            // Limits results to entries linked to a source of the requested type. Unknown kinds
+            // add no type test.
             if (pConsiderarFonte)
             {
                 comando.CommandText += "/* cliente */ AND pc_lancamento.id_pc_lancamento IN (SELECT pc_lancamento_fonte.id_pc_lancamento FROM pc_lancamento_fonte WHERE pc_lancamento_fonte.id_pc_lancamento = pc_lancamento.id_pc_lancamento AND fnc_get_tipo_fonte_by_id_pc_lancamento_fonte(id_pc_lancamento_fonte)  ";
@@ -495,6 +495,7 @@ namespace DaldeVio.Financeiro.Contas
                         comando.CommandText += " IS NULL ";
                         break;
                     case DaldeVio.Financeiro.Lancamento.TiposLancamentoFonte.entrada:
+                        comando.CommandText += " = @fonte "; comando.Parameters.Add("@fonte", "entrada");
                         break;
                     default:
                         break;
