@@ -249,6 +249,11 @@ namespace DaldeVio.Financeiro.Movimentacao
                             addFonte += "/* outros */  IS NULL ";
                             break;
                         }
+                    case TiposLancamentoFonte.entrada:
+                        {
+                            addFonte += "/* entrada */  = 'entrada' ";
+                            break;
+                        }
                 }
 
                 addFonte += ") ";
