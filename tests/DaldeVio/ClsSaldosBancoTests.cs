@@ -9,6 +9,7 @@ using ClsBalancoPatrimonial = DaldeVio.Financeiro.Relatorios.BalancoPatrimonial.
 using ClsBalancoPatrimonialItem = DaldeVio.Financeiro.Relatorios.BalancoPatrimonial.ClsBalancoPatrimonialItem;
 using ClsRelMovPorConta = DaldeVio.Financeiro.Relatorios.MovimentacaoPorConta.ClsRelMovPorConta;
 using DaldeVio.Padroes;
+using DaldeVio.PlanoDeContasOrigem;
 using Npgsql;
 using Tests.Schema;
 using Xunit;
@@ -92,6 +93,31 @@ namespace Tests.DaldeVio
 			Assert.False(recebida.Ativo);
 
 			Assert.Equal(new[] { 50m, 80m }, Contas(ClsContasPagarOuReceber.tipoConta.ambos, false, false, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)).Select(c => c.Valor));
+		}
+
+		/// <summary>A receivable received in two parts is listed once, with its own value.</summary>
+		[Fact]
+		public void ParcelaRecebidaEmDuasVezesApareceUmaVez()
+		{
+			ClsLancamentoFull venda = Lancar(new DateTime(2023, 1, 10), Pc("3.9.01"), TiposLancamentoFonte.outros, 0, Pc("1.9.02"), "DUAS", (new DateTime(2023, 2, 1), 100m));
+			Lancar(new DateTime(2023, 2, 1), Pc("1.9.02"), TiposLancamentoFonte.parcelaPositiva, venda.Parcelas[0].GetId(), Pc("1.9.01"), null, (new DateTime(2023, 2, 1), 60m));
+			Lancar(new DateTime(2023, 2, 5), Pc("1.9.02"), TiposLancamentoFonte.parcelaPositiva, venda.Parcelas[0].GetId(), Pc("1.9.01"), null, (new DateTime(2023, 2, 5), 40m));
+
+			List<ClsContasPagarOuReceber> recebidas = ClsContasPagarOuReceber.Get(null, ClsContasPagarOuReceber.tipoConta.receber, 0, 0m, null, false, DateTime.Now, DateTime.Now,
+				false, DateTime.Now, DateTime.Now, false, false, TiposLancamentoFonte.outros, 0, "DUAS", true);
+
+			Assert.Equal(new[] { 100m }, recebidas.Select(c => c.Valor));
+		}
+
+		/// <summary>An account override for a single customer saves with the other origins empty, and can be changed.</summary>
+		[Fact]
+		public void ContaPorOrigemDeUmClienteSalvaEAltera()
+		{
+			var origem = new ClsPlanoDeContasItemOrigem(0, 7, null, null, null, null, Pc("1.9.02"));
+			origem.Save();
+			origem.Update(new ClsPlanoDeContasItemOrigem(0, null, null, 9, null, null, Pc("2.9.01")));
+
+			Assert.Equal("2.9.01", Convert.ToString(_banco.Consultar("SELECT pc_item FROM pc_itens_origem WHERE id_pc_itens_origem = @id AND id_cliente IS NULL AND id_fornecedor = 9", ("id", origem.GetId()))));
 		}
 
 		[Fact]
