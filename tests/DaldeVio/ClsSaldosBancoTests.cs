@@ -109,6 +109,18 @@ namespace Tests.DaldeVio
 			Assert.Equal(new[] { 100m }, recebidas.Select(c => c.Valor));
 		}
 
+		/// <summary>The detail of a received parcel opens with the sale's parcels and the receipt that settled it.</summary>
+		[Fact]
+		public void DetalhamentoDeParcelaRecebida()
+		{
+			ClsLancamentoFull venda = Lancar(new DateTime(2022, 1, 10), Pc("3.9.01"), TiposLancamentoFonte.outros, 0, Pc("1.9.02"), "DET", (new DateTime(2022, 2, 1), 100m), (new DateTime(2022, 3, 1), 50m));
+			Lancar(new DateTime(2022, 2, 5), Pc("1.9.02"), TiposLancamentoFonte.parcelaPositiva, venda.Parcelas[0].GetId(), Pc("1.9.01"), null, (new DateTime(2022, 2, 5), 100m));
+
+			var detalhe = new global::DaldeVio.Financeiro.Contas.Detalhamento.ClsContasDetalhamento(venda.Parcelas[0].GetId());
+
+			Assert.Equal(new[] { 50m, 100m, 100m }, detalhe.ItensTodos.Select(i => i.Valor).OrderBy(v => v));
+		}
+
 		/// <summary>An account override for a single customer saves with the other origins empty, and can be changed.</summary>
 		[Fact]
 		public void ContaPorOrigemDeUmClienteSalvaEAltera()
