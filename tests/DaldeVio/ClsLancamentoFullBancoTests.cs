@@ -52,6 +52,16 @@ namespace Tests.DaldeVio
 			}
 		}
 
+		/// <summary>A posting opened after the database connection was lost fails with an error instead of ending the program.</summary>
+		[Fact]
+		public void AbrirSemConexaoFalhaComErro()
+		{
+			GetFrmBusca busca = () => null;
+			new ClsDaldeVio(new ClsBDPostgreSQL(new NpgsqlConnection(_banco.ConnectionString)), busca, busca, busca, busca, null, null, null);
+
+			Assert.ThrowsAny<Exception>(() => ClsLancamentoFull.Get(1));
+		}
+
 		/// <summary>
 		/// Receiving an open parcel as the Contas a pagar/receber screens do: the receivable becomes a parcelaPositiva source of a
 		/// new posting into cash, which settles it and drops it from the open list.
