@@ -199,12 +199,11 @@ namespace JalneRo.Padroes.ThreadManagement.AndamentoThread
         /// <param name="pParams"></param>
         public void Executar(IAndamentoThreadTela pTela, EventMetodoThread pMetodo, params object[] pParams)
         {
-            // The depth is incremented before anything else. Each nested call is unwound only when
-            // its method raises the concluded event.
-            _countExecutar++;
-
+            // The depth is incremented only for a method to run. Each nested call is unwound only
+            // when its method raises the concluded event.
             if (pMetodo != null)
             {
+                _countExecutar++;
                 _ultimoMetodo = pMetodo;
                 _paramsUltimoMetodo = pParams;
 
