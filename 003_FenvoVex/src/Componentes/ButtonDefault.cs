@@ -38,6 +38,7 @@ namespace FenvoVex.Componentes
 
         private bool _autoState_User = true;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
                 
         public ButtonDefault()
         {
@@ -103,7 +104,8 @@ namespace FenvoVex.Componentes
             {
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
@@ -147,6 +149,7 @@ namespace FenvoVex.Componentes
                     }
 
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Set on every call, including skipped senders; a button whose first call is skipped
