@@ -121,6 +121,7 @@ namespace FenvoVex.Componentes
         /// first call records Enabled and ReadOnly_User, and later calls restore them.
         /// </summary>
         bool _primeiroAtualizaEstado = true;
+        bool _estadoInativo;
 
         ComboBoxStyle _dropDownStyleDefault = ComboBoxStyle.DropDown;
         ClsFormatarCampoObrigatorio _formatarCampoObrigatorio;
@@ -748,8 +749,11 @@ namespace FenvoVex.Componentes
                 {
                     // Entering Inativo saves the current Enabled and ReadOnly_User, then locks the
                     // control.
-                    _enabledDefault = Enabled;
-                    _readOnlyDefault = ReadOnly_User;
+                    if (!_estadoInativo)
+                    {
+                        _enabledDefault = Enabled;
+                        _readOnlyDefault = ReadOnly_User;
+                    }
 
                     Enabled = false;
                     ReadOnly_User = true;
@@ -805,6 +809,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared after every call, including calls from senders that are not FrmModeloFull.
