@@ -16,6 +16,7 @@ namespace FenvoVex.Componentes.Controles
         private bool _autoState_User = true;
         private bool _enabledDefault;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         private readonly ClsContextMenuStripBehavior _contextMenuStripBehavior;
 
         public ListViewDefault()
@@ -63,7 +64,8 @@ namespace FenvoVex.Componentes.Controles
             {
                 if (frm.EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = Enabled;
                     Enabled = false;
                 }
                 else if (_autoState_User)
@@ -78,6 +80,7 @@ namespace FenvoVex.Componentes.Controles
                 {
                     Enabled = _enabledDefault;
                 }
+                _estadoInativo = frm.EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             _primeiroAtualizaEstado = false;
         }
