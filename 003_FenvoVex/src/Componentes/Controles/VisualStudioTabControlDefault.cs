@@ -25,6 +25,7 @@ namespace FenvoVex.Componentes.Controles
         private bool _autoState_User = true;
         private ClsPressionarEnter _pressionarEnter = new ClsPressionarEnterTAB();
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         public VisualStudioTabControlDefault()
         {
@@ -134,7 +135,8 @@ namespace FenvoVex.Componentes.Controles
                 // Inactive: remember the current Enabled, go back to the first page, and disable.
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
 
                     if (TabPages != null && TabPages.Count > 0)
                         SelectedTabPage = (VisualStudioTabControl.VisualStudioTabControl.VisualStudioTabPage)TabPages[0];
@@ -144,7 +146,7 @@ namespace FenvoVex.Componentes.Controles
                 else if (!_autoState_User)
                 {
                     // With AutoState_User off, the first call records Enabled as the default and
-                    // later calls restore it; an Inativo call also overwrites that default.
+                    // later calls restore it; entering Inativo also overwrites that default.
                     if (_primeiroAtualizaEstado)
                         _enabledDefault = this.Enabled;
                     else
@@ -184,6 +186,7 @@ namespace FenvoVex.Componentes.Controles
                         this.ResumeLayout(true);
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             _primeiroAtualizaEstado = false;
