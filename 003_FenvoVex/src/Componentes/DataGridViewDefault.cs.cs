@@ -33,6 +33,7 @@ namespace FenvoVex.Componentes
 
         private object valorOriginal;
         private bool _autoState_User = true, _readOnlyDefault = true, _primeiroAtualizaEstado = true, _bordaHabilitada = true;
+        private bool _estadoInativo;
         private BorderDefault _borda;
         private bool _enabledDefault;
         private EventHandler _lostFocus_User;
@@ -953,8 +954,11 @@ namespace FenvoVex.Componentes
                 // the grid, so a later non-automatic call can restore them.
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = Enabled;
-                    _readOnlyDefault = ReadOnly;
+                    if (!_estadoInativo)
+                    {
+                        _enabledDefault = Enabled;
+                        _readOnlyDefault = ReadOnly;
+                    }
                     Enabled = false;
                     ReadOnly = true;
                 }
@@ -1005,6 +1009,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             // The flag clears after any call, including a non-form sender, so the next call
             // restores the values instead of recording them.
