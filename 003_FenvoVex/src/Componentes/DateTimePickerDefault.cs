@@ -20,6 +20,7 @@ namespace FenvoVex.Componentes
         private bool _enabledDefault;
         private FenvoVex.Componentes.Behaviors.ContextMenuStrip.ClsContextMenuStripBehavior _contextMenuStripBehavior;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         #region Forçar Focus
 
@@ -146,7 +147,8 @@ namespace FenvoVex.Componentes
                 {
                     // Saves Enabled before disabling, so a manual-state control can get it back
                     // when the form leaves Inativo.
-                    this._enabledDefault = this.Enabled;
+                    if (!this._estadoInativo)
+                        this._enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
@@ -188,6 +190,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                this._estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared after every call, so only the very first call records the design-time state.
