@@ -28,6 +28,7 @@ namespace FenvoVex.Componentes
         /// </summary>
         private bool _readOnlyDefault = true;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         private FenvoVex.Componentes.Behaviors.PressionarEnter.ClsPressionarEnter _pressionarEnter = new FenvoVex.Componentes.Behaviors.PressionarEnter.ClsPressionarEnterTAB();
 
@@ -139,8 +140,11 @@ namespace FenvoVex.Componentes
                 {
                     // Enabled and ReadOnly are saved together, so a manual-state control gets both
                     // back when the form leaves Inativo.
-                    this._enabledDefault = this.Enabled;
-                    this._readOnlyDefault = this.ReadOnly;
+                    if (!this._estadoInativo)
+                    {
+                        this._enabledDefault = this.Enabled;
+                        this._readOnlyDefault = this.ReadOnly;
+                    }
 
                     this.Enabled = false;
                     this.ReadOnly = true;
@@ -191,6 +195,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                this._estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared after every call, whether or not the sender was a FrmModeloFull.
