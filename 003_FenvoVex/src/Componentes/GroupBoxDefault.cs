@@ -19,6 +19,7 @@ namespace FenvoVex.Componentes
         private bool _enabledDefault;
         private FenvoVex.Componentes.Behaviors.ContextMenuStrip.ClsContextMenuStripBehavior _contextMenuStripBehavior;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         private EventHandler _formParentShow_User;
         [System.ComponentModel.Browsable(false)]
@@ -71,7 +72,8 @@ namespace FenvoVex.Componentes
                 {
                     // The Inativo state saves Enabled before disabling; children follow the
                     // group's Enabled.
-                    this._enabledDefault = this.Enabled;
+                    if (!this._estadoInativo)
+                        this._enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
@@ -114,6 +116,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                this._estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared after every call, so only the first call records the design-time state.
