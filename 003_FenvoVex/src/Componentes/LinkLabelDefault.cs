@@ -20,6 +20,7 @@ namespace FenvoVex.Componentes
         private bool _enabledDefault;
         private FenvoVex.Componentes.Behaviors.ContextMenuStrip.ClsContextMenuStripBehavior _contextMenuStripBehavior;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         private EventHandler _formParentShow_User;
         [System.ComponentModel.Browsable(false)]
@@ -90,7 +91,8 @@ namespace FenvoVex.Componentes
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
                     // Saves Enabled before disabling, for a later restore in manual mode.
-                    this._enabledDefault = this.Enabled;
+                    if (!this._estadoInativo)
+                        this._enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
@@ -130,6 +132,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                this._estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared after every call, even when the sender was skipped.
