@@ -185,6 +185,7 @@ namespace FenvoVex.Componentes
         public bool EnabledAnteriorBusca { get; set; }
         private bool _enabledDefault;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         private ClsContextMenuStripBehaviorInAltDel _contextMenuStripBehavior;
         private FrmDefault _frmParent;
 
@@ -356,8 +357,11 @@ namespace FenvoVex.Componentes
                 // the previous state can be restored later.
                 if (vFrmModelo.EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = Enabled;
-                    _readOnlyDefault = ReadOnly_User;
+                    if (!_estadoInativo)
+                    {
+                        _enabledDefault = Enabled;
+                        _readOnlyDefault = ReadOnly_User;
+                    }
                     Enabled = false;
                     ReadOnly_User = true;
                 }
@@ -402,6 +406,7 @@ namespace FenvoVex.Componentes
                             throw new Exception("Estado inválido");
                     }
                 }
+                _estadoInativo = vFrmModelo.EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared even when sender is not a FrmModeloFull, so the first-call snapshot is
