@@ -118,6 +118,7 @@ namespace FenvoVex.Componentes
 
         //Atributo de controle para o primeiro AtualizaEstado
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
 
         /// <summary>
@@ -823,8 +824,11 @@ namespace FenvoVex.Componentes
                 switch (((FrmModeloFull)sender).EstadoAtual)
                 {
                     case FrmModeloFull.Estados.Inativo:
-                        _enabledDefault = Enabled;
-                        _readOnlyDefault = ReadOnly;
+                        if (!_estadoInativo)
+                        {
+                            _enabledDefault = Enabled;
+                            _readOnlyDefault = ReadOnly;
+                        }
                         Enabled = false;
                         ReadOnly = true; //Comportamento padrão
                         break;
@@ -917,6 +921,7 @@ namespace FenvoVex.Componentes
                     default:
                         throw new Exception("Estado inválido");
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             _primeiroAtualizaEstado = false;
