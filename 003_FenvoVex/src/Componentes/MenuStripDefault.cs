@@ -63,6 +63,7 @@ namespace FenvoVex.Componentes
 
         //Atributo de controle para o primeiro AtualizaEstado
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         #endregion
 
@@ -117,7 +118,8 @@ namespace FenvoVex.Componentes
                 switch (((FrmModeloFull)sender).EstadoAtual)
                 {
                     case FrmModeloFull.Estados.Inativo:
-                        _enabledDefault = Enabled;
+                        if (!_estadoInativo)
+                            _enabledDefault = Enabled;
                         Enabled = false; //Comportamento padrão
                         break;
 
@@ -200,6 +202,7 @@ namespace FenvoVex.Componentes
                     default:
                         throw new Exception("Estado inválido");
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             _primeiroAtualizaEstado = false;
