@@ -62,6 +62,7 @@ namespace FenvoVex.Componentes
 
         //Atributo de controle para o primeiro AtualizaEstado
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         #endregion
 
@@ -95,7 +96,8 @@ namespace FenvoVex.Componentes
                 switch (((FrmModeloFull)sender).EstadoAtual)
                 {
                     case FrmModeloFull.Estados.Inativo:
-                        _enabledDefault = Enabled;
+                        if (!_estadoInativo)
+                            _enabledDefault = Enabled;
                         Enabled = false; //Comportamento padrão
                         break;
 
@@ -178,6 +180,7 @@ namespace FenvoVex.Componentes
                     default:
                         throw new Exception("Estado inválido");
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             _primeiroAtualizaEstado = false;
