@@ -136,6 +136,7 @@ namespace FenvoVex.Componentes
         /// </summary>
         public Boolean EnabledAnteriorBusca { get; set; }
         private Boolean _primeiroAtualizaEstado = true;
+        private Boolean _estadoInativo;
         private Size _tamanhoMaximo = ClsConfig.TamanhoMaximoImagem;
         private Image _imagemOriginal;
 
@@ -526,10 +527,12 @@ namespace FenvoVex.Componentes
                 if (((FrmModeloFull)sender).EstadoAtual.Equals(FrmModeloFull.Estados.Inativo))
                 {
                     //Guardar estados
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
 
-                    _readOnlyDefault = ReadOnly_User;
+                    if (!_estadoInativo)
+                        _readOnlyDefault = ReadOnly_User;
                     ReadOnly_User = true;
 
                 }
@@ -577,6 +580,7 @@ namespace FenvoVex.Componentes
                             throw new Exception("Estado inválido");
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             // Cleared for any sender, so even a call from a form of another type ends the capture
