@@ -16,6 +16,7 @@ namespace FenvoVex.Componentes
         private bool _autoState_User = true;
         private bool _enabledDefault = false;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         public bool EnabledAnteriorBusca { get; set; } = false;
 
         public SplitContainerDefault()
@@ -58,9 +59,10 @@ namespace FenvoVex.Componentes
             {
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    // Snapshot taken on every switch to Inativo; later non-auto updates restore
-                    // it.
-                    _enabledDefault = Enabled;
+                    // Snapshot taken on the first switch to Inativo; later non-auto updates
+                    // restore it.
+                    if (!_estadoInativo)
+                        _enabledDefault = Enabled;
                     Enabled = false;
                 }
                 else
@@ -100,6 +102,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             // Cleared even when the sender was ignored, so a first skipped call uses up the
             // recording step.
