@@ -17,6 +17,7 @@ namespace FenvoVex.Componentes
         private bool _autoState_User = true;
         private bool _enabledDefault = false;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         public bool EnabledAnteriorBusca { get; set; } = false;
         private ClsPressionarEnter _pressionarEnter = new ClsPressionarEnterTAB();
 
@@ -97,7 +98,8 @@ namespace FenvoVex.Componentes
             {
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = Enabled;
                     // Throws when there are no pages; otherwise the first tab is shown whenever
                     // the screen goes inactive.
                     SelectTab(0);
@@ -148,6 +150,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             _primeiroAtualizaEstado = false;
         }
