@@ -16,6 +16,7 @@ namespace FenvoVex.Componentes
         private bool _autoState_User = true;
         private bool _enabledDefault = false;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         public bool EnabledAnteriorBusca { get; set; } = false;
 
         public TabPageDefault()
@@ -56,9 +57,10 @@ namespace FenvoVex.Componentes
             {
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    // Snapshot overwritten each time the screen goes inactive; later updates with
-                    // AutoState_User off restore it.
-                    _enabledDefault = Enabled;
+                    // Snapshot taken when the screen goes inactive, not again while it stays so;
+                    // later updates with AutoState_User off restore it.
+                    if (!_estadoInativo)
+                        _enabledDefault = Enabled;
                     Enabled = false;
                 }
                 else
@@ -98,6 +100,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             // Cleared for every sender, including ones ignored above.
             _primeiroAtualizaEstado = false;
