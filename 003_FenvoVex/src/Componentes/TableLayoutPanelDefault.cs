@@ -16,6 +16,7 @@ namespace FenvoVex.Componentes
         private bool _autoState_User = true;
         private bool _enabledDefault = false;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         public bool EnabledAnteriorBusca { get; set; } = false;
 
         public TableLayoutPanelDefault()
@@ -70,9 +71,10 @@ namespace FenvoVex.Componentes
             {
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    // Snapshot overwritten on every switch to Inativo; later updates with
+                    // Snapshot taken on the first switch to Inativo; later updates with
                     // AutoState_User off restore it.
-                    _enabledDefault = Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = Enabled;
                     Enabled = false;
                 }
                 else
@@ -113,6 +115,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             // Cleared even when the sender is not a FrmModeloFull, ending the recording step.
             _primeiroAtualizaEstado = false;
