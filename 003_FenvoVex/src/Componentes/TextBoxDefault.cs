@@ -22,6 +22,7 @@ namespace FenvoVex.Componentes
         private bool _autoState_User = true;
         private bool _readOnlyDefault = true;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         #endregion
 
         #region Atributos de Comportamento
@@ -716,8 +717,11 @@ namespace FenvoVex.Componentes
                 // Inactive state remembers the current Enabled/ReadOnly and then locks the box.
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = this.Enabled;
-                    _readOnlyDefault = this.ReadOnly;
+                    if (!_estadoInativo)
+                    {
+                        _enabledDefault = this.Enabled;
+                        _readOnlyDefault = this.ReadOnly;
+                    }
                     this.Enabled = false;
                     this.ReadOnly = true;
                 }
@@ -762,6 +766,7 @@ namespace FenvoVex.Componentes
                             throw new Exception("Estado inválido");
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             _primeiroAtualizaEstado = false;
         }
