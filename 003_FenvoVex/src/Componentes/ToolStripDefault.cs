@@ -17,6 +17,7 @@ namespace FenvoVex.Componentes
         private EventHandler _autoStateChanged_User;
         private bool _autoState_User = true;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         #endregion
 
         #region VALUECHANGED_USER
@@ -137,7 +138,8 @@ namespace FenvoVex.Componentes
                 {
                     // Inactive saves the current Enabled so that a later non-inactive state can
                     // restore it when AutoState_User is false.
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
@@ -178,6 +180,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             // Set after any call, even when the sender is not a FrmModeloFull, so the capture
             // above happens at most once.
