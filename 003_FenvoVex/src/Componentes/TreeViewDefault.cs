@@ -15,6 +15,7 @@ namespace FenvoVex.Componentes
         private EventHandler _autoStateChanged_User;
         private bool _autoState_User = true;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         #endregion
 
         #region VALUECHANGED_USER
@@ -103,7 +104,8 @@ namespace FenvoVex.Componentes
                 {
                     // Inactive remembers Enabled so it can be restored later when AutoState_User
                     // is false.
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
                 }
                 else
@@ -143,6 +145,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             // Cleared after every call, including those whose sender is ignored.
             _primeiroAtualizaEstado = false;
