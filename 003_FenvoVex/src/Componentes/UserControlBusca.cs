@@ -23,6 +23,7 @@ namespace FenvoVex.Componentes
         private bool _readOnlyDefault;
         
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
         #endregion
         #region VALUECHANGED_USER
         [Browsable(true)]
@@ -728,12 +729,14 @@ namespace FenvoVex.Componentes
                 if (((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
                     //salva o valor atual no readonly_user
-                    _readOnlyDefault = _readOnly_User;
+                    if (!_estadoInativo)
+                        _readOnlyDefault = _readOnly_User;
                     //altera o estado inativo do componente para readonly
                     _readOnly_User = true;
 
                     //atualiza o enabled do componente
-                    _enabledDefault = this.Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = this.Enabled;
                     this.Enabled = false;
 
                 }
@@ -785,6 +788,7 @@ namespace FenvoVex.Componentes
                         }
                     }
                 }
+                _estadoInativo = ((FrmModeloFull)sender).EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
             _primeiroAtualizaEstado = false;
         }
