@@ -20,6 +20,7 @@ namespace FenvoVex.Componentes
         protected bool _autoState_User = true;
         private bool _enabledDefault;
         private bool _primeiroAtualizaEstado = true;
+        private bool _estadoInativo;
 
         private ClsContextMenuStripBehavior _contextMenuStripBehavior;
 
@@ -87,7 +88,8 @@ namespace FenvoVex.Componentes
             {
                 if (frm.EstadoAtual == FrmModeloFull.Estados.Inativo)
                 {
-                    _enabledDefault = Enabled;
+                    if (!_estadoInativo)
+                        _enabledDefault = Enabled;
                     Enabled = false;
                 }
                 else if (_autoState_User)
@@ -102,6 +104,7 @@ namespace FenvoVex.Componentes
                 {
                     Enabled = _enabledDefault;
                 }
+                _estadoInativo = frm.EstadoAtual == FrmModeloFull.Estados.Inativo;
             }
 
             _primeiroAtualizaEstado = false;
