@@ -32,5 +32,17 @@ namespace Tests.FenvoVex
             Assert.Equal(14.5m, EmPortugues(() => ClsStatica.CalculaDescontoSobreDesconto("10+5")));
             Assert.Throws<ExcConversaoInvalida>(() => EmPortugues(() => ClsStatica.CalculaDescontoSobreDesconto("10+x")));
         }
+
+        /// <summary>A decimal box clears a mistyped character from a negative amount and keeps it negative.</summary>
+        [Fact]
+        public void CaixaDecimalLimpaValorNegativoSemPerderOSinal()
+        {
+            using (new CulturaPtBR())
+            using (var caixa = new global::FenvoVex.Componentes.TextBoxDefault { TipoValor_User = global::FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal })
+            {
+                caixa.Text = "-10,5x";
+                Assert.Equal("-10,5", caixa.Text);
+            }
+        }
     }
 }
