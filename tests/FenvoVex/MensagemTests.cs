@@ -1,6 +1,9 @@
+using System;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenvoVex.Mensagem;
+using FenvoVex.ThreadManagement.AndamentoThread;
 using Xunit;
 
 namespace Tests.FenvoVex
@@ -30,6 +33,27 @@ namespace Tests.FenvoVex
             timer.Dispose();
 
             Assert.Equal(esperaZero, resultado == 0);
+        }
+
+        /// <summary>Progress dialog that stays open until Finalizar, or 10 s at most.</summary>
+        private class TelaAndamento : IAndamentoThreadTela
+        {
+            private readonly System.Threading.ManualResetEventSlim _finalizada = new System.Threading.ManualResetEventSlim();
+            public void SetText(string pTexto) { }
+            public void StatusChanged(string pStatus) { }
+            public void Finalizar() => _finalizada.Set();
+            public DialogResult ShowDialog() { _finalizada.Wait(10000); return DialogResult.OK; }
+            public DialogResult ShowDialog(IWin32Window pOwner) => ShowDialog();
+        }
+
+        /// <summary>A routine behind the progress dialog that throws closes the dialog and hands its error to the caller.</summary>
+        [Fact]
+        public void AndamentoThreadDevolveErroDaRotina()
+        {
+            var andamento = new ClsAndamentoThread();
+            var erro = Assert.Throws<InvalidOperationException>(() => Task.Run(() =>
+                andamento.Executar(new TelaAndamento(), (status, erroOcorrido, concluido, parametros) => throw new InvalidOperationException("Falha na rotina"), false)).GetAwaiter().GetResult());
+            Assert.Equal("Falha na rotina", erro.Message);
         }
     }
 }
