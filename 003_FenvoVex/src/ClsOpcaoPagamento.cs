@@ -341,21 +341,19 @@ namespace FenvoVex
         /// </summary>
         public virtual void RemoveFirstParcela()
         {
-            // Entries equal to the first offset are all dropped; the entry matching Prazos[1]
-            // starts the new list.
+            // The entry is rebuilt by position, so only the first offset is dropped, even when
+            // other offsets share its value.
             if (NumeroParcelasComEntrada > 0)
             {
                 string vLstPrazos = "";
+                int[] vPrazosAtuais = Prazos;
 
-                foreach (int vPrazo in Prazos)
+                for (int i = 1; i < vPrazosAtuais.Length; i++)
                 {
-                    if (vPrazo != Prazos[0])
-                    {
-                        if (vPrazo == Prazos[1])
-                            vLstPrazos = vPrazo.ToString();
-                        else
-                            vLstPrazos = vLstPrazos + '+' + vPrazo;
-                    }
+                    if (i == 1)
+                        vLstPrazos = vPrazosAtuais[i].ToString();
+                    else
+                        vLstPrazos = vLstPrazos + '+' + vPrazosAtuais[i];
                 }
 
                 this._opcaoPagamento = vLstPrazos;
