@@ -133,5 +133,36 @@ namespace Tests.FenvoVex
                 Assert.True(grid.IsCurrentCellInEditMode);
             }
         }
+
+        public class Item
+        {
+            public string Nome { get; set; }
+        }
+
+        /// <summary>
+        /// A grid's source sorted by a column, as a header click does, over a list and over a data table: the rows come in
+        /// order and are found afterwards.
+        /// </summary>
+        [Fact]
+        public void FonteOrdenadaPelaColuna_LinhasEmOrdemEAchadas()
+        {
+            using (var componentes = new Container())
+            {
+                var lista = new BindingSourceDefault(componentes) { DataSource = new List<Item> { new Item { Nome = "C" }, new Item { Nome = "A" }, new Item { Nome = "B" } } };
+                PropertyDescriptor nome = lista.GetItemProperties(null)["Nome"];
+                lista.ApplySort(nome, ListSortDirection.Ascending);
+                Assert.Equal("A", ((Item)lista[0]).Nome);
+                Assert.Equal(0, lista.Find(nome, "A"));
+
+                var tabela = new System.Data.DataTable();
+                tabela.Columns.Add("Nome", typeof(string));
+                tabela.Rows.Add("C");
+                tabela.Rows.Add("A");
+                tabela.Rows.Add("B");
+                var fonte = new BindingSourceDefault(componentes) { DataSource = tabela };
+                fonte.ApplySort(fonte.GetItemProperties(null)["Nome"], ListSortDirection.Ascending);
+                Assert.Equal("A", ((System.Data.DataRowView)fonte[0])["Nome"]);
+            }
+        }
     }
 }
