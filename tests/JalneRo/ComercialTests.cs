@@ -43,7 +43,7 @@ namespace Tests.JalneRo
 		{
 			_banco = banco;
 			ClsJalneRoBanco.Apontar(banco);
-			// as the program does at start-up (MDI.13 Main) and in its database update (ClsBDPostgreSQL.AtualizaBDNFSe): the NFS-e tables a sale reads
+			// as the program does at start-up (MDI.Program Main) and in its database update (ClsBDPostgreSQL.AtualizaBDNFSe): the NFS-e tables a sale reads
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Initialize();
 			global::JalneRo.Comercial.NFSe.ClsNFSeFrameworkInk.Get<INFSeMigrationService>().AtualizarBD();
 			// this station registered as a till, as the negotiation settings form does

@@ -336,13 +336,13 @@ namespace JalneRo.Comercial.Caixa
         {
             ClsMFe.GetInstancia().ConsultarStatusOperacional().Validar();
 
-            // TransmitirCFe (ClsCaixaFull.17) builds the CF-e, sends it to the MF-e and keeps the
+            // TransmitirCFe (ClsCaixaFull.PropriedadesInterfaces) builds the CF-e, sends it to the MF-e and keeps the
             // authorized result in _caixaCFeMFe.
             ClsAndamentoThread.GetInstancia().Executar(TransmitirCFe);
         }
 
         /// <summary>
-        /// Cancels the sale's CF-e on the MF-e device (CancelarCFeMFEThread, ClsCaixaFull.18).
+        /// Cancels the sale's CF-e on the MF-e device (CancelarCFeMFEThread, ClsCaixaFull.CancelarCFeThread).
         /// </summary>
         void CancelarCFeMFe()
         {
@@ -669,7 +669,7 @@ namespace JalneRo.Comercial.Caixa
         }
 
         /// <summary>
-        /// Cancels the sale's CF-e on the SAT device (CancelarCFeSatThread, ClsCaixaFull.18).
+        /// Cancels the sale's CF-e on the SAT device (CancelarCFeSatThread, ClsCaixaFull.CancelarCFeThread).
         /// </summary>
         private void CancelarCFeSat()
         {

@@ -14,7 +14,7 @@ using JalneRo.Administrativo.Parametrizacoes.PontoImpressao;
 using System.Reflection;
 using JalneRo.Padroes;
 
-// InitializeComponentPart3, called by FrmConfigNegociacao.Designer.cs, taken from FrmConfigNegociacao.4.cs (another version of the form, left out of the build).
+// InitializeComponentPart3, called by FrmConfigNegociacao.Designer.cs, taken from FrmConfigNegociacao.OutraVersao.cs (another version of the form, left out of the build).
 namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 {
     public partial class FrmConfigNegociacao : JalneRo.Padroes.FrmModeloSimple

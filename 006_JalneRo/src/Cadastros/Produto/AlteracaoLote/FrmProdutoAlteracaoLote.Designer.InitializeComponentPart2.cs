@@ -4,7 +4,7 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
     // Rewritten by hand: it carries on where InitializeComponent stops (inside
     // lblDisplayQtdProdutos) and ends where Part3 begins (chkInativo.Size). It lays out the rest of
     // the "Produtos" tab and the whole "Geral" tab, and wires the handlers of
-    // FrmProdutoAlteracaoLote.2.cs/.4.cs that belong to these controls. Control names and parents
+    // FrmProdutoAlteracaoLote.EstadoGridProdutos.cs/.ProgressoCheckBoxes.cs that belong to these controls. Control names and parents
     // follow the creation order in InitializeComponent; texts follow the handlers and the matching
     // controls of FrmProduto. Positions and sizes are reconstructed, not original.
     partial class FrmProdutoAlteracaoLote

@@ -4,7 +4,7 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
     // Rewritten by hand: it carries on where Part4 stops (inside txtAliquotaIcmsSTEntrada) and ends
     // where Part6 begins (txtPrecoMenuDigital.Size). It mirrors the sales-side ("Saída") controls of
     // Part3/Part4 with the purchase-side ("Entrada") properties of ClsProdutoFull, and takes names,
-    // texts and bindings from FrmProduto.10.cs where the same controls exist. Positions and sizes
+    // texts and bindings from FrmProduto.Designer.InitializeComponentPart8.cs where the same controls exist. Positions and sizes
     // are reconstructed, not original.
     partial class FrmProdutoAlteracaoLote
     {
@@ -698,7 +698,7 @@ namespace JalneRo.Cadastros.Produto.AlteracaoLote
             // uscPontoImpressao
             // 
             // Part6/Part7 configure this control but never wire its Limpar/Visualizar handlers,
-            // which exist in FrmProdutoAlteracaoLote.4.cs.
+            // which exist in FrmProdutoAlteracaoLote.ProgressoCheckBoxes.cs.
             this.uscPontoImpressao.Limpar_User += new System.EventHandler(this.uscPontoImpressao_Limpar_User);
             this.uscPontoImpressao.Visualizar_User += new System.EventHandler(this.uscPontoImpressao_Visualizar_User);
             // 

@@ -4,7 +4,7 @@ using JalneRo.Cadastros.Produto;
 namespace JalneRo.Padroes.Componentes.Pagamento
 {
     /// <summary>
-    /// The values are cast from a 0/1 flag (ClsCaixaFull.5), so AtendimentoItem must stay 0 and
+    /// The values are cast from a 0/1 flag (ClsCaixaFull.AtendimentoValidacao), so AtendimentoItem must stay 0 and
     /// AtendimentoItemMisto 1.
     /// </summary>
     public enum EnumPagamentoTipoOwnerItem
