@@ -220,12 +220,12 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
                 tileElementColIconFormaPagamento.ImageVisible = false;
             }
 
-            // The status element keeps its template look until the order is resolved; cwr then
+            // The status element keeps its template look until the order is resolved; MostrarStatus then
             // sets colour and text from Confirmado.
             if (row.Resolvido is true)
             {
                 if (e.Item.Elements.FirstOrDefault(it => it.Text == "colStatus") is TileViewItemElement tileElementColStatus)
-                    cwr(tileElementColStatus, row.Confirmado);
+                    MostrarStatus(tileElementColStatus, row.Confirmado);
             }
         }
 
@@ -322,7 +322,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.ImportacaoPedidos
         /// Confirmed shows green "Importado", otherwise red "Cancelado"; the default of true gives
         /// the imported look.
         /// </summary>
-        internal static void cwr(TileItemElement pTileItem, bool isConfirmed = true)
+        internal static void MostrarStatus(TileItemElement pTileItem, bool isConfirmed = true)
         {
             pTileItem.Appearance.Normal.BackColor = isConfirmed ? Color.FromArgb(213, 245, 222) : Color.FromArgb(255, 219, 219);
             pTileItem.Appearance.Normal.ForeColor = isConfirmed ? Color.FromArgb(4, 131, 39) : Color.FromArgb(255, 0, 0);

@@ -145,7 +145,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.MenuDigital
                     // Found by the template element's Text; if that Text is renamed, no element is
                     // found and the label is skipped.
                     var element = ((TileItem)e.Item).Elements.FirstOrDefault(it => it.Text == "colStatus") as TileViewItemElement;
-                    if (element != null) cxl(element, rowData.Importado);
+                    if (element != null) MostrarStatus(element, rowData.Importado);
                 }
 
                 TileViewItemElement elem1 = ((TileItem)e.Item).Elements.FirstOrDefault(it => it.Text == "colIconMesa") as TileViewItemElement;
@@ -741,7 +741,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Catalogo.MenuDigital
         /// <summary>
         /// Restyles a status element: green "Importado" when true, red "Excluído" when false.
         /// </summary>
-        static internal void cxl(TileItemElement pTileItem, bool isImportado = true)
+        static internal void MostrarStatus(TileItemElement pTileItem, bool isImportado = true)
         {
             pTileItem.Appearance.Normal.BackColor = isImportado ? Color.FromArgb(213, 245, 222) : Color.FromArgb(255, 219, 219);
             pTileItem.Appearance.Normal.ForeColor = isImportado ? Color.FromArgb(4, 131, 39) : Color.FromArgb(255, 0, 0);
