@@ -225,23 +225,23 @@ namespace JalneRo.Comercial.Atendimento
 
                 if (TemItemMisto)
                 {
-                    string s = cpr(1, ItemMisto.Produto, ItemMisto.ItensDoProdutoMisto.Any(it => it.Produto.Inativo) && ItemMisto.IsCombo, true);
+                    string s = LinhaDoProduto(1, ItemMisto.Produto, ItemMisto.ItensDoProdutoMisto.Any(it => it.Produto.Inativo) && ItemMisto.IsCombo, true);
                     var opcoesMisto = ItemMisto.Opcoes?.Where(o => o.Selecionado)?.ToList();
                     if (opcoesMisto != null && opcoesMisto.Any())
                     {
-                        s += cps(opcoesMisto);
+                        s += LinhasDasOpcoes(opcoesMisto);
                     }
 
                     foreach (var it in ItemMisto.ItensDoProdutoMisto)
                     {
-                        s += i.spaceDefault + cpr(it.Qtd, it.Produto) + cps(it.Opcoes);
+                        s += i.spaceDefault + LinhaDoProduto(it.Qtd, it.Produto) + LinhasDasOpcoes(it.Opcoes);
                     }
 
                     return s;
                 }
                 else
                 {
-                    return cpr(Qtd, Produto) + cps(Opcoes);
+                    return LinhaDoProduto(Qtd, Produto) + LinhasDasOpcoes(Opcoes);
                 }
             }
         }
@@ -912,7 +912,7 @@ namespace JalneRo.Comercial.Atendimento
         {
             get => _precoVendaUtils.PrecoBrutoMaisAcrescimoTotal;
         }
-        private static string cpr(decimal pQtd, ClsProduto pProduto, bool pInativo = false, bool pItemMisto = false)
+        private static string LinhaDoProduto(decimal pQtd, ClsProduto pProduto, bool pInativo = false, bool pItemMisto = false)
         {
             var i = new
             {
@@ -924,7 +924,7 @@ namespace JalneRo.Comercial.Atendimento
             // the no-price marker.
             return pQtd + i.spaceQtd + ((pProduto.Inativo || pInativo) ? "(INATIVO)" : (pItemMisto || pProduto.PrecoVenda != 0) ? "" : "(SEM PREÇO)") + " " + pProduto.Descricao + Environment.NewLine;
         }
-        private static string cps(List<ClsAtendimentoItemOpcao> pOpcoes)
+        private static string LinhasDasOpcoes(List<ClsAtendimentoItemOpcao> pOpcoes)
         {
             var i = new
             {
