@@ -3,7 +3,7 @@ using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using grd = JalneRo.Padroes.ClsBDPostgreSQL;
+using ClsBDPostgreSQL = JalneRo.Padroes.ClsBDPostgreSQL;
 using DTO = JalneRo.VinculacaoApps.DataContract;
 using Npgsql;
 using JalneRo.VinculacaoApps;
@@ -61,7 +61,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
             cmd.Parameters.AddWithValue("@id_config_busca_preco", Id);
             cmd.Parameters.AddWithValue("@senha", Senha);
 
-            grd.GetInstancia().ExecutaQuery(cmd);
+            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
                     public.config_busca_preco;
             ");
 
-            grd.GetInstancia().ExecutaLeitura(cmd, dr =>
+            ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, dr =>
             {
                 configBuscaPreco = new ClsConfigBuscaPreco(
                     dr.Get<long>("id_config_busca_preco", 0),

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;
-using grd = JalneRo.Padroes.ClsBDPostgreSQL;
+using ClsBDPostgreSQL = JalneRo.Padroes.ClsBDPostgreSQL;
 using DTO = JalneRo.VinculacaoApps.DataContract;
 using Npgsql;
 using JalneRo.VinculacaoApps;
@@ -51,7 +51,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
         {
             ValidarCamposVinculacao(code, nomeDispositivo);
 
-            grd.GetInstancia().ExecutaTransacao(db =>
+            ClsBDPostgreSQL.GetInstancia().ExecutaTransacao(db =>
             {
                 var cmd = new NpgsqlCommand($@"
                     INSERT INTO config_busca_preco_vinculacao (
@@ -65,7 +65,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
                 // property was not set to match.
                 cmd.Parameters.AddWithValue("@nome_dispositivo", NomeDispositivo);
 
-                Id = (long)grd.GetInstancia().ExecutaQueryScalar(cmd);
+                Id = (long)ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd);
 
                 // The app name sent depends on ClsConfig.ModoHom.
                 var contract = new ClsVinculacaoAppsHttpClient().Vincular(code, DTO.AplicativoVinculacao.AppBuscaPreco, new { nomeAplicativo = nomeDispositivo, codigoAplicativo = ClsConfig.ModoHom ? "Link Pro" : "Link Paf", idReferenciaLocalDb = Id });
@@ -78,7 +78,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
                 cmd.Parameters.AddWithNullableValue("@id_vinculacao", contract.IdVinculacaoAplicativo);
                 cmd.Parameters.AddWithValue("@id_config_busca_preco_vinculacao", Id);
 
-                grd.GetInstancia().ExecutaQueryScalar(cmd);
+                ClsBDPostgreSQL.GetInstancia().ExecutaQueryScalar(cmd);
             });
         }
 
@@ -95,7 +95,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
 
             NpgsqlCommand cmd = new NpgsqlCommand(sql);
             cmd.Parameters.AddWithValue("@id_config_busca_preco_vinculacao", Id);
-            grd.GetInstancia().ExecutaQuery(cmd);
+            ClsBDPostgreSQL.GetInstancia().ExecutaQuery(cmd);
             cmd.Dispose();
         }
 
@@ -116,7 +116,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigBuscaPreco
             var cmd = new NpgsqlCommand(sql);
 
             var dispositivos = new List<ClsConfigBuscaPrecoVinculacao>();
-            grd.GetInstancia().ExecutaLeitura(cmd, dr =>
+            ClsBDPostgreSQL.GetInstancia().ExecutaLeitura(cmd, dr =>
             {
                 dispositivos.Add(new ClsConfigBuscaPrecoVinculacao(
                     dr.Get<long>("id_config_busca_preco_vinculacao", 0),
