@@ -20,7 +20,6 @@ using FenvoVex.Extensions;
 using GarriLor.WebService;
 using GarriLor.NFe.Danfe;
 using GarriLor.WebService.RecepcaoEvento;
-using Delphi = System.Windows.Forms;
 using WebService = GarriLor.WebService;
 using ClsStatica = GarriLor.Padroes.ClsStatica;
 using ZalteLix.ImpressoraNaoFiscal;

@@ -12,7 +12,6 @@ using QualaRio.Boleto;
 using JalneRo.Comercial.Caixa;
 using GarriLor.NotaFiscal;
 using JalneRo.Cadastros.Cliente;
-using dt = System.Collections.Generic.Dictionary<string, object>;
 using JalneRo.Comercial.Caixa.Resumo;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Relatorios.Fiscal.Sped;

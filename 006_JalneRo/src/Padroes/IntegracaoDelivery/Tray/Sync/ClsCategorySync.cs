@@ -9,7 +9,6 @@ using FenvoVex.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ClsGenericPaging = JalneRo.Padroes.IntegracaoDelivery.Tray.DataContracts.CategoryElement<JalneRo.Padroes.IntegracaoDelivery.Tray.DataContracts.ClsCategorySimpleResponseContract>;
 
 namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Sync
 {
