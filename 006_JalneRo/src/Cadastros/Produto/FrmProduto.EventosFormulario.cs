@@ -27,7 +27,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Services.Configuration;
 using System.Windows.Forms;
-using Far = FenvoVex.FrmModeloFull.Estados;
+using EstadosModeloFull = FenvoVex.FrmModeloFull.Estados;
 
 namespace JalneRo.Cadastros.Produto
 {
@@ -339,7 +339,7 @@ namespace JalneRo.Cadastros.Produto
                 base.ComponentesValueChanged_User(sender, e);
 
             // Any user change during editing disables cloning until the record is saved.
-            if (EstadoAtual == Far.EGravar && btnClonarCadastro.Enabled)
+            if (EstadoAtual == EstadosModeloFull.EGravar && btnClonarCadastro.Enabled)
             {
                 btnClonarCadastro.Enabled = false;
             }
@@ -455,7 +455,7 @@ namespace JalneRo.Cadastros.Produto
 
                 // A new product is inserted directly; an edit goes through the clone taken in
                 // btnAlterar_Click, with the edited object as the new values.
-                if (EstadoAtual == Far.EIncluir)
+                if (EstadoAtual == EstadosModeloFull.EIncluir)
                     produto.Save(null, false, null, true);
                 else _produtoClone.Update(produto, null, true, null, null, true);
 
@@ -571,7 +571,7 @@ namespace JalneRo.Cadastros.Produto
 
         private void txtCodigo_GotFocus(object sender, EventArgs e)
         {
-            if (EstadoAtual == Far.EIncluir)
+            if (EstadoAtual == EstadosModeloFull.EIncluir)
             {
                 // Shown only when including, since only then can an empty code be generated; the
                 // tooltip hides after 4000 ms or when the code changes or loses focus.
@@ -590,7 +590,7 @@ namespace JalneRo.Cadastros.Produto
 
         private void cmbUnidade_AddNewItem_User(object sender, EventArgs e)
         {
-            FrmUnidade frmCadastro = new FrmUnidade(Far.EIncluir, new ClsUnidade());
+            FrmUnidade frmCadastro = new FrmUnidade(EstadosModeloFull.EIncluir, new ClsUnidade());
 
             // A unit created in the dialog is added to the list, selected and set on the current
             // product, and the fundamental unit list is refreshed.
