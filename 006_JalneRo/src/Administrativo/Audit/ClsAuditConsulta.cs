@@ -63,9 +63,9 @@ namespace JalneRo.Administrativo.Audit
             // ValorOriginal ends up null.
             if (pAcao == "I")
             {
-                string qwe = pValorOriginal;
+                string valorOriginal = pValorOriginal;
                 pValorOriginal = pValorNovo;
-                pValorNovo = qwe;
+                pValorNovo = valorOriginal;
             }
             _idLocal = pIdLocal;
 
