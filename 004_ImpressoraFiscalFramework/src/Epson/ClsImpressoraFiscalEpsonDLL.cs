@@ -499,7 +499,7 @@ namespace ImpressoraFiscalFramework.Epson
         public static extern int EPSON_Obter_Versao_SWBasicoEX(
             StringBuilder pszVersao,
             StringBuilder pszData,
-            StringBuilder pzsHora
+            StringBuilder pszHora
         );
 
         /// <summary>
