@@ -350,8 +350,8 @@ namespace JalneRo.Administrativo.Audit
             {
                 // Key and value arrays from akeys/avals come in matching order, so the index of a
                 // key in one is the index of its value in the other.
-                var ordinals = dr.IsDBNull(dr.GetOrdinal("row_data_array")) ? null : (string[])dr.GetValue(dr.GetOrdinal("row_data_array"));
-                var cfords = dr.IsDBNull(dr.GetOrdinal("changed_fields_array")) ? null : (string[])dr.GetValue(dr.GetOrdinal("changed_fields_array"));
+                var colunasRowData = dr.IsDBNull(dr.GetOrdinal("row_data_array")) ? null : (string[])dr.GetValue(dr.GetOrdinal("row_data_array"));
+                var colunasChangedFields = dr.IsDBNull(dr.GetOrdinal("changed_fields_array")) ? null : (string[])dr.GetValue(dr.GetOrdinal("changed_fields_array"));
                 string nomeTabela = dr.GetString(dr.GetOrdinal("table_name"));
 
                 foreach (ClsAuditTabela t in ClsAudit.GetInstancia().Tabelas)
@@ -363,15 +363,15 @@ namespace JalneRo.Administrativo.Audit
                             if (!c.Marcado) continue;
                             // Updates list the column in both hstores: row_data holds the old
                             // value and changed_fields the new one.
-                            if (ordinals != null && cfords != null && ordinals.Contains(c.Coluna) && cfords.Contains(c.Coluna))
+                            if (colunasRowData != null && colunasChangedFields != null && colunasRowData.Contains(c.Coluna) && colunasChangedFields.Contains(c.Coluna))
                             {
                                 string[] row_data_array_value = (string[])dr.GetValue(dr.GetOrdinal("row_data_array_value"));
                                 string[] changed_fields_array_value = (string[])dr.GetValue(dr.GetOrdinal("changed_fields_array_value"));
-                                string valor = row_data_array_value[Array.IndexOf(ordinals, c.Coluna)];
-                                string valor2 = changed_fields_array_value[Array.IndexOf(cfords, c.Coluna)];
+                                string valor = row_data_array_value[Array.IndexOf(colunasRowData, c.Coluna)];
+                                string valor2 = changed_fields_array_value[Array.IndexOf(colunasChangedFields, c.Coluna)];
                                 // The record id is read from the column named by the table's
                                 // GetId.
-                                string id = row_data_array_value[Array.IndexOf(ordinals, t.GetId())];
+                                string id = row_data_array_value[Array.IndexOf(colunasRowData, t.GetId())];
 
                                 if (c.GetTipo() == NpgsqlTypes.NpgsqlDbType.Boolean)
                                 {
@@ -390,11 +390,11 @@ namespace JalneRo.Administrativo.Audit
                             {
                                 // Inserts and deletes only carry row_data. Updates that did not
                                 // touch this column are dropped below.
-                                if (ordinals != null && ordinals.Contains(c.Coluna))
+                                if (colunasRowData != null && colunasRowData.Contains(c.Coluna))
                                 {
                                     string[] row_data_array_value = (string[])dr.GetValue(dr.GetOrdinal("row_data_array_value"));
-                                    string valor = row_data_array_value[Array.IndexOf(ordinals, c.Coluna)];
-                                    string id = row_data_array_value[Array.IndexOf(ordinals, t.GetId())];
+                                    string valor = row_data_array_value[Array.IndexOf(colunasRowData, c.Coluna)];
+                                    string id = row_data_array_value[Array.IndexOf(colunasRowData, t.GetId())];
 
                                     if (c.GetTipo() == NpgsqlTypes.NpgsqlDbType.Boolean)
                                     {
@@ -403,9 +403,9 @@ namespace JalneRo.Administrativo.Audit
                                         else valor = "Indefinido";
                                     }
 
-                                    // Checked before cfords is used; for an update cfords is
+                                    // Checked before colunasChangedFields is used; for an update colunasChangedFields is
                                     // expected to be non-null.
-                                    if (dr.GetString(dr.GetOrdinal("action")) == "U" && !cfords.Contains(c.Coluna)) continue;
+                                    if (dr.GetString(dr.GetOrdinal("action")) == "U" && !colunasChangedFields.Contains(c.Coluna)) continue;
 
                                     lst.Add(new ClsAuditConsulta(t.Descricao + " -> " + c.Descricao, dr.GetString(dr.GetOrdinal("action")), valor, null, dr.GetDateTime(dr.GetOrdinal("action_tstamp_tx")), dr.GetString(dr.GetOrdinal("session_user_name")), dr.GetValue(dr.GetOrdinal("client_addr")).ToString(), id, c.GetOwner()));
                                 }
