@@ -121,7 +121,7 @@ namespace QualaRio.Boleto.Impressao
             // 1 CAMPO
             _campo5a = CodigoBarras().Substring(0, 4);
             _campo5b = CodigoBarras().Substring(19, 5);
-            var errox = Mod10(_campo5a + _campo5b); var DV1 = errox.ToString();
+            var DV1 = Mod10(_campo5a + _campo5b).ToString();
             _campo1 = _campo5a + _campo5b + DV1;
             // Splits after the fifth digit, giving "BBB9C.CCCCD ".
             _campo1 = _campo1.Substring(0, 5) + "." + _campo1.Substring(5) + " ";
