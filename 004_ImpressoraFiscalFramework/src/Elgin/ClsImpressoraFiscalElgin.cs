@@ -462,15 +462,15 @@ namespace ImpressoraFiscalFramework.Elgin
     {
       get
       {
-        var eu = new StringBuilder(6);
-        var er = new StringBuilder(6);
-        int i = ClsImpressoraFiscalElginDLL.GetInstancia().DataHoraImpressora(eu, er);
+        var data = new StringBuilder(6);
+        var hora = new StringBuilder(6);
+        int i = ClsImpressoraFiscalElginDLL.GetInstancia().DataHoraImpressora(data, hora);
 
         AnalisarRetornoFuncao(i, "Ler Data/Hora Inicio Emissao");
 
         // The date and the time come back in separate buffers. They are joined here to form
         // ddMMyyHHmmss, for example "010224" + "153000".
-        string dtInicio = eu.ToString() + er;
+        string dtInicio = data.ToString() + hora;
         return DateTime.ParseExact(dtInicio, "ddMMyyHHmmss", CultureInfo.InvariantCulture);
       }
     }
