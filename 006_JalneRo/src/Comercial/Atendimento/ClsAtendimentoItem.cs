@@ -217,7 +217,7 @@ namespace JalneRo.Comercial.Atendimento
         {
             get
             {
-                var i = new
+                var espacos = new
                 {
                     spaceQtd = "x ",
                     spaceDefault = "     "
@@ -234,7 +234,7 @@ namespace JalneRo.Comercial.Atendimento
 
                     foreach (var it in ItemMisto.ItensDoProdutoMisto)
                     {
-                        s += i.spaceDefault + LinhaDoProduto(it.Qtd, it.Produto) + LinhasDasOpcoes(it.Opcoes);
+                        s += espacos.spaceDefault + LinhaDoProduto(it.Qtd, it.Produto) + LinhasDasOpcoes(it.Opcoes);
                     }
 
                     return s;
@@ -914,7 +914,7 @@ namespace JalneRo.Comercial.Atendimento
         }
         private static string LinhaDoProduto(decimal pQtd, ClsProduto pProduto, bool pInativo = false, bool pItemMisto = false)
         {
-            var i = new
+            var espacos = new
             {
                 spaceQtd = "x ",
                 spaceDefault = "     "
@@ -922,11 +922,11 @@ namespace JalneRo.Comercial.Atendimento
 
             // Inactive takes precedence over the no-price marker. Mixed-group headers never show
             // the no-price marker.
-            return pQtd + i.spaceQtd + ((pProduto.Inativo || pInativo) ? "(INATIVO)" : (pItemMisto || pProduto.PrecoVenda != 0) ? "" : "(SEM PREÇO)") + " " + pProduto.Descricao + Environment.NewLine;
+            return pQtd + espacos.spaceQtd + ((pProduto.Inativo || pInativo) ? "(INATIVO)" : (pItemMisto || pProduto.PrecoVenda != 0) ? "" : "(SEM PREÇO)") + " " + pProduto.Descricao + Environment.NewLine;
         }
         private static string LinhasDasOpcoes(List<ClsAtendimentoItemOpcao> pOpcoes)
         {
-            var i = new
+            var espacos = new
             {
                 spaceDefault = "     "
             };
@@ -936,7 +936,7 @@ namespace JalneRo.Comercial.Atendimento
             {
                 foreach (ClsAtendimentoItemOpcao item in pOpcoes)
                 {
-                    if (item.Selecionado) s += i.spaceDefault + i.spaceDefault + "*" + item.Descricao + Environment.NewLine;
+                    if (item.Selecionado) s += espacos.spaceDefault + espacos.spaceDefault + "*" + item.Descricao + Environment.NewLine;
                 }
             }
 
