@@ -534,7 +534,7 @@ namespace Tests.JalneRo
 		[Fact]
 		public void TodoRdlcEmbutidoRecebeOsConjuntosQueDeclara()
 		{
-			string fontes = Path.Combine(Path.GetDirectoryName(new Uri(typeof(FinanceiroRelatoriosTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "006_JalneRo", "src");
+			string fontes = Path.Combine(Path.GetDirectoryName(new Uri(typeof(FinanceiroRelatoriosTests).Assembly.CodeBase).LocalPath), "..", "..", "..", "JalneRo", "src");
 			var codigo = Directory.GetFiles(fontes, "*.cs", SearchOption.AllDirectories)
 				.Select(f => Regex.Replace(File.ReadAllText(f), "\"\\s*\\+\\s*\"", "")).Where(t => t.Contains("ReportEmbeddedResource")).ToList();
 			var falhas = new List<string>();

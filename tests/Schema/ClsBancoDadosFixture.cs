@@ -16,9 +16,9 @@ namespace Tests.Schema
 		public ClsBancoDadosFixture()
 		{
 			Executar("postgres", "CREATE DATABASE " + Database);
-			string sql = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ClsBancoDadosFixture).Assembly.CodeBase).LocalPath), "..", "..", "..", "006_JalneRo", "src", "SQL");
+			string sql = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ClsBancoDadosFixture).Assembly.CodeBase).LocalPath), "..", "..", "..", "JalneRo", "src", "SQL");
 			Executar(Database, Ler(sql, "InkDB.001.sql") + ";\nUPDATE dados_empresa SET versao_sistema = '1.0.0.1';\n" + Ler(sql, "InkDB.Audit.sql") + "\n"
-				+ Ler(sql, "..", "..", "..", "007_LinkConfig", "src", "SQL", "Cloud.sql") + "\n" + Ler(sql, "fnc_limpar_movimentacoes.sql") + "\n"
+				+ Ler(sql, "..", "..", "..", "LinkConfig", "src", "SQL", "Cloud.sql") + "\n" + Ler(sql, "fnc_limpar_movimentacoes.sql") + "\n"
 				+ Ler(sql, "fnc_valida_estrutura_banco_dados.sql"), true);
 			Executar(Database, Ler(sql, "InkDB.Licenca.sql"), true);
 		}
