@@ -121,7 +121,7 @@ namespace ImpressoraFiscalFramework.Bematech
         public abstract int NomeiaRelatorioGerencialMFD(String Indice, String Descricao);
         public abstract int NumeroSerieMFD([MarshalAs(UnmanagedType.VBByRefStr)]ref String NumeroSerie);
         public abstract int ProgramaFormaPagamentoMFD(String FormaPagto, String OperacaoTef);
-        public abstract int ReducoesRestantesMFD(String Reducoes);
+        public abstract int ReducoesRestantesMFD([MarshalAs(UnmanagedType.VBByRefStr)]ref String Reducoes);
         public abstract int ReimpressaoNaoFiscalVinculadoMFD();
         /// <summary>
         /// Same as RetornoImpressora with a third status byte, used by the MFD calls.

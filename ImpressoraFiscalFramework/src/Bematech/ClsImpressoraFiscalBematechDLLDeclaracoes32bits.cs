@@ -225,7 +225,7 @@ namespace ImpressoraFiscalFramework.Bematech
         [DllImport("BemaFi32.dll")]
         public static extern int Bematech_FI_ProgramaFormaPagamentoMFD(String FormaPagto, String OperacaoTef);
         [DllImport("BemaFi32.dll")]
-        public static extern int Bematech_FI_ReducoesRestantesMFD(String Reducoes);
+        public static extern int Bematech_FI_ReducoesRestantesMFD([MarshalAs(UnmanagedType.VBByRefStr)]ref String Reducoes);
         [DllImport("BemaFi32.dll")]
         public static extern int Bematech_FI_ReimpressaoNaoFiscalVinculadoMFD();
         /// <summary>
@@ -692,12 +692,9 @@ namespace ImpressoraFiscalFramework.Bematech
         {
             return Bematech_FI_ProgramaFormaPagamentoMFD(FormaPagto, OperacaoTef);
         }
-        /// <summary>
-        /// The argument is passed by value, as a plain input string.
-        /// </summary>
-        public override int ReducoesRestantesMFD(String Reducoes)
+        public override int ReducoesRestantesMFD([MarshalAs(UnmanagedType.VBByRefStr)]ref String Reducoes)
         {
-            return Bematech_FI_ReducoesRestantesMFD(Reducoes);
+            return Bematech_FI_ReducoesRestantesMFD(ref Reducoes);
         }
         public override int ReimpressaoNaoFiscalVinculadoMFD()
         {

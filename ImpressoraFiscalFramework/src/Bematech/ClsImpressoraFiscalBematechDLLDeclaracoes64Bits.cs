@@ -115,11 +115,7 @@ namespace ImpressoraFiscalFramework.Bematech
         [DllImport("BemaFi64.dll")] public static extern Int32 Bematech_FI_NomeiaRelatorioGerencialMFD(String Indice, String Descricao);
         [DllImport("BemaFi64.dll")] public static extern Int32 Bematech_FI_NumeroSerieMFD([MarshalAs(UnmanagedType.VBByRefStr)] ref String NumeroSerie);
         [DllImport("BemaFi64.dll")] public static extern Int32 Bematech_FI_ProgramaFormaPagamentoMFD(String FormaPagto, String OperacaoTef);
-        /// <summary>
-        /// Reducoes is passed by value, not as a VBByRefStr buffer, so nothing the DLL writes into
-        /// it reaches the managed string.
-        /// </summary>
-        [DllImport("BemaFi64.dll")] public static extern Int32 Bematech_FI_ReducoesRestantesMFD(String Reducoes);
+        [DllImport("BemaFi64.dll")] public static extern Int32 Bematech_FI_ReducoesRestantesMFD([MarshalAs(UnmanagedType.VBByRefStr)] ref String Reducoes);
         [DllImport("BemaFi64.dll")] public static extern Int32 Bematech_FI_ReimpressaoNaoFiscalVinculadoMFD();
         /// <summary>
         /// This is the four-status form (ST3 added) for the MFD functions; the three-status
@@ -584,13 +580,9 @@ namespace ImpressoraFiscalFramework.Bematech
             return Bematech_FI_ProgramaFormaPagamentoMFD(FormaPagto, OperacaoTef);
         }
 
-        /// <summary>
-        /// The value of Reducoes is sent to the DLL, but as a by-value parameter any text the DLL
-        /// writes back is not seen here.
-        /// </summary>
-        public override int ReducoesRestantesMFD(string Reducoes)
+        public override int ReducoesRestantesMFD(ref string Reducoes)
         {
-            return Bematech_FI_ReducoesRestantesMFD(Reducoes);
+            return Bematech_FI_ReducoesRestantesMFD(ref Reducoes);
         }
 
         public override int ReimpressaoNaoFiscalVinculadoMFD()

@@ -453,11 +453,9 @@ namespace ImpressoraFiscalFramework.Bematech.OLD {
             String FormaPagto,
             String OperacaoTef);
 
-        /// <summary>
-        /// Reducoes is passed by value, so the caller cannot read a result back through it. Only
-        /// the return code comes back.
-        /// </summary>
-        public abstract Int32 ReducoesRestantesMFD(String Reducoes);
+        public abstract Int32 ReducoesRestantesMFD(
+            [MarshalAs(UnmanagedType.VBByRefStr)]
+            ref String Reducoes);
 
         public abstract Int32 ReimpressaoNaoFiscalVinculadoMFD();
 

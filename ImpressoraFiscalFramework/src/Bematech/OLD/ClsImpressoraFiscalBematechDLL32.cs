@@ -318,7 +318,7 @@ namespace ImpressoraFiscalFramework.Bematech.OLD
 
 		[DllImport("BemaFi32.dll", EntryPoint = "Bematech_FI_ReducoesRestantesMFD")]
 		[MarshalAs(UnmanagedType.I4)]
-		private static extern int Bematech_FI_ReducoesRestantesMFD(String Reducoes);
+		private static extern int Bematech_FI_ReducoesRestantesMFD([MarshalAs(UnmanagedType.VBByRefStr)] ref string Reducoes);
 
 		[DllImport("BemaFi32.dll", EntryPoint = "Bematech_FI_ReimpressaoNaoFiscalVinculadoMFD")]
 		[MarshalAs(UnmanagedType.I4)]
@@ -798,9 +798,9 @@ namespace ImpressoraFiscalFramework.Bematech.OLD
 			return Bematech_FI_ProgramaFormaPagamentoMFD(FormaPagto, OperacaoTef);
 		}
 
-		public override int ReducoesRestantesMFD(String Reducoes)
+		public override int ReducoesRestantesMFD(ref string Reducoes)
 		{
-			return Bematech_FI_ReducoesRestantesMFD(Reducoes);
+			return Bematech_FI_ReducoesRestantesMFD(ref Reducoes);
 		}
 
 		public override int ReimpressaoNaoFiscalVinculadoMFD()

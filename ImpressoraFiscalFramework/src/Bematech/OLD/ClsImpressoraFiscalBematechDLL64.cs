@@ -434,7 +434,7 @@ namespace ImpressoraFiscalFramework.Bematech.OLD
         [DllImport( "BemaFI64.dll" )]
         static extern int Bematech_FI_ProgramaFormaPagamentoMFD( string FormaPagto, string OperacaoTef );
         [DllImport( "BemaFI64.dll" )]
-        static extern int Bematech_FI_ReducoesRestantesMFD( string Reducoes );
+        static extern int Bematech_FI_ReducoesRestantesMFD( ref String Reducoes );
         [DllImport( "BemaFI64.dll" )]
         static extern int Bematech_FI_ReimpressaoNaoFiscalVinculadoMFD();
         [DllImport( "BemaFI64.dll" )]
@@ -1599,11 +1599,10 @@ namespace ImpressoraFiscalFramework.Bematech.OLD
         /// -25 => Erro ao criar ou gravar no arquivo RETORNO.TXT <br />
         /// -27 => Status da impressora diferente de ACK, ST1 e ST2
         /// </returns>
-        public override Int32 ReducoesRestantesMFD( String Reducoes )
+        public override Int32 ReducoesRestantesMFD( ref String Reducoes )
         {
-            // Reducoes is passed by value here, not ref. Text written by the driver into it is not
-            // returned to the caller through this parameter.
-            return Bematech_FI_ReducoesRestantesMFD( Reducoes );
+            // Reducoes must be pre-sized.
+            return Bematech_FI_ReducoesRestantesMFD( ref Reducoes );
         }
         
 
