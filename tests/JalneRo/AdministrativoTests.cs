@@ -475,6 +475,25 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>The company data screen's store insert with no port shows the "Atenção" notice (the port's conversion threw out of the handler).</summary>
+		[Fact]
+		public void DadosEmpresa_InserirLojaSemPortaAvisa()
+		{
+			using (var tela = new FrmDadosEmpresa())
+			{
+				tela.Show();
+				System.Windows.Forms.Application.DoEvents();
+				tela.Controls.Find("txtPorta", true).Single().Text = "";
+				string aviso = null;
+				var fechar = new System.Windows.Forms.Timer { Interval = 300 };
+				fechar.Tick += (s, e) => { foreach (var dialogo in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != tela && f.Visible && f.Modal).ToList()) { aviso = dialogo.Text; dialogo.Close(); } };
+				fechar.Start();
+				try { typeof(FrmDadosEmpresa).GetMethod("btnInserirLoja_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, new object[] { null, EventArgs.Empty }); }
+				finally { fechar.Dispose(); }
+				Assert.Equal("Atenção", aviso);
+			}
+		}
+
 		/// <summary>The Pix settings screen: its key fields are off while Pix is ticked neither for the till nor for the catalogue,
 		/// and on once it is ticked for the till.</summary>
 		[Fact]

@@ -475,12 +475,12 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
         {
            Cursor.Current = Cursors.WaitCursor;
 
-            // The port text is converted before the try block, so a conversion error here is not
-            // caught by this handler and the wait cursor set above stays on.
-            ClsDadosEmpresaLoja insLoja = new ClsDadosEmpresaLoja(txtServidor.Text,FenvoVex.ClsStatica.Converter.ToInt32(txtPorta.Text,"Porta"));
-
             try
             {
+                // The port text is converted inside the try block, so an empty or non-numeric port
+                // is shown as a notice by the catch below.
+                ClsDadosEmpresaLoja insLoja = new ClsDadosEmpresaLoja(txtServidor.Text,FenvoVex.ClsStatica.Converter.ToInt32(txtPorta.Text,"Porta"));
+
                 // The store is added only when AtualizaLoja returns true; a false result leaves
                 // the list as it was and shows a notice.
                 if (insLoja.AtualizaLoja(txtLogin.Text, txtSenha.Text))
@@ -499,8 +499,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.DadosEmpresa
             }
 
 
-            // Reached after success, failure or a caught error, restoring the cursor in every case
-            // except a throw from the conversion above.
+            // Reached after success, failure or a caught error, restoring the cursor in every case.
             Cursor.Current = Cursors.Default;
 
         }
