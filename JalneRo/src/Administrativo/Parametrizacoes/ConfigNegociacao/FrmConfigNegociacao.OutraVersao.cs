@@ -380,7 +380,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
             if (!_showing || ((RadioButton)sender).Checked == false)
                 return;
 
-            _clsConfigNegociacao.IMPRIMIR_CUPOM_NAO_FISCAL_FINANCEIRO = rdbComprovanteNaoFiscalGNF.Checked;
+            _clsConfigNegociacao.IMPRIMIR_CUPOM_NAO_FISCAL_FINANCEIRO = !rdbComprovanteNaoFiscalGNF.Checked;
         }
 
         private void dtgComprovantes_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
