@@ -494,6 +494,14 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>The SPED credit type screen's rate box keeps a fractional rate such as its own "0,65" (as a whole-number box it kept only the digits).</summary>
+		[Fact]
+		public void ConfigTipoCredito_AliquotaFracionaria()
+		{
+			using (var tela = new global::JalneRo.Administrativo.Parametrizacoes.ConfigSped.ConfigTipoCredito.FrmConfigTipoCreditoTeste())
+				Assert.Equal("0,65", tela.Controls.Find("txtAliquota", true).Single().Text);
+		}
+
 		/// <summary>The Pix settings screen: its key fields are off while Pix is ticked neither for the till nor for the catalogue,
 		/// and on once it is ticked for the till.</summary>
 		[Fact]

@@ -205,7 +205,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigSped.ConfigTipoCredito
             this.txtAliquota.Size = new System.Drawing.Size(55, 20);
             this.txtAliquota.TabIndex = 2;
             this.txtAliquota.Text = "0,65";
-            this.txtAliquota.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Inteiro;
+            this.txtAliquota.TipoValor_User = FenvoVex.Componentes.TextBoxDefault.TiposValor.Decimal;
             this.txtAliquota.ValorPadrao_User = "0";
             // 
             // chkEmbalagem
