@@ -180,6 +180,24 @@ namespace Tests.JalneRo
 			Assert.DoesNotContain(ClsNegociacaoFull.GetPreVendasPendentes(DateTime.Now.AddDays(1)), n => n.GetId() == preVenda.GetId());
 		}
 
+		/// <summary>A pre-sale made from a service order's product (FrmOS's Orçar, ClsNegociacaoFull.AddOS), deleted: the order's total is zeroed.</summary>
+		[Fact]
+		public void PreVendaDaOS_Excluida_ZeraOTotalDaOS()
+		{
+			var produto = Produto(10m);
+			long idOs = Convert.ToInt64(_banco.Consultar("INSERT INTO os (valor_total) VALUES (10) RETURNING id_os"));
+			long idOsProduto = Convert.ToInt64(_banco.Consultar("WITH e AS (INSERT INTO os_equipamento_item (id_os) VALUES (@os) RETURNING id_os_equipamento_item) " +
+				"INSERT INTO os_produto (id_os_equipamento_item, id_produto, qtd, valor_total) SELECT id_os_equipamento_item, @p, 1, 10 FROM e RETURNING id_os_produto", ("os", idOs), ("p", produto.GetId())));
+			var preVenda = new ClsNegociacaoFull(TipoCaixa.PreVenda);
+			preVenda.SetUsuario((ClsUsuario)ClsConfig.Usuario);
+			preVenda.AddNewItemVendido(new ClsNegociacaoItemVendido(preVenda, produto, 1, 0, 0, 10m, 0, idOsProduto, 0, produto.CodNcm, null, false, false, produto.Descricao), false);
+			preVenda.Save(true);
+
+			ClsNegociacaoFull.GetById(preVenda.GetId()).Delete();
+
+			Assert.Equal(0m, Convert.ToDecimal(_banco.Consultar("SELECT valor_total FROM os WHERE id_os = @id", ("id", idOs))));
+		}
+
 		/// <summary>
 		/// Two pre-sales merged (Opções > Mesclar negociações, the merged sale saved): the stock is moved by the merged sale alone, the
 		/// merged ones' items going with them.

@@ -401,9 +401,9 @@ namespace JalneRo.Comercial.Negociacao
         }
 
         /// <summary>
-        /// Always runs in its own transaction on the shared database instance. It deletes the
-        /// negotiation, zeroes the totals of linked service orders and refreshes the hashes of the
-        /// sold and returned items.
+        /// Always runs in its own transaction on the shared database instance. It zeroes the totals
+        /// of linked service orders, deletes the negotiation and refreshes the hashes of the sold
+        /// and returned items.
         /// </summary>
         public void Delete()
         {
@@ -415,9 +415,11 @@ namespace JalneRo.Comercial.Negociacao
             bd.BeginWork();
             try
             {
-                bd.ExecutaQuery(cmd);                
-
+                // The service orders are zeroed first: their UPDATE finds them through this
+                // negotiation's sold items, which the delete cascades away.
                 ZerarValorTotalOS();
+
+                bd.ExecutaQuery(cmd);                
 
                 // The item hashes are recalculated on the same connection before the commit, so
                 // they roll back together with the delete.
