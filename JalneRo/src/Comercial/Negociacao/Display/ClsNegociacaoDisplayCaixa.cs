@@ -1271,6 +1271,10 @@ namespace JalneRo.Comercial.Negociacao.Display
                 )
                 throw new OperationCanceledException();
 
+            if (this._caixa.TemServicosVendidosComNFSe && !
+                FrmMensagem.ShowMsgSimNao("Esta venda possui NFS-e que precisa ser cancelada/excluída manualmente.\nDeseja excluir a venda mesmo assim?"))
+                throw new OperationCanceledException();
+
             if (_caixa.Parcelas.Any(it => it.IdFaturaContaDigital != null))
             {
                 if (
@@ -1291,10 +1295,6 @@ namespace JalneRo.Comercial.Negociacao.Display
                     throw new OperationCanceledException();
                 }
             }
-
-            if (this._caixa.TemServicosVendidosComNFSe && !
-                FrmMensagem.ShowMsgSimNao("Esta venda possui NFS-e que precisa ser cancelada/excluída manualmente.\nDeseja excluir a venda mesmo assim?"))
-                throw new OperationCanceledException();
 
 
             try
