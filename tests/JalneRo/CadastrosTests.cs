@@ -263,6 +263,16 @@ namespace Tests.JalneRo
 			Assert.Equal("Nome fantasia não informado.", Assert.Throws<Exception>(() => new ClsFornecedorFull { RazaoSocial = "Sem fantasia" }.Save()).Message);
 		}
 
+		/// <summary>A credor search filtered by city finds the credor of that city (the filter named a table not in the query).</summary>
+		[Fact]
+		public void Credor_BuscaPorCidadeAcha()
+		{
+			var credor = new global::JalneRo.Cadastros.Credor.ClsCredorFull { RazaoSocial = "Credor " + _u + " Ltda", NomeFantasia = "Cred " + _u, Cidade = PortoAlegre };
+			credor.Save();
+
+			Assert.Equal(credor.GetId(), Assert.Single(global::JalneRo.Cadastros.Credor.ClsCredor.GetByFiltro(0, "Cred " + _u, null, null, PortoAlegre, false)).GetId());
+		}
+
 		[Fact]
 		public void Cliente_SalvoVoltaPeloCodigoComEnderecoCidadeEFone()
 		{

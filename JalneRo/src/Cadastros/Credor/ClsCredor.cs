@@ -211,8 +211,8 @@ namespace JalneRo.Cadastros.Credor
             if (pCidade != null)
             {
                 queryBuilder.Append(clausula);
-                // Only the credor table appears in FROM.
-                queryBuilder.Append("cidade.id_cidade = " + pCidade.GetId());
+                // Only the credor table appears in FROM, so the city is its own id_cidade.
+                queryBuilder.Append("credor.id_cidade = " + pCidade.GetId());
                 clausula = " AND ";
             }
 
