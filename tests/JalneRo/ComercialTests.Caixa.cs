@@ -301,6 +301,18 @@ namespace Tests.JalneRo
 			Assert.True((bool)_banco.Consultar("SELECT liquidada FROM pc_lancamento_parcela WHERE id_pc_lancamento_parcela = @id", ("id", pagar)));
 		}
 
+		/// <summary>A redemption's Clone gives a copy of it (it cast itself to the points record and threw).</summary>
+		[Fact]
+		public void ResgatePontos_CloneDaUmaCopia()
+		{
+			var resgate = new ClsClienteResgatePontos { PontosResgatados = 20, ValorResgatado = 10m };
+
+			var copia = Assert.IsType<ClsClienteResgatePontos>(resgate.Clone());
+
+			Assert.NotSame(resgate, copia);
+			Assert.Equal((20, 10m), (copia.PontosResgatados, copia.ValorResgatado));
+		}
+
 		/// <summary>
 		/// An item taken out of a sale at the till of a PAF-ECF station (the display's RemoveItemVendido, which the item grid's Delete
 		/// calls): the user's profile cancels it on the station's Daruma too, so the coupon closes with the sale's total and keeps the

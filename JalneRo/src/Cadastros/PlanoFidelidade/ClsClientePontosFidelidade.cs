@@ -372,9 +372,9 @@ namespace JalneRo.Cadastros.PlanoFidelidade
                 throw new Exception("Valor resgatado inválido.");
         }
 
-        public ClsClientePontosFidelidade Clone()
+        public ClsClienteResgatePontos Clone()
         {
-            return (ClsClientePontosFidelidade)this.MemberwiseClone();
+            return (ClsClienteResgatePontos)this.MemberwiseClone();
         }
 
         public void Save()
