@@ -637,10 +637,11 @@ namespace JalneRo.Cadastros.Produto
                     // run.
                     this.QtdEstoque = qtdEstoqueTemp;
 
+                    bd.RollBack();
+
                     foreach (var compProd in Composicao)
                         compProd.GetItem().QtdEstoque = ClsProduto.GetById(compProd.GetItem().GetId()).QtdEstoque;
 
-                    bd.RollBack();
                     throw;
                 }
             }
