@@ -518,7 +518,7 @@ namespace JalneRo.Cadastros.Produto
                 // failure in any of them undoes the product row too.
                 NpgsqlCommand cmdBegin = new NpgsqlCommand("BEGIN WORK;", pConnectionLoja);
                 cmdBegin.ExecuteNonQuery();
-                r = cmd.ExecuteReader();
+                r = Padroes.ClsBDPostgreSQL.GetInstancia().ExecutaQueryComLeitura(cmd);
                 r.Read();
                 // The insert returns exactly one row. Its id is stored before the barcodes are
                 // saved.
