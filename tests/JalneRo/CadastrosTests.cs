@@ -186,6 +186,36 @@ namespace Tests.JalneRo
 			}
 		}
 
+		/// <summary>A product with a brand saved into another store's database (the entry note's Multilojas) takes that store's brand
+		/// of the same code, not this store's id.</summary>
+		[Fact]
+		public void ProdutoNaOutraLoja_GanhaAMarcaDaLojaPeloCodigo()
+		{
+			var produto = Produto("L" + _u, 0m);
+			produto.Marca = new global::JalneRo.Cadastros.Marca.ClsMarca { Descricao = "Marca " + _u };
+			produto.Marca.Save(null);
+			var loja = new ClsBancoDadosFixture();
+			try
+			{
+				using (var conexao = new NpgsqlConnection(loja.ConnectionString))
+				{
+					conexao.Open();
+					// the other store's brand of this code has another id
+					var marca = new NpgsqlCommand("INSERT INTO marca (id_marca, marca_codigo, descricao) VALUES (@id, @codigo, 'Marca')", conexao);
+					marca.Parameters.AddWithValue("id", produto.Marca.GetId() + 1);
+					marca.Parameters.AddWithValue("codigo", produto.Marca.Codigo);
+					marca.ExecuteNonQuery();
+
+					produto.SaveNotaEntradaMultiLojas(conexao);
+
+					var lida = new NpgsqlCommand("SELECT id_marca FROM produto WHERE id_produto = @id", conexao);
+					lida.Parameters.AddWithValue("id", produto.GetId());
+					Assert.Equal(produto.Marca.GetId() + 1, lida.ExecuteScalar());
+				}
+			}
+			finally { ClsBancoDadosFixture.Executar("postgres", "DROP DATABASE IF EXISTS " + loja.Database + " WITH (FORCE)"); }
+		}
+
 		[Fact]
 		public void Produto_AlteradoSemCodigoDeBarrasChegaAosProdutosDoProgramaPelaMovimentacao()
 		{

@@ -27,7 +27,7 @@ namespace JalneRo.Cadastros.Produto
             if (QtdEstoque != 0)
                 throw new Exception("Para salvar um produto em outra loja a quantidade em estoque deve estar igual a zero.");
 
-            // Group, supplier and unit ids are resolved in the target store by code or
+            // Group, supplier, brand and unit ids are resolved in the target store by code or
             // description. If the target has no matching row, the subselect yields NULL and that
             // column is stored empty. If more than one unit shares the description, the subselect
             // fails and the whole save rolls back.
@@ -196,7 +196,7 @@ namespace JalneRo.Cadastros.Produto
                     @producao_propria,
                     @marcador,
                     @qtd_flash,
-                    @id_marca,
+                    (SELECT id_marca FROM marca WHERE marca_codigo = @marca_codigo),
                     @cest, 
                     @recebido_consignacao,
                     (SELECT id_prod_unidade FROM prod_unidade WHERE descricao = @unidade_fundamental_descricao), 
@@ -451,9 +451,9 @@ namespace JalneRo.Cadastros.Produto
             cmd.Parameters.Add("@marcador", NpgsqlDbType.Boolean).Value = Marcador;
             cmd.Parameters.Add("@qtd_flash", NpgsqlDbType.Numeric).Value = QtdFlash;
             if (this.Marca != null)
-                cmd.Parameters.Add("@id_marca", NpgsqlDbType.Integer).Value = this.Marca.GetId();
+                cmd.Parameters.Add("@marca_codigo", NpgsqlDbType.Bigint).Value = this.Marca.Codigo;
             else
-                cmd.Parameters.Add("@id_marca", NpgsqlDbType.Integer);
+                cmd.Parameters.Add("@marca_codigo", NpgsqlDbType.Bigint);
             if (string.IsNullOrWhiteSpace(this.CEST))
                 cmd.Parameters.Add("@cest", NpgsqlDbType.Varchar);
             else
