@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JalneRo.Administrativo.Atendimento.ConfigMesa;
+using JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao;
+using JalneRo.Administrativo.Parametrizacoes.ConfigPix;
 using JalneRo.Administrativo.Parametrizacoes.ConfigTaxa.TaxaDelivery;
+using JalneRo.Cadastros.Cliente;
 using JalneRo.Comercial.Atendimento;
 using JalneRo.Comercial.Caixa;
 using JalneRo.Comercial.Negociacao;
@@ -96,6 +99,48 @@ namespace Tests.JalneRo
 					Assert.Equal(taxa.GetId(), dr.GetInt64(0));
 					Assert.Equal(7.50m, dr.GetDecimal(1));
 				}
+			}
+		}
+
+		/// <summary>
+		/// A service of 20,00 with NFC-e on and a tax ID required above 10,00, paid by Pix with the till's QR code and finished with
+		/// no tax ID (FrmAtendimento.RealizarPagamento): the refusal comes before the Pix is charged, so no QR code is shown.
+		/// </summary>
+		[Fact]
+		public void Atendimento_AcimaDoLimiteSemCpf_RecusadoAntesDeCobrarOPix()
+		{
+			global::JalneRo.Padroes.ClsDados.GetInstancia(); // as at the program's start, before a new service reads the fees
+			var negociacao = ClsConfigNegociacao.GetInstancia();
+			var pix = ClsConfigPix.GetInstancia();
+			bool nfce = ClsConfig.HabilitarNFCe, solicitaCpf = negociacao.SolicitaCpf, definirLimite = negociacao.DefinirLimiteCpf, pixCaixa = pix.HabilitadoCaixa;
+			decimal? limite = negociacao.ValorLimiteCpf;
+			string chave = pix.Chave, titular = pix.Titular, cidade = pix.Cidade;
+			bool qrCodeMostrado = false;
+			var fechar = new System.Windows.Forms.Timer { Interval = 200 };
+			fechar.Tick += (s, e) => { foreach (var dialogo in System.Windows.Forms.Application.OpenForms.OfType<global::JalneRo.Padroes.Componentes.Pix.FrmQRCodePix>().ToList()) { qrCodeMostrado = true; dialogo.Close(); } };
+			try
+			{
+				ClsConfig.GetConfigInk().HabilitarNFCe = true;
+				negociacao.SolicitaCpf = negociacao.DefinirLimiteCpf = true;
+				negociacao.ValorLimiteCpf = 10m;
+				pix.HabilitadoCaixa = true; pix.Chave = "12345678909"; pix.Titular = "T76 Loja"; pix.Cidade = "CURITIBA";
+				var atendimento = new ClsAtendimentoFull(false) { DataHoraAbertura = DateTime.Now, Cliente = new ClsClienteNaoCadastrado("", "T76 Cliente", "", "") };
+				atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(20m), 1, null, null, new List<ClsAtendimentoItemOpcao>(), null, ClsConfig.Usuario));
+				atendimento.Pagamento.AddParcela(new ClsPagamentoParcela(atendimento.Pagamento) { FormaPagamento = EnumFormasPagamento.Pix, Valor = 20m });
+				var tela = (FrmAtendimento)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(FrmAtendimento));
+				GC.SuppressFinalize(tela);
+				fechar.Start();
+				var erro = Assert.Throws<System.Reflection.TargetInvocationException>(() => typeof(FrmAtendimento).GetMethod("RealizarPagamento", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(tela, new object[] { null, atendimento, atendimento.Pagamento, EnumOpcaoConfirmacaoPagamento.Finalizar }));
+				Assert.StartsWith("O CPF/CNPJ é obrigatório", erro.InnerException.Message);
+				Assert.False(qrCodeMostrado);
+			}
+			finally
+			{
+				fechar.Dispose();
+				ClsConfig.GetConfigInk().HabilitarNFCe = nfce;
+				negociacao.SolicitaCpf = solicitaCpf; negociacao.DefinirLimiteCpf = definirLimite; negociacao.ValorLimiteCpf = limite;
+				pix.HabilitadoCaixa = pixCaixa; pix.Chave = chave; pix.Titular = titular; pix.Cidade = cidade;
 			}
 		}
 	}

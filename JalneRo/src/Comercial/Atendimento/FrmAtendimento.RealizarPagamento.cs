@@ -22,27 +22,14 @@ namespace JalneRo.Comercial.Atendimento
     public partial class FrmAtendimento : FrmDefault, JalneRo.Padroes.Componentes.PDV.UserControlBuscaPDV.IUserControlBuscaCallBack
     {
         /// <summary>
-        /// Order of effects: card, digital account, PIX and manual PIX are charged before the tax
-        /// ID check and before the save, so an exception from the CPF limit or the save arrives
-        /// after money has already been taken.
+        /// Order of effects: the tax ID check runs first; card, digital account, PIX and manual PIX
+        /// are then charged before the save, so an exception from the save arrives after money has
+        /// already been taken.
         /// </summary>
         private void RealizarPagamento(FrmPagamento frmPagamento, ClsAtendimentoFull atendimentoNew, ClsPagamento pPagamento, EnumOpcaoConfirmacaoPagamento pTipoConfirmacao)
         {
             ClsCaixaFull _caixaCriadoParaFinalizarAtendimento = null;
             OpcaoFinalizacaoCaixa opcaoFinalizacaoCaixa = OpcaoFinalizacaoCaixa.Indefinido;
-
-            // Card and PIX go through separate calls to RealizarVendaTEF so the digital-account
-            // payment runs between them; swapping the order changes which payment is attempted
-            // first.
-            if (pPagamento.PossuiPagamentoTEF || pPagamento.PossuiPagamentoIntegrado)
-                pPagamento.RealizarVendaTEF(new EnumFormasPagamento[] { EnumFormasPagamento.Cartao });
-
-            pPagamento.RealizarVendaContaDigital(pPagamento);
-
-            if (pPagamento.PossuiPagamentoTEF || pPagamento.PossuiPagamentoIntegrado)
-                pPagamento.RealizarVendaTEF(new EnumFormasPagamento[] { EnumFormasPagamento.Pix });
-
-            pPagamento.RealizarVendaPixManual();
 
             // The tax ID prompt appears only on Finalizar with a fiscal document enabled; a save
             // without closing never asks for it.
@@ -69,6 +56,19 @@ namespace JalneRo.Comercial.Atendimento
                 }
 
             }
+
+            // Card and PIX go through separate calls to RealizarVendaTEF so the digital-account
+            // payment runs between them; swapping the order changes which payment is attempted
+            // first.
+            if (pPagamento.PossuiPagamentoTEF || pPagamento.PossuiPagamentoIntegrado)
+                pPagamento.RealizarVendaTEF(new EnumFormasPagamento[] { EnumFormasPagamento.Cartao });
+
+            pPagamento.RealizarVendaContaDigital(pPagamento);
+
+            if (pPagamento.PossuiPagamentoTEF || pPagamento.PossuiPagamentoIntegrado)
+                pPagamento.RealizarVendaTEF(new EnumFormasPagamento[] { EnumFormasPagamento.Pix });
+
+            pPagamento.RealizarVendaPixManual();
 
             // The callback runs through ClsAndamentoThread, so UI work inside it goes through
             // Invoke; everything after this call still reads fields this block sets.
