@@ -135,7 +135,7 @@ namespace GarriLor.ConfigContingencia {
             if (!string.IsNullOrWhiteSpace(Justificativa))
                 cmd.Parameters.Add("@justificativa", NpgsqlDbType.Text).Value = Justificativa;
             else
-                cmd.Parameters.Add("@justificativa", NpgsqlDbType.Text);
+                cmd.Parameters.Add("@justificativa", NpgsqlDbType.Text).Value = DBNull.Value;
 
             // Gravar ou utilizando a conexão informada em pConnection ou utilizando a conexão nativa do framework
             if (pConnection != null) {
