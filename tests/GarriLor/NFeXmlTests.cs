@@ -12,8 +12,10 @@ using GarriLor.NaturezaOperacao;
 using GarriLor.NFe;
 using GarriLor.NFe.Cobranca;
 using GarriLor.NFe.FormaPagamento;
+using GarriLor.NFe.Transporte;
 using GarriLor.NotaFiscal;
 using GarriLor.NotaFiscal.Cobranca;
+using GarriLor.NotaFiscal.Transporte;
 using GarriLor.Parametrizacoes;
 using GarriLor.Tributacao;
 using GarriLor.Tributacao.SitTrib.Icms;
@@ -51,6 +53,7 @@ namespace Tests.GarriLor
             public override List<ClsNFeFrameworkColumnDB> ColunasEspecificas() => new List<ClsNFeFrameworkColumnDB>();
             public override bool UsuarioPodeAlterarDestinatario => true;
             public override bool UsuarioPodeInserirItem => true;
+            public void Autorizar() => SetSituacao(SituacaoNFe.Autorizada);
         }
 
         private class Item : ClsNFeItem
@@ -221,6 +224,25 @@ namespace Tests.GarriLor
 
             Assert.Empty(cobranca.Duplicatas);
             Assert.Single(copia.Duplicatas);
+        }
+
+        /// <summary>
+        /// The screen edits the volumes through the base type of the list: on an authorized NF-e the lock must hold
+        /// there too, or the changed volume is saved over the transmitted data.
+        /// </summary>
+        [Fact]
+        public void VolumeDeNFeAutorizadaNaoMudaPeloTipoBase()
+        {
+            NFe nfe = NovaNFe();
+            var transporte = new ClsNFeTransporte(ModalidadeFrete.ContratacaoFretePorContaRemetente, null, "", "", "RS",
+                new List<ClsNotaFiscalTransporteVolume>(), nfe);
+            ClsNotaFiscalTransporteVolume volume = new ClsNFeTransporteVolume(1, 2, "CAIXA", "", "", 10, 12, transporte);
+            nfe.Autorizar();
+            volume.Especie = "PALETE";
+            volume.PesoBruto = 99;
+
+            Assert.Equal("CAIXA", volume.Especie);
+            Assert.Equal(12m, volume.PesoBruto);
         }
     }
 }

@@ -122,30 +122,30 @@ namespace GarriLor.NFe.Transporte {
         }
 
         /// <summary>
-        /// These members hide rather than override the base, so code holding the base type bypasses
-        /// the lock check.
+        /// These members override the base, so code holding the base type also goes through the
+        /// lock check.
         /// </summary>
-        public new string Especie {
+        public override string Especie {
             get => base.Especie;
             set { if (value != this.Especie && _owner.GetOwner().PermiteAlteracao()) base.Especie = value; }
         }
 
-        public new string Marca {
+        public override string Marca {
             get => base.Marca;
             set { if (value != this.Marca && _owner.GetOwner().PermiteAlteracao()) base.Marca = value; }
         }
 
-        public new string Numeracao {
+        public override string Numeracao {
             get => base.Numeracao;
             set { if (value != this.Numeracao && _owner.GetOwner().PermiteAlteracao()) base.Numeracao = value; }
         }
 
-        public new decimal PesoLiq {
+        public override decimal PesoLiq {
             get => base.PesoLiq;
             set { if (value != this.PesoLiq && _owner.GetOwner().PermiteAlteracao()) base.PesoLiq = value; }
         }
 
-        public new decimal PesoBruto {
+        public override decimal PesoBruto {
             get => base.PesoBruto;
             set { if (value != this.PesoBruto && _owner.GetOwner().PermiteAlteracao()) base.PesoBruto = value; }
         }

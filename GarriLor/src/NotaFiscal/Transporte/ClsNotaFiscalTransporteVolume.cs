@@ -24,7 +24,7 @@ namespace GarriLor.NotaFiscal.Transporte
         }
 
         private string _especie;
-        public string Especie
+        public virtual string Especie
         {
             get
             {
@@ -37,7 +37,7 @@ namespace GarriLor.NotaFiscal.Transporte
         }
 
         private string _marca;
-        public string Marca
+        public virtual string Marca
         {
             get
             {
@@ -50,7 +50,7 @@ namespace GarriLor.NotaFiscal.Transporte
         }
 
         private string _numeracao;
-        public string Numeracao
+        public virtual string Numeracao
         {
             get
             {
@@ -63,7 +63,7 @@ namespace GarriLor.NotaFiscal.Transporte
         }
 
         private decimal _pesoLiq;
-        public decimal PesoLiq
+        public virtual decimal PesoLiq
         {
             get
             {
@@ -76,7 +76,7 @@ namespace GarriLor.NotaFiscal.Transporte
         }
 
         private decimal _pesoBruto;
-        public decimal PesoBruto
+        public virtual decimal PesoBruto
         {
             get
             {
