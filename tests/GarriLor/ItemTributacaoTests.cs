@@ -69,5 +69,17 @@ namespace Tests.GarriLor
 
             Assert.Equal(1000.00m, item.ValorOperacao);
         }
+
+        [Fact]
+        public void AliquotaDoIbsCbsMudadaNaCopiaNaoMudaOItemOriginal()
+        {
+            Item item = NovoItem(250, 4);
+            item.IbsCbs.PercCbs = 0.9m;
+            ClsNotaFiscalItemIbsCbs copia = item.IbsCbs.Clone(NovoItem(250, 4));
+            copia.PercCbs = 0.1m;
+
+            Assert.Equal(0.9m, item.IbsCbs.PercCbs);
+            Assert.Equal(0.1m, copia.PercCbs);
+        }
     }
 }

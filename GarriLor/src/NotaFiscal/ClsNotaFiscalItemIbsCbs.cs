@@ -113,13 +113,14 @@ namespace GarriLor.NotaFiscal
         }
 
         /// <summary>
-        /// The ClsIbsCbs reference is shared with the clone, not copied; only the owner is
-        /// replaced.
+        /// The clone gets its own copy of the ClsIbsCbs, so editing its rates leaves this item
+        /// unchanged; the owner is replaced.
         /// </summary>
         public ClsNotaFiscalItemIbsCbs Clone(ClsNotaFiscalItem pOwner)
         {
             var clone = (ClsNotaFiscalItemIbsCbs)this.MemberwiseClone();
             clone._owner = pOwner;
+            clone._ibsCbs = _ibsCbs.Clone();
             return clone;
         }
 

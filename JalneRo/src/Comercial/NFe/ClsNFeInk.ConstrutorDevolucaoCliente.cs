@@ -266,7 +266,7 @@ namespace JalneRo.Comercial.NFe
                 if (lProduto.InformarIbsCbs)
                     itemNF.IbsCbs.SetIbsCbs(lProduto.IbsCbs);
                 else
-                    itemNF.IbsCbs.SetIbsCbs(lConfigFiscal.Saida.IbsCbs);
+                    itemNF.IbsCbs.SetIbsCbs(lConfigFiscal.Saida.IbsCbs?.Clone());
                 #endregion
                 #endregion
 

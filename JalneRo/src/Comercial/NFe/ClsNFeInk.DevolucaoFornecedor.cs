@@ -142,7 +142,7 @@ namespace JalneRo.Comercial.NFe
                     itemNotaFiscalDevolucao.PIS.GetPis().ValorAliquota = pConfigFiscalDevolucao.AliquotaPis;
                     itemNotaFiscalDevolucao.COFINS.CodigoST = pConfigFiscalDevolucao.SitTribCofins.Codigo;
                     itemNotaFiscalDevolucao.COFINS.GetCofins().ValorAliquota = pConfigFiscalDevolucao.AliquotaCofins;
-                    itemNotaFiscalDevolucao.IbsCbs.SetIbsCbs(modelProduto.GetIbsCbsSaidaProdOuPadrao());
+                    itemNotaFiscalDevolucao.IbsCbs.SetIbsCbs(modelProduto.GetIbsCbsSaidaProdOuPadrao()?.Clone());
                     bool tributacaoXmlNotaDevolucao = false;
                     if (itemXmlNota != null)
                     {
