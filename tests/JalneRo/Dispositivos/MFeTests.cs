@@ -124,6 +124,22 @@ namespace Tests.JalneRo.Dispositivos
 				.MontarXml(false);
 		}
 
+		/// <summary>The reduced receipt of a CF-e SAT cancellation shows its report on the form when it loads.</summary>
+		[Fact]
+		public void ExtratoCancelamentoSatReduzido_MostraORelatorio()
+		{
+			var cancelamento = new global::JalneRo.Padroes.Componentes.SAT.CFe.CFeSat.ClsCFeSatCancelamento { CFeSat = new global::JalneRo.Padroes.Componentes.SAT.CFe.CFeSat.ClsCFeSat() };
+			using (var tela = new global::JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido.FrmExtratoCancelamentoReduzido(cancelamento))
+			{
+				bool renderizado = false;
+				var relatorio = tela.GetReportViewer();
+				relatorio.RenderingComplete += (s, e) => renderizado = true;
+				tela.Show();
+				Assert.True(renderizado);
+				Assert.Same(tela, relatorio.Parent);
+			}
+		}
+
 		[Fact]
 		public void ItemDoCFe_CfopDaVendaNormalSeTributadoEDaSubstituicaoSeST()
 		{

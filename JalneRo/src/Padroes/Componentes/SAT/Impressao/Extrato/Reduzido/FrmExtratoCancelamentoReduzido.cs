@@ -68,6 +68,8 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido
         private void InitializeComponent()
         {
             components = new Container();
+            Microsoft.Reporting.WinForms.ReportDataSource reportDataSource1 = new Microsoft.Reporting.WinForms.ReportDataSource();
+            rptExtratoCancelamentoReduzido = new FenvoVex.Componentes.ReportViewerDefault();
             bdsCFeSatCancelamento = new BindingSource(components);
             bdsCfeSat = new BindingSource(components);
             ((ISupportInitialize)errorProviderDefault).BeginInit();
@@ -79,6 +81,24 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido
             // 
             pnlDefault.Location = new System.Drawing.Point(0, 490);
             pnlDefault.Size = new System.Drawing.Size(474, 30);
+            // 
+            // rptExtratoCancelamentoReduzido
+            // 
+            rptExtratoCancelamentoReduzido.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            rptExtratoCancelamentoReduzido.AutoState_User = false;
+            rptExtratoCancelamentoReduzido.Dock = DockStyle.Fill;
+            rptExtratoCancelamentoReduzido.EnabledAnteriorBusca = false;
+            reportDataSource1.Name = "dsCFe";
+            reportDataSource1.Value = bdsCFeSatCancelamento;
+            rptExtratoCancelamentoReduzido.LocalReport.DataSources.Add(reportDataSource1);
+            rptExtratoCancelamentoReduzido.LocalReport.ReportEmbeddedResource = "LinkPaf.Padroes.Componentes.SAT.Impressao.Extrato.rptExtratoCancelamento.rdlc";
+            rptExtratoCancelamentoReduzido.Location = new System.Drawing.Point(0, 0);
+            rptExtratoCancelamentoReduzido.Name = "rptExtratoCancelamentoReduzido";
+            rptExtratoCancelamentoReduzido.ShowFindControls = false;
+            rptExtratoCancelamentoReduzido.ShowRefreshButton = false;
+            rptExtratoCancelamentoReduzido.ShowStopButton = false;
+            rptExtratoCancelamentoReduzido.Size = new System.Drawing.Size(474, 490);
+            rptExtratoCancelamentoReduzido.TabIndex = 19;
             // 
             // bdsCFeSatCancelamento
             // 
@@ -93,10 +113,13 @@ namespace JalneRo.Padroes.Componentes.SAT.Impressao.Extrato.Reduzido
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(474, 520);
+            Controls.Add(rptExtratoCancelamentoReduzido);
             MinimumSize = new System.Drawing.Size(490, 559);
             Name = "FrmExtratoCancelamentoReduzido";
             Text = "Extrato Cancelamento";
             Load += FrmExtratoCancelamentoReduzido_Load;
+            Controls.SetChildIndex(pnlDefault, 0);
+            Controls.SetChildIndex(rptExtratoCancelamentoReduzido, 0);
             ((ISupportInitialize)errorProviderDefault).EndInit();
             ((ISupportInitialize)bdsCFeSatCancelamento).EndInit();
             ((ISupportInitialize)bdsCfeSat).EndInit();
