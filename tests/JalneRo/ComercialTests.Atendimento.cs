@@ -60,6 +60,40 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// A partial cash payment of an open table, with bars and restaurants on and tables in use (as the demo): the till summary's
+		/// operation totals (Relatórios > Movimentações de caixa > Resumo de caixa) carry it as a table's partial payment.
+		/// </summary>
+		[Fact]
+		public void Atendimento_PagamentoParcialDaMesa_NosTotaisDoResumoDeCaixa()
+		{
+			global::JalneRo.Padroes.ClsDados.GetInstancia();
+			var config = global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.ClsConfigGeral.GetInstancia();
+			var ambientes = config.AmbientesCustomizaveisHabilitados;
+			bool comandaOuMesa = config.ComandaOuMesa;
+			int numero = 70000 + new Random().Next(20000);
+			_banco.Consultar("INSERT INTO mesa (numero) VALUES (@n) RETURNING 0", ("n", numero));
+			var inicio = DateTime.Now.AddSeconds(-1);
+			try
+			{
+				config.AmbientesCustomizaveisHabilitados = new List<global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis> { global::JalneRo.Administrativo.Parametrizacoes.ConfigGeral.EnumAmbientesCustomizaveis.BaresERestaurantes };
+				config.ComandaOuMesa = false;
+				var atendimento = new ClsAtendimentoFull(false) { Mesa = ClsMesa.Get(numero), DataHoraAbertura = DateTime.Now };
+				atendimento.AdicionarItem(new ClsAtendimentoItem(atendimento, Produto(20m), 2, null, null, new List<ClsAtendimentoItemOpcao>(), null, ClsConfig.Usuario));
+				atendimento.Pagamento.AddParcela(new ClsPagamentoParcela(atendimento.Pagamento) { FormaPagamento = EnumFormasPagamento.Dinheiro, Valor = 15m });
+				atendimento.Save();
+
+				var resumo = new global::JalneRo.Relatorios.Comercial.Caixa.Resumo.ClsRelCaixaResumo(new global::JalneRo.Relatorios.Comercial.Caixa.Resumo.ClsRelCaixaResumoFiltros(null, null,
+					new global::FenvoVex.ClsPeriodo(inicio, DateTime.Now.AddMinutes(1)), OpcaoFinalizacaoCaixaFiltro.QualquerOpcao), true);
+				Assert.Equal(15m, resumo.OperacoesTotais.Single(t => t.Descricao == "Pagamento parcial de mesa").Valor);
+			}
+			finally
+			{
+				config.AmbientesCustomizaveisHabilitados = ambientes;
+				config.ComandaOuMesa = comandaOuMesa;
+			}
+		}
+
+		/// <summary>
 		/// A delivery order with an active delivery fee of 7,50 (Administrativo > Taxas > Taxa Delivery), its fee chosen as the service
 		/// screen's fee box chooses it, paid in cash and finished at the till: the delivery keeps its fee and the till's sale charges it.
 		/// </summary>

@@ -307,7 +307,7 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
                 // The partial payment type follows ComandaOuMesa, the same setting that decides
                 // which of the two types OperacoesTotais keeps. The installment value fills every
                 // total and settled field, with zeros for the other amounts.
-                var operacao = new ClsRelCaixaResumoOperacaoGeneric(ClsConfigGeral.GetInstancia().ComandaOuMesa ? EnumTipoOperacaoRelCaixaResumo.PagamentoParcialMesa : EnumTipoOperacaoRelCaixaResumo.PagamentoParcialComanda, true, pagamentoParcela.DataHora, pagamentoParcela.GetId().ToString(), pagamentoParcela.Valor, 0, 0, pagamentoParcela.Valor, pagamentoParcela.Valor, new List<IRelCaixaResumoOperacaoFormaPagamento>(), atendimento.TipoAtendimentoDisplay + " " + atendimento.TituloDisplay, new List<ClsCaixaResumoOperacaoFormaPagamento>());
+                var operacao = new ClsRelCaixaResumoOperacaoGeneric(ClsConfigGeral.GetInstancia().ComandaOuMesa ? EnumTipoOperacaoRelCaixaResumo.PagamentoParcialComanda : EnumTipoOperacaoRelCaixaResumo.PagamentoParcialMesa, true, pagamentoParcela.DataHora, pagamentoParcela.GetId().ToString(), pagamentoParcela.Valor, 0, 0, pagamentoParcela.Valor, pagamentoParcela.Valor, new List<IRelCaixaResumoOperacaoFormaPagamento>(), atendimento.TipoAtendimentoDisplay + " " + atendimento.TituloDisplay, new List<ClsCaixaResumoOperacaoFormaPagamento>());
 
                 EnumTipoFormaPagamentoRelCaixaResumo tipoFormaPagamento;
 
