@@ -125,6 +125,17 @@ namespace Tests.Integracoes
 			}
 		}
 
+		/// <summary>Two polled iFood events of different orders created at the same instant are both kept for processing.</summary>
+		[Fact]
+		public void IFood_EventosDeMesmoHorarioGuardadosAmbos()
+		{
+			string horario = "2026-12-17 10:00:00", pedido1 = Guid.NewGuid().ToString(), pedido2 = Guid.NewGuid().ToString();
+			var repositorio = new global::JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository.ClsIFoodAtendimentoDeliveryIfoodPollingRepository();
+			repositorio.SavePolling(new global::JalneRo.Padroes.IntegracaoDelivery.Ifood.LinkData.ClsAtendimentoDeliveryIfoodPollingSimple(null, "PLACED", "PLC", pedido1, horario, Guid.NewGuid().ToString(), false, "{}"));
+			repositorio.SavePolling(new global::JalneRo.Padroes.IntegracaoDelivery.Ifood.LinkData.ClsAtendimentoDeliveryIfoodPollingSimple(null, "PLACED", "PLC", pedido2, horario, Guid.NewGuid().ToString(), false, "{}"));
+			Assert.Equal(2L, _banco.Consultar("SELECT count(*) FROM atendimento_delivery_ifood_polling WHERE correlationid IN (@a, @b)", ("a", pedido1), ("b", pedido2)));
+		}
+
 		/// <summary>The iFood settings saved after linking on a database with no financial institution for iFood (as the demo's), then
 		/// the id iFood gave a product written back as the catalogue sync writes it (the product's id comes as text).</summary>
 		[Fact]

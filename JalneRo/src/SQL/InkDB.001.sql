@@ -4669,7 +4669,7 @@ CREATE TABLE sped_tabela_registro (
 );
 
 -- The targets of the ON CONFLICT clauses of the code.
-CREATE UNIQUE INDEX ON atendimento_delivery_ifood_polling (createdat);
+CREATE UNIQUE INDEX ON atendimento_delivery_ifood_polling (id);
 CREATE UNIQUE INDEX ON config_ordem_pagamento_pos (id_pos);
 CREATE UNIQUE INDEX ON config_pagamento_integrado_pos (serial);
 CREATE UNIQUE INDEX ON dfe (ambiente, nsu);

@@ -20,7 +20,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.Repository
                         INSERT INTO public.atendimento_delivery_ifood_polling(
                         code, correlationid, createdat, id, metadata, verificado)
                         VALUES(@code, @correlationid, @createdat, @id, @metadata, @verificado)
-                        on conflict (createdat) do nothing"))
+                        on conflict (id) do nothing"))
             {
 
                 cmd.Parameters.Add("@code", NpgsqlDbType.Varchar).Value = simple.FullCode.ToString();
