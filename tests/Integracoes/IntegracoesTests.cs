@@ -136,6 +136,19 @@ namespace Tests.Integracoes
 			Assert.Equal(2L, _banco.Consultar("SELECT count(*) FROM atendimento_delivery_ifood_polling WHERE correlationid IN (@a, @b)", ("a", pedido1), ("b", pedido2)));
 		}
 
+		/// <summary>The iFood cancellation reason window's Selecionar with no reason chosen sends nothing and does not end with OK.</summary>
+		[Fact]
+		public void IFood_MotivoCancelamentoSemMotivoNaoConfirma()
+		{
+			using (var tela = new global::JalneRo.Padroes.IntegracaoDelivery.Ifood.CancelamentoAtendimentoEstabelecimento.FrmIfoodMotivoCancelamento(false, false, Guid.NewGuid().ToString()))
+			{
+				tela.Show();
+				((System.Windows.Forms.ComboBox)tela.Controls.Find("comboBoxDefault1", true).Single()).SelectedIndex = -1;
+				typeof(global::JalneRo.Padroes.IntegracaoDelivery.Ifood.CancelamentoAtendimentoEstabelecimento.FrmIfoodMotivoCancelamento).GetMethod("tsbSelecionar_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tela, new object[] { null, EventArgs.Empty });
+				Assert.NotEqual(System.Windows.Forms.DialogResult.OK, tela.DialogResult);
+			}
+		}
+
 		/// <summary>The iFood settings saved after linking on a database with no financial institution for iFood (as the demo's), then
 		/// the id iFood gave a product written back as the catalogue sync writes it (the product's id comes as text).</summary>
 		[Fact]

@@ -52,7 +52,7 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.CancelamentoAtendimentoEstabe
                 if (idIfood.IsNullOrWhiteSpace())
                     throw new Exception("Atendimento não perterce ao iFood.");
 
-                // When nothing is selected no request is sent, yet the dialog still ends with OK.
+                // When nothing is selected no request is sent and the dialog does not end with OK.
                 if (comboBoxDefault1.SelectedItem is object)
                 {
                     using (var ifoodCancelamentoMotivo = new ClsIfoodMotivoCancelamento(idIfood))
@@ -61,9 +61,9 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Ifood.CancelamentoAtendimentoEstabe
                         // With no match, Find yields null, and that null is what gets passed.
                         ifoodCancelamentoMotivo.EnviaSolicitacaoCancelamentoAtendimento(((IEnumerable<ClsOrderCancellationContractRequest>)motivosCodigos).ToList().Find(x => x.reason == comboBoxDefault1.SelectedValue.ToString()));
                     }                        
-                }    
 
-                DialogResult = DialogResult.OK;
+                    DialogResult = DialogResult.OK;
+                }    
             }
             catch (Exception ex)
             {
