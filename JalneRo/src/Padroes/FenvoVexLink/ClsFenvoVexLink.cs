@@ -62,8 +62,8 @@ namespace JalneRo.Padroes.FenvoVexLink
         /// <returns></returns>
         public override ICidade GetCidadeByCodigoIBGE(int pCodCidade, NpgsqlConnection pConnection)
         {
-            // An IBGE code reaches the same ClsCidade.Get call used for the id lookup here, with
-            // the int widened to long.
+            // The int argument picks the ClsCidade.Get overload that filters by cod_cidade (the IBGE
+            // code), not the long one that looks up id_cidade.
             return ClsCidade.Get(pCodCidade, pConnection);
         }
 
