@@ -179,14 +179,10 @@ namespace JalneRo.TEF.SiTef
         ref Int16 Tipo
         );
 
-        /// <summary>
-        /// pResultado is an out array, so the marshaller builds a new managed array from what the
-        /// library returns rather than filling one the caller allocated.
-        /// </summary>
         [DllImport("CliSiTef32I.dll", CharSet = CharSet.Auto, SetLastError = true)]
         private static extern int ValidaCampoCodigoEmBarrasA
         (
-        out byte[] pResultado,
+        byte[] pResultado,
         byte[] Dados,
         ref Int16 Tipo
         );
@@ -271,13 +267,9 @@ namespace JalneRo.TEF.SiTef
         {
             return ValidaCampoCodigoEmBarras(Dados, ref Tipo);
         }
-        /// <summary>
-        /// The out array comes straight from the marshaller. The caller must not expect the array
-        /// it passed in to be reused.
-        /// </summary>
-        public override int ValidaCampoCodigoEmBarrasA_DLL(out byte[] pResultado, byte[] Dados, ref short Tipo)
+        public override int ValidaCampoCodigoEmBarrasA_DLL(byte[] pResultado, byte[] Dados, ref short Tipo)
         {
-            return ValidaCampoCodigoEmBarrasA(out pResultado, Dados, ref Tipo);
+            return ValidaCampoCodigoEmBarrasA(pResultado, Dados, ref Tipo);
         }
 
         #endregion
@@ -447,13 +439,10 @@ namespace JalneRo.TEF.SiTef
         ref Int16 Tipo
         );
 
-        /// <summary>
-        /// As in the 32-bit class, the marshaller allocates the out array here.
-        /// </summary>
         [DllImport("CliSiTef64I.dll", CharSet = CharSet.Auto, SetLastError = true)]
         private static extern int ValidaCampoCodigoEmBarrasA
         (
-        out byte[] pResultado,
+        byte[] pResultado,
         byte[] Dados,
         ref Int16 Tipo
         );
@@ -534,9 +523,9 @@ namespace JalneRo.TEF.SiTef
         {
             return ValidaCampoCodigoEmBarras(Dados, ref Tipo);
         }
-        public override int ValidaCampoCodigoEmBarrasA_DLL(out byte[] pResultado, byte[] Dados, ref short Tipo)
+        public override int ValidaCampoCodigoEmBarrasA_DLL(byte[] pResultado, byte[] Dados, ref short Tipo)
         {
-            return ValidaCampoCodigoEmBarrasA(out pResultado, Dados, ref Tipo);
+            return ValidaCampoCodigoEmBarrasA(pResultado, Dados, ref Tipo);
         }
         #endregion
     }

@@ -34,6 +34,6 @@ namespace JalneRo.TEF.SiTef
 		public abstract int CorrespondenteBancarioSiTefInterativo_DLL(byte[] CupomFiscal, byte[] DataFiscal, byte[] HoraFiscal, byte[] pOperador, byte[] ParametrosAdicionais);
 		public abstract int CorrespondenteBancarioSiTefInterativoA_DLL(byte[] pResultado, byte[] CupomFiscal, byte[] DataFiscal, byte[] HoraFiscal, byte[] pOperador, byte[] ParametrosAdicionais);
 		public abstract int ValidaCampoCodigoEmBarras_DLL(byte[] Dados, ref short Tipo);
-		public abstract int ValidaCampoCodigoEmBarrasA_DLL(out byte[] pResultado, byte[] Dados, ref short Tipo);
+		public abstract int ValidaCampoCodigoEmBarrasA_DLL(byte[] pResultado, byte[] Dados, ref short Tipo);
 	}
 }
