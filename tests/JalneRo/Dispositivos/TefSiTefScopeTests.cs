@@ -190,5 +190,19 @@ namespace Tests.JalneRo.Dispositivos
 				Assert.Equal(2, impressora.Textos.Count);
 			});
 		}
+
+		/// <summary>The document-code screen asked with a typed code (flag 0) shows that code, while scanning was selected before.</summary>
+		[Fact]
+		public void CodigoDocumentoDigitadoChegaPreenchido()
+		{
+			NaEstacao(() =>
+			{
+				using (var tela = new FrmSiTef(new ClsSiTef(new Impressora())))
+				{
+					tela.AtualizarTela(EnumSiTefTipoValor.CodigoBarrasDigitado, "Codigo do documento", null, "0:12345678");
+					Assert.Equal("12345678", tela.Controls.Find("mskCodigoDocumento", true).Single().Text);
+				}
+			});
+		}
 	}
 }

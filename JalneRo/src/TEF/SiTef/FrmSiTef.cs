@@ -225,8 +225,8 @@ namespace JalneRo.TEF.SiTef
 
                                 if (dados[0].Equals("0")) //Codigo digitado
                                 {
-                                    mskCodigoDocumento.Text = dados[1];
                                     rbdCodigoDigitado.Checked = true;
+                                    mskCodigoDocumento.Text = dados[1];
                                 }
                                 else //Leitura de código de barras                               
                                     rbdCodigoBarrras.Checked = true;
