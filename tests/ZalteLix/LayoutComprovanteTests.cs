@@ -34,6 +34,8 @@ namespace Tests.ZalteLix
             Assert.Equal("um dois   \ntres      \nquatro    ", Impressora().AlinharEsquerda("um dois tres quatro", 10, true));
             // Only the line holding the bold tag is widened by it; the others keep the paper width.
             Assert.Equal("Total a   \npagar     \nagora     ", Impressora().AlinharEsquerda("<b>Total</b> a pagar agora", 10, true));
+            // A text left empty (null) gives an empty line instead of failing.
+            Assert.Equal("", Impressora().AlinharCentro(null, 10, true));
         }
 
         [Fact]

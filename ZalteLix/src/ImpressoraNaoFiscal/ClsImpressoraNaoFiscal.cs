@@ -148,7 +148,7 @@ namespace ZalteLix.ImpressoraNaoFiscal
             // GetTextoNegrito receives the literal "$1", so the subclass's bold codes end up
             // around each captured span. The pattern is lazy and "." does not match "\n", so a tag
             // pair split across wrapped lines is left as text.
-            novoTexto = Regex.Replace(novoTexto, "<b>(.*?)</b>", GetTextoNegrito("$1"));
+            novoTexto = Regex.Replace(novoTexto ?? "", "<b>(.*?)</b>", GetTextoNegrito("$1"));
 
             return novoTexto;
         }
@@ -246,7 +246,7 @@ namespace ZalteLix.ImpressoraNaoFiscal
 
             // Only "\r\n" starts a new line here. A lone "\n" stays inside a segment and is
             // measured as an ordinary character.
-            string[] quebrasDeLinha = Regex.Split(texto, "\r\n");
+            string[] quebrasDeLinha = Regex.Split(texto ?? "", "\r\n");
 
             if (!string.IsNullOrWhiteSpace(texto))
             {
