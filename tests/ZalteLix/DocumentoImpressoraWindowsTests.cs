@@ -1,10 +1,12 @@
 using System;
+using System.Drawing;
 using System.Threading.Tasks;
 using Tests.Schema;
 using Xunit;
 using ZalteLix.Config;
 using ZalteLix.ImpressoraNaoFiscal;
 using ZalteLix.ImpressoraNaoFiscal.Impressoras;
+using ZalteLix.Utils;
 
 namespace Tests.ZalteLix
 {
@@ -22,6 +24,20 @@ namespace Tests.ZalteLix
 
             Assert.True(Task.Run(impressora.FinalizarDocumento).Wait(TimeSpan.FromSeconds(60)));
             Assert.Contains("DADOS DO DESTINATARIO", ClsFilaPdf.TextoImpresso(inicio, "DADOS DO DESTINATARIO"));
+        }
+
+        // An item taller than the page (here an image) after a page break is drawn at the top of the next page, not pushed on to new pages for good.
+        [Fact]
+        public void ItemMaiorQueAPaginaDepoisDaQuebra_ChegaAoArquivoDaFila()
+        {
+            DateTime inicio = DateTime.Now.AddSeconds(-1);
+            var documento = new ClsPrintDocumentUtils { NomeImpressora = "PDF" };
+            documento.AddImagem(new Bitmap(10, 10), 10, 2000);
+            documento.AddImagem(new Bitmap(10, 10), 10, 2000);
+            documento.AddTexto("FIM DO DOCUMENTO");
+
+            Assert.True(Task.Run(documento.Imprimir).Wait(TimeSpan.FromSeconds(60)));
+            Assert.Contains("FIM DO DOCUMENTO", ClsFilaPdf.TextoImpresso(inicio, "FIM DO DOCUMENTO"));
         }
     }
 }

@@ -80,6 +80,7 @@ namespace ZalteLix.Utils
                     RectangleF area = e.PageSettings.PrintableArea.IsEmpty ? e.PageBounds : e.PageSettings.PrintableArea;
                     float larguraPagina = area.Width;
                     float alturaPagina = area.Height;
+                    float topoPagina = _yAtual;
 
                     while (_indiceItemAtual < _itens.Count)
                     {
@@ -91,9 +92,9 @@ namespace ZalteLix.Utils
                         float itemH = item.GetHeight(e.Graphics, larguraPagina);
 
                         // An item taller than a whole page is still drawn when it starts at the
-                        // top (y is 0), so it overflows rather than looping forever on a page
+                        // top of the page, so it overflows rather than looping forever on a page
                         // break.
-                        if (_yAtual > 0 && (_yAtual + itemH > alturaPagina))
+                        if (_yAtual > topoPagina && (_yAtual + itemH > alturaPagina))
                         {
                             e.HasMorePages = true;
                             // Pages after the first start 15 units down, so every later page
