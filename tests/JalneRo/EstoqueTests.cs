@@ -491,6 +491,37 @@ namespace Tests.JalneRo
 			Assert.Equal(20m, Estoque(produto));
 		}
 
+		/// <summary>The copy an entry's edit starts from (FrmEntrada.btnAlterar_Click) keeps its item's received quantity when the edited
+		/// entry's item changes.</summary>
+		[Fact]
+		public void Entrada_CopiaDaEdicaoGuardaAQuantidadeDoItem()
+		{
+			var produto = Produto(_banco, "Parafuso copia T4", 0m);
+			var entrada = new ClsEntradaFull { Data = DateTime.Now, SetorEstoque = Setor(_banco, "Depósito copia T4") };
+			entrada.InsertItemEntrada(produto, new ClsDecimal(5m, 3), 4m);
+
+			ClsEntradaFull copia = entrada.Clone();
+			entrada.ItensEntrada[0].SetQtdRecebida(7m);
+
+			Assert.Equal(5m, copia.ItensEntrada[0].QtdRecebida);
+		}
+
+		/// <summary>The copy a transfer's edit starts from (FrmTransferenciaSaida.btnAlterar_Click) keeps its item's quantity when the edited
+		/// transfer's item changes.</summary>
+		[Fact]
+		public void TransferenciaLoja_CopiaDaEdicaoGuardaAQuantidadeDoItem()
+		{
+			var produto = Produto(_banco, "Parafuso copia loja T4", 20m);
+			var saida = new ClsTransferenciaSaidaFull(0, DateTime.Now, DateTime.MinValue, DateTime.MinValue, EnumTransferenciaSaidaStatus.EmDigitacao, "T4", null, "11222333000181",
+				new List<ClsTransferenciaSaidaItem>(), DateTime.MinValue, null, 0, null, null);
+			saida.Itens.Add(new ClsTransferenciaSaidaItem(0, saida, produto, new ClsDecimal(4m, 3)));
+
+			ClsTransferenciaSaidaFull copia = saida.Clone();
+			saida.Itens[0].Qtd = 6m;
+
+			Assert.Equal(4m, copia.Itens[0].Qtd);
+		}
+
 		/// <summary>The product search of the stock screens opens with its filter and result boxes inside its window, above OK/Sair
 		/// (under Mono they kept margins measured against the base search form's smaller window).</summary>
 		[Fact]

@@ -240,19 +240,18 @@ namespace JalneRo.Estoque.Entrada
         }
         public ClsEntradaItem Clone(ClsEntradaFull pOwner)
         {
-            // The clone gets its own product copy and source list, but the quantity objects
-            // (_qtdRecebida and the stock quantities) are the same instances. Changing
-            // SetQtdRecebida on either one affects both.
+            // The clone gets its own product copy, source list and quantity objects, so
+            // SetQtdRecebida on either one leaves the other as it was.
             ClsEntradaItem it = new ClsEntradaItem(_id,
                                            new List<IEntradaItemFonte>(),
                                            _produto.Clone(),
                                            Valor,
                                            _outrasDespesas.Valor,
                                            _desconto.Valor,
-                                           _qtdRecebida,
+                                           _qtdRecebida.Clone(),
                                            pOwner,
-                                           _qtdEstoqueSetor,
-                                           _qtdEstoqueTotal,
+                                           _qtdEstoqueSetor.Clone(),
+                                           _qtdEstoqueTotal.Clone(),
                                            _precoCusto,
                                            _precoVenda,
                                            _percentualReducaoBCIcms,

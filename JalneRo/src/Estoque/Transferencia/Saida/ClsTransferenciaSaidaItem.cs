@@ -56,9 +56,9 @@ namespace JalneRo.Estoque.Transferencia.Saida
 
         public ClsTransferenciaSaidaItem Clone(ClsTransferenciaSaidaFull pOwner)
         {
-            // The clone shares the same product and quantity objects, so changing Qtd on one
-            // changes it on the other.
-            ClsTransferenciaSaidaItem item = new ClsTransferenciaSaidaItem(_id, pOwner, _produto, _qtd);
+            // The clone shares the same product but has its own quantity, so changing Qtd on one
+            // leaves the other as it was.
+            ClsTransferenciaSaidaItem item = new ClsTransferenciaSaidaItem(_id, pOwner, _produto, _qtd.Clone());
             return item;
         }
 
