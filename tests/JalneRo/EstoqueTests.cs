@@ -522,6 +522,24 @@ namespace Tests.JalneRo
 			Assert.Equal(4m, copia.Itens[0].Qtd);
 		}
 
+		/// <summary>Tax-conversion problems of two kinds on an invoice item (an unmapped CFOP and the PIS/COFINS notice) both reach the
+		/// log text that the product registration writes without message boxes.</summary>
+		[Fact]
+		public void NotaEntrada_ErrosDeTiposDiferentesVoltamTodosNoTexto()
+		{
+			var erros = new global::JalneRo.Estoque.NotaEntrada.ExcConvertendoTributacao(new List<Exception>
+			{
+				new global::JalneRo.Estoque.NotaEntrada.ExcConvertendoCFOP("CFOP 5102 sem conversão."),
+				new global::JalneRo.Estoque.NotaEntrada.ExcPisCofinsConvertidoAnteriormente("Atualize os valores de PIS/COFINS."),
+			}, null);
+
+			string texto = global::JalneRo.Estoque.NotaEntrada.ExcConvertendoTributacao.TratarExceptions(
+				new List<global::JalneRo.Estoque.NotaEntrada.ExcConvertendoTributacao> { erros }, null, false);
+
+			Assert.Contains("CFOP 5102 sem conversão.", texto);
+			Assert.Contains("Atualize os valores de PIS/COFINS.", texto);
+		}
+
 		/// <summary>The product search of the stock screens opens with its filter and result boxes inside its window, above OK/Sair
 		/// (under Mono they kept margins measured against the base search form's smaller window).</summary>
 		[Fact]

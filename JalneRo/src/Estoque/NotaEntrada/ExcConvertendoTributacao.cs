@@ -27,8 +27,8 @@ namespace JalneRo.Estoque.NotaEntrada
 
         /// <summary>
         /// Merges the errors from all items, groups them by type and removes repeated messages
-        /// within each type. It can show one message box per type, and it returns only the text of
-        /// the last type.
+        /// within each type. It can show one message box per type, and it returns the text of all
+        /// types.
         /// </summary>
         public static string TratarExceptions(List<ExcConvertendoTributacao> pExceptionsRelacaoProdutos, Form pFormOwner, bool pDispararMessageBox)
         {
@@ -42,22 +42,24 @@ namespace JalneRo.Estoque.NotaEntrada
                 foreach (IGrouping<Type, Exception> exceptionByType in distinctByType)
                 {
                     var unique = exceptionByType.Distinct(new ExceptionMessageComparer());
+                    string strGrupo;
                     if (unique.First() is ExcConvertendoCstCsosnRegimeDiferente)
                     {
                         // For a CST/CSOSN regime mismatch, every item in the list falls back to
                         // the default ICMS situation from the fiscal configuration, including
                         // items that had no such error.
                         pExceptionsRelacaoProdutos.Select(it => it.ItemNotaEntrada).ToList().ForEach(it => it.ConverterRegimeIcms(ClsConfigFiscal.GetInstancia().Entrada.SitTribICMS));
-                        strExceptions = string.Join("\n\n",
+                        strGrupo = string.Join("\n\n",
                             unique.Select(it => $"O CST/CSOSN \"{(it as ExcConvertendoCstCsosnRegimeDiferente).CstCsosn}\" não está configurado para conversão." +
                             $"\nO sistema utilizou automaticamente o CST/CSOSN \"{ClsConfigFiscal.GetInstancia().Entrada.SitTribICMS.Codigo}\" da configuração fiscal padrão."));
                     }
                     else
                     {
-                        strExceptions = string.Join("\n\n", unique.Select(it => it.Message));
+                        strGrupo = string.Join("\n\n", unique.Select(it => it.Message));
                     }
+                    strExceptions += (strExceptions.Length > 0 ? "\n\n" : "") + strGrupo;
                     if (pDispararMessageBox)
-                        MessageBox.Show(pFormOwner, strExceptions, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(pFormOwner, strGrupo, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
             return strExceptions;
