@@ -288,6 +288,35 @@ namespace Tests.JalneRo
 		}
 
 		/// <summary>
+		/// The simple entry form of the customer screen, on a payable entry (an expense, debit-side origin) with "Boleto" chosen as
+		/// destination: the parcel goes to the payable slip account of the finance settings, not to the receivable one.
+		/// </summary>
+		[Fact]
+		public void LancamentoSimplesAPagarNoBoletoVaiParaOBoletoAPagar()
+		{
+			Entrar(NovoUsuario("Boleto"));
+			string pai = RaizBalanco + ".9";
+			new ClsPlanoDeContasItem(pai, null, "Boletos T5", false, new List<ClsPlanoDeContasItem>(), true).Save();
+			new ClsPlanoDeContasItem(pai + ".1", pai, "Boleto a receber T5", false, new List<ClsPlanoDeContasItem>(), true, true).Save();
+			new ClsPlanoDeContasItem(pai + ".2", pai, "Boleto a pagar T5", false, new List<ClsPlanoDeContasItem>(), false, true).Save();
+			Inserir("UPDATE dados_empresa SET pc_item_boleto = COALESCE(pc_item_boleto, @r), pc_item_boleto_pagar = COALESCE(pc_item_boleto_pagar, @p) RETURNING 0",
+				("r", pai + ".1"), ("p", pai + ".2"));
+			ClsFinanceiroAdm.GetInstancia().Atualizar();
+			var despesa = new ClsPlanoDeContasItem("4.9." + _sufixo, null, "Despesas T5", true, new List<ClsPlanoDeContasItem>(), false);
+			var lanc = new ClsLancamentoFull(new ClsLancamento(0, DateTime.Today, 0m, null, null), null, null, new List<ClsLancamentoAdicional>(), false);
+			lanc.Fonte.Add(new ClsLancamentoFonte(0, despesa, "", 50m, TiposLancamentoFonte.outros, 0, null, lanc));
+			lanc.Parcelas.Add(new ClsLancamentoParcela(lanc));
+
+			using (var tela = new global::JalneRo.Financeiro.Lancamento.FrmLancamentoSimple(lanc, false))
+			{
+				((System.Windows.Forms.ComboBox)tela.GetType().GetField("cmbDestinos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tela)).SelectedIndex = 2;
+				tela.GetType().GetMethod("AtualizarDestino", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, null);
+			}
+
+			Assert.Equal(ClsFinanceiroAdm.GetInstancia().GetBoletoPagar().Codigo, lanc.Parcelas[0].GetDestinoPc().Codigo);
+		}
+
+		/// <summary>
 		/// A sale on credit to a customer in two promissory-note parcels (the account set as "Nota Prom. a Receber", made here when
 		/// none is set) posted for its cash row: the store-credit booklet screen lists that sale with both parcels for that customer.
 		/// </summary>

@@ -119,8 +119,8 @@ namespace JalneRo.Financeiro.Lancamento
                 }
                 else
                 {
-                    // Payable side: promissory note and cheque take their payable accounts, and
-                    // the boleto option assigns GetBoletoReceber.
+                    // Payable side: promissory note, cheque and boleto take their payable
+                    // accounts.
                     if (this.cmbDestinos.SelectedIndex == this.GetIndexByTipoFonte(formasPagamento.nota_promissoria))
                     {
                         ((ClsLancamentoParcela)bdsParcela.Current).SetDestinoPc(Financeiro.Adm.ClsFinanceiroAdm.GetInstancia().GetNotaPromissoriaPagar());
@@ -131,7 +131,7 @@ namespace JalneRo.Financeiro.Lancamento
                     }
                     else if (this.cmbDestinos.SelectedIndex == this.GetIndexByTipoFonte(formasPagamento.boleto))
                     {
-                        ((ClsLancamentoParcela)bdsParcela.Current).SetDestinoPc(Financeiro.Adm.ClsFinanceiroAdm.GetInstancia().GetBoletoReceber());
+                        ((ClsLancamentoParcela)bdsParcela.Current).SetDestinoPc(Financeiro.Adm.ClsFinanceiroAdm.GetInstancia().GetBoletoPagar());
                     }
                 }
             }
