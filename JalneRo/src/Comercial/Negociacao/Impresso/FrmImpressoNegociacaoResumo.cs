@@ -44,8 +44,8 @@ namespace JalneRo.Comercial.Negociacao.Impresso
 
             List<IImpressoNegociacaoItem> itens = pNegociacao.Itens;
 
-            // Sorting and removal act on the list returned by Itens itself, not on a copy made
-            // here, so the negotiation's own list changes.
+            // Sorting and removal act on the list returned by Itens, which each implementation
+            // builds anew on every call, so the negotiation itself is left unchanged.
             if (ClsConfigRelVenda.GetInstancia().OrdenarItensDescricao)
             {
                 itens.Sort(Comercial.Caixa.ClsCaixaFull.Compare);
