@@ -512,7 +512,7 @@ namespace QualaRio.Configuracoes
                 retorno = dr.IsDBNull(dr.GetOrdinal("local_arquivo_retorno")) ? "" : dr.GetString(dr.GetOrdinal("local_arquivo_retorno"));
                 dr.Close();
             }
-            else throw new ExcLocalArqRetornoNaoEncontrado();
+            else { dr.Close(); throw new ExcLocalArqRetornoNaoEncontrado(); }
             // A missing row and an empty path raise the same exception, so callers handle one
             // case.
             if (retorno == "") throw new ExcLocalArqRetornoNaoEncontrado();
