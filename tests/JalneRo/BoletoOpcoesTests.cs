@@ -36,6 +36,19 @@ namespace Tests.JalneRo
 			Assert.Throws<Exception>(() => ClsConfiguracoes.GetUrlInternetBank(tabelas));
 		}
 
+		/// <summary>The file folders with no slip settings: each answers with its message and leaves the connection free for a
+		/// command run on it directly.</summary>
+		[Fact]
+		public void SemConfiguracaoDeBoleto_LocaisDosArquivos()
+		{
+			var tabelas = new ClsTables();
+			var conexao = global::JalneRo.Padroes.ClsBDPostgreSQL.GetInstancia().Conexao;
+			Assert.ThrowsAny<Exception>(() => ClsConfiguracoes.GetLocalArqRetorno(tabelas));
+			Assert.Equal(1, new NpgsqlCommand("SELECT 1", conexao).ExecuteScalar());
+			Assert.Throws<Exception>(() => ClsConfiguracoes.GetLocalArqRemessa(tabelas));
+			Assert.Equal(1, new NpgsqlCommand("SELECT 1", conexao).ExecuteScalar());
+		}
+
 		/// <summary>An Itaú CNAB 400 payment line (occurrence 06, reason blank as the bank sends it) of a stored slip, read and saved
 		/// as Ler retorno saves it: the slip is settled with the amount paid on the credit date.</summary>
 		[Fact]

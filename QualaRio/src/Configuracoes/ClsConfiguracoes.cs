@@ -530,7 +530,7 @@ namespace QualaRio.Configuracoes
                 retorno = dr.IsDBNull(dr.GetOrdinal("local_arquivo_remessa")) ? "" : dr.GetString(dr.GetOrdinal("local_arquivo_remessa"));
                 dr.Close();
             }
-            else throw new Exception("Local do arquivo de remessa não encontrado.\nCadastre-o em Administrativo > Config. Boleto.");
+            else { dr.Close(); throw new Exception("Local do arquivo de remessa não encontrado.\nCadastre-o em Administrativo > Config. Boleto."); }
             if (retorno == "") throw new Exception("Local do arquivo de remessa não encontrado.\nCadastre-o em Administrativo > Config. Boleto.");
             return retorno;
         }
