@@ -185,5 +185,22 @@ namespace Tests.ImpressoraFiscal
                 }
             }
         }
+
+        /// <summary>
+        /// A payment method that cannot be saved (no ecf_forma_pagamento table in database postgres):
+        /// the error reaches the printer's activation.
+        /// </summary>
+        [Fact]
+        public void SalvarFormasPagamento_ErroChegaAoChamador()
+        {
+            using (NpgsqlConnection connection = new NpgsqlConnection("Host=localhost;Port=5432;Username=postgres;Pooling=false;Database=postgres;Password=" + (Environment.GetEnvironmentVariable("PGPASSWORD") ?? "postgres")))
+            {
+                connection.Open();
+                ClsECF ecf = new ClsECF(1, "BE0001", "", "ECF-IF", "BEMATECH", "MP-4000", null, "01", DateTime.Today, TimeSpan.Zero, 1, null, "", 1, 1, true, false);
+                ecf.FormasPagamento.Add(new ClsECFFormaPagamento(0, ecf, "Dinheiro", 1));
+
+                Assert.ThrowsAny<PostgresException>(() => ecf.SalvarFormasPagamento(connection));
+            }
+        }
     }
 }

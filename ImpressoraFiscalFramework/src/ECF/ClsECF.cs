@@ -385,6 +385,7 @@ namespace ImpressoraFiscalFramework.ECF
                 {
                     cmd.CommandText = "ROLLBACK;";
                     cmd.ExecuteNonQuery();
+                    throw;
                 }
             }
         }
