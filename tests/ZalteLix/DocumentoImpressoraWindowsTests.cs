@@ -39,5 +39,17 @@ namespace Tests.ZalteLix
             Assert.True(Task.Run(documento.Imprimir).Wait(TimeSpan.FromSeconds(60)));
             Assert.Contains("FIM DO DOCUMENTO", ClsFilaPdf.TextoImpresso(inicio, "FIM DO DOCUMENTO"));
         }
+
+        // A line wider than the page wraps inside its width, as its height is measured, instead of running off the page's edge.
+        [Fact]
+        public void LinhaMaiorQueALargura_QuebraDentroDaPagina()
+        {
+            DateTime inicio = DateTime.Now.AddSeconds(-1);
+            var documento = new ClsPrintDocumentUtils { NomeImpressora = "PDF" };
+            documento.AddTexto(string.Concat(System.Linq.Enumerable.Repeat("PRODUTO ", 40)) + "FIMDALINHA");
+
+            Assert.True(Task.Run(documento.Imprimir).Wait(TimeSpan.FromSeconds(60)));
+            Assert.Contains("FIMDALINHA", ClsFilaPdf.TextoImpresso(inicio, "FIMDALINHA"));
+        }
     }
 }

@@ -200,14 +200,15 @@ namespace ZalteLix.Utils
                     Font fonteUsada = (_condensado || _negrito) ? _fonteBold : _fonte;
                     // Under the scale transform, y is divided by the vertical factor so the text
                     // lands at the unscaled position; with double height, y = 100 is passed as 50
-                    // and becomes 100 after scaling.
-                    g.DrawString(textoDesenho, fonteUsada, Brushes.Black, 0, y / fatorH);
+                    // and becomes 100 after scaling. The width is divided by the horizontal factor,
+                    // so the text wraps as GetHeight measured it.
+                    g.DrawString(textoDesenho, fonteUsada, Brushes.Black, new RectangleF(0, y / fatorH, larguraDisponivel / fatorW, 20000f));
 
                     g.Restore(state);
                 }
                 else
                 {
-                    g.DrawString(textoDesenho, _fonte, Brushes.Black, 0, y);
+                    g.DrawString(textoDesenho, _fonte, Brushes.Black, new RectangleF(0, y, larguraDisponivel, 20000f));
                 }
 
                 g.SmoothingMode = oldSmoothing;
