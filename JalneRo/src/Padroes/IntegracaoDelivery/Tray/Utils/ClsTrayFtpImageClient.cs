@@ -33,9 +33,8 @@ namespace JalneRo.Padroes.IntegracaoDelivery.Tray.Utils
                 // image folder are deleted on every upload.
                 int tempoDeleteMinutes = 3000;
 
-                // The listing runs before the folder-exists check below, so it is made on a folder
-                // that may not exist yet.
-                var listaDeArquivosNoWS = client.GetListing(ClsDados.GetInstancia().TrayConfig.FtpDiretorioImagens).ToList();
+                // A folder that does not exist yet is not listed; it is created below.
+                var listaDeArquivosNoWS = (client.DirectoryExists(ClsDados.GetInstancia().TrayConfig.FtpDiretorioImagens) ? client.GetListing(ClsDados.GetInstancia().TrayConfig.FtpDiretorioImagens) : new FtpListItem[0]).ToList();
                 if (listaDeArquivosNoWS.Any())
                 {
                     listaDeArquivosNoWS.ForEach(it =>
