@@ -289,6 +289,17 @@ namespace Tests.JalneRo
 			Assert.NotNull(ClsPerfilRequisitos.GetInstancia());
 		}
 
+		/// <summary>The fiscal settings screen edits a copy of the settings: an IBS/CBS rate typed there, when the screen is closed
+		/// without saving, leaves the settings in use as they were.</summary>
+		[Fact]
+		public void ConfigFiscal_AliquotaDaCbsMudadaNaCopiaNaoMudaAOriginal()
+		{
+			ClsConfigFiscalItem saida = ClsConfigFiscal.GetInstancia().Saida;
+			decimal? antes = saida.PercCbs;
+			ClsConfigFiscal.GetInstancia().Clone().Saida.PercCbs = antes + 1;
+			Assert.Equal(antes, saida.PercCbs);
+		}
+
 		/// <summary>
 		/// The first-steps panel the main window fills at login, with every environment on: each step's check runs on the
 		/// shared connection (the service-order statuses once left their reader open), and the service-charge step lists a

@@ -896,10 +896,10 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigFiscal
         {
             // ICMS is cloned only when it is informed. Otherwise the constructor builds a fresh
             // empty ICMS for the current regime. The return-of-goods settings are passed as null
-            // here and cloned afterwards, because the clone needs the new item as its owner. The
-            // PIS/COFINS situations, the revenue-nature records and IbsCbs are passed as the same
-            // references.
-            ClsConfigFiscalItem configFiscal = new ClsConfigFiscalItem(_id, _tipoConfigFiscal, _descricaoIcms, _detalhesIcms, _icmsObrigatorio, _informarSomenteSitTribIcms, _informarIcms ? _icms.Clone() : null, _aliquotaIcmsNormal, _sitTribPis, _aliquotaPis, _sitTribCofins, _aliquotaCofins, _naturezaReceitaPis, _naturezaReceitaCofins, null, IbsCbs, _hash.Valido);
+            // here and cloned afterwards, because the clone needs the new item as its owner. IbsCbs
+            // is copied; the PIS/COFINS situations and the revenue-nature records are passed as the
+            // same references.
+            ClsConfigFiscalItem configFiscal = new ClsConfigFiscalItem(_id, _tipoConfigFiscal, _descricaoIcms, _detalhesIcms, _icmsObrigatorio, _informarSomenteSitTribIcms, _informarIcms ? _icms.Clone() : null, _aliquotaIcmsNormal, _sitTribPis, _aliquotaPis, _sitTribCofins, _aliquotaCofins, _naturezaReceitaPis, _naturezaReceitaCofins, null, IbsCbs?.Clone(), _hash.Valido);
             if (_configFiscalDevolucaoSt != null) configFiscal._configFiscalDevolucaoSt = _configFiscalDevolucaoSt.Clone(configFiscal);
             return configFiscal;
         }
