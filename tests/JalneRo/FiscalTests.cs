@@ -201,5 +201,20 @@ namespace Tests.JalneRo
 			Assert.False(string.IsNullOrEmpty(achado.CodigoInterno));
 			Assert.Equal(veiculo.GetId(), achado.GetId());
 		}
+
+		/// <summary>The additional-information settings saved for the company's regime (Simples) keep the one stored for the
+		/// other regime, which the company uses again if it changes regime.</summary>
+		[Fact]
+		public void InformacaoComplementarDoOutroRegimeFicaAoGravarAConfiguracao()
+		{
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			long id = Convert.ToInt64(_banco.Consultar("WITH t AS (INSERT INTO fisc_informacao_complementar (informacao_complementar) VALUES ('Regime normal') RETURNING id_fisc_informacao_complementar) "
+				+ "INSERT INTO fisc_informacao_complementar_sit_trib (id_fisc_informacao_complementar, regime_tributario, sit_trib_icms_normal) SELECT id_fisc_informacao_complementar, 1, '00' FROM t "
+				+ "RETURNING id_fisc_informacao_complementar_sit_trib"));
+			var tipo = typeof(global::GarriLor.InformacaoComplementar.ClsInformacaoComplementar).Assembly.GetType("GarriLor.InformacaoComplementar.ClsInformacaoComplementarConfig");
+			tipo.GetMethod("Sincronizar").Invoke(Activator.CreateInstance(tipo, global::GarriLor.DadosEmpresa.EnumTipoRegimeTributario.SIMPLES), null);
+			Assert.Equal(1L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM fisc_informacao_complementar_sit_trib WHERE id_fisc_informacao_complementar_sit_trib = @id", ("id", id))));
+		}
 	}
 }

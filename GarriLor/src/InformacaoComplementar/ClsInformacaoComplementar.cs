@@ -191,7 +191,7 @@ namespace GarriLor.InformacaoComplementar
 
     /// <summary>
     /// Edits the per-tax-situation settings for one tax regime, keeping a snapshot of what is
-    /// stored so changes can be synchronized.
+    /// stored for that regime so changes can be synchronized.
     /// </summary>
     class ClsInformacaoComplementarConfig
     {
@@ -208,7 +208,7 @@ namespace GarriLor.InformacaoComplementar
         public ClsInformacaoComplementarConfig(EnumTipoRegimeTributario pRegimeTributario)
         {
             _regimeTributario = pRegimeTributario;
-            _configuracoesOld = ClsInformacaoComplementarSitTrib.Get(null, null);
+            _configuracoesOld = ClsInformacaoComplementarSitTrib.Get(null, null).FindAll(st => st.SitTribICMS.Regime == _regimeTributario);
             List<ClsSitTribIcms> sitTrib = new List<ClsSitTribIcms>();
 
             // The set of tax situations depends on the regime; each gets either its stored setting
