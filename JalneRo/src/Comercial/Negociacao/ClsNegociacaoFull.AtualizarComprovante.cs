@@ -250,6 +250,11 @@ namespace JalneRo.Comercial.Negociacao
                 ClsStatica.SincronizarLista(_acertos, pNegociacao._acertos, ClsNegociacaoAcerto.Find);
                 // Gift vouchers have no static Find; they are matched by id.
                 ClsStatica.SincronizarLista(ValesPresente, pNegociacao.ValesPresente, (lista, vale) => lista.Find(it => it.GetId() == vale.GetId()));
+
+                // The hash update and the commit sit inside the try, so a failure in either of
+                // them rolls back as well.
+                GetHashController().Update(ClsBDPostgreSQL.GetInstancia().Conexao);
+                bd.CommitWork();
             }
             catch
             {
@@ -257,10 +262,6 @@ namespace JalneRo.Comercial.Negociacao
                 throw;
             }
 
-            // The hash update and the commit sit outside the try, so a failure in either of them
-            // does not reach the RollBack above.
-            GetHashController().Update(ClsBDPostgreSQL.GetInstancia().Conexao);
-            bd.CommitWork();
             return true;
         }
 
