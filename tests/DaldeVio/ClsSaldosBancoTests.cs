@@ -121,6 +121,19 @@ namespace Tests.DaldeVio
 			Assert.Equal(new[] { 50m, 100m, 100m }, detalhe.ItensTodos.Select(i => i.Valor).OrderBy(v => v));
 		}
 
+		/// <summary>The detail of a parcel received in two parts shows both receipts.</summary>
+		[Fact]
+		public void DetalhamentoDeParcelaRecebidaEmDuasVezes()
+		{
+			ClsLancamentoFull venda = Lancar(new DateTime(2021, 1, 10), Pc("3.9.01"), TiposLancamentoFonte.outros, 0, Pc("1.9.02"), "DET2", (new DateTime(2021, 2, 1), 100m));
+			Lancar(new DateTime(2021, 2, 1), Pc("1.9.02"), TiposLancamentoFonte.parcelaPositiva, venda.Parcelas[0].GetId(), Pc("1.9.01"), null, (new DateTime(2021, 2, 1), 60m));
+			Lancar(new DateTime(2021, 2, 5), Pc("1.9.02"), TiposLancamentoFonte.parcelaPositiva, venda.Parcelas[0].GetId(), Pc("1.9.01"), null, (new DateTime(2021, 2, 5), 40m));
+
+			var detalhe = new global::DaldeVio.Financeiro.Contas.Detalhamento.ClsContasDetalhamento(venda.Parcelas[0].GetId());
+
+			Assert.Equal(new[] { 40m, 60m, 100m }, detalhe.ItensTodos.Select(i => i.Valor).OrderBy(v => v));
+		}
+
 		/// <summary>An account override for a single customer saves with the other origins empty, and can be changed.</summary>
 		[Fact]
 		public void ContaPorOrigemDeUmClienteSalvaEAltera()

@@ -343,7 +343,7 @@ namespace DaldeVio.Financeiro.Contas.Detalhamento
 
         /// <summary>
         /// Returns the installments of entries funded by the given installment, each expanded
-        /// recursively, followed by that entry's extra charges. A cycle in pc_lancamento_fonte
+        /// recursively, followed by the first entry's extra charges. A cycle in pc_lancamento_fonte
         /// would recurse without end.
         /// </summary>
         private List<ClsContasDetalhamentoItem> GetFowards(long pIdLancamentoParcela)
@@ -360,7 +360,7 @@ namespace DaldeVio.Financeiro.Contas.Detalhamento
                  FROM pc_lancamento_parcela  
                  INNER JOIN pc_lancamento USING (id_pc_lancamento) 
                  INNER JOIN pc_itens ON pc_codigo = pc_codigo_destino {0}
-                 WHERE id_pc_lancamento = 
+                 WHERE id_pc_lancamento IN 
                     (SELECT id_pc_lancamento 
                      FROM pc_lancamento_fonte 
                      WHERE id_pc_lancamento_parcela = @id_pc_lancamento_parcela) 
