@@ -85,6 +85,11 @@ namespace Tests.JalneRo
 				var resumo = new global::JalneRo.Relatorios.Comercial.Caixa.Resumo.ClsRelCaixaResumo(new global::JalneRo.Relatorios.Comercial.Caixa.Resumo.ClsRelCaixaResumoFiltros(null, null,
 					new global::FenvoVex.ClsPeriodo(inicio, DateTime.Now.AddMinutes(1)), OpcaoFinalizacaoCaixaFiltro.QualquerOpcao), true);
 				Assert.Equal(15m, resumo.OperacoesTotais.Single(t => t.Descricao == "Pagamento parcial de mesa").Valor);
+				// the summary of another operator leaves it out
+				var outro = new global::JalneRo.Administrativo.Usuario.ClsUsuario(ClsConfig.Usuario.GetId() + 1000, "t65", "t65", global::JalneRo.Administrativo.Usuario.Perfil.EnumPerfilUsuario.Administrador, false, true, "T65", 0m);
+				resumo = new global::JalneRo.Relatorios.Comercial.Caixa.Resumo.ClsRelCaixaResumo(new global::JalneRo.Relatorios.Comercial.Caixa.Resumo.ClsRelCaixaResumoFiltros(outro, null,
+					new global::FenvoVex.ClsPeriodo(inicio, DateTime.Now.AddMinutes(1)), OpcaoFinalizacaoCaixaFiltro.QualquerOpcao), true);
+				Assert.Equal(0m, resumo.OperacoesTotais.Single(t => t.Descricao == "Pagamento parcial de mesa").Valor);
 			}
 			finally
 			{

@@ -299,8 +299,10 @@ namespace JalneRo.Relatorios.Comercial.Caixa.Resumo {
             var atendimentos = ClsAtendimentoFull.GetFull(true, null, null, null, false, null, null, null, true, false, false, null, null, false, true);
 
             // Only installments whose time falls inside the period are taken, and both ends of the
-            // range are included.
-            foreach (var pagamentoParcela in atendimentos.SelectMany(it => it.Pagamento.Parcelas).Where(it => it.DataHora >= pFiltros.Periodo.DataInicial && it.DataHora <= pFiltros.Periodo.DataFinal)) {
+            // range are included. The operator and terminal filters apply as to the withdrawals.
+            foreach (var pagamentoParcela in atendimentos.SelectMany(it => it.Pagamento.Parcelas).Where(it => it.DataHora >= pFiltros.Periodo.DataInicial && it.DataHora <= pFiltros.Periodo.DataFinal
+                && (pFiltros.Operador == null || it.Usuario?.GetId() == pFiltros.Operador.GetId())
+                && (pFiltros.EstacaoCaixa == null || pFiltros.EstacaoCaixa.TodosTerminais || it.CaixaEstacao?.GetId() == pFiltros.EstacaoCaixa.GetId()))) {
                 // The owner of an installment's owner is the service record itself. The cast fails
                 // if that chain leads anywhere else.
                 var atendimento = (ClsAtendimentoFull)(object)pagamentoParcela.GetOwner().GetOwner();
