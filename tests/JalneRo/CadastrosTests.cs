@@ -216,6 +216,33 @@ namespace Tests.JalneRo
 			finally { ClsBancoDadosFixture.Executar("postgres", "DROP DATABASE IF EXISTS " + loja.Database + " WITH (FORCE)"); }
 		}
 
+		/// <summary>A new product with a validity lot sent to another store (Sincronizar produtos, Multiloja) takes its lot there.</summary>
+		[Fact]
+		public void ProdutoNovoNaOutraLoja_LevaOLoteDeValidade()
+		{
+			var produto = Produto("W" + _u, 0m);
+			produto.CarregarLotesValidades();
+			produto.LotesValidades.Add(new global::JalneRo.Cadastros.Produto.LoteValidade.ClsLoteValidade(produto) { NumeroLote = "L" + _u });
+			var loja = new ClsBancoDadosFixture();
+			try
+			{
+				using (var conexao = new NpgsqlConnection(loja.ConnectionString))
+				{
+					conexao.Open();
+					var unidade = new NpgsqlCommand("INSERT INTO prod_unidade (descricao, numero_casas_decimais) VALUES (@d, 2)", conexao);
+					unidade.Parameters.AddWithValue("d", produto.Unidade.Descricao);
+					unidade.ExecuteNonQuery();
+
+					produto.Save(conexao, false);
+
+					var lote = new NpgsqlCommand("SELECT id_produto FROM lote_validade WHERE numero_lote = @n", conexao);
+					lote.Parameters.AddWithValue("n", "L" + _u);
+					Assert.Equal(produto.GetId(), lote.ExecuteScalar());
+				}
+			}
+			finally { ClsBancoDadosFixture.Executar("postgres", "DROP DATABASE IF EXISTS " + loja.Database + " WITH (FORCE)"); }
+		}
+
 		[Fact]
 		public void Produto_AlteradoSemCodigoDeBarrasChegaAosProdutosDoProgramaPelaMovimentacao()
 		{

@@ -689,10 +689,8 @@ namespace JalneRo.Cadastros.Produto
                     //Salva Lotes de Validade
                     if (LotesValidades != null)
                     {
-                        // Batches are saved without the remote connection here, unlike the
-                        // barcodes above.
                         foreach (ClsLoteValidade lote in LotesValidades)
-                            lote.Save();
+                            lote.Save(pConexao);
                     }
 
                     FcpsUFProduto.ForEach(it => it.Sincronizar(pConexao));

@@ -92,6 +92,14 @@ namespace JalneRo.Cadastros.Produto.LoteValidade
 
         public void Save()
         {
+            Save(null);
+        }
+
+        /// <summary>
+        /// With a connection supplied, the batch is written on it, such as another store's.
+        /// </summary>
+        public void Save(NpgsqlConnection pConexao)
+        {
             Validate();
             string sql = @"INSERT INTO lote_validade(
                     numero_lote,
@@ -109,7 +117,7 @@ namespace JalneRo.Cadastros.Produto.LoteValidade
                     @id_nota_entrada_item_lote)
                 RETURNING id_lote_validade;";
 
-            NpgsqlCommand insert = new NpgsqlCommand(sql);
+            NpgsqlCommand insert = new NpgsqlCommand(sql, pConexao);
             insert.Parameters.AddWithValue("@numero_lote", NpgsqlTypes.NpgsqlDbType.Text, NumeroLote?.Trim());
             // When the flag is off, NULL is written instead of the placeholder date, and
             // GetByProduto uses that NULL to restore the flag as false.
