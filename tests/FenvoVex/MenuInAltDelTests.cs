@@ -33,5 +33,22 @@ namespace Tests.FenvoVex
             lista.ReadOnly_User = true;
             Assert.False(menu.GetItemInserir().Enabled);
         }
+
+        /// <summary>The binding navigator's own items (plain buttons, label, separators) come in without the "not standard" warning; another plain item still gets it.</summary>
+        [Fact]
+        public void NavegadorSoAvisaItemForaDoPadrao()
+        {
+            int avisos = 0;
+            var fechar = new Timer { Interval = 200 };
+            fechar.Tick += (s, e) => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList()) { avisos++; f.Close(); } };
+            fechar.Start();
+            using (var nav = new BindingNavigatorDefault(new System.ComponentModel.Container()))
+            {
+                nav.AddStandardItems();
+                nav.Items.Add(new ToolStripDropDownButton());
+            }
+            fechar.Dispose();
+            Assert.Equal(1, avisos);
+        }
     }
 }

@@ -301,9 +301,11 @@ namespace FenvoVex.Componentes
 
         protected override void OnItemAdded(ToolStripItemEventArgs e)
         {
-            // Hosted controls are accepted even without IComponentDefault; everything else is
-            // still added after the warning.
-            if (!e.Item.GetType().Equals(typeof(ToolStripControlHost)) && !e.Item.GetType().IsSubclassOf(typeof(ToolStripControlHost)) && !e.Item.GetType().GetInterfaces().Contains(typeof(IComponentDefault)))
+            // Hosted controls and the navigator's standard items (plain buttons, label and
+            // separators) are accepted even without IComponentDefault; everything else is still
+            // added after the warning.
+            if (!e.Item.GetType().Equals(typeof(ToolStripControlHost)) && !e.Item.GetType().IsSubclassOf(typeof(ToolStripControlHost)) && !e.Item.GetType().GetInterfaces().Contains(typeof(IComponentDefault))
+                && !new[] { typeof(ToolStripButton), typeof(ToolStripLabel), typeof(ToolStripSeparator) }.Contains(e.Item.GetType()))
             {
                 MessageBox.Show("O componente a seguir não é do tipo padrão:\n" + e.Item.GetType().FullName + "\nParent: " + this.GetType().FullName, "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
