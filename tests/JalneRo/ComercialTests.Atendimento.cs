@@ -182,5 +182,37 @@ namespace Tests.JalneRo
 				pix.HabilitadoCaixa = pixCaixa; pix.Chave = chave; pix.Titular = titular; pix.Cidade = cidade;
 			}
 		}
+
+		/// <summary>A new option added through the group's task (lstOpcoesProduto_GroupTaskClicked) to a pick-one group (minimum and maximum 1)
+		/// comes in selected, the group's other options cleared.</summary>
+		[Fact]
+		public void AtendimentoItem_NovaOpcaoEmGrupoDeUmaEscolhaFicaSelecionada()
+		{
+			var produto = Produto(10m);
+			string grupo = "T62 " + Guid.NewGuid().ToString("N").Substring(0, 6);
+			_banco.Consultar("INSERT INTO opcao_produto(id_prod_subgrupo, limite_minimo, limite_maximo, nome, tipo_complemento) VALUES (@s, 1, 1, @n, 1) RETURNING 0", ("s", produto.IdSubGrupo), ("n", grupo));
+			var atendimento = new ClsAtendimentoFull(false) { DataHoraAbertura = DateTime.Now };
+			var item = new FrmAtendimento.ClsItemDisplay(new ClsAtendimentoItem(atendimento, produto, 1, null, null,
+				new List<ClsAtendimentoItemOpcao> { new ClsAtendimentoItemOpcao(grupo, 1, 1, "Pequeno", 0m, true) }, null, ClsConfig.Usuario));
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			using (var tela = new FrmAtendimentoItem(item, atendimento, i => { }, "T62"))
+			using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				fechar.Tick += (s, e) =>
+				{
+					foreach (var dialogo in System.Windows.Forms.Application.OpenForms.OfType<global::JalneRo.Cadastros.Produto.OpcaoProduto.FrmOpcaoProdutoItemNovo>().ToList())
+					{
+						fechar.Stop();
+						((global::JalneRo.Cadastros.Produto.OpcaoProduto.ClsOpcaoProdutoItem)((System.Windows.Forms.BindingSource)dialogo.GetType().GetField("bdsOpcaoProdutoItem", flags).GetValue(dialogo)).Current).Descricao = "Grande";
+						dialogo.btnInAlt_Click(null, EventArgs.Empty);
+						dialogo.Close();
+					}
+				};
+				fechar.Start();
+				typeof(FrmAtendimentoItem).GetMethod("lstOpcoesProduto_GroupTaskClicked", flags).Invoke(tela, new object[] { null, new BrightIdeasSoftware.GroupTaskClickedEventArgs(new BrightIdeasSoftware.OLVGroup(grupo)) });
+				var opcoes = ((FrmAtendimento.ClsItemDisplay)((System.Windows.Forms.BindingSource)typeof(FrmAtendimentoItem).GetField("bdsItem", flags).GetValue(tela)).Current).Opcoes;
+				Assert.Equal(new[] { "Grande" }, opcoes.Where(o => o.Selecionado).Select(o => o.Descricao));
+			}
+		}
 	}
 }

@@ -301,6 +301,7 @@ namespace JalneRo.Comercial.Atendimento
                     if ((int?)opcaoProduto.LimiteMinimoOpcoes == 1 && (int?)opcaoProduto.LimiteMaximoOpcoes == 1)
                     {
                         itemDisplay.Opcoes.FindAll((it) => it.NomeOwner == opcaoProduto.Nome).ForEach(it => it.Selecionado = false);
+                        itemDisplay.Opcoes.Last().Selecionado = true;
                     }
                     //
                     CarregarOpcoesProduto();
