@@ -629,7 +629,7 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
         {
             // This is true only when there is at least one row and "select all" is on.
             _clsConfigNegociacao.SELECIONARTODOSANTES = dtgTipoPagamento.Rows.Count != 0 && _selecionarTodos;
-            if (dtgTipoPagamento.Columns[e.ColumnIndex].Name == "habilitarTipoPagamentoDataGridViewCheckBoxColumn" && dtgTipoPagamento.VerificarSeTodosCheckBoxEstaoConstantes(habilitarTipoPagamentoDataGridViewCheckBoxColumn.Index, true))
+            if (dtgTipoPagamento.Columns[e.ColumnIndex].Name == "habilitarTipoPagamentoDataGridViewCheckBoxColumn" && dtgTipoPagamento.VerificarSeTodosCheckBoxEstaoConstantes(habilitarTipoPagamentoDataGridViewCheckBoxColumn.Index, false))
             {
                 ShowMessageDefault("Cliente deve utilizar pelo menos um tipo de pagamento. Todos os tipos de pagamento foram selecionados.", "Atenção!!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 for (int i = 0; i < dtgTipoPagamento.Rows.Count; i++)
