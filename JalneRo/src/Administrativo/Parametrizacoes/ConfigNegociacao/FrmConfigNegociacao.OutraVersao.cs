@@ -1532,8 +1532,8 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
                         #region Destinatario
                         dynamic dynamicDestinatario = new
                         {
-                            Nome = clsContratoFiadoAPIEntrada.ClientePessoa.Nome,
-                            Documento = clsContratoFiadoAPIEntrada.ClientePessoa.CpfCnpj,
+                            Nome = clsContratoFiadoAPIEntrada.ClientePessoa?.Nome ?? "",
+                            Documento = clsContratoFiadoAPIEntrada.ClientePessoa?.CpfCnpj ?? "",
 
                             IE = "",
                             IEST = "",
