@@ -393,5 +393,24 @@ namespace Tests.JalneRo
 			try { pAcao(); } finally { responder.Dispose(); }
 			return mensagem;
 		}
+
+		/// <summary>The sale summary opened as an MDI child: its settings link opens the settings dialog (an MDI child cannot be shown modally).</summary>
+		[Fact]
+		public void ResumoVenda_ComoFilhaMdi_AbreConfiguracoes()
+		{
+			var venda = Negociacao(TipoCaixa.AutoServico, Produto(10m), 1);
+			bool aberta = false;
+			using (var pai = new System.Windows.Forms.Form { IsMdiContainer = true })
+			using (var tela = new global::JalneRo.Comercial.Negociacao.Impresso.FrmImpressoNegociacaoResumo(venda, true) { MdiParent = pai })
+			using (var fechar = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				pai.Show();
+				tela.Show();
+				fechar.Tick += (s, e) => { foreach (var dialogo in System.Windows.Forms.Application.OpenForms.OfType<global::JalneRo.Administrativo.Parametrizacoes.ConfigRelatorio.Venda.FrmConfigRelVenda>().ToList()) { aberta = true; dialogo.Close(); } };
+				fechar.Start();
+				tela.GetType().GetMethod("lklConfiguracoes_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tela, new object[] { null, null });
+			}
+			Assert.True(aberta);
+		}
 	}
 }
