@@ -62,7 +62,7 @@ namespace JalneRo.Comercial.Negociacao.Impresso {
             }
 
             frmRelVenda.btnConfirmarClick_User += frmRelVenda_btnConfirmarClick_User;
-            frmRelVenda.MdiParent = this.MdiParent;
+            frmRelVenda.Owner = this;
             frmRelVenda.ShowDialog();
             Cursor.Current = Cursors.Default;
         }

@@ -102,7 +102,7 @@ namespace JalneRo.Comercial.Negociacao.Impresso
             }
 
             frmRelVenda.btnConfirmarClick_User += new EventHandler(frmRelVenda_btnConfirmarClick_User);
-            frmRelVenda.MdiParent = MdiParent;
+            frmRelVenda.Owner = this;
             frmRelVenda.ShowDialog();
 
             Cursor.Current = Cursors.Default;

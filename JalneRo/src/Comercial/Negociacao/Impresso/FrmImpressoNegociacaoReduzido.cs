@@ -75,7 +75,7 @@ namespace JalneRo.Comercial.Negociacao.Impresso {
             }
 
             frmRelVenda.btnConfirmarClick_User += frmRelVenda_btnConfirmarClick_User;
-            frmRelVenda.MdiParent = this.MdiParent;
+            frmRelVenda.Owner = this;
             // Modal dialog. The handler above reloads the report when the user confirms.
             frmRelVenda.ShowDialog();
             Cursor.Current = Cursors.Default;
