@@ -1056,7 +1056,7 @@ namespace ImpressoraFiscalFramework.Epson
 					pReducaoFinal.ToString("0000"),
 					pSimplificadaOuCompleta ? (int)TipoImpressaoLMF.Arquivo + 2 : (int)TipoImpressaoLMF.Arquivo,
 					new StringBuilder(),
-					"",
+					vstrArq,
 					ref vintTamanhoBuffer,
 					0);
 
