@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Text;
 
 namespace ImpressoraFiscalFramework.Urano
@@ -426,7 +427,7 @@ namespace ImpressoraFiscalFramework.Urano
                     {
                         case ErroProtTimeout:
                             this.EscreverLog("ErroProtTimeout: comando " + pComando);
-                            circunstancia = ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0);
+                            circunstancia = Marshal.PtrToStringAnsi(ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0));
                             throw new ExcImpressoraFiscalUranoDLLErroProtTimeout(circunstancia);
                         case ErroSemCliche:
                             throw new ExcImpressoraFiscalUranoDLLErroSemCliche();
@@ -443,7 +444,7 @@ namespace ImpressoraFiscalFramework.Urano
                                 throw new ExcImpressoraFiscalUrano("Dia ainda não foi aberto.\nImprima uma Leitura X para iniciar o dia.");
                             throw new ExcImpressoraFiscalUranoDLL(ErroCMDDataInvalida, "ErroCMDDataInvalida", "Data inválida");
                         case ErroProtSequenciaComando:
-                            circunstancia = ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0);
+                            circunstancia = Marshal.PtrToStringAnsi(ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0));
                             // On a sequence error, the fiscal state is read to report which kind
                             // of document blocks the command. GetEstadoFiscal passes false here so
                             // a failing state read cannot loop back into this same branch.
@@ -475,14 +476,14 @@ namespace ImpressoraFiscalFramework.Urano
                             else
                                 throw new ExcImpressoraFiscalUrano("Estado atual não permite a execução deste comando.\n" + circunstancia);
                         case ErroCMDForaDeSequencia:
-                            circunstancia = ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0);
+                            circunstancia = Marshal.PtrToStringAnsi(ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0));
                             throw new ExcImpressoraFiscalUranoErroCMDForaDeSequencia(circunstancia);
                         case ErroDiaFechado:
                             throw new ExcImpressoraFiscalUranoErroDiaFechado();
                         default:
                             this.EscreverLog("ClsImpressoraFiscalUrano.ExecutarComando >> " + codigoDeErro.ToString());
-                            nomeErro = ClsImpressoraFiscalUranoDLL.DLLG2_ObtemNomeErro(this._handle, "", 0);
-                            circunstancia = ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0);
+                            nomeErro = Marshal.PtrToStringAnsi(ClsImpressoraFiscalUranoDLL.DLLG2_ObtemNomeErro(this._handle, "", 0));
+                            circunstancia = Marshal.PtrToStringAnsi(ClsImpressoraFiscalUranoDLL.DLLG2_ObtemCircunstancia(this._handle, "", 0));
                             throw new ExcImpressoraFiscalUranoDLL(codigoDeErro, nomeErro, circunstancia);
                     }
                 }

@@ -7,13 +7,14 @@ namespace ImpressoraFiscalFramework.Urano
     /// <summary>
     /// P/Invoke declarations for the DLLG2 driver and the Leitura and ATO17 helper libraries. Only
     /// DLLReadLeMemorias and DLLATO17GeraArquivo declare Cdecl; the rest use the DllImport default
-    /// convention.
+    /// convention. Text comes back as an IntPtr because the memory belongs to the driver, so the
+    /// marshaller must not free it; read it with Marshal.PtrToStringAnsi.
     /// </summary>
     internal class ClsImpressoraFiscalUranoDLL
     {
 
         [DllImport("DLLG2.dll")]
-        public static extern String DLLG2_Versao(String Versao, UInt32 TamVersao);
+        public static extern IntPtr DLLG2_Versao(String Versao, UInt32 TamVersao);
 
         /// <summary>
         /// The UInt32 it returns is the Handle that every later DLLG2 call takes, until
@@ -32,7 +33,7 @@ namespace ImpressoraFiscalFramework.Urano
         public static extern void DLLG2_SetaArquivoLog(String NomeArquivoLog);
 
         [DllImport("DLLG2.dll")]
-        public static extern String DLLG2_ObtemNomeLog(String NomeArquivo, UInt32 TamNomeArquivo);
+        public static extern IntPtr DLLG2_ObtemNomeLog(String NomeArquivo, UInt32 TamNomeArquivo);
 
         [DllImport("DLLG2.dll")]
         public static extern void DLLG2_DefineTimeout(UInt32 Handle, UInt32 Timeout);
@@ -47,7 +48,7 @@ namespace ImpressoraFiscalFramework.Urano
         public static extern void DLLG2_AdicionaParam(UInt32 Handle, String NomeParam, String ValorParam, UInt32 TipoParam);
 
         [DllImport("DLLG2.dll")]
-        public static extern String DLLG2_ListaParams(UInt32 Handle, String ListaParams, UInt32 TamListaParams);
+        public static extern IntPtr DLLG2_ListaParams(UInt32 Handle, String ListaParams, UInt32 TamListaParams);
 
         /// <summary>
         /// Parameters queued with DLLG2_AdicionaParam apply to this command; DLLG2_LimpaParams
@@ -63,17 +64,17 @@ namespace ImpressoraFiscalFramework.Urano
         public static extern Int32 DLLG2_ObtemCodErro(UInt32 Handle);
 
         [DllImport("DLLG2.dll")]
-        public static extern String DLLG2_ObtemNomeErro(UInt32 Handle, String NomeErro, UInt32 TamNomeErro);
+        public static extern IntPtr DLLG2_ObtemNomeErro(UInt32 Handle, String NomeErro, UInt32 TamNomeErro);
 
         [DllImport("DLLG2.dll")]
-        public static extern String DLLG2_ObtemCircunstancia(UInt32 Handle, String Circunstancia, UInt32 TamNomeCircunstancia);
+        public static extern IntPtr DLLG2_ObtemCircunstancia(UInt32 Handle, String Circunstancia, UInt32 TamNomeCircunstancia);
 
         /// <summary>
         /// The StringBuilder is the buffer the driver writes into, so its capacity must be at least
         /// TamRetorno.
         /// </summary>
         [DllImport("DLLG2.dll")]
-        public static extern String DLLG2_ObtemRetornos(UInt32 Handle, StringBuilder Retornos, UInt32 TamRetorno);
+        public static extern IntPtr DLLG2_ObtemRetornos(UInt32 Handle, StringBuilder Retornos, UInt32 TamRetorno);
 
         [DllImport("DLLG2.dll")]
         public static extern Int32 DLLG2_TotalRetornos(UInt32 Handle);
