@@ -93,11 +93,11 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
             else
                 textBoxFinanceiroSobraMinima.Clear();
 
-            chkHabilitarNFSeFinanceira.Checked = _clsConfigNegociacao.HABILITAR_NFSE_FINANCEIRA.Value;
-            chkImpFiscalFinanceiro.Checked = _clsConfigNegociacao.IMPRIMIRTEFFINANCEIRO.Value;
+            chkHabilitarNFSeFinanceira.Checked = _clsConfigNegociacao.HABILITAR_NFSE_FINANCEIRA ?? false;
+            chkImpFiscalFinanceiro.Checked = _clsConfigNegociacao.IMPRIMIRTEFFINANCEIRO ?? false;
             cmbImpressoraFiscalFinanceiro.SelectedValue = _clsConfigNegociacao.IMPRESSORAFISCALFINANCEIRO;
             // With financial NFSe off, the TEF layout shows as disabled whatever is stored.
-            cmbLayou_comprovante_TEF_impresso.SelectedValue = _clsConfigNegociacao.HABILITAR_NFSE_FINANCEIRA.Value ? _clsConfigNegociacao.LAYOUT_COMPROVANTE_TEF_IMPRESSO : ClsConfiguracoesComprovante.LAYOUT_TEF_DESABILITADO;
+            cmbLayou_comprovante_TEF_impresso.SelectedValue = _clsConfigNegociacao.HABILITAR_NFSE_FINANCEIRA == true ? _clsConfigNegociacao.LAYOUT_COMPROVANTE_TEF_IMPRESSO : ClsConfiguracoesComprovante.LAYOUT_TEF_DESABILITADO;
             // A null flag shows as unchecked.
             chkNotaFiscalCecf.Checked = _clsConfigNegociacao.IMPRIMIRCUPOMNFF ?? false;
             chkEmitirEtiqueta.Checked = _clsConfigNegociacao.IMPRIMIRETIQUETA ?? false;
