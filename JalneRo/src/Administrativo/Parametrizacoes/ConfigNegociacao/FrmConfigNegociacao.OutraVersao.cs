@@ -1062,9 +1062,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
         /// </summary>
         private void chkEntrega_CheckedChanged(object sender, EventArgs e)
         {
-            // Only checking is handled, never unchecking. The target field is chosen by the
-            // checkbox Text, so renaming either label stops the update.
-            if (!_showing || ((CheckBox)sender).Checked == false)
+            // The target field is chosen by the checkbox Text, so renaming either label stops the
+            // update.
+            if (!_showing)
                 return;
 
             if (((CheckBox)sender).Text == "Imprimir informações de entrega")
