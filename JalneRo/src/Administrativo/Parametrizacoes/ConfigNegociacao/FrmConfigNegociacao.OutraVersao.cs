@@ -1113,8 +1113,9 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
 
         private void dupMinimoDigitosBuscaProduto_TextChanged(object sender, EventArgs e)
         {
-            // decimal.Parse throws FormatException on empty or non-numeric text.
-            _clsConfigNegociacao.MINIMO_DIGITOS_BUSCA_PRODUTO = decimal.Parse(dupMinimoDigitosBuscaProduto.Text);
+            // Empty or non-numeric text while typing keeps the last value.
+            if (decimal.TryParse(dupMinimoDigitosBuscaProduto.Text, out decimal minimoDigitos))
+                _clsConfigNegociacao.MINIMO_DIGITOS_BUSCA_PRODUTO = minimoDigitos;
         }
 
         private void chkSupressEnter_CheckedChanged(object sender, EventArgs e)
