@@ -1612,12 +1612,13 @@ namespace JalneRo.Administrativo.Parametrizacoes.ConfigNegociacao
                 }
                 #endregion
 
-                // When mostrar keeps ID -1, the contract's payment type is enabled in the saved
-                // list. Single throws if that ID is missing or repeated.
+                // When mostrar keeps ID -1, the contract's payment type, matched by PDV_TIPOPGTOID
+                // as in the list above, is enabled in the saved list. Single throws if it is
+                // missing or repeated.
                 if (mostrar.ID != -1)
                     _clsConfigNegociacao.lstTipoPagamento.Single(x => x.ID == mostrar.ID).ENABILITADO = mostrar.ENABILITADO;
                 else
-                    _clsConfigNegociacao.lstTipoPagamento.Single(x => x.ID == clsContratoFiadoAPIEntrada.ClsTipoPagamento.Codigo).ENABILITADO = true;
+                    _clsConfigNegociacao.lstTipoPagamento.Single(x => x.PDV_TIPOPGTOID == clsContratoFiadoAPIEntrada.ClsTipoPagamento.Codigo).ENABILITADO = true;
 
                 // The currency manager is refreshed so that the payment grid shows the enable
                 // flags changed above.
