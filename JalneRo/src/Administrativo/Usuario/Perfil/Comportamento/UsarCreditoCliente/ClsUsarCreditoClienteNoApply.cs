@@ -11,18 +11,17 @@ namespace JalneRo.Administrativo.Usuario.Perfil.Comportamento.UsarCreditoCliente
         }
 
         /// <summary>
-        /// With a client selected, the decision goes to the profile of the user returned by
-        /// ClsDeny.AlterarUsuario. With no client, it throws.
+        /// With a client selected, the decision goes to the profile of the authorizing user
+        /// informed to ClsDeny. With no client, it throws.
         /// </summary>
-        public override void UsarCreditoCliente(Padroes.Componentes.ButtonsEntrada.IUsarCreditoClienteOwner pOwner)
+        public override void UsarCreditoCliente(IUsarCreditoClienteOwner pOwner, IUsarCreditoClienteOwner pOwnerOld)
         {
 
             if (pOwner.Cliente != null)
             {
                 ClsDeny lDenyComp = new ClsDeny("Usuario sem permissão para usar crédito do cliente.", this);
-                ClsUsuarioFull lUsuario = lDenyComp.AlterarUsuario();
-
-                lUsuario.GetPerfil().UsarCreditoCliente(pOwner);
+                lDenyComp.AutorizarComportamento(new EventDenyUsuarioAutorizadorInformado(lUsuario =>
+                    lUsuario.GetPerfil().UsarCreditoCliente(pOwner, pOwnerOld)));
             }
             else
             {
