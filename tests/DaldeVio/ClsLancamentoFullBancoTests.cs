@@ -1,5 +1,8 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using DaldeVio;
 using DaldeVio.Financeiro.Contas;
 using DaldeVio.Financeiro.Lancamento;
@@ -107,5 +110,59 @@ namespace Tests.DaldeVio
 				conexao.Dispose();
 			}
 		}
+
+		/// <summary>
+		/// A connection reset in the middle of a transaction fails the next statement instead of running it again outside the
+		/// transaction, and the transaction's earlier row is not saved.
+		/// </summary>
+		[Fact]
+		public void ConexaoReiniciadaNaTransacaoFalhaSemGravar()
+		{
+			// A proxy between the connection and the server, whose link to the client is closed with a reset.
+			var ouvinte = new TcpListener(IPAddress.Loopback, 0);
+			ouvinte.Start();
+			Socket cliente = null;
+			new Thread(() =>
+			{
+				try
+				{
+					while (true)
+					{
+						Socket entrada = ouvinte.AcceptSocket(), saida = new TcpClient("127.0.0.1", 5432).Client;
+						cliente = entrada;
+						Encaminhar(entrada, saida);
+						Encaminhar(saida, entrada);
+					}
+				}
+				catch (Exception) { }
+			}) { IsBackground = true }.Start();
+			var banco = new ClsBDPostgreSQL(new NpgsqlConnection(_banco.ConnectionString.Replace("Host=localhost;Port=5432", "Host=127.0.0.1;Port=" + ((IPEndPoint)ouvinte.LocalEndpoint).Port)));
+			banco.Conexao.Open();
+			const string inserir = "INSERT INTO pc_itens (pc_codigo, descricao, dre_ou_bp, credito_ou_debito, flutuante) VALUES ('{0}', 'Reset', false, true, false)";
+
+			banco.BeginWork();
+			banco.ExecutaQuery(string.Format(inserir, "9.8.01"));
+			cliente.LingerState = new LingerOption(true, 0);
+			cliente.Close();
+
+			Assert.ThrowsAny<NpgsqlException>(() => banco.ExecutaQuery(string.Format(inserir, "9.8.02")));
+			Assert.Equal(0, banco.CountBeginWork);
+			banco.RollBack();
+			Assert.Equal(0L, Convert.ToInt64(_banco.Consultar("SELECT count(*) FROM pc_itens WHERE pc_codigo LIKE '9.8.%'")));
+			banco.Conexao.Dispose();
+			ouvinte.Stop();
+		}
+
+		private static void Encaminhar(Socket pDe, Socket pPara) => new Thread(() =>
+		{
+			var buffer = new byte[8192];
+			try
+			{
+				for (int lidos; (lidos = pDe.Receive(buffer)) > 0; )
+					pPara.Send(buffer, lidos, SocketFlags.None);
+			}
+			catch (Exception) { }
+			pPara.Close();
+		}) { IsBackground = true }.Start();
 	}
 }

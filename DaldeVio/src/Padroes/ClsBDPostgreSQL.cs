@@ -106,11 +106,12 @@ namespace DaldeVio.Padroes
 			catch (NpgsqlException e)
 			{
 				Exception ex = e.GetBaseException();
-				// Error 10054 is a connection reset by the peer; only that case reconnects and
-				// reruns the same statement.
+				// Error 10054 is a connection reset by the peer; only that case reconnects, and it
+				// reruns the same statement when no transaction was lost.
 				if ((ex.GetType().Equals(typeof(SocketException)) || ex.GetType().IsSubclassOf(typeof(SocketException))) && ((SocketException)ex).ErrorCode == 10054)
 				{
-					// When reconnection is vetoed or fails, the exception is rethrown.
+					// When reconnection is vetoed, fails or loses a transaction, the exception is
+					// rethrown.
 					if (this.RefazerConexao())
 					{
 						// Recursion has no retry limit; repeated resets keep reconnecting.
@@ -212,7 +213,8 @@ namespace DaldeVio.Padroes
 							// requested behavior is lost after a reconnect.
 							return this.ExecutaQueryComLeitura(pCommand);
 						}
-						// When reconnection is vetoed, the original error is rethrown.
+						// When reconnection is vetoed or loses a transaction, the original error is
+						// rethrown.
 						throw e;
 					}
 					else
@@ -443,8 +445,8 @@ namespace DaldeVio.Padroes
 			return pDataTable;
 		}
 		/// <summary>
-		/// Returns true only when the connection is open after reopening; a vetoed attempt returns
-		/// false without touching the connection.
+		/// Returns true only when the connection is open after reopening and no transaction was
+		/// lost; a vetoed attempt returns false without touching the connection.
 		/// </summary>
 		public bool RefazerConexao()
 		{
@@ -455,10 +457,16 @@ namespace DaldeVio.Padroes
 				_beforeConnection(_connection, args);
 			if (!args.Cancel)
 			{
-				// Reopening starts a new server session, so any open transaction is lost even
-				// though CountBeginWork keeps its value.
+				// Reopening starts a new server session, so an open transaction is lost: the counter
+				// is reset and false is returned, so the statement is not rerun outside it (a
+				// ROLLBACK still is).
 				_connection.Close();
 				_connection.Open();
+				if (_countBeginWork > 0 && !_emRollBack)
+				{
+					_countBeginWork = 0;
+					return false;
+				}
 
 				return _connection.State == System.Data.ConnectionState.Open;
 			}
