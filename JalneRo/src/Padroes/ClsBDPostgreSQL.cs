@@ -541,9 +541,9 @@ namespace JalneRo.Padroes
 
         /// <summary>
         /// Runs SQL on the shared main connection. Windows socket error 10054 (connection reset by
-        /// peer) triggers a reconnect and a retry through the same method. If reconnecting fails,
-        /// the call returns without running the SQL and without throwing. Any other error rolls
-        /// back the whole transaction and rethrows.
+        /// peer) triggers a reconnect and a retry through the same method. If reconnecting fails or
+        /// loses an open transaction, the error is rethrown. Any other error rolls back the whole
+        /// transaction and rethrows.
         /// </summary>
         public void ExecutaQuery(string sql)
         {
@@ -570,6 +570,8 @@ namespace JalneRo.Padroes
                 {
                     if (RefazerConexao())
                         ExecutaQuery(sql);
+                    else
+                        throw exc;
                 }
                 else
                 {
@@ -634,6 +636,8 @@ namespace JalneRo.Padroes
                     {
                         if (RefazerConexao())
                             ExecutaQuery(pCommand);
+                        else
+                            throw exc;
                     }
                     else
                     {
@@ -700,6 +704,7 @@ namespace JalneRo.Padroes
                     {
                         if (RefazerConexao())
                             return ExecutaQueryComLeitura(pCommand);
+                        throw exc;
                     }
                     else
                     {
@@ -764,6 +769,7 @@ namespace JalneRo.Padroes
                     {
                         if (RefazerConexao())
                             return ExecutaQueryScalar(pCommand);
+                        throw exc;
                     }
                     else
                     {
@@ -833,6 +839,7 @@ namespace JalneRo.Padroes
                     {
                         if (RefazerConexao())
                             return PreencheDataTable(pCommand, pDataTable);
+                        throw exc;
                     }
                     else
                     {
@@ -874,12 +881,20 @@ namespace JalneRo.Padroes
         /// <summary>
         /// Closes and reopens the main connection. Because Conectar compares with the current
         /// ClsConfig, changed settings take effect here. Returns whether the connection ended up
-        /// open.
+        /// open with no transaction lost.
         /// </summary>
         public bool RefazerConexao()
         {
             this.Conexao.Close();
             this.Conectar();
+
+            // The new session has lost an open transaction: the count is reset and false is
+            // returned, so the caller does not rerun its statement outside it.
+            if (_countBeginWork > 0)
+            {
+                _countBeginWork = 0;
+                return false;
+            }
 
             return this.Conexao.State == System.Data.ConnectionState.Open;
         }
