@@ -161,16 +161,22 @@ namespace Tests.DaldeVio
 			Assert.Equal(new[] { "1.9.01", "1.9.02" }, depois.ListaItem1.Cast<ClsBalancoPatrimonialItem>().Select(i => i.SegundoCodigo).OrderBy(c => c));
 		}
 
-		/// <summary>A user whose permitted accounts hold no income-statement account: the result is zero and the reader is closed.</summary>
+		/// <summary>A user whose permitted accounts hold no income-statement account, or a single root or none: the result is zero, the lists empty and the reader closed.</summary>
 		[Fact]
 		public void BalancoPatrimonialSemContasDoResultado()
 		{
 			var balanco = new List<ClsPlanoDeContasItem> { Pc("1"), Pc("1.9.01") };
 			var resultado = new List<ClsPlanoDeContasItem> { Pc("3.9.01") };
+			var semRaiz = new List<ClsPlanoDeContasItem> { Pc("1.9.01") };
+			Lancar(new DateTime(2019, 1, 10), Pc("3.9.01"), TiposLancamentoFonte.outros, 0, Pc("1.9.01"), "RAIZ", (new DateTime(2019, 1, 10), 10m));
 			try
 			{
 				ClsDaldeVio.pcItensPermitidos = balanco;
-				Assert.Equal(0m, ClsBalancoPatrimonial.Get().Dre);
+				ClsBalancoPatrimonial umaRaiz = ClsBalancoPatrimonial.Get();
+				Assert.Equal(0m, umaRaiz.Dre);
+				Assert.Empty(umaRaiz.LIstaItem2);
+				ClsDaldeVio.pcItensPermitidos = semRaiz;
+				Assert.Empty(ClsBalancoPatrimonial.Get().ListaItem1);
 				ClsDaldeVio.pcItensPermitidos = resultado;
 				Assert.Equal("", ClsBalancoPatrimonial.Get().Item1Descricao);
 				Assert.NotNull(Pc("3.9.01"));

@@ -36,9 +36,8 @@ namespace DaldeVio.Financeiro.Relatorios.BalancoPatrimonial
                 List<IRelBalancoPatrimonialItem> itens = new List<IRelBalancoPatrimonialItem>();
                 foreach (ClsBalancoPatrimonialItem item in _balancoPatrimonialItem)
                 {
-                    // Throws if no root account was read, because _item1 stays null. The list is
-                    // rebuilt on every read.
-                    if (item.GetCodigoItemRaiz() == _item1.Codigo)
+                    // Empty when no root account was read. The list is rebuilt on every read.
+                    if (item.GetCodigoItemRaiz() == _item1?.Codigo)
                         itens.Add(item);
                 }
                 return itens;
@@ -58,7 +57,7 @@ namespace DaldeVio.Financeiro.Relatorios.BalancoPatrimonial
                 List<IRelBalancoPatrimonialItem> itens = new List<IRelBalancoPatrimonialItem>();
                 foreach (ClsBalancoPatrimonialItem item in _balancoPatrimonialItem)
                 {
-                    if (item.GetCodigoItemRaiz() == _item2.Codigo)
+                    if (item.GetCodigoItemRaiz() == _item2?.Codigo)
                         itens.Add(item);
                 }
                 return itens;
