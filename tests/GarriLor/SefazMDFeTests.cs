@@ -13,6 +13,7 @@ using GarriLor.MDFe.VeiculoTracao;
 using GarriLor.NFe;
 using GarriLor.Padroes;
 using GarriLor.Parametrizacoes;
+using Npgsql;
 using Tests.Stubs;
 using Xunit;
 
@@ -99,6 +100,7 @@ namespace Tests.GarriLor
         /// <summary>
         /// A saved manifest opened again (Buscar), changed (Alterar) and saved: FrmModeloFull hands the copy taken at Alterar
         /// the edited one (ClsMDFeFull.Update), which rewrites the vehicle's contractor kind and runs after the opening's reads.
+        /// The opening leaves the main connection free for a command run on it directly, as the financial module's are.
         /// </summary>
         [Fact]
         public void SalvaDeNovoAlteracaoFicaGravada()
@@ -106,6 +108,7 @@ namespace Tests.GarriLor
             try
             {
                 ClsMDFeFull aberta = ClsMDFeFull.Get(SalvarMDFe().GetId());
+                Assert.Equal(1, new NpgsqlCommand("SELECT 1", global::JalneRo.Padroes.ClsBDPostgreSQL.GetInstancia().Conexao).ExecuteScalar());
                 ClsMDFeFull antes = aberta.Clone();
                 aberta.ValorTotalCarga = 2042.5m;
 

@@ -291,6 +291,7 @@ namespace GarriLor.MDFe.ProdutoPredominante
                     reader.IsDBNull(reader.GetOrdinal("longitude_carrega")) ? null : reader.GetString(reader.GetOrdinal("longitude_carrega")),
                     reader.IsDBNull(reader.GetOrdinal("longitude_descarrega")) ? null : reader.GetString(reader.GetOrdinal("longitude_descarrega")));
             }
+            reader.Close();
 
             return retorno;
         }
