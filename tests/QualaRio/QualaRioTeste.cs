@@ -106,7 +106,13 @@ namespace Tests.QualaRio
             pCommand.Connection.Open();
             return pCommand.ExecuteReader(CommandBehavior.CloseConnection);
         }
-        public DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable = null) { throw new NotSupportedException(); }
+        public DataTable PreencheDataTable(NpgsqlCommand pCommand, DataTable pDataTable = null)
+        {
+            DataTable tabela = pDataTable ?? new DataTable();
+            using (NpgsqlDataReader leitor = ExecutaQueryComLeitura(pCommand))
+                tabela.Load(leitor);
+            return tabela;
+        }
         public void ExecutaLeitura(NpgsqlCommand pCommand, Action<NpgsqlDataReader> pAction, bool pAbrirFecharConexao = false) { throw new NotSupportedException(); }
 
         #endregion

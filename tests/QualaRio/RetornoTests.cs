@@ -92,7 +92,7 @@ namespace Tests.QualaRio
 
         /// <summary>
         /// A new event of a stored slip without credit date or reason is stored once; saving it
-        /// again is refused.
+        /// again is refused, and a search without a reason finds it.
         /// </summary>
         [Fact]
         public void EventoSemDataDeCreditoGravadoUmaVez()
@@ -104,6 +104,7 @@ namespace Tests.QualaRio
 
             Assert.True(item.GetId() > 0);
             Assert.Throws<Exception>(() => item.Save());
+            Assert.False(ClsRetornoItemComBoleto.Get(boleto, new ClsOcorrenciaSicredi("28"), null, _host.Tabelas).IsNovoRetorno());
         }
     }
 }

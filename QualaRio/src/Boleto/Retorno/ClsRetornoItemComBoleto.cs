@@ -350,12 +350,11 @@ namespace QualaRio.Boleto.Retorno
                 WHERE 
                     id_boleto = @id_boleto 
                     AND codigo_ocorrencia = @codigo_ocorrencia
-                    AND codigo_motivo = @codigo_motivo;
+                    AND codigo_motivo IS NOT DISTINCT FROM @codigo_motivo;
             ");
             command.Parameters.AddWithValue("@id_boleto", boleto.GetId());
             command.Parameters.AddWithValue("@codigo_ocorrencia", ocorrencia.Codigo);
-            // A null reason is sent as SQL NULL, and "= null" matches no row in SQL, so a
-            // search without a reason always ends in the not-found exception.
+            // A null reason is sent as SQL NULL and finds the event stored without a reason.
             command.Parameters.AddWithValue("@codigo_motivo", (object)motivo?.Codigo ?? DBNull.Value);
             DataTable resultado = ClsQualaRio.GetInstancia().GetBDPostgreSQL().PreencheDataTable(command);
             if (resultado.Rows.Count == 0)
