@@ -60,5 +60,28 @@ namespace Tests.QualaRio
             Assert.Contains("23791.23405 92420.000017 23001.234501 5 10070000015075", pdf);
             Assert.DoesNotContain("#Error", pdf);
         }
+
+        /// <summary>
+        /// Settings saved with negativation on and the message left blank: the slip prints no
+        /// negativation message.
+        /// </summary>
+        [Fact]
+        public void NegativacaoSemMensagemImprimeMensagemVazia()
+        {
+            QualaRioTeste.Executar(@"INSERT INTO qualario_teste.conta_bancaria VALUES (1, '0730', '0', '12345', '0', '748', '02', '', 12345, 1);
+                INSERT INTO qualario_teste.boleto_config (id_boleto_config, id_conta_bancaria, codigo_tipo_carteira, numero_dias_negativar, tipo_impressao_boleto, ordenacao_boleto) VALUES (1, 1, 1, 30, 0, 0);");
+            try
+            {
+                var boleto = _host.Boleto(new ClsBancoSicredi(), "0730", "12345", "0", 12345, "02");
+                boleto.Negativar = true;
+                boleto.NumeroDiasNegativar = 30;
+
+                Assert.Equal("", new ClsImpressaoSicredi(boleto).MensagemProtesto);
+            }
+            finally
+            {
+                QualaRioTeste.Executar("DELETE FROM qualario_teste.boleto_config; DELETE FROM qualario_teste.conta_bancaria;");
+            }
+        }
     }
 }

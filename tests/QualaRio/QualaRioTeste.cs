@@ -52,7 +52,7 @@ namespace Tests.QualaRio
             Executar("DROP SCHEMA IF EXISTS qualario_teste CASCADE;");
         }
 
-        private static void Executar(string pSql)
+        public static void Executar(string pSql)
         {
             using (var conexao = new NpgsqlConnection(Conexao))
             {

@@ -183,9 +183,9 @@ namespace QualaRio.Configuracoes
         internal string GetMensagemProtesto(int pNumeroDiasProtesto) { int d = pNumeroDiasProtesto >= 3 ? pNumeroDiasProtesto : _numeroDiasProtestar; if (_protestar) { return _mensagemProtesto.Replace("{d}", d.ToString()); } return ""; }
         /// <summary>
         /// {d} is replaced with the count passed in, unchanged. A call with 30 turns "... {d} dias"
-        /// into "... 30 dias".
+        /// into "... 30 dias". A setting saved without a message gives "".
         /// </summary>
-        internal string GetMensagemNegativacao(int pNumeroDiasNegativacao) => this._mensagemNegativar.Replace("{d}", pNumeroDiasNegativacao.ToString());
+        internal string GetMensagemNegativacao(int pNumeroDiasNegativacao) => (this._mensagemNegativar ?? "").Replace("{d}", pNumeroDiasNegativacao.ToString());
         /// <summary>
         /// The order matters. The account and document kind are null-checked before the bank
         /// comparisons dereference them. The bank's own ValidarConfiguracoes runs last, so it only
