@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests.FenvoVex
 {
+    [Collection("WinForms")]
     public class MenuInAltDelTests
     {
         [Fact]
