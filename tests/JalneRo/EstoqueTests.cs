@@ -438,6 +438,35 @@ namespace Tests.JalneRo
 			Assert.Equal(16m, Convert.ToDecimal(Escalar(_banco, "SELECT qtd_estoque FROM produto WHERE id_produto = @p", ("p", produto.GetId()))));
 		}
 
+		/// <summary>The return NF-e of a supplier return whose item came on a rural producer's paper note (model 04) references that
+		/// note with its series, number, state, month and issuer (CPF and IE), as the XML's refNFP needs.</summary>
+		[Fact]
+		public void DevolucaoFornecedor_NotaDeProdutorReferenciadaLevaSerieNumeroUfDataEEmitente()
+		{
+			if (!(global::GarriLor.ClsNFeFramework.GetInstancia() is global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk)) global::GarriLor.ClsNFeFramework.SetInstancia(null);
+			global::JalneRo.Comercial.NFe.ClsNFeFrameworkInk.GetInstancia();
+			var produtor = new ClsFornecedorFull { CpfCnpj = "52998224725", InscEstadual = "0623079040081", RazaoSocial = "Produtor T4",
+				Cidade = new global::JalneRo.Cadastros.Cidade.ClsCidade(0, 3170107, "Uberaba", 31, "MG", 0, false) };
+			var nota = new global::JalneRo.Estoque.NotaEntrada.ClsNotaEntrada(produtor, DateTime.Now, new global::GarriLor.NotaFiscal.ClsNotaFiscal(
+				global::GarriLor.NotaFiscal.EnumTipoOperacaoNF.Entrada, 0, 4321, new DateTime(2026, 11, 5), new DateTime(2026, 11, 5), false, 2, ClsDadosEmpresa.GetInstancia(), 10m,
+				global::GarriLor.NotaFiscal.EnumModeloNF.NFProdutor, null, global::GarriLor.NotaFiscal.EnumIndicadorEmitente.Terceiros,
+				global::GarriLor.NotaFiscal.EnumSituacaoDocumento.DocumentoRegular, ClsDadosEmpresa.GetInstancia().IncidenciaTributaria), 10m, true);
+			var devolucao = new global::JalneRo.Estoque.DevolucaoFornecedor.ClsDevolucaoFornecedorFull();
+			devolucao.Itens.Add(new global::JalneRo.Estoque.DevolucaoFornecedor.ClsDevolucaoFornecedorItem(0, Produto(_banco, "Milho T4", 5m), 1m, 10m,
+				new global::JalneRo.Estoque.DevolucaoFornecedor.ClsDevolucaoFornecedorItemNotaEntradaItem(nota, 1, 1), devolucao));
+			// the references the return NF-e's constructor adds, on an NF-e with no references yet
+			var nfe = (global::JalneRo.Comercial.NFe.ClsNFeInk)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(global::JalneRo.Comercial.NFe.ClsNFeInk));
+			typeof(global::GarriLor.NFe.ClsNFeFull).GetField("_documentosFiscaisReferenciados", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.SetValue(nfe, new List<global::GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciado>());
+			typeof(global::JalneRo.Comercial.NFe.ClsNFeInk).GetMethod("AdicionarNotasEntradaReferenciadas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(nfe, new object[] { devolucao });
+
+			var referencia = Assert.Single(nfe.DocumentosFiscaisReferenciados);
+			Assert.Equal(("04", (int?)2, 4321, "MG", "2611", "52998224725", "0623079040081"), (referencia.Modelo.Modelo, referencia.Serie, referencia.Numero, referencia.Uf,
+				referencia.MesAnoEmissao.Value.ToString("yyMM"), referencia.CpfEmitente, referencia.IeEmitente));
+			Assert.True(referencia.IsCpf);
+		}
+
 		[Fact]
 		public void CompraSemFornecedorOuSemItensNaoSalva()
 		{

@@ -116,8 +116,12 @@ namespace JalneRo.Comercial.NFe
                                 GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciadoModelo.Get("01"), null));
                         break;
                     case EnumModeloNF.NFProdutor:
+                        bool produtorCpf = ((INFeParticipante)notaRef.Emitente).PessoaFisicaOuJuridica;
                         docRef = new GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciado(0, this,
-                            new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFP());
+                            new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFP(
+                                notaRef.Serie, notaRef.Numero, GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciadoModelo.GetByModeloNF(notaRef.Modelo),
+                                notaRef.UfEmitente, notaRef.DataEmissao, notaRef.InscEstadualEmitente, produtorCpf ? null : notaRef.CpfCnpjEmitente,
+                                produtorCpf ? notaRef.CpfCnpjEmitente : null, produtorCpf, null));
                         break;
                     default:
                         throw new Exception(string.Format("Modelo da nota de entrada referenciada inválido.\nNF Número/Série: {0}/{1}", notaRef.Numero, notaRef.Serie));

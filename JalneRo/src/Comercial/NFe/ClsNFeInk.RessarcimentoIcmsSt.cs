@@ -80,8 +80,12 @@ namespace JalneRo.Comercial.NFe
                             break;
 
                         case EnumModeloNF.NFProdutor:
+                            bool vProdutorCpf = ((INFeParticipante)vNotaRef.Emitente).PessoaFisicaOuJuridica;
                             vFornRef = new GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciado(0, this,
-                                new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFP());
+                                new GarriLor.NFe.DocumentoFiscalReferenciado.TipoDocRef.ClsTipoDocRefNFP(
+                                    vNotaRef.Serie, vNotaRef.Numero, GarriLor.NFe.DocumentoFiscalReferenciado.ClsNFeDocumentoFiscalReferenciadoModelo.GetByModeloNF(vNotaRef.Modelo),
+                                    vNotaRef.UfEmitente, vNotaRef.DataEmissao, vNotaRef.InscEstadualEmitente, vProdutorCpf ? null : vNotaRef.CpfCnpjEmitente,
+                                    vProdutorCpf ? vNotaRef.CpfCnpjEmitente : null, vProdutorCpf, null));
                             break;
 
                         case EnumModeloNF.NTContaEnergiaEletrica:
