@@ -42,8 +42,9 @@ namespace JalneRo.Comercial.NFe
             List<ClsNotaEntradaFull> notasEntrada = (pDevolucaoFornecedor.NotasReferenciadas ?? new List<ClsNotaEntrada>())
                 .Select(nota => ClsNotaEntradaFull.Get(nota.GetId())).ToList();
 
-            // Regime do fornecedor pelo XML da primeira nota referenciada que o tiver.
-            EnumTipoRegimeTributario? regimeFornecedor = null;
+            // Regime do fornecedor pelo XML da primeira nota referenciada que o tiver; sem XML legível
+            // (nota de produtor em papel, XML danificado) é o normal, como na tela de devolução.
+            EnumTipoRegimeTributario regimeFornecedor = EnumTipoRegimeTributario.NORMAL;
             foreach (ClsNotaEntradaFull notaEntrada in notasEntrada)
             {
                 try
