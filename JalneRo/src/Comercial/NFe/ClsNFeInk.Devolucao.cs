@@ -29,6 +29,8 @@ namespace JalneRo.Comercial.NFe
             : this(pDevolucaoFornecedor, NovaNotaFiscalDevolucaoFornecedor(pDevolucaoFornecedor), null)
         {
             _tipoNotaDevolucao = pTipoNotaDevolucao;
+            // Sem frete, como na devolução de cliente; o Save lê o transporte.
+            SetTransporte(GarriLor.NotaFiscal.Transporte.ModalidadeFrete.SemOcorrenciaTransporte, null, null, null, null, new List<GarriLor.NotaFiscal.Transporte.ClsNotaFiscalTransporteVolume>());
 
             ClsConfigFiscal configFiscal = ClsConfigFiscal.GetInstancia();
             ClsConfigNFe configNFe = ClsConfigNFe.GetInstancia();
